@@ -1,0 +1,20 @@
+namespace Dratara.Daldefen.Application.Presenters.TreeView
+{
+    using Dratara.Application.Presenters.TreeView.Core;
+
+
+    using Dratara.Daldefen.Application.Views.TreeView;
+    using Dratara.Application.Views.TreeView.Core;
+    using Dratara.Application.Commands;
+
+    /// <summary>
+    /// Root node presenter for groups.
+    /// </summary>
+    public interface IRootGroupsTreeNodeViewPresenter : IRootTreeNodeViewPresenter, ICommandTarget
+    {
+        new IRootGroupsTreeNodeView View { get; set; }
+
+        new TreeNodeData GetNodeData();
+
+    }
+}

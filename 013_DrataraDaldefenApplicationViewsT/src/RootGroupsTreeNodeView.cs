@@ -1,0 +1,48 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Daldefen.Application.Views.TreeView
+{
+    /// <summary>
+    /// The groups root adds one command: assigning a calendar to a group.
+    /// </summary>
+    public interface IRootGroupsTreeNodeViewEvents : IRootTreeNodeViewEvents
+    {
+        void OnAssignCalendarToGroupCommand();
+    }
+
+    public interface IRootGroupsTreeNodeView : IRootTreeNodeView
+    {
+        IRootGroupsTreeNodeViewEvents EventsHandler { get; set; }
+    }
+
+    /// <summary>
+    /// Passes the groups root command on to the attached handler.
+    /// </summary>
+    public class RootGroupsTreeNodeView : RootTreeNodeView, IRootGroupsTreeNodeView, IRootGroupsTreeNodeViewEvents
+    {
+        public RootGroupsTreeNodeView(ITreeView treeView)
+            : base(treeView) { /* Just Pass through */ }
+        
+
+        #region Properties
+            public IRootGroupsTreeNodeViewEvents EventsHandler
+            {
+                // Throws InvalidCastException if the base handler is not an
+                // IRootGroupsTreeNodeViewEvents.
+                get { return (IRootGroupsTreeNodeViewEvents)base.EventsHandler; }
+                set { base.EventsHandler = value; }
+            }
+        #endregion Properties
+
+        #region Methods
+            public void OnAssignCalendarToGroupCommand()
+            {
+                // Without a handler, the command is ignored.
+                if (EventsHandler != null)
+                    EventsHandler.OnAssignCalendarToGroupCommand();
+            }
+        #endregion Methods
+
+    }
+}

@@ -1,0 +1,35 @@
+using Dratara.Application.Views.TreeView.Core;
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Daldefen.Application.Views.TreeView
+{
+    /// <summary>
+    /// The year calendars root adds no commands beyond the root node events.
+    /// </summary>
+    public interface IRootYearCalendarsTreeNodeViewEvents : IRootTreeNodeViewEvents
+    { }
+
+    public interface IRootYearCalendarsTreeNodeView : IRootTreeNodeView
+    {
+        IRootYearCalendarsTreeNodeViewEvents EventsHandler { get; set; }
+    }
+
+    /// <summary>
+    /// Only gives typed access to the handler.
+    /// </summary>
+    public class RootYearCalendarsTreeNodeView : RootTreeNodeView, IRootYearCalendarsTreeNodeView, IRootYearCalendarsTreeNodeViewEvents
+    {
+        public RootYearCalendarsTreeNodeView(ITreeView treeView)
+            : base(treeView) { }
+
+        #region Properties
+            public IRootYearCalendarsTreeNodeViewEvents EventsHandler
+            {
+                // Throws InvalidCastException if the base handler is not an
+                // IRootYearCalendarsTreeNodeViewEvents.
+                get { return (IRootYearCalendarsTreeNodeViewEvents)base.EventsHandler; }
+                set { base.EventsHandler = value; }
+            }
+        #endregion Properties
+    }
+}

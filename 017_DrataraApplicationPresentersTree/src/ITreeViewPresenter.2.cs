@@ -1,0 +1,38 @@
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.TreeView.Core;
+using System;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    /// <summary>
+    /// The ways a visible node can be updated after its data changed elsewhere. Each value
+    /// corresponds to one of the visible-node methods on ITreeViewPresenter.
+    /// </summary>
+    public enum UpdateNodeAction
+    {
+        Delete,
+        SetDeletedByAnotherUser,
+        Refresh
+    }
+
+    public interface ITreeViewPresenter : IViewPresenter
+    { 
+
+        ITreeView View { get; set; }
+
+        IBaseTreeNodeViewPresenter GetTreeNodeViewPresenter<TNodeViewPresenter>();
+
+        /// <summary>
+        /// Nodes are located by view type together with identity, so the same identity under
+        /// different view types names different nodes.
+        /// </summary>
+        void RefreshVisibleNode(Type viewType, object nodeIdentity);
+        void RemoveVisibleNode(Type viewType, object nodeIdentity);
+        void SetDeletedByAnotherUserVisibleNode(Type viewType, object nodeIdentity);
+
+        void AddChildToExpandedVisibleNode(TreeNodeData nodeData);
+
+    }
+
+}
