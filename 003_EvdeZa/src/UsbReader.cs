@@ -62,7 +62,7 @@ namespace EvdeZa
 
             try
             {
-                _returnLibrary = DrataraRud3.rud3LibVer(description, description.MaxCapacity);
+                _returnLibrary = DrataraRud3.rud3LibVer(description, description.Capacity);
                 // Any nonzero code yields an empty string here. A known code then throws from
                 // Message in the finally block.
                 result = _returnLibrary != 0 ? string.Empty : description.ToString();
@@ -304,7 +304,9 @@ namespace EvdeZa
         /// </summary>
         private static void Message()
         {
-            switch (_returnLibrary)
+            var code = _returnLibrary;
+            _returnLibrary = 0;
+            switch (code)
             {
                 case DrataraRud3.RUD3_ERROR:
                     throw new EvdeZaLibraryException("DrataraRUD3 - library  function return error");
@@ -329,8 +331,8 @@ namespace EvdeZa
                 case DrataraRud3.RUD3_READ_ERROR:
                     throw new EvdeZaReadException("Rud-3 read error");
                 default:
-                    // Success and any unmapped code are both cleared to 0, so a later call does
-                    // not rethrow a stale code.
+                    // Every code, thrown or not, is cleared to 0 above, so a later call does not
+                    // rethrow a stale code.
                     _returnLibrary = 0;
                     break;
             }

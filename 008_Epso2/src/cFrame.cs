@@ -244,7 +244,7 @@ namespace Epso2
             get
             {
                 FrameType_t result = FrameType_t.e_FrameNon;
-                if (Data != null)
+                if (Data != null && Data.Length > 0)
                 {
                     ASCIIEncoding encoding = new ASCIIEncoding();
                     if (ArrayEqual(Data, encoding.GetBytes(DataFrameOK)))
