@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using NUnit.Framework;
 using Dratara.Infrastructure.TimeAndAttendance.WorkHistory;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.CalculationEngine;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Parameters;
-using Dratara.Infrastructure.Utils.TimeAndAttendanceCommonTypes;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests {
 

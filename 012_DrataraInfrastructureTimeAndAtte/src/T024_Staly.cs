@@ -1,7 +1,6 @@
 using NUnit.Framework;
 using System;
 using System.Collections.Generic;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Engine;
 using Dratara.Infrastructure.TimeAndAttendance.WorkHistory;
 using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests;
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Dratara.Framework;
 using NUnit.Framework;
-using Dratara.Framework.IO;
-using Dratara.Framework.Additionals;
-using Dratara.Infrastructure.Entity_Framework;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

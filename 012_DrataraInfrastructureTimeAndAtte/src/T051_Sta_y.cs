@@ -1,24 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Dratara.Infrastructure.TimeAndAttendance.AttendancePeriods;
-using Dratara.Infrastructure.TimeAndAttendance.Common.Constraints;
-using Dratara.Infrastructure.TimeAndAttendance.DayDefinition;
-using Dratara.Infrastructure.TimeAndAttendance.Events;
-using Dratara.Infrastructure.TimeAndAttendance.Misc;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Absence;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Calendar;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.DayDefinition;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Employee;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Holiday;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Shift;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.WorkHistory;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.WorkPeriod;
 using NUnit.Framework;
-using Dratara.Infrastructure.TimeAndAttendance.AdditionalWorks;
-using Dratara.Infrastructure.TimeAndAttendance.BusinessTrips;
-using Dratara.Infrastructure.TimeAndAttendance.Leaves;
-using Dratara.Infrastructure.TimeAndAttendance.TaControlPoint;
-using Dratara.Infrastructure.TimeAndAttendance.Trainings;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

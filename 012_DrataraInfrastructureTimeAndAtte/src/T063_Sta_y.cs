@@ -1,7 +1,5 @@
 using NUnit.Framework;
 using System;
-using Dratara.Infrastructure.TimeAndAttendance.Domain;
-using Dratara.Infrastructure.TimeAndAttendance.CalcCore;
 using System.Collections.Generic;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Dratara.Infrastructure.Common.Global;
 using NUnit.Framework;
-using TpdBusiness;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

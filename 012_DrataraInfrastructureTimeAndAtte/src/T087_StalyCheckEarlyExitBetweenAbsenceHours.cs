@@ -3,12 +3,7 @@ using System.Collections.Generic;
 
 using NUnit.Framework;
 using NUnit.Framework.Internal;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Engines;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Contracts;
 using System.Diagnostics.Contracts;
-using Dratara.Calendar;
-using Dratara.TimeAndAttendace;
-using Dratara.TimeAndAttendace.PersonalMonitoring;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

@@ -1,4 +1,3 @@
-using ModulTestowy;
 using NUnit.Framework;
 using System;
 using System.Collections.Generic;

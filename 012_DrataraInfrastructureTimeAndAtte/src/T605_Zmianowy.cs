@@ -1,7 +1,7 @@
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {
 	using System;
-	using Values;
+	using Values = Dratara.Infrastructure.TimeAndAttendance.WorkHistory;
 	using System.Collections.Generic;
 	using NUnit.Framework;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NUnit.Framework;
-using Dratara.Infrastructure.TimeAndAttendance.BusinessLogic;
-using Dratara.Infrastructure.TimeAndAttendance.Core.Enum;
-using Dratara.Infrastructure.TimeAndAttendance.Domain;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

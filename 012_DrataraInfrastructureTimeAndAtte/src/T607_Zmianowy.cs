@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NUnit.Framework;
-using Dratara.Api.DataModel.Enums;
-using Dratara.Api.DataModel.Enums.TimeAttendance;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

@@ -1,5 +1,4 @@
 using System;
-using Dratara.Infrastructure.DirectoryServices;
 using NUnit.Framework;
 using System.Collections.Generic;
 

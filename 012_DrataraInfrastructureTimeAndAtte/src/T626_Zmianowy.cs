@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Dratara.Infrastructure.TimeAndAttendance.WorkHistory;
 using NUnit.Framework;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.DataTypes;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.DataTypes.Constants;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

@@ -1,5 +1,4 @@
 using NUnit.Framework;
-using Dratara.Infrastructure.TimeAndAttendance.Procedure.Common.Interfaces;
 using System;
 using System.Collections.Generic;
 

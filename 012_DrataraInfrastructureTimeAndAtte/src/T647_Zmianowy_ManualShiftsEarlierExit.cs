@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NUnit.Framework;
-using Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Utils;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NUnit.Framework;
-using Dratara.Infrastructure.TimeAndAttendance.EmployeeData;
-using Dratara.Infrastructure.TimeAndAttendance.AttendanceParameters;
-using Dratara.Infrastructure.TimeAndAttendance.AttendanceDefinition.AttendanceTypeDefinition;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 {

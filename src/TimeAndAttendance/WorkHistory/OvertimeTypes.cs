@@ -1,0 +1,8 @@
+namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
+{
+    /// <summary>A name under which the fixtures set TaCalendarWorkDayDef.OvertimeCalcType.</summary>
+    public enum OvertimeTypes
+    {
+        IntsideAndAbove = 1
+    }
+}
