@@ -1,0 +1,192 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Presentation.WindowsForms.StandardView.Core
+{
+    /// <summary>
+    /// A dialog that picks entities in a grid: each row has a check box ("Selected"), and OK
+    /// confirms the choice. Checking a row is reported through OnSelectionChangedCommand.
+    /// </summary>
+    public class AssignView : Dratara.Presentation.WindowsForms.Core.View, IAssignView
+    {
+        private bool _columnsInitialized;
+
+        protected LayoutControl layoutControl1;
+        protected GridControl gridControl;
+        protected GridView gridView;
+        protected GridColumn notificationColumn;
+        protected GridColumn selectedColumn;
+        protected RepositoryItemImageComboBox repositoryNotificationColumn;
+        protected ToolTipController toolTipController;
+        protected ImageList imageList;
+        protected SimpleButton btnOK;
+        protected SimpleButton btnCancel;
+        protected DXErrorProvider errorProvider;
+
+        public AssignView()
+        {
+            imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
+            toolTipController = new ToolTipController();
+            gridControl = new GridControl { Name = "gridControl", ToolTipController = toolTipController };
+            gridView = new GridView { Name = "gridView", GridControl = gridControl };
+            gridControl.MainView = gridView;
+            gridControl.ViewCollection.Add(gridView);
+            gridView.OptionsView.ShowGroupPanel = false;
+
+            repositoryNotificationColumn = new RepositoryItemImageComboBox { Name = "repositoryNotificationColumn", SmallImages = imageList };
+            gridControl.RepositoryItems.Add(repositoryNotificationColumn);
+            notificationColumn = new GridColumn { Name = "notificationColumn", FieldName = "State", Caption = string.Empty, Width = 22, VisibleIndex = 0, ColumnEdit = repositoryNotificationColumn };
+            notificationColumn.OptionsColumn.AllowEdit = false;
+            notificationColumn.OptionsColumn.FixedWidth = true;
+            notificationColumn.OptionsColumn.ShowCaption = false;
+            selectedColumn = new GridColumn { Name = "selectedColumn", FieldName = "Selected", Caption = string.Empty, Width = 30, VisibleIndex = 1, ColumnEdit = new RepositoryItemCheckEdit() };
+            selectedColumn.OptionsColumn.FixedWidth = true;
+            gridView.Columns.AddRange(new[] { notificationColumn, selectedColumn });
+
+            btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Size = new Size(86, 22) };
+            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Size = new Size(86, 22), DialogResult = DialogResult.Cancel };
+            layoutControl1 = new LayoutControl { Name = "layoutControl1", Dock = DockStyle.Fill, AllowCustomization = false };
+            layoutControl1.Controls.AddRange(new Control[] { gridControl, btnOK, btnCancel });
+            layoutControl1.Root.GroupBordersVisible = false;
+            layoutControl1.Root.TextVisible = false;
+            layoutControl1.Root.Items.AddRange(new BaseLayoutItem[]
+            {
+                new LayoutControlItem { Name = "layoutControlItemGrid", Control = gridControl, TextVisible = false, Location = new Point(0, 0), Size = new Size(400, 300) },
+                new EmptySpaceItem { Name = "emptySpaceItemBottom", Location = new Point(0, 300), Size = new Size(220, 26) },
+                new LayoutControlItem { Name = "layoutControlItemOk", Control = btnOK, TextVisible = false, Location = new Point(220, 300), Size = new Size(90, 26) },
+                new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(310, 300), Size = new Size(90, 26) }
+            });
+            errorProvider = new DXErrorProvider { ContainerControl = this };
+            Controls.Add(layoutControl1);
+            lblError.SendToBack();
+
+            btnOK.Click += (s, e) => OnOkCommand();
+            btnCancel.Click += (s, e) => OnCancelCommand();
+            gridView.FocusedRowChanged += (s, e) => (EventsHandler as IAssignViewEvents)?.OnSelectedRowChanged();
+        }
+
+        /// <summary>The grid's rows; the columns are set up before the first rows are shown.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object DataSource
+        {
+            get { return gridControl.DataSource; }
+            set
+            {
+                if (!_columnsInitialized)
+                {
+                    _columnsInitialized = true;
+                    InitGridColumns();
+                }
+                gridControl.DataSource = value;
+            }
+        }
+
+        [Browsable(false)]
+        public object FocusedRow
+        {
+            get { return gridView.GetFocusedRow(); }
+        }
+
+        protected virtual void InitGridColumns()
+        {
+        }
+
+        protected void AddColumnToGrid(GridColumn column)
+        {
+            gridView.Columns.Add(column);
+        }
+
+        /// <summary>Removes the rows and the columns the view added (they are added again by InitGridColumns).</summary>
+        public override void ClearControls()
+        {
+            base.ClearControls();
+            gridControl.DataSource = null;
+            foreach (var column in gridView.Columns.Cast<GridColumn>().Where(c => c != notificationColumn && c != selectedColumn).ToList())
+                gridView.Columns.Remove(column);
+        }
+
+        public virtual object GetSelectedRow()
+        {
+            return FocusedRow;
+        }
+
+        /// <summary>Whether any row is checked.</summary>
+        public virtual bool IsAnyRowSelected()
+        {
+            return GetSelectedRowIds().Length > 0;
+        }
+
+        public virtual object GetSelectedRowId()
+        {
+            return RowId(FocusedRow);
+        }
+
+        /// <summary>The IDs of the checked rows.</summary>
+        public virtual object[] GetSelectedRowIds()
+        {
+            return Enumerable.Range(0, gridView.RowCount)
+                .Where(i => true.Equals(gridView.GetRowCellValue(i, selectedColumn)))
+                .Select(i => RowId(gridView.GetRow(i)))
+                .ToArray();
+        }
+
+        public virtual void UpdateSelectedRow(object data)
+        {
+            var rows = DataSource as System.Collections.IList;
+            var index = rows == null ? -1 : rows.IndexOf(FocusedRow);
+            if (index < 0)
+                throw new InvalidOperationException("No row is selected.");
+            rows[index] = data;
+            gridView.RefreshData();
+        }
+
+        public virtual void ShowSelectedRowInfoDeletedByAnotherUser()
+        {
+            ShowError("Wybrany element został usunięty przez innego użytkownika.");
+        }
+
+        /// <summary>OK follows the state of the view's commands.</summary>
+        public override void SetCommandState(ICommand command, CommandState commandState)
+        {
+            btnOK.Enabled = IsEnabled(commandState);
+            btnOK.Visible = commandState != CommandState.Hidden;
+        }
+
+        public virtual void OnOkCommand()
+        {
+            gridView.CloseEditor();
+            (EventsHandler as IAssignViewEvents)?.OnOkCommand();
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            (EventsHandler as IAssignViewEvents)?.OnCancelCommand();
+        }
+
+        /// <summary>A row was checked or unchecked.</summary>
+        protected virtual void OnSelectionChangedCommand()
+        {
+            (EventsHandler as IAssignViewEvents)?.OnSelectionChangedCommand();
+        }
+
+        private static object RowId(object row)
+        {
+            var id = row == null ? null : TypeDescriptor.GetProperties(row)["ID"];
+            return id == null ? null : id.GetValue(row);
+        }
+    }
+}
