@@ -11,11 +11,6 @@ namespace Dratara.Daldefen.Application.Views.TreeView
         
     }
 
-    public  interface IRootEventLogsTreeNodeView : IRootTreeNodeView
-    {
-        IRootEventLogsTreeNodeViewEvents EventsHandler { get; set; }
-    }
-
     /// <summary>
     /// Only gives typed access to the handler.
     /// </summary>

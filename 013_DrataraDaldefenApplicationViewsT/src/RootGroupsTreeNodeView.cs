@@ -4,19 +4,6 @@ using Dratara.Application.Views.TreeView.Core.TreeNode;
 namespace Dratara.Daldefen.Application.Views.TreeView
 {
     /// <summary>
-    /// The groups root adds one command: assigning a calendar to a group.
-    /// </summary>
-    public interface IRootGroupsTreeNodeViewEvents : IRootTreeNodeViewEvents
-    {
-        void OnAssignCalendarToGroupCommand();
-    }
-
-    public interface IRootGroupsTreeNodeView : IRootTreeNodeView
-    {
-        IRootGroupsTreeNodeViewEvents EventsHandler { get; set; }
-    }
-
-    /// <summary>
     /// Passes the groups root command on to the attached handler.
     /// </summary>
     public class RootGroupsTreeNodeView : RootTreeNodeView, IRootGroupsTreeNodeView, IRootGroupsTreeNodeViewEvents

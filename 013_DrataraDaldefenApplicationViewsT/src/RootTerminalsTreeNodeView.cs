@@ -4,19 +4,6 @@ using Dratara.Application.Views.TreeView.Core.TreeNode;
 namespace Dratara.Daldefen.Application.Views.TreeView
 {
     /// <summary>
-    /// The terminals root adds no commands beyond the root node events.
-    /// </summary>
-    public interface IRootTerminalsTreeNodeViewEvents : IRootTreeNodeViewEvents
-    {
-    }
-
-    public interface IRootTerminalsTreeNodeView : IRootTreeNodeView
-    {
-        IRootTerminalsTreeNodeViewEvents EventsHandler { get; set; }
-    }
-
-
-    /// <summary>
     /// Gives typed access to the handler of the terminals root.
     /// </summary>
     public class RootTerminalsTreeNodeView : RootTreeNodeView, IRootTerminalsTreeNodeView, IRootTerminalsTreeNodeViewEvents

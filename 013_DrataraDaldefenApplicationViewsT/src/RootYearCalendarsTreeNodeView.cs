@@ -9,11 +9,6 @@ namespace Dratara.Daldefen.Application.Views.TreeView
     public interface IRootYearCalendarsTreeNodeViewEvents : IRootTreeNodeViewEvents
     { }
 
-    public interface IRootYearCalendarsTreeNodeView : IRootTreeNodeView
-    {
-        IRootYearCalendarsTreeNodeViewEvents EventsHandler { get; set; }
-    }
-
     /// <summary>
     /// Only gives typed access to the handler.
     /// </summary>

@@ -4,20 +4,6 @@ using Dratara.Application.Views.TreeView.Core.TreeNode;
 namespace Dratara.Daldefen.Application.Views.TreeView
 {
     /// <summary>
-    /// Terminal nodes add no commands of their own.
-    /// </summary>
-    public interface ITerminalTreeNodeViewEvents : ITreeNodeViewEvents
-    {
-
-    }
-
-    public interface ITerminalTreeNodeView : ITreeNodeView
-    {
-        ITerminalTreeNodeViewEvents EventsHandler { get; set; }
-    }
-
-
-    /// <summary>
     /// Exposes details of the terminal the node is bound to.
     /// </summary>
     public class TerminalTreeNodeView : TreeNodeView, ITerminalTreeNodeView, ITerminalTreeNodeViewEvents

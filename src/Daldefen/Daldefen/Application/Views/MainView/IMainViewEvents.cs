@@ -1,0 +1,76 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Daldefen.Application.Views.MainView
+{
+    public interface IMainViewEvents : IBaseViewEvents
+    {
+        void OnShowOptionsCommand();
+        void OnLoaded();
+        void OnLoading();
+        void OnActivated();
+        void OnDeactive();
+        void OnClosing();
+        void OnClosed();
+        void OnShowAllEventLogEntrysCommand();
+        void OnShowAllEventLogEntrysMonitorCommand();
+        void OnShowAllEventTypesCommand();
+        void OnShowAllGroupsCommand();
+        void OnShowAllOvertimeTypesCommand();
+        void OnShowAllRangeAttendanceTypesCommand();
+        void OnShowAllTerminalsCommand();
+        void OnShowReportAutomaticsCommand();
+        void OnShowCompleteDataCheckOfEventLogCommand();
+        void OnShowCompatibilityLaborCodeCheckerCommand();
+        void OnFindFactorCommand();
+        void OnShowAllEmailTemplatesCommand();
+        void OnShowReportsCreatorCommand();
+        void OnShowExportFileGeneratorCommand();
+        void OnShowExportEntryFormatCommand();
+        void OnShowAllAbsenceTypesCommand();
+        void OnShowAllCalendarsCommand();
+        void OnShowAutomaticImportDALDEFENEventsInfoLogsCommand();
+        void OnDatabaseDumpCommand();
+        void OnShowAllCalendarDayTypesCommand();
+        void OnShowAllEmployeesCommand();
+        void OnShowAttendanceMonitorCommand();
+        void OnShowWorkScheduleCommand();
+        void OnShowAttendanceListCommand();
+        void OnShowAllAbsenceRequestsCommand();
+        void OnShowAllOvertimesCommand();
+        void OnShowAllEventsWaitingToAcceptCommand();
+        void OnShowAllOperatorsCommand();
+        void OnShowOperatorActivityLogCommand();
+        void OnShowOperatorSessionCommand();
+        void OnShowAllRolesCommand();
+        void OnShowReportCenterReportListCommand();
+        void OnShowReportCenterGroupReportCommand();
+        void OnShowReportCenterIndividualReportCommand();
+        void OnShowAnnualWorkCardCommand();
+        void OnShowNavigationView();
+        void OnShowStartPageView();
+        void OnAddNewConnectionCommand();
+        void OnAvailableConnectionsSubMenuPopup();
+        void OnConnectionItemClick();
+        void OnRemoveConnectionItemClick();
+        void OnCloseCurrentDocumentCommand();
+        void OnCurrentTabDocumentsChangedCommand();
+        void OnCurrentTabDocumentRefreshCommand();
+        void OnImportDataCommand();
+        void OnExportCommand();
+        void OnOperatorLogoutCommand();
+        void OnSaveChangesCommand();
+        void OnShowAboutViewCommand();
+        void OnShowAccptanceTestsListCommand();
+        void OnShowExternalConnectionManagerCommand();
+        void OnShowLicensingServerSelectViewCommand();
+        void OnShowLicenseInformationViewCommand();
+        void OnShowOrderTrialVersionViewCommand();
+        void OnShowRemoteSupportCommand();
+        void OnCheckUpdates();
+        void OnShowSmtpSettingsCommand();
+        void OnShowSmsGatesCommand();
+        void OnShowPrinterSettingsCommand();
+        void OnShowSystemSettingsEditViewCommand();
+        void OnShowCommunicationServersCommand();
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView.AcceptanceTests
+{
+    public interface IAcceptanceTestsView : IView
+    {
+        new IAcceptanceTestsViewEvents EventsHandler { get; set; }
+        void SetCheckedAllGroups();
+        void SetUnCheckedAllGroups();
+        void CereateGridCollumns();
+        string FormCaption { set; }
+        string LabelControlGroupDateRange { set; }
+        string LabelButtonSearch { set; }
+        string LabelButtonPrint { set; }
+        string LabelButtonSelectAllGroups { set; }
+        string LabelButtonUnSelectAllGroups { set; }
+        string LabelControlGroupSearchFilter { set; }
+        string LabelControlGroupGroupList { set; }
+        string LabelControlGroupResultGrid { set; }
+        string CaptionGridColumnTypeCaption { set; }
+        string CaptionGridColumnDateCaption { set; }
+        string CaptionGridColumnInformationCaption { set; }
+        string CaptionGridColumnNullTextCaption { set; }
+        string CaptionGridColumnEmployeeNameCaption { set; }
+        string CaptionGridColumnWorkDayNameCaption { set; }
+        void SetDateRange();
+        void SetDateRange(bool isMonth, DateTime from, DateTime to);
+        void FillGroups(List<Group> groups);
+        void FillEmployees(List<Employee> employees);
+        void FillResultData(List<TaDaysListItem> input);
+        void FillListOfMonths();
+        int LastSelectedRowToOpen { get; }
+        List<int> SelectedGroups { get; }
+        TaDaysListItem GetSeletedResultRow { get; }
+        DevExpress.XtraPrinting.IPrintable PrintableGridControl { get; }
+        void CheckGroups(List<int> groups);
+        void OnTestCommand();
+        void OnOpenWorkHistoryInEmployeeCard();
+        void OnSelectAllGroups();
+        void OnUnSelectAllGroups();
+    }
+}

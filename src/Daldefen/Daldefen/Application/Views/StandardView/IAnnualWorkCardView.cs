@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Localization;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraGrid.Views.Printing;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
+using Dratara.Application.Commands;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Domain.Helpers;
+using Dratara.Daldefen.Infrastructure.Utils.Helpers;
+using Dratara.Daldefen.Presentation.Utils.Helpers;
+using Dratara.Daldefen.Presentation.WindowsForms.Properties;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.MessageBox;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common.TimeRangeSelector;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.WindowsForms.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IAnnualWorkCardView : IView
+    {
+        new IAnnualWorkCardViewEvents EventsHandler { get; set; }
+        void FillTemplates(List<OperatorViewTemplate> templates, int currentTemplateId);
+        void FillFilters(List<OperatorViewFilter> operatorViewFilters, int selectFilter = 0);
+        int LastSelectedFilterId { get; set; }
+        OperatorViewFilter GetCurrentFilter { get; }
+        void InitGridReportDetailsColumns(List<DaldefenColumnInfo> columns);
+        void FillReportData(System.Collections.ObjectModel.ObservableCollection<object> tableWorkResult, IList<Employee> employees);
+        IPrintable AnnualWorkCardGridControl(bool printFromView);
+        byte[] GetCurrentLayout();
+        Dictionary<string, Tuple<int, int>> GetCurrentLayoutSortInfo();
+        IList<DaldefenColumnInfo> GetCurrentColumnsInfo();
+        void RestoreTemplate(IList<DaldefenColumnInfo> templateColumns, object sortAndGroup, IList<DaldefenColumnInfo> columnsInfo);
+        int LastSelectedTemplateId { get; }
+        bool ShowTextBoxDialog(string input, bool possibleEmpty);
+        string LastTextBoxOutput { get; set; }
+        void OnTestCommand();
+        void SetFilterByEmployeeDaldefenId(string employeeDaldefenId = null);
+        int SelectExportTypeOfReport(string formCaption, string comboboxCaption, string buttonCaption, string[] types);
+        int[] SelectedObjectsId { get; }
+        void FillGroupAndEmployeeSelector(List<Group> groups, List<Employee> employees);
+        TimeRangeSelectorPeriodType TimeRangeSelectorPeriodType { get; }
+        int RadioGroupWho { get; }
+        bool TimeRangeMonth { get; }
+        int Month { get; }
+        int Year { get; }
+        DateTime DateStartOfPeriod { get; }
+        DateTime DateEndOfPeriod { get; }
+        void SetDefaultValues(bool timeRangeMonth, DateTime dateStartOfPeriod, DateTime dateEndOfPeriod, int who, int[] selectedIds);
+        void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText);
+        string FormCaption { set; }
+        string LabelBarSubItemTemplatesList { set; }
+        string LabelSaveLayoutBarButtonItem { set; }
+        string LabelSaveAsNewLayoutBarButtonItem { set; }
+        string LabelEditLayoutBarButtonItem { set; }
+        string LabelRemoveLayoutBarButtonItem { set; }
+        string LabelSaveFilterBarButtonItem { set; }
+        string LabelAddFilterBarButtonItem { set; }
+        string LabelEditFilterBarButtonItem { set; }
+        string LabelRemoveFilterBarButtonItem { set; }
+        string LabelNoFilter { set; }
+        string LabelBarBtnItemHeader { set; }
+        string LabelEditHeaderBarButtonItem { set; }
+        string LabelReportPrintButtonClick { set; }
+        string LabelDockPanelWorkers { set; }
+        string LabelDockPanelSettings { set; }
+        string LabelDockPanelAvailableColumns { set; }
+        string LabelBtnShowAllColumns { set; }
+        string LabelBtnHideAllColumns { set; }
+        string LabelBtnGenerateResult { set; }
+        string LabelPrintForSelectedEmployees { set; }
+        string LabelFullExpand { set; }
+        string LabelFullCollapse { set; }
+        string ButtonAddTemplateCaption { set; }
+        string ButtonSaveTemplateCaption { set; }
+        string ButtonEditTemplateCaption { set; }
+        string ButtonDeleteTemplateCaption { set; }
+        string CaptionBarButtonItemEditColumnName { set; }
+        string CaptionBarButtonItemTextToCenter { set; }
+        string CaptionBarButtonItemTextToLeft { set; }
+        string CaptionBarButtonItemTextToRight { set; }
+        string CaptionBarButtonItemHideColumn { set; }
+        string CaptionBarButtonItemCanColumnMove { set; }
+        string CaptionBarButtonItemAddSummary { set; }
+        string CaptionBarButtonItemRemoveSummary { set; }
+        string CaptionTextDialogBoxInputNewValue { set; }
+        string CaptionGridColumnEmployeeName { set; }
+        string CaptionGridColumnEmployeeGroup { set; }
+        string CaptionGridColumnEmployeeDaldefenId { set; }
+    }
+}

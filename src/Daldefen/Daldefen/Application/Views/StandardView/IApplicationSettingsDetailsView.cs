@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.XtraBars;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings;
+using Dratara.Domain.Core.Entities;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IApplicationSettingsDetailsView : IDetailsView
+    {
+        new IApplicationSettingsDetailsViewEvents EventsHandler { get; set; }
+        void FillControls( IList<ListItem> smtpSettings, int defaultSmtpSettingsId, bool checkUpdatesBeforeStart, bool winterSummerTime, bool checkAbsenceLimit, bool checkRemoteWorkStatements, bool checkReportToExternalSystemsByExternalId, string companyCode );
+        void SetControlsDisabled();
+        void SetWinterSummerTimeControlVisible( bool visibilty );
+        string LabelName { set; }
+        string LabelLayoutControlGroupCommonSettings { set; }
+        string LabelCheckUpdatesBeforeStart { set; }
+        string LabelWinterSummerTime { set; }
+        string LabelCheckAbsenceLimit { set; }
+        string LabelDefaultSmtpSettings { set; }
+        string LabelCompanyCode { set; }
+        string LabelCheckRemoteWorkStatements { set; }
+        string LabelReportsToExternalSystemByExternalID { set; }
+    }
+}

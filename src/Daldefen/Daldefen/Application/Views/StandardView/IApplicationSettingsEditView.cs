@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Core.Entities;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IApplicationSettingsEditView : IEditView
+    {
+        new IApplicationSettingsEditViewEvents EventsHandler { get; set; }
+        void FillControls(IList<ListItem> smtpSettings, int defaultSmtpSettingsId, bool checkUpdatesBeforeStart, bool winterSummerTime, bool checkAbsenceLimit, bool checkRemoteWorkStatements, bool checkReportToExternalSystemsByExtId, string company_name);
+        int DefaultSmtpSettingsId { get; }
+        bool CheckUpdatesBeforeStart { get; }
+        bool WinterSummerTime { get; }
+        bool CheckAbsenceLimit { get; }
+        bool CheckRemoteWorkStatements { get; }
+        void SetWinterSummerTimeControlVisible(bool visibilty);
+        string CompanyName { get; }
+        bool ReportToExternalSystemsByExtId { get; }
+        void OnTestCommand();
+        string LabelName { set; }
+        string LabelLayoutControlGroupCommonSettings { set; }
+        string LabelCheckRemoteWorkStatements { set; }
+        string LabelCompanyCode { set; }
+        string LabelCheckUpdatesBeforeStart { set; }
+        string LabelReportsToExternalSystemByExternalID { set; }
+        string LabelWinterSummerTime { set; }
+        string LabelCheckAbsenceLimit { set; }
+        string LabelDefaultSmtpSettings { set; }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Common;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.CalendarDayType;
+using Dratara.Domain.Core.Entities;
+using Dratara.Presentation.Utils;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface ICalendarDayTypeDetailsView : IDetailsView
+    {
+        new ICalendarDayTypeDetailsViewEvents EventsHandler { get; set; }
+        void FillControls(CalendarDayType calendarDayType);
+        void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);
+        void FillWorkTimeTypes(IList<ListItem> workTimeTypes);
+        void FillOvertimeCalcTypes(IList<ListItem> overtimeCalcTypes);
+        void FillNightHoursAttendanceTypes(IList<OvertimeType> overtimeTypes);
+        void FillNightHoursRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
+        void FillDailyExceedanceAttendanceTypes(IList<OvertimeType> overtimeTypes);
+        void FillDailyExceedanceRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
+        void FillMoveFirstEntryAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
+        void FillMoveLastExitAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
+        void EnableStartOfWorkRounding();
+        void DisableStartOfWorkRounding();
+        void EnableEndOfWorkRounding();
+        void DisableEndOfWorkRounding();
+        void ShowDetails();
+        void HideDetails();
+        void CustomizeToFixedWorkTime();
+        void CustomizeToFlexibleWorkTime();
+        void CustomizeToShiftsWorkTime();
+        void CustomizeToContinuousWorkTime();
+        void SetControlsAsReadOnly();
+        void HideWorkTimeType();
+        void HideCalendarDayTypeFixedTimeControl();
+        void HideTabAdvancedSettings();
+        void HideTabRounding();
+        void HideTabAdditionalSettings();
+        void ShowMarkAsNotDoneWorkNorm();
+        void HideMarkAsNotDoneWorkNorm();
+        void ShowWorkTimeType();
+        void ShowCalendarDayTypeFixedTimeControl();
+        void ShowTabAdvancedSettings();
+        void ShowTabRounding();
+        void ShowOptionCompleteTheNormOfDay();
+        void HideOptionCompleteTheNormOfDay();
+        void ShowTabAdditionalSettings();
+        void SetWorkTimeTypeAs(byte workTimeType);
+        string LabelName { set; }
+        string LabelCode { set; }
+        string LabelColor { set; }
+        string LabelDescription { set; }
+        string LabelType { set; }
+        string LabelWorkTimeType { set; }
+        string LabelWorkTimeFrom { set; }
+        string LabelTolerancePreviewDay { set; }
+        string LabelToleranceNextDay { set; }
+        string LabelTolerancePresentDay { set; }
+        string LabelToleranceNotSet { set; }
+        string LabelWorkTimeTo { set; }
+        string LabelWorkTimeDailyHoursLimit { set; }
+        string LabelBeginningEndOfDefDay { set; }
+        string LabelWorkTimeShiftNumbers { set; }
+        string LabelWorkTimeManualShifts { set; }
+        string LabelWorkTimeFirstShiftStartTime { set; }
+        string LabelWorkTimeSecondShiftStartTime { set; }
+        string LabelWorkTimeThirdShiftStartTime { set; }
+        string LabelWorkTimeFourthShiftStartTime { set; }
+        string LabelWorkTimeFirstShiftEntryRangeFrom { set; }
+        string LabelWorkTimeSecondShiftEntryRangeFrom { set; }
+        string LabelWorkTimeThirdShiftEntryRangeFrom { set; }
+        string LabelWorkTimeFourthShiftEntryRangeFrom { set; }
+        string LabelIncludeEarlyStay { set; }
+        string LabelIncludeLateStay { set; }
+        string LabelMarkAsLateArrival { set; }
+        string LabelMarkAsEarlyDeparture { set; }
+        string LabelMarkNotDoneWorkNorm { set; }
+        string FixedOvertimesNullValueText { set; }
+        string LabelNightHoursRange { set; }
+        string LabelNightHoursOvertime { set; }
+        string NightHoursOvertimeNullText { set; }
+        string LabelNightHoursRejected { set; }
+        string NightHoursRejectedNullText { set; }
+        string LabelNightHoursIsAcceptable { set; }
+        string LabelDailyExceedanceOvertime { set; }
+        string DailyExceedanceOvertimeNullText { set; }
+        string LabelDailyExceedanceRejected { set; }
+        string DailyExceedanceRejectedNullText { set; }
+        string LabelDailyExceedanceIsAcceptable { set; }
+        string LabelDailyExceedanceDoesNotVerifyPreviousDay { set; }
+        string LabelSunAndHolidayBeginHour { set; }
+        string LabelTypeOfOvertimeCalculation { set; }
+        string LabelStartWorkRounding { set; }
+        string LabelCountStartEvery { set; }
+        string LabelAllowArrivalAfterStartLimit { set; }
+        string LabelEndWorkRounding { set; }
+        string LabelCountEndEvery { set; }
+        string LabelAllowDepartureBeforeEndLimit { set; }
+        string LabelCalcTimeRounding { set; }
+        string LabelCalcTimeRoundingStartCount { set; }
+        string LabelCalcTimeRoundingMargin { set; }
+        string GroupGeneralText { set; }
+        string TabWorkTimeSettingsText { set; }
+        string TabAdvancedSettingsText { set; }
+        string TabRoundingSettingsText { set; }
+        string LabelDayDefFrom { set; }
+        string LabelDayDefTo { set; }
+        string TabAdditionalSettingsText { set; }
+        string LabelBusinessExitWithAutoCloseAddsToWorkNormText { set; }
+        string LabelSkipIntermediateEventsText { set; }
+        string LabelCompleteTheNormOfDayText { set; }
+        string LabelMoveFirstEntryEnableText { set; }
+        string LabelMoveFirstEntryMinutesText { set; }
+        string LabelMoveFirstEntryAttendanceTypeText { set; }
+        string LabelMoveFirstEntryAttendanceTypeNullText { set; }
+        string LabelMoveLastExitEnableText { set; }
+        string LabelMoveLastExitMinutesText { set; }
+        string LabelMoveLastExitAttendanceTypeText { set; }
+        string LabelMoveLastExitAttendanceTypeNullText { set; }
+        string LabelShortcutMinutes { set; }
+    }
+}

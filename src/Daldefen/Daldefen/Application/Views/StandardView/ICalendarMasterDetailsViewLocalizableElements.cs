@@ -1,0 +1,12 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface ICalendarMasterDetailsViewLocalizableElements
+    {
+        string ListCalendarHeaderText { set; }
+        string DetailsCalendarHeaderText { set; }
+        string TabDetailsText { set; }
+        string TabDateListText { set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface ICommunicationServerAddView : IAddView
+    {
+        new ICommunicationServerAddViewEvents EventsHandler { get; set; }
+        void SetDefaultValues(CommunicationServer communicationServer);
+        void FillSecurityModes(IList<ListItem> securityModes);
+        string ServerName { get; }
+        string Description { get; }
+        string UniqueID { get; set; }
+        string ServiceAddress { get; set; }
+        int ServicePort { get; set; }
+        byte SecurityMode { get; set; }
+        string LabelName { set; }
+        string LabelAddress { set; }
+        string LabelPort { set; }
+        string LabelSecurityMode { set; }
+        string LabelDescription { set; }
+        string LabelUniqueId { set; }
+        string GroupGeneralText { set; }
+        string ButtonDiscoveryText { set; }
+        string ButtonTestConnectionText { set; }
+        string ColumnNameCaption { set; }
+    }
+}

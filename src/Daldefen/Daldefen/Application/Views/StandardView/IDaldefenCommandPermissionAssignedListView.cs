@@ -1,0 +1,12 @@
+using DevExpress.XtraBars;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Presentation.WindowsForms.Common;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IDaldefenCommandPermissionAssignedListView : ICommandPermissionAssignedListView
+    {
+        new IDaldefenCommandPermissionAssignedListViewEvents EventsHandler { get; set; }
+        string ButtonShowDaldefenWebPermissionsText { set; }
+    }
+}

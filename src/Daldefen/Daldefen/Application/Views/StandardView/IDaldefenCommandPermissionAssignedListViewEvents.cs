@@ -1,0 +1,9 @@
+using Dratara.Application.Views.StandardView.Common;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IDaldefenCommandPermissionAssignedListViewEvents : ICommandPermissionAssignedListViewEvents
+    {
+        void OnShowDaldefenWebPermissionsCommand();
+    }
+}

@@ -1,0 +1,57 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views;
+using Dratara.Application.Views.StandardView;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Presentation.WindowsForms.Properties;
+using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Security.Enumerations;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IDaldefenOperatorDetailsView : IDetailsView
+    {
+        new IOperatorDetailsViewEvents EventsHandler { get; set; }
+        bool DomainSsl { set; }
+        void CustomizeViewToCurrentAuthenticationMode(AuthenticationMode authenticationMode);
+        void FillControls(Operator systemOperator);
+        void FillAdditionalParameters(string employee, bool emailNotifications);
+        void FillScope(string scopeType, string scopeIdentity);
+        void ShowRowLevelSecurityIntegrationFields();
+        void HideRowLevelSecurityIntegrationFields();
+        void SetPasswordChangeBarItemImage();
+        void ChangePasswordButtonEnabled(bool enabled);
+        void OnTestCommand();
+        void OnPasswordChangeCommand();
+        string ButtonChangePasswordText { set; }
+        Image ButtonChangePasswordGlyph { set; }
+        string LabelName { set; }
+        string LabelLogin { set; }
+        string LabelDomainName { set; }
+        string LabelDomainSsl { set; }
+        string LabelBlocked { set; }
+        string LabelEmail { set; }
+        string LabelPhone { set; }
+        string LabelScope { set; }
+        string LabelScopeIdentity { set; }
+        string LabelDescriptionText { set; }
+        string GroupDetailsText { set; }
+        string GroupLoginText { set; }
+        string GroupAuthenticationSettingsText { set; }
+        string GroupScopeSettingsText { set; }
+        string RadioOptionActiveDirectoryAuthenticationText { set; }
+        string RadioOptionRacsAuthenticationText { set; }
+        string LabelEmployee { set; }
+        string LabelEmailNotifications { set; }
+        string GroupSettingsText { set; }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Extensions;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Domain.Core.Entities;
+using Dratara.Domain.Security.Entities;
+using Dratara.Domain.Security.Enumerations;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IDaldefenOperatorEditView : IEditView
+    {
+        new IOperatorEditViewEvents EventsHandler { get; set; }
+        void ClearLueScopeIdentity();
+        void CustomizeViewToCurrentAuthenticationMode(AuthenticationMode authenticationMode);
+        void FillControls(Operator systemOperator);
+        void FillScopeTypes(IList<ListItem> scopes);
+        void FillScopeIdentities(IList<Organization> organizations);
+        void FillEmployees(IList<Employee> employees);
+        void FillAdditionalParameters(Employee employee, bool emailNotifications);
+        int? EmployeeId { get; }
+        bool EmailNotifications { get; }
+        void HideRowLevelSecurityIntegrationFields();
+        string OperatorName { get; }
+        string Login { get; }
+        string DomainName { get; set; }
+        bool DomainSsl { get; set; }
+        string Password { get; }
+        string PasswordConfirmation { get; }
+        string Email { get; }
+        string Phone { get; }
+        string Description { get; }
+        int Scope { get; }
+        int? ScopeIdentity { get; }
+        int AuthenticationMode { get; }
+        void ShowRowLevelSecurityIntegrationFields();
+        void OnTestCommand();
+        void OnAuthenticationModeChanged();
+        void OnScopeTypeChanged();
+        void SetControlScopeEnabled(bool enabled);
+        string LabelName { set; }
+        string LabelLogin { set; }
+        string LabelDomainName { set; }
+        string LabelDomainSsl { set; }
+        string LabelPassword { set; }
+        string LabelConfirmPassword { set; }
+        string LabelEmail { set; }
+        string LabelPhone { set; }
+        string LabelScope { set; }
+        string LabelScopeIdentity { set; }
+        string GroupDetailsText { set; }
+        string LabelDescription { set; }
+        string RadioOptionDirectoryServiceAuthenticationText { set; }
+        string RadioOptionRacsAuthenticationText { set; }
+        string GroupLoginText { set; }
+        string GroupAuthenticationSettingsText { set; }
+        string GroupScopeSettingsText { set; }
+        string ComboBoxScopeIdentityNullText { set; }
+        string ComboBoxScopeIdentityColumnNameCaption { set; }
+        string LabelEmployee { set; }
+        string LabelEmailNotifications { set; }
+        string ComboBoxEmployeeNullText { set; }
+        string ComboBoxEmployeeGridFirstNameCaption { set; }
+        string ComboBoxEmployeeGridLastNameCaption { set; }
+        string ComboBoxEmployeeGridGroupCaption { set; }
+        string GroupSettingsText { set; }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data.Extensions;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Properties;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeAbsenceDayEditView : IEditView
+    {
+        void FillControls(TaWorkHistoryWrapper calculationResults);
+        void FillCalendarDayTypes(IList<CalendarDayType> calendarDayTypes);
+        void FillDateRange(DateTime startDate, DateTime endDate);
+        void SelectDays(IList<DateTime> days);
+        void FillAbsenceTypes(IList<AbsenceType> absenceTypes);
+        AbsenceType SelectedAbsenceType { get; }
+        IList<DateTime> SelectedDates { get; }
+        string GetComment(AbsenceType absenceType, int selectedDays);
+        void OnAssignEmployeeAbsenceDayCommand();
+        void OnUnassignEmployeeAbsenceDayCommand();
+        string ContextMenuItemUnassignDaysText { get; set; }
+        string MenuItemSelectDaysText { set; }
+        string MenuItemClearSelectionText { set; }
+        string MenuItemSelectAllText { set; }
+        string MenuItemSelectMondayToFridayText { set; }
+        string MenuItemSelectWeekendsText { set; }
+        string MenuItemSelectByRuleText { set; }
+        string ToolTipAssignEmployeeAbsenceDayTypeText { set; }
+        string GroupAbsenceTypesText { set; }
+        string GroupCalendarDayTypesText { set; }
+        string FormRuleDefinitionCaption { get; set; }
+        string FormRuleDefinitionLabelFromText { get; set; }
+        string FormRuleDefinitionLabelFromTo { get; set; }
+        string FormRuleDefinitionButtonOK { get; set; }
+        string FormRuleDefinitionButtonCancel { get; set; }
+        string AssignButtonCaption { get; set; }
+        string RemoveAssignButtonCaption { get; set; }
+        string GridColumnNameCaption { set; }
+        string GridColumnCodeCaption { set; }
+        string GridColumnColorCaption { set; }
+    }
+}

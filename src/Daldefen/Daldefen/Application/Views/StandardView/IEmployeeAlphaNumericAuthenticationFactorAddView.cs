@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeAlphaNumericAuthenticationFactorAddView : IAddView
+    {
+        new IEmployeeAlphaNumericAuthenticationFactorAddViewEvents EventsHandler { get; set; }
+        string LabelPinNumber { set; }
+        string LabelRetypeNumber { set; }
+        void FillPinNumber(string pinNumber);
+        string PinNumber { get; }
+        string RetypePinNumber { get; }
+        void OnTestCommand();
+    }
+}

@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Services;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeAlphaNumericAuthenticationFactorEditView : IEditView
+    {
+        new IEmployeeAlphaNumericAuthenticationFactorEditViewEvents EventsHandler { get; set; }
+        string LabelPinNumber { set; }
+        string LabelRetypeNumber { set; }
+        void FillControls(EmployeeCard employeeCard);
+        void FillPinNumber(string pinNumber);
+        string PinNumber { get; }
+        string RetypePinNumber { get; }
+        void OnTestCommand();
+    }
+}

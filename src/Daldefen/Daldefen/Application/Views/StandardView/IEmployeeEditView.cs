@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data.Mask;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraEditors.ButtonPanel;
+using DevExpress.XtraEditors.Repository;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Domain.Enumerations.WorkMode;
+using Dratara.Domain.Security.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Group = Dratara.Daldefen.Domain.Entities.Group;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeEditView : IEditView
+    {
+        new IEmployeeEditViewEvents EventsHandler { get; set; }
+        void FillRemoteWorkTypes(IList<RemoteWorkType> remoteWorkTypes);
+        void FillRemoteWorkStatement(EmployeeRemoteWorkStatement employeeRemoteWorkStatement);
+        void FillControls(Employee employee);
+        void FillGroups(IList<Group> groups);
+        void FillCalendars(IList<Calendar> calendars);
+        void FillOperators(IList<Operator> operators);
+        void FillWorkMode( DaldefenMasterWorkModeTypes workMode);
+        string DaldefenID { get; }
+        string FirstName { get; }
+        string LastName { get; }
+        int? GroupID { get; }
+        int? CalendarID { get; }
+        int? OperatorID { get; }
+        DateTime? EmploymentDate { get; }
+        DateTime? ReleaseDate { get; }
+        DateTime? BirthdayDate { get; }
+        string PersonalIdentityNumber { get; }
+        string ExternalSystemID { get; }
+        string Email { get; }
+        byte[] Photo { get; }
+        string Description { get; }
+        string Phone { get; }
+        string CityCode { get; }
+        string City { get; }
+        string Address { get; }
+        bool AcceptationOfProcessingPersonalData { get; }
+        string AccessToPersonalDataFor { get; }
+        DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        ConfirmationResult ShowConfirmationDialog( string title, string message);
+        int TabDetailsSelectedIndex { get; }
+        IView GetChildView(Type viewType);
+        void HideAuthenticationFactorView();
+        string LabelDaldefenID { set; }
+        string LabelFirstName { set; }
+        string LabelLastName { set; }
+        string LabelGroup { set; }
+        string LabelCalendar { set; }
+        string LabelOperator { set; }
+        string LabelEmploymentDate { set; }
+        string LabelReleaseDate { set; }
+        string LabelBirthday { set; }
+        string LabelPersonalIdentityNumber { set; }
+        string LabelExternalSystemID { set; }
+        string LabelEmail { set; }
+        string LabelPhone { set; }
+        string LabelCityCode { set; }
+        string LabelCity { set; }
+        string LabelAddress { set; }
+        string LabelAcceptationOfProcessingPersonalData { set; }
+        string LabelAccessToPersonalDataFor { set; }
+        string GroupAccessToPersonalDataText { set; }
+        string GroupRemoteWorkOptionsText { set; }
+        string GroupAuthenticationFactor { set; }
+        string GroupGeneralText { set; }
+        string GroupContactInfoText { set; }
+        string GroupEmployeeCalendarsText { set; }
+        string GroupEmploymentHistoryText { set; }
+        string GroupEmployeeWorkNormsText { set; }
+        string GroupRemoteManagementText { set; }
+        string GroupDescriptionText { set; }
+        string GroupManagersText { set; }
+        string GroupSubordinatesText { set; }
+        string ComboBoxGroupNullText { set; }
+        string ComboBoxCalendarNullText { set; }
+        string DateEditEmploymentNullText { set; }
+        string DateEditReleaseNullText { set; }
+        string ComboBoxOperatorNullText { set; }
+        string ComboBoxOperatorClearButtonText { set; }
+        string ConfirmationButtonYes { get; set; }
+        string ConfirmationButtonYesToAll { get; set; }
+        string ConfirmationButtonNo { get; set; }
+        string ConfirmationButtonNoToAll { get; set; }
+        bool RemoteWorkConsent { get; }
+        int? RemoteWorkTypeID { get; }
+        DateTime RemoteWorkStatementDateFrom { get; }
+        string RemoteWorkAddress { get; }
+        string RemoteWorkConsentText { set; }
+        string RemoteWorkStatementDateFromText { set; }
+        string RemoteWorkAddressText { set; }
+        string RemoteWorkTypeText { set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeLeaveAddSerialAbcencesViewEvents : IEditViewEvents
+    {
+    }
+}

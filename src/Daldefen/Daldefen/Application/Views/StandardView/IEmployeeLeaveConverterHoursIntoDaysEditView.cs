@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeLeaveConverterHoursIntoDaysEditView : IEditView
+    {
+        new IEmployeeLeaveConverterHoursIntoDaysEditViewEvents EventsHandler { get; set; }
+        void FillControls(EmployeeLeave employeeLeave, int hourCount);
+        void FillAbsenceTypes(IList<AbsenceType> absenceTypes);
+        int? AbsenceTypeId { get; }
+        int ConvertedHoursToDays { get; }
+        int ConverterNumberOfHoursPerDay { get; }
+        bool UseConverter { get; }
+        string LabelLeaveType { set; }
+        string LabelColorInCalendar { set; }
+        string LabelDayCount { set; }
+        string LabelHourCount { set; }
+        string ComboBoxLeaveTypeNullText { set; }
+        string CheckUseConverterText { set; }
+        string LabelOneDayIs { set; }
+        string LabelHours { set; }
+        string LabelDays { set; }
+        string LabelConvert { set; }
+        string LabelInto { set; }
+    }
+}

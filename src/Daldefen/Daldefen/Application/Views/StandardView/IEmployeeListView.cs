@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Collections;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations.WorkMode;
+using Dratara.Daldefen.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeListView : IListView
+    {
+        new IEmployeeListViewEvents EventsHandler { get; set; }
+        void SetSelectedRowId(Int32 updatedId);
+        void FillGroups(IList<Group> groups);
+        DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        void FillWorkMode(DaldefenMasterWorkModeTypes workMode);
+        void FillControls(IList<Employee> Employees);
+        string GridColumnDaldefenIDCaption { get; set; }
+        string GridColumnFirstNameCaption { get; set; }
+        string GridColumnLastNameCaption { get; set; }
+        string GridColumnGroupCaption { get; set; }
+        string GridColumnCalendarNameCaption { get; set; }
+        string GridColumnCalendarYearCaption { get; set; }
+        string GridColumnEmploymentDateCaption { get; set; }
+        string GridColumnReleaseDateCaption { get; set; }
+        string GridColumnEmailCaption { get; set; }
+        string GridColumnOperatorCaption { get; set; }
+        string GridColumnPersonalIdentityNumberCaption { get; set; }
+        string GridColumnExternalSystemIDCaption { get; set; }
+        string GridColumnManagerCaption { get; set; }
+        string GridColumnGroupNullText { get; set; }
+        string GridColumnGroupRepositoryColumnNameCaption { get; set; }
+        string ButtonSerialAbsenceCaption { set; }
+        string ButtonAddSerialAbsenceLimitCaption { set; }
+        string ButtonCopySerialAbsenceLimitCaption { set; }
+        string ButtonAddSerialEventCaption { set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Common;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Collections;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEmployeeSelectorView : IAssignView
+    {
+        new IGroupAssignEmployeeViewEvents EventsHandler { get; set; }
+        void FillControls(IList<CheckableEmployee> employees);
+        void InitColumns();
+        ConfirmationResult ShowConfirmationDialog(string title, string message);
+        CheckableEmployee GetSelectedRow();
+        CheckableEmployee[] GetSelectedRows();
+        string GridColumnCheckedCaption { get; set; }
+        string GridColumnDaldefenIDCaption { get; set; }
+        string GridColumnLastNameCaption { get; set; }
+        string GridColumnFirstNameCaption { get; set; }
+        string GridColumnGroupNameCaption { get; set; }
+        string GridColumnCalendarNameCaption { get; set; }
+        string GridColumnEmailCaption { get; set; }
+        string GridColumnPhoneCaption { get; set; }
+        string ConfirmationButtonYes { get; set; }
+        string ConfirmationButtonYesToAll { get; set; }
+        string ConfirmationButtonNo { get; set; }
+        string ConfirmationButtonNoToAll { get; set; }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Properties;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IEventLogEntryDetailsView : IDetailsView
+    {
+        new IEventLogEntryDetailsViewEvents EventsHandler { get; set; }
+        void ClearAndDisableDetailsView();
+        void FillControls(EventLogEntry eventLogEntry);
+        void FillGroups(IList<Group> groups);
+        void FillOperators(IList<Operator> operators);
+        string LabelDaldefenID { set; }
+        string LabelFirstName { set; }
+        string LabelLastName { set; }
+        string LabelGroup { set; }
+        string LabelLoggedOn { set; }
+        string LabelEventType { set; }
+        string LabelTerminal { set; }
+        string LabelUpdatedDate { set; }
+        string LabelUpdatedBy { set; }
+        string LabelAdded { set; }
+        string LabelDeleted { set; }
+        string LabelPhoto { set; }
+        string GroupGeneralText { set; }
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Application.Views.MainView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IExportEntryFormatEditView : IEditView
+    {
+        new IExportEntryFormatEditViewEvents EventsHandler { get; set; }
+        void FillControls(ExportEntryFormat exportEntryFormat);
+        void FillLists(IList exportFormatTypes, IList paddingModes);
+        void FillSecondaryList(IList<ExportEntryFormatItem> items);
+        void FillPrimaryList(IList<ExportEntryFormatItem> items);
+        void FillSelectedList(IList<ExportEntryFormatItem> items);
+        void EnableDataSourceType(bool enable);
+        string ObjectName { get; }
+        string Description { get; }
+        string Delimiter { get; }
+        byte DataSourceType { get; }
+        string DateTimeFormat { get; }
+        string EventTypeCodeEntry { get; }
+        string EventTypeCodeExit { get; }
+        byte DaldefenNumberPaddingMode { get; }
+        int DaldefenNumberLength { get; }
+        string CustomText { get; }
+        int TerminalNameLength { get; }
+        int RowCounterStart { get; }
+        ICollection<ExportEntryFormatItem> FormatItems { get; }
+        string GroupGeneralText { set; }
+        string TabCaptionDateFormat { set; }
+        string TabCaptionEventTypeCode { set; }
+        string TabCaptionDaldefenNumber { set; }
+        string TabCaptionOthers { set; }
+        string LabelName { set; }
+        string LabelDescription { set; }
+        string LabelDataSourceType { set; }
+        string LabelDelimiter { set; }
+        string LabelDateTimeFormat { set; }
+        string LabelEventTypeCodeEntry { set; }
+        string LabelEventTypeCodeExit { set; }
+        string LabelDaldefenNumberPaddingMode { set; }
+        string LabelDaldefenNumberLength { set; }
+        string LabelCustomText { set; }
+        string LabelTerminalNameLength { set; }
+        string LabelRowCounterStart { set; }
+        string LabelExampleRow { set; }
+        string LabelListParameters { set; }
+        string LabelListSelectedParameters { set; }
+    }
+}

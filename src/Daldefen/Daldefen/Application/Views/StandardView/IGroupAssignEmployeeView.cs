@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Collections;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IGroupAssignEmployeeView : IAssignView
+    {
+        new IGroupAssignEmployeeViewEvents EventsHandler { get; set; }
+        string GridColumnCheckedCaption { get; set; }
+        string GridColumnDaldefenIDCaption { get; set; }
+        string GridColumnLastNameCaption { get; set; }
+        string GridColumnFirstNameCaption { get; set; }
+        string GridColumnGroupNameCaption { get; set; }
+        string GridColumnCalendarNameCaption { get; set; }
+        string ConfirmationButtonYes { get; set; }
+        string ConfirmationButtonYesToAll { get; set; }
+        string ConfirmationButtonNo { get; set; }
+        string ConfirmationButtonNoToAll { get; set; }
+        void FillControls(List<CheckableEmployee> employees);
+        void InitColumns();
+        ConfirmationResult ShowConfirmationDialog(string title, string message);
+        CheckableEmployee GetSelectedRow();
+        CheckableEmployee[] GetSelectedRows();
+    }
+}

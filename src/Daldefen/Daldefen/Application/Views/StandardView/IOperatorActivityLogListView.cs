@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Constants;
+using Dratara.Domain.Security.Collections;
+using Dratara.Domain.Security.Entities;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using Command = Dratara.Domain.Security.Entities.Command;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IOperatorActivityLogListView : IListView
+    {
+        new IOperatorActivityLogListViewEvents EventsHandler { get; set; }
+        void FillControls(OperatorActivityLog[] operatorActivityLogs);
+        void FillOperators(Operator[] operators);
+        void FillSystemObjects(IList<SystemObject> systemObjects);
+        void FillCommands(IList<Command> commands);
+        string GridColumnObjectTypeCaption { get; set; }
+        string GridColumnObjectIdentityCaption { get; set; }
+        string GridColumnOperatorCaption { get; set; }
+        string GridColumnObjectDescriptionCaption { get; set; }
+        string GridColumnHostnameCaption { get; set; }
+        string GridColumnCommandCaption { get; set; }
+        string GridColumnDetailsCaption { get; set; }
+        string GridColumnTimestamp { get; set; }
+        string GridColumnOperatorRepositoryColumnNameCaption { get; set; }
+    }
+}

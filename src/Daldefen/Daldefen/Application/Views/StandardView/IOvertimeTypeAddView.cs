@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IOvertimeTypeAddView : IAddView
+    {
+        new IOvertimeTypeAddViewEvents EventsHandler { get; set; }
+        void SetDefaultValues(OvertimeType OvertimeType);
+        void FillEventTypes(IList<EventType> eventTypes);
+        string FullName { get; }
+        string Code { get; }
+        int? StartEventTypeID { get; }
+        int? Color { get; }
+        bool IncludeInWorkingHours { get; }
+        string Description { get; }
+        string LabelName { set; }
+        string LabelCode { set; }
+        string LabelStartEventType { set; }
+        string LabelColor { set; }
+        string LabelIncludeInWorkingHours { set; }
+        string LabelDescription { set; }
+        string GroupGeneralText { set; }
+        string ComboBoxStartEventTypeNullText { set; }
+        string ComboBoxStartEventTypeColumnCodeCaption { set; }
+        string ComboBoxStartEventTypeColumnNameCaption { set; }
+    }
+}

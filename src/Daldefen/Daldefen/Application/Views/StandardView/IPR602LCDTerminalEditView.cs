@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraLayout;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Domain.Enumerations.WorkMode;
+using Dratara.Domain.Core;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Data.Validation.Validators;
+using Dratara.Infrastructure.Utils;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IPR602LCDTerminalEditView : IEditView
+    {
+        new IPR602LCDTerminalEditViewEvents EventsHandler { get; set; }
+        void FillWorkMode(DaldefenMasterWorkModeTypes workmode);
+        DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        void FillControls(Terminal terminal);
+        void FillDictionaries(List<LineFunction> inputlinefunctions, List<LineFunction> outputlinefunctions, DataTable functionTypesList, DataTable inputOutputNoncTypes, IList<EventType> eventTypesList, DataTable communicationInterfacesTypes);
+        string FullName { get; }
+        string AdditionalTerminalFullName { get; }
+        string Description { get; }
+        string TerminalTAID { get; }
+        bool IsActive { get; }
+        int? DefaultDaldefenModeID { get; }
+        int? DefaultDaldefenModeIDForStandardTerminal { get; set; }
+        int? DefaultDaldefenModeIDForAdditionalTerminal { get; set; }
+        bool WinterSummerTime { get; }
+        bool IsAdditionallTerminal { get; }
+        int? AdditionalDaldefenModeID { get; }
+        int? KeyFunctionF1FunctionType { get; }
+        int? KeyFunctionF2FunctionType { get; }
+        int? KeyFunctionF3FunctionType { get; }
+        int? KeyFunctionF4FunctionType { get; }
+        int? KeyFunctionF1DALDEFENMode { get; }
+        int? KeyFunctionF2DALDEFENMode { get; }
+        int? KeyFunctionF3DALDEFENMode { get; }
+        int? KeyFunctionF4DALDEFENMode { get; }
+        int EditTimeToInput { get; }
+        int EditTimeToClose { get; }
+        int? InputLinesIN1NoNc { get; }
+        int? InputLinesIN2NoNc { get; }
+        int? InputLinesIN3NoNc { get; }
+        int? InputLinesIN1Function { get; }
+        int? InputLinesIN2Function { get; }
+        int? InputLinesIN3Function { get; }
+        int? OutputLinesREL1Function { get; }
+        int? OutputLinesIO1Function { get; }
+        int? OutputLinesIO2Function { get; }
+        string CommunicationIPAddress { get; }
+        string CommunicationPassword { get; }
+        int? CommunicationIPPortNumber { get; }
+        int? CommunicationSerialPortNumber { get; }
+        int? CommunicationType { get; }
+        string LabelName { set; }
+        string LabelTaid { set; }
+        string LabelDescription { set; }
+        string LabelIsActive { set; }
+        string GroupGeneralText { set; }
+        string CollumnCaptionName { get; set; }
+        string CollumnCaptionCode { get; set; }
+        string LabelDefaultDALDEFENMode { set; }
+        string LabelDefaultDALDEFENModeForAdditionalTerminal { set; }
+        string LabelCommunicationType { set; }
+        string LabelCommunicationAddressIP { set; }
+        string LabelCommunicationAddressIPPort { set; }
+        string LabelCommunicationPassword { set; }
+        string LabelCommunicationComPort { set; }
+        string CaptionCommunicationSendConfigurationButton { get; set; }
+        string CaptionCommunicationConnectionTestButton { set; }
+        string ButtonLabelFindTerminals { set; }
+        string LabelGroupPresenceRegistrationText { set; }
+        string LabelGroupFunctionKeysText { set; }
+        string LabelFunctionKeyText { set; }
+        string LabelFunctionTypeText { set; }
+        string LabelTargetDaldefenModeText { set; }
+        string LabeltControlGroupAccessControlText { set; }
+        string LabelTimeToEntryText { set; }
+        string LabelTimeToCloseText { set; }
+        string LabelControlGroupImputLinesText { set; }
+        string LabelGroupOutputLinesText { set; }
+        string LabelLineINText { set; }
+        string LabelFunctionLineINText { set; }
+        string LabelLineOUTText { set; }
+        string LabelFunctionLineOUTText { set; }
+        string LabelEnableAdditionalTerminalText { set; }
+        string LabelWinterSummerTime { set; }
+    }
+}

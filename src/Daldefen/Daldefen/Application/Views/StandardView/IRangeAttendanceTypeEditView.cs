@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Domain.Core.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IRangeAttendanceTypeEditView : IEditView
+    {
+        new IRangeAttendanceTypeEditViewEvents EventsHandler { get; set; }
+        void FillControls(RangeAttendanceType rangeAttendanceType);
+        void FillEventTypes(IList<EventType> eventTypes);
+        void FillRoles(IList<ListItem> roles);
+        string FullName { get; }
+        string Code { get; }
+        int? StartEventTypeID { get; }
+        int? Color { get; }
+        bool IncludeInWorkingHours { get; }
+        int Role { get; }
+        string Description { get; }
+        bool IsBrake { get; }
+        string LabelName { set; }
+        string LabelCode { set; }
+        string LabelStartEventType { set; }
+        string LabelColor { set; }
+        string LabelIncludeInWorkingHours { set; }
+        string LabelRole { set; }
+        string LabelDescription { set; }
+        string LabelBrake { set; }
+        string GroupGeneralText { set; }
+        string ComboBoxStartEventTypeNullText { set; }
+        string ComboBoxStartEventTypeColumnCodeCaption { set; }
+        string ComboBoxStartEventTypeColumnNameCaption { set; }
+    }
+}

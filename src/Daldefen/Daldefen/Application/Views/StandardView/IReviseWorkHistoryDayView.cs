@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IReviseWorkHistoryDayView : IEditView
+    {
+        new IReviseWorkHistoryDayViewEvents EventsHandler { get; set; }
+        string LabelCode { set; }
+        string LabelColor { set; }
+        string LabelDescription { set; }
+        string LabelDateOfDefinitionFrom { set; }
+        string LabelDateOfDefinitionTo { set; }
+        string GroupGeneralText { set; }
+        void FillControls(string taName, int taColor, EmployeeCalendarDay employeeCalendarDay);
+        string Code { get; }
+        string Color { get; }
+        string Description { get; }
+        DateTime DateOfDefinitionFrom { get; }
+        DateTime DateOfDefinitionTo { get; }
+        void OnTestCommand();
+    }
+}

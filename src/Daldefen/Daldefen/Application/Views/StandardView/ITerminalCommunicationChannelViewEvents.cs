@@ -1,0 +1,12 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface ITerminalCommunicationChannelViewEvents : IDialogViewEvents
+    {
+        void OnCancelCommand();
+        void OnCloseCommand();
+        void OnTestCommand();
+        void OnCancelProcessingCommand();
+    }
+}

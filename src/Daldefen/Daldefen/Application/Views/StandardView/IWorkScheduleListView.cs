@@ -1,0 +1,86 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Drawing;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraLayout.Utils;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
+using Dratara.Application.Commands;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application;
+using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine.DALDEFEN3Adapter;
+using Dratara.Daldefen.Application.Views.TreeView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Domain.Helpers;
+using Dratara.Daldefen.Infrastructure.Utils.Helpers;
+using Dratara.Daldefen.Presentation.Utils.Helpers;
+using Dratara.Daldefen.Presentation.WindowsForms.Properties;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common.TimeRangeSelector;
+using Dratara.Infrastructure.Utils.Extensions;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.Core;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    public interface IWorkScheduleListView : IView
+    {
+        new IWorkScheduleListViewEvents EventsHandler { get; set; }
+        string GroupWhoText { set; }
+        string GroupResultText { set; }
+        string GridColumnDateCaption { get; set; }
+        string GridColumnDayOfWeekCaption { get; set; }
+        string GridColumnEmployeeCaption { get; set; }
+        string GridColumnNumberOfHoursToWorkCaption { get; set; }
+        string ButtonGetResultsCaption { set; }
+        string ButtonReportCaption { set; }
+        string GroupOptionsText { set; }
+        string ButtonOptionShowNamesOfDays { set; }
+        string ButtonOptionShowCodesOfDays { set; }
+        string ButtonOptionShowCorrectedDays { set; }
+        string ButtonOptionShowAbsences { set; }
+        string ButtonOptionShowWorkingDays { set; }
+        string ButtonOptionShowAdditionalDays { set; }
+        string ButtonOptionShowHolidaysAndDaysOff { set; }
+        string ButtonOptionShowBackgroundColor { set; }
+        string ButtonOptionShowAbsenceNames { set; }
+        string ButtonOptionShowNumberOfHoursToWork { set; }
+        string ButtonOptionShowGroups { set; }
+        string ButtonOptionChangeView { set; }
+        string PopupMenuItemButtonCorrectEmployeeCalendarDayCaption { get; set; }
+        string PopupMenuItemButtonCorrectEmployeeAbsenceCaption { get; set; }
+        void FillGroupAndEmployeeSelector(List<Group> groups, List<Employee> employees);
+        void FillResult(List<Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<EmployeeAbsenceHour> absenceHours, List<DateTime> days);
+        List<int> SelectedObjectsId { get; }
+        bool TimeRangeMonth { get; }
+        int Month { get; }
+        int Year { get; }
+        DateTime DateStartOfPeriod { get; }
+        DateTime DateEndOfPeriod { get; }
+        IList<RowCellEmployeeWorkSchedule> SelectedCells { get; }
+        int RadioGroupWho { get; }
+        void SetDefaultValues(bool timeRangeMonth, DateTime dateStartOfPeriod, DateTime dateEndOfPeriod, int who, int[] selectedIds);
+        void OnTestCommand();
+        void RefreshResult();
+        void RefreshResultForPrint();
+        void ClearActiveFilter();
+        void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText);
+    }
+}
