@@ -1,14 +1,45 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 {
+    /// <summary>
+    /// Calculates a period day by day: assigns the events to the calendar days and lets a
+    /// <see cref="TaDayCalculator"/> count each day.
+    /// </summary>
     public class TaCalculationEngine : ICalculationEngine
     {
-        private ITaWorkHistory _workHistory;
+        private TaWorkHistory _workHistory;
 
         public ITaWorkHistory CalculateWorkResults(TaWorkPeriod workPeriod)
         {
-            throw new NotImplementedException();
+            var calendarDays = workPeriod.Employee?.Calendar?.CalendarDays ?? new List<TaCalendarWorkDayDef>();
+            var workDays = calendarDays
+                .Where(d => d.WorkDayDate.Date >= workPeriod.FromDateTime.Date && d.WorkDayDate.Date <= workPeriod.ToDateTime.Date)
+                .OrderBy(d => d.WorkDayDate)
+                .Select(d => new TaWorkDay { StartDateTime = d.WorkDayDate.Date, DayDef = d, Bounds = TaDayDefTimes.Bounds(d) })
+                .ToList();
+
+            var events = (workPeriod.EventsList ?? new List<TaEvent>())
+                .Where(e => !e.IsDeleted && e.TaType != null)
+                .OrderBy(e => e.EventDate)
+                .ToList();
+
+            var workDaysEvents = workDays.ToDictionary(d => d, d => new List<TaEvent>());
+            foreach (var taEvent in events)
+            {
+                var workDay = workDays.FirstOrDefault(d => taEvent.EventDate >= d.Bounds.Begin && taEvent.EventDate < d.Bounds.End);
+                if (workDay != null)
+                    workDaysEvents[workDay].Add(taEvent);
+            }
+
+            var results = workDays
+                .Select(d => new TaDayCalculator(workPeriod, d, workDaysEvents[d]).Calculate())
+                .ToList();
+
+            _workHistory = new TaWorkHistory(results, workDaysEvents);
+            return _workHistory;
         }
 
         public ITaWorkHistory WorkHistory() => _workHistory;
