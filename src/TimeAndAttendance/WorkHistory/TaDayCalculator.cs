@@ -7,13 +7,16 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
     /// <summary>Counts one work day from its events, schedule, absences and holidays.</summary>
     public class TaDayCalculator
     {
+        private const int EntryEventCode = 0;
         private const int ExitEventCode = 16;
+        private const int BusinessExitWithCloseEventCode = 150;
 
         private readonly TaWorkPeriod _period;
         private readonly TaWorkDay _workDay;
         private readonly TaCalendarWorkDayDef _dayDef;
         private readonly List<TaEvent> _events;
         private readonly TaDayResult _result;
+        private readonly TaTimeInterval _work;
 
         public TaDayCalculator(TaWorkPeriod period, TaWorkDay workDay, List<TaEvent> events)
         {
@@ -22,51 +25,380 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             _dayDef = workDay.DayDef;
             _events = events;
             _result = new TaDayResult(workDay);
+            _work = TaDayDefTimes.Work(_dayDef);
         }
 
         public TaDayResult Calculate()
         {
             var segments = BuildSegments();
-            var work = TaDayDefTimes.Work(_dayDef);
+            CountPresence(segments);
 
-            foreach (var segment in segments.Where(s => s.Type.BeginEventCode != ExitEventCode))
+            var counted = new List<TaCountedTime>();
+            if (segments.Count > 0)
             {
-                _result.AddTime(segment.Type.Code, segment.Interval.Duration);
-                _result.Time += segment.Interval.Duration;
+                counted = CountWork(segments);
+                counted = ApplyBreaks(counted);
+                counted = ApplyOvertimes(counted);
+                counted = ApplyMaxConstraints(counted);
             }
+            counted = ApplyAbsences(counted);
 
-            foreach (var segment in segments.Where(s => s.Type.ToWorkTime))
+            foreach (var part in counted)
             {
-                var counted = segment.Interval.Overlap(work);
-                _result.AddCalcTime(segment.Type.Code, counted);
-                _result.CalcTime += counted;
+                _result.AddCalcTime(part.Code, part.Interval.Duration);
             }
+            foreach (var code in counted.Select(c => c.Code).Distinct().ToList())
+            {
+                if (_result.CalcTimeByCode.TryGetValue(code, out var time))
+                    _result.CalcTime += time;
+            }
+            ApplyCalcTimePrecision();
+            _result.Overtimes = TaOvertimeLevels.Codes.Aggregate(TimeSpan.Zero,
+                (sum, code) => sum + (_result.CalcTimeByCode.TryGetValue(code, out var time) ? time : TimeSpan.Zero));
 
-            var lastExit = _events.LastOrDefault(e => e.TaType.EventCode == ExitEventCode);
-            if (lastExit != null)
-                _result.LastExit = lastExit.EventDate;
+            var intervals = counted.Where(c => !c.IsAbsence).Select(c => c.Interval).ToList();
+            _result.NightTime = _dayDef.NightTimeAlwaysZero ? TimeSpan.Zero : NightWindows().Aggregate(TimeSpan.Zero, (sum, w) => sum + w.Overlap(intervals));
+            _result.SunAndHolidays = SunAndHolidayWindow()?.Overlap(intervals) ?? TimeSpan.Zero;
+            CountDelayAndEarlierExit(segments);
             return _result;
         }
 
         /// <summary>
         /// Pairs the day's events: each event opens the attendance type whose BeginEventCode is
-        /// its code, until the next event.
+        /// its code, until the next event. Times are whole minutes within the day's bounds; the
+        /// first entry and the last exit are rounded as the day definition says.
         /// </summary>
         private List<TaSegment> BuildSegments()
         {
             var segments = new List<TaSegment>();
-            for (var i = 0; i + 1 < _events.Count; i++)
+            var times = _events.Select(e => Clip(Minute(e.EventDate))).ToList();
+            var firstEntry = _events.FindIndex(e => e.TaType.EventCode == EntryEventCode);
+            var lastExit = _events.FindLastIndex(e => e.TaType.EventCode == ExitEventCode);
+            if (firstEntry >= 0 && _dayDef.BeginWorkPrecisionEnabled)
+                times[firstEntry] = TaRounding.Entry(times[firstEntry], _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, false);
+            if (lastExit >= 0 && _dayDef.EndWorkPrecisionEnabled)
+                times[lastExit] = TaRounding.Exit(times[lastExit], _dayDef.EndWorkPrecision, _dayDef.EndWorkMargin, false);
+
+            for (var i = 0; i < _events.Count; i++)
             {
                 var type = AttendanceTypeOf(_events[i]);
-                if (type == null)
+                if (type == null || _events[i].TaType.EventCode == ExitEventCode)
                     continue;
-                segments.Add(new TaSegment(new TaTimeInterval(Minute(_events[i].EventDate), Minute(_events[i + 1].EventDate)), type, _events[i]));
+                if (_events[i].TaType.EventCode == BusinessExitWithCloseEventCode)
+                {
+                    // A business exit with automatic closing ends the day at the end of work.
+                    var close = times[i] > _work.End ? times[i] : _work.End;
+                    segments.Add(new TaSegment(new TaTimeInterval(times[i], close), type, _events[i]));
+                    break;
+                }
+                if (i + 1 < _events.Count)
+                    segments.Add(new TaSegment(new TaTimeInterval(times[i], times[i + 1]), type, _events[i]));
             }
             return segments;
         }
 
+        /// <summary>
+        /// Presence: each type's time as the events give it, and the span from the first event
+        /// to the last exit (or the automatic closing), with the margins of tolerance.
+        /// </summary>
+        private void CountPresence(List<TaSegment> segments)
+        {
+            if (segments.Count == 0)
+                return;
+            foreach (var segment in segments)
+            {
+                _result.AddTime(segment.Type.Code, segment.Interval.Duration);
+            }
+
+            var first = segments[0];
+            var begin = Minute(first.OpeningEvent.EventDate);
+            if (first.OpeningEvent.TaType.EventCode == EntryEventCode && _dayDef.BeginWorkPrecisionEnabled)
+                begin = TaRounding.Entry(begin, _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, true);
+            var last = segments[segments.Count - 1];
+            var end = last.Interval.End;
+            var lastExit = _events.LastOrDefault(e => e.TaType.EventCode == ExitEventCode);
+            if (lastExit != null && last.OpeningEvent.TaType.EventCode != BusinessExitWithCloseEventCode)
+            {
+                end = Minute(lastExit.EventDate);
+                if (_dayDef.EndWorkPrecisionEnabled)
+                    end = TaRounding.Exit(end, _dayDef.EndWorkPrecision, _dayDef.EndWorkMargin, true);
+                _result.LastExit = lastExit.EventDate;
+            }
+            var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => end >= b.Begin && end < b.End);
+            if (!paidBreakAtExit.IsEmpty)
+                end = paidBreakAtExit.End;
+            _result.Time = new TaTimeInterval(Clip(begin), Clip(end)).Duration;
+        }
+
+        /// <summary>The work time of the events within the hours that count: the scheduled work, widened by the earlier entry and later exit times and by the overtime windows.</summary>
+        private List<TaCountedTime> CountWork(List<TaSegment> segments)
+        {
+            var countable = new List<TaTimeInterval> { CountableWork() };
+            countable.AddRange(ClockOvertimeWindows().Select(w => w.Interval));
+            var counted = new List<TaCountedTime>();
+            foreach (var segment in segments.Where(s => s.Type.ToWorkTime && !TaOvertimeLevels.IsLevel(s.Type.Code)))
+            {
+                foreach (var piece in Union(countable).Select(c => segment.Interval.Intersect(c)).Where(p => !p.IsEmpty))
+                {
+                    counted.Add(new TaCountedTime(segment.Type.Code, piece));
+                }
+            }
+            return counted;
+        }
+
+        private TaTimeInterval CountableWork()
+        {
+            var begin = TaDayDefTimes.IsSet(_dayDef.EarlierEntryTime) ? TaDayDefTimes.At(_dayDef, _dayDef.EarlierEntryTime) : _work.Begin;
+            var end = TaDayDefTimes.IsSet(_dayDef.LaterExitTime) ? TaDayDefTimes.At(_dayDef, _dayDef.LaterExitTime) : _work.End;
+            if (begin > _work.Begin)
+                begin = _work.Begin;
+            if (end <= _work.Begin)
+                end = end.AddDays(1);
+            if (end < _work.End)
+                end = _work.End;
+            return new TaTimeInterval(begin, end);
+        }
+
+        /// <summary>
+        /// Fixed breaks: a paid break is counted as its own type for its whole length, an unpaid
+        /// one is not counted; either way its time is taken out of the work around it.
+        /// </summary>
+        private List<TaCountedTime> ApplyBreaks(List<TaCountedTime> counted)
+        {
+            var breaks = (_dayDef.Breaks ?? new List<TaAttendanceInterval>())
+                .Where(b => b.AttendanceType != null)
+                .Select(b => new { b.AttendanceType, Interval = InWorkDay(b) })
+                .ToList();
+            if (breaks.Count == 0 || counted.Count == 0)
+                return counted;
+            var result = counted.SelectMany(c => c.Interval.Subtract(breaks.Select(b => b.Interval)).Select(i => new TaCountedTime(c.Code, i))).ToList();
+            foreach (var paidBreak in breaks.Where(b => b.AttendanceType.ToWorkTime))
+            {
+                var credited = paidBreak.Interval.Intersect(_work);
+                if (!credited.IsEmpty)
+                    result.Add(new TaCountedTime(paidBreak.AttendanceType.Code, credited));
+            }
+            return result;
+        }
+
+        private IEnumerable<TaTimeInterval> PaidBreaks() =>
+            (_dayDef.Breaks ?? new List<TaAttendanceInterval>())
+                .Where(b => b.AttendanceType != null && b.AttendanceType.ToWorkTime)
+                .Select(InWorkDay);
+
+        /// <summary>
+        /// Overtime windows: a window with an end after its begin is a span of the clock, one
+        /// whose end is not after its begin gives the hours of work after which its level starts.
+        /// </summary>
+        private List<TaCountedTime> ApplyOvertimes(List<TaCountedTime> counted)
+        {
+            var result = counted;
+            foreach (var window in ClockOvertimeWindows())
+            {
+                var area = window.Interval;
+                var carved = new List<TaCountedTime>();
+                foreach (var part in result)
+                {
+                    if (TaOvertimeLevels.IsLevel(part.Code) || IsPaidBreak(part.Code))
+                    {
+                        carved.Add(part);
+                        continue;
+                    }
+                    var cuts = _dayDef.OvertimeCalcType.Value == 1 ? area.Subtract(new[] { _work }).ToList() : new List<TaTimeInterval> { area };
+                    foreach (var rest in part.Interval.Subtract(cuts))
+                        carved.Add(new TaCountedTime(part.Code, rest));
+                    foreach (var cut in cuts)
+                    {
+                        var overtime = part.Interval.Intersect(cut);
+                        if (!overtime.IsEmpty)
+                            carved.Add(new TaCountedTime(window.Code, overtime));
+                    }
+                }
+                result = carved;
+            }
+
+            var thresholds = ThresholdOvertimes();
+            if (thresholds.Count == 0)
+                return result;
+            var worked = TimeSpan.Zero;
+            var withLevels = new List<TaCountedTime>();
+            foreach (var part in result.OrderBy(p => p.Interval.Begin))
+            {
+                if (TaOvertimeLevels.IsLevel(part.Code))
+                {
+                    withLevels.Add(part);
+                    continue;
+                }
+                var begin = part.Interval.Begin;
+                while (begin < part.Interval.End)
+                {
+                    var level = thresholds.LastOrDefault(t => t.Hours <= worked);
+                    var next = thresholds.FirstOrDefault(t => t.Hours > worked);
+                    var end = part.Interval.End;
+                    if (next != null && begin + (next.Hours - worked) < end)
+                        end = begin + (next.Hours - worked);
+                    withLevels.Add(new TaCountedTime(level?.Code ?? part.Code, new TaTimeInterval(begin, end)));
+                    worked += end - begin;
+                    begin = end;
+                }
+            }
+            return withLevels;
+        }
+
+        private bool IsPaidBreak(string code) =>
+            (_dayDef.Breaks ?? new List<TaAttendanceInterval>()).Any(b => b.AttendanceType?.Code == code);
+
+        private List<TaOvertimeWindow> ClockOvertimeWindows() =>
+            (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
+                .Where(o => o.AttendanceType != null && o.EndInterval.TimeOfDay > o.BeginInterval.TimeOfDay)
+                .Select(o => new TaOvertimeWindow(o.AttendanceType.Code, InWorkDay(o), TimeSpan.Zero))
+                .ToList();
+
+        private List<TaOvertimeWindow> ThresholdOvertimes() =>
+            (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
+                .Where(o => o.AttendanceType != null && o.EndInterval.TimeOfDay <= o.BeginInterval.TimeOfDay)
+                .Select(o => new TaOvertimeWindow(o.AttendanceType.Code, default(TaTimeInterval), o.BeginInterval.TimeOfDay))
+                .GroupBy(o => o.Hours)
+                .Select(g => g.First())
+                .OrderBy(o => o.Hours)
+                .ToList();
+
+        /// <summary>A normative maximum with Trim caps the counted time of its type.</summary>
+        private List<TaCountedTime> ApplyMaxConstraints(List<TaCountedTime> counted)
+        {
+            foreach (var constraint in (_dayDef.ListNormativeMaxConstraints ?? new List<TaConstraint>()).Where(c => c.Trim && c.AttendancePeriod != null))
+            {
+                var left = constraint.TimeValue;
+                var capped = new List<TaCountedTime>();
+                foreach (var part in counted.OrderBy(c => c.Interval.Begin))
+                {
+                    if (part.Code != constraint.AttendancePeriod.Code)
+                    {
+                        capped.Add(part);
+                        continue;
+                    }
+                    var kept = part.Interval.Duration < left ? part.Interval.Duration : left;
+                    left -= kept;
+                    if (kept > TimeSpan.Zero)
+                        capped.Add(new TaCountedTime(part.Code, new TaTimeInterval(part.Interval.Begin, part.Interval.Begin + kept)));
+                }
+                counted = capped;
+            }
+            return counted;
+        }
+
+        /// <summary>A whole-day absence replaces the day's work: a paid one counts the norm.</summary>
+        private List<TaCountedTime> ApplyAbsences(List<TaCountedTime> counted)
+        {
+            var absence = (_period.Absences ?? new List<TaAbsence>())
+                .FirstOrDefault(a => a.AbsenceDate.Date == _workDay.StartDateTime && a.AttendanceType != null);
+            if (absence == null)
+                return counted;
+            var result = new List<TaCountedTime>();
+            if (absence.AttendanceType.ToWorkTime && _dayDef.WorkHoursNorm > TimeSpan.Zero)
+                result.Add(new TaCountedTime(absence.AttendanceType.Code, new TaTimeInterval(_work.Begin, _work.Begin + _dayDef.WorkHoursNorm), true));
+            return result;
+        }
+
+        private void ApplyCalcTimePrecision()
+        {
+            if (!_dayDef.CalcTimePrecisionEnabled)
+                return;
+            var rounded = TaRounding.Duration(_result.CalcTime, _dayDef.CalcTimePrecision, _dayDef.CalcTimeMargin);
+            var cut = _result.CalcTime - rounded;
+            _result.CalcTime = rounded;
+            if (_result.CalcTimeByCode.TryGetValue("PR", out var work))
+                _result.CalcTimeByCode["PR"] = work - cut;
+        }
+
+        private void CountDelayAndEarlierExit(List<TaSegment> segments)
+        {
+            if (segments.Count == 0 || _dayDef.WorkDayType != TaWorkDayType.WorkDay || IsNonStandard)
+                return;
+            var entry = segments[0].Interval.Begin;
+            if (entry > _work.Begin && entry < _work.End)
+                _result.Delay = entry - _work.Begin;
+            if (_events[_events.Count - 1].TaType.EventCode != ExitEventCode)
+                return;
+            var exit = segments[segments.Count - 1].Interval.End;
+            var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => exit >= b.Begin && exit < b.End);
+            if (!paidBreakAtExit.IsEmpty)
+                exit = paidBreakAtExit.End;
+            if (exit < _work.End && exit > _work.Begin)
+                _result.EarlierExit = _work.End - exit;
+        }
+
+        /// <summary>A non-standard day: its work hours span the whole day, so no delays or earlier exits.</summary>
+        private bool IsNonStandard => _work.Duration >= TimeSpan.FromDays(1);
+
+        private IEnumerable<TaTimeInterval> NightWindows()
+        {
+            if (!TaDayDefTimes.IsSet(_dayDef.NightTimeBegin) && !TaDayDefTimes.IsSet(_dayDef.NightTimeEnd))
+                yield break;
+            var begin = _dayDef.NightTimeBegin.TimeOfDay;
+            var end = _dayDef.NightTimeEnd.TimeOfDay;
+            if (begin == end)
+                yield break;
+            for (var day = _workDay.StartDateTime.AddDays(-1); day <= _workDay.StartDateTime.AddDays(1); day = day.AddDays(1))
+            {
+                yield return new TaTimeInterval(day + begin, end > begin ? day + end : day.AddDays(1) + end);
+            }
+        }
+
+        private TaTimeInterval? SunAndHolidayWindow()
+        {
+            var day = _workDay.StartDateTime;
+            var isHoliday = (_period.Holidays ?? new List<TaHoliday>()).Any(h => h.HolidayDate.Date == day);
+            if (!_dayDef.SundayAndHolidayEnabled || (day.DayOfWeek != DayOfWeek.Sunday && !isHoliday))
+                return null;
+            var begin = day + _dayDef.SundayAndHolidayStartTime;
+            return new TaTimeInterval(begin, begin.AddDays(1));
+        }
+
+        /// <summary>Places an interval of the day definition on the day, after the start of work if its hours are before it.</summary>
+        private TaTimeInterval InWorkDay(TaAttendanceInterval interval)
+        {
+            var begin = _workDay.StartDateTime + interval.BeginInterval.TimeOfDay;
+            var end = _workDay.StartDateTime + interval.EndInterval.TimeOfDay;
+            if (begin < _workDay.Bounds.Begin && begin.AddDays(1) <= _workDay.Bounds.End)
+                begin = begin.AddDays(1);
+            while (end <= begin)
+                end = end.AddDays(1);
+            return new TaTimeInterval(begin, end);
+        }
+
+        private static IEnumerable<TaTimeInterval> Union(IEnumerable<TaTimeInterval> intervals)
+        {
+            TaTimeInterval? current = null;
+            foreach (var interval in intervals.Where(i => !i.IsEmpty).OrderBy(i => i.Begin))
+            {
+                if (current == null)
+                {
+                    current = interval;
+                }
+                else if (interval.Begin <= current.Value.End)
+                {
+                    current = new TaTimeInterval(current.Value.Begin, interval.End > current.Value.End ? interval.End : current.Value.End);
+                }
+                else
+                {
+                    yield return current.Value;
+                    current = interval;
+                }
+            }
+            if (current != null)
+                yield return current.Value;
+        }
+
         private TaAttendancePeriod AttendanceTypeOf(TaEvent taEvent) =>
             _period.AttendanceTypes?.FirstOrDefault(t => t.BeginEventCode == taEvent.TaType.EventCode);
+
+        private DateTime Clip(DateTime time)
+        {
+            if (time < _workDay.Bounds.Begin)
+                return _workDay.Bounds.Begin;
+            return time > _workDay.Bounds.End ? _workDay.Bounds.End : time;
+        }
 
         private static DateTime Minute(DateTime time) => new DateTime(time.Ticks - time.Ticks % TimeSpan.TicksPerMinute);
     }

@@ -20,6 +20,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 
         public bool IsEmpty => End <= Begin;
 
+        public bool Contains(DateTime time) => time >= Begin && time < End;
+
         public TaTimeInterval Intersect(TaTimeInterval other)
         {
             var begin = Begin > other.Begin ? Begin : other.Begin;
