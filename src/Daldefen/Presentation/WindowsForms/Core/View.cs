@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Dratara.Application.Commands;
@@ -63,6 +64,11 @@ namespace Dratara.Presentation.WindowsForms.Core
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Image Image { get; set; }
 
+        /// <summary>Vector icon of the document that hosts the view.</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public SvgImage SvgImage { get; set; }
+
         /// <summary>
         /// Width of the dialog that hosts the view. Set before the view is hosted, it is kept and
         /// the dialog takes it when it opens (0: the dialog fits the view).
@@ -92,6 +98,13 @@ namespace Dratara.Presentation.WindowsForms.Core
                 if (ParentForm != null)
                     ParentForm.Height = value;
             }
+        }
+
+        /// <summary>The dialog or document window that hosts the view, or null.</summary>
+        [Browsable(false)]
+        protected BaseControlContainer BaseControlContainer
+        {
+            get { return ParentForm as BaseControlContainer; }
         }
 
         #region Commands

@@ -57,7 +57,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.AddRange(new[] { notificationColumn, selectedColumn });
 
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Size = new Size(86, 22) };
-            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Size = new Size(86, 22), DialogResult = DialogResult.Cancel };
+            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Size = new Size(86, 22) };
             layoutControl1 = new LayoutControl { Name = "layoutControl1", Dock = DockStyle.Fill, AllowCustomization = false };
             layoutControl1.Controls.AddRange(new Control[] { gridControl, btnOK, btnCancel });
             layoutControl1.Root.GroupBordersVisible = false;

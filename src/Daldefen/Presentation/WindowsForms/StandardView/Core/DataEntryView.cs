@@ -31,7 +31,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected DataEntryView()
         {
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Size = new Size(86, 22) };
-            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Size = new Size(86, 22), DialogResult = DialogResult.Cancel };
+            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Size = new Size(86, 22) };
             layoutControlBase = new LayoutControl { Name = "layoutControlBase", Dock = DockStyle.Bottom, Height = 28, AllowCustomization = false };
             layoutControlBase.Controls.Add(btnOK);
             layoutControlBase.Controls.Add(btnCancel);

@@ -40,7 +40,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             errorProvider = new DXErrorProvider { ContainerControl = this };
 
             btnOK = new SimpleButton { Name = "btnOK", Text = "Zapisz moje zmiany", Dock = DockStyle.Right, Width = 140 };
-            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Dock = DockStyle.Right, Width = 90, DialogResult = DialogResult.Cancel };
+            btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Dock = DockStyle.Right, Width = 90 };
             var bottomBar = new PanelControl { Name = "bottomBar", Dock = DockStyle.Bottom, Height = 28, BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder };
             bottomBar.Controls.Add(btnOK);
             bottomBar.Controls.Add(btnCancel);

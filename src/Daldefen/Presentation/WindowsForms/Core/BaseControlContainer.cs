@@ -1,0 +1,84 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Dratara.Presentation.WindowsForms.Core
+{
+    /// <summary>
+    /// The window that hosts a view: a modal dialog, or a document inside the main window. It
+    /// takes the view's caption and size, tells the view when it is shown and closed (the view may
+    /// refuse to close), and closes when the view is disposed.
+    /// </summary>
+    public class BaseControlContainer : XtraForm
+    {
+        private readonly UserControl _control;
+
+        public BaseControlContainer(UserControl control, bool showInTaskbar)
+        {
+            _control = control;
+            var view = control as View;
+
+            Text = control.Text;
+            ShowInTaskbar = showInTaskbar;
+            StartPosition = FormStartPosition.CenterParent;
+            MinimizeBox = false;
+            if (view != null && view.Image != null)
+                Icon = Icon.FromHandle(new Bitmap(view.Image).GetHicon());
+
+            ClientSize = control.Size;
+            if (view != null && view.ParentWidth > 0)
+                Width = view.ParentWidth;
+            if (view != null && view.ParentHeight > 0)
+                Height = view.ParentHeight;
+            control.Dock = DockStyle.Fill;
+            Controls.Add(control);
+
+            control.TextChanged += (s, e) => Text = control.Text;
+            control.Disposed += (s, e) =>
+            {
+                if (!IsDisposed && !Disposing)
+                    Close();
+            };
+        }
+
+        /// <summary>The hosted view.</summary>
+        public UserControl HostedView
+        {
+            get { return _control; }
+        }
+
+        /// <summary>Centres the window over its owner (used after a view changed its size).</summary>
+        public new void CenterToParent()
+        {
+            if (Owner != null || MdiParent != null)
+                base.CenterToParent();
+            else
+                CenterToScreen();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            var view = _control as View;
+            if (view != null)
+                view.OnLoaded();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            var view = _control as View;
+            if (!e.Cancel && view != null && !view.IsDisposed && e.CloseReason == CloseReason.UserClosing)
+                e.Cancel = !view.OnClosing();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            var view = _control as View;
+            if (view != null)
+                view.OnClosed();
+            base.OnFormClosed(e);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using DevExpress.XtraEditors.DXErrorProvider;
+
+namespace Dratara.Presentation.WindowsForms.Core
+{
+    /// <summary>
+    /// A view shown as a dialog of its own (wizards, progress dialogs): the derived view lays out
+    /// its controls and buttons; errors on editors are marked with the error provider.
+    /// </summary>
+    public class DialogView : View
+    {
+        protected DXErrorProvider errorProvider;
+
+        public DialogView()
+        {
+            errorProvider = new DXErrorProvider { ContainerControl = this };
+        }
+
+        /// <summary>Shows the message from any thread.</summary>
+        public override void ShowError(string message)
+        {
+            if (InvokeRequired)
+                Invoke(new System.Action(() => base.ShowError(message)));
+            else
+                base.ShowError(message);
+        }
+    }
+}
