@@ -61,11 +61,14 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.OptionsView.ShowGroupPanel = false;
             gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
 
-            notificationColumn = new GridColumn { Name = "notificationColumn", FieldName = "State", Caption = string.Empty, Width = 22, VisibleIndex = 0 };
+            notificationColumn = gridView.Columns.AddField("State");
+            notificationColumn.Name = "notificationColumn";
+            notificationColumn.Caption = string.Empty;
+            notificationColumn.Width = 22;
+            notificationColumn.VisibleIndex = 0;
             notificationColumn.OptionsColumn.FixedWidth = true;
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.ShowCaption = false;
-            gridView.Columns.Add(notificationColumn);
 
             splitContainerControl1 = new SplitContainerControl { Name = "splitContainerControl1", Dock = DockStyle.Fill, PanelVisibility = SplitPanelVisibility.Panel1 };
             splitContainerControl1.Panel1.Controls.Add(gridControl);
@@ -338,8 +341,14 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         private void GridViewDoubleClick(object sender, EventArgs e)
         {
-            var hit = gridView.CalcHitInfo(gridControl.PointToClient(MousePosition));
-            if (hit.InRow)
+            OnGridViewDoubleClick(gridControl.PointToClient(MousePosition));
+        }
+
+        /// <summary>A double-click at <paramref name="pt"/> (grid coordinates) on a row opens it.</summary>
+        protected virtual void OnGridViewDoubleClick(Point pt)
+        {
+            var hit = gridView.CalcHitInfo(pt);
+            if (hit.InRow && hit.RowHandle >= 0)
                 OnMouseDoubleClick();
         }
 
