@@ -1,0 +1,33 @@
+using System.Windows.Forms;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+
+namespace Dratara.Presentation.WindowsForms.Common
+{
+    /// <summary>
+    /// Edits the system settings object in a property grid, with OK and Cancel.
+    /// </summary>
+    public class SystemSettingsEditView : EditView
+    {
+        protected DrataraPropertyGrid drataraPropertyGridSettings;
+
+        public SystemSettingsEditView()
+        {
+            drataraPropertyGridSettings = new DrataraPropertyGrid { Name = "drataraPropertyGridSettings", Dock = DockStyle.Fill };
+            Controls.Add(drataraPropertyGridSettings);
+            drataraPropertyGridSettings.BringToFront();
+        }
+
+        /// <summary>The settings object the grid edits.</summary>
+        public object SystemSettings
+        {
+            get { return drataraPropertyGridSettings.SelectedObject; }
+            set { drataraPropertyGridSettings.SelectedObject = value; }
+        }
+
+        public override void ClearControls()
+        {
+            base.ClearControls();
+            drataraPropertyGridSettings.SelectedObject = null;
+        }
+    }
+}
