@@ -11,7 +11,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import
 
         public string FilePath { get; set; }
 
-        public IList<GroupData> GetGroups()
+        public IList<GroupData> GetGroupData()
         {
             List<GroupData> groupDatas = new List<GroupData>();
             using (var sr = new StreamReader(this.FilePath))

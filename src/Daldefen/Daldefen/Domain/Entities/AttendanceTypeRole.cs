@@ -1,0 +1,9 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public enum AttendanceTypeRole
+    {
+        None,
+        Brake,
+        Break = Brake
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class CalendarDay : CalendarDayBase
+    {
+        public int CalendarID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class CheckableEmployee : Employee
+    {
+        public bool Selected { get; set; }
+    }
+}

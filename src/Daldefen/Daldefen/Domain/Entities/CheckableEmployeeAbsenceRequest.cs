@@ -1,0 +1,7 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class CheckableEmployeeAbsenceRequest : EmployeeAbsenceRequest
+    {
+        public bool Selected { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class CheckableGroup : Group
+    {
+        public bool Selected { get; set; }
+    }
+}

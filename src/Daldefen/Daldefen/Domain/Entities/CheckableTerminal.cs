@@ -1,0 +1,7 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class CheckableTerminal : Terminal
+    {
+        public bool Selected { get; set; }
+    }
+}

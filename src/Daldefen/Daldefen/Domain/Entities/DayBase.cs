@@ -1,0 +1,12 @@
+using System;
+using System.Drawing;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class DayBase : EntityBase
+    {
+        public DateTime Date { get; set; }
+        public int Color { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class EmployeeAbsenceRequest : EntityBase
+    {
+        public int EmployeeID { get; set; }
+        public Employee Employee { get; set; }
+        public DateTime RequestDate { get; set; }
+        public int Status { get; set; }
+        public string StatusDisplayName { get; set; }
+        public DateTime? StatusUpdatedDate { get; set; }
+        public string StatusUpdatedByOperatorDisplayName { get; set; }
+        public string Comment { get; set; }
+    }
+}

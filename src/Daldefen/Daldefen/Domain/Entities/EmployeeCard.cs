@@ -1,0 +1,14 @@
+using System.ComponentModel;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class EmployeeCard : EntityBase
+    {
+        public int EmployeeID { get; set; }
+        public string EmployeeTAID { get; set; }
+        public string CardNumber { get; set; }
+        public string Description { get; set; }
+        public byte State { get; set; }
+    }
+}

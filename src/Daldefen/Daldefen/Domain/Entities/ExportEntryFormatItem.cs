@@ -1,0 +1,18 @@
+using System;
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class ExportEntryFormatItem : EntityBase
+    {
+        public int ExportEntryFormatID { get; set; }
+        public string Type { get; set; }
+        public int OrderIndex { get; set; }
+        public string DynamicName { get; set; }
+        public string Value { get; set; }
+        public static ExportEntryFormatItem CreateNew(string type, int orderIndex, string dynamicName, string value)
+        {
+            return new ExportEntryFormatItem { Type = type, OrderIndex = orderIndex, DynamicName = dynamicName, Value = value };
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Domain.Core.Entities;
+
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class Organization : NamedEntityBase
+    {
+    }
+}

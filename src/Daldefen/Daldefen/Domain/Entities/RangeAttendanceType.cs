@@ -1,0 +1,10 @@
+using Dratara.Domain.Security.Entities;
+
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public class RangeAttendanceType : AttendanceTypeBase
+    {
+        public AttendanceTypeRole Role { get; set; }
+        public byte State { get; set; }
+    }
+}

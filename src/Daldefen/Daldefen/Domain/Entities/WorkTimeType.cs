@@ -1,0 +1,10 @@
+namespace Dratara.Daldefen.Domain.Entities
+{
+    public enum WorkTimeType
+    {
+        Fixed,
+        Continuous,
+        Flexible,
+        Shifts
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    public enum ConfirmationResult
+    {
+        Yes,
+        YesToAll,
+        No,
+        NoToAll
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    public enum InsertType
+    {
+        Left,
+        Right,
+        Bottom
+    }
+}

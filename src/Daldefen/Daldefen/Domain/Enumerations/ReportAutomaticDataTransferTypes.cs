@@ -1,0 +1,8 @@
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    public enum ReportAutomaticDataTransferTypes
+    {
+        SendByEMail,
+        WriteToDisk
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    public enum ReportAutomaticHoursBack
+    {
+        Eight = 8
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Daldefen.Domain.Entities;
+
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    public enum ReportAutomaticTypes
+    {
+        Group,
+        Individual,
+        AttendanceMonitor,
+        ExportFileGenerator,
+        CompleteCheckerOfEventLog
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    public enum TimeRangeSelectorPeriodType
+    {
+        UnknownOption,
+        Year,
+        Month,
+        DateTimeRange
+    }
+}

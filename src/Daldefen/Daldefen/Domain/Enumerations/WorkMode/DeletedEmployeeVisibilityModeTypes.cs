@@ -1,0 +1,11 @@
+namespace Dratara.Daldefen.Domain.Enumerations.WorkMode
+{
+    public enum DeletedEmployeeVisibilityModeTypes
+    {
+        Visible,
+        Shown = Visible,
+        Hidden,
+        Hide = Hidden,
+        InVisible = Hidden
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Dratara.Daldefen.Domain.ImportAndExport
+{
+    public interface IEmployeeCalendarImporter
+    {
+        IList<EmployeeCalendarData> GetEmployeeCalendarData();
+    }
+}

@@ -1,0 +1,14 @@
+namespace Dratara.Daldefen.Domain.ImportAndExport
+{
+    public class RangeAttendanceTypeData
+    {
+        public string Code { get; set; }
+        public int ColorCode { get; set; }
+        public string Comment1 { get; set; }
+        public string Comment2 { get; set; }
+        public string Name { get; set; }
+        public bool Predefined { get; set; }
+        public string StartEventTypeName { get; set; }
+        public bool ToWorkTime { get; set; }
+    }
+}

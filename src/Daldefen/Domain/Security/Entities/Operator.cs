@@ -1,0 +1,22 @@
+using System.ComponentModel;
+using Dratara.Domain.Core.Entities;
+using Dratara.Domain.Security.Enumerations;
+
+namespace Dratara.Domain.Security.Entities
+{
+    public class Operator : NamedEntityBase
+    {
+        public string Login { get; set; }
+        public string Password { get; set; }
+        public string DomainName { get; set; }
+        public string Email { get; set; }
+        public string Phone { get; set; }
+        public string Description { get; set; }
+        public bool Blocked { get; set; }
+        public bool IsInBuild { get; set; }
+        public AuthenticationMode ActiveAuthenticationMode { get; set; }
+        public byte Scope { get; set; }
+        public int? ScopeIdentity { get; set; }
+        public int ChildrenCount { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using Dratara.Domain.Security.Entities;
+
+namespace Dratara.Domain.Security.Enumerations
+{
+    public enum CommonSystemObjectCodes
+    {
+        Operator,
+        Role
+    }
+}
