@@ -29,7 +29,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var workDaysEvents = workDays.ToDictionary(d => d, d => new List<TaEvent>());
             foreach (var taEvent in events)
             {
-                var workDay = workDays.FirstOrDefault(d => taEvent.EventDate >= d.Bounds.Begin && taEvent.EventDate < d.Bounds.End);
+                var workDay = workDays.FirstOrDefault(d => d.Bounds.Contains(taEvent.EventDate)) ?? NearestDay(workDays, taEvent.EventDate);
                 if (workDay != null)
                     workDaysEvents[workDay].Add(taEvent);
             }
@@ -43,5 +43,11 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         }
 
         public ITaWorkHistory WorkHistory() => _workHistory;
+
+        /// <summary>An event shortly before a day's bounds, and in no day, belongs to that day.</summary>
+        private static TaWorkDay NearestDay(List<TaWorkDay> workDays, DateTime time)
+        {
+            return workDays.FirstOrDefault(d => time < d.Bounds.Begin && d.Bounds.Begin - time <= TimeSpan.FromHours(1));
+        }
     }
 }

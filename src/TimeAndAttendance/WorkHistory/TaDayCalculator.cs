@@ -58,7 +58,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 
             var intervals = counted.Where(c => !c.IsAbsence).Select(c => c.Interval).ToList();
             _result.NightTime = _dayDef.NightTimeAlwaysZero ? TimeSpan.Zero : NightWindows().Aggregate(TimeSpan.Zero, (sum, w) => sum + w.Overlap(intervals));
-            _result.SunAndHolidays = SunAndHolidayWindow()?.Overlap(intervals) ?? TimeSpan.Zero;
+            _result.SunAndHolidays = SunAndHolidayWindows().Aggregate(TimeSpan.Zero, (sum, w) => sum + w.Overlap(intervals));
             CountDelayAndEarlierExit(segments);
             return _result;
         }
@@ -93,6 +93,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 }
                 if (i + 1 < _events.Count)
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], times[i + 1]), type, _events[i]));
+                else if (!type.ToWorkTime && times[i] < _work.End)
+                    segments.Add(new TaSegment(new TaTimeInterval(times[i], _work.End), type, _events[i]));
             }
             return segments;
         }
@@ -111,13 +113,13 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             }
 
             var first = segments[0];
-            var begin = Minute(first.OpeningEvent.EventDate);
-            if (first.OpeningEvent.TaType.EventCode == EntryEventCode && _dayDef.BeginWorkPrecisionEnabled)
+            var begin = Minute(_events[0].EventDate);
+            if (_events[0].TaType.EventCode == EntryEventCode && _dayDef.BeginWorkPrecisionEnabled)
                 begin = TaRounding.Entry(begin, _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, true);
             var last = segments[segments.Count - 1];
             var end = last.Interval.End;
             var lastExit = _events.LastOrDefault(e => e.TaType.EventCode == ExitEventCode);
-            if (lastExit != null && last.OpeningEvent.TaType.EventCode != BusinessExitWithCloseEventCode)
+            if (lastExit != null && last.OpeningEvent.TaType.EventCode != BusinessExitWithCloseEventCode && lastExit.EventDate > last.OpeningEvent.EventDate)
             {
                 end = Minute(lastExit.EventDate);
                 if (_dayDef.EndWorkPrecisionEnabled)
@@ -193,6 +195,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private List<TaCountedTime> ApplyOvertimes(List<TaCountedTime> counted)
         {
             var result = counted;
+            if (_dayDef.OvertimeCalcType.Value == 1 && ThresholdOvertimes().Count == 0 && ClockOvertimeWindows().Count > 0)
+                return OvertimeBeyondNorm(result, ClockOvertimeWindows()[0].Code);
             foreach (var window in ClockOvertimeWindows())
             {
                 var area = window.Interval;
@@ -243,6 +247,28 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 }
             }
             return withLevels;
+        }
+
+        /// <summary>The work beyond the day's norm, taken from the end of the day, counts as overtime of the given level.</summary>
+        private List<TaCountedTime> OvertimeBeyondNorm(List<TaCountedTime> counted, string level)
+        {
+            var excess = counted.Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration) - _dayDef.WorkHoursNorm;
+            var result = new List<TaCountedTime>();
+            foreach (var part in counted.OrderByDescending(c => c.Interval.Begin))
+            {
+                if (excess <= TimeSpan.Zero || IsPaidBreak(part.Code))
+                {
+                    result.Add(part);
+                    continue;
+                }
+                var overtime = part.Interval.Duration < excess ? part.Interval.Duration : excess;
+                excess -= overtime;
+                var split = part.Interval.End - overtime;
+                result.Add(new TaCountedTime(level, new TaTimeInterval(split, part.Interval.End)));
+                if (split > part.Interval.Begin)
+                    result.Add(new TaCountedTime(part.Code, new TaTimeInterval(part.Interval.Begin, split)));
+            }
+            return result;
         }
 
         private bool IsPaidBreak(string code) =>
@@ -296,8 +322,19 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 return counted;
             var result = new List<TaCountedTime>();
             if (absence.AttendanceType.ToWorkTime && _dayDef.WorkHoursNorm > TimeSpan.Zero)
-                result.Add(new TaCountedTime(absence.AttendanceType.Code, new TaTimeInterval(_work.Begin, _work.Begin + _dayDef.WorkHoursNorm), true));
+                result.Add(new TaCountedTime(absence.AttendanceType.Code, new TaTimeInterval(_work.Begin, _work.Begin + AbsenceCredit()), true));
             return result;
+        }
+
+        /// <summary>What an absence day counts: the scheduled work without its unpaid breaks (the norm on a non-standard day).</summary>
+        private TimeSpan AbsenceCredit()
+        {
+            if (IsNonStandard)
+                return _dayDef.WorkHoursNorm;
+            var unpaidBreaks = (_dayDef.Breaks ?? new List<TaAttendanceInterval>())
+                .Where(b => b.AttendanceType != null && !b.AttendanceType.ToWorkTime)
+                .Aggregate(TimeSpan.Zero, (sum, b) => sum + InWorkDay(b).Overlap(_work));
+            return _work.Duration - unpaidBreaks;
         }
 
         private void ApplyCalcTimePrecision()
@@ -311,21 +348,41 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 _result.CalcTimeByCode["PR"] = work - cut;
         }
 
+        /// <summary>
+        /// A delay is an entry after the day's DelayAfterTime, an earlier exit a last exit before
+        /// its EarlierExitBeforeTime; a day without these times has neither.
+        /// </summary>
         private void CountDelayAndEarlierExit(List<TaSegment> segments)
         {
             if (segments.Count == 0 || _dayDef.WorkDayType != TaWorkDayType.WorkDay || IsNonStandard)
                 return;
-            var entry = segments[0].Interval.Begin;
-            if (entry > _work.Begin && entry < _work.End)
-                _result.Delay = entry - _work.Begin;
-            if (_events[_events.Count - 1].TaType.EventCode != ExitEventCode)
+            if (TaDayDefTimes.IsSet(_dayDef.DelayAfterTime))
+            {
+                var delayAfter = TaDayDefTimes.At(_dayDef, _dayDef.DelayAfterTime);
+                var entry = Minute(segments[0].OpeningEvent.EventDate);
+                if (entry > delayAfter && entry < _work.End)
+                    _result.Delay = entry - delayAfter;
+            }
+            var lastWork = segments.LastOrDefault(s => s.Type.ToWorkTime);
+            var leavingIndex = lastWork == null ? -1 : _events.IndexOf(lastWork.OpeningEvent) + 1;
+            if (leavingIndex <= 0 || leavingIndex >= _events.Count)
                 return;
-            var exit = segments[segments.Count - 1].Interval.End;
-            var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => exit >= b.Begin && exit < b.End);
-            if (!paidBreakAtExit.IsEmpty)
-                exit = paidBreakAtExit.End;
-            if (exit < _work.End && exit > _work.Begin)
-                _result.EarlierExit = _work.End - exit;
+            var leaving = _events[leavingIndex];
+            var leaves = leaving.TaType.EventCode == ExitEventCode || AttendanceTypeOf(leaving)?.ToWorkTime == false;
+            if (!leaves)
+                return;
+            var exit = Clip(Minute(leaving.EventDate));
+            if (TaDayDefTimes.IsSet(_dayDef.EarlierExitBeforeTime))
+            {
+                var exitBefore = TaDayDefTimes.At(_dayDef, _dayDef.EarlierExitBeforeTime);
+                if (exitBefore < _work.Begin)
+                    exitBefore = exitBefore.AddDays(1);
+                var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => exit >= b.Begin && exit < b.End);
+                if (!paidBreakAtExit.IsEmpty)
+                    exit = paidBreakAtExit.End;
+                if (exit < exitBefore && exit > _work.Begin)
+                    _result.EarlierExit = exitBefore - exit;
+            }
         }
 
         /// <summary>A non-standard day: its work hours span the whole day, so no delays or earlier exits.</summary>
@@ -345,14 +402,23 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             }
         }
 
-        private TaTimeInterval? SunAndHolidayWindow()
+        /// <summary>The Sunday and holiday hours: from the start time of such a date to the end time (the next day if not later).</summary>
+        private IEnumerable<TaTimeInterval> SunAndHolidayWindows()
         {
-            var day = _workDay.StartDateTime;
-            var isHoliday = (_period.Holidays ?? new List<TaHoliday>()).Any(h => h.HolidayDate.Date == day);
-            if (!_dayDef.SundayAndHolidayEnabled || (day.DayOfWeek != DayOfWeek.Sunday && !isHoliday))
-                return null;
-            var begin = day + _dayDef.SundayAndHolidayStartTime;
-            return new TaTimeInterval(begin, begin.AddDays(1));
+            if (!_dayDef.SundayAndHolidayEnabled)
+                yield break;
+            for (var day = _workDay.StartDateTime.AddDays(-1); day <= _workDay.StartDateTime.AddDays(1); day = day.AddDays(1))
+            {
+                var date = day;
+                var isHoliday = (_period.Holidays ?? new List<TaHoliday>()).Any(h => h.HolidayDate.Date == date);
+                if (day.DayOfWeek != DayOfWeek.Sunday && !isHoliday)
+                    continue;
+                var begin = day + _dayDef.SundayAndHolidayStartTime;
+                var end = day + _dayDef.SundayAndHolidayEndTime;
+                if (end <= begin)
+                    end = end.AddDays(1);
+                yield return new TaTimeInterval(begin, end);
+            }
         }
 
         /// <summary>Places an interval of the day definition on the day, after the start of work if its hours are before it.</summary>
