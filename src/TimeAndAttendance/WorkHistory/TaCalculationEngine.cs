@@ -10,6 +10,11 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
     /// </summary>
     public class TaCalculationEngine : ICalculationEngine
     {
+        private const int ExitEventCode = 16;
+
+        /// <summary>How long after its last event a day still takes the events that follow, when no day holds them.</summary>
+        private static readonly TimeSpan MaxOpenWork = TimeSpan.FromHours(16);
+
         private TaWorkHistory _workHistory;
 
         public ITaWorkHistory CalculateWorkResults(TaWorkPeriod workPeriod)
@@ -27,11 +32,25 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 .ToList();
 
             var workDaysEvents = workDays.ToDictionary(d => d, d => new List<TaEvent>());
+            TaWorkDay openDay = null;
+            DateTime openedAt = DateTime.MinValue;
             foreach (var taEvent in events)
             {
                 var workDay = workDays.FirstOrDefault(d => d.Bounds.Contains(taEvent.EventDate)) ?? NearestDay(workDays, taEvent.EventDate);
-                if (workDay != null)
-                    workDaysEvents[workDay].Add(taEvent);
+                if (workDay == null && openDay != null && taEvent.EventDate - openedAt <= MaxOpenWork)
+                    workDay = openDay;
+                if (workDay == null)
+                    continue;
+                workDaysEvents[workDay].Add(taEvent);
+                if (taEvent.TaType.EventCode != ExitEventCode)
+                {
+                    openDay = workDay;
+                    openedAt = taEvent.EventDate;
+                }
+                else
+                {
+                    openDay = null;
+                }
             }
 
             var results = workDays

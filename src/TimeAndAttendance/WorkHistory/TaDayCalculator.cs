@@ -14,9 +14,10 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private readonly TaWorkPeriod _period;
         private readonly TaWorkDay _workDay;
         private readonly TaCalendarWorkDayDef _dayDef;
-        private readonly List<TaEvent> _events;
+        private List<TaEvent> _events;
         private readonly TaDayResult _result;
         private readonly TaTimeInterval _work;
+        private readonly TimeSpan _shiftOffset;
 
         public TaDayCalculator(TaWorkPeriod period, TaWorkDay workDay, List<TaEvent> events)
         {
@@ -26,7 +27,19 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             _events = events;
             _result = new TaDayResult(workDay);
             _work = TaDayDefTimes.Work(_dayDef);
+            if (TaDayDefTimes.IsShiftDay(_dayDef))
+            {
+                // Exits before the first entry close the previous day's shift.
+                var firstEntry = _events.FindIndex(e => e.TaType.EventCode != ExitEventCode);
+                _events = firstEntry < 0 ? new List<TaEvent>() : _events.Skip(firstEntry).ToList();
+                var entry = _events.Count > 0 ? _events[0].EventDate : TaDayDefTimes.FirstShiftStart(_dayDef);
+                _work = TaDayDefTimes.Shift(_dayDef, entry);
+                _shiftOffset = _work.Begin - TaDayDefTimes.FirstShiftStart(_dayDef);
+            }
         }
+
+        /// <summary>All presence counts: a non-standard day or a day of shift work.</summary>
+        private bool CountsAllPresence => IsNonStandard || TaDayDefTimes.IsShiftDay(_dayDef);
 
         public TaDayResult Calculate()
         {
@@ -150,6 +163,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 
         private TaTimeInterval CountableWork()
         {
+            if (CountsAllPresence)
+                return new TaTimeInterval(_workDay.Bounds.Begin, _workDay.Bounds.End + _work.Duration);
             var begin = TaDayDefTimes.IsSet(_dayDef.EarlierEntryTime) ? TaDayDefTimes.At(_dayDef, _dayDef.EarlierEntryTime) : _work.Begin;
             var end = TaDayDefTimes.IsSet(_dayDef.LaterExitTime) ? TaDayDefTimes.At(_dayDef, _dayDef.LaterExitTime) : _work.End;
             if (begin > _work.Begin)
@@ -358,7 +373,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 return;
             if (TaDayDefTimes.IsSet(_dayDef.DelayAfterTime))
             {
-                var delayAfter = TaDayDefTimes.At(_dayDef, _dayDef.DelayAfterTime);
+                var delayAfter = TaDayDefTimes.At(_dayDef, _dayDef.DelayAfterTime) + _shiftOffset;
                 var entry = Minute(segments[0].OpeningEvent.EventDate);
                 if (entry > delayAfter && entry < _work.End)
                     _result.Delay = entry - delayAfter;
@@ -374,7 +389,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var exit = Clip(Minute(leaving.EventDate));
             if (TaDayDefTimes.IsSet(_dayDef.EarlierExitBeforeTime))
             {
-                var exitBefore = TaDayDefTimes.At(_dayDef, _dayDef.EarlierExitBeforeTime);
+                var exitBefore = TaDayDefTimes.At(_dayDef, _dayDef.EarlierExitBeforeTime) + _shiftOffset;
                 if (exitBefore < _work.Begin)
                     exitBefore = exitBefore.AddDays(1);
                 var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => exit >= b.Begin && exit < b.End);

@@ -23,9 +23,35 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 
         public static bool IsSet(DateTime time) => time != DateTime.MinValue;
 
-        /// <summary>The bounds of the day: DayDefBegin..DayDefEnd, or a day from the first shift.</summary>
+        /// <summary>A day of shift work: the day is cut into NumberOfShifts equal shifts from the first one.</summary>
+        public static bool IsShiftDay(TaCalendarWorkDayDef dayDef) => dayDef.NumberOfShifts > 0 && !dayDef.ManualShiftsEnabled;
+
+        public static TimeSpan ShiftLength(TaCalendarWorkDayDef dayDef) => TimeSpan.FromTicks(TimeSpan.TicksPerDay / dayDef.NumberOfShifts);
+
+        public static DateTime FirstShiftStart(TaCalendarWorkDayDef dayDef) =>
+            IsSet(dayDef.BegFirstShiftDate) && dayDef.BegFirstShiftDate.Date == dayDef.WorkDayDate.Date
+                ? dayDef.BegFirstShiftDate
+                : At(dayDef, dayDef.StartWork);
+
+        /// <summary>The shift whose start is nearest to the given time.</summary>
+        public static TaTimeInterval Shift(TaCalendarWorkDayDef dayDef, DateTime time)
+        {
+            var length = ShiftLength(dayDef);
+            var index = (int)Math.Round((time - FirstShiftStart(dayDef)).Ticks / (double)length.Ticks);
+            index = Math.Max(0, Math.Min(dayDef.NumberOfShifts - 1, index));
+            var begin = FirstShiftStart(dayDef) + TimeSpan.FromTicks(length.Ticks * index);
+            return new TaTimeInterval(begin, begin + length);
+        }
+
+        /// <summary>The bounds of the day: DayDefBegin..DayDefEnd, half a shift around the shifts, or a day from the first shift.</summary>
         public static TaTimeInterval Bounds(TaCalendarWorkDayDef dayDef)
         {
+            if (IsShiftDay(dayDef))
+            {
+                var half = TimeSpan.FromTicks(ShiftLength(dayDef).Ticks / 2);
+                var first = FirstShiftStart(dayDef);
+                return new TaTimeInterval(first - half, first.AddDays(1) - half);
+            }
             if (IsSet(dayDef.DayDefBegin) && IsSet(dayDef.DayDefEnd) && dayDef.DayDefEnd > dayDef.DayDefBegin)
                 return new TaTimeInterval(dayDef.DayDefBegin, dayDef.DayDefEnd);
             var begin = IsSet(dayDef.BegFirstShiftDate) ? dayDef.BegFirstShiftDate : dayDef.WorkDayDate.Date;
