@@ -32,6 +32,7 @@ using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common.TimeRangeSelector;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter;
 using Dratara.Presentation.WindowsForms.Core;
+using View = Dratara.Presentation.WindowsForms.Core.View;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Daldefen.Presentation.Utils.Helpers;
 using DevExpress.XtraPrinting;

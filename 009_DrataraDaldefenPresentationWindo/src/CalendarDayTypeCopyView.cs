@@ -14,7 +14,7 @@ using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.CalendarDayType;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {
-    public class CalendarDayTypeCopyView : AddView, ICalendarDayTypeCopyView
+    public partial class CalendarDayTypeCopyView : AddView, ICalendarDayTypeCopyView
     {
         private const int INITIAL_HEIGHT = 680;
         private const int HEIGHT_WITHOUT_DETAILS = 300;

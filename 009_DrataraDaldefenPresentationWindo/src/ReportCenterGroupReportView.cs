@@ -30,6 +30,7 @@ using Dratara.Infrastructure.Licensing;
 using Dratara.Infrastructure.Utils;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
+using View = Dratara.Presentation.WindowsForms.Core.View;
 using Dratara.Daldefen.Application;
 using Dratara.Daldefen.Application.Views.NavigationView;
 using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;

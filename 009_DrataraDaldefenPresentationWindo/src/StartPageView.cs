@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dratara.Application.Commands;
 using Dratara.Application.Services.LookAndFeel;
 using Dratara.Presentation.WindowsForms.Core;
+using View = Dratara.Presentation.WindowsForms.Core.View;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using StartPageViewPresenter=Dratara.Daldefen.Application.Presenters.StandardView.StartPageViewPresenter;

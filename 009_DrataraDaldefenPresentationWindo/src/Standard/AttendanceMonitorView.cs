@@ -8,6 +8,7 @@ using DevExpress.XtraPrinting;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Presentation.WindowsForms.Core;
+using View = Dratara.Presentation.WindowsForms.Core.View;
 using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;

@@ -45,7 +45,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
     {
         #region Fields
 
-        private List<Employee> _resultEmployees;
+        private List<Domain.Entities.Employee> _resultEmployees;
         private List<EmployeeCalendarDay> _resultEmployeesCalendarDays;
         private List<EmployeeAbsenceDay> _resultAbsenceDays;
         private List<EmployeeAbsenceHour> _resultAbsenceHours;
@@ -450,12 +450,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
             set => base.EventsHandler = value;
         }
 
-        public void FillGroupAndEmployeeSelector(List<Group> groups, List<Employee> employees)
+        public void FillGroupAndEmployeeSelector(List<Group> groups, List<Domain.Entities.Employee> employees)
         {
             groupAndPersonSelectorControl.SetData(employees, groups);
         }
 
-        public void FillResult(List<Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<EmployeeAbsenceHour> absenceHours, List<DateTime> days)
+        public void FillResult(List<Domain.Entities.Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<EmployeeAbsenceHour> absenceHours, List<DateTime> days)
         {
             _resultEmployees = results;
             _resultDays = days;
@@ -722,7 +722,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         /// hourly absence, then a daily absence. Each later source overwrites Value. After that,
         /// the day-type filters and the colour option can blank the cell.
         /// </summary>
-        private RowCellEmployeeWorkSchedule CreateRowCellEmployee(DateTime day, Employee employee)
+        private RowCellEmployeeWorkSchedule CreateRowCellEmployee(DateTime day, Domain.Entities.Employee employee)
         {
             // GetEmployeeCalendarDay returns an empty CalendarDay when no match is found, so
             // CalendarDayType may be null. Type and CurrentCalendarDay are set only when it is not
@@ -821,7 +821,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         /// Names take priority over codes. The toggle handlers keep the two options from being on
         /// together.
         /// </summary>
-        private string GetDisplayCalendarDayType(CalendarDayType calendarDayType)
+        private string GetDisplayCalendarDayType(Domain.Entities.CalendarDayType calendarDayType)
         {
             if (_optionShowNamesOfDays) return calendarDayType.Name;
             if (_optionShowCodesOfDays) return calendarDayType.Code;
@@ -832,7 +832,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         /// Picks the calendar for the day's year, then matches on year, month and day so that the
         /// time part is ignored. Returns a new empty CalendarDay instead of null.
         /// </summary>
-        private CalendarDay GetEmployeeCalendarDay(DateTime day, Employee employee)
+        private CalendarDay GetEmployeeCalendarDay(DateTime day, Domain.Entities.Employee employee)
         {
             var defaultCalendarDay = new CalendarDay();
 
@@ -845,19 +845,19 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         /// Matches on Date == day.Date, so the stored Date must carry no time part. The first match
         /// wins if there are duplicates.
         /// </summary>
-        private EmployeeCalendarDay GetEmployeeCorrectDay(DateTime day, Employee employee)
+        private EmployeeCalendarDay GetEmployeeCorrectDay(DateTime day, Domain.Entities.Employee employee)
         {
             var correctedEmployeeDay = _resultEmployeesCalendarDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
             return correctedEmployeeDay;
         }
 
-        private EmployeeAbsenceDay GetEmployeeAbsenceDay(DateTime day, Employee employee)
+        private EmployeeAbsenceDay GetEmployeeAbsenceDay(DateTime day, Domain.Entities.Employee employee)
         {
             var employeeAbsenceDay = _resultAbsenceDays.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
             return employeeAbsenceDay;
         }
 
-        private EmployeeAbsenceHour GetEmployeeAbsenceHour(DateTime day, Employee employee)
+        private EmployeeAbsenceHour GetEmployeeAbsenceHour(DateTime day, Domain.Entities.Employee employee)
         {
             var employeeAbsenceDay = _resultAbsenceHours.FirstOrDefault(f => f.EmployeeID == employee.ID && f.Date == day.Date);
             return employeeAbsenceDay;

@@ -18,7 +18,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.WorkModeSelection {
     /// through SelectWorkMode, which keeps the panel widths, the description text and the selected
     /// enum in step.
     /// </summary>
-    public class WorkModeSelectionView
+    public partial class WorkModeSelectionView
         : EditView, IWorkModeSelectionView {
 
         private bool _isAutonomicModeEnabled = true;

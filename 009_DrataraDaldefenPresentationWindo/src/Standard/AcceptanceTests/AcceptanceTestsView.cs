@@ -12,6 +12,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
+using View = Dratara.Presentation.WindowsForms.Core.View;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
 using Dratara.Daldefen.Application.Views.StandardView.AcceptanceTests;
 using Dratara.Daldefen.Domain.Entities;
@@ -251,7 +252,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.AcceptanceTe
         /// <summary>
         /// Заполняет список сотрудников
         /// </summary>
-        public void FillEmployees(List<Employee> employees)
+        public void FillEmployees(List<Domain.Entities.Employee> employees)
         {
             // The list is bound by reference, so the lookup reads from the caller's list.
             _employeesRepository.DataSource = employees;

@@ -3,6 +3,7 @@ using DevExpress.XtraLayout;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.Core;
+using View = Dratara.Presentation.WindowsForms.Core.View;
 using Dratara.Daldefen.Application.Views.StandardView.Options.OptionsMasterDetails;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.AutoImportEventConfig;
