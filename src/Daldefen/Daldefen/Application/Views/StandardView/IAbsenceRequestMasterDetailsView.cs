@@ -1,8 +1,3 @@
-using System;
-using System.Windows.Forms;
-using DevExpress.XtraLayout;
-using DevExpress.XtraNavBar;
-using DevExpress.XtraTreeList;
 using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView

@@ -1,13 +1,6 @@
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,14 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Localization;
@@ -18,24 +12,13 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Helpers;
-using Dratara.Daldefen.Infrastructure.Utils.Helpers;
-using Dratara.Daldefen.Presentation.Utils.Helpers;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.MessageBox;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common.TimeRangeSelector;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter;
-using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,12 +1,6 @@
-using System;
 using System.Collections.Generic;
-using DevExpress.XtraBars;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings;
 using Dratara.Domain.Core.Entities;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
@@ -10,7 +8,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Helpers;
-using Dratara.Presentation.WindowsForms.Core;
 using ListItem = Dratara.Domain.Core.Entities.ListItem;
 
 namespace Dratara.Daldefen.Application.Views.StandardView

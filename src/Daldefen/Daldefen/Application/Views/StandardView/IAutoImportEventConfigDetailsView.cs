@@ -1,11 +1,4 @@
-using System;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Presentation.Utils;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

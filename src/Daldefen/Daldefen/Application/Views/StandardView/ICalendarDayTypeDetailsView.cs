@@ -1,17 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Grid;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms.Common;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.CalendarDayType;
 using Dratara.Domain.Core.Entities;
-using Dratara.Presentation.Utils;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

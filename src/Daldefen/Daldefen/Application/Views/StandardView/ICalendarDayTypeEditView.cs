@@ -1,21 +1,7 @@
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraLayout.Utils;
-using Dratara.Application.Commands;
-using Dratara.Application.Services.LookAndFeel;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms.Events;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.CalendarDayType;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,6 +1,4 @@
-using System;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,19 +1,6 @@
-using System;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Application.Localization.Resources;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.Utils.Extensions;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Attribute;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

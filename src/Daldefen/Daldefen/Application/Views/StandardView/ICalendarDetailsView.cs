@@ -1,14 +1,4 @@
-using System;
-using System.ComponentModel;
-using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
-using Dratara.Application.Services.Core;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Core;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

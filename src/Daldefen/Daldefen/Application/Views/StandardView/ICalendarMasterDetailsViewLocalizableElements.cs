@@ -1,5 +1,3 @@
-using Dratara.Application.Views.StandardView.Core;
-
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface ICalendarMasterDetailsViewLocalizableElements

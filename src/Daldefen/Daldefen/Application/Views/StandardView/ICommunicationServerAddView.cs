@@ -1,12 +1,7 @@
-using System;
 using System.Collections.Generic;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

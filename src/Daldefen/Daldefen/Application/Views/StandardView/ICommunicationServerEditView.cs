@@ -1,23 +1,7 @@
-using System;
 using System.Collections.Generic;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
-using Dratara.Application;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Application;
-using Dratara.Daldefen.Domain;
-using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
 using Dratara.Domain.Communication.Entities;
-using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

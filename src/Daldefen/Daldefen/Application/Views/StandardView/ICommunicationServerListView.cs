@@ -1,24 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
-using Dratara.Application.Commands;
-using Dratara.Application.Services.Colors;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Presentation.Utils.Expansions;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,6 +1,4 @@
-using DevExpress.XtraBars;
 using Dratara.Application.Views.StandardView.Common;
-using Dratara.Presentation.WindowsForms.Common;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

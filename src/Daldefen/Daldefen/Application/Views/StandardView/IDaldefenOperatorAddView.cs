@@ -1,23 +1,9 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Enumerations;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.DirectoryServices;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,20 +1,8 @@
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
-using Dratara.Application.Views;
-using Dratara.Application.Views.StandardView;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Enumerations;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,31 +1,10 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
-using DevExpress.Data;
-using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Enumerations;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

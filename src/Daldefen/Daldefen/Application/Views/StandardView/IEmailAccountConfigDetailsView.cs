@@ -1,10 +1,4 @@
-using System;
-using DevExpress.XtraBars;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.EmailAccountConfig;
-using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,30 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.AttTypeSums;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysDetails;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysList;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,24 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Data.Extensions;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Domain.Core;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,19 +1,8 @@
 using System;
-using System.ComponentModel;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Security.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,11 +1,5 @@
-using System.Windows.Forms;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
-using Dratara.Application.Services;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

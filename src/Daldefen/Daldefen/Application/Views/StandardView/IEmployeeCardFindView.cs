@@ -1,14 +1,5 @@
-using System;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Localization;
-using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,24 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Data.Mask;
-using DevExpress.LookAndFeel;
-using DevExpress.XtraEditors.ButtonPanel;
-using DevExpress.XtraEditors.Repository;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 using Dratara.Domain.Security.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Group = Dratara.Daldefen.Domain.Entities.Group;
 
 namespace Dratara.Daldefen.Application.Views.StandardView

@@ -1,14 +1,6 @@
-using System;
 using System.Collections.Generic;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,12 +1,6 @@
-using System;
 using System.Collections.Generic;
-using DevExpress.XtraEditors;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,17 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.Core;
-using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Collections;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

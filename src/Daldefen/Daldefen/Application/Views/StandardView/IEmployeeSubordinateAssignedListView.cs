@@ -1,16 +1,5 @@
-using System.Collections.Generic;
-using System.Linq;
-using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Base;
-using Dratara.Application.Commands;
-using Dratara.Application.Views.StandardView;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Collections;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

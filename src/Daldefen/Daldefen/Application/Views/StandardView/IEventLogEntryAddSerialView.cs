@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

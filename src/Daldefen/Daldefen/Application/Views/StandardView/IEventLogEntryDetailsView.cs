@@ -1,15 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using DevExpress.XtraBars;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
 using Dratara.Domain.Security.Entities;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

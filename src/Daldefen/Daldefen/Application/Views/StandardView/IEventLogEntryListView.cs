@@ -1,31 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using DevExpress.Data;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
-using Dratara.Daldefen.Domain.Collections;
-using Dratara.Daldefen.Domain.Colors;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee;
-using Dratara.Infrastructure.Utils.Events;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

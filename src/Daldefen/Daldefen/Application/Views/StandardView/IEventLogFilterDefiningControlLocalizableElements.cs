@@ -1,19 +1,3 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Helpers;
-using Dratara.Domain.Core;
-using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core;
-
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface IEventLogFilterDefiningControlLocalizableElements

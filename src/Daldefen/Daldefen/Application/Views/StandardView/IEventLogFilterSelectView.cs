@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Utils.Extensions;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,12 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,18 +1,7 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Utils.Svg;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Base;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Collections;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,17 +1,6 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Base;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Constants;
-using Dratara.Domain.Security.Collections;
 using Dratara.Domain.Security.Entities;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Command = Dratara.Domain.Security.Entities.Command;
 
 namespace Dratara.Daldefen.Application.Views.StandardView

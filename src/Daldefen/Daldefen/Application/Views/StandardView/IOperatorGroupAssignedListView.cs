@@ -1,17 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Collections;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,12 +1,5 @@
-using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Application;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,28 +1,6 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
-using Dratara.Daldefen.Domain;
-using Dratara.Daldefen.Domain.Collections;
-using Dratara.Daldefen.Domain.Colors;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,23 +1,8 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Windows.Forms;
-using DevExpress.Data;
-using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Core;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Licensing;
-using Dratara.Infrastructure.Utils;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

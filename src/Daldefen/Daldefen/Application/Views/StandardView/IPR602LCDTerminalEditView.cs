@@ -1,21 +1,9 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Domain.Core;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Data.Validation.Validators;
-using Dratara.Infrastructure.Utils;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,18 +1,7 @@
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

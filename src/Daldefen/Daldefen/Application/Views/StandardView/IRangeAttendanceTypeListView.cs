@@ -1,14 +1,5 @@
-using System;
-using System.ComponentModel;
-using System.Linq;
-using DevExpress.XtraEditors.Repository;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Collections;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

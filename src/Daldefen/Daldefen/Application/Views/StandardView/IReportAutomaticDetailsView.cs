@@ -1,23 +1,9 @@
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
-using Dratara.Application;
-using Dratara.Application.Commands;
-using Dratara.Application.Common.Utils;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Application.Views.TreeView.Core;
-using Dratara.Daldefen.Application.Commands.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Domain.Core.Enums;
-using Dratara.Domain.Entities;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Common.Utils;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,18 +1,8 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Linq;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Views;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,13 +1,5 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using Dratara.Application.Commands;
-using Dratara.Application.Services.LookAndFeel;
 using Dratara.Application.Views.Core;
-using Dratara.Daldefen.Application.Presenters.StandardView;
-using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

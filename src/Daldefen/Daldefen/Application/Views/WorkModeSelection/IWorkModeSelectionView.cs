@@ -1,16 +1,4 @@
-using System;
-using System.Media;
-using System.Resources;
-using System.Windows.Forms;
-using DevExpress.Utils.Automation;
-using DevExpress.XtraEditors;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Application.Services.Report;
-using Dratara.Daldefen.Application.Views.DatabaseConnection;
-using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Presentation.WindowsForms.Common.Control;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.WorkModeSelection
 {

@@ -1,13 +1,5 @@
-using System.ComponentModel;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout;
-using DevExpress.XtraWizard;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView.Core
 {

@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
-using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Localization;
@@ -22,26 +16,9 @@ using DevExpress.XtraPrinting;
 using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
-using Dratara.Daldefen.Application;
-using Dratara.Daldefen.Application.Services.Report.GroupReport.Grid;
-using Dratara.Daldefen.Application.Views.NavigationView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Helpers;
-using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.MessageBox;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common.TimeRangeSelector;
-using Dratara.Domain.Common;
-using Dratara.Domain.Communication;
-using Dratara.Domain.Core;
-using Dratara.Domain.Security;
-using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Licensing;
-using Dratara.Infrastructure.Utils;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -13,12 +10,6 @@ using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter.Reports;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.AttTypeSums;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysDetails;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.DaysList;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryAttendances.TotalSumsWorkPeriodTotals;
-using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport
 {

@@ -1,16 +1,3 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Columns;
-using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
-using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
-using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Presentation.Utils.Extensions;
-using Dratara.Presentation.Utils.Helpers;
-
 namespace Dratara.Daldefen.Application.Views.StandardView.WorkHistoryAttendances.DaysDetails
 {
     public interface IWorkHistoryDaysDetailsControlLocalizableElements

@@ -1,0 +1,10 @@
+using Dratara.Daldefen.Domain.Entities;
+
+namespace Dratara.Daldefen.Application.Services.Data
+{
+    public interface IApplicationSettingProxyService
+    {
+        /// <summary>Returns the setting, or null when no setting has that name.</summary>
+        ApplicationSetting GetByName(string name);
+    }
+}

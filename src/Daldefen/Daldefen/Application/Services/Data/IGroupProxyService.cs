@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using Dratara.Daldefen.Domain.Entities;
+
+namespace Dratara.Daldefen.Application.Services.Data
+{
+    public interface IGroupProxyService
+    {
+        Group GetById(int id);
+
+        Group GetListItemById(int id);
+
+        Group GetByIdWithoutAdditionals(int id, string sessionToken);
+
+        IList<Group> GetAllAssignedToSpecifiedOperator(int operatorId);
+
+        IList<Group> GetAllAssignedToSpecifiedOperatorWithAdditionals(int operatorId);
+
+        void Delete(Group group, bool autoUnlink, bool ignoreConcurrency = false);
+    }
+}
