@@ -148,7 +148,6 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;
         private DevExpress.XtraEditors.LookUpEdit lueAdditionalTerminalDaldefenMode;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemAdditionalTerminalDaldefenMode;
-        private System.ComponentModel.IContainer components = null;
         #endregion
 
         #region Constructors
