@@ -474,11 +474,13 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private TaAttendancePeriod AttendanceTypeOf(TaEvent taEvent) =>
             _period.AttendanceTypes?.FirstOrDefault(t => t.BeginEventCode == taEvent.TaType.EventCode);
 
+        /// <summary>Keeps a time within the day's bounds; a shift begun in the day may run a shift past them.</summary>
         private DateTime Clip(DateTime time)
         {
+            var end = TaDayDefTimes.IsShiftDay(_dayDef) ? _workDay.Bounds.End + _work.Duration : _workDay.Bounds.End;
             if (time < _workDay.Bounds.Begin)
                 return _workDay.Bounds.Begin;
-            return time > _workDay.Bounds.End ? _workDay.Bounds.End : time;
+            return time > end ? end : time;
         }
 
         private static DateTime Minute(DateTime time) => new DateTime(time.Ticks - time.Ticks % TimeSpan.TicksPerMinute);
