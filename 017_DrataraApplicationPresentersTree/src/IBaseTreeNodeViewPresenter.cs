@@ -32,6 +32,9 @@ namespace Dratara.Application.Presenters.TreeView.Core
         /// </summary>
         void RemoveMyObservers();
         Logger Logger { get; }
+        TreeNodeData GetNodeData();
+        void OnSelect();
+        void StartStateMachine();
     }
 
 

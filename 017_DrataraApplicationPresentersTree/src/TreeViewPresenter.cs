@@ -12,6 +12,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
   using Dratara.Application.Views.TreeView.Core;
   using Dratara.Application.Views.TreeView.Core.TreeNode;
   using Dratara.Infrastructure.Logging;
+  using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
   /// <summary>
   /// Tree presenter. It owns the node presenters, routes tree events to its current state, and
@@ -154,24 +155,44 @@ namespace Dratara.Application.Presenters.TreeView.Core
       }
     }
 
+    /// <summary>
+    /// A shown node is focused and read again by its node presenter; a node not shown is left
+    /// alone.
+    /// </summary>
     public void RefreshVisibleNode(Type viewType, object nodeIdentity)
     {
-      throw new NotImplementedException();
+      if (this.View.FindNodeData(viewType, nodeIdentity) == null)
+        return;
+      this.View.ChangeFocusedNodeToSpecified(viewType, nodeIdentity);
+      this.SetSelectedNodeViewPresenter();
+      this._selectedNodePresenter.GetNodeData();
     }
 
     public void RemoveVisibleNode(Type viewType, object nodeIdentity)
     {
-      throw new NotImplementedException();
+      if (this.View.FindNodeData(viewType, nodeIdentity) != null)
+        this.View.RemoveNode(viewType, nodeIdentity);
     }
 
+    /// <summary>
+    /// The node stays in the tree with the deleted-by-another-user text added to its caption.
+    /// </summary>
     public void SetDeletedByAnotherUserVisibleNode(Type viewType, object nodeIdentity)
     {
-      throw new NotImplementedException();
+      TreeNodeData nodeData = this.View.FindNodeData(viewType, nodeIdentity);
+      if (nodeData == null)
+        return;
+      nodeData.Caption = nodeData.Caption + " (" + StandardErrorMessages.DeletedByAnotherUserText + ")";
+      this.View.UpdateNodeData(viewType, nodeIdentity, nodeData);
     }
 
+    /// <summary>
+    /// Added only under a shown, expanded parent; a collapsed parent reads its children when it is
+    /// expanded.
+    /// </summary>
     public void AddChildToExpandedVisibleNode(TreeNodeData nodeData)
     {
-      throw new NotImplementedException();
+      this.View.AddChildToExpandedNode(nodeData);
     }
     public void OnRefreshCommand()
     {

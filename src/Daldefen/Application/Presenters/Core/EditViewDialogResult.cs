@@ -1,0 +1,15 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public enum EditViewDialogResult
+    {
+        Success = 0,
+        Successful = Success,
+        Ok = Success,
+        OK = Success,
+
+        Canceled = 1,
+        Cancel = Canceled,
+
+        Error = 2
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Application.Presenters.Core
+{
+    public interface IDialogPresenter
+    {
+        void ShowDialog(DialogResultCallback resultCallback, object parameters);
+
+        void ShowDialog(DialogResultCallback resultCallback, object parameters, object parentView);
+    }
+}

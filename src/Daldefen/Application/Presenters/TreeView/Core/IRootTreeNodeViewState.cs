@@ -1,0 +1,8 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Application.Presenters.TreeView.Core
+{
+    public interface IRootTreeNodeViewState : IBaseTreeNodeViewState, IRootTreeNodeViewEvents
+    {
+    }
+}

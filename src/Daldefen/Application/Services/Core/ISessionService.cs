@@ -1,0 +1,19 @@
+using Dratara.Domain.Security.Entities;
+
+namespace Dratara.Application.Services.Core
+{
+    /// <summary>
+    /// The logged-in operator and the token of the session, set by the login.
+    /// </summary>
+    public interface ISessionService
+    {
+        Operator CurrentOperator { get; }
+
+        string SessionToken { get; }
+
+        /// <summary>
+        /// True when the operator's scope covers the whole system.
+        /// </summary>
+        bool HasSystemAdministratorScope { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dratara.Application.Views.Core
+{
+    public interface IViewEvents : IBaseViewEvents
+    {
+        void OnRefreshCommand();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface IAssignedListViewEvents : IListViewEvents
+    {
+        void OnAssignCommand();
+
+        void OnRemoveAssignCommand();
+    }
+}

@@ -1,0 +1,12 @@
+using Dratara.Application.Views.Core;
+using Dratara.Infrastructure.Data.Validation;
+
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface IEditView : IView
+    {
+        void ShowValidatingErrors(ValidationResult validationResult);
+
+        void ClearValidatingErrors();
+    }
+}

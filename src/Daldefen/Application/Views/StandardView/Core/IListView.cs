@@ -1,0 +1,20 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Application.Views.StandardView.Core
+{
+    /// <summary>
+    /// A grid of rows; the presenter works on the selected row.
+    /// </summary>
+    public interface IListView : IView
+    {
+        object GetSelectedRowId();
+
+        void AddRowAndSelectIt(object data);
+
+        void UpdateSelectedRow(object data);
+
+        void RemoveSelectedRow();
+
+        void ShowSelectedRowInfoDeletedByAnotherUser();
+    }
+}

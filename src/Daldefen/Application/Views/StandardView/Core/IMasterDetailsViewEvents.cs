@@ -1,0 +1,9 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Application.Views.StandardView.Core
+{
+    public interface IMasterDetailsViewEvents : IViewEvents
+    {
+        void OnCurrentDetailsTabChanged();
+    }
+}

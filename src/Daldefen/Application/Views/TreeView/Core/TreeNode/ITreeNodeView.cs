@@ -1,0 +1,6 @@
+namespace Dratara.Application.Views.TreeView.Core.TreeNode
+{
+    public interface ITreeNodeView : IBaseTreeNodeView
+    {
+    }
+}
