@@ -1,0 +1,6 @@
+namespace Dratara.Application.Views.DatabaseConnectionView.Core
+{
+    public interface IMsSqlServerConnectionView : IDatabaseConnectionView
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Views.DatabaseConnectionView
+{
+    public interface IMsSqlServerInstanceListView : IDialogView
+    {
+    }
+}

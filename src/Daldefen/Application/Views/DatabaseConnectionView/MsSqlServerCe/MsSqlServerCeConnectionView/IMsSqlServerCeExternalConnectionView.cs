@@ -1,0 +1,8 @@
+using Dratara.Application.Views.DatabaseConnectionView.Core;
+
+namespace Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView
+{
+    public interface IMsSqlServerCeExternalConnectionView : IDatabaseConnectionView
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Views.StandardView.Common
+{
+    public interface IOperatorGroupAssignView : IAssignView
+    {
+        new IOperatorGroupAssignViewEvents EventsHandler { get; set; }
+
+        string GridColumnComment1Caption { get; set; }
+
+        string GridColumnComment2Caption { get; set; }
+    }
+}

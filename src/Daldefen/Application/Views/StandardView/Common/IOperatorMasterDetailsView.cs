@@ -1,0 +1,13 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Views.StandardView.Common
+{
+    public interface IOperatorMasterDetailsView : IMasterDetailsView
+    {
+        new IOperatorMasterDetailsViewEvents EventsHandler { get; set; }
+
+        void HideRoleTab();
+
+        void SetPasswordChangeBarItemImage();
+    }
+}

@@ -1,0 +1,9 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Views.StandardView.Common
+{
+    public interface IOperatorMasterDetailsViewEvents : IMasterDetailsViewEvents
+    {
+        void OnTestCommand();
+    }
+}
