@@ -1,3 +1,4 @@
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.Entities
@@ -11,6 +12,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public bool IsAcceptable { get; set; }
         public TimeValue From { get; set; }
         public TimeValue To { get; set; }
-        public byte State { get; set; }
+        public ConcurrencyState State { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.Entities
@@ -11,5 +12,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public decimal HourCount { get; set; }
         public bool UseConverter { get; set; }
         public decimal ConverterNumberOfHoursPerDay { get; set; }
+        /// <summary>The copy an optimistic-concurrency view shows, as a number.</summary>
+        public new short ConcurrencyState { get; set; }
     }
 }

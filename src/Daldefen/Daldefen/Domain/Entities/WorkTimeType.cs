@@ -1,10 +1,10 @@
 namespace Dratara.Daldefen.Domain.Entities
 {
-    public enum WorkTimeType
+    public enum WorkTimeType : byte
     {
-        Fixed,
-        Continuous,
-        Flexible,
-        Shifts
+        Fixed = 0,
+        Continuous = 1,
+        Flexible = 2,
+        Shifts = 3
     }
 }

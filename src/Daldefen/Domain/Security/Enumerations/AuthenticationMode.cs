@@ -2,10 +2,10 @@ namespace Dratara.Domain.Security.Enumerations
 {
     public enum AuthenticationMode
     {
-        Racs,
+        ActiveDirectory = 0,
+        ActiveDirectoryAuthentication = ActiveDirectory,
+        Racs = 1,
         RACS = Racs,
-        RacsAuthentication = Racs,
-        ActiveDirectory,
-        ActiveDirectoryAuthentication = ActiveDirectory
+        RacsAuthentication = Racs
     }
 }
