@@ -11,6 +11,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private const int ExitEventCode = 16;
         private const int BusinessExitWithCloseEventCode = 150;
 
+        /// <summary>The predefined absence of a business trip (delegation), which counts as presence.</summary>
+        private const string BusinessTripCode = "DE";
+
         private readonly TaWorkPeriod _period;
         private readonly TaWorkDay _workDay;
         private readonly TaCalendarWorkDayDef _dayDef;
@@ -149,7 +152,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private List<TaCountedTime> CountWork(List<TaSegment> segments)
         {
             var countable = new List<TaTimeInterval> { CountableWork() };
-            countable.AddRange(ClockOvertimeWindows().Select(w => w.Interval));
+            if (_dayDef.OvertimeCalcType.Value != 1 || ThresholdOvertimes().Count == 0)
+                countable.AddRange(ClockOvertimeWindows().Select(w => w.Interval));
             var counted = new List<TaCountedTime>();
             foreach (var segment in segments.Where(s => s.Type.ToWorkTime && !TaOvertimeLevels.IsLevel(s.Type.Code)))
             {
@@ -204,17 +208,34 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 .Select(InWorkDay);
 
         /// <summary>
-        /// Overtime windows: a window with an end after its begin is a span of the clock, one
-        /// whose end is not after its begin gives the hours of work after which its level starts.
+        /// Overtime. A window whose end differs from its begin is a span of the clock, one whose
+        /// end equals its begin gives the hours of work after which its level starts. Counted by
+        /// the day (OvertimeCalcType 0) the spans take any work in them; counted beyond the norm
+        /// (1) the hours thresholds decide, else the spans take the work outside the scheduled
+        /// hours and the rest beyond the norm goes to the first span's level.
         /// </summary>
         private List<TaCountedTime> ApplyOvertimes(List<TaCountedTime> counted)
         {
-            var result = counted;
-            if (_dayDef.OvertimeCalcType.Value == 1 && ThresholdOvertimes().Count == 0 && ClockOvertimeWindows().Count > 0)
-                return OvertimeBeyondNorm(result, ClockOvertimeWindows()[0].Code);
-            foreach (var window in ClockOvertimeWindows())
+            var thresholds = ThresholdOvertimes();
+            var windows = ClockOvertimeWindows();
+            if (_dayDef.OvertimeCalcType.Value == 1)
             {
-                var area = window.Interval;
+                if (thresholds.Count > 0)
+                    return ApplyThresholds(counted, thresholds);
+                if (windows.Count == 0)
+                    return counted;
+                return OvertimeBeyondNorm(Carve(counted, windows, true), windows[0].Code);
+            }
+            var result = Carve(counted, windows, false);
+            return thresholds.Count > 0 ? ApplyThresholds(result, thresholds) : result;
+        }
+
+        private List<TaCountedTime> Carve(List<TaCountedTime> counted, List<TaOvertimeWindow> windows, bool outsideWorkOnly)
+        {
+            var result = counted;
+            foreach (var window in windows)
+            {
+                var cuts = outsideWorkOnly ? window.Interval.Subtract(new[] { _work }).ToList() : new List<TaTimeInterval> { window.Interval };
                 var carved = new List<TaCountedTime>();
                 foreach (var part in result)
                 {
@@ -223,25 +244,19 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                         carved.Add(part);
                         continue;
                     }
-                    var cuts = _dayDef.OvertimeCalcType.Value == 1 ? area.Subtract(new[] { _work }).ToList() : new List<TaTimeInterval> { area };
-                    foreach (var rest in part.Interval.Subtract(cuts))
-                        carved.Add(new TaCountedTime(part.Code, rest));
-                    foreach (var cut in cuts)
-                    {
-                        var overtime = part.Interval.Intersect(cut);
-                        if (!overtime.IsEmpty)
-                            carved.Add(new TaCountedTime(window.Code, overtime));
-                    }
+                    carved.AddRange(part.Interval.Subtract(cuts).Select(rest => new TaCountedTime(part.Code, rest)));
+                    carved.AddRange(cuts.Select(cut => part.Interval.Intersect(cut)).Where(o => !o.IsEmpty).Select(o => new TaCountedTime(window.Code, o)));
                 }
                 result = carved;
             }
+            return result;
+        }
 
-            var thresholds = ThresholdOvertimes();
-            if (thresholds.Count == 0)
-                return result;
+        private List<TaCountedTime> ApplyThresholds(List<TaCountedTime> counted, List<TaOvertimeWindow> thresholds)
+        {
             var worked = TimeSpan.Zero;
             var withLevels = new List<TaCountedTime>();
-            foreach (var part in result.OrderBy(p => p.Interval.Begin))
+            foreach (var part in counted.OrderBy(p => p.Interval.Begin))
             {
                 if (TaOvertimeLevels.IsLevel(part.Code))
                 {
@@ -267,11 +282,12 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         /// <summary>The work beyond the day's norm, taken from the end of the day, counts as overtime of the given level.</summary>
         private List<TaCountedTime> OvertimeBeyondNorm(List<TaCountedTime> counted, string level)
         {
-            var excess = counted.Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration) - _dayDef.WorkHoursNorm;
+            var excess = counted.Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration) - _dayDef.WorkHoursNorm
+                - counted.Where(c => TaOvertimeLevels.IsLevel(c.Code)).Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration);
             var result = new List<TaCountedTime>();
             foreach (var part in counted.OrderByDescending(c => c.Interval.Begin))
             {
-                if (excess <= TimeSpan.Zero || IsPaidBreak(part.Code))
+                if (excess <= TimeSpan.Zero || IsPaidBreak(part.Code) || TaOvertimeLevels.IsLevel(part.Code))
                 {
                     result.Add(part);
                     continue;
@@ -290,19 +306,44 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             (_dayDef.Breaks ?? new List<TaAttendanceInterval>()).Any(b => b.AttendanceType?.Code == code);
 
         private List<TaOvertimeWindow> ClockOvertimeWindows() =>
-            (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
-                .Where(o => o.AttendanceType != null && o.EndInterval.TimeOfDay > o.BeginInterval.TimeOfDay)
-                .Select(o => new TaOvertimeWindow(o.AttendanceType.Code, InWorkDay(o), TimeSpan.Zero))
+            OvertimeIntervals()
+                .Where(o => o.EndInterval.TimeOfDay != o.BeginInterval.TimeOfDay)
+                .SelectMany(o => Placements(o).Select(p => new TaOvertimeWindow(o.AttendanceType.Code, p, TimeSpan.Zero)))
                 .ToList();
 
         private List<TaOvertimeWindow> ThresholdOvertimes() =>
-            (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
-                .Where(o => o.AttendanceType != null && o.EndInterval.TimeOfDay <= o.BeginInterval.TimeOfDay)
+            OvertimeIntervals()
+                .Where(o => o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay)
                 .Select(o => new TaOvertimeWindow(o.AttendanceType.Code, default(TaTimeInterval), o.BeginInterval.TimeOfDay))
                 .GroupBy(o => o.Hours)
                 .Select(g => g.First())
                 .OrderBy(o => o.Hours)
                 .ToList();
+
+        /// <summary>The day's overtime intervals whose level counts to work time.</summary>
+        private IEnumerable<TaAttendanceInterval> OvertimeIntervals() =>
+            (_dayDef.Overtimes ?? new List<TaAttendanceInterval>()).Where(o => o.AttendanceType != null && o.AttendanceType.ToWorkTime);
+
+        /// <summary>Where an interval of the day definition lies: on a shift day, on each date where it meets the day's shifts.</summary>
+        private IEnumerable<TaTimeInterval> Placements(TaAttendanceInterval interval)
+        {
+            if (!TaDayDefTimes.IsShiftDay(_dayDef))
+            {
+                yield return InWorkDay(interval);
+                yield break;
+            }
+            var reach = new TaTimeInterval(_workDay.Bounds.Begin, _workDay.Bounds.End + _work.Duration);
+            for (var offset = -1; offset <= 1; offset++)
+            {
+                var begin = _workDay.StartDateTime.AddDays(offset) + interval.BeginInterval.TimeOfDay;
+                var end = _workDay.StartDateTime.AddDays(offset) + interval.EndInterval.TimeOfDay;
+                if (end <= begin)
+                    end = end.AddDays(1);
+                var placed = new TaTimeInterval(begin, end);
+                if (!placed.Intersect(reach).IsEmpty)
+                    yield return placed;
+            }
+        }
 
         /// <summary>A normative maximum with Trim caps the counted time of its type.</summary>
         private List<TaCountedTime> ApplyMaxConstraints(List<TaCountedTime> counted)
@@ -338,6 +379,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var result = new List<TaCountedTime>();
             if (absence.AttendanceType.ToWorkTime && _dayDef.WorkHoursNorm > TimeSpan.Zero)
                 result.Add(new TaCountedTime(absence.AttendanceType.Code, new TaTimeInterval(_work.Begin, _work.Begin + AbsenceCredit()), true));
+            if (absence.AttendanceType.PredefinedCode == BusinessTripCode && _result.Time == TimeSpan.Zero)
+                _result.Time = result.Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration);
             return result;
         }
 
