@@ -85,5 +85,9 @@ namespace Dratara.Daldefen.Domain.Entities
             NonWork = 2,
             Holiday = 3
         }
+        /// <summary>The start of the day definition, e.g. "05:00"; empty when not set.</summary>
+        public string DayStartTimeDisplay => DayDefBegin?.ToString() ?? string.Empty;
+        /// <summary>The end of the day definition, e.g. "19:00"; empty when not set.</summary>
+        public string DayEndTimeDisplay => DayDefEnd?.ToString() ?? string.Empty;
     }
 }

@@ -9,5 +9,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public TimeValue From { get; set; }
         public TimeValue To { get; set; }
         public byte State { get; set; }
+        public AttendanceTypeBase AttendanceType { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public TimeValue From { get; set; }
         public TimeValue To { get; set; }
         public ConcurrencyState State { get; set; }
+        public AttendanceTypeBase AttendanceType { get; set; }
     }
 }

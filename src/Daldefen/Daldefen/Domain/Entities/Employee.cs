@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Dratara.Domain.Core.Entities;
@@ -39,6 +40,16 @@ namespace Dratara.Daldefen.Domain.Entities
                 var fullName = string.Join(" ", new[] { LastName, FirstName }.Where(part => !string.IsNullOrEmpty(part)));
                 return fullName.Length > 0 ? fullName : Name;
             }
+        }
+        public List<EmployeeCalendar> EmployeeCalendars { get; set; } = new List<EmployeeCalendar>();
+        /// <summary>
+        /// Whether the employee works on the given day: hired on or before it and not released before it.
+        /// A missing employment or release date does not limit the range.
+        /// </summary>
+        public bool IsHiredAndNotDismissed(DateTime day)
+        {
+            return (!EmploymentDate.HasValue || EmploymentDate.Value.Date <= day.Date)
+                && (!ReleaseDate.HasValue || ReleaseDate.Value.Date >= day.Date);
         }
     }
 }

@@ -12,5 +12,8 @@ namespace Dratara.Daldefen.Domain.Entities
         public DateTime DateFrom { get; set; }
         public DateTime DateTo { get; set; }
         public string Description { get; set; }
+        public DateTime Date { get; set; }
+        public string EmployeeAbsenceTypeDisplayName { get; set; }
+        public string StatusDisplayName { get; set; }
     }
 }

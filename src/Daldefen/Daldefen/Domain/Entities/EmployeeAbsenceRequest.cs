@@ -13,5 +13,9 @@ namespace Dratara.Daldefen.Domain.Entities
         public DateTime? StatusUpdatedDate { get; set; }
         public string StatusUpdatedByOperatorDisplayName { get; set; }
         public string Comment { get; set; }
+        public string EmployeeDisplayName { get; set; }
+        public string EmployeeDisplayGroupName { get; set; }
+        public string AbsenceTypeDisplayName { get; set; }
+        public string AbsenceTimeUnitDisplayName { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public int EmployeeID { get; set; }
         public int CalendarID { get; set; }
         public short Year { get; set; }
+        public Calendar Calendar { get; set; }
     }
 }

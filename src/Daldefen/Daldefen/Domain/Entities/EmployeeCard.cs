@@ -10,5 +10,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public string CardNumber { get; set; }
         public string Description { get; set; }
         public byte State { get; set; }
+        public int AuthenticationFactorID { get; set; }
+        public int? FactorTypeID { get; set; }
     }
 }

@@ -14,5 +14,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public decimal ConverterNumberOfHoursPerDay { get; set; }
         /// <summary>The copy an optimistic-concurrency view shows, as a number.</summary>
         public new short ConcurrencyState { get; set; }
+        public int? AbsenceTypeID { get; set; }
     }
 }

@@ -18,5 +18,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public DateTime? StatusUpdatedDate { get; set; }
         public string StatusUpdatedByOperatorDisplayName { get; set; }
         public string Comment { get; set; }
+        public string DurationDisplayName { get; set; }
     }
 }

@@ -22,5 +22,10 @@ namespace Dratara.Daldefen.Domain.Entities
         public bool IsDeleted { get; set; }
         public int AcceptanceStatus { get; set; }
         public ConcurrencyState ConcurrencyState { get; set; }
+        public int EventTypeCode { get; set; }
+        public string EventTypeName { get; set; }
+        public string EmployeeUserFriendlyName { get; set; }
+        public string AcceptanceStatusDisplayName { get; set; }
+        public bool IsFotoExist { get; set; }
     }
 }

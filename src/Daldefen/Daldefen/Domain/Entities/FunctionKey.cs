@@ -7,7 +7,7 @@ namespace Dratara.Daldefen.Domain.Entities
     {
         public int TerminalID { get; set; }
         public string Name { get; set; }
-        public int? TypeID { get; set; }
-        public int? AttendanceTypeID { get; set; }
+        public int? FunctionTypeId { get; set; }
+        public int? AttendanceTypeBaseId { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Domain.Communication.Entities
@@ -5,5 +6,8 @@ namespace Dratara.Domain.Communication.Entities
     public class CommunicationServerProcessLog : EntityBase
     {
         public int CommunicationServerProcessID { get; set; }
+        public DateTime Timestamp { get; set; }
+        public byte Type { get; set; }
+        public string Message { get; set; }
     }
 }

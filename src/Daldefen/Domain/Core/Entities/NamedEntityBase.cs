@@ -6,6 +6,8 @@ namespace Dratara.Domain.Core.Entities
         public string Name { get; set; }
         /// <summary>The name shown to the user.</summary>
         public virtual string UserFriendlyName => Name;
+        /// <summary>The name shown to the user without any identifier.</summary>
+        public virtual string UserFriendlyNameWithoutId => UserFriendlyName;
         public override string ToString()
         {
             return UserFriendlyName ?? string.Empty;

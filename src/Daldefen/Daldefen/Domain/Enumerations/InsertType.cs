@@ -1,9 +1,0 @@
-namespace Dratara.Daldefen.Domain.Enumerations
-{
-    public enum InsertType
-    {
-        Left,
-        Right,
-        Bottom
-    }
-}
