@@ -1,5 +1,3 @@
-using Dratara.Daldefen.Domain.Enumerations;
-
 namespace Dratara.Daldefen.Domain.Messages
 {
     /// <summary>Terminal types as the terminal messages name them.</summary>

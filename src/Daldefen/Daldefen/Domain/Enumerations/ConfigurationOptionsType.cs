@@ -1,0 +1,11 @@
+namespace Dratara.Daldefen.Domain.Enumerations
+{
+    /// <summary>Names of the configuration options kept as application settings.</summary>
+    public enum ConfigurationOptionsType
+    {
+        AutomaticImportOfDaldefenEvents,
+        ScheduleAutomaticImportOfDaldefenEvents,
+        SimpleBackUpWereAnalyzed,
+        ReportToExternalSystemsByExternalId
+    }
+}
