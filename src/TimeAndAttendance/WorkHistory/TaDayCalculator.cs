@@ -10,6 +10,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private const int EntryEventCode = 0;
         private const int ExitEventCode = 16;
         private const int BusinessExitWithCloseEventCode = 150;
+        private const int BusinessEntryWithOpenEventCode = 151;
 
         /// <summary>The predefined absence of a business trip (delegation), which counts as presence.</summary>
         private const string BusinessTripCode = "DE";
@@ -107,6 +108,19 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], close), type, _events[i]));
                     break;
                 }
+                if (_events[i].TaType.EventCode == BusinessEntryWithOpenEventCode && !TaDayDefTimes.IsShiftDay(_dayDef))
+                {
+                    // A business entry with automatic opening: the business trip ran from the
+                    // start of work (or the entry runs to it), the work goes on from the entry.
+                    var open = _work.Begin;
+                    var next = i + 1 < _events.Count ? times[i + 1] : _work.End;
+                    if (open < times[i] && i == 0)
+                        segments.Add(new TaSegment(new TaTimeInterval(open, times[i]), type, _events[i]));
+                    else if (open > times[i])
+                        segments.Add(new TaSegment(new TaTimeInterval(times[i], open < next ? open : next), type, _events[i]));
+                    type = _period.AttendanceTypes?.FirstOrDefault(t => t.BeginEventCode == EntryEventCode) ?? type;
+                    times[i] = open > times[i] ? open : times[i];
+                }
                 if (i + 1 < _events.Count)
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], times[i + 1]), type, _events[i]));
                 else if (!type.ToWorkTime && times[i] < _work.End)
@@ -130,6 +144,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 
             var first = segments[0];
             var begin = Minute(_events[0].EventDate);
+            if (_events[0].TaType.EventCode == BusinessEntryWithOpenEventCode && first.Interval.Begin < begin)
+                begin = first.Interval.Begin;
             if (_events[0].TaType.EventCode == EntryEventCode && _dayDef.BeginWorkPrecisionEnabled)
                 begin = TaRounding.Entry(begin, _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, true);
             var last = segments[segments.Count - 1];
@@ -417,7 +433,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             if (TaDayDefTimes.IsSet(_dayDef.DelayAfterTime))
             {
                 var delayAfter = TaDayDefTimes.At(_dayDef, _dayDef.DelayAfterTime) + _shiftOffset;
-                var entry = Minute(segments[0].OpeningEvent.EventDate);
+                var entry = segments[0].OpeningEvent.TaType.EventCode == BusinessEntryWithOpenEventCode
+                    ? segments[0].Interval.Begin
+                    : Minute(segments[0].OpeningEvent.EventDate);
                 if (entry > delayAfter && entry < _work.End)
                     _result.Delay = entry - delayAfter;
             }
@@ -427,7 +445,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 return;
             var leaving = _events[leavingIndex];
             var leaves = leaving.TaType.EventCode == ExitEventCode || AttendanceTypeOf(leaving)?.ToWorkTime == false;
-            if (!leaves)
+            if (!leaves || _events[0].TaType.EventCode == BusinessEntryWithOpenEventCode)
                 return;
             var exit = Clip(Minute(leaving.EventDate));
             if (TaDayDefTimes.IsSet(_dayDef.EarlierExitBeforeTime))

@@ -15,7 +15,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var day = dayDef.WorkDayDate.Date;
             var dayOffset = 0;
             if (time.Year == DummyDate.Year)
-                dayOffset = (time.Date - DummyDate).Days;
+                dayOffset = time.Date == DummyDate.AddDays(1) ? 1 : 0;
             else if (Math.Abs((time.Date - day).TotalDays) <= 2)
                 dayOffset = (time.Date - day).Days;
             return day.AddDays(dayOffset) + time.TimeOfDay;
