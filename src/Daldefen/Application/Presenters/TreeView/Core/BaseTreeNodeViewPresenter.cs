@@ -148,11 +148,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
         }
 
         /// <summary>
-        /// A change of an object this node shows; by default the node is read again.
+        /// A change of an object of this node's kind; by default an edit reads the node again.
         /// </summary>
         public virtual void Update(int key, ObservableEventType observableEventType)
         {
-            CurrentState?.UpdateViewFromDatasource();
+            if (observableEventType == ObservableEventType.Editing)
+                CurrentState?.UpdateViewFromDatasource();
         }
 
         /// <summary>

@@ -8,7 +8,10 @@ namespace Dratara.Application.Views.TreeView.Core
     /// </summary>
     public class TreeNodeData
     {
-        public int Id { get; set; }
+        /// <summary>
+        /// Id of the node's record; null for a root node.
+        /// </summary>
+        public int? Id { get; set; }
 
         public object ParentIdentity { get; set; }
 

@@ -26,12 +26,12 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
 
         public int GetNodeId()
         {
-            return NodeData.Id;
+            return NodeData.Id.GetValueOrDefault();
         }
 
         public int GetParentNodeId()
         {
-            return ParentTreeView.GetFocusedNodeParentData().Id;
+            return ParentTreeView.GetFocusedNodeParentData().Id.GetValueOrDefault();
         }
 
         public void UpdateNode(TreeNodeData nodeData)

@@ -22,6 +22,9 @@ namespace Dratara.Application.Views.TreeView.Core.TreeNode
         /// </summary>
         TreeNodeData NodeData { get; }
 
+        /// <summary>
+        /// Id of the focused node; 0 for a node without one (a root).
+        /// </summary>
         int GetNodeId();
 
         int GetParentNodeId();

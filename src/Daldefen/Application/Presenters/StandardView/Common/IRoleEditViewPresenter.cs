@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    public interface IRoleEditViewPresenter : IEditViewPresenter
+    {
+    }
+}

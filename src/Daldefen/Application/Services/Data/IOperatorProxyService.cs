@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Dratara.Domain.Security.Entities;
+
+namespace Dratara.Application.Services.Data
+{
+    /// <summary>
+    /// Operators of the data source.
+    /// </summary>
+    public interface IOperatorProxyService
+    {
+        Operator GetById(int id);
+
+        Operator GetListItemById(int id);
+
+        Operator GetTreeListItemById(int id);
+
+        IList<Operator> GetAllTreeListItems();
+
+        int Count();
+
+        void Delete(Operator systemOperator, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Application.Views.TreeView.Core.TreeNode;
+
+namespace Dratara.Application.Views.TreeView.Common
+{
+    public interface IRoleTreeNodeView : ITreeNodeView
+    {
+    }
+}
