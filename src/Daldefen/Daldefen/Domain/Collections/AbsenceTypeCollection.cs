@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public AbsenceTypeCollection()
         {
         }
+
         public AbsenceTypeCollection(IList<AbsenceType> items) : base(items)
         {
         }

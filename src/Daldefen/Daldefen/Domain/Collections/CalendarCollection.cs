@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CalendarCollection()
         {
         }
+
         public CalendarCollection(IList<Calendar> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CalendarDayTypeBreakCollection()
         {
         }
+
         public CalendarDayTypeBreakCollection(IList<CalendarDayTypeBreak> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CalendarDayTypeCollection()
         {
         }
+
         public CalendarDayTypeCollection(IList<CalendarDayType> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CalendarDayTypeHoursAtWorkCollection()
         {
         }
+
         public CalendarDayTypeHoursAtWorkCollection(IList<CalendarDayTypeHoursAtWork> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CalendarDayTypeOvertimeCollection()
         {
         }
+
         public CalendarDayTypeOvertimeCollection(IList<CalendarDayTypeOvertime> items) : base(items)
         {
         }

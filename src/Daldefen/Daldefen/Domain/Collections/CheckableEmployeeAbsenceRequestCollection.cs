@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CheckableEmployeeAbsenceRequestCollection()
         {
         }
+
         public CheckableEmployeeAbsenceRequestCollection(IList<CheckableEmployeeAbsenceRequest> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CheckableEmployeeCollection()
         {
         }
+
         public CheckableEmployeeCollection(IList<CheckableEmployee> items) : base(items)
         {
         }

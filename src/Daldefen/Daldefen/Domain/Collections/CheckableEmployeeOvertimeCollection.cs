@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CheckableEmployeeOvertimeCollection()
         {
         }
+
         public CheckableEmployeeOvertimeCollection(IList<CheckableEmployeeOvertime> items) : base(items)
         {
         }

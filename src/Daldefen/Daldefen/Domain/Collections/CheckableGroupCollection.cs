@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public CheckableGroupCollection()
         {
         }
+
         public CheckableGroupCollection(IList<CheckableGroup> items) : base(items)
         {
         }

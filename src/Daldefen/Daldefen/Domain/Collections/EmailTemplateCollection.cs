@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EmailTemplateCollection()
         {
         }
+
         public EmailTemplateCollection(IList<EmailTemplate> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EmployeeAbsenceCollection()
         {
         }
+
         public EmployeeAbsenceCollection(IList<EmployeeAbsence> items) : base(items)
         {
         }

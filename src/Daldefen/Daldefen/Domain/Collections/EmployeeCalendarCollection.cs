@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EmployeeCalendarCollection()
         {
         }
+
         public EmployeeCalendarCollection(IList<EmployeeCalendar> items) : base(items)
         {
         }

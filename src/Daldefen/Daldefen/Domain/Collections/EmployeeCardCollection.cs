@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EmployeeCardCollection()
         {
         }
+
         public EmployeeCardCollection(IList<EmployeeCard> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EmployeeCollection()
         {
         }
+
         public EmployeeCollection(IList<Employee> items) : base(items)
         {
         }

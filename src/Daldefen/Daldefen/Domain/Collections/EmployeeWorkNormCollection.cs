@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EmployeeWorkNormCollection()
         {
         }
+
         public EmployeeWorkNormCollection(IList<EmployeeWorkNorm> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EventLogEntryCollection()
         {
         }
+
         public EventLogEntryCollection(IList<EventLogEntry> items) : base(items)
         {
         }

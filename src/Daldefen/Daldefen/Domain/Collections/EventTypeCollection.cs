@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public EventTypeCollection()
         {
         }
+
         public EventTypeCollection(IList<EventType> items) : base(items)
         {
         }

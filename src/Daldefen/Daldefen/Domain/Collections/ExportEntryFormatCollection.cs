@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public ExportEntryFormatCollection()
         {
         }
+
         public ExportEntryFormatCollection(IList<ExportEntryFormat> items) : base(items)
         {
         }

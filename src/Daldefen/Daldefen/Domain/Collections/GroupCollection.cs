@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public GroupCollection()
         {
         }
+
         public GroupCollection(IList<Group> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public OvertimeTypeCollection()
         {
         }
+
         public OvertimeTypeCollection(IList<OvertimeType> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public RangeAttendanceTypeCollection()
         {
         }
+
         public RangeAttendanceTypeCollection(IList<RangeAttendanceType> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public ReportCollection()
         {
         }
+
         public ReportCollection(IList<ReportAutomatic> items) : base(items)
         {
         }

@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Domain.Collections
         public TerminalCollection()
         {
         }
+
         public TerminalCollection(IList<Terminal> items) : base(items)
         {
         }

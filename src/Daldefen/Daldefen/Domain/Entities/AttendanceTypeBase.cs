@@ -14,6 +14,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public EventType StartEventType { get; set; }
         public bool IsInBuild { get; set; }
         public bool ShowInWebApp { get; set; }
+
         public string CodeAndName => string.Format("{0} - {1}", Code, Name);
     }
 }

@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Domain.Entities
     {
         /// <summary>The holiday kind of day.</summary>
         public const CalendarDayTypeEnum Holiday = CalendarDayTypeEnum.Holiday;
+
         public string Code { get; set; }
         public string Description { get; set; }
         public int Color { get; set; }
@@ -72,10 +73,12 @@ namespace Dratara.Daldefen.Domain.Entities
         public int? DailyExceedanceRejectedAttendanceTypeID { get; set; }
         public bool DailyExceedanceIsAcceptable { get; set; }
         public bool DailyExceedanceDoesNotVerifyPreviousDay { get; set; }
+
         public bool IsHoliday()
         {
             return Type == (int)CalendarDayTypeEnum.Holiday;
         }
+
         /// <summary>The kinds of day, as stored in <see cref="Type"/>.</summary>
         public enum CalendarDayTypeEnum
         {
@@ -85,8 +88,10 @@ namespace Dratara.Daldefen.Domain.Entities
             NonWork = 2,
             Holiday = 3
         }
+
         /// <summary>The start of the day definition, e.g. "05:00"; empty when not set.</summary>
         public string DayStartTimeDisplay => DayDefBegin?.ToString() ?? string.Empty;
+
         /// <summary>The end of the day definition, e.g. "19:00"; empty when not set.</summary>
         public string DayEndTimeDisplay => DayDefEnd?.ToString() ?? string.Empty;
     }

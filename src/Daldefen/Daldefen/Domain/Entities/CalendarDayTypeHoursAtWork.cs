@@ -6,8 +6,10 @@ namespace Dratara.Daldefen.Domain.Entities
     public class CalendarDayTypeHoursAtWork : EntityBase
     {
         public int CalendarDayTypeID { get; set; }
+
         /// <summary>The copy an optimistic-concurrency view shows: 0 original, 1 current, 2 stored.</summary>
         public new int ConcurrencyState { get; set; }
+
         public byte State { get; set; }
         public int? AttendanceTypeID { get; set; }
         public AttendanceTypeBase AttendanceType { get; set; }

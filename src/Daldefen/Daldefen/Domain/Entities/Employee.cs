@@ -31,7 +31,9 @@ namespace Dratara.Daldefen.Domain.Entities
         public int? OperatorID { get; set; }
         public string OperatorName { get; set; }
         public byte State { get; set; }
+
         public string GroupDisplay => Group != null ? Group.UserFriendlyName : GroupName;
+
         /// <summary>"LastName FirstName", or the name when both are empty.</summary>
         public override string UserFriendlyName
         {
@@ -42,6 +44,7 @@ namespace Dratara.Daldefen.Domain.Entities
             }
         }
         public List<EmployeeCalendar> EmployeeCalendars { get; set; } = new List<EmployeeCalendar>();
+
         /// <summary>
         /// Whether the employee works on the given day: hired on or before it and not released before it.
         /// A missing employment or release date does not limit the range.

@@ -12,6 +12,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public decimal HourCount { get; set; }
         public bool UseConverter { get; set; }
         public decimal ConverterNumberOfHoursPerDay { get; set; }
+
         /// <summary>The copy an optimistic-concurrency view shows, as a number.</summary>
         public new short ConcurrencyState { get; set; }
         public int? AbsenceTypeID { get; set; }

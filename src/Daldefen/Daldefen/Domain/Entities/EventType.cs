@@ -11,7 +11,9 @@ namespace Dratara.Daldefen.Domain.Entities
         public bool ShowInWebApp { get; set; }
         public bool IsInBuild { get; set; }
         public byte State { get; set; }
+
         public string CodeAndName => string.Format("{0} - {1}", Code, Name);
+
         /// <summary>The copies shown by the optimistic-concurrency view.</summary>
         public static class ConcurrencyStateType
         {
@@ -20,6 +22,7 @@ namespace Dratara.Daldefen.Domain.Entities
             public const ConcurrencyState Current = ConcurrencyState.Current;
             public const ConcurrencyState Stored = ConcurrencyState.Stored;
         }
+
         /// <summary>Grid column indices of the event type's properties.</summary>
         public enum PropertyMapping
         {

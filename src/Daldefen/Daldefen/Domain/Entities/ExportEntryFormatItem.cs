@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public int OrderIndex { get; set; }
         public string DynamicName { get; set; }
         public string Value { get; set; }
+
         public static ExportEntryFormatItem CreateNew(string type, int orderIndex, string dynamicName, string value)
         {
             return new ExportEntryFormatItem { Type = type, OrderIndex = orderIndex, DynamicName = dynamicName, Value = value };

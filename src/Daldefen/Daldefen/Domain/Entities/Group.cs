@@ -12,6 +12,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public string DisplayName { get; set; }
         public List<Employee> Employees { get; set; } = new List<Employee>();
         public byte State { get; set; }
+
         public override string UserFriendlyName => IsInBuild && !string.IsNullOrEmpty(DisplayName) ? DisplayName : Name;
     }
 }

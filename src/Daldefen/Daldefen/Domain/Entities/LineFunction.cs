@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Domain.Entities
     public class LineFunction : EntityBase
     {
         public string Name { get; set; }
+
         public override string ToString()
         {
             return Name ?? string.Empty;

@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Domain.Entities
     {
         public AttendanceTypeRole Role { get; set; }
         public byte State { get; set; }
+
         /// <summary>Whether the type marks a break.</summary>
         public bool IsBreake => Role == AttendanceTypeRole.Brake;
     }

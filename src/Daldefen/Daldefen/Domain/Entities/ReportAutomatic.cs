@@ -42,6 +42,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public string DataTransferWriteToDiskNetworkPath { get; set; }
         public string NetworkPath { get; set; }
         public List<ReportAutomaticParameter> Parameters { get; set; } = new List<ReportAutomaticParameter>();
+
         /// <summary>The copies shown by the optimistic-concurrency view.</summary>
         public static class ConcurrencyStateEnum
         {

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public int ReportAutomaticID { get; set; }
         public string Name { get; set; }
         public string Value { get; set; }
+
         public static ReportAutomaticParameter CreateNew(string name, string value)
         {
             return new ReportAutomaticParameter { Name = name, Value = value };

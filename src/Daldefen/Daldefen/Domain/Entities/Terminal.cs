@@ -48,6 +48,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public bool ProcessingFinished { get; set; }
         public List<Tuple<string, Color>> CommunicationLogMessage { get; set; }
         public byte State { get; set; }
+
         /// <summary>The address and port, e.g. "192.168.1.10:3001"; just the address when no port is set.</summary>
         public string CommunicationIPAddressFull => CommunicationIPPortNumber.HasValue ? string.Format("{0}:{1}", CommunicationIPAddress, CommunicationIPPortNumber) : CommunicationIPAddress;
     }

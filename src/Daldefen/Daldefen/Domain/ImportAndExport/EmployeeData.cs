@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Domain.ImportAndExport
     public class EmployeeData
     {
         public string CalendarName { get; set; }
+        public int CalendarYear { get; set; }
         public string DaldefenID { get; set; }
         public string Description { get; set; }
         public DateTime EmploymentDate { get; set; }

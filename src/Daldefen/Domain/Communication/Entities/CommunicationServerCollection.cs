@@ -8,6 +8,7 @@ namespace Dratara.Domain.Communication.Entities
         public CommunicationServerCollection()
         {
         }
+
         public CommunicationServerCollection(IList<CommunicationServer> items) : base(items)
         {
         }

@@ -8,6 +8,7 @@ namespace Dratara.Domain.Communication.Entities
         public CommunicationServerProcessCollection()
         {
         }
+
         public CommunicationServerProcessCollection(IList<CommunicationServerProcess> items) : base(items)
         {
         }

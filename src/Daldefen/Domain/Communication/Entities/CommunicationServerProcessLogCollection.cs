@@ -8,6 +8,7 @@ namespace Dratara.Domain.Communication.Entities
         public CommunicationServerProcessLogCollection()
         {
         }
+
         public CommunicationServerProcessLogCollection(IList<CommunicationServerProcessLog> items) : base(items)
         {
         }

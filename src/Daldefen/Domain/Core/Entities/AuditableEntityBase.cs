@@ -4,11 +4,13 @@ namespace Dratara.Domain.Core.Entities
     public abstract class AuditableEntityBase : EntityBase
     {
         private ModificationInfo _modificationInfo = new ModificationInfo();
+
         public ModificationInfo ModificationInfo
         {
             get { return _modificationInfo; }
             set { _modificationInfo = value ?? new ModificationInfo(); }
         }
+
         /// <summary>The deleted flag kept in the modification info.</summary>
         public bool Deleted
         {

@@ -4,6 +4,7 @@ namespace Dratara.Domain.Core.Entities
     public abstract class EntityBase
     {
         public int ID { get; set; }
+
         /// <summary>Which copy (original, current, stored) an optimistic-concurrency view shows this entity as.</summary>
         public ConcurrencyState ConcurrencyState { get; set; }
     }

@@ -10,9 +10,11 @@ namespace Dratara.Domain.Core.Entities
         public EntityCollection()
         {
         }
+
         public EntityCollection(IList<T> items) : base(items)
         {
         }
+
         /// <summary>Removes the entity with the given ID, if the list holds it.</summary>
         public void RemoveById(int id)
         {

@@ -11,10 +11,12 @@ namespace Dratara.Domain.Core.Entities
         public string Code { get; set; }
         public string Description { get; set; }
         public string Tag { get; set; }
+
         public static ListItem CreateNew(int id, string value, string name, string code, string description, string tag)
         {
             return new ListItem { ID = id, Value = value, Name = name, Code = code, Description = description, Tag = tag };
         }
+
         public override string ToString()
         {
             return Name ?? string.Empty;

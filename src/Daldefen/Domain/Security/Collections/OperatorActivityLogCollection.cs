@@ -9,6 +9,7 @@ namespace Dratara.Domain.Security.Collections
         public OperatorActivityLogCollection()
         {
         }
+
         public OperatorActivityLogCollection(IList<OperatorActivityLog> items) : base(items)
         {
         }
