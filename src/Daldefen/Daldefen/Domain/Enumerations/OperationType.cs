@@ -1,10 +1,11 @@
 namespace Dratara.Daldefen.Domain.Enumerations
 {
+    /// <summary>Operations of the terminal communication dialog.</summary>
     public enum OperationType
     {
         Read,
-        ReadingEvents,
+        ReadingEvents = Read,
         Send,
-        SendingConfiguration
+        SendingConfiguration = Send
     }
 }
