@@ -1,16 +1,10 @@
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using Dratara.Application.Commands;
-using Dratara.Application.Services.Images;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 using Dratara.Infrastructure.Licensing;
-using Dratara.Infrastructure.Utils.Extensions;
 
 namespace Dratara.Daldefen.Application.Views.MainView
 {

@@ -4,6 +4,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
+using Dratara.Infrastructure.DirectoryServices;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Enumerations;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
@@ -11,7 +10,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         new IOperatorDetailsViewEvents EventsHandler { get; set; }
         bool DomainSsl { set; }
         void CustomizeViewToCurrentAuthenticationMode(AuthenticationMode authenticationMode);
-        void FillControls(Operator systemOperator);
+        void FillControls(Dratara.Domain.Security.Entities.Operator systemOperator);
         void FillAdditionalParameters(string employee, bool emailNotifications);
         void FillScope(string scopeType, string scopeIdentity);
         void ShowRowLevelSecurityIntegrationFields();

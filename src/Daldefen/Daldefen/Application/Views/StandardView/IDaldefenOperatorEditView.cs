@@ -3,7 +3,6 @@ using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Domain.Security.Entities;
 using Dratara.Domain.Security.Enumerations;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
@@ -13,7 +12,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         new IOperatorEditViewEvents EventsHandler { get; set; }
         void ClearLueScopeIdentity();
         void CustomizeViewToCurrentAuthenticationMode(AuthenticationMode authenticationMode);
-        void FillControls(Operator systemOperator);
+        void FillControls(Dratara.Domain.Security.Entities.Operator systemOperator);
         void FillScopeTypes(IList<ListItem> scopes);
         void FillScopeIdentities(IList<Organization> organizations);
         void FillEmployees(IList<Employee> employees);

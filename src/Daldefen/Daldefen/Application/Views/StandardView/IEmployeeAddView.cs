@@ -2,7 +2,6 @@ using System;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Security.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
@@ -15,7 +14,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void SetDefaultValues(Employee employee);
         void FillGroups(System.Collections.Generic.IList<Group> groups);
         void FillCalendars(System.Collections.Generic.IList<Calendar> calendars);
-        void FillOperators(System.Collections.Generic.IList<Operator> operators);
+        void FillOperators(System.Collections.Generic.IList<Dratara.Domain.Security.Entities.Operator> operators);
         void HideAuthenticationFactorView();
         int TabDetailsSelectedIndex { get; }
         IEmployeeCardListView EmployeeCardListView { get; }

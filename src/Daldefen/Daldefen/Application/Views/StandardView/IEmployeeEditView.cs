@@ -5,7 +5,6 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Domain.Security.Entities;
 using Group = Dratara.Daldefen.Domain.Entities.Group;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
@@ -18,7 +17,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void FillControls(Employee employee);
         void FillGroups(IList<Group> groups);
         void FillCalendars(IList<Calendar> calendars);
-        void FillOperators(IList<Operator> operators);
+        void FillOperators(IList<Dratara.Domain.Security.Entities.Operator> operators);
         void FillWorkMode( DaldefenMasterWorkModeTypes workMode);
         string DaldefenID { get; }
         string FirstName { get; }

@@ -11,7 +11,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void SetDefaultValues(EventLogEntry eventLogEntry);
         void FillEmployees(IList<Employee> employees, int[] selectedEmployeeIds);
         void FillEventTypes(IList<EventType> eventTypes);
-        void FillTerminals(IList<Terminal> terminals);
+        void FillTerminals(IList<Domain.Entities.Terminal> terminals);
         int? EmployeeId { get; }
         int? EventTypeId { get; }
         int? TerminalId { get; }

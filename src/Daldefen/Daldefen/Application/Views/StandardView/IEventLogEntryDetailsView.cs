@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Security.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
@@ -11,7 +10,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void ClearAndDisableDetailsView();
         void FillControls(EventLogEntry eventLogEntry);
         void FillGroups(IList<Group> groups);
-        void FillOperators(IList<Operator> operators);
+        void FillOperators(IList<Dratara.Domain.Security.Entities.Operator> operators);
         string LabelDaldefenID { set; }
         string LabelFirstName { set; }
         string LabelLastName { set; }

@@ -11,7 +11,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void FillTimeRangeTypes(IList<ListItem> timeRangeTypes);
         void FillEmployees(IList<Employee> employees);
         void FillGroups(IList<Group> groups);
-        void FillTerminals(IList<Terminal> terminals);
+        void FillTerminals(IList<Domain.Entities.Terminal> terminals);
         void FillEventTypes(IList<EventType> eventTypes);
         void FillIsAdded(IList<ListItem> added);
         void FillIsDeleted(IList<ListItem> deleted);

@@ -9,7 +9,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     {
         new IOperatorActivityLogListViewEvents EventsHandler { get; set; }
         void FillControls(OperatorActivityLog[] operatorActivityLogs);
-        void FillOperators(Operator[] operators);
+        void FillOperators(Dratara.Domain.Security.Entities.Operator[] operators);
         void FillSystemObjects(IList<SystemObject> systemObjects);
         void FillCommands(IList<Command> commands);
         string GridColumnObjectTypeCaption { get; set; }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using DevExpress.XtraEditors.Controls;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 
@@ -79,6 +78,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string MainTerminalTabName { set; }
         string AdditionalTerminalTabName { set; }
         int? DefaultDaldefenModeIDForStandardTerminal { get; set; }
-        void SetDefaultValues(Terminal terminal);
+        void SetDefaultValues(Domain.Entities.Terminal terminal);
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using DevExpress.XtraEditors.Controls;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
@@ -12,7 +11,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         new IPR602LCDTerminalEditViewEvents EventsHandler { get; set; }
         void FillWorkMode(DaldefenMasterWorkModeTypes workmode);
         DaldefenMasterWorkModeTypes WorkMode { get; set; }
-        void FillControls(Terminal terminal);
+        void FillControls(Domain.Entities.Terminal terminal);
         void FillDictionaries(List<LineFunction> inputlinefunctions, List<LineFunction> outputlinefunctions, DataTable functionTypesList, DataTable inputOutputNoncTypes, IList<EventType> eventTypesList, DataTable communicationInterfacesTypes);
         string FullName { get; }
         string AdditionalTerminalFullName { get; }

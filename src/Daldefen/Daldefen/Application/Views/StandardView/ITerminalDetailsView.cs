@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using DevExpress.XtraEditors.Controls;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
@@ -10,7 +9,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     public interface ITerminalDetailsView : IDetailsView
     {
         new ITerminalDetailsViewEvents EventsHandler { get; set; }
-        void FillControls(Terminal terminal);
+        void FillControls(Domain.Entities.Terminal terminal);
         void FillDictionaries(List<LineFunction> inputlinefunctions, List<LineFunction> outputlinefunctions, DataTable functionTypesList, DataTable inputOutputNONCTypes, IList<EventType> eventTypesList, DataTable communicationInterfacesTypes);
         void FillWorkMode(DaldefenMasterWorkModeTypes workmode);
         DaldefenMasterWorkModeTypes WorkMode { get; set; }

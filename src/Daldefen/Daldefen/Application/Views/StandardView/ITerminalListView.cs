@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Daldefen.Domain.Entities;
 using DaldefenMasterWorkModeTypes = Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
@@ -11,7 +10,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     {
         new ITerminalListViewEvents EventsHandler { get; set; }
         void RemoveRow(Int32 id);
-        void FillControls(IList<Terminal> terminals);
+        void FillControls(IList<Domain.Entities.Terminal> terminals);
         void FillWorkMode(Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workmode);
         Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
         void FillDictionaries(DataTable teminalTypes, DataTable communicationInterfacesTypes);
