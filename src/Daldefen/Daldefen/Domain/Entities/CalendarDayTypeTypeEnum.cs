@@ -1,8 +1,9 @@
 namespace Dratara.Daldefen.Domain.Entities
 {
-    public enum CalendarDayTypeTypeEnum
+    /// <summary>Values of a calendar day type's Type (another set of names of <see cref="CalendarDayType.CalendarDayTypeEnum"/>).</summary>
+    public static class CalendarDayTypeTypeEnum
     {
-        Working = 0,
-        Nonworking = 2
+        public const int Working = (int)CalendarDayType.CalendarDayTypeEnum.Work;
+        public const int Nonworking = (int)CalendarDayType.CalendarDayTypeEnum.NonWork;
     }
 }
