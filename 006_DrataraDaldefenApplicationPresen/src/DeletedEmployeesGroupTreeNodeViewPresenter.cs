@@ -19,6 +19,7 @@ using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Localization;
 using Dratara.Daldefen.Application.Presenters.TreeView.Properties;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Daldefen.Application.Presenters.TreeView
 {
