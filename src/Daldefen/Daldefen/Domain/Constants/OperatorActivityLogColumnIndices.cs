@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace Dratara.Daldefen.Domain.Constants
 {
     /// <summary>Column indices of the operator activity log list.</summary>

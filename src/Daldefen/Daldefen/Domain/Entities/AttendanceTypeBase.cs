@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using System.Drawing;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.Entities

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.Entities

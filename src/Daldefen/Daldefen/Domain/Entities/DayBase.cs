@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.Entities

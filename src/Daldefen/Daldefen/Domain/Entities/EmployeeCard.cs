@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.Entities

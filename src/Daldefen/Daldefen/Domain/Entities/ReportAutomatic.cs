@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;

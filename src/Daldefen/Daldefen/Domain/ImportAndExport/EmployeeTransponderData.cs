@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace Dratara.Daldefen.Domain.ImportAndExport
 {
     public class EmployeeTransponderData

@@ -1,5 +1,3 @@
-using System.ComponentModel;
-
 namespace Dratara.Domain.Core.Entities
 {
     /// <summary>A name/value pair for lists and lookups.</summary>

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
 
