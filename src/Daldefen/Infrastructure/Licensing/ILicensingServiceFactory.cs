@@ -1,0 +1,7 @@
+namespace Dratara.Infrastructure.Licensing
+{
+    public interface ILicensingServiceFactory
+    {
+        ILicensingService Create();
+    }
+}

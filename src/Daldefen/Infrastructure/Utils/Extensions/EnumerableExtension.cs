@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Dratara.Infrastructure.Utils.Extensions
+{
+    public static class EnumerableExtension
+    {
+        /// <summary>
+        /// True when the sequence is null or has no items.
+        /// </summary>
+        public static bool Empty<T>(this IEnumerable<T> source)
+        {
+            return source == null || !source.Any();
+        }
+
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Globalization;
+using System.Linq;
+
+namespace Dratara.Infrastructure.Utils.Extensions
+{
+    public static class StringExtension
+    {
+        /// <summary>
+        /// string.Format with the current culture.
+        /// </summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(CultureInfo.CurrentCulture, format, args);
+        }
+
+        public static bool IsNullOrEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// True for a non-empty text of decimal digits only, e.g. "0123".
+        /// </summary>
+        public static bool IsNumeric(this string value)
+        {
+            return !string.IsNullOrEmpty(value) && value.All(char.IsDigit);
+        }
+
+        /// <summary>
+        /// True when the separated list of numbers (e.g. "3,7,12") holds the value.
+        /// </summary>
+        public static bool ContainsIntValue(this string values, string separator, int value)
+        {
+            if (string.IsNullOrEmpty(values))
+            {
+                return false;
+            }
+            return values.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries)
+                .Any(item => int.TryParse(item.Trim(), out var number) && number == value);
+        }
+    }
+}
