@@ -15,7 +15,10 @@ namespace Dratara.Infrastructure.Utils.Helpers
             { 'I', 1 }, { 'V', 5 }, { 'X', 10 }, { 'L', 50 }, { 'C', 100 }, { 'D', 500 }, { 'M', 1000 }
         };
 
-        public static int ToIntValue(object value, int defaultValue = 0)
+        /// <summary>
+        /// Also an extension, e.g. spin.EditValue.ToIntValue().
+        /// </summary>
+        public static int ToIntValue(this object value, int defaultValue = 0)
         {
             return AsNullableIntValue(value) ?? defaultValue;
         }
