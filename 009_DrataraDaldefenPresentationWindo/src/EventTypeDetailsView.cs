@@ -121,7 +121,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 		/// Fija el modo de trabajo de la vista
 		/// </summary>
 		/// <param name="workMode">Modo de trabajo</param>
-		public void FillWorkMode(WorkMode.DaldefenMasterWorkModeTypes workMode)
+		public void FillWorkMode(Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workMode)
 		{
 			// SetCommandState reads this mode, so set it before command states are applied.
 			WorkMode = workMode;
@@ -129,7 +129,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 		/// <summary>
 		/// Obtiene el modo de trabajo del DALDEFEN Master
 		/// </summary>
-		public WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+		public Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
 		/// <summary>
 		/// Metodo que se dispara cuando el comando "Test" se ha ejecutado
 		/// </summary>

@@ -121,7 +121,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             }
         }
 
-        public void FillWorkMode(WorkMode.DaldefenMasterWorkModeTypes workmode)
+        public void FillWorkMode(Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workmode)
         {
             WorkMode = workmode;
         }
@@ -129,7 +129,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// <summary>
         /// Gets or sets the work mode.
         /// </summary>
-        public WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        public Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
 
         /// <summary>
         /// Fire the TestCommand event.

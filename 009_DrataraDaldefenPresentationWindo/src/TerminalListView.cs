@@ -385,12 +385,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// Fill work more
         /// </summary>
         /// <param name="workmode">DaldefenMaster or DaldefenMasterEvo</param>
-        public void FillWorkMode(WorkMode.DaldefenMasterWorkModeTypes workmode)
+        public void FillWorkMode(DaldefenMasterWorkModeTypes workmode)
         {
             WorkMode = workmode;
         }
 
-        public WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        public DaldefenMasterWorkModeTypes WorkMode { get; set; }
 
         public void FillDictionaries(DataTable teminalTypes, DataTable communicationInterfacesTypes)
         {

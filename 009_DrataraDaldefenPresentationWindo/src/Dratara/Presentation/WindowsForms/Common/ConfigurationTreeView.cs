@@ -28,7 +28,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// Holds the last deleted-employee visibility mode passed in. It is not read back from the
         /// button.
         /// </summary>
-        private WorkMode.DeletedEmployeeVisibilityModeTypes _deletedEmployeeVisibilityModeTypes;
+        private WorkModes.DeletedEmployeeVisibilityModeTypes _deletedEmployeeVisibilityModeTypes;
         private readonly ConfigurationTreeNodes _treeNodes;
         /// <summary>
         /// Stays null unless AddAdditionalButtonToTreeListBarMenu ran on a terminal workstation
@@ -920,7 +920,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// Sets the work mode that every later enable and visibility rule reads. It should run
         /// before the tree raises command-state events, or those rules see the default mode.
         /// </summary>
-        public void FillWorkMode(WorkMode.DaldefenMasterWorkModeTypes workmode)
+        public void FillWorkMode(WorkModes.DaldefenMasterWorkModeTypes workmode)
         {
             WorkMode = workmode;
 
@@ -929,14 +929,14 @@ namespace Dratara.Presentation.WindowsForms.Common
             barBtnSendConfigurationToterminal.Visibility = WorkMode == WorkModes.DaldefenMasterWorkModeTypes.CommunicationServer ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
 
-        public WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        public WorkModes.DaldefenMasterWorkModeTypes WorkMode { get; set; }
 
         /// <summary>
         /// The visibility mode is stored on every call. The toolbar button is created only on
         /// Terminal and CardSaleTerminal workstations, only when asked to be visible, and at most
         /// once; later calls never change its caption or icon.
         /// </summary>
-        public void AddAdditionalButtonToTreeListBarMenu(bool visible, WorkMode.DeletedEmployeeVisibilityModeTypes visibilityMode)
+        public void AddAdditionalButtonToTreeListBarMenu(bool visible, WorkModes.DeletedEmployeeVisibilityModeTypes visibilityMode)
         {
             _deletedEmployeeVisibilityModeTypes = visibilityMode;
 
@@ -970,7 +970,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// did not create it, for example on a non-terminal workstation, the first line throws
         /// NullReferenceException.
         /// </summary>
-        public void ChangeIconAndCaptionOfDeletedEmployeeVisibilityModeBarButton(WorkMode.DeletedEmployeeVisibilityModeTypes visibilityMode)
+        public void ChangeIconAndCaptionOfDeletedEmployeeVisibilityModeBarButton(WorkModes.DeletedEmployeeVisibilityModeTypes visibilityMode)
         {
             if (visibilityMode == WorkModes.DeletedEmployeeVisibilityModeTypes.Hide)
             {
@@ -1049,7 +1049,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// Returns the mode last stored by AddAdditionalButtonToTreeListBarMenu or by the
         /// icon-change method. Before either runs, it is the enum's default value.
         /// </summary>
-        public WorkMode.DeletedEmployeeVisibilityModeTypes GetActualDeletedEmployeeVisibilityMode()
+        public WorkModes.DeletedEmployeeVisibilityModeTypes GetActualDeletedEmployeeVisibilityMode()
         {
             return _deletedEmployeeVisibilityModeTypes;
         }
