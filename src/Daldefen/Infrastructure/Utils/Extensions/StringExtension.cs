@@ -28,6 +28,14 @@ namespace Dratara.Infrastructure.Utils.Extensions
         }
 
         /// <summary>
+        /// The text after the record's id in brackets, e.g. "[12] Kowalski Jan".
+        /// </summary>
+        public static string PrefixWith(this string text, int id)
+        {
+            return "[" + id.ToString(CultureInfo.InvariantCulture) + "] " + text;
+        }
+
+        /// <summary>
         /// True when the separated list of numbers (e.g. "3,7,12") holds the value.
         /// </summary>
         public static bool ContainsIntValue(this string values, string separator, int value)
