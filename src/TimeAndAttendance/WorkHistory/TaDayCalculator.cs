@@ -55,9 +55,11 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             {
                 counted = CountWork(segments);
                 counted = ApplyBreaks(counted);
+                counted = WithoutHourlyAbsences(counted);
                 counted = ApplyOvertimes(counted);
                 counted = ApplyMaxConstraints(counted);
             }
+            counted.AddRange(HourlyAbsenceCredits());
             counted = ApplyAbsences(counted);
 
             foreach (var part in counted)
@@ -161,6 +163,12 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => end >= b.Begin && end < b.End);
             if (!paidBreakAtExit.IsEmpty)
                 end = paidBreakAtExit.End;
+            var absenceAtEntry = HourlyAbsenceAt(begin);
+            if (absenceAtEntry != null && absenceAtEntry.Value.Begin < begin)
+                begin = absenceAtEntry.Value.Begin;
+            var absenceAtExit = HourlyAbsenceAt(end);
+            if (absenceAtExit != null && absenceAtExit.Value.End > end)
+                end = absenceAtExit.Value.End;
             _result.Time = new TaTimeInterval(Clip(begin), Clip(end)).Duration;
         }
 
@@ -168,7 +176,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private List<TaCountedTime> CountWork(List<TaSegment> segments)
         {
             var countable = new List<TaTimeInterval> { CountableWork() };
-            if (_dayDef.OvertimeCalcType.Value != 1 || ThresholdOvertimes().Count == 0)
+            if (_dayDef.OvertimeCalcType.Value != 1 || !ThresholdOvertimes().Any(t => t.Code != null))
                 countable.AddRange(ClockOvertimeWindows().Select(w => w.Interval));
             var counted = new List<TaCountedTime>();
             foreach (var segment in segments.Where(s => s.Type.ToWorkTime && !TaOvertimeLevels.IsLevel(s.Type.Code)))
@@ -236,7 +244,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var windows = ClockOvertimeWindows();
             if (_dayDef.OvertimeCalcType.Value == 1)
             {
-                if (thresholds.Count > 0)
+                if (thresholds.Any(t => t.Code != null) || (thresholds.Count > 0 && windows.Count == 0))
                     return ApplyThresholds(counted, thresholds);
                 if (windows.Count == 0)
                     return counted;
@@ -287,7 +295,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                     var end = part.Interval.End;
                     if (next != null && begin + (next.Hours - worked) < end)
                         end = begin + (next.Hours - worked);
-                    withLevels.Add(new TaCountedTime(level?.Code ?? part.Code, new TaTimeInterval(begin, end)));
+                    if (level == null || level.Code != null)
+                        withLevels.Add(new TaCountedTime(level?.Code ?? part.Code, new TaTimeInterval(begin, end)));
                     worked += end - begin;
                     begin = end;
                 }
@@ -327,12 +336,16 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 .SelectMany(o => Placements(o).Select(p => new TaOvertimeWindow(o.AttendanceType.Code, p, TimeSpan.Zero)))
                 .ToList();
 
+        /// <summary>
+        /// The hours thresholds; of two at the same hours the one counted to work time wins. A
+        /// level not counted to work time takes its hours out of the counted time.
+        /// </summary>
         private List<TaOvertimeWindow> ThresholdOvertimes() =>
-            OvertimeIntervals()
-                .Where(o => o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay)
-                .Select(o => new TaOvertimeWindow(o.AttendanceType.Code, default(TaTimeInterval), o.BeginInterval.TimeOfDay))
-                .GroupBy(o => o.Hours)
-                .Select(g => g.First())
+            (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
+                .Where(o => o.AttendanceType != null && o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay)
+                .GroupBy(o => o.BeginInterval.TimeOfDay)
+                .Select(g => g.OrderBy(o => o.AttendanceType.ToWorkTime ? 0 : 1).First())
+                .Select(o => new TaOvertimeWindow(o.AttendanceType.ToWorkTime ? o.AttendanceType.Code : null, default(TaTimeInterval), o.BeginInterval.TimeOfDay))
                 .OrderBy(o => o.Hours)
                 .ToList();
 
@@ -383,6 +396,38 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 counted = capped;
             }
             return counted;
+        }
+
+        private List<TaAbsenceHourly> HourlyAbsences() =>
+            (_period.HourlyAbsences ?? new List<TaAbsenceHourly>())
+                .Where(a => a.AttendanceType != null && a.Day.Date == _workDay.StartDateTime && a.EndDate > a.StartDate)
+                .ToList();
+
+        /// <summary>Work during an hourly absence does not count as work.</summary>
+        private List<TaCountedTime> WithoutHourlyAbsences(List<TaCountedTime> counted)
+        {
+            var absences = HourlyAbsences().Select(a => new TaTimeInterval(a.StartDate, a.EndDate)).ToList();
+            if (absences.Count == 0)
+                return counted;
+            return counted.SelectMany(c => c.Interval.Subtract(absences).Select(i => new TaCountedTime(c.Code, i))).ToList();
+        }
+
+        /// <summary>An hourly absence counts its whole span as its own type when that type counts to work time.</summary>
+        private IEnumerable<TaCountedTime> HourlyAbsenceCredits()
+        {
+            foreach (var absence in HourlyAbsences())
+            {
+                _result.AddTime(absence.AttendanceType.Code, absence.EndDate - absence.StartDate);
+                if (absence.AttendanceType.ToWorkTime)
+                    yield return new TaCountedTime(absence.AttendanceType.Code, new TaTimeInterval(absence.StartDate, absence.EndDate), true);
+            }
+        }
+
+        /// <summary>The hourly absence that holds the given time, if any.</summary>
+        private TaTimeInterval? HourlyAbsenceAt(DateTime time)
+        {
+            var absence = HourlyAbsences().FirstOrDefault(a => a.StartDate <= time && a.EndDate >= time);
+            return absence == null ? (TaTimeInterval?)null : new TaTimeInterval(absence.StartDate, absence.EndDate);
         }
 
         /// <summary>A whole-day absence replaces the day's work: a paid one counts the norm.</summary>
@@ -436,6 +481,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 var entry = segments[0].OpeningEvent.TaType.EventCode == BusinessEntryWithOpenEventCode
                     ? segments[0].Interval.Begin
                     : Minute(segments[0].OpeningEvent.EventDate);
+                var absenceAtEntry = HourlyAbsenceAt(entry);
+                if (absenceAtEntry != null && absenceAtEntry.Value.Begin <= delayAfter)
+                    entry = delayAfter;
                 if (entry > delayAfter && entry < _work.End)
                     _result.Delay = entry - delayAfter;
             }
@@ -456,6 +504,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => exit >= b.Begin && exit < b.End);
                 if (!paidBreakAtExit.IsEmpty)
                     exit = paidBreakAtExit.End;
+                var absenceAtExit = HourlyAbsenceAt(exit);
+                if (absenceAtExit != null && absenceAtExit.Value.End >= exitBefore)
+                    exit = exitBefore;
                 if (exit < exitBefore && exit > _work.Begin)
                     _result.EarlierExit = exitBefore - exit;
             }
