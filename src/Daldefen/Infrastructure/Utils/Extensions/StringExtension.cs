@@ -36,6 +36,30 @@ namespace Dratara.Infrastructure.Utils.Extensions
         }
 
         /// <summary>
+        /// The numbers of a separated list, e.g. "3,7,12"; parts that are not numbers are skipped.
+        /// </summary>
+        public static int[] ToIntArray(this string values, string separator)
+        {
+            if (string.IsNullOrEmpty(values))
+            {
+                return new int[0];
+            }
+            return values.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(item => int.TryParse(item.Trim(), out var number) ? (int?)number : null)
+                .Where(number => number.HasValue)
+                .Select(number => number.Value)
+                .ToArray();
+        }
+
+        /// <summary>
+        /// The text without its last character; an empty text stays empty.
+        /// </summary>
+        public static string RemoveLastCharacter(this string text)
+        {
+            return string.IsNullOrEmpty(text) ? text : text.Substring(0, text.Length - 1);
+        }
+
+        /// <summary>
         /// True when the separated list of numbers (e.g. "3,7,12") holds the value.
         /// </summary>
         public static bool ContainsIntValue(this string values, string separator, int value)

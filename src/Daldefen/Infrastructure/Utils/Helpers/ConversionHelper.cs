@@ -5,8 +5,9 @@ using System.Globalization;
 namespace Dratara.Infrastructure.Utils.Helpers
 {
     /// <summary>
-    /// Conversions of editor values (boxed numbers, texts, null) to plain types. The As… methods
-    /// give the type's default (or null) for a value that is not of the type.
+    /// Conversions of editor values (boxed numbers, texts, null) to plain types, also as
+    /// extensions (editor.EditValue.AsIntValue()). The As… methods give the type's default (or
+    /// null) for a value that is not of the type.
     /// </summary>
     public static class ConversionHelper
     {
@@ -23,12 +24,12 @@ namespace Dratara.Infrastructure.Utils.Helpers
             return AsNullableIntValue(value) ?? defaultValue;
         }
 
-        public static int AsIntValue(object value)
+        public static int AsIntValue(this object value)
         {
             return ToIntValue(value);
         }
 
-        public static int? AsNullableIntValue(object value)
+        public static int? AsNullableIntValue(this object value)
         {
             if (value == null || value is DBNull)
             {
@@ -52,19 +53,19 @@ namespace Dratara.Infrastructure.Utils.Helpers
             }
         }
 
-        public static short AsShortValue(object value)
+        public static short AsShortValue(this object value)
         {
             var number = AsNullableIntValue(value) ?? 0;
             return number >= short.MinValue && number <= short.MaxValue ? (short)number : (short)0;
         }
 
-        public static byte AsByteValue(object value)
+        public static byte AsByteValue(this object value)
         {
             var number = AsNullableIntValue(value) ?? 0;
             return number >= byte.MinValue && number <= byte.MaxValue ? (byte)number : (byte)0;
         }
 
-        public static bool AsBooleanValue(object value)
+        public static bool AsBooleanValue(this object value)
         {
             if (value is bool flag)
             {
@@ -77,7 +78,12 @@ namespace Dratara.Infrastructure.Utils.Helpers
             return AsNullableIntValue(value) > 0;
         }
 
-        public static DateTime? AsDateTimeValue(object value)
+        public static DateTime ToDateTimeValue(this object value, DateTime defaultValue)
+        {
+            return AsDateTimeValue(value) ?? defaultValue;
+        }
+
+        public static DateTime? AsDateTimeValue(this object value)
         {
             if (value is DateTime date)
             {
@@ -114,7 +120,7 @@ namespace Dratara.Infrastructure.Utils.Helpers
         /// <summary>
         /// The member of T named by value (name or number), or defaultValue.
         /// </summary>
-        public static T ToEnumValue<T>(object value, T defaultValue) where T : struct
+        public static T ToEnumValue<T>(this object value, T defaultValue) where T : struct
         {
             if (value == null || value is DBNull)
             {
