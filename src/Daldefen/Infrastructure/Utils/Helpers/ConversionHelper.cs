@@ -39,10 +39,6 @@ namespace Dratara.Infrastructure.Utils.Helpers
             {
                 return int.TryParse(text.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out var parsed) ? parsed : (int?)null;
             }
-            if (value is Enum)
-            {
-                return Convert.ToInt32(value, CultureInfo.InvariantCulture);
-            }
             try
             {
                 return Convert.ToInt32(value, CultureInfo.InvariantCulture);
