@@ -1,6 +1,8 @@
 using System;
 using NLog;
 using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandSource;
+using Dratara.Application.Commands.Core;
 using Dratara.Application.Commands.System;
 using Dratara.Application.Services.Core;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using NLog;
 using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandSource;
+using Dratara.Application.Commands.Core;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Dratara.Application.Commands
+namespace Dratara.Application.Commands.CommandSource
 {
     /// <summary>
     /// Holds the commands a presenter shows in its view and pushes their states to the view

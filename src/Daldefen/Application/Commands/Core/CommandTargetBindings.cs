@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Dratara.Application.Commands
+namespace Dratara.Application.Commands.Core
 {
     /// <summary>
     /// Binds commands to a target's execute and state-query handlers, by command code.

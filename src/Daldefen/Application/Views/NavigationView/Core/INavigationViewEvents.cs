@@ -1,0 +1,8 @@
+using Dratara.Application.Views.Core;
+
+namespace Dratara.Application.Views.NavigationView.Core
+{
+    public interface INavigationViewEvents : IViewEvents
+    {
+    }
+}
