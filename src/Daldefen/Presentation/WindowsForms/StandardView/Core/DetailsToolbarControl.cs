@@ -36,16 +36,22 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { btnEdit.ImageOptions.Image = value; }
         }
 
-        public Image DeleteButtonGlyph
-        {
-            get { return btnDelete.ImageOptions.Image; }
-            set { btnDelete.ImageOptions.Image = value; }
-        }
-
         public BarItemVisibility EditButtonVisibility
         {
             get { return btnEdit.Visibility; }
             set { btnEdit.Visibility = value; }
+        }
+
+        public string DeleteButtonCaption
+        {
+            get { return btnDelete.Caption; }
+            set { btnDelete.Caption = value; }
+        }
+
+        public Image DeleteButtonGlyph
+        {
+            get { return btnDelete.ImageOptions.Image; }
+            set { btnDelete.ImageOptions.Image = value; }
         }
 
         public BarItemVisibility DeleteButtonVisibility
@@ -54,16 +60,52 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { btnDelete.Visibility = value; }
         }
 
+        public string PrintButtonCaption
+        {
+            get { return btnPrint.Caption; }
+            set { btnPrint.Caption = value; }
+        }
+
+        public Image PrintButtonGlyph
+        {
+            get { return btnPrint.ImageOptions.Image; }
+            set { btnPrint.ImageOptions.Image = value; }
+        }
+
         public BarItemVisibility PrintButtonVisibility
         {
             get { return btnPrint.Visibility; }
             set { btnPrint.Visibility = value; }
         }
 
+        public string RefreshButtonCaption
+        {
+            get { return btnRefresh.Caption; }
+            set { btnRefresh.Caption = value; }
+        }
+
+        public Image RefreshButtonGlyph
+        {
+            get { return btnRefresh.ImageOptions.Image; }
+            set { btnRefresh.ImageOptions.Image = value; }
+        }
+
         public BarItemVisibility RefreshButtonVisibility
         {
             get { return btnRefresh.Visibility; }
             set { btnRefresh.Visibility = value; }
+        }
+
+        public string HelpButtonCaption
+        {
+            get { return btnHelp.Caption; }
+            set { btnHelp.Caption = value; }
+        }
+
+        public Image HelpButtonGlyph
+        {
+            get { return btnHelp.ImageOptions.Image; }
+            set { btnHelp.ImageOptions.Image = value; }
         }
 
         public BarItemVisibility HelpButtonVisibility

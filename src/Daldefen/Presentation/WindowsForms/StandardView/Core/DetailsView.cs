@@ -91,16 +91,16 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { DetailControlToolbar.EditButtonCaption = value; }
         }
 
+        public string EditButtonCaption
+        {
+            get { return DetailControlToolbar.EditButtonCaption; }
+            set { DetailControlToolbar.EditButtonCaption = value; }
+        }
+
         public Image EditButtonGlyph
         {
             get { return DetailControlToolbar.EditButtonGlyph; }
             set { DetailControlToolbar.EditButtonGlyph = value; }
-        }
-
-        public Image DeleteButtonGlyph
-        {
-            get { return DetailControlToolbar.DeleteButtonGlyph; }
-            set { DetailControlToolbar.DeleteButtonGlyph = value; }
         }
 
         public BarItemVisibility EditButtonVisibility
@@ -109,10 +109,34 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { DetailControlToolbar.EditButtonVisibility = value; }
         }
 
+        public string DeleteButtonCaption
+        {
+            get { return DetailControlToolbar.DeleteButtonCaption; }
+            set { DetailControlToolbar.DeleteButtonCaption = value; }
+        }
+
+        public Image DeleteButtonGlyph
+        {
+            get { return DetailControlToolbar.DeleteButtonGlyph; }
+            set { DetailControlToolbar.DeleteButtonGlyph = value; }
+        }
+
         public BarItemVisibility DeleteButtonVisibility
         {
             get { return DetailControlToolbar.DeleteButtonVisibility; }
             set { DetailControlToolbar.DeleteButtonVisibility = value; }
+        }
+
+        public string PrintButtonCaption
+        {
+            get { return DetailControlToolbar.PrintButtonCaption; }
+            set { DetailControlToolbar.PrintButtonCaption = value; }
+        }
+
+        public Image PrintButtonGlyph
+        {
+            get { return DetailControlToolbar.PrintButtonGlyph; }
+            set { DetailControlToolbar.PrintButtonGlyph = value; }
         }
 
         public BarItemVisibility PrintButtonVisibility
@@ -121,10 +145,40 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { DetailControlToolbar.PrintButtonVisibility = value; }
         }
 
+        public string RefreshButtonCaption
+        {
+            get { return DetailControlToolbar.RefreshButtonCaption; }
+            set { DetailControlToolbar.RefreshButtonCaption = value; }
+        }
+
+        public Image RefreshButtonGlyph
+        {
+            get { return DetailControlToolbar.RefreshButtonGlyph; }
+            set { DetailControlToolbar.RefreshButtonGlyph = value; }
+        }
+
         public BarItemVisibility RefreshButtonVisibility
         {
             get { return DetailControlToolbar.RefreshButtonVisibility; }
             set { DetailControlToolbar.RefreshButtonVisibility = value; }
+        }
+
+        public string HelpButtonCaption
+        {
+            get { return DetailControlToolbar.HelpButtonCaption; }
+            set { DetailControlToolbar.HelpButtonCaption = value; }
+        }
+
+        public Image HelpButtonGlyph
+        {
+            get { return DetailControlToolbar.HelpButtonGlyph; }
+            set { DetailControlToolbar.HelpButtonGlyph = value; }
+        }
+
+        public BarItemVisibility HelpButtonVisibility
+        {
+            get { return DetailControlToolbar.HelpButtonVisibility; }
+            set { DetailControlToolbar.HelpButtonVisibility = value; }
         }
     }
 }

@@ -14,6 +14,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public BarButtonItem btnSelectAll;
         public BarButtonItem btnReport;
         public BarButtonItem btnRefresh;
+        public BarButtonItem btnHelp;
 
         public ListToolbarControl()
         {
@@ -23,7 +24,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             btnSelectAll = AddBarButton("btnSelectAll", "Zaznacz wszystko", 3);
             btnReport = AddBarButton("btnReport", "Raport", 4, null, true);
             btnRefresh = AddBarButton("btnRefresh", "Odśwież", 5, null, true);
+            btnHelp = AddBarButton("btnHelp", "Pomoc", 6, null, false, BarItemLinkAlignment.Right);
             btnSelectAll.Visibility = BarItemVisibility.Never;
+            btnHelp.Visibility = BarItemVisibility.Never;
             btnReport.ItemClick += (s, e) => ReportButtonClick?.Invoke(s, e);
         }
 

@@ -251,7 +251,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         /// <summary>Tells the user that the focused row no longer exists in the database.</summary>
         public virtual void ShowSelectedRowInfoDeletedByAnotherUser()
         {
-            ShowError("Wybrany element został usunięty przez innego użytkownika.");
+            ShowError(ToolTipObjectDeletedText ?? "Wybrany element został usunięty przez innego użytkownika.");
         }
 
         #endregion
@@ -316,8 +316,30 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 OnSelectedRowChanged();
         }
 
+        /// <summary>Over the notification column, the tooltip tells what the row's state means.</summary>
         protected virtual void OnToolTipControllerGetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
         {
+            if (e.SelectedControl != gridControl)
+                return;
+            var hit = gridView.CalcHitInfo(e.ControlMousePosition);
+            if (!hit.InRowCell || hit.Column != notificationColumn)
+                return;
+            var text = NotificationToolTip(gridView.GetRowCellValue(hit.RowHandle, notificationColumn));
+            if (!string.IsNullOrEmpty(text))
+                e.Info = new ToolTipControlInfo(hit.RowHandle + ":" + hit.Column.FieldName, text);
+        }
+
+        /// <summary>States: 1 synchronized, 2 synchronization failed, 3 not synchronized yet, 4 deleted by another user.</summary>
+        private string NotificationToolTip(object state)
+        {
+            switch (state == null ? 0 : Convert.ToInt32(state))
+            {
+                case 1: return ToolTipSynchronizationSuccessText;
+                case 2: return ToolTipSynchronizationErrorText;
+                case 3: return ToolTipSynchronizationNotExecutedText;
+                case 4: return ToolTipObjectDeletedText;
+                default: return null;
+            }
         }
 
         /// <summary>No row is in focus (the grid is empty): commands on a row can't run.</summary>
@@ -420,10 +442,22 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         #region Toolbar
 
+        public string AddButtonCaption
+        {
+            get { return ListControlToolbar.btnAdd.Caption; }
+            set { ListControlToolbar.btnAdd.Caption = barAdd.Caption = value; }
+        }
+
         public BarItemVisibility AddButtonVisibility
         {
             get { return ListControlToolbar.btnAdd.Visibility; }
             set { ListControlToolbar.btnAdd.Visibility = barAdd.Visibility = value; }
+        }
+
+        public string EditButtonCaption
+        {
+            get { return ListControlToolbar.btnEdit.Caption; }
+            set { ListControlToolbar.btnEdit.Caption = barEdit.Caption = value; }
         }
 
         public BarItemVisibility EditButtonVisibility
@@ -432,10 +466,22 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { ListControlToolbar.btnEdit.Visibility = barEdit.Visibility = value; }
         }
 
+        public string DeleteButtonCaption
+        {
+            get { return ListControlToolbar.btnDelete.Caption; }
+            set { ListControlToolbar.btnDelete.Caption = barDelete.Caption = value; }
+        }
+
         public BarItemVisibility DeleteButtonVisibility
         {
             get { return ListControlToolbar.btnDelete.Visibility; }
             set { ListControlToolbar.btnDelete.Visibility = barDelete.Visibility = value; }
+        }
+
+        public string SelectAllButtonCaption
+        {
+            get { return ListControlToolbar.btnSelectAll.Caption; }
+            set { ListControlToolbar.btnSelectAll.Caption = barSelectAll.Caption = value; }
         }
 
         public BarItemVisibility SelectAllButtonVisibility
@@ -444,10 +490,22 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { ListControlToolbar.btnSelectAll.Visibility = barSelectAll.Visibility = value; }
         }
 
+        public string ReportButtonCaption
+        {
+            get { return ListControlToolbar.btnReport.Caption; }
+            set { ListControlToolbar.btnReport.Caption = barReport.Caption = value; }
+        }
+
         public BarItemVisibility ReportButtonVisibility
         {
             get { return ListControlToolbar.btnReport.Visibility; }
             set { ListControlToolbar.btnReport.Visibility = barReport.Visibility = value; }
+        }
+
+        public string RefreshButtonCaption
+        {
+            get { return ListControlToolbar.btnRefresh.Caption; }
+            set { ListControlToolbar.btnRefresh.Caption = barRefresh.Caption = value; }
         }
 
         public BarItemVisibility RefreshButtonVisibility
@@ -456,15 +514,59 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             set { ListControlToolbar.btnRefresh.Visibility = barRefresh.Visibility = value; }
         }
 
-        public string AddButtonCaption
+        public string HelpButtonCaption
         {
-            get { return ListControlToolbar.btnAdd.Caption; }
-            set { ListControlToolbar.btnAdd.Caption = barAdd.Caption = value; }
+            get { return ListControlToolbar.btnHelp.Caption; }
+            set { ListControlToolbar.btnHelp.Caption = value; }
+        }
+
+        public BarItemVisibility HelpButtonVisibility
+        {
+            get { return ListControlToolbar.btnHelp.Visibility; }
+            set { ListControlToolbar.btnHelp.Visibility = value; }
+        }
+
+        public bool SelectAllButtonEnabled
+        {
+            get { return ListControlToolbar.btnSelectAll.Enabled; }
+            set { ListControlToolbar.btnSelectAll.Enabled = barSelectAll.Enabled = value; }
         }
 
         #endregion
 
-        #region Localizable elements
+        #region Object and localizable elements
+
+        /// <summary>Code of the kind of object the list shows (the system object code).</summary>
+        public short ObjectCode { get; set; }
+
+        /// <summary>ID of the object whose entities the list shows (0: all).</summary>
+        public int SelectedObjectId { get; set; }
+
+        /// <summary>Name of the object whose entities the list shows.</summary>
+        public string SelecedObjectName { get; set; }
+
+        /// <summary>View type of the object whose entities the list shows.</summary>
+        [Browsable(false)]
+        public Type SelectedObjectChildViewType { get; set; }
+
+        /// <summary>Text the grid's find panel searches for.</summary>
+        public string SearchText
+        {
+            get { return gridView.FindFilterText; }
+            set { gridView.ApplyFindFilter(value ?? string.Empty); }
+        }
+
+        /// <summary>Caption of the grid's column chooser.</summary>
+        public string CustomizeColumnsText { get; set; }
+
+        /// <summary>Tooltips of the notification column: by row state (see NotificationToolTip).</summary>
+        public string ToolTipSynchronizationSuccessText { get; set; }
+
+        public string ToolTipSynchronizationErrorText { get; set; }
+
+        public string ToolTipSynchronizationNotExecutedText { get; set; }
+
+        public string ToolTipObjectDeletedText { get; set; }
 
         public string GridColumnNameCaption { get; set; }
 
