@@ -5,12 +5,6 @@ namespace Dratara.Daldefen.Application.Views.MainView
     public interface IMainViewEvents : IBaseViewEvents
     {
         void OnShowOptionsCommand();
-        void OnLoaded();
-        void OnLoading();
-        void OnActivated();
-        void OnDeactive();
-        void OnClosing();
-        void OnClosed();
         void OnShowAllEventLogEntrysCommand();
         void OnShowAllEventLogEntrysMonitorCommand();
         void OnShowAllEventTypesCommand();

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Helpers;
 using ListItem = Dratara.Domain.Core.Entities.ListItem;
 
 namespace Dratara.Daldefen.Application.Views.StandardView

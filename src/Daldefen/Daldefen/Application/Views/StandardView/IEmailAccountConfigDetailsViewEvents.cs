@@ -4,7 +4,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface IEmailAccountConfigDetailsViewEvents : IDetailsViewEvents
     {
-        void OnEditCommand();
         void OnTestCommand();
     }
 }

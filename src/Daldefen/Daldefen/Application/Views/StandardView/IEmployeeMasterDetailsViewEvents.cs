@@ -5,6 +5,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     public interface IEmployeeMasterDetailsViewEvents : IMasterDetailsViewEvents
     {
         void OnTestCommand();
-        void OnRefreshCommand();
     }
 }

@@ -4,7 +4,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface ITerminalCommunicationChannelViewEvents : IDialogViewEvents
     {
-        void OnCancelCommand();
         void OnCloseCommand();
         void OnTestCommand();
         void OnCancelProcessingCommand();

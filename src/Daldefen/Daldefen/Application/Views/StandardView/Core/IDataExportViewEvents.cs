@@ -6,7 +6,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView.Core
     {
         void OnNextCommand();
         void OnPrevCommand();
-        void OnCancelCommand();
         void OnShowSelectDestinationFileDialogCommand();
     }
 }
