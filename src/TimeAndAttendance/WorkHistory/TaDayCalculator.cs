@@ -56,8 +56,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 counted = CountWork(segments);
                 counted = ApplyBreaks(counted);
                 counted = WithoutHourlyAbsences(counted);
-                counted = ApplyOvertimes(counted);
                 counted = ApplyMaxConstraints(counted);
+                counted = ApplyOvertimes(counted);
             }
             counted.AddRange(HourlyAbsenceCredits());
             counted = ApplyAbsences(counted);
@@ -97,6 +97,17 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 times[firstEntry] = TaRounding.Entry(times[firstEntry], _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, false);
             if (lastExit >= 0 && _dayDef.EndWorkPrecisionEnabled)
                 times[lastExit] = TaRounding.Exit(times[lastExit], _dayDef.EndWorkPrecision, _dayDef.EndWorkMargin, false);
+
+            // Nothing counts before the rounded first entry or after the rounded last exit.
+            var from = firstEntry == 0 ? times[firstEntry] : DateTime.MinValue;
+            var until = lastExit >= 0 && lastExit == _events.Count - 1 ? times[lastExit] : DateTime.MaxValue;
+            for (var i = 0; i < times.Count; i++)
+            {
+                if (times[i] < from)
+                    times[i] = from;
+                if (times[i] > until)
+                    times[i] = until;
+            }
 
             for (var i = 0; i < _events.Count; i++)
             {
