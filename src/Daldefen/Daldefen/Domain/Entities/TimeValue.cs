@@ -75,9 +75,15 @@ namespace Dratara.Daldefen.Domain.Entities
         /// <summary>Hours and minutes, e.g. "08:05"; durations over a day keep counting hours ("25:30").</summary>
         public override string ToString()
         {
+            return ToString(":");
+        }
+
+        /// <summary>Hours and minutes with the given separator between them, e.g. "08" + separator + "05".</summary>
+        public string ToString(string separator)
+        {
             var sign = TotalMinutes < 0 ? "-" : string.Empty;
             var minutes = Math.Abs(TotalMinutes);
-            return string.Format("{0}{1:00}:{2:00}", sign, minutes / 60, minutes % 60);
+            return string.Format("{0}{1:00}{2}{3:00}", sign, minutes / 60, separator, minutes % 60);
         }
     }
 }
