@@ -80,9 +80,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // Each version is tagged before binding so the grid can tell the three rows apart;
             // this mutates the passed-in objects, so callers see the new state on their own
             // instances.
-            Orginal.ConcurrencyState = ConcurrencyState.Original;
-            Current.ConcurrencyState = ConcurrencyState.Current;
-            Stored.ConcurrencyState = ConcurrencyState.Stored;
+            Orginal.ConcurrencyState = Dratara.Domain.Core.ConcurrencyState.Original;
+            Current.ConcurrencyState = Dratara.Domain.Core.ConcurrencyState.Current;
+            Stored.ConcurrencyState = Dratara.Domain.Core.ConcurrencyState.Stored;
             // The list order fixes the row order: original first, then the user's version, then
             // the stored one. The casts cast to Group, which the fields are assumed to hold.
             DataSource = new List<Group>() { (Group)Orginal, (Group)Current, (Group)Stored };
