@@ -1,4 +1,6 @@
+using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
+using Dratara.Infrastructure.Data.Validation;
 
 namespace Dratara.Presentation.WindowsForms.Core
 {
@@ -13,6 +15,18 @@ namespace Dratara.Presentation.WindowsForms.Core
         public DialogView()
         {
             errorProvider = new DXErrorProvider { ContainerControl = this };
+        }
+
+        /// <summary>Marks the given editors that have errors (an editor's Tag names its property).</summary>
+        protected void ShowErrors(ValidationResult validationResult, params Control[] controls)
+        {
+            ValidationErrorMarker.MarkErrors(errorProvider, validationResult, controls);
+        }
+
+        protected void ClearErrors()
+        {
+            errorProvider.ClearErrors();
+            HideError();
         }
 
         /// <summary>Shows the message from any thread.</summary>

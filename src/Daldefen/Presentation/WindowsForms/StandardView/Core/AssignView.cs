@@ -110,6 +110,22 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.Add(column);
         }
 
+        protected object GetRow(int rowHandle)
+        {
+            return gridView.GetRow(rowHandle);
+        }
+
+        /// <summary>Handles of the selected (highlighted) rows.</summary>
+        protected int[] GetSelectedRowsHandles()
+        {
+            return gridView.GetSelectedRows();
+        }
+
+        protected void EnableMultiSelect(bool enable)
+        {
+            gridView.OptionsSelection.MultiSelect = enable;
+        }
+
         /// <summary>Removes the rows and the columns the view added (they are added again by InitGridColumns).</summary>
         public override void ClearControls()
         {

@@ -54,6 +54,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             SelectLastRow();
         }
 
+        /// <summary>Adds an item to the grid's context menu.</summary>
+        protected BarItem AddItemToPopUpMenu(string name, string caption, int position, Image image = null, bool beginGroup = false)
+        {
+            return AddBarItemToPopUpMenu(name, caption, position, image, beginGroup);
+        }
+
         public virtual void OnAssignCommand()
         {
             (EventsHandler as IAssignedListViewEvents)?.OnAssignCommand();

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -8,6 +7,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using Dratara.Application.Commands;
 using Dratara.Infrastructure.Data.Validation;
+using Dratara.Presentation.WindowsForms.Core;
 
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
@@ -90,18 +90,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         /// </summary>
         protected virtual void ShowErrors(ValidationResult validationResult, params Control[] controls)
         {
-            ClearErrors();
-            if (validationResult == null)
-                return;
-            foreach (var control in controls.Where(c => c != null && c.Tag is string))
-            {
-                var messages = validationResult.Errors
-                    .Where(e => string.Equals(e.PropertyName, (string)control.Tag, StringComparison.OrdinalIgnoreCase))
-                    .Select(e => e.Message)
-                    .ToArray();
-                if (messages.Length > 0)
-                    errorProvider.SetError(control, string.Join(Environment.NewLine, messages));
-            }
+            HideError();
+            ValidationErrorMarker.MarkErrors(errorProvider, validationResult, controls);
         }
 
         protected virtual void ClearErrors()
