@@ -1,0 +1,29 @@
+// Stand-in for DevExpress.Data.SelectionChangedEventArgs of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DevExpress.Data
+{
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs()
+        {
+        }
+
+        public SelectionChangedEventArgs(SelectionChangedAction action, int controllerRow)
+        {
+            Action = action;
+            ControllerRow = controllerRow;
+        }
+
+        public SelectionChangedAction Action { get; }
+
+        public int ControllerRow { get; }
+    }
+}

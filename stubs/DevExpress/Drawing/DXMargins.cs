@@ -1,0 +1,36 @@
+// Stand-in for DevExpress.Drawing.DXMargins of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DevExpress.Drawing
+{
+    /// <summary>Page margins of a report.</summary>
+    public class DXMargins
+    {
+        public DXMargins()
+        {
+        }
+
+        public DXMargins(float left, float right, float top, float bottom)
+        {
+            Left = left;
+            Right = right;
+            Top = top;
+            Bottom = bottom;
+        }
+
+        public float Left { get; set; }
+
+        public float Right { get; set; }
+
+        public float Top { get; set; }
+
+        public float Bottom { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for DevExpress.Skins.SkinColors of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace DevExpress.Skins
+{
+    public class SkinColors
+    {
+        public Color GetColor(string name) => name == CommonColors.ReadOnly ? SystemColors.Control : name == CommonColors.DisabledText ? SystemColors.GrayText : SystemColors.Window;
+    }
+}

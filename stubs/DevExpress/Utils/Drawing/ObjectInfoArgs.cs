@@ -1,0 +1,24 @@
+// Stand-in for DevExpress.Utils.Drawing.ObjectInfoArgs of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils.Drawing
+{
+    public class ObjectInfoArgs
+    {
+        public Rectangle Bounds { get; set; }
+
+        public GraphicsCache Cache { get; set; }
+
+        public ObjectState State { get; set; }
+
+        public Graphics Graphics => Cache?.Graphics;
+    }
+}

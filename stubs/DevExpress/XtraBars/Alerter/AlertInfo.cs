@@ -1,0 +1,40 @@
+// Stand-in for DevExpress.XtraBars.Alerter.AlertInfo of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Calendar;
+
+namespace DevExpress.XtraBars.Alerter
+{
+    public class AlertInfo
+    {
+        public AlertInfo(string caption, string text)
+        {
+            Caption = caption;
+            Text = text;
+        }
+
+        public AlertInfo(string caption, string text, Image image) : this(caption, text)
+        {
+            Image = image;
+        }
+
+        public string Caption { get; set; }
+
+        public string Text { get; set; }
+
+        public Image Image { get; set; }
+
+        public object Tag { get; set; }
+    }
+}

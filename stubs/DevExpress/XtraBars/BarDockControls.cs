@@ -1,0 +1,42 @@
+// Stand-in for DevExpress.XtraBars.BarDockControls of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public class BarDockControls : List<BarDockControl>
+    {
+        private readonly BarManager _manager;
+
+        public BarDockControls(BarManager manager)
+        {
+            _manager = manager;
+        }
+
+        public new void Add(BarDockControl control)
+        {
+            if (!Contains(control))
+            {
+                base.Add(control);
+            }
+            control.Manager = _manager;
+        }
+
+        public void AddRange(BarDockControl[] controls)
+        {
+            foreach (var control in controls)
+            {
+                Add(control);
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+// Stand-in for DevExpress.XtraBars.BarItemImageOptions of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public class BarItemImageOptions
+    {
+        private Image _image;
+        private Image _largeImage;
+        private DevExpress.Utils.Svg.SvgImage _svgImage;
+        private int _imageIndex = -1;
+
+        internal event EventHandler Changed;
+
+        public Image Image
+        {
+            get => _image;
+            set { _image = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public Image LargeImage
+        {
+            get => _largeImage;
+            set { _largeImage = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public DevExpress.Utils.Svg.SvgImage SvgImage
+        {
+            get => _svgImage;
+            set { _svgImage = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public Size SvgImageSize { get; set; }
+
+        public int ImageIndex
+        {
+            get => _imageIndex;
+            set { _imageIndex = value; Changed?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public int LargeImageIndex { get; set; } = -1;
+
+        public object Images { get; set; }
+
+        public object LargeImages { get; set; }
+
+        public bool AllowGlyphSkinning { get; set; }
+
+        public DefaultBoolean AllowStubGlyph { get; set; }
+
+    }
+}

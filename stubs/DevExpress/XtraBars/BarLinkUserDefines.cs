@@ -1,0 +1,28 @@
+// Stand-in for DevExpress.XtraBars.BarLinkUserDefines of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    [Flags]
+    public enum BarLinkUserDefines
+    {
+        None = 0,
+        Caption = 1,
+        Glyph = 2,
+        PaintStyle = 4,
+        Width = 8,
+        KeyTip = 16,
+        DropDownKeyTip = 32,
+        RibbonStyle = 64
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for DevExpress.XtraBars.Bars of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public class Bars : List<Bar>
+    {
+        private readonly BarManager _manager;
+
+        public Bars(BarManager manager)
+        {
+            _manager = manager;
+        }
+
+        public new void Add(Bar bar)
+        {
+            base.Add(bar);
+            bar.Manager = _manager;
+        }
+
+        public void AddRange(Bar[] bars)
+        {
+            foreach (var bar in bars)
+            {
+                Add(bar);
+            }
+        }
+
+        public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
+    }
+}

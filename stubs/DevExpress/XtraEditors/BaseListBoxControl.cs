@@ -1,0 +1,49 @@
+// Stand-in for DevExpress.XtraEditors.BaseListBoxControl of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A list box.</summary>
+    public class BaseListBoxControl : ListBox
+    {
+        public BaseListBoxControl()
+        {
+            IntegralHeight = false;
+        }
+
+        public event ContextItemClickEventHandler ContextButtonClick;
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public IStyleController StyleController { get; set; }
+
+        public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
+
+        public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
+
+        public int ItemCount => Items.Count;
+
+        public bool HotTrackItems { get; set; }
+
+        public bool HighlightedItemStyle { get; set; }
+
+        public object GetItem(int index) => Items[index];
+
+        public string GetItemText(int index) => GetItemText(Items[index]);
+
+        public object GetItemValue(int index) => FilterItemOnValue(Items[index]);
+
+        private object FilterItemOnValue(object item) => string.IsNullOrEmpty(ValueMember) ? item : Repository.DataSourceReader.GetValue(item, ValueMember);
+
+        protected override void OnMouseDoubleClick(MouseEventArgs e) => base.OnMouseDoubleClick(e);
+    }
+}

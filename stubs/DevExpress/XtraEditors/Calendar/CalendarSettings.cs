@@ -1,0 +1,35 @@
+// Stand-in for DevExpress.XtraEditors.Calendar.CalendarSettings of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+
+namespace DevExpress.XtraEditors.Calendar
+{
+    /// <summary>Spacing settings of the calendar's months.</summary>
+    public class CalendarSettings
+    {
+        public Padding MonthHeaderPadding { get; set; } = new Padding(2);
+
+        public Padding CellPadding { get; set; } = new Padding(3);
+
+        public Padding Padding { get; set; }
+
+        public Padding HeaderPadding { get; set; }
+
+        public Padding Margin { get; set; }
+
+        public int CalendarVerticalIndent { get; set; } = 3;
+
+        public int CalendarHorizontalIndent { get; set; } = 26;
+    }
+}

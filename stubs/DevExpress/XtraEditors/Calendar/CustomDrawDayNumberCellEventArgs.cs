@@ -1,0 +1,48 @@
+// Stand-in for DevExpress.XtraEditors.Calendar.CustomDrawDayNumberCellEventArgs of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+
+namespace DevExpress.XtraEditors.Calendar
+{
+    public class CustomDrawDayNumberCellEventArgs : EventArgs
+    {
+        public CustomDrawDayNumberCellEventArgs(GraphicsCache cache, CalendarCellViewInfo cell, object info)
+        {
+            Cache = cache;
+            Cell = cell;
+            Style = new AppearanceObject();
+            Style.Assign(cell.Appearance);
+        }
+
+        public GraphicsCache Cache { get; }
+
+        public Graphics Graphics => Cache.Graphics;
+
+        public CalendarCellViewInfo Cell { get; }
+
+        public DateTime Date => Cell.Date;
+
+        public Rectangle Bounds => Cell.Bounds;
+
+        public AppearanceObject Style { get; }
+
+        public ObjectState State { get; set; }
+
+        public bool Selected => Cell.Selected;
+
+        public bool Holiday => Cell.Holiday;
+
+        public bool Handled { get; set; }
+    }
+}

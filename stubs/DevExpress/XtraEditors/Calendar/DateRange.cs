@@ -1,0 +1,37 @@
+// Stand-in for DevExpress.XtraEditors.Calendar.DateRange of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+
+namespace DevExpress.XtraEditors.Calendar
+{
+    /// <summary>A range of dates selected in a calendar.</summary>
+    public class DateRange
+    {
+        public DateRange(DateTime date) : this(date, date.AddDays(1))
+        {
+        }
+
+        public DateRange(DateTime startDate, DateTime endDate)
+        {
+            StartDate = startDate.Date;
+            EndDate = endDate.Date;
+        }
+
+        public DateTime StartDate { get; }
+
+        public DateTime EndDate { get; }
+
+        public bool Contains(DateTime date) => date.Date >= StartDate && date.Date < EndDate;
+    }
+}

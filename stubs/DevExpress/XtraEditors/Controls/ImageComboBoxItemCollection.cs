@@ -1,0 +1,39 @@
+// Stand-in for DevExpress.XtraEditors.Controls.ImageComboBoxItemCollection of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ImageComboBoxItemCollection : EditorItemCollection<ImageComboBoxItem>
+    {
+        public ImageComboBoxItemCollection()
+        {
+        }
+
+        public ImageComboBoxItemCollection(Repository.RepositoryItemImageComboBox properties)
+        {
+        }
+
+        public ImageComboBoxItem GetItem(object value)
+        {
+            foreach (ImageComboBoxItem item in List)
+            {
+                if (Equals(item.Value, value) || (item.Value != null && value != null && item.Value.ToString() == value.ToString() && item.Value.GetType() != value.GetType() && IsNumber(item.Value) && IsNumber(value)))
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
+
+        private static bool IsNumber(object value) => value is byte || value is short || value is int || value is long || value is sbyte || value is ushort || value is uint || value is ulong || value is Enum;
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in for DevExpress.XtraEditors.Controls.RadioGroupItem of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>An option of a radio group.</summary>
+    public class RadioGroupItem
+    {
+        public RadioGroupItem()
+        {
+        }
+
+        public RadioGroupItem(object value, string description)
+        {
+            Value = value;
+            Description = description;
+        }
+
+        public RadioGroupItem(object value, string description, bool enabled) : this(value, description)
+        {
+            Enabled = enabled;
+        }
+
+        public RadioGroupItem(object value, string description, bool enabled, object tag) : this(value, description, enabled)
+        {
+            Tag = tag;
+        }
+
+        public object Value { get; set; }
+
+        public string Description { get; set; }
+
+        public bool Enabled { get; set; } = true;
+
+        public bool Visible { get; set; } = true;
+
+        public object Tag { get; set; }
+
+        public override string ToString() => Description;
+    }
+}

@@ -1,0 +1,106 @@
+// Stand-in for DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    /// <summary>Shows errors beside controls; wraps ErrorProvider.</summary>
+    public class DXErrorProvider : Component, ISupportInitialize
+    {
+        private readonly ErrorProvider _provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        private readonly Dictionary<Control, string> _errors = new Dictionary<Control, string>();
+
+        public DXErrorProvider()
+        {
+        }
+
+        public DXErrorProvider(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public DXErrorProvider(ContainerControl parentControl)
+        {
+            ContainerControl = parentControl;
+        }
+
+        public ContainerControl ContainerControl
+        {
+            get => _provider.ContainerControl;
+            set => _provider.ContainerControl = value;
+        }
+
+        public object DataSource
+        {
+            get => _provider.DataSource;
+            set => _provider.DataSource = value;
+        }
+
+        public string DataMember
+        {
+            get => _provider.DataMember;
+            set => _provider.DataMember = value;
+        }
+
+        public bool HasErrors => _errors.Values.Any(e => !string.IsNullOrEmpty(e));
+
+        public void SetError(Control control, string errorText) => SetError(control, errorText, ErrorType.Default);
+
+        public void SetError(Control control, string errorText, ErrorType errorType)
+        {
+            if (control == null)
+            {
+                return;
+            }
+            _errors[control] = errorText;
+            _provider.SetIconAlignment(control, ErrorIconAlignment.MiddleRight);
+            _provider.SetError(control, errorText ?? string.Empty);
+        }
+
+        public void SetErrorType(Control control, ErrorType errorType)
+        {
+        }
+
+        public string GetError(Control control) => control != null && _errors.TryGetValue(control, out var text) ? text : string.Empty;
+
+        public ErrorType GetErrorType(Control control) => string.IsNullOrEmpty(GetError(control)) ? ErrorType.None : ErrorType.Default;
+
+        public void ClearErrors()
+        {
+            foreach (var control in _errors.Keys.ToList())
+            {
+                _provider.SetError(control, string.Empty);
+            }
+            _errors.Clear();
+        }
+
+        public Control[] GetControlsWithError() => _errors.Where(p => !string.IsNullOrEmpty(p.Value)).Select(p => p.Key).ToArray();
+
+        public void UpdateBinding() => _provider.UpdateBinding();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _provider.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

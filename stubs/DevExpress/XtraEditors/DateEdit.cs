@@ -1,0 +1,88 @@
+// Stand-in for DevExpress.XtraEditors.DateEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A date editor built on DateTimePicker; an empty value shows as unchecked.</summary>
+    public class DateEdit : PopupBaseEdit
+    {
+        private DateTimePicker _picker;
+
+        public DateEdit()
+        {
+            _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
+            _picker.ValueChanged += (s, e) => OnPickerChanged();
+            _picker.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(_picker);
+            _picker.BringToFront();
+            InnerControl.Visible = false;
+            UpdateInner();
+        }
+
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+
+        public DateTime DateTime
+        {
+            get => EditValue is DateTime date ? date : DateTime.MinValue;
+            set => EditValue = value;
+        }
+
+        public DateTimeOffset DateTimeOffset
+        {
+            get => new DateTimeOffset(DateTime);
+            set => EditValue = value.DateTime;
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
+
+        protected override bool IsButtonShown(EditorButton button) => button.Visible && !IsDropDownKind(button);
+
+        protected override void ShowValue()
+        {
+            if (_picker == null)
+            {
+                return;
+            }
+            var pattern = Properties.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString;
+            if (!string.IsNullOrEmpty(pattern) && pattern.Length > 1)
+            {
+                _picker.Format = DateTimePickerFormat.Custom;
+                _picker.CustomFormat = pattern;
+            }
+            var value = EditValue is DateTime date ? date : EditValue is DateTimeOffset offset ? offset.DateTime : (DateTime?)null;
+            if (value.HasValue && value.Value >= _picker.MinDate && value.Value <= _picker.MaxDate)
+            {
+                _picker.Value = value.Value;
+                _picker.Checked = true;
+            }
+            else
+            {
+                _picker.Checked = false;
+            }
+            _picker.Enabled = Properties.Enabled && !Properties.ReadOnly;
+        }
+
+        private void OnPickerChanged()
+        {
+            if (Updating)
+            {
+                return;
+            }
+            UserChanged(_picker.Checked ? (object)_picker.Value.Date.Add(EditValue is DateTime old ? old.TimeOfDay : TimeSpan.Zero) : null);
+        }
+
+        protected override void DoShowPopup() => _picker.Focus();
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for DevExpress.XtraEditors.Mask.MaskSettings of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors.Mask
+{
+    /// <summary>Mask settings set by name.</summary>
+    public class MaskSettings
+    {
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
+        public string MaskExpression { get; set; }
+
+        public void Set(string name, object value) => _values[name] = value;
+
+        public object Get(string name) => _values.TryGetValue(name, out var value) ? value : null;
+
+        public T Configure<T>() where T : new() => new T();
+    }
+}

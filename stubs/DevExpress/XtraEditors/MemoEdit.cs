@@ -1,0 +1,42 @@
+// Stand-in for DevExpress.XtraEditors.MemoEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A multi-line text editor.</summary>
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            TextBox.Multiline = true;
+            TextBox.ScrollBars = ScrollBars.Vertical;
+            TextBox.AcceptsReturn = true;
+            Size = new Size(100, 96);
+        }
+
+        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+
+        public string[] Lines { get => TextBox.Lines; set => EditValue = string.Join(Environment.NewLine, value); }
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
+
+        protected override void ApplyTextSettings()
+        {
+            base.ApplyTextSettings();
+            TextBox.WordWrap = Properties.WordWrap;
+            TextBox.ScrollBars = Properties.ScrollBars;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        private TextEditStyles _textEditStyle;
+
+        public RepositoryItemButtonEdit()
+        {
+            Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
+            AddDefaultButtons();
+        }
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        public event ButtonPressedEventHandler ButtonPressed;
+
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+
+        public TextEditStyles TextEditStyle
+        {
+            get => _textEditStyle;
+            set { _textEditStyle = value; OnPropertiesChanged(); }
+        }
+
+        public BorderStyles ButtonsStyle { get; set; }
+
+        public bool ShowDropDownButton { get; set; } = true;
+
+        public override BaseEdit CreateEditor() => new ButtonEdit();
+
+        protected virtual void AddDefaultButtons() => Buttons.Add(new EditorButton());
+
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            ButtonPressed?.Invoke(sender, e);
+            ButtonClick?.Invoke(sender, e);
+        }
+    }
+}

@@ -1,0 +1,45 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemColorEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemColorEdit : RepositoryItemPopupBase
+    {
+        public bool StoreColorAsInteger { get; set; }
+
+        public HorzAlignment ColorAlignment { get; set; }
+
+        public bool ShowSystemColors { get; set; } = true;
+
+        public bool ShowWebColors { get; set; } = true;
+
+        public bool ShowCustomColors { get; set; } = true;
+
+        public Color NullColor { get; set; } = Color.Empty;
+
+        public bool AllowGlyphSkinning { get; set; }
+
+        public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
+
+        public ColorText ColorText { get; set; }
+
+        public override BaseEdit CreateEditor() => new ColorEdit();
+
+        public override string GetDisplayText(FormatInfo format, object editValue)
+        {
+            var color = editValue is int argb ? Color.FromArgb(argb) : editValue is Color c ? c : Color.Empty;
+            return RaiseCustomDisplayText(editValue, color.IsEmpty ? string.Empty : (color.IsNamedColor ? color.Name : "#" + color.ToArgb().ToString("X8")));
+        }
+    }
+}

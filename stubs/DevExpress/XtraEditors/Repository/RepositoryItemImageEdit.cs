@@ -1,0 +1,25 @@
+// Stand-in for DevExpress.XtraEditors.Repository.RepositoryItemImageEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemImageEdit : RepositoryItemPopupBase
+    {
+        public PictureSizeMode SizeMode { get; set; }
+
+        public override BaseEdit CreateEditor() => new ImageEdit();
+
+        public override string GetDisplayText(FormatInfo format, object editValue) => string.Empty;
+    }
+}

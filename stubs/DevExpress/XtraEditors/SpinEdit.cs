@@ -1,0 +1,107 @@
+// Stand-in for DevExpress.XtraEditors.SpinEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A number editor built on NumericUpDown.</summary>
+    public class SpinEdit : BaseSpinEdit
+    {
+        private NumericUpDown _spin;
+
+        public SpinEdit()
+        {
+            _spin = new NumericUpDown { Dock = DockStyle.Fill, Minimum = decimal.MinValue, Maximum = decimal.MaxValue, BorderStyle = BorderStyle.FixedSingle };
+            _spin.ValueChanged += (s, e) =>
+            {
+                if (!Updating)
+                {
+                    UserChanged(_spin.Value);
+                }
+            };
+            _spin.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(_spin);
+            _spin.BringToFront();
+            InnerControl.Visible = false;
+            EditValue = 0m;
+            UpdateInner();
+        }
+
+        public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
+
+        public decimal Value
+        {
+            get => EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture);
+            set => EditValue = value;
+        }
+
+        public override object EditValue
+        {
+            get => base.EditValue;
+            set => base.EditValue = value is string text ? (decimal.TryParse(text, out var number) ? (object)number : null) : value;
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
+
+        protected override void ShowValue()
+        {
+            if (_spin == null)
+            {
+                return;
+            }
+            var min = Properties.MinValue;
+            var max = Properties.MaxValue;
+            if (min == 0 && max == 0)
+            {
+                min = -1000000000m;
+                max = 1000000000m;
+            }
+            _spin.Minimum = min;
+            _spin.Maximum = max;
+            _spin.Increment = Properties.Increment;
+            _spin.DecimalPlaces = Properties.IsFloatValue ? DecimalPlacesOf(Properties.Mask.EditMask ?? Properties.DisplayFormat.FormatString) : 0;
+            decimal value;
+            try
+            {
+                value = EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException)
+            {
+                value = 0m;
+            }
+            _spin.Value = Math.Max(min, Math.Min(max, value));
+            _spin.ReadOnly = Properties.ReadOnly;
+            _spin.Enabled = Properties.Enabled;
+            _spin.TextAlign = HorizontalAlignment.Right;
+        }
+
+        private static int DecimalPlacesOf(string mask)
+        {
+            if (string.IsNullOrEmpty(mask))
+            {
+                return 0;
+            }
+            var dot = mask.IndexOf('.');
+            if (dot >= 0)
+            {
+                return mask.Length - dot - 1;
+            }
+            if ((mask[0] == 'n' || mask[0] == 'N' || mask[0] == 'f' || mask[0] == 'F') && mask.Length > 1 && int.TryParse(mask.Substring(1), out var places))
+            {
+                return Math.Min(places, 10);
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,70 @@
+// Stand-in for DevExpress.XtraEditors.TimeEdit of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A time editor built on DateTimePicker with up-down buttons.</summary>
+    public class TimeEdit : BaseSpinEdit
+    {
+        private DateTimePicker _picker;
+
+        public TimeEdit()
+        {
+            _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true };
+            _picker.ValueChanged += (s, e) =>
+            {
+                if (!Updating)
+                {
+                    var baseDate = EditValue is DateTime old ? old.Date : DateTime.MinValue.Date;
+                    UserChanged(baseDate.Add(_picker.Value.TimeOfDay));
+                }
+            };
+            _picker.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(_picker);
+            _picker.BringToFront();
+            InnerControl.Visible = false;
+            UpdateInner();
+        }
+
+        public new RepositoryItemTimeEdit Properties => (RepositoryItemTimeEdit)base.Properties;
+
+        public DateTime Time
+        {
+            get => EditValue is DateTime date ? date : EditValue is TimeSpan span ? DateTime.MinValue.Add(span) : DateTime.MinValue;
+            set => EditValue = value;
+        }
+
+        public TimeSpan TimeSpan
+        {
+            get => Time.TimeOfDay;
+            set => EditValue = DateTime.MinValue.Add(value);
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
+
+        protected override void ShowValue()
+        {
+            if (_picker == null)
+            {
+                return;
+            }
+            var mask = Properties.Mask.EditMask;
+            _picker.CustomFormat = string.IsNullOrEmpty(mask) || mask.Length < 2 ? "HH:mm" : mask;
+            var time = EditValue is DateTime date ? date.TimeOfDay : EditValue is TimeSpan span ? span : TimeSpan.Zero;
+            _picker.Value = DateTime.Today.Add(new TimeSpan(time.Hours, time.Minutes, time.Seconds));
+            _picker.Enabled = Properties.Enabled && !Properties.ReadOnly;
+        }
+    }
+}

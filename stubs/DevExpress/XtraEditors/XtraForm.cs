@@ -1,0 +1,39 @@
+// Stand-in for DevExpress.XtraEditors.XtraForm of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A form.</summary>
+    public class XtraForm : Form
+    {
+        public XtraForm()
+        {
+            AutoScaleMode = AutoScaleMode.None;
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
+        public DevExpress.Utils.Svg.SvgImage IconOptions_SvgImage { get; set; }
+
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+
+        public bool AllowFormGlass { get; set; }
+
+        public DefaultBoolean FormBorderEffect { get; set; }
+
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+
+        public string MdiChildCaptionFormatString { get; set; }
+    }
+}

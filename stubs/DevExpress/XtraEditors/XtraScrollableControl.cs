@@ -1,0 +1,29 @@
+// Stand-in for DevExpress.XtraEditors.XtraScrollableControl of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl()
+        {
+            AutoScroll = true;
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public bool FireScrollEventOnMouseWheel { get; set; }
+
+
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for DevExpress.XtraGrid.Localization.GridLocalizer of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraGrid.Views.Printing;
+
+namespace DevExpress.XtraGrid.Localization
+{
+    /// <summary>Texts of the grid's own menus and prompts; a subclass gives translations.</summary>
+    public class GridLocalizer
+    {
+        private static GridLocalizer _active = new GridLocalizer();
+
+        public static GridLocalizer Active
+        {
+            get => _active;
+            set => _active = value ?? new GridLocalizer();
+        }
+
+        public virtual string Language => "English";
+
+        public virtual string GetLocalizedString(GridStringId id) => id.ToString();
+    }
+}

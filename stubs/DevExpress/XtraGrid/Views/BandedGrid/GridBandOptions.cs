@@ -1,0 +1,33 @@
+// Stand-in for DevExpress.XtraGrid.Views.BandedGrid.GridBandOptions of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Calendar;
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class GridBandOptions
+    {
+        public bool AllowMove { get; set; } = true;
+
+        public bool AllowSize { get; set; } = true;
+
+        public bool ShowCaption { get; set; } = true;
+
+        public bool AllowHotTrack { get; set; } = true;
+
+        public bool AllowPress { get; set; } = true;
+
+        public bool FixedWidth { get; set; }
+    }
+}

@@ -1,0 +1,60 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.ColumnViewOptionsBehavior of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class ColumnViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+
+        public bool ReadOnly { get; set; }
+
+        public DefaultBoolean AllowAddRows { get; set; }
+
+        public DefaultBoolean AllowDeleteRows { get; set; }
+
+        public bool AutoPopulateColumns { get; set; } = true;
+
+        public bool AutoSelectAllInEditor { get; set; } = true;
+
+        public bool AllowIncrementalSearch { get; set; }
+
+        public bool AutoExpandAllGroups { get; set; }
+
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+
+        public EditorShowMode EditorShowMode { get; set; }
+
+        public bool CacheValuesOnRowUpdating { get; set; }
+
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+
+        public bool SmartVertScrollBar { get; set; } = true;
+
+        public bool AllowPartialRedrawOnScrolling { get; set; } = true;
+
+        public bool AllowValidationErrors { get; set; } = true;
+
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+
+        public bool FocusLeaveOnTab { get; set; }
+    }
+}

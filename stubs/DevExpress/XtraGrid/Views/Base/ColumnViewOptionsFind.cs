@@ -1,0 +1,50 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.ColumnViewOptionsFind of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class ColumnViewOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+
+        public bool ShowCloseButton { get; set; } = true;
+
+        public bool ShowFindButton { get; set; } = true;
+
+        public bool ShowClearButton { get; set; } = true;
+
+        public bool AllowFindPanel { get; set; } = true;
+
+        public string FindNullPrompt { get; set; }
+
+        public int FindDelay { get; set; } = 1000;
+
+        public string FindFilterColumns { get; set; } = "*";
+
+        public FindMode FindMode { get; set; }
+
+        public bool HighlightFindResults { get; set; } = true;
+
+        public DefaultBoolean SearchInPreview { get; set; }
+
+        public FilterCondition Condition { get; set; }
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(int groupRowHandle, GridColumn column, object value, string displayText, int listSourceRowIndex)
+        {
+            GroupRowHandle = groupRowHandle;
+            Column = column;
+            Value = value;
+            DisplayText = displayText;
+            ListSourceRowIndex = listSourceRowIndex;
+        }
+
+        public int GroupRowHandle { get; }
+
+        public GridColumn Column { get; }
+
+        public object Value { get; }
+
+        public string DisplayText { get; set; }
+
+        public int ListSourceRowIndex { get; }
+
+        public bool IsForGroupRow => false;
+    }
+}

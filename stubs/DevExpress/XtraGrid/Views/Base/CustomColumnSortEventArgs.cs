@@ -1,0 +1,46 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+
+        public object Value1 { get; set; }
+
+        public object Value2 { get; set; }
+
+        public int ListSourceRowIndex1 { get; set; }
+
+        public int ListSourceRowIndex2 { get; set; }
+
+        public ColumnSortOrder SortOrder { get; set; }
+
+        public int Result { get; set; }
+
+        public bool Handled { get; set; }
+
+        public object RowObject1 { get; set; }
+
+        public object RowObject2 { get; set; }
+    }
+}

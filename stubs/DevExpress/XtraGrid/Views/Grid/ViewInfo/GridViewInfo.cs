@@ -1,0 +1,41 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Printing;
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public class GridViewInfo : BaseViewInfo
+    {
+        public GridViewInfo(GridView view) : base(view)
+        {
+        }
+
+        public new GridView View => (GridView)base.View;
+
+        public virtual int GroupFooterCellHeight => 20;
+
+        public int LevelIndent => 0;
+
+        public int ColumnRowHeight => 22;
+
+        public List<GridDataRowInfo> RowsInfo { get; } = new List<GridDataRowInfo>();
+
+        public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => new GridCellInfo(column, rowHandle) { CellValue = View.GetRowCellValue(rowHandle, column) };
+
+        public GridCellInfo GetGridCellInfo(GridHitInfo hit) => GetGridCellInfo(hit.RowHandle, hit.Column);
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for DevExpress.XtraLayout.Converter.LayoutConverter of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Converter
+{
+    /// <summary>Converts a plain form into a layout (nothing to do here).</summary>
+    public class LayoutConverter
+    {
+        public LayoutConverter(XtraLayout.LayoutControl layoutControl)
+        {
+            LayoutControl = layoutControl;
+        }
+
+        public XtraLayout.LayoutControl LayoutControl { get; }
+
+        public void ConvertToLayout()
+        {
+        }
+
+        public void ToLayoutControl()
+        {
+        }
+    }
+}

@@ -1,0 +1,593 @@
+// Stand-in for DevExpress.XtraLayout.LayoutControl of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    /// <summary>
+    /// Places its items' controls: each group keeps its items' designer positions and sizes,
+    /// closes up the rows of hidden items and shares out extra width and height; captions,
+    /// group borders and tab headers are painted by the control itself.
+    /// </summary>
+    public class LayoutControl : Control, ISupportInitialize, IStyleController
+    {
+        private LayoutControlGroup _root;
+        private int _updateCount;
+        private bool _initializing;
+        private bool _layoutPending;
+        private readonly List<Action<Graphics>> _painters = new List<Action<Graphics>>();
+        private readonly List<KeyValuePair<Rectangle, Action>> _clickAreas = new List<KeyValuePair<Rectangle, Action>>();
+
+        public LayoutControl()
+        {
+            SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false };
+            HiddenItems.Changed += (s, e) => RequestLayout();
+        }
+
+        public LayoutControl(bool createDefaultRoot) : this()
+        {
+        }
+
+        public event EventHandler ItemAdded;
+
+        public event EventHandler Changed;
+
+        public LayoutControlGroup Root
+        {
+            get => _root;
+            set
+            {
+                if (_root != null)
+                {
+                    _root.OwnerControl = null;
+                }
+                _root = value;
+                if (_root != null)
+                {
+                    _root.OwnerControl = this;
+                    AttachControls(_root);
+                }
+                RequestLayout();
+            }
+        }
+
+        public HiddenItemsCollection HiddenItems { get; } = new HiddenItemsCollection();
+
+        public ReadOnlyItemCollection Items
+        {
+            get
+            {
+                var items = new ReadOnlyItemCollection();
+                foreach (var item in AllItems(_root))
+                {
+                    items.Add(item);
+                }
+                return items;
+            }
+        }
+
+        public bool AllowCustomization { get; set; }
+
+        public bool AllowCustomizationMenu { get; set; }
+
+        public bool UseLocalBindingContext { get; set; }
+
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+
+        public OptionsView OptionsView { get; } = new OptionsView();
+
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+
+        public LayoutAppearanceCollection Appearance { get; } = new LayoutAppearanceCollection();
+
+        AppearanceObject IStyleController.Appearance => Appearance.Control;
+
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+
+        public bool IsUpdateLocked => _updateCount > 0 || _initializing;
+
+        public object MenuManager { get; set; }
+
+        public void BeginInit() => _initializing = true;
+
+        public void EndInit()
+        {
+            _initializing = false;
+            FixParents(_root);
+            AttachControls(_root);
+            RequestLayout();
+        }
+
+        public void BeginUpdate() => _updateCount++;
+
+        public void EndUpdate()
+        {
+            if (_updateCount > 0)
+            {
+                _updateCount--;
+            }
+            RequestLayout();
+        }
+
+        public void Clear()
+        {
+            _root?.Clear();
+            RequestLayout();
+        }
+
+        public void BestFit() => RequestLayout();
+
+        public LayoutControlItem GetItemByControl(Control control) => AllItems(_root).OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
+
+        public LayoutControlItem AddItem(string text, Control control) => _root.AddItem(text, control);
+
+        public LayoutControlItem AddItem(string text) => _root.AddItem(text);
+
+        public LayoutControlItem AddItem() => _root.AddItem();
+
+        public LayoutControlGroup AddGroup(string text) => _root.AddGroup(text);
+
+        public void ShowCustomizationForm()
+        {
+        }
+
+        public void HideCustomizationForm()
+        {
+        }
+
+        public void SaveLayoutToXml(string path)
+        {
+        }
+
+        public void RestoreLayoutFromXml(string path)
+        {
+        }
+
+        public void SaveLayoutToStream(System.IO.Stream stream)
+        {
+        }
+
+        public void RestoreLayoutFromStream(System.IO.Stream stream)
+        {
+        }
+
+        internal static IEnumerable<BaseLayoutItem> AllItems(BaseLayoutItem item)
+        {
+            if (item == null)
+            {
+                yield break;
+            }
+            yield return item;
+            if (item is TabbedGroup tabbed)
+            {
+                foreach (LayoutGroup page in tabbed.TabPages)
+                {
+                    foreach (var inner in AllItems(page))
+                    {
+                        yield return inner;
+                    }
+                }
+            }
+            else if (item is LayoutGroup group)
+            {
+                foreach (BaseLayoutItem child in group.Items)
+                {
+                    foreach (var inner in AllItems(child))
+                    {
+                        yield return inner;
+                    }
+                }
+            }
+        }
+
+        private static void FixParents(BaseLayoutItem item)
+        {
+            if (item is TabbedGroup tabbed)
+            {
+                foreach (LayoutGroup page in tabbed.TabPages)
+                {
+                    page.Parent = tabbed;
+                    FixParents(page);
+                }
+            }
+            else if (item is LayoutGroup group)
+            {
+                foreach (BaseLayoutItem child in group.Items)
+                {
+                    child.Parent = group;
+                    FixParents(child);
+                }
+            }
+        }
+
+        internal void AttachControls(BaseLayoutItem item)
+        {
+            FixParents(item);
+            foreach (var control in item.OwnControls)
+            {
+                if (control.Parent != this)
+                {
+                    Controls.Add(control);
+                }
+            }
+        }
+
+        internal void RequestLayout()
+        {
+            if (IsUpdateLocked)
+            {
+                _layoutPending = true;
+                return;
+            }
+            if (IsDisposed)
+            {
+                return;
+            }
+            PerformLayout();
+            Invalidate();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (IsUpdateLocked || _root == null)
+            {
+                return;
+            }
+            _layoutPending = false;
+            _painters.Clear();
+            _clickAreas.Clear();
+            var placed = new HashSet<Control>();
+            var area = new Rectangle(Padding.Left, Padding.Top, Math.Max(0, ClientSize.Width - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical));
+            LayoutGroupContent(_root, area, true, placed);
+            foreach (var item in AllItems(_root).OfType<LayoutControlItem>())
+            {
+                if (item.Control != null && !placed.Contains(item.Control) && item.Control.Parent == this)
+                {
+                    item.Control.Visible = false;
+                }
+            }
+        }
+
+        private static bool IsShown(BaseLayoutItem item, LayoutControl owner) =>
+            item.Visibility != LayoutVisibility.Never && item.Visibility != LayoutVisibility.OnlyInCustomization && !owner.HiddenItems.Contains(item) && !(item is LayoutGroup g && !g.PageVisible && g.Parent is TabbedGroup);
+
+        /// <summary>Whether an item can grow in height (grids, memos, groups holding such).</summary>
+        private bool IsStretchyVertically(BaseLayoutItem item)
+        {
+            if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Height > 0)
+            {
+                return false;
+            }
+            switch (item)
+            {
+                case LayoutControlItem controlItem:
+                    var c = controlItem.Control;
+                    if (c == null)
+                    {
+                        return false;
+                    }
+                    return !(c is TextEdit && !(c is MemoEdit)) && !(c is CheckEdit) && !(c is Label) && !(c is Button) && !(c is BaseEdit && c.Height <= 30) && c.Height > 30;
+                case TabbedGroup tabbed:
+                    return tabbed.TabPages.Cast<LayoutGroup>().Any(IsStretchyVertically);
+                case LayoutGroup group:
+                    return group.Items.Cast<BaseLayoutItem>().Any(i => IsShown(i, this) && IsStretchyVertically(i));
+                case EmptySpaceItem empty:
+                    return false;
+                default:
+                    return false;
+            }
+        }
+
+        private static bool IsFixedWidth(BaseLayoutItem item) =>
+            item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width <= item.MinSize.Width + 1;
+
+        /// <summary>
+        /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
+        /// closes segments that no shown item covers, shrinks evenly when short of room.
+        /// </summary>
+        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available)
+        {
+            var points = spans.SelectMany(s => new[] { s.start, s.end }).Distinct().OrderBy(p => p).ToList();
+            if (points.Count < 2)
+            {
+                return v => 0;
+            }
+            var segments = new List<(int a, int b, bool covered, bool stretchy)>();
+            for (var i = 0; i < points.Count - 1; i++)
+            {
+                var a = points[i];
+                var b = points[i + 1];
+                var covering = spans.Where(s => s.start <= a && s.end >= b).ToList();
+                segments.Add((a, b, covering.Count > 0, covering.Any(s => s.stretchy)));
+            }
+            var designTotal = segments.Where(s => s.covered).Sum(s => s.b - s.a);
+            var stretchTotal = segments.Where(s => s.covered && s.stretchy).Sum(s => s.b - s.a);
+            var extra = available - designTotal;
+            var lengths = new List<double>();
+            foreach (var s in segments)
+            {
+                double length = s.covered ? s.b - s.a : 0;
+                if (s.covered && extra > 0 && stretchTotal > 0 && s.stretchy)
+                {
+                    length += extra * (double)(s.b - s.a) / stretchTotal;
+                }
+                else if (s.covered && extra < 0 && designTotal > 0)
+                {
+                    length *= (double)available / designTotal;
+                }
+                lengths.Add(length);
+            }
+            var starts = new List<double> { 0 };
+            foreach (var l in lengths)
+            {
+                starts.Add(starts[starts.Count - 1] + l);
+            }
+            return v =>
+            {
+                if (v <= points[0])
+                {
+                    return 0;
+                }
+                for (var i = 0; i < segments.Count; i++)
+                {
+                    if (v <= segments[i].b)
+                    {
+                        var s = segments[i];
+                        var f = s.b == s.a ? 0 : (double)(v - s.a) / (s.b - s.a);
+                        return (int)Math.Round(starts[i] + f * lengths[i]);
+                    }
+                }
+                return (int)Math.Round(starts[starts.Count - 1]);
+            };
+        }
+
+        private void LayoutGroupContent(LayoutGroup group, Rectangle area, bool isRoot, HashSet<Control> placed)
+        {
+            var items = group.Items.Cast<BaseLayoutItem>().Where(i => IsShown(i, this)).ToList();
+            if (items.Count == 0)
+            {
+                return;
+            }
+            var originX = items.Min(i => i.Location.X);
+            var originY = items.Min(i => i.Location.Y);
+            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width);
+            var vertical = items.Select(i => (i.Location.Y - originY, i.Location.Y - originY + Math.Max(1, i.Size.Height), IsStretchyVertically(i))).ToList();
+            var designHeight = vertical.Max(v => v.Item2);
+            var mapY = BuildAxisMap(vertical, Math.Max(area.Height, 0) > 0 && vertical.Any(v => v.Item3) ? area.Height : Math.Min(area.Height, designHeight));
+            var captionWidth = items.OfType<LayoutControlItem>().Where(i => i.TextVisible && i.TextLocation != Locations.Top && i.TextLocation != Locations.Bottom && !string.IsNullOrEmpty(i.Text)).Select(i => MeasureCaption(i)).DefaultIfEmpty(0).Max();
+            foreach (var item in items)
+            {
+                var x1 = mapX(item.Location.X - originX);
+                var x2 = mapX(item.Location.X - originX + item.Size.Width);
+                var y1 = mapY(item.Location.Y - originY);
+                var y2 = mapY(item.Location.Y - originY + item.Size.Height);
+                var bounds = new Rectangle(area.X + x1, area.Y + y1, Math.Max(0, x2 - x1), Math.Max(0, y2 - y1));
+                PlaceItem(item, bounds, captionWidth, placed);
+            }
+        }
+
+        private int MeasureCaption(LayoutControlItem item)
+        {
+            if (item.TextAlignMode == TextAlignModeItem.CustomSize && item.TextSize.Width > 0)
+            {
+                return item.TextSize.Width;
+            }
+            return TextRenderer.MeasureText(item.Text ?? string.Empty, CaptionFont(item)).Width + 2;
+        }
+
+        private Font CaptionFont(BaseLayoutItem item) => item.AppearanceItemCaption.HasFont ? item.AppearanceItemCaption.Font : Font;
+
+        private void PlaceItem(BaseLayoutItem item, Rectangle bounds, int captionWidth, HashSet<Control> placed)
+        {
+            switch (item)
+            {
+                case LayoutControlItem controlItem:
+                    PlaceControlItem(controlItem, bounds, captionWidth, placed);
+                    break;
+                case TabbedGroup tabbed:
+                    PlaceTabbedGroup(tabbed, bounds, placed);
+                    break;
+                case LayoutGroup group:
+                    PlaceGroup(group, bounds, placed);
+                    break;
+                case SimpleLabelItem label:
+                    _painters.Add(g => TextRenderer.DrawText(g, label.Text, CaptionFont(label), bounds, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left));
+                    break;
+                case SimpleSeparator separator:
+                    _painters.Add(g => g.DrawLine(SystemPens.ControlDark, bounds.Left, bounds.Top + bounds.Height / 2, bounds.Right, bounds.Top + bounds.Height / 2));
+                    break;
+            }
+        }
+
+        private void PlaceControlItem(LayoutControlItem item, Rectangle bounds, int groupCaptionWidth, HashSet<Control> placed)
+        {
+            var inner = new Rectangle(bounds.X + item.Padding.Left, bounds.Y + item.Padding.Top, Math.Max(0, bounds.Width - item.Padding.Width), Math.Max(0, bounds.Height - item.Padding.Height));
+            var controlBounds = inner;
+            var text = item.Text;
+            if (item.TextVisible && !string.IsNullOrEmpty(text))
+            {
+                var font = CaptionFont(item);
+                var color = item.AppearanceItemCaption.Options.UseForeColor ? item.AppearanceItemCaption.ForeColor : (item.Enabled ? ForeColor : SystemColors.GrayText);
+                if (item.TextLocation == Locations.Top || item.TextLocation == Locations.Bottom)
+                {
+                    var height = item.TextSize.Height > 0 ? item.TextSize.Height : TextRenderer.MeasureText(text, font).Height;
+                    var captionRect = item.TextLocation == Locations.Top ? new Rectangle(inner.X, inner.Y, inner.Width, height) : new Rectangle(inner.X, inner.Bottom - height, inner.Width, height);
+                    _painters.Add(g => TextRenderer.DrawText(g, text, font, captionRect, color, TextFormatFlags.Left | TextFormatFlags.Bottom | TextFormatFlags.EndEllipsis));
+                    controlBounds = item.TextLocation == Locations.Top
+                        ? new Rectangle(inner.X, inner.Y + height + 2, inner.Width, Math.Max(0, inner.Height - height - 2))
+                        : new Rectangle(inner.X, inner.Y, inner.Width, Math.Max(0, inner.Height - height - 2));
+                }
+                else
+                {
+                    var width = item.TextAlignMode == TextAlignModeItem.CustomSize && item.TextSize.Width > 0 ? item.TextSize.Width
+                        : item.TextAlignMode == TextAlignModeItem.AutoSize ? MeasureCaption(item) : groupCaptionWidth;
+                    width = Math.Min(width, inner.Width / 2);
+                    var captionRect = item.TextLocation == Locations.Right ? new Rectangle(inner.Right - width, inner.Y, width, inner.Height) : new Rectangle(inner.X, inner.Y, width, Math.Min(inner.Height, 24));
+                    _painters.Add(g => TextRenderer.DrawText(g, text, font, captionRect, color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis));
+                    var distance = item.TextToControlDistance;
+                    controlBounds = item.TextLocation == Locations.Right
+                        ? new Rectangle(inner.X, inner.Y, Math.Max(0, inner.Width - width - distance), inner.Height)
+                        : new Rectangle(inner.X + width + distance, inner.Y, Math.Max(0, inner.Width - width - distance), inner.Height);
+                }
+            }
+            var control = item.Control;
+            if (control == null)
+            {
+                return;
+            }
+            if (control.Parent != this)
+            {
+                Controls.Add(control);
+            }
+            if (control is BaseEdit && !(control is MemoEdit) && !(control is RadioGroup) && !(control is PictureEdit) && controlBounds.Height > 24 && !(control is CheckedComboBoxEdit) && control.Height <= 30)
+            {
+                controlBounds = new Rectangle(controlBounds.X, controlBounds.Y, controlBounds.Width, Math.Max(20, Math.Min(controlBounds.Height, 22)));
+            }
+            if (!item.FillControlToClientArea || item.SizeConstraintsType == SizeConstraintsType.SupportHorzAlignment && item.ControlAlignment != 0)
+            {
+                var width = Math.Min(controlBounds.Width, control.Width);
+                var x = item.ControlAlignment == ContentAlignment.TopCenter || item.ControlAlignment == ContentAlignment.MiddleCenter || item.ControlAlignment == ContentAlignment.BottomCenter ? controlBounds.X + (controlBounds.Width - width) / 2
+                    : item.ControlAlignment == ContentAlignment.TopRight || item.ControlAlignment == ContentAlignment.MiddleRight || item.ControlAlignment == ContentAlignment.BottomRight ? controlBounds.Right - width : controlBounds.X;
+                controlBounds = new Rectangle(x, controlBounds.Y, width, controlBounds.Height);
+            }
+            control.Bounds = controlBounds;
+            control.Visible = item.ContentVisible;
+            if (!item.Enabled)
+            {
+                control.Enabled = false;
+            }
+            placed.Add(control);
+        }
+
+        private void PlaceGroup(LayoutGroup group, Rectangle bounds, HashSet<Control> placed)
+        {
+            var content = bounds;
+            if (group.GroupBordersVisible && !(group.Parent is TabbedGroup))
+            {
+                var caption = group.TextVisible ? group.Text : null;
+                var font = group.AppearanceGroup.HasFont ? group.AppearanceGroup.Font : new Font(Font, FontStyle.Bold);
+                var color = group.AppearanceGroup.Options.UseForeColor ? group.AppearanceGroup.ForeColor : ForeColor;
+                var box = new Rectangle(bounds.X + 1, bounds.Y + 1, Math.Max(0, bounds.Width - 3), Math.Max(0, bounds.Height - 3));
+                _painters.Add(g =>
+                {
+                    g.DrawRectangle(SystemPens.ControlDark, box);
+                    if (!string.IsNullOrEmpty(caption))
+                    {
+                        using (var brush = new SolidBrush(SystemColors.ControlLight))
+                        {
+                            g.FillRectangle(brush, box.X + 1, box.Y + 1, Math.Max(0, box.Width - 1), 20);
+                        }
+                        TextRenderer.DrawText(g, caption, font, new Rectangle(box.X + 6, box.Y + 1, Math.Max(0, box.Width - 8), 20), color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    }
+                });
+                var top = string.IsNullOrEmpty(caption) ? 5 : 24;
+                content = new Rectangle(bounds.X + 5, bounds.Y + top, Math.Max(0, bounds.Width - 10), Math.Max(0, bounds.Height - top - 5));
+            }
+            if (!group.Expanded)
+            {
+                return;
+            }
+            LayoutGroupContent(group, content, false, placed);
+        }
+
+        private void PlaceTabbedGroup(TabbedGroup tabbed, Rectangle bounds, HashSet<Control> placed)
+        {
+            var pages = tabbed.TabPages.Cast<LayoutGroup>().ToList();
+            var visible = pages.Where(p => IsShown(p, this)).ToList();
+            if (visible.Count == 0)
+            {
+                return;
+            }
+            var selected = tabbed.SelectedTabPage;
+            if (selected == null || !visible.Contains(selected))
+            {
+                selected = visible[0];
+            }
+            var headerHeight = tabbed.ShowTabHeader ? 24 : 0;
+            var x = bounds.X + 2;
+            var font = Font;
+            foreach (var page in visible)
+            {
+                var width = TextRenderer.MeasureText(page.Text ?? string.Empty, font).Width + 16;
+                var rect = new Rectangle(x, bounds.Y + 2, width, headerHeight - 2);
+                var isSelected = page == selected;
+                var text = page.Text;
+                if (tabbed.ShowTabHeader)
+                {
+                    _painters.Add(g =>
+                    {
+                        using (var brush = new SolidBrush(isSelected ? SystemColors.Window : SystemColors.ControlLight))
+                        {
+                            g.FillRectangle(brush, rect);
+                        }
+                        g.DrawRectangle(SystemPens.ControlDark, rect);
+                        TextRenderer.DrawText(g, text, font, rect, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                    });
+                    var index = pages.IndexOf(page);
+                    _clickAreas.Add(new KeyValuePair<Rectangle, Action>(rect, () => tabbed.SelectedTabPageIndex = index));
+                }
+                x += width + 2;
+            }
+            var body = new Rectangle(bounds.X + 1, bounds.Y + headerHeight, Math.Max(0, bounds.Width - 3), Math.Max(0, bounds.Height - headerHeight - 2));
+            _painters.Add(g => g.DrawRectangle(SystemPens.ControlDark, body));
+            LayoutGroupContent(selected, new Rectangle(body.X + 4, body.Y + 4, Math.Max(0, body.Width - 8), Math.Max(0, body.Height - 8)), false, placed);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (_layoutPending && !IsUpdateLocked)
+            {
+                PerformLayout();
+            }
+            foreach (var painter in _painters.ToList())
+            {
+                painter(e.Graphics);
+            }
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            foreach (var area in _clickAreas.ToList())
+            {
+                if (area.Key.Contains(e.Location))
+                {
+                    area.Value();
+                    break;
+                }
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is BaseEdit edit && edit.StyleController == null)
+            {
+                edit.StyleController = this;
+            }
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                RequestLayout();
+            }
+        }
+    }
+}

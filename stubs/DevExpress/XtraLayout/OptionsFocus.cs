@@ -1,0 +1,30 @@
+// Stand-in for DevExpress.XtraLayout.OptionsFocus of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout
+{
+    public class OptionsFocus
+    {
+        public bool AllowFocusTabbedGroups { get; set; } = true;
+
+        public bool AllowFocusGroups { get; set; } = true;
+
+        public bool AllowFocusControlOnLabelClick { get; set; }
+
+        public bool EnableAutoTabOrder { get; set; } = true;
+
+        public bool MoveFocusRightToLeft { get; set; }
+
+        public bool MoveFocusDirection2 { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for DevExpress.XtraPrinting.ExportOptions of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraPrinting
+{
+    public class ExportOptions
+    {
+        public PdfExportOptions Pdf { get; } = new PdfExportOptions();
+
+        public XlsxExportOptions Xlsx { get; } = new XlsxExportOptions();
+
+        public XlsExportOptions Xls { get; } = new XlsExportOptions();
+
+        public CsvExportOptions Csv { get; } = new CsvExportOptions();
+
+        public PrintPreviewExportOptions PrintPreview { get; } = new PrintPreviewExportOptions();
+
+        public void SetOptionsVisibility(object option, bool visible)
+        {
+        }
+    }
+}

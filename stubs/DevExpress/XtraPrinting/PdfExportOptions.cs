@@ -1,0 +1,30 @@
+// Stand-in for DevExpress.XtraPrinting.PdfExportOptions of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraPrinting
+{
+    public class PdfExportOptions
+    {
+        public bool ConvertImagesToJpeg { get; set; }
+
+        public PdfDocumentOptions DocumentOptions { get; } = new PdfDocumentOptions();
+
+        public bool ExportEditingFieldsToAcroForms { get; set; }
+
+        public PdfImageQuality ImageQuality { get; set; }
+
+        public string PageRange { get; set; }
+
+        public bool ShowPrintDialogOnOpen { get; set; }
+    }
+}

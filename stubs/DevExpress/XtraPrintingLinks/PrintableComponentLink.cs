@@ -1,0 +1,34 @@
+// Stand-in for DevExpress.XtraPrintingLinks.PrintableComponentLink of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraPrintingLinks
+{
+    /// <summary>A link that prints a component (a grid).</summary>
+    public class PrintableComponentLink : XtraPrinting.LinkBase
+    {
+        public PrintableComponentLink()
+        {
+        }
+
+        public PrintableComponentLink(XtraPrinting.PrintingSystemBase printingSystem) : base(printingSystem)
+        {
+        }
+
+        public PrintableComponentLink(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public XtraPrinting.IPrintable Component { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+// Stand-in for DevExpress.XtraReports.UI.GroupField of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Drawing;
+using DevExpress.Drawing.Printing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraReports.UI
+{
+    public class GroupField
+    {
+        public GroupField()
+        {
+        }
+
+        public GroupField(string fieldName)
+        {
+            FieldName = fieldName;
+        }
+
+        public GroupField(string fieldName, XRColumnSortOrder sortOrder) : this(fieldName)
+        {
+            SortOrder = sortOrder;
+        }
+
+        public string FieldName { get; set; }
+
+        public XRColumnSortOrder SortOrder { get; set; }
+    }
+}

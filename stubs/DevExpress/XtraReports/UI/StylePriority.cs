@@ -1,0 +1,39 @@
+// Stand-in for DevExpress.XtraReports.UI.StylePriority of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Drawing;
+using DevExpress.Drawing.Printing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraReports.UI
+{
+    public class StylePriority
+    {
+        public bool UseFont { get; set; } = true;
+
+        public bool UseTextAlignment { get; set; } = true;
+
+        public bool UseBorders { get; set; } = true;
+
+        public bool UseBackColor { get; set; } = true;
+
+        public bool UseForeColor { get; set; } = true;
+
+        public bool UseBorderColor { get; set; } = true;
+
+        public bool UsePadding { get; set; } = true;
+
+        public bool UseBorderWidth { get; set; } = true;
+
+        public bool UseBorderDashStyle { get; set; } = true;
+    }
+}

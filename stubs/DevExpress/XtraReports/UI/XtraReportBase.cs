@@ -1,0 +1,212 @@
+// Stand-in for DevExpress.XtraReports.UI.XtraReportBase of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Drawing;
+using DevExpress.Drawing.Printing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+
+namespace DevExpress.XtraReports.UI
+{
+    /// <summary>A report or detail report: bands over a data source.</summary>
+    public class XtraReportBase : Band
+    {
+        private int _currentRow = -1;
+        private IList _rows;
+
+        public XtraReportBase()
+        {
+            Bands = new BandCollection(this);
+        }
+
+        public event EventHandler DataSourceRowChanged;
+
+        public BandCollection Bands { get; }
+
+        public object DataSource { get; set; }
+
+        public string DataMember { get; set; } = string.Empty;
+
+        public object DataAdapter { get; set; }
+
+        public string FilterString { get; set; }
+
+        public int Level { get; set; }
+
+        public int CurrentRowIndex => _currentRow;
+
+        public int RowCount => Rows.Count;
+
+        public DetailBand Detail => Bands.OfType<DetailBand>().FirstOrDefault();
+
+        internal IList Rows
+        {
+            get
+            {
+                if (_rows == null)
+                {
+                    var source = DataSource ?? (Parent as XtraReportBase)?.GetCurrentRow();
+                    var list = Reader.GetRows(source, null);
+                    if (!string.IsNullOrEmpty(DataMember) && DataSource == null && Parent is XtraReportBase)
+                    {
+                        var nested = Reader.GetValue((Parent as XtraReportBase).GetCurrentRow(), DataMember);
+                        list = Reader.GetRows(nested, null);
+                    }
+                    else if (!string.IsNullOrEmpty(DataMember) && DataSource != null && !(DataSource is System.Data.DataSet))
+                    {
+                        var flat = new ArrayList();
+                        foreach (var row in list)
+                        {
+                            foreach (var inner in Reader.GetRows(Reader.GetValue(row, DataMember), null))
+                            {
+                                flat.Add(inner);
+                            }
+                        }
+                        list = flat;
+                    }
+                    _rows = list;
+                }
+                return _rows;
+            }
+        }
+
+        public object GetCurrentRow() => _currentRow >= 0 && _currentRow < Rows.Count ? Rows[_currentRow] : null;
+
+        public object GetCurrentColumnValue(string columnName) => Reader.GetValue(GetCurrentRow(), columnName);
+
+        public T GetCurrentColumnValue<T>(string columnName)
+        {
+            var value = GetCurrentColumnValue(columnName);
+            return value is T typed ? typed : default(T);
+        }
+
+        public object GetPreviousColumnValue(string columnName) => _currentRow > 0 && _currentRow - 1 < Rows.Count ? Reader.GetValue(Rows[_currentRow - 1], columnName) : null;
+
+        public object GetNextColumnValue(string columnName) => _currentRow + 1 < Rows.Count ? Reader.GetValue(Rows[_currentRow + 1], columnName) : null;
+
+        /// <summary>
+        /// Runs the report over its rows: raises BeforePrint of bands and controls for each row
+        /// and collects what bound controls show (the plain preview's table).
+        /// </summary>
+        internal void Run(List<Tuple<List<string>, List<List<string>>>> tables)
+        {
+            _rows = null;
+            foreach (var band in Bands.Where(b => !(b is DetailBand) && !(b is XtraReportBase) && b.BandKind != BandKind.PageFooter && b.BandKind != BandKind.BottomMargin))
+            {
+                _currentRow = Rows.Count > 0 ? 0 : -1;
+                CollectStatic(band, tables);
+            }
+            var detail = Detail;
+            var controls = detail == null ? new List<XRControl>() : detail.Descendants().Where(c => !(c is XRTable) && !(c is XRTableRow) && (c.DataBindings.Count > 0 || !(c is XRSubreport))).ToList();
+            var header = controls.Select(c => c.DataBindings.FirstOrDefault()?.DataMember ?? c.Name ?? string.Empty).ToList();
+            var rows = new List<List<string>>();
+            for (_currentRow = 0; _currentRow < Rows.Count; _currentRow++)
+            {
+                DataSourceRowChanged?.Invoke(this, EventArgs.Empty);
+                if (detail != null && !detail.RaiseBeforePrint())
+                {
+                    continue;
+                }
+                var cells = new List<string>();
+                foreach (var control in controls)
+                {
+                    var binding = control.DataBindings["Text"];
+                    if (binding != null)
+                    {
+                        var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), binding.DataMember);
+                        control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
+                    }
+                    var shown = control.RaiseBeforePrint() && control.Visible;
+                    cells.Add(shown ? control.Text : string.Empty);
+                    control.RaiseAfterPrint();
+                }
+                if (controls.Count > 0)
+                {
+                    rows.Add(cells);
+                }
+                foreach (var sub in detail?.Descendants().OfType<XRSubreport>() ?? Enumerable.Empty<XRSubreport>())
+                {
+                    if (sub.RaiseBeforePrint() && sub.ReportSource != null)
+                    {
+                        sub.ReportSource.Parent = this;
+                        sub.ReportSource.Run(tables);
+                    }
+                }
+                foreach (var detailReport in Bands.OfType<DetailReportBand>())
+                {
+                    detailReport.Run(tables);
+                }
+            }
+            if (controls.Count > 0)
+            {
+                tables.Add(Tuple.Create(header, rows));
+            }
+            _currentRow = -1;
+            foreach (var band in Bands.Where(b => b.BandKind == BandKind.PageFooter || b is ReportFooterBand))
+            {
+                CollectStatic(band, tables);
+            }
+        }
+
+        private void CollectStatic(Band band, List<Tuple<List<string>, List<List<string>>>> tables)
+        {
+            if (!band.RaiseBeforePrint())
+            {
+                return;
+            }
+            var texts = new List<string>();
+            foreach (var control in band.Descendants())
+            {
+                if (control is XRSubreport sub)
+                {
+                    if (control.RaiseBeforePrint() && sub.ReportSource != null)
+                    {
+                        sub.ReportSource.Run(tables);
+                    }
+                    continue;
+                }
+                var binding = control.DataBindings["Text"];
+                if (binding != null)
+                {
+                    var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), binding.DataMember);
+                    control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
+                }
+                if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow))
+                {
+                    texts.Add(control.Text);
+                }
+            }
+            if (texts.Count > 0)
+            {
+                tables.Add(Tuple.Create(texts, new List<List<string>>()));
+            }
+        }
+
+        private static string Format(object value, string format)
+        {
+            if (value == null)
+            {
+                return string.Empty;
+            }
+            if (!string.IsNullOrEmpty(format))
+            {
+                try
+                {
+                    return format.Contains("{") ? string.Format(format, value) : (value as IFormattable)?.ToString(format, null) ?? value.ToString();
+                }
+                catch (FormatException)
+                {
+                }
+            }
+            return value.ToString();
+        }
+    }
+}

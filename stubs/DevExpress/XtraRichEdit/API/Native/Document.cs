@@ -1,0 +1,73 @@
+// Stand-in for DevExpress.XtraRichEdit.API.Native.Document of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Calendar;
+
+namespace DevExpress.XtraRichEdit.API.Native
+{
+    public class Document
+    {
+        private readonly RichEditControl _control;
+
+        internal Document(RichEditControl control)
+        {
+            _control = control;
+        }
+
+        public DocumentRange Range => new DocumentRange { Start = new DocumentPosition(0), End = new DocumentPosition(_control?.TextLength ?? 0) };
+
+        public DocumentPosition CaretPosition
+        {
+            get => new DocumentPosition(_control?.SelectionStart ?? 0);
+            set
+            {
+                if (_control != null)
+                {
+                    _control.SelectionStart = value.ToInt;
+                    _control.ScrollToCaret();
+                }
+            }
+        }
+
+        public void BeginUpdate() => _control?.SuspendLayout();
+
+        public void EndUpdate() => _control?.ResumeLayout();
+
+        public DocumentRange AppendText(string text)
+        {
+            _control?.AppendText(text);
+            return Range;
+        }
+
+        public DocumentRange AppendDocumentContent(DocumentRange range) => Range;
+
+        public DocumentRange AppendHtmlText(string html)
+        {
+            _control?.AppendText(System.Text.RegularExpressions.Regex.Replace(html ?? string.Empty, "<[^>]+>", string.Empty));
+            return Range;
+        }
+
+        public DocumentRange AppendRtfText(string rtf) => Range;
+
+        public void Delete(DocumentRange range)
+        {
+            if (_control != null)
+            {
+                _control.Clear();
+            }
+        }
+
+        public string GetText(DocumentRange range) => _control?.Text ?? string.Empty;
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-in for DevExpress.XtraWizard.WizardPageCollection of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Calendar;
+
+namespace DevExpress.XtraWizard
+{
+    public class WizardPageCollection : List<BaseWizardPage>
+    {
+        private readonly WizardControl _owner;
+
+        public WizardPageCollection(WizardControl owner)
+        {
+            _owner = owner;
+        }
+
+        public new void Add(BaseWizardPage page)
+        {
+            base.Add(page);
+            _owner.PageAdded(page);
+        }
+
+        public void AddRange(BaseWizardPage[] pages)
+        {
+            foreach (var page in pages)
+            {
+                Add(page);
+            }
+        }
+    }
+}
