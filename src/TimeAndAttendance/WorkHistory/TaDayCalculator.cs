@@ -93,10 +93,14 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var times = _events.Select(e => Clip(Minute(e.EventDate))).ToList();
             var firstEntry = _events.FindIndex(e => e.TaType.EventCode == EntryEventCode);
             var lastExit = _events.FindLastIndex(e => e.TaType.EventCode == ExitEventCode);
+            var rounded = times.ToList();
             if (firstEntry >= 0 && _dayDef.BeginWorkPrecisionEnabled)
-                times[firstEntry] = TaRounding.Entry(times[firstEntry], _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, false);
+                rounded[firstEntry] = TaRounding.Entry(times[firstEntry], _dayDef.BeginWorkPrecision, _dayDef.BeginWorkMargin, false);
             if (lastExit >= 0 && _dayDef.EndWorkPrecisionEnabled)
-                times[lastExit] = TaRounding.Exit(times[lastExit], _dayDef.EndWorkPrecision, _dayDef.EndWorkMargin, false);
+                rounded[lastExit] = TaRounding.Exit(times[lastExit], _dayDef.EndWorkPrecision, _dayDef.EndWorkMargin, false);
+            // Rounding that would leave no time between the entry and the exit is not applied.
+            if (firstEntry < 0 || lastExit < firstEntry || rounded[firstEntry] < rounded[lastExit])
+                times = rounded;
 
             // Nothing counts before the rounded first entry or after the rounded last exit.
             var from = firstEntry == 0 ? times[firstEntry] : DateTime.MinValue;
@@ -116,8 +120,14 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                     continue;
                 if (_events[i].TaType.EventCode == BusinessExitWithCloseEventCode)
                 {
-                    // A business exit with automatic closing ends the day at the end of work.
+                    // A business exit with automatic closing ends the day at the end of work;
+                    // without fixed hours, once the norm is complete.
                     var close = times[i] > _work.End ? times[i] : _work.End;
+                    if (CountsAllPresence && _dayDef.WorkHoursNorm > TimeSpan.Zero)
+                    {
+                        var worked = segments.Where(g => g.Type.ToWorkTime).Aggregate(TimeSpan.Zero, (sum, g) => sum + g.Interval.Duration);
+                        close = worked < _dayDef.WorkHoursNorm ? times[i] + (_dayDef.WorkHoursNorm - worked) : times[i];
+                    }
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], close), type, _events[i]));
                     break;
                 }
@@ -228,9 +238,10 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             if (breaks.Count == 0 || counted.Count == 0)
                 return counted;
             var result = counted.SelectMany(c => c.Interval.Subtract(breaks.Select(b => b.Interval)).Select(i => new TaCountedTime(c.Code, i))).ToList();
+            var firstCounted = counted.Min(c => c.Interval.Begin);
             foreach (var paidBreak in breaks.Where(b => b.AttendanceType.ToWorkTime))
             {
-                var credited = paidBreak.Interval.Intersect(_work);
+                var credited = paidBreak.Interval.Intersect(_work).Intersect(new TaTimeInterval(firstCounted, DateTime.MaxValue));
                 if (!credited.IsEmpty)
                     result.Add(new TaCountedTime(paidBreak.AttendanceType.Code, credited));
             }
@@ -484,7 +495,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         /// </summary>
         private void CountDelayAndEarlierExit(List<TaSegment> segments)
         {
-            if (segments.Count == 0 || _dayDef.WorkDayType != TaWorkDayType.WorkDay || IsNonStandard)
+            if (segments.Count == 0 || _dayDef.WorkDayType != TaWorkDayType.WorkDay)
                 return;
             if (TaDayDefTimes.IsSet(_dayDef.DelayAfterTime))
             {
