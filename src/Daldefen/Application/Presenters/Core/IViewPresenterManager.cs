@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+
 namespace Dratara.Application.Presenters.Core
 {
     /// <summary>
@@ -19,5 +22,12 @@ namespace Dratara.Application.Presenters.Core
         T GetPresenterInstance<T>(string key) where T : class;
 
         void RemovePresenterInstance(object presenter);
+
+        /// <summary>
+        /// The presenter interfaces that have a creator.
+        /// </summary>
+        IEnumerable<Type> PresenterTypes { get; }
+
+        object CreatePresenterInstance(Type presenterType, string key);
     }
 }

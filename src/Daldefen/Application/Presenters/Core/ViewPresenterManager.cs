@@ -10,7 +10,7 @@ namespace Dratara.Application.Presenters.Core
     /// Creates presenters with the creators registered for their interfaces, starts their state
     /// machines and keeps them by interface and key until their views close.
     /// </summary>
-    public class ViewPresenterManager : IViewPresenterManager
+    public class ViewPresenterManager : IViewPresenterManager, IDisposable
     {
         private readonly IServiceProvider _services;
         private readonly Dictionary<Type, Delegate> _creators = new Dictionary<Type, Delegate>();
@@ -33,15 +33,32 @@ namespace Dratara.Application.Presenters.Core
 
         public T CreatePresenterInstance<T>(string key) where T : class
         {
-            Delegate creator;
-            if (!_creators.TryGetValue(typeof(T), out creator))
-                throw new InvalidOperationException(string.Format("No presenter creator is registered for {0}.", typeof(T).FullName));
+            return (T)CreatePresenterInstance(typeof(T), key);
+        }
 
-            T presenter = ((PresenterCreatorCallback<T>)creator)(_services, key);
-            _instances[(typeof(T), key ?? string.Empty)] = presenter;
+        public IEnumerable<Type> PresenterTypes => _creators.Keys.ToList();
+
+        public object CreatePresenterInstance(Type presenterType, string key)
+        {
+            Delegate creator;
+            if (!_creators.TryGetValue(presenterType, out creator))
+                throw new InvalidOperationException(string.Format("No presenter creator is registered for {0}.", presenterType.FullName));
+
+            object presenter = creator.DynamicInvoke(_services, key);
+            _instances[(presenterType, key ?? string.Empty)] = presenter;
 
             (presenter as IViewPresenterFSM)?.StartStateMachine();
             return presenter;
+        }
+
+        /// <summary>
+        /// Disposes the presenters still kept and forgets them.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (IDisposable presenter in _instances.Values.OfType<IDisposable>().Distinct().ToList())
+                presenter.Dispose();
+            _instances.Clear();
         }
 
         public T GetPresenterInstance<T>() where T : class

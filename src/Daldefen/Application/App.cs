@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using NLog;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.DatabaseConnectionView;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.ObservableManagerService;
+using Dratara.Infrastructure.Licensing;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+namespace Dratara.Application
+{
+    /// <summary>
+    /// The application: its service container and its start. The licence comes from a licensing
+    /// server (address in the appSettings LicensingServerAddress/LicensingServerPort, or chosen by
+    /// the operator); Init chooses the data source and logs the operator in; Run shows the main
+    /// view. The dialogs come from the presenters registered with the presenter manager.
+    /// </summary>
+    public class App : IAppExt
+    {
+        /// <summary>
+        /// The interface name under which the host registers the main view's presenter.
+        /// </summary>
+        public const string MainViewPresenterInterfaceName = "IMainViewPresenter";
+
+        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+
+        private readonly List<Action<ServiceContainer>> _workModeCustomizations = new List<Action<ServiceContainer>>();
+        private string _licensingServerAddress;
+        private int _licensingServerPort;
+
+        protected App()
+        {
+            ServiceContainer = new ServiceContainer();
+            _licensingServerAddress = ConfigurationManager.AppSettings["LicensingServerAddress"];
+            int.TryParse(ConfigurationManager.AppSettings["LicensingServerPort"], out _licensingServerPort);
+        }
+
+        public event EventHandler<AppRestartEventArgs> AppRestart;
+
+        public ServiceContainer ServiceContainer { get; }
+
+        public LicenseInfo LicenseInfo { get; private set; }
+
+        /// <summary>
+        /// Makes the application with the framework services and the view loader the callback makes.
+        /// </summary>
+        public static IAppExt CreateNewApp(ViewLoaderCreatorCallback viewLoaderCreatorCallback)
+        {
+            App app = new App();
+            ServiceContainer services = app.ServiceContainer;
+
+            services.AddService<IServiceProvider>(services);
+            services.AddService<ICommandManager>(new DefaultCommandManager());
+            services.AddService<IObservableManagerService>(new ObservableManager());
+            services.AddService<IServerProxy>(new InProcessServerProxy());
+            services.AddService<IViewPresenterManager>(new ViewPresenterManager(services));
+            services.AddService<IViewLoader>(viewLoaderCreatorCallback(services));
+
+            return app;
+        }
+
+        /// <summary>
+        /// Asks the licensing server for the licence; while none is granted the operator may choose
+        /// another server. Returns false when the operator gives up.
+        /// </summary>
+        public bool CheckLicense()
+        {
+            while (true)
+            {
+                if (!string.IsNullOrEmpty(_licensingServerAddress) && _licensingServerPort > 0)
+                {
+                    ILicensingService licensingService = new LicensingServiceFactory(_licensingServerAddress, _licensingServerPort).Create();
+                    LicenseInfo = licensingService.GetLicenseInfo();
+                    if (LicenseInfo != null)
+                    {
+                        ServiceContainer.AddService<LicenseInfo>(LicenseInfo);
+                        return true;
+                    }
+                }
+
+                ILicensingServerSelectViewPresenter presenter = PresenterManager.CreatePresenterInstance<ILicensingServerSelectViewPresenter>();
+                if (!ShowDialog(presenter))
+                {
+                    Logger.Warn("No licence; the operator closed the licensing server selection.");
+                    return false;
+                }
+
+                _licensingServerAddress = presenter.ServerAddress;
+                _licensingServerPort = presenter.Port;
+            }
+        }
+
+        /// <summary>
+        /// The operator chooses the data source and logs in.
+        /// </summary>
+        public bool Init()
+        {
+            return ShowDialog(PresenterManager.CreatePresenterInstance<IDataSourceListViewPresenter>())
+                && ShowDialog(PresenterManager.CreatePresenterInstance<ILoginViewPresenter>());
+        }
+
+        /// <summary>
+        /// Shows the main view through the presenter registered as the main view's presenter.
+        /// </summary>
+        public bool Run()
+        {
+            Type mainPresenterType = PresenterManager.PresenterTypes.FirstOrDefault(type => type.Name == MainViewPresenterInterfaceName);
+            if (mainPresenterType == null)
+            {
+                Logger.Error("No main view presenter is registered.");
+                return false;
+            }
+
+            IBaseViewPresenter mainPresenter = (IBaseViewPresenter)PresenterManager.CreatePresenterInstance(mainPresenterType, null);
+            IViewPresenter viewPresenter = mainPresenter as IViewPresenter;
+            if (viewPresenter != null)
+                viewPresenter.ShowView(ShowMode.Default, null);
+            else
+                ServiceContainer.GetService<IViewLoader>().LoadFloatView(mainPresenter);
+
+            return mainPresenter.View != null;
+        }
+
+        /// <summary>
+        /// Adds a change of the services for the chosen work mode; CustomizeServiceContainerToWorkMode
+        /// applies them in the order added.
+        /// </summary>
+        public void AddWorkModeCustomization(Action<ServiceContainer> customization)
+        {
+            _workModeCustomizations.Add(customization);
+        }
+
+        public void CustomizeServiceContainerToWorkMode()
+        {
+            foreach (Action<ServiceContainer> customization in _workModeCustomizations)
+                customization(ServiceContainer);
+        }
+
+        public void Restart()
+        {
+            AppRestart?.Invoke(this, new AppRestartEventArgs());
+        }
+
+        /// <summary>
+        /// Disposes the presenters still open.
+        /// </summary>
+        public void Close()
+        {
+            (ServiceContainer.GetService<IViewPresenterManager>() as IDisposable)?.Dispose();
+        }
+
+        private IViewPresenterManager PresenterManager => ServiceContainer.GetService<IViewPresenterManager>();
+
+        /// <summary>
+        /// Shows the presenter's dialog and returns whether it ended with success.
+        /// </summary>
+        private static bool ShowDialog(IDialogPresenter presenter)
+        {
+            object dialogResult = null;
+            presenter.ShowDialog(result => dialogResult = result);
+            return dialogResult is EditViewDialogResult && (EditViewDialogResult)dialogResult == EditViewDialogResult.Success;
+        }
+    }
+}

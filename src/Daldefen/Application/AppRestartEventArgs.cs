@@ -1,0 +1,8 @@
+using System;
+
+namespace Dratara.Application
+{
+    public class AppRestartEventArgs : EventArgs
+    {
+    }
+}

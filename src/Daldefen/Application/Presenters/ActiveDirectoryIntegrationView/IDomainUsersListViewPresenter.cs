@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
+{
+    public interface IDomainUsersListViewPresenter : IViewPresenter, IDialogPresenter
+    {
+    }
+}

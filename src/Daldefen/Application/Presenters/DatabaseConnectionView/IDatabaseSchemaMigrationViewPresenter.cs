@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Application.Presenters.DatabaseConnectionView
+{
+    public interface IDatabaseSchemaMigrationViewPresenter : IViewPresenter, IDialogPresenter
+    {
+    }
+}

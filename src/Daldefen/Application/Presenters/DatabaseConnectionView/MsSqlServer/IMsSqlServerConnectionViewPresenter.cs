@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.DatabaseConnectionView.Core;
+
+namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer
+{
+    public interface IMsSqlServerConnectionViewPresenter : IDatabaseConnectionViewPresenter
+    {
+    }
+}

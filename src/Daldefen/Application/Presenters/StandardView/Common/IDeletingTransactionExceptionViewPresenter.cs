@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.Core;
+
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    public interface IDeletingTransactionExceptionViewPresenter : IViewPresenter, IDialogPresenter
+    {
+    }
+}
