@@ -54,6 +54,8 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void SetDefaultValues(bool timeRangeMonth, DateTime dateStartOfPeriod, DateTime dateEndOfPeriod, int who, int[] selectedIds);
         void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText);
         string FormCaption { set; }
+        string LabelBarBtnItemTemplate { set; }
+        string LabelBarBtnItemFilter { set; }
         string LabelBarSubItemTemplatesList { set; }
         string LabelSaveLayoutBarButtonItem { set; }
         string LabelSaveAsNewLayoutBarButtonItem { set; }

@@ -8,6 +8,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface IEmployeeAbsenceDayEditView : IEditView
     {
+        new IEmployeeAbsenceDayEditViewEvents EventsHandler { get; set; }
         void FillControls(TaWorkHistoryWrapper calculationResults);
         void FillCalendarDayTypes(IList<CalendarDayType> calendarDayTypes);
         void FillDateRange(DateTime startDate, DateTime endDate);
@@ -16,8 +17,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         AbsenceType SelectedAbsenceType { get; }
         IList<DateTime> SelectedDates { get; }
         string GetComment(AbsenceType absenceType, int selectedDays);
-        void OnAssignEmployeeAbsenceDayCommand();
-        void OnUnassignEmployeeAbsenceDayCommand();
         string ContextMenuItemUnassignDaysText { get; set; }
         string MenuItemSelectDaysText { set; }
         string MenuItemClearSelectionText { set; }

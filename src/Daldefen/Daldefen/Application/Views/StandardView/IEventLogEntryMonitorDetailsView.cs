@@ -6,9 +6,9 @@ namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface IEventLogEntryMonitorDetailsView : IDetailsView
     {
+        new IEventLogEntryMonitorDetailsViewEvents EventsHandler { get; set; }
         void FillControls(EventLogEntry EventLogEntryMonitor);
         void FillGroups(IList<Group> groups);
-        void OnTestCommand();
         string LabelDaldefenID { set; }
         string LabelFirstName { set; }
         string LabelLastName { set; }

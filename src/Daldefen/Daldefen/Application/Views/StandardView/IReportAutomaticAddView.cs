@@ -32,7 +32,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         byte HoursBack { get; }
         byte DataTransferType { get; }
         short ReportType { get; }
-        short EmploeeOrGroupEmail { get; }
+        byte EmploeeOrGroupEmail { get; }
         byte FileFormat { get; }
         string CultureName { get; }
         IList<ReportAutomaticParameter> Parameters { get; }

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView.Options.OptionsMasterD
 {
     public interface IOptionsMasterDetailsView : IView, IOptionsMasterDetailsViewLocalizableElements
     {
+        new IOptionsMasterDetailsViewEvents EventsHandler { get; set; }
         IView GetChildView(Type viewType);
         void FillWorkMode(DaldefenMasterWorkModeTypes workmode);
         IView CurrentTabDetailsView { get; }
