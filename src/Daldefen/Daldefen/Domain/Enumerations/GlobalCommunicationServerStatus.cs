@@ -1,5 +1,9 @@
 namespace Dratara.Daldefen.Domain.Enumerations
 {
+    /// <summary>
+    /// The overall status of the communication servers. 002 reports OK and ConnectionProblem where the
+    /// main window (009) shows Active and Error: those are one status under two names.
+    /// </summary>
     public enum GlobalCommunicationServerStatus
     {
         Unknown,
@@ -7,15 +11,15 @@ namespace Dratara.Daldefen.Domain.Enumerations
         Active = OK,
         Inactive,
         Waiting,
-        Error,
         ConnectionProblem,
+        Error = ConnectionProblem,
         MainDatabaseConnectionProblem,
         OtherDatabase,
         IncompatibleVersion,
         RestartRequired,
         Aborting,
         EndWork,
-        EndWorking = EndWork,
+        EndWorking,
         EndWorkConnection,
         EndWorkListning
     }
