@@ -194,7 +194,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter
             // 
             // xrPictureBox1
             // 
-            this.xrPictureBox1.Image = Resources.logo_blue;
+            this.xrPictureBox1.Image = Dratara.Daldefen.Application.Presenters.StandardView.Properties.Resources.logo_blue;
             this.xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(0.9473163F, 18.22697F);
             this.xrPictureBox1.Name = "xrPictureBox1";
             this.xrPictureBox1.SizeF = new System.Drawing.SizeF(157.5944F, 40.6698F);
