@@ -149,6 +149,52 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 else if (!type.ToWorkTime && times[i] < _work.End)
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], _work.End), type, _events[i]));
             }
+            return MoveEvents(segments);
+        }
+
+        /// <summary>
+        /// Moved events: the first entry and the last exit may be moved by the day's times, the
+        /// span between the event and its moved time counting as the day's chosen type.
+        /// </summary>
+        private List<TaSegment> MoveEvents(List<TaSegment> segments)
+        {
+            if (segments.Count == 0)
+                return segments;
+            var first = segments[0];
+            var entryType = _dayDef.MoveEntryAttendancePeriod;
+            if (_dayDef.MoveEntry && entryType != null && _dayDef.MoveEntryTime != TimeSpan.Zero && first.OpeningEvent.TaType.EventCode == EntryEventCode)
+            {
+                var moved = first.Interval.Begin + _dayDef.MoveEntryTime;
+                if (moved < first.Interval.Begin)
+                {
+                    segments.Insert(0, new TaSegment(new TaTimeInterval(moved, first.Interval.Begin), entryType, first.OpeningEvent));
+                }
+                else
+                {
+                    var split = moved < first.Interval.End ? moved : first.Interval.End;
+                    segments[0] = new TaSegment(new TaTimeInterval(first.Interval.Begin, split), entryType, first.OpeningEvent);
+                    segments.Insert(1, new TaSegment(new TaTimeInterval(split, first.Interval.End), first.Type, first.OpeningEvent));
+                }
+            }
+
+            var last = segments[segments.Count - 1];
+            var exitType = _dayDef.MoveExitAttendancePeriod;
+            var exitIndex = _events.IndexOf(last.OpeningEvent) + 1;
+            if (_dayDef.MoveExit && exitType != null && _dayDef.MoveExitTime != TimeSpan.Zero && last.Type.ToWorkTime
+                && exitIndex > 0 && exitIndex < _events.Count && _events[exitIndex].TaType.EventCode == ExitEventCode)
+            {
+                var moved = last.Interval.End + _dayDef.MoveExitTime;
+                if (moved > last.Interval.End)
+                {
+                    segments.Add(new TaSegment(new TaTimeInterval(last.Interval.End, moved), exitType, _events[exitIndex]));
+                }
+                else
+                {
+                    var split = moved > last.Interval.Begin ? moved : last.Interval.Begin;
+                    segments[segments.Count - 1] = new TaSegment(new TaTimeInterval(last.Interval.Begin, split), last.Type, last.OpeningEvent);
+                    segments.Add(new TaSegment(new TaTimeInterval(split, last.Interval.End), exitType, _events[exitIndex]));
+                }
+            }
             return segments;
         }
 
@@ -184,6 +230,10 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var paidBreakAtExit = PaidBreaks().FirstOrDefault(b => end >= b.Begin && end < b.End);
             if (!paidBreakAtExit.IsEmpty)
                 end = paidBreakAtExit.End;
+            if (first.Interval.Begin < begin)
+                begin = first.Interval.Begin;
+            if (last.Interval.End > end && _dayDef.MoveExit && last.Type == _dayDef.MoveExitAttendancePeriod)
+                end = last.Interval.End;
             var absenceAtEntry = HourlyAbsenceAt(begin);
             if (absenceAtEntry != null && absenceAtEntry.Value.Begin < begin)
                 begin = absenceAtEntry.Value.Begin;
