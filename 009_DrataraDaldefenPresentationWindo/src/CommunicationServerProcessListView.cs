@@ -20,7 +20,6 @@ using Dratara.Domain.Enums;
 using Dratara.Presentation.Utils.Constants;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Controls.Core;
 using Dratara.Presentation.WindowsForms.Controls.Extensions;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Daldefen.Application.Views.StandardView;

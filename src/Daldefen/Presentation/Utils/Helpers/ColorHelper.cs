@@ -13,6 +13,12 @@ namespace Dratara.Presentation.Utils.Helpers
             return argb.HasValue ? Color.FromArgb(argb.Value) : Color.Empty;
         }
 
+        /// <summary>The colour of an ARGB integer.</summary>
+        public static Color FromArgb(this int argb)
+        {
+            return Color.FromArgb(argb);
+        }
+
         /// <summary>Black on light backgrounds, white on dark ones.</summary>
         public static Color GetContrast(Color background)
         {

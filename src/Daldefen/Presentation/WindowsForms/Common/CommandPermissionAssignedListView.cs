@@ -1,3 +1,4 @@
+using Dratara.Application.Views.StandardView.Common;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
@@ -8,7 +9,7 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// The command permissions assigned to a role: assign adds permissions, remove assignment
     /// takes the selected ones away.
     /// </summary>
-    public class CommandPermissionAssignedListView : AssignedListView
+    public class CommandPermissionAssignedListView : AssignedListView, ICommandPermissionAssignedListView
     {
         public CommandPermissionAssignedListView()
         {

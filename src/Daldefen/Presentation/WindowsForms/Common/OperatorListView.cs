@@ -15,7 +15,7 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// The list of operators, with block/unblock and change password on the toolbar and in the
     /// menu. Organizations and scopes are shown through lookups the hosting view provides.
     /// </summary>
-    public class OperatorListView : ListView
+    public class OperatorListView : ListView, IOperatorListView
     {
         private readonly BarButtonItem _toolbarItemBlockOrUnblock;
         private readonly BarButtonItem _popupItemBlockOrUnblock;

@@ -1,3 +1,4 @@
+using Dratara.Application.Views.StandardView.Common;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
@@ -7,7 +8,7 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// <summary>
     /// Picks the roles of an operator: the roles with a check box each.
     /// </summary>
-    public class OperatorRoleAssignView : AssignView
+    public class OperatorRoleAssignView : AssignView, IOperatorRoleAssignView
     {
         protected override void InitGridColumns()
         {

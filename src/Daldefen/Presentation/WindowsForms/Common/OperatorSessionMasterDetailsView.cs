@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Common;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 
@@ -13,7 +14,7 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// The operators' sessions: the session list, with a tab group below it for views that show
     /// more about the selected session (layoutControlGroup3, which a program may hide).
     /// </summary>
-    public class OperatorSessionMasterDetailsView : MasterDetailsView
+    public class OperatorSessionMasterDetailsView : MasterDetailsView, IOperatorSessionMasterDetailsView
     {
         protected LayoutControl layoutControl1;
         protected LayoutControlGroup layoutControlGroup1;

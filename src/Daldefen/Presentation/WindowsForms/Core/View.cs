@@ -167,6 +167,24 @@ namespace Dratara.Presentation.WindowsForms.Core
             return EventsHandler == null || EventsHandler.OnClosing();
         }
 
+        /// <summary>The host of the view became the active window.</summary>
+        public virtual void OnActivated()
+        {
+            EventsHandler?.OnActivated();
+        }
+
+        /// <summary>The host of the view is no longer the active window.</summary>
+        public virtual void OnDeactive()
+        {
+            EventsHandler?.OnDeactive();
+        }
+
+        /// <summary>Asks the presenter to load the view's data again.</summary>
+        public virtual void OnRefreshCommand()
+        {
+            (EventsHandler as IViewEvents)?.OnRefreshCommand();
+        }
+
         /// <summary>The host of the view has closed; the presenter is told.</summary>
         public virtual void OnClosed()
         {

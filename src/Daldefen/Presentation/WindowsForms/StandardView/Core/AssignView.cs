@@ -75,7 +75,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
             btnOK.Click += (s, e) => OnOkCommand();
             btnCancel.Click += (s, e) => OnCancelCommand();
-            gridView.FocusedRowChanged += (s, e) => (EventsHandler as IAssignViewEvents)?.OnSelectedRowChanged();
+            gridView.FocusedRowChanged += (s, e) => OnSelectedRowChanged();
         }
 
         /// <summary>The grid's rows; the columns are set up before the first rows are shown.</summary>
@@ -193,8 +193,14 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IAssignViewEvents)?.OnCancelCommand();
         }
 
+        /// <summary>Another row got the focus.</summary>
+        public virtual void OnSelectedRowChanged()
+        {
+            (EventsHandler as IAssignViewEvents)?.OnSelectedRowChanged();
+        }
+
         /// <summary>A row was checked or unchecked.</summary>
-        protected virtual void OnSelectionChangedCommand()
+        public virtual void OnSelectionChangedCommand()
         {
             (EventsHandler as IAssignViewEvents)?.OnSelectionChangedCommand();
         }

@@ -57,11 +57,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IDetailsViewEvents)?.OnPrintCommand();
         }
 
-        public virtual void OnRefreshCommand()
-        {
-            (EventsHandler as IViewEvents)?.OnRefreshCommand();
-        }
-
         /// <summary>Maps the commands to the toolbar's buttons.</summary>
         public override void SetCommandState(ICommand command, CommandState commandState)
         {

@@ -348,7 +348,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             OnSelectedRowChanged();
         }
 
-        protected virtual void OnSelectedRowChanged()
+        public virtual void OnSelectedRowChanged()
         {
             (EventsHandler as IListViewEvents)?.OnSelectedRowChanged();
         }
@@ -409,10 +409,6 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             (EventsHandler as IListViewEvents)?.OnReportCommand();
         }
 
-        public virtual void OnRefreshCommand()
-        {
-            (EventsHandler as IViewEvents)?.OnRefreshCommand();
-        }
 
         /// <summary>A double-click on a row opens it for editing.</summary>
         public virtual void OnMouseDoubleClick()

@@ -34,15 +34,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         /// <summary>Tells the presenter that another details tab was selected.</summary>
-        protected virtual void OnCurrentDetailsTabChanged()
+        public virtual void OnCurrentDetailsTabChanged()
         {
             (EventsHandler as IMasterDetailsViewEvents)?.OnCurrentDetailsTabChanged();
-        }
-
-        /// <summary>Reloads the list.</summary>
-        public virtual void OnRefreshCommand()
-        {
-            (EventsHandler as IViewEvents)?.OnRefreshCommand();
         }
     }
 }

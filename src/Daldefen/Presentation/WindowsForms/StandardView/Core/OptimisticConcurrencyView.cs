@@ -48,8 +48,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             Controls.Add(bottomBar);
             lblError.SendToBack();
 
-            btnOK.Click += (s, e) => (EventsHandler as IOptimisticConcurrencyViewEvents)?.OnOkCommand();
-            btnCancel.Click += (s, e) => (EventsHandler as IOptimisticConcurrencyViewEvents)?.OnCancelCommand();
+            btnOK.Click += (s, e) => OnOkCommand();
+            btnCancel.Click += (s, e) => OnCancelCommand();
         }
 
         /// <summary>The entity as it was when editing began; each view sets its own entity type.</summary>
@@ -87,6 +87,18 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected void AddColumnToGrid(GridColumn column)
         {
             gridView.Columns.Add(column);
+        }
+
+        /// <summary>Keeps the user's version.</summary>
+        public virtual void OnOkCommand()
+        {
+            (EventsHandler as IOptimisticConcurrencyViewEvents)?.OnOkCommand();
+        }
+
+        /// <summary>Drops the user's version.</summary>
+        public virtual void OnCancelCommand()
+        {
+            (EventsHandler as IOptimisticConcurrencyViewEvents)?.OnCancelCommand();
         }
 
         /// <summary>OK follows the state of the view's commands.</summary>
