@@ -13,6 +13,11 @@ namespace Dratara.Application.Presenters.Core
 
         void LoadViewDialog(IBaseViewPresenter viewPresenter, DialogResultCallback resultCallback);
 
+        /// <summary>
+        /// Ends the innermost modal dialog; its result callback gets the result.
+        /// </summary>
+        void CloseViewDialog(object result);
+
         void BringViewToFront(IBaseViewPresenter viewPresenter);
 
         void CloseView(IBaseViewPresenter viewPresenter);
