@@ -1,11 +1,12 @@
 namespace Dratara.Application.Commands
 {
     /// <summary>
-    /// Codes of a dialog's OK command and of the command that enables its controls.
+    /// Codes of a dialog's OK command (the edit views' OK code) and of the command that enables
+    /// its controls.
     /// </summary>
     public enum StandardCommandCode : short
     {
-        Ok = CommandCodes.OK,
+        Ok = 2002,
         Enable = 18
     }
 }

@@ -4,8 +4,8 @@ namespace Dratara.Application.Views.StandardView.Common
 {
     public interface IOperatorListViewEvents : IListViewEvents
     {
-        void OnBlockCommand();
+        void OnBlockOrUnblockCommand();
 
-        void OnUnblockCommand();
+        void OnPasswordChangeCommand();
     }
 }
