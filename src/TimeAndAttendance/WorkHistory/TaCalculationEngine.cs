@@ -37,7 +37,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             foreach (var taEvent in events)
             {
                 var workDay = workDays.FirstOrDefault(d => d.Bounds.Contains(taEvent.EventDate)) ?? NearestDay(workDays, taEvent.EventDate);
-                if (workDay == null && openDay != null && taEvent.EventDate - openedAt <= MaxOpenWork)
+                var closesOpenWork = taEvent.TaType.EventCode == ExitEventCode && workDay != openDay;
+                if ((workDay == null || closesOpenWork) && openDay != null && taEvent.EventDate - openedAt <= MaxOpenWork)
                     workDay = openDay;
                 if (workDay == null)
                     continue;

@@ -31,7 +31,13 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             _events = events;
             _result = new TaDayResult(workDay);
             _work = TaDayDefTimes.Work(_dayDef);
-            if (TaDayDefTimes.IsShiftDay(_dayDef))
+            if (TaDayDefTimes.IsManualShiftDay(_dayDef))
+            {
+                var entry = _events.FirstOrDefault(e => e.TaType.EventCode != ExitEventCode)?.EventDate ?? TaDayDefTimes.FirstManualShiftStart(_dayDef);
+                _work = TaDayDefTimes.ManualShift(_dayDef, entry);
+                _shiftOffset = _work.Begin - TaDayDefTimes.FirstManualShiftStart(_dayDef);
+            }
+            else if (TaDayDefTimes.IsShiftDay(_dayDef))
             {
                 // Exits before the first entry close the previous day's shift.
                 var firstEntry = _events.FindIndex(e => e.TaType.EventCode != ExitEventCode);
@@ -262,6 +268,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 
         private TaTimeInterval CountableWork()
         {
+            if (TaDayDefTimes.IsManualShiftDay(_dayDef))
+                return new TaTimeInterval(_work.Begin, ClipEnd);
             if (CountsAllPresence)
                 return new TaTimeInterval(_workDay.Bounds.Begin, _workDay.Bounds.End + _work.Duration);
             var begin = TaDayDefTimes.IsSet(_dayDef.EarlierEntryTime) ? TaDayDefTimes.At(_dayDef, _dayDef.EarlierEntryTime) : _work.Begin;
@@ -661,11 +669,15 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         /// <summary>Keeps a time within the day's bounds; a shift begun in the day may run a shift past them.</summary>
         private DateTime Clip(DateTime time)
         {
-            var end = TaDayDefTimes.IsShiftDay(_dayDef) ? _workDay.Bounds.End + _work.Duration : _workDay.Bounds.End;
             if (time < _workDay.Bounds.Begin)
                 return _workDay.Bounds.Begin;
-            return time > end ? end : time;
+            return time > ClipEnd ? ClipEnd : time;
         }
+
+        private DateTime ClipEnd =>
+            TaDayDefTimes.IsShiftDay(_dayDef) || TaDayDefTimes.IsManualShiftDay(_dayDef)
+                ? (_workDay.Bounds.End > _work.End ? _workDay.Bounds.End : _work.End) + _work.Duration
+                : _workDay.Bounds.End;
 
         private static DateTime Minute(DateTime time) => new DateTime(time.Ticks - time.Ticks % TimeSpan.TicksPerMinute);
     }

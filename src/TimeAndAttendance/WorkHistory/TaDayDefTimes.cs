@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 {
@@ -43,9 +45,37 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             return new TaTimeInterval(begin, begin + length);
         }
 
+        /// <summary>A day of manual shifts: the shift is the one whose entry range holds the entry.</summary>
+        public static bool IsManualShiftDay(TaCalendarWorkDayDef dayDef) =>
+            dayDef.ManualShiftsEnabled && dayDef.Shifts != null && dayDef.Shifts.Any(s => s.EndWork > s.StartWork);
+
+        private static IEnumerable<TaManualShift> ManualShifts(TaCalendarWorkDayDef dayDef) =>
+            dayDef.Shifts.Where(s => s.EndWork > s.StartWork).OrderBy(s => s.StartWork);
+
+        /// <summary>The manual shift of an entry: the one whose entry range holds it, else the one starting nearest.</summary>
+        public static TaTimeInterval ManualShift(TaCalendarWorkDayDef dayDef, DateTime entry)
+        {
+            var shift = ManualShifts(dayDef).FirstOrDefault(s => IsSet(s.EntryRangeFrom) && entry >= s.EntryRangeFrom && entry < s.EntryRangeTo)
+                ?? ManualShifts(dayDef).OrderBy(s => Math.Abs((s.StartWork - entry).Ticks)).First();
+            return new TaTimeInterval(shift.StartWork, shift.EndWork);
+        }
+
+        public static DateTime FirstManualShiftStart(TaCalendarWorkDayDef dayDef) => ManualShifts(dayDef).First().StartWork;
+
         /// <summary>The bounds of the day: DayDefBegin..DayDefEnd, half a shift around the shifts, or a day from the first shift.</summary>
         public static TaTimeInterval Bounds(TaCalendarWorkDayDef dayDef)
         {
+            if (IsManualShiftDay(dayDef))
+            {
+                var shifts = ManualShifts(dayDef).ToList();
+                var earliest = shifts.Where(s => IsSet(s.EntryRangeFrom)).Select(s => s.EntryRangeFrom).DefaultIfEmpty(shifts[0].StartWork).Min();
+                var latest = shifts.Max(s => s.EndWork);
+                if (IsSet(dayDef.DayDefBegin) && dayDef.DayDefBegin < earliest)
+                    earliest = dayDef.DayDefBegin;
+                if (IsSet(dayDef.DayDefEnd) && dayDef.DayDefEnd > latest)
+                    latest = dayDef.DayDefEnd;
+                return new TaTimeInterval(earliest, latest);
+            }
             if (IsShiftDay(dayDef))
             {
                 var half = TimeSpan.FromTicks(ShiftLength(dayDef).Ticks / 2);
