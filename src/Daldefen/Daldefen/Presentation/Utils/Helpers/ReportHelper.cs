@@ -16,7 +16,6 @@ namespace Dratara.Daldefen.Presentation.Utils.Helpers
         {
             var width = graph.ClientPageSize.Width;
             graph.Font = HeaderFont;
-            graph.StringFormat = new BrickStringFormat(StringAlignment.Center);
             graph.DrawString(header ?? string.Empty, Color.Black, new RectangleF(0, 0, width, 24), BorderSide.None);
             if (!string.IsNullOrEmpty(subHeader))
             {
@@ -35,9 +34,7 @@ namespace Dratara.Daldefen.Presentation.Utils.Helpers
         {
             var width = graph.ClientPageSize.Width;
             graph.Font = FooterFont;
-            graph.StringFormat = new BrickStringFormat(StringAlignment.Near);
             graph.DrawString(footer ?? string.Empty, Color.Black, new RectangleF(0, 0, width / 2, 16), BorderSide.None);
-            graph.StringFormat = new BrickStringFormat(StringAlignment.Far);
             graph.DrawString(string.Join(" ", createdBy, dateText).Trim(), Color.Black, new RectangleF(width / 2, 0, width / 2, 16), BorderSide.None);
         }
     }

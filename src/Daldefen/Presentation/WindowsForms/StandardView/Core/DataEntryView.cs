@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Commands;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Presentation.WindowsForms.Core;
@@ -55,7 +56,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public bool ButtonCancelVisible
         {
             get { return btnCancel.Visible; }
-            set { btnCancel.Visible = layoutControlItemCancel.Visible = value; }
+            set
+            {
+                btnCancel.Visible = value;
+                layoutControlItemCancel.Visibility = value ? LayoutVisibility.Always : LayoutVisibility.Never;
+            }
         }
 
         /// <summary>The OK button follows the state of the view's commands; Cancel always works.</summary>

@@ -60,7 +60,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
 
         public BarCheckItem AddBarCheck(string name, string caption, int position, Image image = null, bool beginGroup = false)
         {
-            var item = new BarCheckItem(BarManager) { Name = name, Caption = caption };
+            var item = new BarCheckItem(BarManager, false) { Name = name, Caption = caption };
             item.ImageOptions.Image = image;
             item.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             return Insert(item, position, beginGroup);
