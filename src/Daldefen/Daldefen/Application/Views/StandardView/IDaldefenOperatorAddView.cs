@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Common;
-using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
@@ -8,7 +7,7 @@ using Dratara.Infrastructure.DirectoryServices;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IDaldefenOperatorAddView : IAddView
+    public interface IDaldefenOperatorAddView : IOperatorAddView
     {
         new IOperatorAddViewEvents EventsHandler { get; set; }
         void FillControls();

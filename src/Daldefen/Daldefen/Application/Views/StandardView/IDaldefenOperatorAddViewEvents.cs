@@ -1,12 +1,8 @@
-using Dratara.Application.Views.StandardView.Core;
+using Dratara.Application.Views.StandardView.Common;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IDaldefenOperatorAddViewEvents : IAddViewEvents
+    public interface IDaldefenOperatorAddViewEvents : IOperatorAddViewEvents
     {
-        void OnTestCommand();
-        void OnSearchDomainUsersCommand();
-        void OnAuthenticationModeChanged();
-        void OnScopeTypeChanged();
     }
 }

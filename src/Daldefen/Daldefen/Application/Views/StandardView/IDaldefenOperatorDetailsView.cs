@@ -1,11 +1,10 @@
 using System.Drawing;
 using Dratara.Application.Views.StandardView.Common;
-using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Security.Enumerations;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IDaldefenOperatorDetailsView : IDetailsView
+    public interface IDaldefenOperatorDetailsView : IOperatorDetailsView
     {
         new IOperatorDetailsViewEvents EventsHandler { get; set; }
         bool DomainSsl { set; }

@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Common;
-using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Domain.Security.Enumerations;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IDaldefenOperatorEditView : IEditView
+    public interface IDaldefenOperatorEditView : IOperatorEditView
     {
         new IOperatorEditViewEvents EventsHandler { get; set; }
         void ClearLueScopeIdentity();
