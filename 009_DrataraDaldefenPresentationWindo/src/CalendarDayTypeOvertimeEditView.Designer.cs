@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Dratara.Presentation.WindowsForms.Attribute;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;

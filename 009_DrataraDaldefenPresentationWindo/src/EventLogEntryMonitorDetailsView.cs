@@ -10,7 +10,6 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Presentation.Utils.Helpers;
 using DevExpress.XtraScheduler;
-using Dratara.Presentation.WindowsForms.Common.Repository;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;

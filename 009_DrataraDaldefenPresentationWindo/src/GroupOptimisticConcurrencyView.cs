@@ -15,14 +15,12 @@ using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 using Dratara.Presentation.Utils;
-using Dratara.Presentation.Utils.Controls;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.WindowsForms.Core;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {

@@ -7,7 +7,6 @@ using Dratara.Infrastructure.Utils.Language;
 using Dratara.Domain.Common;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Presentation.Utils.Resources;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Common;

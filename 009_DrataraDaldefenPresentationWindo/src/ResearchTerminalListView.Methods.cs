@@ -11,7 +11,6 @@ using Dratara.Presentation.Utils.Helpers;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Presentation.WindowsForms.Views;
 using System;
 using DevExpress.XtraEditors.Repository;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dratara.Daldefen.Application.Views.WorkModeSelection;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Presentation.WindowsForms.Common.Control;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using DevExpress.XtraEditors;
 using System.Resources;

@@ -11,7 +11,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Dratara.Application.Commands;
-using Dratara.Presentation.WindowsForms.StandardView.EditView;
 using DevExpress.XtraLayout.Utils;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options

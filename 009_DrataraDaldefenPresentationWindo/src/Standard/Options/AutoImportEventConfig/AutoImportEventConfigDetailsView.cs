@@ -7,6 +7,7 @@ using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Presentation.Utils;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.AutoImportEventConfig
 {
