@@ -137,11 +137,17 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], close), type, _events[i]));
                     break;
                 }
-                if (_events[i].TaType.EventCode == BusinessEntryWithOpenEventCode && !TaDayDefTimes.IsShiftDay(_dayDef))
+                if (_events[i].TaType.EventCode == BusinessEntryWithOpenEventCode)
                 {
                     // A business entry with automatic opening: the business trip ran from the
                     // start of work (or the entry runs to it), the work goes on from the entry.
                     var open = _work.Begin;
+                    if (CountsAllPresence)
+                    {
+                        // Without fixed hours the trip makes up what the stay after it lacks of the norm.
+                        var stay = (lastExit > i ? times[lastExit] : times[i]) - times[i];
+                        open = stay < _dayDef.WorkHoursNorm ? times[i] - (_dayDef.WorkHoursNorm - stay) : times[i];
+                    }
                     var next = i + 1 < _events.Count ? times[i + 1] : _work.End;
                     if (open < times[i] && i == 0)
                         segments.Add(new TaSegment(new TaTimeInterval(open, times[i]), type, _events[i]));
