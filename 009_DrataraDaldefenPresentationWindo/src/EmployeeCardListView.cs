@@ -240,7 +240,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             EmployeeCard selectedCard = FocusedRow as EmployeeCard;
             // The card stays in the list and is only marked Removed. ResetBindings then redraws
             // the grid so the new state shows.
-            selectedCard.State = ObjectState.Removed;
+            selectedCard.State = Dratara.Daldefen.Domain.Enumerations.ObjectState.Removed;
 
             _employeeCardCollection.ResetBindings();
         }
