@@ -32,5 +32,9 @@ namespace DevExpress.Drawing
         public float Top { get; set; }
 
         public float Bottom { get; set; }
+
+        public static implicit operator DXMargins(System.Drawing.Printing.Margins margins) => margins == null ? null : new DXMargins(margins.Left, margins.Right, margins.Top, margins.Bottom);
+
+        public static implicit operator System.Drawing.Printing.Margins(DXMargins margins) => margins == null ? null : new System.Drawing.Printing.Margins((int)margins.Left, (int)margins.Right, (int)margins.Top, (int)margins.Bottom);
     }
 }

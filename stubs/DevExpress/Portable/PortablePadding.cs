@@ -32,5 +32,7 @@ namespace DevExpress.Portable
         public int Top { get; set; }
 
         public int Bottom { get; set; }
+
+        public static implicit operator System.Windows.Forms.Padding(PortablePadding padding) => padding == null ? System.Windows.Forms.Padding.Empty : new System.Windows.Forms.Padding(padding.Left, padding.Top, padding.Right, padding.Bottom);
     }
 }

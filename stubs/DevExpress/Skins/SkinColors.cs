@@ -12,6 +12,8 @@ namespace DevExpress.Skins
 {
     public class SkinColors
     {
+        public Color this[string name] => GetColor(name);
+
         public Color GetColor(string name) => name == CommonColors.ReadOnly ? SystemColors.Control : name == CommonColors.DisabledText ? SystemColors.GrayText : SystemColors.Window;
     }
 }

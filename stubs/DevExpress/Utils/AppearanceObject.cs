@@ -46,6 +46,12 @@ namespace DevExpress.Utils
 
         public bool HasFont => _font != null;
 
+        public FontStyle FontStyleDelta { get; set; }
+
+        public float FontSizeDelta { get; set; }
+
+        public bool AntiAlias { get; set; }
+
         public Image Image { get; set; }
 
         public ContentAlignment ImageAlign { get; set; }

@@ -13,6 +13,8 @@ namespace DevExpress.Utils
 {
     public class ContextItemClickEventArgs : EventArgs
     {
+        public ContextItemViewInfo ItemInfo { get; } = new ContextItemViewInfo();
+
         public ContextItemClickEventArgs(ContextItem item, object dataItem)
         {
             Item = item;

@@ -13,6 +13,8 @@ namespace DevExpress.Utils
 {
     public class TextOptions
     {
+        public static TextOptions DefaultOptionsMultiLine => new TextOptions { WordWrap = WordWrap.Wrap };
+
         public static TextOptions DefaultOptionsCenteredWithEllipsis => new TextOptions { HAlignment = HorzAlignment.Center, VAlignment = VertAlignment.Center, Trimming = Trimming.EllipsisCharacter };
 
         public HorzAlignment HAlignment { get; set; }

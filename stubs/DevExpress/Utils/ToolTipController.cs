@@ -29,6 +29,24 @@ namespace DevExpress.Utils
 
         public ToolTipType ToolTipType { get; set; }
 
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
+
+        public int ImageIndex { get; set; } = -1;
+
+        public object ImageList { get; set; }
+
+        public ToolTipIconType IconType { get; set; }
+
+        public bool Rounded { get; set; }
+
+        public bool ShowBeak { get; set; }
+
+        public int ReshowDelay { get; set; }
+
+        public bool KeepWhileHovered { get; set; }
+
         public bool AllowHtmlText { get; set; }
 
         public int InitialDelay { get => _toolTip.InitialDelay; set => _toolTip.InitialDelay = value; }

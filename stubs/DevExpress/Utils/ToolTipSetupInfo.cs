@@ -16,5 +16,9 @@ namespace DevExpress.Utils
         public string Text { get; set; }
 
         public Image Image { get; set; }
+
+        public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
+
+        public ToolTipImageAlignment ImageAlign { get; set; }
     }
 }

@@ -100,6 +100,10 @@ namespace DevExpress.XtraBars
 
         public BarItemAppearances ItemInMenuAppearance { get; } = new BarItemAppearances();
 
+        public AppearanceObject Appearance => ItemAppearance.Normal;
+
+        public Font Font => ItemAppearance.Normal.Font;
+
         public SuperToolTip SuperTip { get; set; }
 
         public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;

@@ -54,7 +54,7 @@ namespace DevExpress.XtraBars
 
         public object LargeImages { get; set; }
 
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
 
         public DefaultBoolean AllowStubGlyph { get; set; }
 

@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraBars
 {
     /// <summary>A context menu of bar items.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
         private ContextMenuStrip _shown;
 
@@ -107,6 +107,14 @@ namespace DevExpress.XtraBars
         public void ShowPopup(Point screenPoint, object link) => ShowPopup(screenPoint);
 
         public void HidePopup() => _shown?.Close();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         internal ContextMenuStrip BuildStrip()
         {

@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 _checked = value;
-                FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+                InnerButton.FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }

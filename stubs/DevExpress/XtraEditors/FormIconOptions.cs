@@ -19,5 +19,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
 
         public bool ShowIcon { get; set; } = true;
+
+        public Icon Icon { get; set; }
     }
 }

@@ -45,7 +45,7 @@ namespace DevExpress.XtraEditors
 
         public override void ShowPopup()
         {
-            if (Properties.ReadOnly && !Properties.AllowDropDownWhenReadOnly)
+            if (Properties.ReadOnly && Properties.AllowDropDownWhenReadOnly != DefaultBoolean.True)
             {
                 return;
             }

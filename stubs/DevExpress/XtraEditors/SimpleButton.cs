@@ -12,24 +12,34 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>A push button.</summary>
-    public class SimpleButton : Button
+    /// <summary>A push button (a Windows Forms Button inside).</summary>
+    public class SimpleButton : BaseControl, IButtonControl
     {
+        private readonly Button _button;
+        private DialogResult _dialogResult;
+
         public SimpleButton()
         {
-            UseVisualStyleBackColor = true;
+            _button = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
+            _button.Click += (s, e) => OnClick(e);
+            _button.MouseDown += (s, e) => OnMouseDown(e);
+            _button.MouseUp += (s, e) => OnMouseUp(e);
+            _button.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(_button);
+            Size = new Size(75, 23);
+            SetStyle(ControlStyles.Selectable, false);
             Appearance.Changed += (s, e) =>
             {
                 if (Appearance.Options.UseBackColor)
                 {
-                    UseVisualStyleBackColor = false;
+                    _button.UseVisualStyleBackColor = false;
                 }
-                Appearance.ApplyTo(this);
+                Appearance.ApplyTo(_button);
             };
             ImageOptions.Changed += (s, e) =>
             {
-                base.Image = ImageOptions.Image;
-                TextImageRelation = ImageOptions.Image == null ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
+                _button.Image = ImageOptions.Image;
+                _button.TextImageRelation = ImageOptions.Image == null ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
             };
         }
 
@@ -43,7 +53,7 @@ namespace DevExpress.XtraEditors
 
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
 
-        public new Image Image
+        public Image Image
         {
             get => ImageOptions.Image;
             set => ImageOptions.Image = value;
@@ -53,22 +63,64 @@ namespace DevExpress.XtraEditors
 
         public bool AllowFocus
         {
-            get => TabStop;
-            set => TabStop = value;
+            get => _button.TabStop;
+            set => _button.TabStop = value;
         }
 
         public bool AllowHtmlDraw { get; set; }
 
-        public IStyleController StyleController { get; set; }
-
-        public SuperToolTip SuperTip { get; set; }
-
-        public string ToolTip { get; set; }
-
         public Controls.BorderStyles ButtonStyle { get; set; }
 
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-
         public bool ShowFocusRectangle { get; set; }
+
+        public DialogResult DialogResult
+        {
+            get => _dialogResult;
+            set => _dialogResult = value;
+        }
+
+        public override string Text
+        {
+            get => _button.Text;
+            set
+            {
+                _button.Text = value;
+                base.Text = value;
+            }
+        }
+
+        protected Button InnerButton => _button;
+
+        public void NotifyDefault(bool value) => _button.NotifyDefault(value);
+
+        public void PerformClick() => OnClick(EventArgs.Empty);
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var form = FindForm();
+            if (form != null && _dialogResult != DialogResult.None)
+            {
+                form.DialogResult = _dialogResult;
+            }
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            _button.Focus();
+        }
+
+        protected override void OnForeColorChanged(EventArgs e)
+        {
+            base.OnForeColorChanged(e);
+            _button.ForeColor = ForeColor;
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            _button.Font = Font;
+        }
     }
 }

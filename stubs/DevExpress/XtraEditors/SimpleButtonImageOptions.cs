@@ -32,7 +32,7 @@ namespace DevExpress.XtraEditors
 
         public int ImageToTextIndent { get; set; }
 
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
 
         public ImageLocation Location { get; set; }
 

@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors
 
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
 
-        public bool AllowFormGlass { get; set; }
+        public DefaultBoolean AllowFormGlass { get; set; }
 
         public DefaultBoolean FormBorderEffect { get; set; }
 

@@ -23,6 +23,10 @@ namespace DevExpress.XtraEditors
 
         public bool FireScrollEventOnMouseWheel { get; set; }
 
+        public int ScrollBarSmallChange { get; set; } = 5;
+
+        public bool InvertTouchScroll { get; set; }
+
 
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
     }

@@ -18,6 +18,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
@@ -26,7 +27,7 @@ namespace DevExpress.XtraGrid
     /// A grid: a DataGridView in virtual mode that shows the data source rows in the main view's
     /// columns; the row handle is the row's index in the data source.
     /// </summary>
-    public class GridControl : UserControl, ISupportInitialize, XtraPrinting.IPrintable
+    public class GridControl : XtraEditors.Container.EditorContainer, ISupportInitialize, XtraPrinting.IPrintable
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -129,8 +130,6 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection Views { get; } = new ViewRepositoryCollection();
 
         public ViewRepositoryCollection ViewCollection => Views;
-
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
 
         public PersistentRepository ExternalRepository { get; set; }
 

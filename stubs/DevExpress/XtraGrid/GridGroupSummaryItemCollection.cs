@@ -18,12 +18,21 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridGroupSummaryItemCollection : CollectionBase
+    public class GridGroupSummaryItemCollection : CollectionBase, IEnumerable<GridGroupSummaryItem>
     {
+        IEnumerator<GridGroupSummaryItem> IEnumerable<GridGroupSummaryItem>.GetEnumerator()
+        {
+            foreach (GridGroupSummaryItem item in List)
+            {
+                yield return item;
+            }
+        }
+
         public int Add(GridGroupSummaryItem item) => List.Add(item);
 
         public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn column, string displayFormat)

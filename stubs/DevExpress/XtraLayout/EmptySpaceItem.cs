@@ -13,7 +13,7 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout
 {
-    public class EmptySpaceItem : BaseLayoutItem
+    public class EmptySpaceItem : LayoutControlItem
     {
         public EmptySpaceItem()
         {

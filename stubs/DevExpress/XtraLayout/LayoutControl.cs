@@ -284,8 +284,6 @@ namespace DevExpress.XtraLayout
                     return tabbed.TabPages.Cast<LayoutGroup>().Any(IsStretchyVertically);
                 case LayoutGroup group:
                     return group.Items.Cast<BaseLayoutItem>().Any(i => IsShown(i, this) && IsStretchyVertically(i));
-                case EmptySpaceItem empty:
-                    return false;
                 default:
                     return false;
             }
@@ -394,6 +392,9 @@ namespace DevExpress.XtraLayout
         {
             switch (item)
             {
+                case SimpleSeparator separator:
+                    _painters.Add(g => g.DrawLine(SystemPens.ControlDark, bounds.Left, bounds.Top + bounds.Height / 2, bounds.Right, bounds.Top + bounds.Height / 2));
+                    break;
                 case LayoutControlItem controlItem:
                     PlaceControlItem(controlItem, bounds, captionWidth, placed);
                     break;
@@ -405,9 +406,6 @@ namespace DevExpress.XtraLayout
                     break;
                 case SimpleLabelItem label:
                     _painters.Add(g => TextRenderer.DrawText(g, label.Text, CaptionFont(label), bounds, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left));
-                    break;
-                case SimpleSeparator separator:
-                    _painters.Add(g => g.DrawLine(SystemPens.ControlDark, bounds.Left, bounds.Top + bounds.Height / 2, bounds.Right, bounds.Top + bounds.Height / 2));
                     break;
             }
         }
@@ -516,7 +514,8 @@ namespace DevExpress.XtraLayout
             {
                 selected = visible[0];
             }
-            var headerHeight = tabbed.ShowTabHeader ? 24 : 0;
+            var showHeader = tabbed.ShowTabHeader != DefaultBoolean.False;
+            var headerHeight = showHeader ? 24 : 0;
             var x = bounds.X + 2;
             var font = Font;
             foreach (var page in visible)
@@ -525,7 +524,7 @@ namespace DevExpress.XtraLayout
                 var rect = new Rectangle(x, bounds.Y + 2, width, headerHeight - 2);
                 var isSelected = page == selected;
                 var text = page.Text;
-                if (tabbed.ShowTabHeader)
+                if (showHeader)
                 {
                     _painters.Add(g =>
                     {

@@ -45,9 +45,9 @@ namespace DevExpress.XtraLayout
 
         public ContentAlignment ControlAlignment { get; set; }
 
-        public ContentHorzAlignment ContentHorzAlignment { get; set; }
+        public HorzAlignment ContentHorzAlignment { get; set; }
 
-        public ContentVertAlignment ContentVertAlignment { get; set; }
+        public VertAlignment ContentVertAlignment { get; set; }
 
         public bool FillControlToClientArea { get; set; } = true;
 

@@ -48,7 +48,7 @@ namespace DevExpress.XtraLayout
             set { _pageVisible = value; Changed(); }
         }
 
-        public bool EnableIndentsWithoutBorders { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
 
         public bool ExpandButtonVisible { get; set; }
 

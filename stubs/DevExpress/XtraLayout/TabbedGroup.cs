@@ -33,9 +33,7 @@ namespace DevExpress.XtraLayout
 
         internal LayoutControl ParentTabbedOwner { get; set; }
 
-        public bool ShowTabHeader { get; set; } = true;
-
-        public DefaultBoolean ShowTabHeaderValue { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
 
         public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
 

@@ -59,6 +59,10 @@ namespace DevExpress.XtraPrinting
 
         public SizeF MeasureString(string text, int width) => TextRenderer.MeasureText(text ?? string.Empty, Font, new Size(width, 0), TextFormatFlags.WordBreak);
 
+        public void InsertPageBreak(float position)
+        {
+        }
+
         public void BeginUnionRect()
         {
         }

@@ -48,11 +48,11 @@ namespace DevExpress.XtraPrinting
 
         public bool Landscape { get; set; }
 
-        public System.Drawing.Printing.PaperKind PaperKind { get; set; } = System.Drawing.Printing.PaperKind.A4;
+        public DevExpress.Drawing.Printing.DXPaperKind PaperKind { get; set; } = DevExpress.Drawing.Printing.DXPaperKind.A4;
 
-        public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(50, 50, 50, 50);
+        public DevExpress.Drawing.DXMargins Margins { get; set; } = new DevExpress.Drawing.DXMargins(50, 50, 50, 50);
 
-        public System.Drawing.Printing.Margins MinMargins { get; set; } = new System.Drawing.Printing.Margins(0, 0, 0, 0);
+        public DevExpress.Drawing.DXMargins MinMargins { get; set; } = new DevExpress.Drawing.DXMargins(0, 0, 0, 0);
 
         public Size CustomPaperSize { get; set; }
 

@@ -26,5 +26,7 @@ namespace DevExpress.XtraPrinting
         public string PageRange { get; set; }
 
         public bool ShowPrintDialogOnOpen { get; set; }
+
+        public PdfACompatibility PdfACompatibility { get; set; }
     }
 }

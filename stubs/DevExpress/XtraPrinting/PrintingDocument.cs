@@ -22,5 +22,9 @@ namespace DevExpress.XtraPrinting
         public int PageCount { get; set; }
 
         public bool IsCreating => false;
+
+        public float ScaleFactor { get; set; } = 1f;
+
+        public int AutoFitToPagesWidth { get; set; }
     }
 }

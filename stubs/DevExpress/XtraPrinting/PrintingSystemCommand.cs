@@ -26,6 +26,7 @@ namespace DevExpress.XtraPrinting
         PageSetup,
         Parameters,
         Save,
-        Open
+        Open,
+        AutoAdjustColumnWidth
     }
 }

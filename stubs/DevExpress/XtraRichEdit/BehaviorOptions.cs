@@ -13,6 +13,7 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraRichEdit
 {
@@ -23,5 +24,29 @@ namespace DevExpress.XtraRichEdit
         public DocumentCapability Drag { get; set; }
 
         public DocumentCapability Drop { get; set; }
+
+        public DocumentCapability Zooming { get; set; }
+
+        public DocumentCapability Save { get; set; }
+
+        public DocumentCapability SaveAs { get; set; }
+
+        public DocumentCapability Printing { get; set; }
+
+        public DocumentCapability Paste { get; set; }
+
+        public DocumentCapability Copy { get; set; }
+
+        public DocumentCapability Cut { get; set; }
+
+        public DocumentCapability Open { get; set; }
+
+        public DocumentCapability CreateNew { get; set; }
+
+        public DocumentCapability Encrypt { get; set; }
+
+        public DocumentCapability OfficeScrolling { get; set; }
+
+        public DocumentCapability EastAsianTextAlignment { get; set; }
     }
 }

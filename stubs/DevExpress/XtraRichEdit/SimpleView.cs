@@ -13,12 +13,15 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraRichEdit
 {
     public class SimpleView
     {
-        public Padding Padding { get; set; }
+        public Portable.PortablePadding Padding { get; set; }
+
+        public Color BackColor { get; set; }
 
         public bool AllowDisplayLineNumbers { get; set; }
     }

@@ -22,6 +22,12 @@ namespace DevExpress.Utils.Menu
             Checked = check;
         }
 
+        public DXMenuCheckItem(string caption, bool check, Image image, EventHandler checkedChanged) : this(caption, check)
+        {
+            Image = image;
+            CheckedChanged += checkedChanged;
+        }
+
         public bool Checked { get; set; }
 
         public event EventHandler CheckedChanged;

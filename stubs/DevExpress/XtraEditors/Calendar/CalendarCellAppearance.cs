@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraEditors.Calendar
 {

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraEditors.Calendar
 {
@@ -31,5 +32,10 @@ namespace DevExpress.XtraEditors.Calendar
         public int CalendarVerticalIndent { get; set; } = 3;
 
         public int CalendarHorizontalIndent { get; set; } = 26;
+
+        /// <summary>The month the calendar shows first.</summary>
+        public DateTime DateTime { get; set; }
+
+        public DateTime StartDate { get; set; }
     }
 }

@@ -14,13 +14,14 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Printing;
 
 namespace DevExpress.XtraEditors.Container
 {
     /// <summary>A control that hosts in-place editors.</summary>
-    public class EditorContainer : Control
+    public class EditorContainer : UserControl
     {
         public Repository.RepositoryItemCollection RepositoryItems { get; } = new Repository.RepositoryItemCollection();
     }

@@ -24,6 +24,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Images { get; set; }
 
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 }

@@ -33,6 +33,13 @@ namespace DevExpress.XtraEditors.Controls
             Tag = tag;
         }
 
+        public RadioGroupItem(object value, string description, bool enabled, object tag, string accessibleName) : this(value, description, enabled, tag)
+        {
+            AccessibleName = accessibleName;
+        }
+
+        public string AccessibleName { get; set; }
+
         public object Value { get; set; }
 
         public string Description { get; set; }

@@ -16,7 +16,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class ContextImageOptions
     {
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
 
         public Image Image { get; set; }
     }

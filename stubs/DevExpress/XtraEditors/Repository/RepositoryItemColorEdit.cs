@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public Color NullColor { get; set; } = Color.Empty;
 
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
 
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
 

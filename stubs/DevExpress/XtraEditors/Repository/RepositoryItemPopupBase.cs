@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool PopupSizeable { get; set; } = true;
 
-        public bool AllowDropDownWhenReadOnly { get; set; }
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
 
         public Size PopupFormSize { get; set; }
 

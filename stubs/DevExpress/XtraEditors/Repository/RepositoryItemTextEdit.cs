@@ -52,7 +52,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public CharacterCasing CharacterCasing { get; set; }
 
-        public bool AllowNullInput { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; }
 
         public DefaultBoolean AllowNullInputValue { get; set; }
 

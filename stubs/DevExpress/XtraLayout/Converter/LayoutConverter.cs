@@ -14,14 +14,19 @@ using DevExpress.XtraLayout.Utils;
 namespace DevExpress.XtraLayout.Converter
 {
     /// <summary>Converts a plain form into a layout (nothing to do here).</summary>
-    public class LayoutConverter
+    public class LayoutConverter : System.ComponentModel.Component
     {
         public LayoutConverter(XtraLayout.LayoutControl layoutControl)
         {
             LayoutControl = layoutControl;
         }
 
-        public XtraLayout.LayoutControl LayoutControl { get; }
+        public LayoutConverter(System.ComponentModel.IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public XtraLayout.LayoutControl LayoutControl { get; set; }
 
         public void ConvertToLayout()
         {

@@ -13,11 +13,14 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList.Columns
 {
     public class TreeListColumn
     {
+        public string Name { get; set; }
+
         public string FieldName { get; set; }
 
         public string Caption { get; set; }
@@ -25,5 +28,11 @@ namespace DevExpress.XtraTreeList.Columns
         public bool Visible { get; set; } = true;
 
         public int VisibleIndex { get; set; }
+
+        public int Width { get; set; } = 100;
+
+        public int AbsoluteIndex { get; internal set; }
+
+        public object Tag { get; set; }
     }
 }

@@ -13,6 +13,7 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
@@ -36,7 +37,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         protected override string ViewName => "BandedGridView";
 
-        public override Base.BaseViewInfo GetViewInfo() => new ViewInfo.BandedGridViewInfo(this);
+        public override Base.ViewInfo.BaseViewInfo GetViewInfo() => new ViewInfo.BandedGridViewInfo(this);
 
         public new ViewInfo.BandedGridHitInfo CalcHitInfo(Point point)
         {

@@ -13,6 +13,7 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
@@ -38,7 +39,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             return band;
         }
 
-        public void AddRange(GridBand[] bands)
+        public void AddRange(IEnumerable<GridBand> bands)
         {
             foreach (var band in bands)
             {

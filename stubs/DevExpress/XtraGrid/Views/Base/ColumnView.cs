@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -87,6 +88,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnCollection Columns { get; }
 
         public GridColumnSortInfoCollection SortInfo { get; }
+
+        public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Columns.Cast<GridColumn>().Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex));
 
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
 

@@ -14,6 +14,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Printing;
 
@@ -150,8 +151,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int GroupCount => 0;
-
-        public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Columns.Cast<GridColumn>().Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex));
 
         public int SortedColumnsCount => Columns.Cast<GridColumn>().Count(c => c.SortOrder != ColumnSortOrder.None);
 

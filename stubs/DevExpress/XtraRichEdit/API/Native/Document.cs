@@ -13,6 +13,7 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
@@ -24,6 +25,14 @@ namespace DevExpress.XtraRichEdit.API.Native
         {
             _control = control;
         }
+
+        public List<ParagraphStyle> ParagraphStyles { get; } = new List<ParagraphStyle> { new ParagraphStyle() };
+
+        public DocumentRange CreateRange(int start, int length) => new DocumentRange { Start = new DocumentPosition(start), End = new DocumentPosition(start + length) };
+
+        public CharacterProperties BeginUpdateCharacters(DocumentRange range) => new CharacterProperties(_control, range);
+
+        public void EndUpdateCharacters(CharacterProperties properties) => properties?.Apply();
 
         public DocumentRange Range => new DocumentRange { Start = new DocumentPosition(0), End = new DocumentPosition(_control?.TextLength ?? 0) };
 
@@ -68,6 +77,12 @@ namespace DevExpress.XtraRichEdit.API.Native
             }
         }
 
-        public string GetText(DocumentRange range) => _control?.Text ?? string.Empty;
+        public string GetText(DocumentRange range)
+        {
+            var text = _control?.Text ?? string.Empty;
+            var start = Math.Max(0, Math.Min(text.Length, range?.Start?.ToInt ?? 0));
+            var end = Math.Max(start, Math.Min(text.Length, range?.End?.ToInt ?? text.Length));
+            return text.Substring(start, end - start);
+        }
     }
 }

@@ -13,12 +13,15 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 {
     public class GridBandInfoArgs
     {
         public GridBand Band { get; set; }
+
+        public string Caption => Band?.Caption;
 
         public Rectangle Bounds { get; set; }
     }

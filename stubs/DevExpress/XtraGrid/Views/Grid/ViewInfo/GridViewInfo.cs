@@ -14,6 +14,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Printing;
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
@@ -33,6 +34,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int ColumnRowHeight => 22;
 
         public List<GridDataRowInfo> RowsInfo { get; } = new List<GridDataRowInfo>();
+
+        public GridColumnsInfo ColumnsInfo => new GridColumnsInfo(View);
 
         public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => new GridCellInfo(column, rowHandle) { CellValue = View.GetRowCellValue(rowHandle, column) };
 

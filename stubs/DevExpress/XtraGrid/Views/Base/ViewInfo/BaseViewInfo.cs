@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid.Views.Base.BaseViewInfo of the DevExpress WinForms library (not served by any registry),
+// Stand-in for DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
 using System;
 using System.Collections;
@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
 
-namespace DevExpress.XtraGrid.Views.Base
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
 {
     public class BaseViewInfo
     {

@@ -1,0 +1,44 @@
+// Stand-in for DevExpress.XtraTreeList.TreeListOptionsView of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Calendar;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public class TreeListOptionsView
+    {
+        public bool ShowColumns { get; set; } = true;
+
+        public bool ShowIndicator { get; set; } = true;
+
+        public bool ShowHorzLines { get; set; } = true;
+
+        public bool ShowVertLines { get; set; } = true;
+
+        public bool ShowRoot { get; set; } = true;
+
+        public bool ShowButtons { get; set; } = true;
+
+        public bool ShowCheckBoxes { get; set; }
+
+        public bool ShowFocusedFrame { get; set; } = true;
+
+        public bool AutoWidth { get; set; } = true;
+
+        public bool EnableAppearanceEvenRow { get; set; }
+
+        public bool EnableAppearanceOddRow { get; set; }
+    }
+}
