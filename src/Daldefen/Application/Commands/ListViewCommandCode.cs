@@ -3,8 +3,8 @@ namespace Dratara.Application.Commands
     /// <summary>
     /// Codes of list view commands.
     /// </summary>
-    public enum ListViewCommandCode : short
+    public static class ListViewCommandCode
     {
-        Delete = ApplicationCommand.Delete
+        public const short Delete = ApplicationCommand.Delete;
     }
 }

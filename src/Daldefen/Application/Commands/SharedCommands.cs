@@ -3,10 +3,10 @@ namespace Dratara.Application.Commands
     /// <summary>
     /// Codes of the assign commands that assign views and assigned lists share.
     /// </summary>
-    public enum SharedCommands : short
+    public static class SharedCommands
     {
-        Assign = 19,
-        RemoveAssign = 20,
-        ActivateView = 21
+        public const short Assign = 19;
+        public const short RemoveAssign = 20;
+        public const short ActivateView = 21;
     }
 }

@@ -4,9 +4,9 @@ namespace Dratara.Application.Commands
     /// Codes of a dialog's OK command (the edit views' OK code) and of the command that enables
     /// its controls.
     /// </summary>
-    public enum StandardCommandCode : short
+    public static class StandardCommandCode
     {
-        Ok = 2002,
-        Enable = 18
+        public const short Ok = 2002;
+        public const short Enable = 18;
     }
 }

@@ -10,6 +10,11 @@ namespace Dratara.Application.Services.Images
     /// </summary>
     public interface ISystemImageService
     {
+        /// <summary>
+        /// An icon by its name (for instance "add", "edit", "refresh").
+        /// </summary>
+        SvgImage this[string imageName] { get; }
+
         SvgImage GetSvgSystemObjectImage(short systemObjectCode);
 
         SvgImage GetSvgSystemStatusImage(SystemStatusImages statusImage);
