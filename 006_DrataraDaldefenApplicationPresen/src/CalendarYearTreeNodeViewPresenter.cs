@@ -24,7 +24,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// StateCopying states.
     /// </summary>
     public class CalendarYearTreeNodeViewPresenter :
-    TreeNodeViewPresenter<ICalendarYearTreeNodeView>, ICalendarYearTreeNodeViewPresenter
+    TreeNodeViewPresenter<ICalendarYearTreeNodeView>, ICalendarYearTreeNodeViewPresenter,
+    ICalendarYearTreeNodeViewPresenterFSM, ICalendarYearTreeNodeViewPresenterActions, ICalendarYearTreeNodeViewPresenterCommandStates
     {
         private const string CALENDAR_IMAGE_KEY = "Calendar";
         private readonly TreeNodeImage[] _usedNodeImages;

@@ -23,7 +23,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// calendar-assignment and detail views. Failures are stored in LastException and reported
     /// through result codes instead of being thrown.
     /// </summary>
-    public class DeletedEmployeeTreeNodeViewPresenter : TreeNodeViewPresenter<IDeletedEmployeeTreeNodeView>, IDeletedEmployeeTreeNodeViewPresenter
+    public class DeletedEmployeeTreeNodeViewPresenter : TreeNodeViewPresenter<IDeletedEmployeeTreeNodeView>, IDeletedEmployeeTreeNodeViewPresenter,
+        IDeletedEmployeeTreeNodeViewPresenterFSM, IDeletedEmployeeTreeNodeViewPresenterActions, IDeletedEmployeeTreeNodeViewPresenterCommandStates
     {
         private const string DeletedEmployee_IMAGE_KEY = "DeletedEmployee";
 

@@ -30,7 +30,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
   /// </summary>
   public class DeletedEmployeesGroupTreeNodeViewPresenter :
     TreeNodeViewPresenter<IDeletedEmployeesGroupTreeNodeView>,
-    IDeletedEmployeesGroupTreeNodeViewPresenter
+    IDeletedEmployeesGroupTreeNodeViewPresenter,
+    IDeletedEmployeesGroupTreeNodeViewPresenterFSM, IDeletedEmployeesGroupTreeNodeViewPresenterActions, IDeletedEmployeesGroupTreeNodeViewPresenterCommandStates
   {
     private const string GROUP_IMAGE_KEY = "DeletedEmployeesGroup";
     private const string EMPLOYEE_IMAGE_KEY = "EmployeePerson";
