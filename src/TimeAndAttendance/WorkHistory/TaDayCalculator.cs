@@ -64,6 +64,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 counted = WithoutHourlyAbsences(counted);
                 counted = ApplyMaxConstraints(counted);
                 counted = ApplyOvertimes(counted);
+                counted = ApplyNightOvertime(counted);
             }
             counted.AddRange(HourlyAbsenceCredits());
             counted = ApplyAbsences(counted);
@@ -340,6 +341,27 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             return thresholds.Count > 0 ? ApplyThresholds(result, thresholds) : result;
         }
 
+        /// <summary>Overtime within the night hours counts as the day's night overtime level, when it has one.</summary>
+        private List<TaCountedTime> ApplyNightOvertime(List<TaCountedTime> counted)
+        {
+            var nightLevel = _dayDef.NightTimeOvertime;
+            if (nightLevel == null || !nightLevel.ToWorkTime || _dayDef.NightTimeAlwaysZero)
+                return counted;
+            var nights = NightWindows().ToList();
+            var result = new List<TaCountedTime>();
+            foreach (var part in counted)
+            {
+                if (!TaOvertimeLevels.IsLevel(part.Code))
+                {
+                    result.Add(part);
+                    continue;
+                }
+                result.AddRange(part.Interval.Subtract(nights).Select(i => new TaCountedTime(part.Code, i)));
+                result.AddRange(nights.Select(n => part.Interval.Intersect(n)).Where(i => !i.IsEmpty).Select(i => new TaCountedTime(nightLevel.Code, i)));
+            }
+            return result;
+        }
+
         private List<TaCountedTime> Carve(List<TaCountedTime> counted, List<TaOvertimeWindow> windows, bool outsideWorkOnly)
         {
             var result = counted;
@@ -416,9 +438,19 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         private bool IsPaidBreak(string code) =>
             (_dayDef.Breaks ?? new List<TaAttendanceInterval>()).Any(b => b.AttendanceType?.Code == code);
 
+        /// <summary>
+        /// Whether an overtime interval gives the hours after which its level starts: its end
+        /// equals its begin or, counted beyond the norm, lies less than an hour after it.
+        /// </summary>
+        private bool IsThreshold(TaAttendanceInterval interval)
+        {
+            var length = interval.EndInterval.TimeOfDay - interval.BeginInterval.TimeOfDay;
+            return length == TimeSpan.Zero || (_dayDef.OvertimeCalcType.Value == 1 && length > TimeSpan.Zero && length < TimeSpan.FromHours(1));
+        }
+
         private List<TaOvertimeWindow> ClockOvertimeWindows() =>
             OvertimeIntervals()
-                .Where(o => o.EndInterval.TimeOfDay != o.BeginInterval.TimeOfDay)
+                .Where(o => !IsThreshold(o))
                 .SelectMany(o => Placements(o).Select(p => new TaOvertimeWindow(o.AttendanceType.Code, p, TimeSpan.Zero)))
                 .ToList();
 
@@ -428,7 +460,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         /// </summary>
         private List<TaOvertimeWindow> ThresholdOvertimes() =>
             (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
-                .Where(o => o.AttendanceType != null && o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay)
+                .Where(o => o.AttendanceType != null && IsThreshold(o))
                 .GroupBy(o => o.BeginInterval.TimeOfDay)
                 .Select(g => g.OrderBy(o => o.AttendanceType.ToWorkTime ? 0 : 1).First())
                 .Select(o => new TaOvertimeWindow(o.AttendanceType.ToWorkTime ? o.AttendanceType.Code : null, default(TaTimeInterval), o.BeginInterval.TimeOfDay))

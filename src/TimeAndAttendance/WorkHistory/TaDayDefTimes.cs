@@ -93,6 +93,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         {
             var start = At(dayDef, dayDef.StartWork);
             var end = At(dayDef, dayDef.EndWork);
+            if (end - start > TimeSpan.FromDays(1))
+                end = start.Date + dayDef.EndWork.TimeOfDay;
             if (end <= start)
                 end = end.AddDays(1);
             return new TaTimeInterval(start, end);
