@@ -28,7 +28,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             _period = period;
             _workDay = workDay;
             _dayDef = workDay.DayDef;
-            _events = events;
+            _events = WithoutShortExits(events, workDay.DayDef.TimeForExit);
             _result = new TaDayResult(workDay);
             _work = TaDayDefTimes.Work(_dayDef);
             if (TaDayDefTimes.IsManualShiftDay(_dayDef))
@@ -46,6 +46,17 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 _work = TaDayDefTimes.Shift(_dayDef, entry);
                 _shiftOffset = _work.Begin - TaDayDefTimes.FirstShiftStart(_dayDef);
             }
+        }
+
+        /// <summary>An exit followed by another event within the day's TimeForExit minutes is no exit.</summary>
+        private static List<TaEvent> WithoutShortExits(List<TaEvent> events, int timeForExit)
+        {
+            if (timeForExit <= 0)
+                return events;
+            return events
+                .Where((e, i) => e.TaType.EventCode != ExitEventCode || i + 1 >= events.Count
+                    || events[i + 1].EventDate - e.EventDate > TimeSpan.FromMinutes(timeForExit))
+                .ToList();
         }
 
         /// <summary>All presence counts: a non-standard day or a day of shift work.</summary>
@@ -161,6 +172,12 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], times[i + 1]), type, _events[i]));
                 else if (!type.ToWorkTime && times[i] < _work.End)
                     segments.Add(new TaSegment(new TaTimeInterval(times[i], _work.End), type, _events[i]));
+                else if (type.ToWorkTime && lastExit < 0 && _dayDef.EndWorkPrecisionEnabled)
+                {
+                    // A last swipe that no exit follows ends the day, with the exit's margin.
+                    var end = TaRounding.Exit(times[i], _dayDef.EndWorkPrecision, _dayDef.EndWorkMargin, true);
+                    segments.Add(new TaSegment(new TaTimeInterval(times[i], end), type, _events[i]));
+                }
             }
             return MoveEvents(segments);
         }
