@@ -139,8 +139,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private static GridControl CreateGrid(string name, out GridView gridView, out GridColumn columnName, out GridColumn columnCode, out GridColumn columnColor)
         {
             var gridControl = new GridControl { Name = name };
-            gridView = new GridView(gridControl) { Name = name.Replace("GridControl", "GridView") };
+            gridView = new GridView { Name = name.Replace("GridControl", "GridView") };
             gridControl.MainView = gridView;
+            gridView.GridControl = gridControl;
             gridView.OptionsBehavior.Editable = false;
             gridView.OptionsView.ShowGroupPanel = false;
             columnName = gridView.Columns.AddVisible("Name", "Nazwa");

@@ -141,8 +141,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryA
         {
             layoutControl = new LayoutControl { Dock = DockStyle.Fill, Name = "layoutControl" };
             gridControl1 = new GridControl { Name = "gridControl1" };
-            gridView1 = new GridView(gridControl1) { Name = "gridView1" };
+            gridView1 = new GridView { Name = "gridView1" };
             gridControl1.MainView = gridView1;
+            gridView1.GridControl = gridControl1;
             gridView1.OptionsBehavior.Editable = false;
             gridView1.OptionsView.ShowGroupPanel = false;
             btnReport = new SimpleButton { Name = "btnReport", Text = "Raport" };

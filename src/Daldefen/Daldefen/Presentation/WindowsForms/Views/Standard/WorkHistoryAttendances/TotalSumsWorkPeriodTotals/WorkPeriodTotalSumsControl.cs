@@ -25,8 +25,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryA
         public WorkPeriodTotalSumsControl()
         {
             gridControl1 = new GridControl { Name = "gridControl1", Dock = DockStyle.Fill };
-            gridView1 = new GridView(gridControl1) { Name = "gridView1" };
+            gridView1 = new GridView { Name = "gridView1" };
             gridControl1.MainView = gridView1;
+            gridView1.GridControl = gridControl1;
             gridView1.OptionsBehavior.Editable = false;
             gridView1.OptionsView.ShowGroupPanel = false;
             gridView1.Columns.AddVisible(CaptionField, "Nazwa");
