@@ -41,8 +41,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
             toolTipController = new ToolTipController();
             gridControl = new GridControl { Name = "gridControl", ToolTipController = toolTipController };
-            gridView = new GridView { Name = "gridView", GridControl = gridControl };
+            gridView = new GridView { Name = "gridView" };
             gridControl.MainView = gridView;
+            gridView.GridControl = gridControl;
             gridControl.ViewCollection.Add(gridView);
             gridView.OptionsView.ShowGroupPanel = false;
 

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Commands;
 using Dratara.Application.Services.Images;
@@ -53,22 +54,24 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill };
             gridView = CreateGridView();
             gridView.Name = "gridView";
-            gridView.GridControl = gridControl;
             gridControl.MainView = gridView;
+            gridView.GridControl = gridControl;
             gridControl.ViewCollection.Add(gridView);
             gridControl.ToolTipController = toolTipController;
             gridView.OptionsBehavior.Editable = false;
             gridView.OptionsView.ShowGroupPanel = false;
             gridView.OptionsSelection.EnableAppearanceFocusedCell = false;
 
-            notificationColumn = gridView.Columns.AddField("State");
+            notificationColumn = gridView is BandedGridView ? new BandedGridColumn() : new GridColumn();
             notificationColumn.Name = "notificationColumn";
+            notificationColumn.FieldName = "State";
             notificationColumn.Caption = string.Empty;
             notificationColumn.Width = 22;
-            notificationColumn.VisibleIndex = 0;
             notificationColumn.OptionsColumn.FixedWidth = true;
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.ShowCaption = false;
+            notificationColumn.VisibleIndex = 0;
+            gridView.Columns.Add(notificationColumn);
 
             splitContainerControl1 = new SplitContainerControl { Name = "splitContainerControl1", Dock = DockStyle.Fill, PanelVisibility = SplitPanelVisibility.Panel1 };
             splitContainerControl1.Panel1.Controls.Add(gridControl);
@@ -198,7 +201,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         {
             var item = new BarButtonItem(popupBarManager, caption) { Name = name };
             item.ImageOptions.Image = image;
-            popupMenu.LinksPersistInfo.Insert(Math.Max(0, Math.Min(position, popupMenu.LinksPersistInfo.Count)), new LinkPersistInfo(item, beginGroup));
+            if (position >= popupMenu.ItemLinks.Count)
+                popupMenu.LinksPersistInfo.Add(new LinkPersistInfo(item, beginGroup));
+            else
+                popupMenu.ItemLinks.Insert(popupMenu.ItemLinks[Math.Max(0, position)], item).BeginGroup = beginGroup;
             return item;
         }
 

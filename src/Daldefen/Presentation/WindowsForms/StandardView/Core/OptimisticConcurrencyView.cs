@@ -31,8 +31,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public OptimisticConcurrencyView()
         {
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill };
-            gridView = new GridView { Name = "gridView", GridControl = gridControl };
+            gridView = new GridView { Name = "gridView" };
             gridControl.MainView = gridView;
+            gridView.GridControl = gridControl;
             gridControl.ViewCollection.Add(gridView);
             gridView.OptionsBehavior.Editable = false;
             gridView.OptionsView.ShowGroupPanel = false;

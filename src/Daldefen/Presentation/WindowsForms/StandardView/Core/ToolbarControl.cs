@@ -20,6 +20,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         public ToolbarControl()
         {
             BarManager = new BarManager(components) { Form = this, AllowCustomization = false };
+            var barDockControlTop = new BarDockControl { Name = "barDockControlTop", CausesValidation = false, Dock = DockStyle.Top, Manager = BarManager };
+            Controls.Add(barDockControlTop);
             _bar = new Bar(BarManager, "Toolbar")
             {
                 DockStyle = BarDockStyle.Top,
@@ -83,10 +85,19 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return Insert(item, position, beginGroup);
         }
 
+        /// <summary>
+        /// Puts the item on the bar at <paramref name="position"/>; beyond the last item it is
+        /// appended.
+        /// </summary>
         protected T Insert<T>(T item, int position, bool beginGroup) where T : BarItem
         {
-            var link = new LinkPersistInfo(item, beginGroup);
-            _bar.LinksPersistInfo.Insert(Math.Max(0, Math.Min(position, _bar.LinksPersistInfo.Count)), link);
+            if (position >= _bar.ItemLinks.Count)
+            {
+                _bar.LinksPersistInfo.Add(new LinkPersistInfo(item, beginGroup));
+                return item;
+            }
+            var link = _bar.ItemLinks.Insert(_bar.ItemLinks[Math.Max(0, position)], item);
+            link.BeginGroup = beginGroup;
             return item;
         }
 
