@@ -15,6 +15,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         /// <summary>How long after its last event a day still takes the events that follow, when no day holds them.</summary>
         private static readonly TimeSpan MaxOpenWork = TimeSpan.FromHours(16);
 
+        /// <summary>How soon after a shift's exit another exit still belongs to the shift.</summary>
+        private static readonly TimeSpan RepeatedExitTime = TimeSpan.FromHours(2);
+
         private TaWorkHistory _workHistory;
 
         public ITaWorkHistory CalculateWorkResults(TaWorkPeriod workPeriod)
@@ -32,13 +35,14 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 .ToList();
 
             var workDaysEvents = workDays.ToDictionary(d => d, d => new List<TaEvent>());
+            // Events that fall in no day's bounds follow the day whose work they continue.
             TaWorkDay openDay = null;
-            DateTime openedAt = DateTime.MinValue;
+            var openUntil = DateTime.MinValue;
             foreach (var taEvent in events)
             {
                 var workDay = workDays.FirstOrDefault(d => d.Bounds.Contains(taEvent.EventDate)) ?? NearestDay(workDays, taEvent.EventDate);
                 var closesOpenWork = taEvent.TaType.EventCode == ExitEventCode && workDay != openDay;
-                if ((workDay == null || closesOpenWork) && openDay != null && taEvent.EventDate - openedAt <= MaxOpenWork)
+                if ((workDay == null || closesOpenWork) && openDay != null && taEvent.EventDate <= openUntil)
                     workDay = openDay;
                 if (workDay == null)
                     continue;
@@ -46,7 +50,13 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 if (taEvent.TaType.EventCode != ExitEventCode)
                 {
                     openDay = workDay;
-                    openedAt = taEvent.EventDate;
+                    openUntil = taEvent.EventDate + MaxOpenWork;
+                }
+                else if (TaDayDefTimes.IsShiftDay(workDay.DayDef) || TaDayDefTimes.IsManualShiftDay(workDay.DayDef))
+                {
+                    // A shift's exit repeated soon after stays with it.
+                    openDay = workDay;
+                    openUntil = taEvent.EventDate + RepeatedExitTime;
                 }
                 else
                 {

@@ -336,26 +336,56 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 .Select(InWorkDay);
 
         /// <summary>
-        /// Overtime. A window whose end differs from its begin is a span of the clock, one whose
-        /// end equals its begin gives the hours of work after which its level starts. Counted by
-        /// the day (OvertimeCalcType 0) the spans take any work in them; counted beyond the norm
-        /// (1) the hours thresholds decide, else the spans take the work outside the scheduled
-        /// hours and the rest beyond the norm goes to the first span's level.
+        /// Overtime. An interval whose end equals its begin gives the hours of work after which
+        /// its level starts. Counted by the day (OvertimeCalcType 0), an interval with an end
+        /// after its begin is a span of the clock that takes any work in it. Counted beyond the
+        /// norm (1), such a span takes the work outside the scheduled hours, and also gives the
+        /// hours after which its level starts, once the day's work reaches its end hours.
         /// </summary>
         private List<TaCountedTime> ApplyOvertimes(List<TaCountedTime> counted)
         {
-            var thresholds = ThresholdOvertimes();
             var windows = ClockOvertimeWindows();
             if (_dayDef.OvertimeCalcType.Value == 1)
             {
-                if (thresholds.Any(t => t.Code != null) || (thresholds.Count > 0 && windows.Count == 0))
-                    return ApplyThresholds(counted, thresholds);
-                if (windows.Count == 0)
-                    return counted;
-                return OvertimeBeyondNorm(Carve(counted, windows, true), windows[0].Code);
+                var carved = Carve(counted, windows, true);
+                var spansUsed = windows
+                    .Where(w => counted.Any(c => c.Interval.Overlap(w.Interval.Subtract(new[] { _work })) > TimeSpan.Zero))
+                    .Select(w => w.Code)
+                    .ToList();
+                var levels = HoursLevels(carved.Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration), spansUsed);
+                return levels.Count > 0 ? ApplyThresholds(carved, levels) : carved;
             }
+            var thresholds = ThresholdOvertimes();
             var result = Carve(counted, windows, false);
             return thresholds.Count > 0 ? ApplyThresholds(result, thresholds) : result;
+        }
+
+        /// <summary>
+        /// The levels by hours of work, counted beyond the norm: an interval whose end equals its
+        /// begin starts at its begin hours; one that ends later (and took no work as a span of
+        /// the clock) starts there too once the day's work reaches its end hours, and then wins
+        /// over the other. A level not counted to work time takes its hours out of the counted time.
+        /// </summary>
+        private List<TaOvertimeWindow> HoursLevels(TimeSpan worked, List<string> spansUsed)
+        {
+            var intervals = (_dayDef.Overtimes ?? new List<TaAttendanceInterval>())
+                .Where(o => o.AttendanceType != null && (IsThreshold(o) || !spansUsed.Contains(o.AttendanceType.Code)))
+                .ToList();
+            return intervals
+                .Select((o, index) => new
+                {
+                    Interval = o,
+                    Rank = o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay ? 1 : 0,
+                    Index = index,
+                    Active = o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay
+                        || (o.EndInterval.TimeOfDay > o.BeginInterval.TimeOfDay && worked >= o.EndInterval.TimeOfDay)
+                })
+                .Where(c => c.Active)
+                .GroupBy(c => c.Interval.BeginInterval.TimeOfDay)
+                .Select(g => g.OrderBy(c => c.Rank).ThenBy(c => c.Index).First().Interval)
+                .Select(o => new TaOvertimeWindow(o.AttendanceType.ToWorkTime ? o.AttendanceType.Code : null, default(TaTimeInterval), o.BeginInterval.TimeOfDay))
+                .OrderBy(o => o.Hours)
+                .ToList();
         }
 
         /// <summary>Overtime within the night hours counts as the day's night overtime level, when it has one.</summary>
@@ -429,41 +459,12 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             return withLevels;
         }
 
-        /// <summary>The work beyond the day's norm, taken from the end of the day, counts as overtime of the given level.</summary>
-        private List<TaCountedTime> OvertimeBeyondNorm(List<TaCountedTime> counted, string level)
-        {
-            var excess = counted.Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration) - _dayDef.WorkHoursNorm
-                - counted.Where(c => TaOvertimeLevels.IsLevel(c.Code)).Aggregate(TimeSpan.Zero, (sum, c) => sum + c.Interval.Duration);
-            var result = new List<TaCountedTime>();
-            foreach (var part in counted.OrderByDescending(c => c.Interval.Begin))
-            {
-                if (excess <= TimeSpan.Zero || IsPaidBreak(part.Code) || TaOvertimeLevels.IsLevel(part.Code))
-                {
-                    result.Add(part);
-                    continue;
-                }
-                var overtime = part.Interval.Duration < excess ? part.Interval.Duration : excess;
-                excess -= overtime;
-                var split = part.Interval.End - overtime;
-                result.Add(new TaCountedTime(level, new TaTimeInterval(split, part.Interval.End)));
-                if (split > part.Interval.Begin)
-                    result.Add(new TaCountedTime(part.Code, new TaTimeInterval(part.Interval.Begin, split)));
-            }
-            return result;
-        }
-
         private bool IsPaidBreak(string code) =>
             (_dayDef.Breaks ?? new List<TaAttendanceInterval>()).Any(b => b.AttendanceType?.Code == code);
 
-        /// <summary>
-        /// Whether an overtime interval gives the hours after which its level starts: its end
-        /// equals its begin or, counted beyond the norm, lies less than an hour after it.
-        /// </summary>
-        private bool IsThreshold(TaAttendanceInterval interval)
-        {
-            var length = interval.EndInterval.TimeOfDay - interval.BeginInterval.TimeOfDay;
-            return length == TimeSpan.Zero || (_dayDef.OvertimeCalcType.Value == 1 && length > TimeSpan.Zero && length < TimeSpan.FromHours(1));
-        }
+        /// <summary>Whether an overtime interval gives the hours after which its level starts: its end equals its begin.</summary>
+        private static bool IsThreshold(TaAttendanceInterval interval) =>
+            interval.EndInterval.TimeOfDay == interval.BeginInterval.TimeOfDay;
 
         private List<TaOvertimeWindow> ClockOvertimeWindows() =>
             OvertimeIntervals()
