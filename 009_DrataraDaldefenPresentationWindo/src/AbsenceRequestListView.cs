@@ -16,13 +16,13 @@ using Dratara.Presentation.Utils.Attributes;
 using Dratara.Presentation.Utils.Enums;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
+using Utils.ResourceManager;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Dratara.Daldefen.Presentation.WindowsForms.Resources;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {

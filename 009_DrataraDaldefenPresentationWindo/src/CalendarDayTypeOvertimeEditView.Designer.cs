@@ -9,7 +9,6 @@ using Dratara.Infrastructure.Data.Validation;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 
-using Dratara.Daldefen.Application.Localization.Resources;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
 using Dratara.Daldefen.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Extensions;

@@ -92,7 +92,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
 		public override void SetCommandState(ICommand command, CommandState commandState)
 		{
-			switch ((CommandCodes)command.CommandCode)
+			switch (command.CommandCode)
 			{
 				// The base handler runs first, then both edit-days items get the same enabled
 				// state.

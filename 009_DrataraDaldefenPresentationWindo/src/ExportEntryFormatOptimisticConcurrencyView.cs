@@ -9,7 +9,7 @@ using Dratara.Presentation.Utils.Helpers;
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {
     public partial class ExportEntryFormatOptimisticConcurrencyView : OptimisticConcurrencyView,
-                                                        Dratara.Racs.Application.Views.StandardView.IExportEntryFormatOptimisticConcurrencyView
+                                                        Dratara.Daldefen.Application.Views.StandardView.IExportEntryFormatOptimisticConcurrencyView
     {
 
         public ExportEntryFormatOptimisticConcurrencyView() : base()

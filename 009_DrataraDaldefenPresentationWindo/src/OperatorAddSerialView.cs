@@ -7,8 +7,6 @@ using Dratara.Application.Commands;
 using Dratara.Infrastructure.Data.Validation;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Daldefen.Application.Commands.StandardView;
-using Dratara.Daldefen.Application.Services.Utils.Helpers;
 using Dratara.Daldefen.Application.Views.StandardView;
 using System;
 using System.Windows.Forms;

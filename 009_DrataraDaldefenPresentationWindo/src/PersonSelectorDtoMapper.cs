@@ -1,5 +1,4 @@
 using Dratara.Infrastructure.Utils.Extensions;
-using Dratara.Daldefen.Application.Views.StandardView.Common;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common;
 using System.Collections.Generic;

@@ -14,7 +14,6 @@ using Dratara.Domain.Core.Enums;
 using Dratara.Domain.Entities;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Daldefen.Application.Commands.StandardView;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 

@@ -8,7 +8,6 @@ using System.Resources;
 using System.Media;
 using DevExpress.Utils.Automation;
 using Dratara.Daldefen.Presentation.WindowsForms.Properties;
-using Dratara.Daldefen.Application.Views.DatabaseConnection;
 using Dratara.Daldefen.Application.Services.Report;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views.WorkModeSelection {

@@ -1597,7 +1597,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
                     form.ShowDialog();
                 }
             }
-            else if (viewPresenter.ViewType == typeof(Dratara.Racs.Application.Views.StandardView.ISmtpSettingOptimisticConcurrencyView))
+            else if (viewPresenter.ViewType == typeof(Dratara.Application.Views.StandardView.Common.ISmtpSettingOptimisticConcurrencyView))
             {
                 ResultCallbacks.Push(resultCallback);
 
@@ -2547,7 +2547,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
                     form.ShowDialog();
                 }
             }
-            else if (viewPresenter.ViewType == typeof(Dratara.Racs.Application.Views.StandardView.IExportEntryFormatOptimisticConcurrencyView))
+            else if (viewPresenter.ViewType == typeof(Dratara.Daldefen.Application.Views.StandardView.IExportEntryFormatOptimisticConcurrencyView))
             {
                 ResultCallbacks.Push(resultCallback);
 

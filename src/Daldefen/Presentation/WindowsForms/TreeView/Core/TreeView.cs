@@ -14,10 +14,11 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 namespace Dratara.Presentation.WindowsForms.TreeView.Core
 {
     /// <summary>
-    /// A navigation tree: each node carries its TreeNodeData, and the node view of the node's
-    /// ViewType (from GetTreeNodes) hears about its selection, expansion, clicks and menu. Child
-    /// nodes are loaded when a node is first expanded; until then a node that has children shows
-    /// a "loading" child.
+    /// A navigation tree: each node carries its TreeNodeData. Selection and right clicks go to
+    /// the tree's presenter (which routes them to the node's presenter and asks for the node's
+    /// menu through ShowContextMenu); expansion, collapse and double clicks go to the node view
+    /// of the node's ViewType (from GetTreeNodes). Child nodes are loaded when a node is first
+    /// expanded; until then a node that has children shows a "loading" child.
     /// </summary>
     public abstract class TreeView : Dratara.Presentation.WindowsForms.Core.View, ITreeView
     {
@@ -359,9 +360,9 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
 
         #region Events
 
+        /// <summary>The tree's presenter routes the selection to the node's presenter.</summary>
         private void OnFocusedNodeChanged()
         {
-            NodeViewOf(treeList.FocusedNode)?.OnSelect();
             (EventsHandler as ITreeViewEvents)?.OnSelectedNodeChanged();
         }
 
@@ -383,7 +384,6 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             if (node == null)
                 return;
             treeList.FocusedNode = node;
-            NodeViewOf(node)?.OnMouseRightClick();
             (EventsHandler as ITreeViewEvents)?.OnMouseRightClick();
         }
 

@@ -1,4 +1,6 @@
-namespace Dratara.Daldefen.Presentation.WindowsForms.Resources
+// The namespace is the one 009 AbsenceRequestListView imports for it (a namespace named
+// Resources under Dratara.Daldefen.Presentation.WindowsForms would hide Properties.Resources).
+namespace Utils.ResourceManager
 {
     /// <summary>
     /// Texts of the controls of the views, read by name through CtlResourcePropertyAttribute.
