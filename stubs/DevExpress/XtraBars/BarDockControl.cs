@@ -30,7 +30,10 @@ namespace DevExpress.XtraBars
             set
             {
                 _manager = value;
-                value?.DockControls.Add(this);
+                if (value != null && !value.DockControls.Contains(this))
+                {
+                    value.DockControls.Add(this);
+                }
             }
         }
 

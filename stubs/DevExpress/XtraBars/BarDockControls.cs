@@ -28,7 +28,10 @@ namespace DevExpress.XtraBars
             {
                 base.Add(control);
             }
-            control.Manager = _manager;
+            if (control.Manager != _manager)
+            {
+                control.Manager = _manager;
+            }
         }
 
         public void AddRange(BarDockControl[] controls)

@@ -54,6 +54,10 @@ namespace DevExpress.XtraEditors
         protected override void ApplyTextSettings()
         {
             base.ApplyTextSettings();
+            if (TextBox == null)
+            {
+                return;
+            }
             TextBox.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
             TextBox.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
         }
@@ -83,12 +87,19 @@ namespace DevExpress.XtraEditors
                     Enabled = editorButton.Enabled && Properties.Enabled,
                     FlatStyle = FlatStyle.Flat,
                     Margin = Padding.Empty,
+                    Padding = Padding.Empty,
                     TabStop = false,
                     Height = 20,
-                    Width = editorButton.Width > 0 ? editorButton.Width : Math.Max(20, TextRenderer.MeasureText(editorButton.DisplayText, Font).Width + 8),
+                    Width = editorButton.Width > 0 ? editorButton.Width : Math.Max(24, TextRenderer.MeasureText(editorButton.DisplayText, Font).Width + 12),
                     Tag = editorButton
                 };
                 button.Click += (s, e) => OnButtonClick((EditorButton)((Button)s).Tag);
+                if (button.Image == null)
+                {
+                    var caption = button.Text;
+                    button.Text = string.Empty;
+                    button.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, caption, ((Button)s).Font, ((Button)s).ClientRectangle, ((Button)s).Enabled ? SystemColors.ControlText : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+                }
                 _buttonPanel.Controls.Add(button);
             }
             _buttonPanel.BringToFront();

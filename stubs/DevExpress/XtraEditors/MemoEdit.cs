@@ -21,6 +21,7 @@ namespace DevExpress.XtraEditors
         public MemoEdit()
         {
             TextBox.Multiline = true;
+            TextBox.AutoSize = false;
             TextBox.ScrollBars = ScrollBars.Vertical;
             TextBox.AcceptsReturn = true;
             Size = new Size(100, 96);

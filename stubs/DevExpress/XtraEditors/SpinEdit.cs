@@ -81,6 +81,7 @@ namespace DevExpress.XtraEditors
                 value = 0m;
             }
             _spin.Value = Math.Max(min, Math.Min(max, value));
+            _spin.Text = _spin.Value.ToString("F" + _spin.DecimalPlaces, CultureInfo.CurrentCulture);
             _spin.ReadOnly = Properties.ReadOnly;
             _spin.Enabled = Properties.Enabled;
             _spin.TextAlign = HorizontalAlignment.Right;

@@ -21,14 +21,17 @@ namespace DevExpress.XtraEditors
         public TextEdit()
         {
             var box = TextBox;
-            box.TextChanged += (s, e) => OnInnerTextChanged();
-            box.Leave += (s, e) => UpdateInner();
+            if (box != null)
+            {
+                box.TextChanged += (s, e) => OnInnerTextChanged();
+                box.Leave += (s, e) => UpdateInner();
+            }
             Size = new Size(100, 20);
         }
 
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
 
-        protected TextBox TextBox => (TextBox)InnerControl;
+        protected TextBox TextBox => InnerControl as TextBox;
 
         public int SelectionStart { get => TextBox.SelectionStart; set => TextBox.SelectionStart = value; }
 
@@ -52,7 +55,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => TextBox.Text;
+            get => InnerControl.Text;
             set => EditValue = value;
         }
 
@@ -62,12 +65,20 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
+            if (TextBox == null)
+            {
+                return;
+            }
             TextBox.Text = TextBox.Focused && EditValue != null ? EditValue.ToString() : GetDisplayText();
             ApplyTextSettings();
         }
 
         protected virtual void ApplyTextSettings()
         {
+            if (TextBox == null)
+            {
+                return;
+            }
             TextBox.ReadOnly = Properties.ReadOnly;
             TextBox.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
             TextBox.PasswordChar = Properties.PasswordChar;

@@ -279,7 +279,11 @@ namespace DevExpress.XtraLayout
                     {
                         return false;
                     }
-                    return !(c is TextEdit && !(c is MemoEdit)) && !(c is CheckEdit) && !(c is Label) && !(c is Button) && !(c is BaseEdit && c.Height <= 30) && c.Height > 30;
+                    if (c is MemoEdit || c is PictureEdit)
+                    {
+                        return c.Height > 30;
+                    }
+                    return !(c is BaseEdit) && !(c is Label) && !(c is Button) && !(c is SimpleButton) && c.Height > 30;
                 case TabbedGroup tabbed:
                     return tabbed.TabPages.Cast<LayoutGroup>().Any(IsStretchyVertically);
                 case LayoutGroup group:

@@ -18,10 +18,28 @@ namespace DevExpress.XtraEditors.Repository
     {
         private TextEditStyles _textEditStyle;
 
+        private bool _defaultButtonsOnly;
+
         public RepositoryItemButtonEdit()
         {
-            Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
             AddDefaultButtons();
+            _defaultButtonsOnly = true;
+            Buttons.CollectionChanged += (s, e) =>
+            {
+                _defaultButtonsOnly = false;
+                OnPropertiesChanged();
+            };
+        }
+
+        /// <summary>Designer code adds the whole set of buttons after BeginInit: the default ones go.</summary>
+        public override void BeginInit()
+        {
+            base.BeginInit();
+            if (_defaultButtonsOnly)
+            {
+                Buttons.Clear();
+                _defaultButtonsOnly = true;
+            }
         }
 
         public event ButtonPressedEventHandler ButtonClick;

@@ -181,6 +181,8 @@ namespace DevExpress.XtraGrid.Columns
 
         internal void SetSortOrder(ColumnSortOrder order) => _sortOrder = order;
 
+        internal void SetWidthInternal(int width) => _width = width;
+
         private static string SplitName(string name)
         {
             if (string.IsNullOrEmpty(name))

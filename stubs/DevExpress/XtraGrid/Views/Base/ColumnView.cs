@@ -918,6 +918,10 @@ namespace DevExpress.XtraGrid.Views.Base
                     grid.Columns.Add(dgvColumn);
                 }
                 ConfigureGrid(grid);
+                if (grid.Columns.Count > 0 && grid.RowCount != _order.Count)
+                {
+                    grid.RowCount = _order.Count;
+                }
             }
             finally
             {
@@ -1183,7 +1187,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!_building && e.Column.Tag is GridColumn column)
             {
-                column.Width = e.Column.Width;
+                column.SetWidthInternal(e.Column.Width);
                 ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(column));
             }
         }
