@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using TaWorkResults = Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
-using TaWorkResults = Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
 
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter.Reports

@@ -1,7 +1,6 @@
 using DevExpress.XtraPrinting;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using TaWorkResults = Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
-using TaWorkResults = Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
