@@ -165,7 +165,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                         segments.Add(new TaSegment(new TaTimeInterval(open, times[i]), type, _events[i]));
                     else if (open > times[i])
                         segments.Add(new TaSegment(new TaTimeInterval(times[i], open < next ? open : next), type, _events[i]));
-                    type = _period.AttendanceTypes?.FirstOrDefault(t => t.BeginEventCode == EntryEventCode) ?? type;
+                    type = EntryType ?? type;
                     times[i] = open > times[i] ? open : times[i];
                 }
                 if (i + 1 < _events.Count)
@@ -273,7 +273,10 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             _result.Time = new TaTimeInterval(Clip(begin), Clip(end)).Duration;
         }
 
-        /// <summary>The work time of the events within the hours that count: the scheduled work, widened by the earlier entry and later exit times and by the overtime windows.</summary>
+        /// <summary>
+        /// The work time of the events within the hours that count: the scheduled work, widened
+        /// by the earlier entry and later exit times and by the overtime spans.
+        /// </summary>
         private List<TaCountedTime> CountWork(List<TaSegment> segments)
         {
             var countable = new List<TaTimeInterval> { CountableWork() };
@@ -375,10 +378,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 .Select((o, index) => new
                 {
                     Interval = o,
-                    Rank = o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay ? 1 : 0,
+                    Rank = IsThreshold(o) ? 1 : 0,
                     Index = index,
-                    Active = o.EndInterval.TimeOfDay == o.BeginInterval.TimeOfDay
-                        || (o.EndInterval.TimeOfDay > o.BeginInterval.TimeOfDay && worked >= o.EndInterval.TimeOfDay)
+                    Active = IsThreshold(o) || (o.EndInterval.TimeOfDay > o.BeginInterval.TimeOfDay && worked >= o.EndInterval.TimeOfDay)
                 })
                 .Where(c => c.Active)
                 .GroupBy(c => c.Interval.BeginInterval.TimeOfDay)
@@ -409,6 +411,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             return result;
         }
 
+        /// <summary>The work within overtime spans (or only their part outside the scheduled hours) counts as their levels.</summary>
         private List<TaCountedTime> Carve(List<TaCountedTime> counted, List<TaOvertimeWindow> windows, bool outsideWorkOnly)
         {
             var result = counted;
@@ -431,6 +434,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             return result;
         }
 
+        /// <summary>Walks the day's work in time order: once the hours worked reach a level's hours, the work counts as that level.</summary>
         private List<TaCountedTime> ApplyThresholds(List<TaCountedTime> counted, List<TaOvertimeWindow> thresholds)
         {
             var worked = TimeSpan.Zero;
@@ -599,8 +603,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             var rounded = TaRounding.Duration(_result.CalcTime, _dayDef.CalcTimePrecision, _dayDef.CalcTimeMargin);
             var cut = _result.CalcTime - rounded;
             _result.CalcTime = rounded;
-            if (_result.CalcTimeByCode.TryGetValue("PR", out var work))
-                _result.CalcTimeByCode["PR"] = work - cut;
+            var workCode = EntryType?.Code;
+            if (workCode != null && _result.CalcTimeByCode.TryGetValue(workCode, out var work))
+                _result.CalcTimeByCode[workCode] = work - cut;
         }
 
         /// <summary>
@@ -718,6 +723,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             if (current != null)
                 yield return current.Value;
         }
+
+        /// <summary>The attendance type an entry opens: the work.</summary>
+        private TaAttendancePeriod EntryType => _period.AttendanceTypes?.FirstOrDefault(t => t.BeginEventCode == EntryEventCode);
 
         private TaAttendancePeriod AttendanceTypeOf(TaEvent taEvent) =>
             _period.AttendanceTypes?.FirstOrDefault(t => t.BeginEventCode == taEvent.TaType.EventCode);
