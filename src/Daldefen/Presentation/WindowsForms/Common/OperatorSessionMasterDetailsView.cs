@@ -31,8 +31,8 @@ namespace Dratara.Presentation.WindowsForms.Common
             layoutControl1.Root.TextVisible = false;
 
             layoutControlGroup1 = new LayoutControlGroup { Name = "layoutControlGroup1", Text = "Sesje operatorów", Location = new Point(0, 0), Size = new Size(600, 300) };
-            layoutControlGroup1.Items.Add(new LayoutControlItem { Name = "itemSessions", Control = operatorSessionListView, TextVisible = false });
-            tabbedControlGroup = new TabbedControlGroup { Name = "tabbedControlGroup" };
+            layoutControlGroup1.Items.Add(new LayoutControlItem { Name = "itemSessions", Control = operatorSessionListView, TextVisible = false, Location = new Point(0, 0), Size = new Size(580, 260) });
+            tabbedControlGroup = new TabbedControlGroup { Name = "tabbedControlGroup", Location = new Point(0, 0), Size = new Size(580, 160) };
             layoutControlGroup3 = new LayoutControlGroup { Name = "layoutControlGroup3", Text = "Szczegóły", Location = new Point(0, 300), Size = new Size(600, 200) };
             layoutControlGroup3.Items.Add(tabbedControlGroup);
             layoutControl1.Root.Items.AddRange(new BaseLayoutItem[] { layoutControlGroup1, layoutControlGroup3 });

@@ -20,8 +20,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             _txtServerAddress = new TextEdit { Name = "txtServerAddress", Tag = "ServerAddress" };
             _spinPort = new SpinEdit { Name = "spinPort", Tag = "Port" };
             _spinPort.Properties.IsFloatValue = false;
-            _spinPort.Properties.MinValue = 1;
             _spinPort.Properties.MaxValue = 65535;
+            _spinPort.Properties.MinValue = 1;
 
             var layout = new LayoutControl { Name = "layoutControlServer", Dock = DockStyle.Fill, AllowCustomization = false };
             layout.Controls.Add(_txtServerAddress);
