@@ -177,12 +177,27 @@ namespace DevExpress.XtraBars.Docking
         /// Orders the form's docked controls: bars and ribbon outermost, then the panels with their
         /// splitters, then what fills the rest (the MDI client).
         /// </summary>
+        private bool _arranging;
+
         internal void Arrange()
         {
-            if (_form == null || IsLoading)
+            if (_form == null || IsLoading || _arranging)
             {
                 return;
             }
+            _arranging = true;
+            try
+            {
+                ArrangeCore();
+            }
+            finally
+            {
+                _arranging = false;
+            }
+        }
+
+        private void ArrangeCore()
+        {
             _form.SuspendLayout();
             foreach (var panel in RootPanels.ToList())
             {
