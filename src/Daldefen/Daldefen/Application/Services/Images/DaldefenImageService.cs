@@ -11,10 +11,10 @@ using Dratara.Daldefen.Domain.MainModule.Enumerations;
 namespace Dratara.Daldefen.Application.Services.Images
 {
     /// <summary>
-    /// Images of Daldefen's system objects and statuses. An image is looked up in this service's
-    /// resources under the name of its code (a DaldefenSystemObjectCodes or SystemStatusImages
-    /// name, "_svg" appended for vector images); a code without an image of its own gets the
-    /// default one. Images are kept until the skin changes.
+    /// Images of Daldefen's system objects and statuses, and icons by name. An image is looked up
+    /// in this service's resources under its name (an icon name, or the DaldefenSystemObjectCodes
+    /// or SystemStatusImages name of its code; "_svg" appended for vector images); a name without
+    /// an image of its own gets the default one. Images are kept until the skin changes.
     /// </summary>
     public class DaldefenImageService : ISystemImageService
     {
@@ -28,6 +28,8 @@ namespace Dratara.Daldefen.Application.Services.Images
         {
             lookAndFeelService.StyleChanged += LookAndFeelStyleChanged;
         }
+
+        public SvgImage this[string imageName] => GetSvgImage(imageName);
 
         public SvgImage GetSvgSystemObjectImage(short systemObjectCode)
         {

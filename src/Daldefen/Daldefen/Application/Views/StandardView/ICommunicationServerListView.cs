@@ -13,8 +13,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void FillControls(CommunicationServer[] communicationServers);
         void ShowCommunicationServerRestartRequiredWarning();
         void HideCommunicationServerRestartRequiredWarning();
-        void OnTestCommand();
-        void OnRestartCommunicationServer();
         string GridColumnAddressCaption { get; set; }
         string GridColumnPortCaption { get; set; }
         string GridColumnSecurityModeCaption { get; set; }

@@ -4,5 +4,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
 {
     public interface ICommunicationServerListViewEvents : IListViewEvents
     {
+        void OnTestCommand();
+        void OnRestartCommunicationServer();
     }
 }

@@ -23,5 +23,23 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.Common
 
         /// <summary>The year the range was picked in; 0 when none.</summary>
         public int Year { get; }
+
+        /// <summary>The whole month before the given month of the given year.</summary>
+        public static EmployeeWorkHistoryDateRange CreatePreviousMonth(int month, int year)
+        {
+            return CreateMonth(new DateTime(year, month, 1).AddMonths(-1));
+        }
+
+        /// <summary>The whole month after the given month of the given year.</summary>
+        public static EmployeeWorkHistoryDateRange CreateNextMonth(int month, int year)
+        {
+            return CreateMonth(new DateTime(year, month, 1).AddMonths(1));
+        }
+
+        private static EmployeeWorkHistoryDateRange CreateMonth(DateTime firstDay)
+        {
+            var lastDay = firstDay.AddMonths(1).AddDays(-1);
+            return new EmployeeWorkHistoryDateRange(firstDay, lastDay, EmployeeWorkHistoryDateRangeType.Month, firstDay.Year);
+        }
     }
 }

@@ -1,24 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using DevExpress.Data;
-using DevExpress.Utils;
-using DevExpress.Utils.Menu;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Localization;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraPrinting;
-using Dratara.Application.Commands;
-using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Helpers;
-using Dratara.Infrastructure.Utils.Helpers;
 
 namespace Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport
 {
