@@ -27,8 +27,16 @@ namespace DevExpress.XtraEditors
             {
                 if (!Updating)
                 {
-                    var baseDate = EditValue is DateTime old ? old.Date : DateTime.MinValue.Date;
-                    UserChanged(baseDate.Add(_picker.Value.TimeOfDay));
+                    var time = new TimeSpan(_picker.Value.Hour, _picker.Value.Minute, _picker.Value.Second);
+                    if (EditValue is TimeSpan)
+                    {
+                        UserChanged(time);
+                    }
+                    else
+                    {
+                        var baseDate = EditValue is DateTime old ? old.Date : DateTime.MinValue.Date;
+                        UserChanged(baseDate.Add(time));
+                    }
                 }
             };
             _picker.KeyDown += (s, e) => OnKeyDown(e);

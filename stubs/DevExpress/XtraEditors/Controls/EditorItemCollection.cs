@@ -13,6 +13,8 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A list of editor items that tells its owner of changes.</summary>
     public class EditorItemCollection<T> : CollectionBase, IEnumerable<T>
     {
+        private void OnItemChanged(object sender, EventArgs e) => CollectionChanged?.Invoke(this, EventArgs.Empty);
+
         public event EventHandler CollectionChanged;
 
         public T this[int index] { get => (T)List[index]; set => List[index] = value; }
@@ -57,9 +59,24 @@ namespace DevExpress.XtraEditors.Controls
             }
         }
 
-        protected override void OnInsertComplete(int index, object value) => CollectionChanged?.Invoke(this, EventArgs.Empty);
+        protected override void OnInsertComplete(int index, object value)
+        {
+            if (value is INotifyItemChanged item)
+            {
+                item.ItemChanged -= OnItemChanged;
+                item.ItemChanged += OnItemChanged;
+            }
+            CollectionChanged?.Invoke(this, EventArgs.Empty);
+        }
 
-        protected override void OnRemoveComplete(int index, object value) => CollectionChanged?.Invoke(this, EventArgs.Empty);
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            if (value is INotifyItemChanged item)
+            {
+                item.ItemChanged -= OnItemChanged;
+            }
+            CollectionChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         protected override void OnClearComplete() => CollectionChanged?.Invoke(this, EventArgs.Empty);
 

@@ -11,8 +11,12 @@ using DevExpress.Utils;
 namespace DevExpress.XtraEditors.Controls
 {
     /// <summary>An item of an image combo box: a description shown for a value.</summary>
-    public class ImageComboBoxItem
+    public class ImageComboBoxItem : INotifyItemChanged
     {
+        private string _description;
+
+        public event EventHandler ItemChanged;
+
         public ImageComboBoxItem()
         {
         }
@@ -44,7 +48,11 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
-        public string Description { get; set; }
+        public string Description
+        {
+            get => _description;
+            set { _description = value; ItemChanged?.Invoke(this, EventArgs.Empty); }
+        }
 
         public object Value { get; set; }
 

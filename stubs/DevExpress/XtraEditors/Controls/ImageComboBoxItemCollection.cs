@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors.Controls
         {
             foreach (ImageComboBoxItem item in List)
             {
-                if (Equals(item.Value, value) || (item.Value != null && value != null && item.Value.ToString() == value.ToString() && item.Value.GetType() != value.GetType() && IsNumber(item.Value) && IsNumber(value)))
+                if (Repository.DataSourceReader.ValuesEqual(item.Value, value))
                 {
                     return item;
                 }
@@ -33,7 +33,5 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
-
-        private static bool IsNumber(object value) => value is byte || value is short || value is int || value is long || value is sbyte || value is ushort || value is uint || value is ulong || value is Enum;
     }
 }

@@ -11,8 +11,13 @@ using DevExpress.Utils;
 namespace DevExpress.XtraEditors.Controls
 {
     /// <summary>An option of a radio group.</summary>
-    public class RadioGroupItem
+    public class RadioGroupItem : INotifyItemChanged
     {
+        private string _description;
+        private bool _enabled = true;
+
+        public event EventHandler ItemChanged;
+
         public RadioGroupItem()
         {
         }
@@ -42,9 +47,17 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Value { get; set; }
 
-        public string Description { get; set; }
+        public string Description
+        {
+            get => _description;
+            set { _description = value; ItemChanged?.Invoke(this, EventArgs.Empty); }
+        }
 
-        public bool Enabled { get; set; } = true;
+        public bool Enabled
+        {
+            get => _enabled;
+            set { _enabled = value; ItemChanged?.Invoke(this, EventArgs.Empty); }
+        }
 
         public bool Visible { get; set; } = true;
 

@@ -170,7 +170,14 @@ namespace DevExpress.XtraEditors.Repository
             }
             if (IsNumeric(a) && IsNumeric(b))
             {
-                return Convert.ToDecimal(a) == Convert.ToDecimal(b);
+                try
+                {
+                    return Convert.ToDecimal(a) == Convert.ToDecimal(b);
+                }
+                catch (Exception ex) when (ex is InvalidCastException || ex is OverflowException)
+                {
+                    return false;
+                }
             }
             return false;
         }

@@ -18,7 +18,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemGridLookUpEdit()
         {
-            NullText = "[EditValue is null]";
         }
 
         public XtraGrid.Views.Grid.GridView PopupView { get; set; } = new XtraGrid.Views.Grid.GridView();

@@ -18,7 +18,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemLookUpEdit()
         {
-            NullText = "[EditValue is null]";
         }
 
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();

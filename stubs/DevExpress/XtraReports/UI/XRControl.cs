@@ -150,7 +150,16 @@ namespace DevExpress.XtraReports.UI
 
         internal IEnumerable<XRControl> Descendants()
         {
-            foreach (var control in Controls)
+            IEnumerable<XRControl> children = Controls;
+            if (this is XRTable table)
+            {
+                children = children.Concat(table.Rows);
+            }
+            else if (this is XRTableRow row)
+            {
+                children = children.Concat(row.Cells);
+            }
+            foreach (var control in children)
             {
                 yield return control;
                 foreach (var inner in control.Descendants())
