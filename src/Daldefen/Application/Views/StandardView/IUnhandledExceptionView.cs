@@ -4,5 +4,7 @@ namespace Dratara.Application.Views.StandardView
 {
     public interface IUnhandledExceptionView : IDialogView
     {
+        /// <summary>Shows the message and its details (none hides them).</summary>
+        void FillControls(string message, string details);
     }
 }

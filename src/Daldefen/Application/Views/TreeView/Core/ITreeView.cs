@@ -44,6 +44,11 @@ namespace Dratara.Application.Views.TreeView.Core
 
         void AddChildNodeToFocusedNodeAndSelectIt(TreeNodeData nodeData);
 
+        /// <summary>
+        /// Adds the node beside the focused node (under the same parent) and selects it.
+        /// </summary>
+        void AddNodeAndSelectIt(TreeNodeData nodeData);
+
         void RemoveAllChildNodesOfFocusedNode();
 
         void ExpandFocusedNode();
