@@ -25,7 +25,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// as the command-state source.
     /// </summary>
     public class AllEmployeesGroupTreeNodeViewPresenter : TreeNodeViewPresenter<IAllEmployeesGroupTreeNodeView>,
-        IAllEmployeesGroupTreeNodeViewPresenter
+        IAllEmployeesGroupTreeNodeViewPresenter,
+        IAllEmployeesGroupTreeNodeViewPresenterFSM, IAllEmployeesGroupTreeNodeViewPresenterActions, IAllEmployeesGroupTreeNodeViewPresenterCommandStates
     {
         #region Private fields
 

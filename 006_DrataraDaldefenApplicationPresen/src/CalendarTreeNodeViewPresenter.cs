@@ -25,7 +25,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// nodes and drives add, edit, copy, delete and day-list editing through its state objects.
     /// </summary>
     public class CalendarTreeNodeViewPresenter : TreeNodeViewPresenter<ICalendarTreeNodeView>,
-        ICalendarTreeNodeViewPresenter
+        ICalendarTreeNodeViewPresenter,
+        ICalendarTreeNodeViewPresenterFSM, ICalendarTreeNodeViewPresenterActions, ICalendarTreeNodeViewPresenterCommandStates
     {
         private const string CALENDAR_IMAGE_KEY = "Calendar";
 

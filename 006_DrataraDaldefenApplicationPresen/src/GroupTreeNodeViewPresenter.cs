@@ -31,7 +31,8 @@ using Dratara.Application.Views.TreeView.Core;
 
 namespace Dratara.Daldefen.Application.Presenters.TreeView
 {
-    public class GroupTreeNodeViewPresenter : TreeNodeViewPresenter<IGroupTreeNodeView>, IGroupTreeNodeViewPresenter
+    public class GroupTreeNodeViewPresenter : TreeNodeViewPresenter<IGroupTreeNodeView>, IGroupTreeNodeViewPresenter,
+        IGroupTreeNodeViewPresenterFSM, IGroupTreeNodeViewPresenterActions, IGroupTreeNodeViewPresenterCommandStates
     {
         #region Constructors
 
