@@ -54,6 +54,15 @@ namespace Dratara.Presentation.WindowsForms.Core
             set { Text = value; }
         }
 
+        /// <summary>Caption of the window that hosts the view (the view's caption).</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string FormCaption
+        {
+            get { return Caption; }
+            set { Caption = value; }
+        }
+
         /// <summary>Identifies one open document among views of the same type.</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -23,6 +23,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     public class AssignView : Dratara.Presentation.WindowsForms.Core.View, IAssignView
     {
         private bool _columnsInitialized;
+        private LayoutControlItem _itemSelectAll;
+        private LayoutControlItem _itemDeselectAll;
 
         protected LayoutControl layoutControl1;
         protected GridControl gridControl;
@@ -34,6 +36,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected ImageList imageList;
         protected SimpleButton btnOK;
         protected SimpleButton btnCancel;
+        protected SimpleButton btnSelectAll;
+        protected SimpleButton btnDeselectAll;
         protected DXErrorProvider errorProvider;
 
         public AssignView()
@@ -58,25 +62,64 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             gridView.Columns.AddRange(new[] { notificationColumn, selectedColumn });
 
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Size = new Size(86, 22) };
+            btnSelectAll = new SimpleButton { Name = "btnSelectAll", Text = "Zaznacz wszystko", Size = new Size(110, 22) };
+            btnDeselectAll = new SimpleButton { Name = "btnDeselectAll", Text = "Odznacz wszystko", Size = new Size(110, 22) };
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Anuluj", Size = new Size(86, 22) };
             layoutControl1 = new LayoutControl { Name = "layoutControl1", Dock = DockStyle.Fill, AllowCustomization = false };
-            layoutControl1.Controls.AddRange(new Control[] { gridControl, btnOK, btnCancel });
+            layoutControl1.Controls.AddRange(new Control[] { gridControl, btnSelectAll, btnDeselectAll, btnOK, btnCancel });
             layoutControl1.Root.GroupBordersVisible = false;
             layoutControl1.Root.TextVisible = false;
             layoutControl1.Root.Items.AddRange(new BaseLayoutItem[]
             {
-                new LayoutControlItem { Name = "layoutControlItemGrid", Control = gridControl, TextVisible = false, Location = new Point(0, 0), Size = new Size(400, 300) },
-                new EmptySpaceItem { Name = "emptySpaceItemBottom", Location = new Point(0, 300), Size = new Size(220, 26) },
-                new LayoutControlItem { Name = "layoutControlItemOk", Control = btnOK, TextVisible = false, Location = new Point(220, 300), Size = new Size(90, 26) },
-                new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(310, 300), Size = new Size(90, 26) }
+                new LayoutControlItem { Name = "layoutControlItemGrid", Control = gridControl, TextVisible = false, Location = new Point(0, 0), Size = new Size(460, 300) },
+                _itemSelectAll = new LayoutControlItem { Name = "layoutControlItemSelectAll", Control = btnSelectAll, TextVisible = false, Location = new Point(0, 300), Size = new Size(114, 26) },
+                _itemDeselectAll = new LayoutControlItem { Name = "layoutControlItemDeselectAll", Control = btnDeselectAll, TextVisible = false, Location = new Point(114, 300), Size = new Size(114, 26) },
+                new EmptySpaceItem { Name = "emptySpaceItemBottom", Location = new Point(228, 300), Size = new Size(52, 26) },
+                new LayoutControlItem { Name = "layoutControlItemOk", Control = btnOK, TextVisible = false, Location = new Point(280, 300), Size = new Size(90, 26) },
+                new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(370, 300), Size = new Size(90, 26) }
             });
             errorProvider = new DXErrorProvider { ContainerControl = this };
             Controls.Add(layoutControl1);
             lblError.SendToBack();
 
+            btnSelectAll.Click += (s, e) => SetAllSelected(true);
+            btnDeselectAll.Click += (s, e) => SetAllSelected(false);
             btnOK.Click += (s, e) => OnOkCommand();
             btnCancel.Click += (s, e) => OnCancelCommand();
             gridView.FocusedRowChanged += (s, e) => OnSelectedRowChanged();
+        }
+
+        /// <summary>Whether the select all button is shown.</summary>
+        public bool ButtonSelectAllVisible
+        {
+            get { return btnSelectAll.Visible; }
+            set { SetVisible(btnSelectAll, _itemSelectAll, value); }
+        }
+
+        /// <summary>Whether the deselect all button is shown.</summary>
+        public bool ButtonDeselectAllVisible
+        {
+            get { return btnDeselectAll.Visible; }
+            set { SetVisible(btnDeselectAll, _itemDeselectAll, value); }
+        }
+
+        public string GridColumnNameCaption { get; set; }
+
+        public string GridColumnDescriptionCaption { get; set; }
+
+        /// <summary>Checks or unchecks every row.</summary>
+        protected void SetAllSelected(bool selected)
+        {
+            gridView.CloseEditor();
+            for (var i = 0; i < gridView.RowCount; i++)
+                gridView.SetRowCellValue(i, selectedColumn, selected);
+            OnSelectionChangedCommand();
+        }
+
+        private static void SetVisible(Control button, LayoutControlItem item, bool visible)
+        {
+            button.Visible = visible;
+            item.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
 
         /// <summary>The grid's rows; the columns are set up before the first rows are shown.</summary>

@@ -15,6 +15,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     public class AssignedListView : ListView, IAssignedListView
     {
         protected AssignedListToolbarControl AssignedListControlToolbar;
+        protected BarButtonItem barAssign;
+        protected BarButtonItem barRemoveAssign;
 
         public AssignedListView()
         {
@@ -28,6 +30,11 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             AssignedListControlToolbar.btnSelectAllAssign.ItemClick += (s, e) => OnSelectAllCommand();
             AssignedListControlToolbar.btnReport.ItemClick += (s, e) => OnReportCommand();
             AssignedListControlToolbar.btnRefresh.ItemClick += (s, e) => OnRefreshCommand();
+            barAssign = AddBarItemToPopUpMenu("barAssign", "Przypisz", 0, null, false);
+            barRemoveAssign = AddBarItemToPopUpMenu("barRemoveAssign", "Usuń przypisanie", 1, null, false);
+            barAssign.ItemClick += (s, e) => OnAssignCommand();
+            barRemoveAssign.ItemClick += (s, e) => OnRemoveAssignCommand();
+            barAdd.Visibility = barEdit.Visibility = barDelete.Visibility = BarItemVisibility.Never;
             EnableMultiSelect(true);
         }
 

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -20,9 +22,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return new BandedGridView();
         }
 
-        protected void AddGridBands(GridBand[] bands)
+        protected void AddGridBands(IEnumerable<GridBand> bands)
         {
-            BandedGridView.Bands.AddRange(bands);
+            BandedGridView.Bands.AddRange(bands.ToArray());
         }
 
         /// <summary>Height of the column header row, in pixels.</summary>

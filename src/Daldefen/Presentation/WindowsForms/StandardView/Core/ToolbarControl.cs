@@ -60,9 +60,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return Insert(item, position, beginGroup);
         }
 
-        public BarCheckItem AddBarCheck(string name, string caption, int position, Image image = null, bool beginGroup = false)
+        /// <summary>Adds a check button; <paramref name="hint"/> is its tooltip.</summary>
+        public BarCheckItem AddBarCheck(string name, string caption, int position, Image image = null, bool beginGroup = false, BarItemLinkAlignment alignment = BarItemLinkAlignment.Default, string hint = null)
         {
-            var item = new BarCheckItem(BarManager, false) { Name = name, Caption = caption };
+            var item = new BarCheckItem(BarManager, false) { Name = name, Caption = caption, Alignment = alignment, Hint = hint };
             item.ImageOptions.Image = image;
             item.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             return Insert(item, position, beginGroup);

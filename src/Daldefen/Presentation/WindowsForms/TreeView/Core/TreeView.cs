@@ -146,6 +146,13 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             treeList.FocusedNode = node;
         }
 
+        /// <summary>Adds the node beside the focused node (under the same parent) and selects it.</summary>
+        public void AddNodeAndSelectIt(TreeNodeData nodeData)
+        {
+            var parent = treeList.FocusedNode == null ? null : treeList.FocusedNode.ParentNode;
+            treeList.FocusedNode = AddNode(nodeData, parent);
+        }
+
         public void RemoveAllChildNodesOfFocusedNode()
         {
             var node = treeList.FocusedNode;
