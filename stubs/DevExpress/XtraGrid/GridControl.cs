@@ -44,8 +44,13 @@ namespace DevExpress.XtraGrid
             Grid = new GridDataView { Dock = DockStyle.Fill };
             FindPanel = new TextBox { Dock = DockStyle.Top, Visible = false };
             FindPanel.TextChanged += (s, e) => (_mainView as ColumnView)?.ApplyFind(FindPanel.Text);
+            FooterPanel = new FooterStrip { Dock = DockStyle.Bottom, Height = 22, Visible = false };
+            FooterPanel.Paint += (s, e) => (_mainView as GridView)?.PaintFooter(e.Graphics, FooterPanel.ClientRectangle);
+            Grid.Scroll += (s, e) => FooterPanel.Invalidate();
+            Grid.ColumnWidthChanged += (s, e) => FooterPanel.Invalidate();
             Controls.Add(Grid);
             Controls.Add(FindPanel);
+            Controls.Add(FooterPanel);
             Grid.MouseDown += (s, e) => OnMouseDown(e);
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Grid.MouseMove += (s, e) => OnMouseMove(e);
@@ -67,6 +72,8 @@ namespace DevExpress.XtraGrid
         internal GridDataView Grid { get; }
 
         internal TextBox FindPanel { get; }
+
+        internal Panel FooterPanel { get; }
 
         public object DataSource
         {

@@ -46,5 +46,28 @@ namespace DevExpress.XtraGrid
 
         public object SummaryValue { get; internal set; }
 
+        /// <summary>The value formatted with DisplayFormat.</summary>
+        public string SummaryText
+        {
+            get
+            {
+                if (SummaryType == SummaryItemType.None || SummaryValue == null)
+                {
+                    return string.Empty;
+                }
+                if (!string.IsNullOrEmpty(DisplayFormat) && DisplayFormat.Contains("{"))
+                {
+                    try
+                    {
+                        return string.Format(DisplayFormat, SummaryValue);
+                    }
+                    catch (FormatException)
+                    {
+                    }
+                }
+                return SummaryValue.ToString();
+            }
+        }
+
     }
 }

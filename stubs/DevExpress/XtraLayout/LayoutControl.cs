@@ -239,13 +239,28 @@ namespace DevExpress.XtraLayout
             Invalidate();
         }
 
+        private bool _inLayout;
+
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
-            if (IsUpdateLocked || _root == null)
+            if (IsUpdateLocked || _root == null || _inLayout)
             {
                 return;
             }
+            _inLayout = true;
+            try
+            {
+                DoLayout();
+            }
+            finally
+            {
+                _inLayout = false;
+            }
+        }
+
+        private void DoLayout()
+        {
             _layoutPending = false;
             _painters.Clear();
             _clickAreas.Clear();

@@ -151,11 +151,24 @@ namespace DevExpress.XtraGrid.Columns
 
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
-        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public GridColumnSummaryItemCollection Summary => _summary ?? (_summary = new GridColumnSummaryItemCollection(this));
 
-        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+        private GridColumnSummaryItemCollection _summary;
 
-        public string SummaryText => string.Empty;
+        /// <summary>The first summary item (added on first use).</summary>
+        public GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                if (Summary.Count == 0)
+                {
+                    Summary.Add(new GridColumnSummaryItem());
+                }
+                return Summary[0];
+            }
+        }
+
+        public string SummaryText => Summary.Count == 0 ? string.Empty : string.Join(" ", Summary.Cast<GridSummaryItem>().Select(i => i.SummaryText));
 
         public Type ColumnType { get; internal set; } = typeof(object);
 

@@ -73,11 +73,8 @@ namespace DevExpress.XtraGrid.Views.Base
             get => _grid;
             set
             {
-                if (value != null && value.MainView != this && _grid == null)
-                {
-                    value.Views.Add(this);
-                }
                 _grid = value;
+                value?.Views.Add(this);
             }
         }
 

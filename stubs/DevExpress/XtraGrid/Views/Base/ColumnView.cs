@@ -624,9 +624,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        private bool _typesKnown;
+
         internal void ColumnsChanged()
         {
             _columnsDirty = true;
+            _typesKnown = false;
             if (!IsUpdateLocked)
             {
                 BuildColumns();
@@ -736,9 +739,26 @@ namespace DevExpress.XtraGrid.Views.Base
                 CancelUpdate();
                 _columnsDirty = true;
             }
+            if (_rows.Count > 0 && !_typesKnown)
+            {
+                _typesKnown = true;
+                _columnsDirty = true;
+            }
             if (_columnsDirty)
             {
                 BuildColumns();
+            }
+            else
+            {
+                _building = true;
+                try
+                {
+                    ConfigureGrid(grid.Grid);
+                }
+                finally
+                {
+                    _building = false;
+                }
             }
             var oldCount = _order.Count;
             BuildOrder();
@@ -768,6 +788,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 FocusRow(_order[0]);
             }
             CheckFocusChanged();
+            OnDataRefreshed();
             if (oldCount != _order.Count)
             {
                 RowCountChanged?.Invoke(this, EventArgs.Empty);
@@ -1076,6 +1097,10 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         protected virtual bool HasCustomDraw => false;
+
+        protected virtual void OnDataRefreshed()
+        {
+        }
 
         internal virtual bool RaiseCustomDrawCellCore(RowCellCustomDrawEventArgs args) => false;
 

@@ -279,6 +279,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected override bool HasCustomDraw => CustomDrawCell != null;
 
+        protected override void OnDataRefreshed()
+        {
+            if (OptionsView.ShowFooter)
+            {
+                UpdateTotalSummary();
+            }
+        }
+
         protected override bool AllowSortByUser => OptionsCustomization.AllowSort;
 
         internal override bool RaiseCustomDrawCellCore(RowCellCustomDrawEventArgs args)
@@ -341,6 +349,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void ConfigureGrid(DataGridView grid)
         {
             base.ConfigureGrid(grid);
+            if (GridControl != null)
+            {
+                GridControl.FooterPanel.Visible = OptionsView.ShowFooter;
+            }
             grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             grid.RowHeadersVisible = OptionsView.ShowIndicator;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -403,5 +415,93 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal void RaiseAfterPrintRow(Printing.PrintRowEventArgs e) => AfterPrintRow?.Invoke(this, e);
+
+        /// <summary>Works out the column summaries (custom ones through CustomSummaryCalculate).</summary>
+        public void UpdateTotalSummary()
+        {
+            foreach (var column in Columns.Cast<GridColumn>())
+            {
+                foreach (GridSummaryItem item in column.Summary)
+                {
+                    item.SummaryValue = Calculate(item);
+                }
+            }
+            GridControl?.FooterPanel.Invalidate();
+        }
+
+        private object Calculate(GridSummaryItem item)
+        {
+            var handles = Enumerable.Range(0, RowCount).Select(GetVisibleRowHandle).ToList();
+            switch (item.SummaryType)
+            {
+                case SummaryItemType.None:
+                    return null;
+                case SummaryItemType.Count:
+                    return handles.Count;
+                case SummaryItemType.Custom:
+                    var args = new CustomSummaryEventArgs { Item = item, IsTotalSummary = true, SummaryProcess = CustomSummaryProcess.Start };
+                    CustomSummaryCalculate?.Invoke(this, args);
+                    foreach (var handle in handles)
+                    {
+                        args.SummaryProcess = CustomSummaryProcess.Calculate;
+                        args.RowHandle = handle;
+                        args.FieldValue = GetRowCellValue(handle, item.FieldName);
+                        CustomSummaryCalculate?.Invoke(this, args);
+                    }
+                    args.SummaryProcess = CustomSummaryProcess.Finalize;
+                    CustomSummaryCalculate?.Invoke(this, args);
+                    return args.TotalValue;
+                default:
+                    var values = new List<decimal>();
+                    foreach (var handle in handles)
+                    {
+                        var value = GetRowCellValue(handle, item.FieldName);
+                        if (value is IConvertible && !(value is string) && !(value is DateTime))
+                        {
+                            try
+                            {
+                                values.Add(Convert.ToDecimal(value));
+                            }
+                            catch (Exception ex) when (ex is InvalidCastException || ex is OverflowException || ex is FormatException)
+                            {
+                            }
+                        }
+                    }
+                    if (values.Count == 0)
+                    {
+                        return item.SummaryType == SummaryItemType.Sum ? (object)0m : null;
+                    }
+                    return item.SummaryType == SummaryItemType.Sum ? values.Sum() : item.SummaryType == SummaryItemType.Min ? values.Min() : item.SummaryType == SummaryItemType.Max ? values.Max() : (object)values.Average();
+            }
+        }
+
+        /// <summary>Draws the footer: each column's summary under the column.</summary>
+        internal void PaintFooter(Graphics graphics, Rectangle bounds)
+        {
+            var grid = GridControl?.Grid;
+            if (grid == null)
+            {
+                return;
+            }
+            graphics.DrawLine(SystemPens.ControlDark, bounds.Left, bounds.Top, bounds.Right, bounds.Top);
+            var font = Appearance.FooterPanel.HasFont ? Appearance.FooterPanel.Font : grid.Font;
+            foreach (DataGridViewColumn dgvColumn in grid.Columns)
+            {
+                var column = dgvColumn.Tag as GridColumn;
+                if (column == null || !dgvColumn.Displayed)
+                {
+                    continue;
+                }
+                var text = column.SummaryText;
+                if (string.IsNullOrEmpty(text))
+                {
+                    continue;
+                }
+                var rect = grid.GetColumnDisplayRectangle(dgvColumn.Index, false);
+                var cell = new Rectangle(rect.X + 1, bounds.Top + 2, Math.Max(0, rect.Width - 2), bounds.Height - 4);
+                graphics.DrawRectangle(SystemPens.ControlDark, cell);
+                TextRenderer.DrawText(graphics, text, font, cell, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Right | TextFormatFlags.EndEllipsis);
+            }
+        }
     }
 }
