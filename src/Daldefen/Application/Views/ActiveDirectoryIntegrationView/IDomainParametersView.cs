@@ -4,5 +4,8 @@ namespace Dratara.Application.Views.ActiveDirectoryIntegrationView
 {
     public interface IDomainParametersView : IEditView
     {
+        string DomainName { get; set; }
+        string UserName { get; set; }
+        string Password { get; set; }
     }
 }

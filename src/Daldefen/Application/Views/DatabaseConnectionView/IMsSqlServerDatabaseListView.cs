@@ -1,8 +1,11 @@
+using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.DatabaseConnectionView
 {
     public interface IMsSqlServerDatabaseListView : IDialogView
     {
+        void FillControls(IEnumerable<string> names);
+        string SelectedName { get; }
     }
 }

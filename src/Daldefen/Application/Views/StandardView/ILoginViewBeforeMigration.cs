@@ -1,9 +1,9 @@
-using Dratara.Application.Views.Core;
-using Dratara.Application.Views.StandardView.Core;
-
 namespace Dratara.Application.Views.StandardView
 {
-    public interface ILoginViewBeforeMigration : IView
+    /// <summary>
+    /// The login before the database schema is brought up to date.
+    /// </summary>
+    public interface ILoginViewBeforeMigration : ILoginView
     {
     }
 }

@@ -7,5 +7,7 @@ namespace Dratara.Application.Views.DatabaseConnectionView.Core
     /// </summary>
     public interface IDatabaseConnectionView : IEditView
     {
+        /// <summary>The connection string the fields make up; setting it fills them.</summary>
+        string ConnectionString { get; set; }
     }
 }

@@ -3,9 +3,10 @@ using Dratara.Application.Views.Core;
 namespace Dratara.Daldefen.Application.Views.NavigationView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// The docked navigation panel; it shows the navigation tree view its presenter gives it.
     /// </summary>
     public interface ISystemNavigationView : IView
     {
+        void SetNavigationView(IView navigationView);
     }
 }

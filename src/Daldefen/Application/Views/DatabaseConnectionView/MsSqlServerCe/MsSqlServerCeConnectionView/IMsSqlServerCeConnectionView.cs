@@ -4,5 +4,6 @@ namespace Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlSe
 {
     public interface IMsSqlServerCeConnectionView : IDatabaseConnectionView
     {
+        void SetCreateDbNameEnabled(bool enabled);
     }
 }

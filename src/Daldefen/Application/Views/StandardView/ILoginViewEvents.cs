@@ -1,0 +1,8 @@
+using Dratara.Application.Views.StandardView.Core;
+
+namespace Dratara.Application.Views.StandardView
+{
+    public interface ILoginViewEvents : IDialogViewEvents
+    {
+    }
+}
