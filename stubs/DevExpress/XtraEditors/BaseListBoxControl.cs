@@ -18,7 +18,10 @@ namespace DevExpress.XtraEditors
         public BaseListBoxControl()
         {
             IntegralHeight = false;
+            Items = new Controls.ListBoxItemCollection(base.Items);
         }
+
+        public new Controls.ListBoxItemCollection Items { get; }
 
         public event ContextItemClickEventHandler ContextButtonClick;
 
@@ -30,17 +33,17 @@ namespace DevExpress.XtraEditors
 
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
 
-        public int ItemCount => Items.Count;
+        public int ItemCount => base.Items.Count;
 
         public bool HotTrackItems { get; set; }
 
         public bool HighlightedItemStyle { get; set; }
 
-        public object GetItem(int index) => Items[index];
+        public object GetItem(int index) => base.Items[index];
 
-        public string GetItemText(int index) => GetItemText(Items[index]);
+        public string GetItemText(int index) => GetItemText(base.Items[index]);
 
-        public object GetItemValue(int index) => FilterItemOnValue(Items[index]);
+        public object GetItemValue(int index) => FilterItemOnValue(base.Items[index]);
 
         private object FilterItemOnValue(object item) => string.IsNullOrEmpty(ValueMember) ? item : Repository.DataSourceReader.GetValue(item, ValueMember);
 

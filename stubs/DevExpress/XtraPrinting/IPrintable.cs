@@ -14,7 +14,7 @@ using DevExpress.Utils;
 namespace DevExpress.XtraPrinting
 {
     /// <summary>Something that can be printed: grids give their rows to the plain preview.</summary>
-    public interface IPrintable
+    public interface IPrintable : IBasePrintable
     {
     }
 }

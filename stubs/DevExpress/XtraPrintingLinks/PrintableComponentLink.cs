@@ -29,6 +29,6 @@ namespace DevExpress.XtraPrintingLinks
             container?.Add(this);
         }
 
-        public XtraPrinting.IPrintable Component { get; set; }
+        public XtraPrinting.IBasePrintable Component { get; set; }
     }
 }

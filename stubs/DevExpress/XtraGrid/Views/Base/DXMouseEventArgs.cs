@@ -22,7 +22,6 @@ using DevExpress.XtraGrid.Views.Base.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    /// <summary>Mouse arguments that tell whether a handler dealt with the event.</summary>
     public class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta)

@@ -59,6 +59,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event PopupMenuShowingEventHandler PopupMenuShowing;
 
+        public event FilterPopupExcelDataEventHandler FilterPopupExcelData;
+
+        public event PrintInitializeEventHandler PrintInitialize;
+
         public event RowHeightEventHandler CalcRowHeight;
 
         public event CustomSummaryEventHandler CustomSummaryCalculate;
@@ -404,8 +408,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 FocusedRowHandle = hit.RowHandle;
             }
-            var menu = new GridViewMenu(this);
             var type = hit.HitTest == GridHitTest.Column ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
+            var menu = type == GridMenuType.Column ? new XtraGrid.Menu.GridViewColumnMenu(this) { Column = hit.Column } : new GridViewMenu(this);
             var args = new PopupMenuShowingEventArgs(type, menu, hit, true);
             PopupMenuShowing(this, args);
             if (args.Allow && args.Menu != null && args.Menu.Items.Count > 0)

@@ -1,14 +1,11 @@
-// Stand-in for DevExpress.XtraGrid.GridColumnSortInfo of the DevExpress WinForms library (not served by any registry),
+// Stand-in for DevExpress.XtraGrid.Views.Grid.FilterPopupExcelDataEventArgs of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -16,23 +13,23 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
-using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraGrid.Views.Printing;
 
-namespace DevExpress.XtraGrid
+namespace DevExpress.XtraGrid.Views.Grid
 {
-    public class GridColumnSortInfo
+    public class FilterPopupExcelDataEventArgs : EventArgs
     {
-        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
+        public FilterPopupExcelDataEventArgs(GridColumn column, List<FilterPopupExcelDataItem> items)
         {
             Column = column;
-            SortOrder = sortOrder;
+            DataItems = items;
         }
 
         public GridColumn Column { get; }
 
-        public ColumnSortOrder SortOrder { get; }
+        public List<FilterPopupExcelDataItem> DataItems { get; }
     }
 }

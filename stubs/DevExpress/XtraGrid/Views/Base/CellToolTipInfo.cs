@@ -1,0 +1,46 @@
+// Stand-in for DevExpress.XtraGrid.Views.Base.CellToolTipInfo of the DevExpress WinForms library (not served by any registry),
+// written from this project's calls and built on System.Windows.Forms.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>Mouse arguments that tell whether a handler dealt with the event.</summary>
+    /// <summary>The cell a tool tip belongs to.</summary>
+    public class CellToolTipInfo
+    {
+        public CellToolTipInfo(int rowHandle, GridColumn column, object cellName)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            CellName = cellName;
+        }
+
+        public int RowHandle { get; }
+
+        public GridColumn Column { get; }
+
+        public object CellName { get; }
+
+        public override bool Equals(object obj) => obj is CellToolTipInfo other && other.RowHandle == RowHandle && other.Column == Column && Equals(other.CellName, CellName);
+
+        public override int GetHashCode() => RowHandle.GetHashCode() ^ (Column?.GetHashCode() ?? 0);
+    }
+}
