@@ -1,0 +1,22 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
+namespace Dratara.Daldefen.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// The list above, the selected row's details below (tabs: Szczegóły).
+    /// </summary>
+    public class EmailTemplateMasterDetailsView : TabbedMasterDetailsView, IEmailTemplateMasterDetailsView
+    {
+        private EmailTemplateListView emailTemplateListView;
+        private EmailTemplateDetailsView emailTemplateDetailsView;
+
+        public EmailTemplateMasterDetailsView()
+        {
+            emailTemplateListView = new EmailTemplateListView { Name = "emailTemplateListView" };
+            emailTemplateDetailsView = new EmailTemplateDetailsView { Name = "emailTemplateDetailsView" };
+            SetList(emailTemplateListView, "Szablony wiadomości e-mail");
+            AddTab(emailTemplateDetailsView, "Szczegóły", "Szczegóły");
+            Name = "EmailTemplateMasterDetailsView";
+        }
+    }
+}
