@@ -47,20 +47,21 @@ namespace Dratara.Application.Presenters.StandardView.Core
             if (_listPresenter == null)
             {
                 _listPresenter = CreateListPresenter();
-                _listPresenter.SelectedRowChanged += (sender, e) => ShowSelectedDetails();
+                if (_listPresenter != null)
+                    _listPresenter.SelectedRowChanged += (sender, e) => ShowSelectedDetails();
             }
 
             if (_detailsPresenter == null)
             {
                 _detailsPresenter = CreateDetailsPresenter();
-                if (_detailsPresenter != null)
+                if (_detailsPresenter != null && _listPresenter != null)
                 {
                     _detailsPresenter.EditRequested += (sender, e) => _listPresenter.OnEditCommand();
                     _detailsPresenter.DeleteRequested += (sender, e) => _listPresenter.OnDeleteCommand();
                 }
             }
 
-            if (TypedView.ListView != null)
+            if (_listPresenter != null && TypedView.ListView != null)
                 _listPresenter.View = TypedView.ListView;
             if (_detailsPresenter != null && TypedView.DetailsView != null)
                 _detailsPresenter.View = TypedView.DetailsView;
@@ -68,20 +69,23 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public override GetDataFromDatasourceResult GetDataFromDatasource()
         {
+            if (_listPresenter == null)
+                return GetDataFromDatasourceResult.Success;
+
             _listPresenter.Filter = Parameters;
             return _listPresenter.GetDataFromDatasource();
         }
 
         public override void FillView()
         {
-            _listPresenter.FillView();
+            _listPresenter?.FillView();
             ShowSelectedDetails();
         }
 
         protected virtual void ShowSelectedDetails()
         {
             if (_detailsPresenter != null && _detailsPresenter.View != null)
-                _detailsPresenter.ShowEntity(_listPresenter.SelectedRowId);
+                _detailsPresenter.ShowEntity(_listPresenter?.SelectedRowId);
         }
 
         public virtual void OnCurrentDetailsTabChanged()

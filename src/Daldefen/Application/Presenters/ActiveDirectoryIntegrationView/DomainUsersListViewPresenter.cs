@@ -1,0 +1,31 @@
+namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.ActiveDirectoryIntegrationView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DomainUsersListViewPresenter : DialogViewPresenter<IDomainUsersListView>, IDomainUsersListViewPresenter
+    {
+        protected DomainUsersListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IDomainUsersListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DomainUsersListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IDomainUsersListView TypedView => (IDomainUsersListView)(object)View;
+    }
+}

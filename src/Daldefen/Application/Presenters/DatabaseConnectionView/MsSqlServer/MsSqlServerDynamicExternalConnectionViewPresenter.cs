@@ -1,0 +1,31 @@
+namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.DatabaseConnectionView.Core;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class MsSqlServerDynamicExternalConnectionViewPresenter : DialogViewPresenter<IMsSqlServerExternalConnectionView>, IMsSqlServerExternalConnectionViewPresenter
+    {
+        protected MsSqlServerDynamicExternalConnectionViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IMsSqlServerExternalConnectionViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new MsSqlServerDynamicExternalConnectionViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IMsSqlServerExternalConnectionView TypedView => (IMsSqlServerExternalConnectionView)(object)View;
+    }
+}

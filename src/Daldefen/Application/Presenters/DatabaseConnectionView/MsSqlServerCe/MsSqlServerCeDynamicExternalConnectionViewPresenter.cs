@@ -1,0 +1,31 @@
+namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class MsSqlServerCeDynamicExternalConnectionViewPresenter : DialogViewPresenter<IMsSqlServerCeExternalConnectionView>, IMsSqlServerCeExternalConnectionViewPresenter
+    {
+        protected MsSqlServerCeDynamicExternalConnectionViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IMsSqlServerCeExternalConnectionViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new MsSqlServerCeDynamicExternalConnectionViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IMsSqlServerCeExternalConnectionView TypedView => (IMsSqlServerCeExternalConnectionView)(object)View;
+    }
+}

@@ -1,0 +1,31 @@
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Common;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DaldefenSmsGateEditViewPresenter : DialogViewPresenter<ISmsGateEditView>, ISmsGateEditViewPresenter
+    {
+        protected DaldefenSmsGateEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ISmsGateEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DaldefenSmsGateEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected ISmsGateEditView TypedView => (ISmsGateEditView)(object)View;
+    }
+}

@@ -1,0 +1,31 @@
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DeletingTransactionExceptionViewPresenter : DialogViewPresenter<IDeletingTransactionExceptionView>, IDeletingTransactionExceptionViewPresenter
+    {
+        protected DeletingTransactionExceptionViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IDeletingTransactionExceptionViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DeletingTransactionExceptionViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IDeletingTransactionExceptionView TypedView => (IDeletingTransactionExceptionView)(object)View;
+    }
+}

@@ -1,0 +1,65 @@
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
+    using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Domain.Security.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class OperatorRoleAssignedListViewPresenter : AssignedListViewPresenter<IOperatorRoleAssignedListView, Role>, IOperatorRoleAssignedListViewPresenter
+    {
+        protected OperatorRoleAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IOperatorRoleAssignedListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new OperatorRoleAssignedListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IRoleProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRoleProxyService>();
+
+        protected override IList<Role> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override Role GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(Role[] entities)
+        {
+            TypedView.FillControls(entities.ToArray());
+        }
+
+        protected override bool DeleteEntity(Role entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorRoleAssignViewPresenter>();
+        }
+
+        protected override void RemoveAssign(int? ownerId, int[] ids)
+        {
+            foreach (Role entity in Entities.Where(e => ids.Contains(e.ID)))
+                Proxy.Delete(entity, false, false);
+        }
+    }
+}

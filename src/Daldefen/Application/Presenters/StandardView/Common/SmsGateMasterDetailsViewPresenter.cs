@@ -1,0 +1,39 @@
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Common;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class SmsGateMasterDetailsViewPresenter : MasterDetailsViewPresenter<ISmsGateMasterDetailsView>, ISmsGateMasterDetailsViewPresenter
+    {
+        protected SmsGateMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ISmsGateMasterDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new SmsGateMasterDetailsViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected override IListPartPresenter CreateListPresenter()
+        {
+            return CreatePresenter<ISmsGateListViewPresenter>() as IListPartPresenter;
+        }
+
+        protected override IDetailsPartPresenter CreateDetailsPresenter()
+        {
+            return CreatePresenter<ISmsGateDetailsViewPresenter>() as IDetailsPartPresenter;
+        }
+    }
+}

@@ -1,0 +1,80 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CalendarListViewPresenter : ListViewPresenter<ICalendarListView, Calendar>, ICalendarListViewPresenter, ICalendarListViewEvents
+    {
+        protected CalendarListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICalendarListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CalendarListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
+
+        protected override IList<Calendar> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override Calendar GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(Calendar[] entities)
+        {
+            TypedView.FillControls(entities.ToArray());
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(Calendar entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnEditDaysCommand()
+        {
+            OnEditCommand();
+        }
+
+        public void OnCopyCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CalendarDaySelectionPatternAddViewPresenter : DialogViewPresenter<ICalendarDaySelectionPatternAddView>, ICalendarDaySelectionPatternAddViewPresenter
+    {
+        protected CalendarDaySelectionPatternAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICalendarDaySelectionPatternAddViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CalendarDaySelectionPatternAddViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected ICalendarDaySelectionPatternAddView TypedView => (ICalendarDaySelectionPatternAddView)(object)View;
+
+        public int AddedRowId { get; private set; }
+    }
+}

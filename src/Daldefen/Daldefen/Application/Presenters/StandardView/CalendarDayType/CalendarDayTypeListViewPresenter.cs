@@ -1,0 +1,75 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CalendarDayTypeListViewPresenter : ListViewPresenter<ICalendarDayTypeListView, CalendarDayType>, ICalendarDayTypeListViewPresenter, ICalendarDayTypeListViewEvents
+    {
+        protected CalendarDayTypeListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICalendarDayTypeListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CalendarDayTypeListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();
+
+        protected override IList<CalendarDayType> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override CalendarDayType GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CalendarDayType[] entities)
+        {
+            TypedView.FillControls(entities);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(CalendarDayType entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnCopyCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

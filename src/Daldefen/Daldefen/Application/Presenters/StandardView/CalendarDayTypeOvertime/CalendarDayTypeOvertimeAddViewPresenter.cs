@@ -1,0 +1,61 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOvertime
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CalendarDayTypeOvertimeAddViewPresenter : AddViewPresenter<ICalendarDayTypeOvertimeAddView, CalendarDayTypeOvertime>, ICalendarDayTypeOvertimeAddViewPresenter, ICalendarDayTypeOvertimeAddViewEvents
+    {
+        protected CalendarDayTypeOvertimeAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICalendarDayTypeOvertimeAddViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CalendarDayTypeOvertimeAddViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICalendarDayTypeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeOvertimeProxyService>();
+
+        public override void FillView()
+        {
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
+            TypedView.FillRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+        }
+
+        protected override CalendarDayTypeOvertime ReadEntity()
+        {
+            return new CalendarDayTypeOvertime
+            {
+                RejectedAttendanceTypeID = TypedView.RejectedAttendanceTypeID,
+                AttendanceTypeID = TypedView.AttendanceTypeID,
+                OvertimeCountType = TypedView.OvertimeCountType,
+                IsAcceptable = TypedView.IsAcceptable,
+            };
+        }
+
+        protected override int InsertEntity(CalendarDayTypeOvertime entity)
+        {
+            return Proxy.Add(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOvertime
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CalendarDayTypeOvertimeEditViewPresenter : EditViewPresenter<ICalendarDayTypeOvertimeEditView, CalendarDayTypeOvertime>, ICalendarDayTypeOvertimeEditViewPresenter, ICalendarDayTypeOvertimeEditViewEvents
+    {
+        protected CalendarDayTypeOvertimeEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICalendarDayTypeOvertimeEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CalendarDayTypeOvertimeEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICalendarDayTypeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeOvertimeProxyService>();
+
+        protected override CalendarDayTypeOvertime GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CalendarDayTypeOvertime entity)
+        {
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(CalendarDayTypeOvertime entity)
+        {
+            entity.AttendanceTypeID = TypedView.AttendanceTypeID;
+            entity.RejectedAttendanceTypeID = TypedView.RejectedAttendanceTypeID;
+            entity.OvertimeCountType = TypedView.OvertimeCountType;
+            entity.IsAcceptable = TypedView.IsAcceptable;
+            entity.From = TypedView.From;
+            entity.To = TypedView.To;
+        }
+
+        protected override void UpdateEntity(CalendarDayTypeOvertime entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

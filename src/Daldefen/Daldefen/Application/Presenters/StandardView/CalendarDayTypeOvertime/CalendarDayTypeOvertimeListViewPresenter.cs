@@ -1,0 +1,73 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOvertime
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CalendarDayTypeOvertimeListViewPresenter : ListViewPresenter<ICalendarDayTypeOvertimeListView, CalendarDayTypeOvertime>, ICalendarDayTypeOvertimeListViewPresenter, ICalendarDayTypeOvertimeListViewEvents
+    {
+        protected CalendarDayTypeOvertimeListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICalendarDayTypeOvertimeListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CalendarDayTypeOvertimeListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICalendarDayTypeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeOvertimeProxyService>();
+
+        protected override IList<CalendarDayTypeOvertime> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override CalendarDayTypeOvertime GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CalendarDayTypeOvertime[] entities)
+        {
+            TypedView.FillAcceptedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
+            TypedView.FillRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
+            TypedView.FillControls(entities);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeOvertimeAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeOvertimeEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(CalendarDayTypeOvertime entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

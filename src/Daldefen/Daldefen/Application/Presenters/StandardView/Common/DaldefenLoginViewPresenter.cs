@@ -1,0 +1,42 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Common;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DaldefenLoginViewPresenter : DialogViewPresenter<ILoginView>, ILoginViewPresenter, ILoginViewEvents
+    {
+        protected DaldefenLoginViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ILoginViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DaldefenLoginViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected ILoginView TypedView => (ILoginView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+    }
+}

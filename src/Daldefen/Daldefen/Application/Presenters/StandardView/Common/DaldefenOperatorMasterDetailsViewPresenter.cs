@@ -1,0 +1,40 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DaldefenOperatorMasterDetailsViewPresenter : MasterDetailsViewPresenter<IOperatorMasterDetailsView>, IDaldefenOperatorMasterDetailsViewPresenter, IOperatorMasterDetailsViewEvents
+    {
+        protected DaldefenOperatorMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IDaldefenOperatorMasterDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DaldefenOperatorMasterDetailsViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected override IListPartPresenter CreateListPresenter()
+        {
+            return CreatePresenter<IDaldefenOperatorListViewPresenter>();
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

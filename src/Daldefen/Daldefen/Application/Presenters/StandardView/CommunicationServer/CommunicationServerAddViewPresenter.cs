@@ -1,0 +1,70 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Domain.Communication.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CommunicationServerAddViewPresenter : AddViewPresenter<ICommunicationServerAddView, CommunicationServer>, ICommunicationServerAddViewPresenter, ICommunicationServerAddViewEvents
+    {
+        protected CommunicationServerAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICommunicationServerAddViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CommunicationServerAddViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
+
+        public override void FillView()
+        {
+            TypedView.SetDefaultValues(new CommunicationServer());
+        }
+
+        protected override CommunicationServer ReadEntity()
+        {
+            return new CommunicationServer
+            {
+                Description = TypedView.Description,
+                ServiceAddress = TypedView.ServiceAddress,
+                ServicePort = TypedView.ServicePort,
+                SecurityMode = TypedView.SecurityMode,
+            };
+        }
+
+        protected override int InsertEntity(CommunicationServer entity)
+        {
+            return Proxy.Add(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnDiscoveryCommunicationServers()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnTestConnectionCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

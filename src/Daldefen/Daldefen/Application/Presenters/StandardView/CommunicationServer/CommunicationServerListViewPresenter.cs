@@ -1,0 +1,75 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Domain.Communication.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CommunicationServerListViewPresenter : ListViewPresenter<ICommunicationServerListView, CommunicationServer>, ICommunicationServerListViewPresenter, ICommunicationServerListViewEvents
+    {
+        protected CommunicationServerListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICommunicationServerListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CommunicationServerListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
+
+        protected override IList<CommunicationServer> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override CommunicationServer GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CommunicationServer[] entities)
+        {
+            TypedView.FillControls(entities.ToArray());
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICommunicationServerAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICommunicationServerEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(CommunicationServer entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnRestartCommunicationServer()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

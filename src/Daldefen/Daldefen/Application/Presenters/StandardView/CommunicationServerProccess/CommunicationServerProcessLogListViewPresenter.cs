@@ -1,0 +1,60 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServerProccess
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Domain.Communication.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class CommunicationServerProcessLogListViewPresenter : ListViewPresenter<ICommunicationServerProcessLogListView, CommunicationServerProcessLog>, ICommunicationServerProcessLogListViewPresenter, ICommunicationServerProcessLogListViewEvents
+    {
+        protected CommunicationServerProcessLogListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICommunicationServerProcessLogListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new CommunicationServerProcessLogListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICommunicationServerProcessLogProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProcessLogProxyService>();
+
+        protected override IList<CommunicationServerProcessLog> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override CommunicationServerProcessLog GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CommunicationServerProcessLog[] entities)
+        {
+            TypedView.FillControls(entities);
+        }
+
+        protected override bool DeleteEntity(CommunicationServerProcessLog entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,70 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmailTemplateListViewPresenter : ListViewPresenter<IEmailTemplateListView, EmailTemplate>, IEmailTemplateListViewPresenter, IEmailTemplateListViewEvents
+    {
+        protected EmailTemplateListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmailTemplateListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmailTemplateListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
+
+        protected override IList<EmailTemplate> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override EmailTemplate GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(EmailTemplate[] entities)
+        {
+            TypedView.FillControls(entities);
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmailTemplateEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(EmailTemplate entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnRestoreCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

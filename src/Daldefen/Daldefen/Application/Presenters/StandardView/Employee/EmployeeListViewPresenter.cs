@@ -1,0 +1,91 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeListViewPresenter : ListViewPresenter<IEmployeeListView, Employee>, IEmployeeListViewPresenter, IEmployeeListViewEvents
+    {
+        protected EmployeeListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
+
+        protected override IList<Employee> GetEntities()
+        {
+            return Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID);
+        }
+
+        protected override Employee GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(Employee[] entities)
+        {
+            TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
+            TypedView.FillControls(entities);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(Employee entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void ShowModalAddSerialAbsenceView()
+        {
+            OnAddCommand();
+        }
+
+        public void ShowModalAddSerialAbsenceLimitView()
+        {
+            OnAddCommand();
+        }
+
+        public void ShowModalCopySerialLeavesView()
+        {
+            OnRefreshCommand();
+        }
+
+        public void ShowModalAddSerialEventView()
+        {
+            OnAddCommand();
+        }
+    }
+}

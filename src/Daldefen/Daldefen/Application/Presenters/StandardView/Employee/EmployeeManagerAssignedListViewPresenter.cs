@@ -1,0 +1,71 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeManagerAssignedListViewPresenter : AssignedListViewPresenter<IEmployeeManagerAssignedListView, CheckableEmployee>, IEmployeeManagerAssignedListViewPresenter, IEmployeeManagerAssignedListViewEvents
+    {
+        protected EmployeeManagerAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeManagerAssignedListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeManagerAssignedListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ICheckableEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeProxyService>();
+
+        protected override IList<CheckableEmployee> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override CheckableEmployee GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CheckableEmployee[] entities)
+        {
+            TypedView.FillControls(entities.ToArray());
+        }
+
+        protected override bool DeleteEntity(CheckableEmployee entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return null;
+        }
+
+        protected override void RemoveAssign(int? ownerId, int[] ids)
+        {
+            foreach (CheckableEmployee entity in Entities.Where(e => ids.Contains(e.ID)))
+                Proxy.Delete(entity, false, false);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

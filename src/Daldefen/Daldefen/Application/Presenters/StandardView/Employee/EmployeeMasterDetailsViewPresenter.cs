@@ -1,0 +1,45 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeMasterDetailsViewPresenter : MasterDetailsViewPresenter<IEmployeeMasterDetailsView>, IEmployeeMasterDetailsViewPresenter, IEmployeeMasterDetailsViewEvents
+    {
+        protected EmployeeMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeMasterDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeMasterDetailsViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected override IListPartPresenter CreateListPresenter()
+        {
+            return CreatePresenter<IEmployeeListViewPresenter>();
+        }
+
+        protected override IDetailsPartPresenter CreateDetailsPresenter()
+        {
+            return CreatePresenter<IEmployeeDetailsViewPresenter>();
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

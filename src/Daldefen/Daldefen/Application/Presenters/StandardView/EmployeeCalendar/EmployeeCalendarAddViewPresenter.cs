@@ -1,0 +1,51 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeCalendarAddViewPresenter : AddViewPresenter<IEmployeeCalendarAddView, EmployeeCalendar>, IEmployeeCalendarAddViewPresenter
+    {
+        protected EmployeeCalendarAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeCalendarAddViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeCalendarAddViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IEmployeeCalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>();
+
+        public override void FillView()
+        {
+            TypedView.ClearControls();
+        }
+
+        protected override EmployeeCalendar ReadEntity()
+        {
+            return new EmployeeCalendar
+            {
+            };
+        }
+
+        protected override int InsertEntity(EmployeeCalendar entity)
+        {
+            return Proxy.Add(entity);
+        }
+    }
+}

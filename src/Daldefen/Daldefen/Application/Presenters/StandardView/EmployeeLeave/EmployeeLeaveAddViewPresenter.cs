@@ -1,0 +1,57 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeLeaveAddViewPresenter : AddViewPresenter<IEmployeeLeaveAddView, EmployeeLeave>, IEmployeeLeaveAddViewPresenter, IEmployeeLeaveAddViewEvents
+    {
+        protected EmployeeLeaveAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeLeaveAddViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeLeaveAddViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IEmployeeLeaveProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>();
+
+        public override void FillView()
+        {
+            TypedView.FillAbsenceTypes(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll());
+        }
+
+        protected override EmployeeLeave ReadEntity()
+        {
+            return new EmployeeLeave
+            {
+                UseConverter = TypedView.UseConverter,
+            };
+        }
+
+        protected override int InsertEntity(EmployeeLeave entity)
+        {
+            return Proxy.Add(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,59 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeLeaveConverterHoursIntoDaysEditViewPresenter : DialogViewPresenter<IEmployeeLeaveConverterHoursIntoDaysEditView>, IEmployeeLeaveConverterHoursIntoDaysEditViewPresenter, IEmployeeLeaveConverterHoursIntoDaysEditViewEvents
+    {
+        protected EmployeeLeaveConverterHoursIntoDaysEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeLeaveConverterHoursIntoDaysEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeLeaveConverterHoursIntoDaysEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IEmployeeLeaveConverterHoursIntoDaysEditView TypedView => (IEmployeeLeaveConverterHoursIntoDaysEditView)(object)View;
+
+        public override void FillView()
+        {
+            TypedView.FillAbsenceTypes(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll());
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeLeaveEditViewPresenter : EditViewPresenter<IEmployeeLeaveEditView, EmployeeLeave>, IEmployeeLeaveEditViewPresenter, IEmployeeLeaveEditViewEvents
+    {
+        protected EmployeeLeaveEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeLeaveEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeLeaveEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IEmployeeLeaveProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>();
+
+        protected override EmployeeLeave GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(EmployeeLeave entity)
+        {
+            TypedView.FillAbsenceTypes(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll());
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(EmployeeLeave entity)
+        {
+            entity.UseConverter = TypedView.UseConverter;
+        }
+
+        protected override void UpdateEntity(EmployeeLeave entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,85 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeLeaveListViewPresenter : StandardViewPresenter<IEmployeeLeaveListView>, IEmployeeLeaveListViewPresenter, IEmployeeLeaveListViewEvents
+    {
+        protected EmployeeLeaveListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeLeaveListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeLeaveListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        public void OnSelectedYearChanged()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnShowHistoricalDetailsForLeave()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnAddLimitLeavesFromPreviousYear()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnRowCellUsedHoursDoubleClick()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnAddCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnDeleteCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectAllCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnReportCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectedRowChanged()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

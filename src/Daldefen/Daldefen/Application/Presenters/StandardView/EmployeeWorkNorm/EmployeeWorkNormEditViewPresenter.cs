@@ -1,0 +1,32 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeWorkNormEditViewPresenter : DialogViewPresenter<IEmployeeWorkNormEditView>, IEmployeeWorkNormEditViewPresenter
+    {
+        protected EmployeeWorkNormEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeWorkNormEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeWorkNormEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IEmployeeWorkNormEditView TypedView => (IEmployeeWorkNormEditView)(object)View;
+    }
+}

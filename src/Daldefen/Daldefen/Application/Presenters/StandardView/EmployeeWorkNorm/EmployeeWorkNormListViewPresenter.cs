@@ -1,0 +1,70 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmployeeWorkNormListViewPresenter : ListViewPresenter<IEmployeeWorkNormListView, EmployeeWorkNorm>, IEmployeeWorkNormListViewPresenter, IEmployeeWorkNormListViewEvents
+    {
+        protected EmployeeWorkNormListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmployeeWorkNormListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmployeeWorkNormListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IEmployeeWorkNormProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeWorkNormProxyService>();
+
+        protected override IList<EmployeeWorkNorm> GetEntities()
+        {
+            return Proxy.GetAll();
+        }
+
+        protected override EmployeeWorkNorm GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(EmployeeWorkNorm[] entities)
+        {
+            TypedView.FillControls(entities);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeWorkNormAddViewPresenter>();
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeWorkNormEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(EmployeeWorkNorm entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EventLogEntryMasterDetailsViewPresenter : MasterDetailsViewPresenter<IEventLogEntryMasterDetailsView>, IEventLogEntryMasterDetailsViewPresenter
+    {
+        protected EventLogEntryMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEventLogEntryMasterDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EventLogEntryMasterDetailsViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected override IListPartPresenter CreateListPresenter()
+        {
+            return CreatePresenter<IEventLogEntryListViewPresenter>();
+        }
+
+        protected override IDetailsPartPresenter CreateDetailsPresenter()
+        {
+            return CreatePresenter<IEventLogEntryDetailsViewPresenter>();
+        }
+    }
+}

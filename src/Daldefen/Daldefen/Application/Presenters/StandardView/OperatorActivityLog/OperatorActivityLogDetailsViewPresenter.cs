@@ -1,0 +1,51 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityLog
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Domain.Security.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class OperatorActivityLogDetailsViewPresenter : DetailsViewPresenter<IOperatorActivityLogDetailsView, OperatorActivityLog>, IOperatorActivityLogDetailsViewPresenter, IOperatorActivityLogDetailsViewEvents
+    {
+        protected OperatorActivityLogDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IOperatorActivityLogDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new OperatorActivityLogDetailsViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IOperatorActivityLogProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>();
+
+        protected override OperatorActivityLog GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(OperatorActivityLog entity)
+        {
+            TypedView.FillObjectTypes(Services.GetService<IServerProxy>().GetService<ISystemObjectProxyService>().GetAll());
+            TypedView.FillCommands(Services.GetService<IServerProxy>().GetService<ICommandProxyService>().GetAll());
+            TypedView.FillControls(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

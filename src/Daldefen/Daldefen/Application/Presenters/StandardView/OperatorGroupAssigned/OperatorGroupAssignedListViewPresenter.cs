@@ -1,0 +1,71 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssigned
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class OperatorGroupAssignedListViewPresenter : AssignedListViewPresenter<IOperatorGroupAssignedListView, Group>, IOperatorGroupAssignedListViewPresenter, IOperatorGroupAssignedListViewEvents
+    {
+        protected OperatorGroupAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IOperatorGroupAssignedListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new OperatorGroupAssignedListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
+
+        protected override IList<Group> GetEntities()
+        {
+            return Proxy.GetAllAssignedToSpecifiedOperator(CurrentOperator.ID);
+        }
+
+        protected override Group GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(Group[] entities)
+        {
+            TypedView.FillControls(entities.ToArray());
+        }
+
+        protected override bool DeleteEntity(Group entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
+        protected override IAssignViewPresenter CreateAssignViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorGroupAssignViewPresenter>();
+        }
+
+        protected override void RemoveAssign(int? ownerId, int[] ids)
+        {
+            foreach (Group entity in Entities.Where(e => ids.Contains(e.ID)))
+                Proxy.Delete(entity, false, false);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

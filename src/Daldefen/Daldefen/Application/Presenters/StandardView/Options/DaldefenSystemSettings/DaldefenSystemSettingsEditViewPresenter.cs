@@ -1,0 +1,32 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenSystemSettings
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DaldefenSystemSettingsEditViewPresenter : DialogViewPresenter<ISystemSettingsEditView>, IDaldefenSystemSettingsEditViewPresenter
+    {
+        protected DaldefenSystemSettingsEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IDaldefenSystemSettingsEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DaldefenSystemSettingsEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected ISystemSettingsEditView TypedView => (ISystemSettingsEditView)(object)View;
+    }
+}

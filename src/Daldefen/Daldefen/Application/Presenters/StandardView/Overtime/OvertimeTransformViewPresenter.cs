@@ -1,0 +1,54 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class OvertimeTransformViewPresenter : DialogViewPresenter<IOvertimeTransformView>, IOvertimeTransformViewPresenter, IOvertimeTransformViewEvents
+    {
+        protected OvertimeTransformViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IOvertimeTransformViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new OvertimeTransformViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IOvertimeTransformView TypedView => (IOvertimeTransformView)(object)View;
+
+        public override void FillView()
+        {
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IAttendanceTypeBaseProxyService>().GetAll());
+        }
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class OvertimeTypeEditViewPresenter : DialogViewPresenter<IOvertimeTypeEditView>, IOvertimeTypeEditViewPresenter
+    {
+        protected OvertimeTypeEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IOvertimeTypeEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new OvertimeTypeEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IOvertimeTypeEditView TypedView => (IOvertimeTypeEditView)(object)View;
+    }
+}

@@ -1,0 +1,49 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceType
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class RangeAttendanceTypeDetailsViewPresenter : DetailsViewPresenter<IRangeAttendanceTypeDetailsView, RangeAttendanceType>, IRangeAttendanceTypeDetailsViewPresenter, IRangeAttendanceTypeDetailsViewEvents
+    {
+        protected RangeAttendanceTypeDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IRangeAttendanceTypeDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new RangeAttendanceTypeDetailsViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private IRangeAttendanceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>();
+
+        protected override RangeAttendanceType GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(RangeAttendanceType entity)
+        {
+            TypedView.FillControls(entity);
+        }
+
+        public void OnTestCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

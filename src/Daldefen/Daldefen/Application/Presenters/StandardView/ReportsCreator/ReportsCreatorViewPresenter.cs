@@ -1,0 +1,53 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class ReportsCreatorViewPresenter : StandardViewPresenter<IReportsCreatorView>, IReportsCreatorViewPresenter, IReportsCreatorViewEvents
+    {
+        protected ReportsCreatorViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IReportsCreatorViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new ReportsCreatorViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        public override void FillView()
+        {
+            TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID).ToList());
+            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID).ToList());
+        }
+
+        public void OnGenerateReport()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnGenerateReportToFile()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectUnSelectGroups()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,75 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class DaldefenCommandPermissionAssignedListViewPresenter : StandardViewPresenter<IDaldefenCommandPermissionAssignedListView>, ICommandPermissionAssignedListViewPresenter, IDaldefenCommandPermissionAssignedListViewEvents
+    {
+        protected DaldefenCommandPermissionAssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ICommandPermissionAssignedListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new DaldefenCommandPermissionAssignedListViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        public void OnShowDaldefenWebPermissionsCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnAssignCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnRemoveAssignCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnAddCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnDeleteCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectAllCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnReportCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectedRowChanged()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,51 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class TerminalAddViewPresenter : AddViewPresenter<ITerminalAddView, Terminal>, ITerminalAddViewPresenter
+    {
+        protected TerminalAddViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static ITerminalAddViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new TerminalAddViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
+
+        public override void FillView()
+        {
+            TypedView.ClearControls();
+        }
+
+        protected override Terminal ReadEntity()
+        {
+            return new Terminal
+            {
+            };
+        }
+
+        protected override int InsertEntity(Terminal entity)
+        {
+            return Proxy.Add(entity);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+
+namespace Dratara.Daldefen.Application.Views.StandardView
+{
+    /// <summary>
+    /// Its view comes later, with its presenter.
+    /// </summary>
+    public interface IEmailTemplateOptimisticConcurrencyView : IOptimisticConcurrencyView
+    {
+        void FillControls(EmailTemplate orginal, EmailTemplate current, EmailTemplate stored);
+    }
+}
