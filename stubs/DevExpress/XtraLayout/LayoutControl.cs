@@ -503,7 +503,7 @@ namespace DevExpress.XtraLayout
                     g.DrawRectangle(SystemPens.ControlDark, box);
                     if (!string.IsNullOrEmpty(caption))
                     {
-                        using (var brush = new SolidBrush(SystemColors.ControlLight))
+                        using (var brush = new SolidBrush(color.GetBrightness() > 0.6f ? Color.FromArgb(84, 106, 138) : SystemColors.ControlLight))
                         {
                             g.FillRectangle(brush, box.X + 1, box.Y + 1, Math.Max(0, box.Width - 1), 20);
                         }
