@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.ActiveDirectoryIntegrationView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DomainParametersViewPresenter : DialogViewPresenter<IDomainParametersView>, IDomainParametersViewPresenter
+    public class DomainParametersViewPresenter : DialogViewPresenter<IDomainParametersView>, IDomainParametersViewPresenter, IEditViewEvents
     {
         protected DomainParametersViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,20 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
         public override short SystemObjectCode => 0;
 
         protected IDomainParametersView TypedView => (IDomainParametersView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

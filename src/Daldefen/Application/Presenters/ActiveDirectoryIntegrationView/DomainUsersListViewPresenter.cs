@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.ActiveDirectoryIntegrationView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DomainUsersListViewPresenter : DialogViewPresenter<IDomainUsersListView>, IDomainUsersListViewPresenter
+    public class DomainUsersListViewPresenter : DialogViewPresenter<IDomainUsersListView>, IDomainUsersListViewPresenter, IDialogViewEvents
     {
         protected DomainUsersListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,15 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
         public override short SystemObjectCode => 0;
 
         protected IDomainUsersListView TypedView => (IDomainUsersListView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
     }
 }

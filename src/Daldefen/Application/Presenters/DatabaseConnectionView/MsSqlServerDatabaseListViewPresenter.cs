@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class MsSqlServerDatabaseListViewPresenter : DialogViewPresenter<IMsSqlServerDatabaseListView>, IMsSqlServerDatabaseListViewPresenter
+    public class MsSqlServerDatabaseListViewPresenter : DialogViewPresenter<IMsSqlServerDatabaseListView>, IMsSqlServerDatabaseListViewPresenter, IDialogViewEvents
     {
         protected MsSqlServerDatabaseListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,15 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView
         public override short SystemObjectCode => 0;
 
         protected IMsSqlServerDatabaseListView TypedView => (IMsSqlServerDatabaseListView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
     }
 }

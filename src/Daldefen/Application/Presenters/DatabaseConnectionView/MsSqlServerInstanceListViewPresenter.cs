@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class MsSqlServerInstanceListViewPresenter : DialogViewPresenter<IMsSqlServerInstanceListView>, IMsSqlServerInstanceListViewPresenter
+    public class MsSqlServerInstanceListViewPresenter : DialogViewPresenter<IMsSqlServerInstanceListView>, IMsSqlServerInstanceListViewPresenter, IDialogViewEvents
     {
         protected MsSqlServerInstanceListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,15 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView
         public override short SystemObjectCode => 0;
 
         protected IMsSqlServerInstanceListView TypedView => (IMsSqlServerInstanceListView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
     }
 }

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView.Core;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class MsSqlServerConnectionViewPresenter : DialogViewPresenter<IMsSqlServerConnectionView>, IMsSqlServerConnectionViewPresenter
+    public class MsSqlServerConnectionViewPresenter : DialogViewPresenter<IMsSqlServerConnectionView>, IMsSqlServerConnectionViewPresenter, IEditViewEvents
     {
         protected MsSqlServerConnectionViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,20 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer
         public override short SystemObjectCode => 0;
 
         protected IMsSqlServerConnectionView TypedView => (IMsSqlServerConnectionView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class MsSqlServerCeConnectionViewPresenter : DialogViewPresenter<IMsSqlServerCeConnectionView>, IMsSqlServerCeConnectionViewPresenter
+    public class MsSqlServerCeConnectionViewPresenter : DialogViewPresenter<IMsSqlServerCeConnectionView>, IMsSqlServerCeConnectionViewPresenter, IEditViewEvents
     {
         protected MsSqlServerCeConnectionViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,20 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
         public override short SystemObjectCode => 0;
 
         protected IMsSqlServerCeConnectionView TypedView => (IMsSqlServerCeConnectionView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class MsSqlServerCeDynamicExternalConnectionViewPresenter : DialogViewPresenter<IMsSqlServerCeExternalConnectionView>, IMsSqlServerCeExternalConnectionViewPresenter
+    public class MsSqlServerCeDynamicExternalConnectionViewPresenter : DialogViewPresenter<IMsSqlServerCeExternalConnectionView>, IMsSqlServerCeExternalConnectionViewPresenter, IEditViewEvents
     {
         protected MsSqlServerCeDynamicExternalConnectionViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,20 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
         public override short SystemObjectCode => 0;
 
         protected IMsSqlServerCeExternalConnectionView TypedView => (IMsSqlServerCeExternalConnectionView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

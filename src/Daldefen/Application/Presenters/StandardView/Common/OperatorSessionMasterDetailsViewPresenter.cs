@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class OperatorSessionMasterDetailsViewPresenter : MasterDetailsViewPresenter<IOperatorSessionMasterDetailsView>, IOperatorSessionMasterDetailsViewPresenter
+    public class OperatorSessionMasterDetailsViewPresenter : MasterDetailsViewPresenter<IOperatorSessionMasterDetailsView>, IOperatorSessionMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected OperatorSessionMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class PrinterSettingsAddViewPresenter : DialogViewPresenter<IPrinterSettingsAddView>, IPrinterSettingsAddViewPresenter
+    public class PrinterSettingsAddViewPresenter : DialogViewPresenter<IPrinterSettingsAddView>, IPrinterSettingsAddViewPresenter, IAddViewEvents
     {
         protected PrinterSettingsAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -29,5 +30,15 @@ namespace Dratara.Application.Presenters.StandardView.Common
         protected IPrinterSettingsAddView TypedView => (IPrinterSettingsAddView)(object)View;
 
         public int AddedRowId { get; private set; }
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(AddViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(AddViewDialogResult.Canceled);
+        }
     }
 }

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class PrinterSettingsEditViewPresenter : DialogViewPresenter<IPrinterSettingsEditView>, IPrinterSettingsEditViewPresenter
+    public class PrinterSettingsEditViewPresenter : DialogViewPresenter<IPrinterSettingsEditView>, IPrinterSettingsEditViewPresenter, IEditViewEvents
     {
         protected PrinterSettingsEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,5 +28,20 @@ namespace Dratara.Application.Presenters.StandardView.Common
         public override short SystemObjectCode => 0;
 
         protected IPrinterSettingsEditView TypedView => (IPrinterSettingsEditView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

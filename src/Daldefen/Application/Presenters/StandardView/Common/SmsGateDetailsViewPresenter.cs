@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmsGateDetailsViewPresenter : StandardViewPresenter<ISmsGateDetailsView>, ISmsGateDetailsViewPresenter
+    public class SmsGateDetailsViewPresenter : StandardViewPresenter<ISmsGateDetailsView>, ISmsGateDetailsViewPresenter, IDetailsViewEvents
     {
         protected SmsGateDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,5 +26,20 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnDeleteCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnPrintCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmsGateListViewPresenter : StandardViewPresenter<ISmsGateListView>, ISmsGateListViewPresenter
+    public class SmsGateListViewPresenter : StandardViewPresenter<ISmsGateListView>, ISmsGateListViewPresenter, IListViewEvents
     {
         protected SmsGateListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -25,5 +26,35 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        public void OnAddCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnDeleteCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectAllCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnReportCommand()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectedRowChanged()
+        {
+            OnRefreshCommand();
+        }
     }
 }

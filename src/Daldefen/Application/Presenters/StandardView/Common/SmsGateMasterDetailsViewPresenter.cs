@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmsGateMasterDetailsViewPresenter : MasterDetailsViewPresenter<ISmsGateMasterDetailsView>, ISmsGateMasterDetailsViewPresenter
+    public class SmsGateMasterDetailsViewPresenter : MasterDetailsViewPresenter<ISmsGateMasterDetailsView>, ISmsGateMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected SmsGateMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -8,10 +8,11 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Domain.Common.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmtpSettingDetailsViewPresenter : DetailsViewPresenter<ISmtpSettingDetailsView, SmtpSetting>, ISmtpSettingDetailsViewPresenter
+    public class SmtpSettingDetailsViewPresenter : DetailsViewPresenter<ISmtpSettingDetailsView, SmtpSetting>, ISmtpSettingDetailsViewPresenter, IDetailsViewEvents
     {
         protected SmtpSettingDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -7,9 +7,10 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmtpSettingMasterDetailsViewPresenter : MasterDetailsViewPresenter<ISmtpSettingMasterDetailsView>, ISmtpSettingMasterDetailsViewPresenter
+    public class SmtpSettingMasterDetailsViewPresenter : MasterDetailsViewPresenter<ISmtpSettingMasterDetailsView>, ISmtpSettingMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected SmtpSettingMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

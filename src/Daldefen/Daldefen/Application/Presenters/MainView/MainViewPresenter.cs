@@ -4,8 +4,10 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
     using System.Collections.Generic;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Common;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.MainView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -28,7 +30,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowOptionsCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOptionsMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowAllEventLogEntrysCommand()
@@ -68,7 +70,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowReportAutomaticsCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportAutomaticMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowCompleteDataCheckOfEventLogCommand()
@@ -78,7 +80,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowCompatibilityLaborCodeCheckerCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICompatibilityLaborCodeCheckerPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnFindFactorCommand()
@@ -93,17 +95,17 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowReportsCreatorCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportsCreatorViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowExportFileGeneratorCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IExportFileGeneratorViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowExportEntryFormatCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IExportEntryFormatMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowAllAbsenceTypesCommand()
@@ -148,7 +150,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowAttendanceListCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAttendanceListPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowAllAbsenceRequestsCommand()
@@ -173,12 +175,12 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowOperatorActivityLogCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorActivityLogMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowOperatorSessionCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorSessionMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowAllRolesCommand()
@@ -193,17 +195,17 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowReportCenterGroupReportCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportCenterGroupReportViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowReportCenterIndividualReportCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportCenterIndividualReportViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowAnnualWorkCardCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAnnualWorkCardViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowNavigationView()
@@ -213,7 +215,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowStartPageView()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IStartPageViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnAddNewConnectionCommand()
@@ -288,7 +290,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowLicensingServerSelectViewCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ILicensingServerSelectViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowLicenseInformationViewCommand()
@@ -313,17 +315,17 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowSmtpSettingsCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ISmtpSettingMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowSmsGatesCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ISmsGateMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowPrinterSettingsCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IPrinterSettingsMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
 
         public void OnShowSystemSettingsEditViewCommand()
@@ -333,7 +335,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowCommunicationServersCommand()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICommunicationServerMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
         }
     }
 }

@@ -6,12 +6,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EventLogEntryAddViewPresenter : AddViewPresenter<IEventLogEntryAddView, EventLogEntry>, IEventLogEntryAddViewPresenter
+    public class EventLogEntryAddViewPresenter : AddViewPresenter<IEventLogEntryAddView, EventLogEntry>, IEventLogEntryAddViewPresenter, IAddViewEvents
     {
         protected EventLogEntryAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -32,13 +33,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
+            TypedView.FillEventTypes(Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll());
+            TypedView.FillTerminals(Services.GetService<IServerProxy>().GetService<ITerminalProxyService>().GetAll());
+            TypedView.SetDefaultValues(new EventLogEntry());
         }
 
         protected override EventLogEntry ReadEntity()
         {
             return new EventLogEntry
             {
+                EmployeeID = TypedView.EmployeeID,
+                EventTypeID = TypedView.EventTypeID,
+                TerminalID = TypedView.TerminalID,
+                LoggedOn = TypedView.LoggedOn,
             };
         }
 

@@ -6,10 +6,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EventLogEntryEditViewPresenter : DialogViewPresenter<IEventLogEntryEditView>, IEventLogEntryEditViewPresenter
+    public class EventLogEntryEditViewPresenter : EditViewPresenter<IEventLogEntryEditView, EventLogEntry>, IEventLogEntryEditViewPresenter, IEditViewEvents
     {
         protected EventLogEntryEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -26,6 +29,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IEventLogEntryEditView TypedView => (IEventLogEntryEditView)(object)View;
+        private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
+
+        protected override EventLogEntry GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(EventLogEntry entity)
+        {
+            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
+            TypedView.FillEventTypes(Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll());
+            TypedView.FillTerminals(Services.GetService<IServerProxy>().GetService<ITerminalProxyService>().GetAll());
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(EventLogEntry entity)
+        {
+            entity.EmployeeID = TypedView.EmployeeID;
+            entity.EventTypeID = TypedView.EventTypeID;
+            entity.TerminalID = TypedView.TerminalID;
+            entity.LoggedOn = TypedView.LoggedOn;
+        }
+
+        protected override void UpdateEntity(EventLogEntry entity)
+        {
+            Proxy.Update(entity);
+        }
     }
 }

@@ -6,10 +6,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EventLogEntryMonitorMasterDetailsViewPresenter : MasterDetailsViewPresenter<IEventLogEntryMonitorMasterDetailsView>, IEventLogEntryMonitorMasterDetailsViewPresenter
+    public class EventLogEntryMonitorMasterDetailsViewPresenter : MasterDetailsViewPresenter<IEventLogEntryMonitorMasterDetailsView>, IEventLogEntryMonitorMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected EventLogEntryMonitorMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

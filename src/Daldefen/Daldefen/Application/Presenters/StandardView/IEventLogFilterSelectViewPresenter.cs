@@ -1,9 +1,16 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using System;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Application.Views.StandardView;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    public interface IEventLogFilterSelectViewPresenter : IViewPresenter, IDialogPresenter
+    public interface IEventLogFilterSelectViewPresenter : IAddViewPresenter
     {
+        /// <summary>The filter the operator chose (after OK).</summary>
+        EventLogFilter Filter { get; }
+        void SetDateTimeRange(DateTime from, DateTime to);
+        void SetEnableTimeRangeTypes(bool enable);
     }
 }

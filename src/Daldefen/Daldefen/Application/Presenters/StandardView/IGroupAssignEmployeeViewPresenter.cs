@@ -1,9 +1,14 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using System;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Application.Views.StandardView;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    public interface IGroupAssignEmployeeViewPresenter : IViewPresenter, IDialogPresenter
+    public interface IGroupAssignEmployeeViewPresenter : IAssignViewPresenter
     {
+        /// <summary>The groups whose employees the dialog moved (and the group itself).</summary>
+        int[] GroupsToRefresh { get; }
     }
 }

@@ -1,11 +1,18 @@
+using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Adds a break to a calendar day type: its attendance type and time range.
     /// </summary>
     public interface ICalendarDayTypeBreakAddView : IAddView
     {
+        void SetDefaultValues(CalendarDayTypeBreak calendarDayTypeBreak);
+        void FillAttendanceTypes(IList<RangeAttendanceType> items);
+        int? AttendanceTypeID { get; }
+        TimeValue From { get; }
+        TimeValue To { get; }
     }
 }

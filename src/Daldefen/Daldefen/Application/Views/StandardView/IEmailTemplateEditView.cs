@@ -1,11 +1,15 @@
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Edits an e-mail template: its subject and body.
     /// </summary>
     public interface IEmailTemplateEditView : IEditView
     {
+        void FillControls(EmailTemplate emailTemplate);
+        string Subject { get; }
+        string Body { get; }
     }
 }

@@ -1,11 +1,20 @@
+using System;
+using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Edits an employee's absence: its type, dates and description.
     /// </summary>
     public interface IEmployeeAbsenceEditView : IEditView
     {
+        void FillControls(EmployeeAbsence employeeAbsence);
+        void FillAbsenceTypes(IList<AbsenceType> items);
+        int? AbsenceTypeID { get; }
+        DateTime DateFrom { get; }
+        DateTime DateTo { get; }
+        string Description { get; }
     }
 }

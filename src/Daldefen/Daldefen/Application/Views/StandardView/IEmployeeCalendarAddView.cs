@@ -1,11 +1,17 @@
+using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Adds a calendar to an employee for a year.
     /// </summary>
     public interface IEmployeeCalendarAddView : IAddView
     {
+        void SetDefaultValues(EmployeeCalendar employeeCalendar);
+        short Year { get; }
+        void FillCalendars(IList<Calendar> items);
+        int? CalendarID { get; }
     }
 }

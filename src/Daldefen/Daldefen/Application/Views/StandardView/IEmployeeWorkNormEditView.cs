@@ -1,11 +1,17 @@
+using System;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Edits an employee's work-time norm over a date range.
     /// </summary>
     public interface IEmployeeWorkNormEditView : IEditView
     {
+        void FillControls(EmployeeWorkNorm employeeWorkNorm);
+        DateTime? StartDate { get; }
+        DateTime? EndDate { get; }
+        TimeValue TimeNorm { get; }
     }
 }

@@ -1,11 +1,16 @@
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Adds a group of employees: its name and two comments.
     /// </summary>
     public interface IGroupAddView : IAddView
     {
+        void SetDefaultValues(Group group);
+        string FullName { get; }
+        string Comment1 { get; }
+        string Comment2 { get; }
     }
 }

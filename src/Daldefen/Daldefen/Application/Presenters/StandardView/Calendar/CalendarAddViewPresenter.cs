@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarAddViewPresenter : AddViewPresenter<ICalendarAddView, Calendar>, ICalendarAddViewPresenter
+    public class CalendarAddViewPresenter : AddViewPresenter<ICalendarAddView, Calendar>, ICalendarAddViewPresenter, IAddViewEvents
     {
         protected CalendarAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,19 +34,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.SetDefaultValues(new Calendar());
         }
 
         protected override Calendar ReadEntity()
         {
             return new Calendar
             {
+                Name = TypedView.FullName,
+                Year = TypedView.Year,
+                NumberOfYears = TypedView.NumberOfYears,
+                Description = TypedView.Description,
             };
         }
 
         protected override int InsertEntity(Calendar entity)
         {
             return Proxy.Add(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Calendar entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }

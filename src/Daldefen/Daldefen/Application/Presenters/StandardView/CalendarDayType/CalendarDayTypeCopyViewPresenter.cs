@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarDayTypeCopyViewPresenter : DialogViewPresenter<ICalendarDayTypeCopyView>, ICalendarDayTypeCopyViewPresenter, ICalendarDayTypeCopyViewEvents
+    public class CalendarDayTypeCopyViewPresenter : AddViewPresenter<ICalendarDayTypeCopyView, CalendarDayType>, ICalendarDayTypeCopyViewPresenter, ICalendarDayTypeCopyViewEvents
     {
         protected CalendarDayTypeCopyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -29,7 +29,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ICalendarDayTypeCopyView TypedView => (ICalendarDayTypeCopyView)(object)View;
+        private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();
 
         public override void FillView()
         {
@@ -39,6 +39,63 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
             TypedView.FillDailyExceedanceRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
             TypedView.FillMoveFirstEntryAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
             TypedView.FillMoveLastExitAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            EditViewParameters parameters = Parameters as EditViewParameters;
+            if (parameters != null)
+                TypedView.FillControls(Proxy.GetById(parameters.Id));
+        }
+
+        protected override CalendarDayType ReadEntity()
+        {
+            return new CalendarDayType
+            {
+                Name = TypedView.FullName,
+                Code = TypedView.Code,
+                Description = TypedView.Description,
+                IncludeEarlyStay = TypedView.IncludeEarlyStay,
+                EarlyStayBeforeTime = TypedView.EarlyStayBeforeTime,
+                IncludeLateStay = TypedView.IncludeLateStay,
+                LateStayUntilTime = TypedView.LateStayUntilTime,
+                MarkAsLateArrival = TypedView.MarkAsLateArrival,
+                LateArrivalAfterTime = TypedView.LateArrivalAfterTime,
+                MarkAsEarlyDeparture = TypedView.MarkAsEarlyDeparture,
+                EarlyDepartureBeforeTime = TypedView.EarlyDepartureBeforeTime,
+                MarkNotDoneWorkNorm = TypedView.MarkNotDoneWorkNorm,
+                MarkAsSundayAndHoliday = TypedView.MarkAsSundayAndHoliday,
+                SundayAndHolidayRange = TypedView.SundayAndHolidayRange,
+                MarkAsNightHours = TypedView.MarkAsNightHours,
+                NightHoursRange = TypedView.NightHoursRange,
+                NightHoursIsAcceptable = TypedView.NightHoursIsAcceptable,
+                DailyExceedanceIsAcceptable = TypedView.DailyExceedanceIsAcceptable,
+                DailyExceedanceDoesNotVerifyPreviousDay = TypedView.DailyExceedanceDoesNotVerifyPreviousDay,
+                DayDefBegin = TypedView.DayDefBegin,
+                DayDefEnd = TypedView.DayDefEnd,
+                DayDefBeginOffset = TypedView.DayDefBeginOffset,
+                DayDefEndOffset = TypedView.DayDefEndOffset,
+                StartWorkRounding = TypedView.StartWorkRounding,
+                CountStartEvery = TypedView.CountStartEvery,
+                AllowArrivalAfterStartLimit = TypedView.AllowArrivalAfterStartLimit,
+                EndWorkRounding = TypedView.EndWorkRounding,
+                CountEndEvery = TypedView.CountEndEvery,
+                AllowDepartureBeforeEndLimit = TypedView.AllowDepartureBeforeEndLimit,
+                CalcTimeRound = TypedView.CalcTimeRound,
+                CalcTimeRoundCountEvery = TypedView.CalcTimeRoundCountEvery,
+                CalcTimeRoundMargin = TypedView.CalcTimeRoundMargin,
+                BusinessExitWithAutoCloseAddsToWorkNorm = TypedView.BusinessExitWithAutoCloseAddsToWorkNorm,
+                SkipIntermediateEvents = TypedView.SkipIntermediateEvents,
+                CompleteTheNormOfDay = TypedView.CompleteTheNormOfDay,
+                MoveFirstEntryMinutes = TypedView.MoveFirstEntryMinutes,
+                MoveLastExitMinutes = TypedView.MoveLastExitMinutes,
+            };
+        }
+
+        protected override int InsertEntity(CalendarDayType entity)
+        {
+            return Proxy.Add(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayType entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
 
         public void OnTestCommand()
@@ -54,16 +111,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         public void OnSelectedWorkTimeTypeChanged()
         {
             OnRefreshCommand();
-        }
-
-        public virtual void OnOkCommand()
-        {
-            CloseDialog(EditViewDialogResult.Success);
-        }
-
-        public virtual void OnCancelCommand()
-        {
-            CloseDialog(EditViewDialogResult.Canceled);
         }
     }
 }

@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarDayTypeSelectorViewPresenter : DialogViewPresenter<ICalendarDayTypeSelectorView>, ICalendarDayTypeSelectorViewPresenter
+    public class CalendarDayTypeSelectorViewPresenter : DialogViewPresenter<ICalendarDayTypeSelectorView>, ICalendarDayTypeSelectorViewPresenter, IAssignViewEvents
     {
         protected CalendarDayTypeSelectorViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         public override short SystemObjectCode => 0;
 
         protected ICalendarDayTypeSelectorView TypedView => (ICalendarDayTypeSelectorView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnSelectedRowChanged()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectionChangedCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarDayTypeBreakAddViewPresenter : AddViewPresenter<ICalendarDayTypeBreakAddView, CalendarDayTypeBreak>, ICalendarDayTypeBreakAddViewPresenter
+    public class CalendarDayTypeBreakAddViewPresenter : AddViewPresenter<ICalendarDayTypeBreakAddView, CalendarDayTypeBreak>, ICalendarDayTypeBreakAddViewPresenter, IAddViewEvents
     {
         protected CalendarDayTypeBreakAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,13 +34,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            TypedView.SetDefaultValues(new CalendarDayTypeBreak());
         }
 
         protected override CalendarDayTypeBreak ReadEntity()
         {
             return new CalendarDayTypeBreak
             {
+                AttendanceTypeID = TypedView.AttendanceTypeID,
+                From = TypedView.From,
+                To = TypedView.To,
             };
         }
 

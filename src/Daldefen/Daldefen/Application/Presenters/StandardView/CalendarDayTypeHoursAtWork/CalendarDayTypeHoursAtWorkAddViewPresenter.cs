@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarDayTypeHoursAtWorkAddViewPresenter : AddViewPresenter<ICalendarDayTypeHoursAtWorkAddView, CalendarDayTypeHoursAtWork>, ICalendarDayTypeHoursAtWorkAddViewPresenter
+    public class CalendarDayTypeHoursAtWorkAddViewPresenter : AddViewPresenter<ICalendarDayTypeHoursAtWorkAddView, CalendarDayTypeHoursAtWork>, ICalendarDayTypeHoursAtWorkAddViewPresenter, IAddViewEvents
     {
         protected CalendarDayTypeHoursAtWorkAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,13 +34,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            TypedView.SetDefaultValues(new CalendarDayTypeHoursAtWork());
         }
 
         protected override CalendarDayTypeHoursAtWork ReadEntity()
         {
             return new CalendarDayTypeHoursAtWork
             {
+                AttendanceTypeID = TypedView.AttendanceTypeID,
+                From = TypedView.From,
+                To = TypedView.To,
+                Min = TypedView.Min,
+                Max = TypedView.Max,
+                NotCountWhenAboveMax = TypedView.NotCountWhenAboveMax,
             };
         }
 

@@ -6,11 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarDayTypeHoursAtWorkEditViewPresenter : DialogViewPresenter<ICalendarDayTypeHoursAtWorkEditView>, ICalendarDayTypeHoursAtWorkEditViewPresenter
+    public class CalendarDayTypeHoursAtWorkEditViewPresenter : EditViewPresenter<ICalendarDayTypeHoursAtWorkEditView, CalendarDayTypeHoursAtWork>, ICalendarDayTypeHoursAtWorkEditViewPresenter, IEditViewEvents
     {
         protected CalendarDayTypeHoursAtWorkEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,6 +30,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ICalendarDayTypeHoursAtWorkEditView TypedView => (ICalendarDayTypeHoursAtWorkEditView)(object)View;
+        private ICalendarDayTypeHoursAtWorkProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeHoursAtWorkProxyService>();
+
+        protected override CalendarDayTypeHoursAtWork GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(CalendarDayTypeHoursAtWork entity)
+        {
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(CalendarDayTypeHoursAtWork entity)
+        {
+            entity.AttendanceTypeID = TypedView.AttendanceTypeID;
+            entity.From = TypedView.From;
+            entity.To = TypedView.To;
+            entity.Min = TypedView.Min;
+            entity.Max = TypedView.Max;
+            entity.NotCountWhenAboveMax = TypedView.NotCountWhenAboveMax;
+        }
+
+        protected override void UpdateEntity(CalendarDayTypeHoursAtWork entity)
+        {
+            Proxy.Update(entity);
+        }
     }
 }

@@ -8,9 +8,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenDatabaseSchemaMigrationViewPresenter : DialogViewPresenter<IDatabaseSchemaMigrationView>, IDatabaseSchemaMigrationViewPresenter
+    public class DaldefenDatabaseSchemaMigrationViewPresenter : DialogViewPresenter<IDatabaseSchemaMigrationView>, IDatabaseSchemaMigrationViewPresenter, IDialogViewEvents
     {
         protected DaldefenDatabaseSchemaMigrationViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         public override short SystemObjectCode => 0;
 
         protected IDatabaseSchemaMigrationView TypedView => (IDatabaseSchemaMigrationView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
     }
 }

@@ -8,9 +8,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenOperatorRoleAssignViewPresenter : DialogViewPresenter<IOperatorRoleAssignView>, IOperatorRoleAssignViewPresenter
+    public class DaldefenOperatorRoleAssignViewPresenter : DialogViewPresenter<IOperatorRoleAssignView>, IOperatorRoleAssignViewPresenter, IAssignViewEvents
     {
         protected DaldefenOperatorRoleAssignViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         public override short SystemObjectCode => 0;
 
         protected IOperatorRoleAssignView TypedView => (IOperatorRoleAssignView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(AssignViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(AssignViewDialogResult.Canceled);
+        }
+
+        public void OnSelectedRowChanged()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectionChangedCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

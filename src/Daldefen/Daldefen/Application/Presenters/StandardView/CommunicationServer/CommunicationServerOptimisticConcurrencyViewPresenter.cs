@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Domain.Communication.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CommunicationServerOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<ICommunicationServerOptimisticConcurrencyView, CommunicationServer>, ICommunicationServerOptimisticConcurrencyViewPresenter
+    public class CommunicationServerOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<ICommunicationServerOptimisticConcurrencyView, CommunicationServer>, ICommunicationServerOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected CommunicationServerOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

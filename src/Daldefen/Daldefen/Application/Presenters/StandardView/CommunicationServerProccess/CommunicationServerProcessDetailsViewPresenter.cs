@@ -7,12 +7,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Domain.Communication.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CommunicationServerProcessDetailsViewPresenter : DetailsViewPresenter<ICommunicationServerProcessDetailsView, CommunicationServerProcess>, ICommunicationServerProcessDetailsViewPresenter
+    public class CommunicationServerProcessDetailsViewPresenter : DetailsViewPresenter<ICommunicationServerProcessDetailsView, CommunicationServerProcess>, ICommunicationServerProcessDetailsViewPresenter, IDetailsViewEvents
     {
         protected CommunicationServerProcessDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -6,11 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmailTemplateEditViewPresenter : DialogViewPresenter<IEmailTemplateEditView>, IEmailTemplateEditViewPresenter
+    public class EmailTemplateEditViewPresenter : EditViewPresenter<IEmailTemplateEditView, EmailTemplate>, IEmailTemplateEditViewPresenter, IEditViewEvents
     {
         protected EmailTemplateEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,6 +30,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IEmailTemplateEditView TypedView => (IEmailTemplateEditView)(object)View;
+        private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
+
+        protected override EmailTemplate GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(EmailTemplate entity)
+        {
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(EmailTemplate entity)
+        {
+            entity.ConcurrencyState = entity.ConcurrencyState;
+        }
+
+        protected override void UpdateEntity(EmailTemplate entity)
+        {
+            Proxy.Update(entity);
+        }
     }
 }

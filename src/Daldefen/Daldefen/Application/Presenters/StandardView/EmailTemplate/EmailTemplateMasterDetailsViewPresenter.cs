@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmailTemplateMasterDetailsViewPresenter : MasterDetailsViewPresenter<IEmailTemplateMasterDetailsView>, IEmailTemplateMasterDetailsViewPresenter
+    public class EmailTemplateMasterDetailsViewPresenter : MasterDetailsViewPresenter<IEmailTemplateMasterDetailsView>, IEmailTemplateMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected EmailTemplateMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

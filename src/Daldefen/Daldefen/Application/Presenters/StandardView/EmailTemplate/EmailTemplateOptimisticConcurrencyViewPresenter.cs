@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmailTemplateOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<IEmailTemplateOptimisticConcurrencyView, EmailTemplate>, IEmailTemplateOptimisticConcurrencyViewPresenter
+    public class EmailTemplateOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<IEmailTemplateOptimisticConcurrencyView, EmailTemplate>, IEmailTemplateOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected EmailTemplateOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeOptimisticConcurrencyViewPresenter : DialogViewPresenter<IEmployeeOptimisticConcurrencyView>, IEmployeeOptimisticConcurrencyViewPresenter
+    public class EmployeeOptimisticConcurrencyViewPresenter : DialogViewPresenter<IEmployeeOptimisticConcurrencyView>, IEmployeeOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected EmployeeOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public override short SystemObjectCode => 0;
 
         protected IEmployeeOptimisticConcurrencyView TypedView => (IEmployeeOptimisticConcurrencyView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
     }
 }

@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeAbsenceAddViewPresenter : AddViewPresenter<IEmployeeAbsenceAddView, EmployeeAbsence>, IEmployeeAbsenceAddViewPresenter
+    public class EmployeeAbsenceAddViewPresenter : AddViewPresenter<IEmployeeAbsenceAddView, EmployeeAbsence>, IEmployeeAbsenceAddViewPresenter, IAddViewEvents
     {
         protected EmployeeAbsenceAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,13 +34,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.FillAbsenceTypes(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll());
+            TypedView.SetDefaultValues(new EmployeeAbsence());
         }
 
         protected override EmployeeAbsence ReadEntity()
         {
             return new EmployeeAbsence
             {
+                DateFrom = TypedView.DateFrom,
+                DateTo = TypedView.DateTo,
+                Description = TypedView.Description,
             };
         }
 

@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeAbsenceSelectorViewPresenter : DialogViewPresenter<IEmployeeAbsenceSelectorView>, IEmployeeAbsenceSelectorViewPresenter
+    public class EmployeeAbsenceSelectorViewPresenter : DialogViewPresenter<IEmployeeAbsenceSelectorView>, IEmployeeAbsenceSelectorViewPresenter, IAssignViewEvents
     {
         protected EmployeeAbsenceSelectorViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         public override short SystemObjectCode => 0;
 
         protected IEmployeeAbsenceSelectorView TypedView => (IEmployeeAbsenceSelectorView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnSelectedRowChanged()
+        {
+            OnRefreshCommand();
+        }
+
+        public void OnSelectionChangedCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeCalendarAddViewPresenter : AddViewPresenter<IEmployeeCalendarAddView, EmployeeCalendar>, IEmployeeCalendarAddViewPresenter
+    public class EmployeeCalendarAddViewPresenter : AddViewPresenter<IEmployeeCalendarAddView, EmployeeCalendar>, IEmployeeCalendarAddViewPresenter, IAddViewEvents
     {
         protected EmployeeCalendarAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,13 +34,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
+            TypedView.SetDefaultValues(new EmployeeCalendar());
         }
 
         protected override EmployeeCalendar ReadEntity()
         {
             return new EmployeeCalendar
             {
+                Year = TypedView.Year,
             };
         }
 

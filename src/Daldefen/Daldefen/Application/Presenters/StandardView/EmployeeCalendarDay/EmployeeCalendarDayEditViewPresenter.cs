@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeCalendarDayEditViewPresenter : DialogViewPresenter<IEmployeeCalendarDayEditView>, IEmployeeCalendarDayEditViewPresenter
+    public class EmployeeCalendarDayEditViewPresenter : DialogViewPresenter<IEmployeeCalendarDayEditView>, IEmployeeCalendarDayEditViewPresenter, IEditViewEvents
     {
         protected EmployeeCalendarDayEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
         public override short SystemObjectCode => 0;
 
         protected IEmployeeCalendarDayEditView TypedView => (IEmployeeCalendarDayEditView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

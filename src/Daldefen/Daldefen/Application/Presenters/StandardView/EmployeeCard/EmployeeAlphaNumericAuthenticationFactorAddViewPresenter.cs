@@ -33,12 +33,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public virtual void OnOkCommand()
         {
-            CloseDialog(EditViewDialogResult.Success);
+            CloseDialog(AddViewDialogResult.Success);
         }
 
         public virtual void OnCancelCommand()
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            CloseDialog(AddViewDialogResult.Canceled);
         }
     }
 }

@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeCardAddViewPresenter : AddViewPresenter<IEmployeeCardAddView, EmployeeCard>, IEmployeeCardAddViewPresenter
+    public class EmployeeCardAddViewPresenter : AddViewPresenter<IEmployeeCardAddView, EmployeeCard>, IEmployeeCardAddViewPresenter, IAddViewEvents
     {
         protected EmployeeCardAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,13 +34,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.SetDefaultValues(new EmployeeCard());
         }
 
         protected override EmployeeCard ReadEntity()
         {
             return new EmployeeCard
             {
+                CardNumber = TypedView.CardNumber,
+                Description = TypedView.Description,
             };
         }
 

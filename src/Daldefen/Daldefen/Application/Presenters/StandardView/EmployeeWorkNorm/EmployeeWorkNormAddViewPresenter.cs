@@ -6,13 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeWorkNormAddViewPresenter : AddViewPresenter<IEmployeeWorkNormAddView, EmployeeWorkNorm>, IEmployeeWorkNormAddViewPresenter
+    public class EmployeeWorkNormAddViewPresenter : AddViewPresenter<IEmployeeWorkNormAddView, EmployeeWorkNorm>, IEmployeeWorkNormAddViewPresenter, IAddViewEvents
     {
         protected EmployeeWorkNormAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -33,13 +34,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.SetDefaultValues(new EmployeeWorkNorm());
         }
 
         protected override EmployeeWorkNorm ReadEntity()
         {
             return new EmployeeWorkNorm
             {
+                StartDate = TypedView.StartDate,
+                EndDate = TypedView.EndDate,
+                TimeNorm = TypedView.TimeNorm,
             };
         }
 

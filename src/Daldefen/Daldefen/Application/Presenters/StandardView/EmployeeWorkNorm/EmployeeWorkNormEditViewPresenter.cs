@@ -6,11 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeWorkNormEditViewPresenter : DialogViewPresenter<IEmployeeWorkNormEditView>, IEmployeeWorkNormEditViewPresenter
+    public class EmployeeWorkNormEditViewPresenter : EditViewPresenter<IEmployeeWorkNormEditView, EmployeeWorkNorm>, IEmployeeWorkNormEditViewPresenter, IEditViewEvents
     {
         protected EmployeeWorkNormEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,6 +30,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IEmployeeWorkNormEditView TypedView => (IEmployeeWorkNormEditView)(object)View;
+        private IEmployeeWorkNormProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeWorkNormProxyService>();
+
+        protected override EmployeeWorkNorm GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(EmployeeWorkNorm entity)
+        {
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(EmployeeWorkNorm entity)
+        {
+            entity.StartDate = TypedView.StartDate;
+            entity.EndDate = TypedView.EndDate;
+            entity.TimeNorm = TypedView.TimeNorm;
+        }
+
+        protected override void UpdateEntity(EmployeeWorkNorm entity)
+        {
+            Proxy.Update(entity);
+        }
     }
 }

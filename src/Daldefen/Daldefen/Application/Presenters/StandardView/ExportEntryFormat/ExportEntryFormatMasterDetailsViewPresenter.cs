@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class ExportEntryFormatMasterDetailsViewPresenter : MasterDetailsViewPresenter<IExportEntryFormatMasterDetailsView>, IExportEntryFormatMasterDetailsViewPresenter
+    public class ExportEntryFormatMasterDetailsViewPresenter : MasterDetailsViewPresenter<IExportEntryFormatMasterDetailsView>, IExportEntryFormatMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected ExportEntryFormatMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -6,11 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class GroupEditViewPresenter : DialogViewPresenter<IGroupEditView>, IGroupEditViewPresenter
+    public class GroupEditViewPresenter : EditViewPresenter<IGroupEditView, Group>, IGroupEditViewPresenter, IEditViewEvents
     {
         protected GroupEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,6 +30,33 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IGroupEditView TypedView => (IGroupEditView)(object)View;
+        private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
+
+        protected override Group GetEntityById(int id)
+        {
+            return Proxy.GetById(id);
+        }
+
+        protected override void FillControls(Group entity)
+        {
+            TypedView.FillControls(entity);
+        }
+
+        protected override void ReadEntity(Group entity)
+        {
+            entity.Name = TypedView.FullName;
+            entity.Comment1 = TypedView.Comment1;
+            entity.Comment2 = TypedView.Comment2;
+        }
+
+        protected override void UpdateEntity(Group entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Group entity)
+        {
+            return ValidateName("FullName", entity.Name);
+        }
     }
 }

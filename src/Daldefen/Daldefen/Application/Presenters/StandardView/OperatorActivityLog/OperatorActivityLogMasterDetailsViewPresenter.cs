@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView.Operator;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class OperatorActivityLogMasterDetailsViewPresenter : MasterDetailsViewPresenter<IOperatorActivityLogMasterDetailsView>, IOperatorActivityLogMasterDetailsViewPresenter
+    public class OperatorActivityLogMasterDetailsViewPresenter : MasterDetailsViewPresenter<IOperatorActivityLogMasterDetailsView>, IOperatorActivityLogMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected OperatorActivityLogMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -36,12 +36,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
 
         public virtual void OnOkCommand()
         {
-            CloseDialog(EditViewDialogResult.Success);
+            CloseDialog(AssignViewDialogResult.Success);
         }
 
         public virtual void OnCancelCommand()
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            CloseDialog(AssignViewDialogResult.Canceled);
         }
 
         public void OnSelectedRowChanged()

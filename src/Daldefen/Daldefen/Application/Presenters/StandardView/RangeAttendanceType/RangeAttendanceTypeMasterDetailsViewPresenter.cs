@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class RangeAttendanceTypeMasterDetailsViewPresenter : MasterDetailsViewPresenter<IRangeAttendanceTypeMasterDetailsView>, IRangeAttendanceTypeMasterDetailsViewPresenter
+    public class RangeAttendanceTypeMasterDetailsViewPresenter : MasterDetailsViewPresenter<IRangeAttendanceTypeMasterDetailsView>, IRangeAttendanceTypeMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected RangeAttendanceTypeMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class ReportAutomaticMasterDetailsViewPresenter : MasterDetailsViewPresenter<IReportAutomaticMasterDetailsView>, IReportAutomaticMasterDetailsViewPresenter
+    public class ReportAutomaticMasterDetailsViewPresenter : MasterDetailsViewPresenter<IReportAutomaticMasterDetailsView>, IReportAutomaticMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected ReportAutomaticMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -9,10 +9,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Domain.Security.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenRoleAddViewPresenter : AddViewPresenter<IRoleAddView, Role>, IRoleAddViewPresenter
+    public class DaldefenRoleAddViewPresenter : AddViewPresenter<IRoleAddView, Role>, IRoleAddViewPresenter, IAddViewEvents
     {
         protected DaldefenRoleAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

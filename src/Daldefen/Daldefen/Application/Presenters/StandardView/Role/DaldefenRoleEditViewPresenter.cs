@@ -8,9 +8,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenRoleEditViewPresenter : DialogViewPresenter<IRoleEditView>, IRoleEditViewPresenter
+    public class DaldefenRoleEditViewPresenter : DialogViewPresenter<IRoleEditView>, IRoleEditViewPresenter, IEditViewEvents
     {
         protected DaldefenRoleEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
         public override short SystemObjectCode => 0;
 
         protected IRoleEditView TypedView => (IRoleEditView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }

@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class TerminalMasterDetailsViewPresenter : MasterDetailsViewPresenter<ITerminalMasterDetailsView>, ITerminalMasterDetailsViewPresenter
+    public class TerminalMasterDetailsViewPresenter : MasterDetailsViewPresenter<ITerminalMasterDetailsView>, ITerminalMasterDetailsViewPresenter, IMasterDetailsViewEvents
     {
         protected TerminalMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)

@@ -6,11 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class TerminalOptimisticConcurrencyViewPresenter : DialogViewPresenter<ITerminalOptimisticConcurrencyView>, ITerminalOptimisticConcurrencyViewPresenter
+    public class TerminalOptimisticConcurrencyViewPresenter : DialogViewPresenter<ITerminalOptimisticConcurrencyView>, ITerminalOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected TerminalOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         public override short SystemObjectCode => 0;
 
         protected ITerminalOptimisticConcurrencyView TypedView => (ITerminalOptimisticConcurrencyView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
     }
 }

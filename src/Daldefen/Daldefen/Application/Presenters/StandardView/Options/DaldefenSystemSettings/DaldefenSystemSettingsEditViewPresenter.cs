@@ -7,10 +7,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView;
+    using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenSystemSettingsEditViewPresenter : DialogViewPresenter<ISystemSettingsEditView>, IDaldefenSystemSettingsEditViewPresenter
+    public class DaldefenSystemSettingsEditViewPresenter : DialogViewPresenter<ISystemSettingsEditView>, IDaldefenSystemSettingsEditViewPresenter, IEditViewEvents
     {
         protected DaldefenSystemSettingsEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,5 +29,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
         public override short SystemObjectCode => 0;
 
         protected ISystemSettingsEditView TypedView => (ISystemSettingsEditView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
     }
 }
