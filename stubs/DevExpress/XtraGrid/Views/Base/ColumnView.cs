@@ -199,11 +199,14 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return null;
             }
-            if (column.UnboundType != UnboundColumnType.Bound)
+            if (column.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
             {
                 var args = new CustomColumnDataEventArgs(column, rowHandle, _rows[rowHandle], null, true);
-                CustomUnboundColumnData?.Invoke(this, args);
-                return args.Value;
+                CustomUnboundColumnData(this, args);
+                if (args.Value != null)
+                {
+                    return args.Value;
+                }
             }
             return Reader.GetValue(_rows[rowHandle], column.FieldName);
         }
@@ -1036,13 +1039,15 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             else if (dgvColumn is DataGridViewImageColumn)
             {
-                e.Value = value is Image image ? image : value is byte[] bytes && bytes.Length > 0 ? SafeImage(bytes) : null;
+                e.Value = (value is Image image ? image : value is byte[] bytes && bytes.Length > 0 ? SafeImage(bytes) : null) ?? EmptyImage;
             }
             else
             {
                 e.Value = GetDisplayText(handle, column, value);
             }
         }
+
+        private static readonly Image EmptyImage = new Bitmap(1, 1);
 
         private static Image SafeImage(byte[] bytes)
         {
