@@ -1,0 +1,75 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmployee
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    /// <summary>
+    /// Moves the employees the operator checks into the group of the dialog's key (or its
+    /// AssignViewParameters); GroupsToRefresh names the group and the groups they left.
+    /// </summary>
+    public class GroupAssignEmployeeViewPresenter : AssignViewPresenter<IGroupAssignEmployeeView, CheckableEmployee>, IGroupAssignEmployeeViewPresenter, IGroupAssignEmployeeViewEvents
+    {
+        protected GroupAssignEmployeeViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IGroupAssignEmployeeViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new GroupAssignEmployeeViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        public int[] GroupsToRefresh { get; private set; } = new int[0];
+
+        private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
+
+        /// <summary>
+        /// Every employee the operator sees, those of the group already checked.
+        /// </summary>
+        protected override IList<CheckableEmployee> GetEntities(int? ownerId)
+        {
+            return Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID)
+                .Select(e => new CheckableEmployee { ID = e.ID, DaldefenID = e.DaldefenID, FirstName = e.FirstName, LastName = e.LastName, GroupID = e.GroupID, Selected = ownerId != null && e.GroupID == ownerId })
+                .ToList();
+        }
+
+        protected override void FillControls(CheckableEmployee[] entities)
+        {
+            TypedView.InitColumns();
+            TypedView.FillControls(entities.ToList());
+        }
+
+        protected override void Assign(int? ownerId, int[] ids)
+        {
+            List<int> groups = new List<int>();
+            if (ownerId != null)
+                groups.Add(ownerId.Value);
+
+            foreach (int id in ids)
+            {
+                Employee employee = Proxy.GetById(id);
+                if (employee == null || employee.GroupID == ownerId)
+                    continue;
+
+                if (employee.GroupID != null)
+                    groups.Add(employee.GroupID.Value);
+                employee.GroupID = ownerId;
+                Proxy.Update(employee);
+            }
+
+            GroupsToRefresh = groups.Distinct().ToArray();
+        }
+    }
+}
