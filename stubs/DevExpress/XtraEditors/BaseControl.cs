@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors
 
         public string ToolTipTitle { get; set; }
 
-        public ToolTipIconType ToolTipIconType { get; set; }
+        public DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
 
         public ToolTipController ToolTipController { get; set; }
 

@@ -25,6 +25,7 @@ namespace DevExpress.XtraLayout
         private bool _initializing;
         private bool _layoutPending;
         private readonly List<Action<Graphics>> _painters = new List<Action<Graphics>>();
+        private readonly HashSet<Control> _disabledByLayout = new HashSet<Control>();
         private readonly List<KeyValuePair<Rectangle, Action>> _clickAreas = new List<KeyValuePair<Rectangle, Action>>();
 
         public LayoutControl()
@@ -484,7 +485,15 @@ namespace DevExpress.XtraLayout
             control.Visible = item.ContentVisible;
             if (!item.Enabled)
             {
-                control.Enabled = false;
+                if (control.Enabled)
+                {
+                    control.Enabled = false;
+                    _disabledByLayout.Add(control);
+                }
+            }
+            else if (_disabledByLayout.Remove(control))
+            {
+                control.Enabled = true;
             }
             placed.Add(control);
         }

@@ -21,7 +21,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         public Form Form { get; }
 
-        public Control Control => (Form as IDocumentContent)?.Content ?? (Form.Controls.Count > 0 ? Form.Controls[Form.Controls.Count - 1] : Form);
+        public Control Control => Form;
 
         public string Caption
         {
