@@ -18,6 +18,13 @@ namespace Dratara.Application.Services.Data
 
         int Count();
 
+        /// <summary>
+        /// Stores a new operator and returns its id.
+        /// </summary>
+        int Add(Operator systemOperator);
+
+        void Update(Operator systemOperator);
+
         void Delete(Operator systemOperator, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);
     }
 }

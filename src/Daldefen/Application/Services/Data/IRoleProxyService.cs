@@ -12,6 +12,13 @@ namespace Dratara.Application.Services.Data
 
         Role GetListItemById(int id);
 
+        IList<Role> GetAll();
+
+        /// <summary>
+        /// Stores a new role and returns its id.
+        /// </summary>
+        int Add(Role role);
+
         void Delete(Role role, bool deleteWithAutoUnlink);
 
         void Delete(Role role, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);
