@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarOptimisticConcurrencyViewPresenter : DialogViewPresenter<ICalendarOptimisticConcurrencyView>, ICalendarOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
+    public class CalendarOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<ICalendarOptimisticConcurrencyView, Calendar>, ICalendarOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected CalendarOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,16 +30,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ICalendarOptimisticConcurrencyView TypedView => (ICalendarOptimisticConcurrencyView)(object)View;
+        private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override Calendar GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(Calendar orginal, Calendar current, Calendar stored)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(orginal, current, stored);
         }
     }
 }

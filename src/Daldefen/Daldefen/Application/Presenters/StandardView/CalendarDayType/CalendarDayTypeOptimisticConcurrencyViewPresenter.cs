@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CalendarDayTypeOptimisticConcurrencyViewPresenter : DialogViewPresenter<ICalendarDayTypeOptimisticConcurrencyView>, ICalendarDayTypeOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
+    public class CalendarDayTypeOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<ICalendarDayTypeOptimisticConcurrencyView, CalendarDayType>, ICalendarDayTypeOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected CalendarDayTypeOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,16 +30,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ICalendarDayTypeOptimisticConcurrencyView TypedView => (ICalendarDayTypeOptimisticConcurrencyView)(object)View;
+        private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override CalendarDayType GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(CalendarDayType orginal, CalendarDayType current, CalendarDayType stored)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(orginal, current, stored);
         }
     }
 }

@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeOptimisticConcurrencyViewPresenter : DialogViewPresenter<IEmployeeOptimisticConcurrencyView>, IEmployeeOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
+    public class EmployeeOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<IEmployeeOptimisticConcurrencyView, Employee>, IEmployeeOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected EmployeeOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,16 +30,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IEmployeeOptimisticConcurrencyView TypedView => (IEmployeeOptimisticConcurrencyView)(object)View;
+        private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override Employee GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(Employee orginal, Employee current, Employee stored)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(orginal, current, stored);
         }
     }
 }

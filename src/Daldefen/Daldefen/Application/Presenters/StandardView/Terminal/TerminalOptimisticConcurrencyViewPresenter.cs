@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class TerminalOptimisticConcurrencyViewPresenter : DialogViewPresenter<ITerminalOptimisticConcurrencyView>, ITerminalOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
+    public class TerminalOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<ITerminalOptimisticConcurrencyView, Terminal>, ITerminalOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected TerminalOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,16 +30,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ITerminalOptimisticConcurrencyView TypedView => (ITerminalOptimisticConcurrencyView)(object)View;
+        private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override Terminal GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(Terminal orginal, Terminal current, Terminal stored)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(orginal, current, stored);
         }
     }
 }

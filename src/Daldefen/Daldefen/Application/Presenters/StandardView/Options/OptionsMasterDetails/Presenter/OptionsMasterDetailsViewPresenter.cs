@@ -1,17 +1,24 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.OptionsMasterDetails.Presenter
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView.Options.OptionsMasterDetails;
+    using Dratara.Daldefen.Domain.Enumerations;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
+    /// <summary>
+    /// The options: the automatic import and the application settings, each a tab with its own
+    /// presenter; the tab shown is read again when it is selected.
+    /// </summary>
     public class OptionsMasterDetailsViewPresenter : StandardViewPresenter<IOptionsMasterDetailsView>, IOptionsMasterDetailsViewPresenter, IOptionsMasterDetailsViewEvents
     {
+        private IAutoImportEventConfigDetailsViewPresenter _autoImportPresenter;
+        private IApplicationSettingsDetailsViewPresenter _applicationSettingsPresenter;
+
         protected OptionsMasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -27,24 +34,71 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.OptionsMa
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        public void OnTestCommand()
+        protected override void SetView(IBaseView view)
         {
-            OnRefreshCommand();
+            base.SetView(view);
+            if (view == null)
+                return;
+
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            if (_autoImportPresenter == null)
+                _autoImportPresenter = presenterManager.CreatePresenterInstance<IAutoImportEventConfigDetailsViewPresenter>(GetHashCode().ToString());
+            if (_applicationSettingsPresenter == null)
+                _applicationSettingsPresenter = presenterManager.CreatePresenterInstance<IApplicationSettingsDetailsViewPresenter>(GetHashCode().ToString());
+
+            if (TypedView.AutoImportDetailsView != null)
+                _autoImportPresenter.View = TypedView.AutoImportDetailsView;
+            if (TypedView.ApplicationSettingsDetailsView != null)
+                _applicationSettingsPresenter.View = TypedView.ApplicationSettingsDetailsView;
         }
 
-        public void OnObjectTypeChanged()
+        public override void FillView()
         {
-            OnRefreshCommand();
+            ISystemParametersService systemParameters = Services.GetService<IServerProxy>().GetService<ISystemParametersService>();
+            TypedView.FillWorkMode(systemParameters.GetWorkModeByName(SystemParameters.RCPMASTER_APP_WORK_MODE));
+            RefreshCurrentTab();
         }
 
-        public void OnLoadPreviewCommand()
+        /// <summary>
+        /// Reads the data of the tab shown again.
+        /// </summary>
+        private void RefreshCurrentTab()
         {
-            OnRefreshCommand();
+            IView tab = TypedView.CurrentTabDetailsView;
+            if (tab == null)
+                return;
+
+            if (ReferenceEquals(tab, _autoImportPresenter?.View))
+                _autoImportPresenter.OnRefreshCommand();
+            else if (ReferenceEquals(tab, _applicationSettingsPresenter?.View))
+                _applicationSettingsPresenter.OnRefreshCommand();
         }
 
         public void OnCurrentDetailsTabChanged()
         {
-            OnRefreshCommand();
+            RefreshCurrentTab();
+        }
+
+        public void OnObjectTypeChanged()
+        {
+            RefreshCurrentTab();
+        }
+
+        public void OnLoadPreviewCommand()
+        {
+            RefreshCurrentTab();
+        }
+
+        public void OnTestCommand()
+        {
+            RefreshCurrentTab();
+        }
+
+        public override void Dispose()
+        {
+            _autoImportPresenter?.Dispose();
+            _applicationSettingsPresenter?.Dispose();
+            base.Dispose();
         }
     }
 }

@@ -1,0 +1,9 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+
+namespace Dratara.Daldefen.Application.Presenters.StandardView
+{
+    public interface IEmailAccountConfigEditViewPresenter : IEditViewPresenter
+    {
+    }
+}

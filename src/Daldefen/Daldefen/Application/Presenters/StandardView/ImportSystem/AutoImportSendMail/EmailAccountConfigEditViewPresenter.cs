@@ -1,0 +1,47 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem.AutoImportSendMail
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
+    public class EmailAccountConfigEditViewPresenter : DialogViewPresenter<IEmailAccountConfigEditView>, IEmailAccountConfigEditViewPresenter, IEmailAccountConfigEditViewEvents
+    {
+        protected EmailAccountConfigEditViewPresenter(IServiceProvider services, string viewRunParameters)
+            : base(services, viewRunParameters)
+        {
+        }
+
+        public static IEmailAccountConfigEditViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
+        {
+            return new EmailAccountConfigEditViewPresenter(services, viewRunParameters);
+        }
+
+        /// <summary>
+        /// The view shows no system object of its own.
+        /// </summary>
+        public override short SystemObjectCode => 0;
+
+        protected IEmailAccountConfigEditView TypedView => (IEmailAccountConfigEditView)(object)View;
+
+        public virtual void OnOkCommand()
+        {
+            CloseDialog(EditViewDialogResult.Success);
+        }
+
+        public virtual void OnCancelCommand()
+        {
+            CloseDialog(EditViewDialogResult.Canceled);
+        }
+
+        public void OnEditCommand()
+        {
+            OnRefreshCommand();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Dratara.Application.Presenters.TreeView.Core;
+
+namespace Dratara.Daldefen.Application.Presenters.TreeView
+{
+    public interface IAdministrationTreeViewPresenter : ITreeViewPresenter
+    {
+    }
+}
