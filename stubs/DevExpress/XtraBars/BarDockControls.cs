@@ -32,6 +32,10 @@ namespace DevExpress.XtraBars
             {
                 control.Manager = _manager;
             }
+            if (_manager != null && !_manager.IsLoading)
+            {
+                _manager.RebuildBars();
+            }
         }
 
         public void AddRange(BarDockControl[] controls)
