@@ -21,7 +21,6 @@ using Dratara.Daldefen.Domain.MainModule.Entities;
 using Dratara.Daldefen.Domain.Views;
 using Dratara.Daldefen.Domain.ViewParameters;
 using Dratara.Daldefen.Domain.ViewsParameters;
-using Dratara.Application.Presenters.Controls.Dialogs;
 using Dratara.Daldefen.Application.Presenters.Controls.Views;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Core;

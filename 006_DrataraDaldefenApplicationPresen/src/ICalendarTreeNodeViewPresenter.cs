@@ -1,4 +1,3 @@
-using Dratara.Application.Presenters.Controls.Dialogs;
 using Dratara.Application.Presenters.Core;
 using Dratara.Daldefen.Application.Presenters.Localization;
 using Dratara.Daldefen.Application.Presenters.StandardView;

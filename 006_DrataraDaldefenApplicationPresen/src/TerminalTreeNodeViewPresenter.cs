@@ -2,7 +2,6 @@ using NLog;
 using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Presenters.Core.ServerProxy;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Daldefen.Application.Presenters.TreeView.Properties;
