@@ -40,6 +40,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static BandedGridColumn CellHorzAlignment(this BandedGridColumn column, HorzAlignment alignment)
+        {
+            column.AppearanceCell.TextOptions.HAlignment = alignment;
+            return column;
+        }
+
         public static BandedGridColumn RepositoryItem(this BandedGridColumn column, RepositoryItem repositoryItem)
         {
             column.ColumnEdit = repositoryItem;

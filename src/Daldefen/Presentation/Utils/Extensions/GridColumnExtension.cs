@@ -65,6 +65,25 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn CellHorzAlignment(this GridColumn column, HorzAlignment alignment)
+        {
+            column.AppearanceCell.TextOptions.HAlignment = alignment;
+            return column;
+        }
+
+        public static GridColumn CellVertAlignment(this GridColumn column, VertAlignment alignment)
+        {
+            column.AppearanceCell.TextOptions.VAlignment = alignment;
+            return column;
+        }
+
+        /// <summary>Whether the user may drag the column to another place.</summary>
+        public static GridColumn AllowMove(this GridColumn column, bool allowMove)
+        {
+            column.OptionsColumn.AllowMove = allowMove;
+            return column;
+        }
+
         public static GridColumn GroupIndex(this GridColumn column, int groupIndex)
         {
             column.GroupIndex = groupIndex;
