@@ -1,16 +1,11 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.ActiveDirectoryIntegrationView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.ActiveDirectoryIntegrationView;
-    using Dratara.Application.Views.StandardView.Core;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
-    public class DomainUsersListViewPresenter : DialogViewPresenter<IDomainUsersListView>, IDomainUsersListViewPresenter, IDialogViewEvents
+    public class DomainUsersListViewPresenter : NameSelectionViewPresenter<IDomainUsersListView>, IDomainUsersListViewPresenter
     {
         protected DomainUsersListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -22,21 +17,14 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
             return new DomainUsersListViewPresenter(services, viewRunParameters);
         }
 
-        /// <summary>
-        /// The view shows no system object of its own.
-        /// </summary>
-        public override short SystemObjectCode => 0;
-
-        protected IDomainUsersListView TypedView => (IDomainUsersListView)(object)View;
-
-        public virtual void OnOkCommand()
+        protected override void FillControls(IEnumerable<string> names)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            ((IDomainUsersListView)(object)View).FillControls(names);
         }
 
-        public virtual void OnCancelCommand()
+        protected override string GetSelectedName()
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            return ((IDomainUsersListView)(object)View).SelectedName;
         }
     }
 }

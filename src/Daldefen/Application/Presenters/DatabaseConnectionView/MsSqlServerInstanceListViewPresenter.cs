@@ -1,16 +1,11 @@
+using System.Collections.Generic;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.DatabaseConnectionView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Application.Presenters.DatabaseConnectionView
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.DatabaseConnectionView;
-    using Dratara.Application.Views.StandardView.Core;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
-    public class MsSqlServerInstanceListViewPresenter : DialogViewPresenter<IMsSqlServerInstanceListView>, IMsSqlServerInstanceListViewPresenter, IDialogViewEvents
+    public class MsSqlServerInstanceListViewPresenter : NameSelectionViewPresenter<IMsSqlServerInstanceListView>, IMsSqlServerInstanceListViewPresenter
     {
         protected MsSqlServerInstanceListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -22,21 +17,14 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView
             return new MsSqlServerInstanceListViewPresenter(services, viewRunParameters);
         }
 
-        /// <summary>
-        /// The view shows no system object of its own.
-        /// </summary>
-        public override short SystemObjectCode => 0;
-
-        protected IMsSqlServerInstanceListView TypedView => (IMsSqlServerInstanceListView)(object)View;
-
-        public virtual void OnOkCommand()
+        protected override void FillControls(IEnumerable<string> names)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            ((IMsSqlServerInstanceListView)(object)View).FillControls(names);
         }
 
-        public virtual void OnCancelCommand()
+        protected override string GetSelectedName()
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            return ((IMsSqlServerInstanceListView)(object)View).SelectedName;
         }
     }
 }

@@ -1,16 +1,10 @@
+using Dratara.Application.Presenters.DatabaseConnectionView.Core;
+using Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.DatabaseConnectionView.MsSqlServerCe.MsSqlServerCeConnectionView;
-    using Dratara.Application.Views.StandardView.Core;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
-    public class MsSqlServerCeDynamicExternalConnectionViewPresenter : DialogViewPresenter<IMsSqlServerCeExternalConnectionView>, IMsSqlServerCeExternalConnectionViewPresenter, IEditViewEvents
+    public class MsSqlServerCeDynamicExternalConnectionViewPresenter : DatabaseConnectionViewPresenter<IMsSqlServerCeExternalConnectionView>, IMsSqlServerCeExternalConnectionViewPresenter
     {
         protected MsSqlServerCeDynamicExternalConnectionViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -20,28 +14,6 @@ namespace Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServerCe
         public static IMsSqlServerCeExternalConnectionViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
         {
             return new MsSqlServerCeDynamicExternalConnectionViewPresenter(services, viewRunParameters);
-        }
-
-        /// <summary>
-        /// The view shows no system object of its own.
-        /// </summary>
-        public override short SystemObjectCode => 0;
-
-        protected IMsSqlServerCeExternalConnectionView TypedView => (IMsSqlServerCeExternalConnectionView)(object)View;
-
-        public virtual void OnOkCommand()
-        {
-            CloseDialog(EditViewDialogResult.Success);
-        }
-
-        public virtual void OnCancelCommand()
-        {
-            CloseDialog(EditViewDialogResult.Canceled);
-        }
-
-        public void OnEditCommand()
-        {
-            OnRefreshCommand();
         }
     }
 }

@@ -1,16 +1,13 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Application.Presenters.StandardView.Common
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.StandardView;
-    using Dratara.Application.Views.StandardView.Core;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
-    public class DeletingTransactionExceptionViewPresenter : DialogViewPresenter<IDeletingTransactionExceptionView>, IDeletingTransactionExceptionViewPresenter, IDialogViewEvents
+    /// <summary>
+    /// A record could not be deleted because other records refer to it; OK deletes it with its links removed.
+    /// </summary>
+    public class DeletingTransactionExceptionViewPresenter : ExceptionDialogViewPresenter<IDeletingTransactionExceptionView>, IDeletingTransactionExceptionViewPresenter
     {
         protected DeletingTransactionExceptionViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -22,21 +19,13 @@ namespace Dratara.Application.Presenters.StandardView.Common
             return new DeletingTransactionExceptionViewPresenter(services, viewRunParameters);
         }
 
-        /// <summary>
-        /// The view shows no system object of its own.
-        /// </summary>
-        public override short SystemObjectCode => 0;
+        protected override object OkResult => DeletingTransactionExceptionViewDialogResult.DeleteWithAutoUnlink;
 
-        protected IDeletingTransactionExceptionView TypedView => (IDeletingTransactionExceptionView)(object)View;
+        protected override object CancelResult => DeletingTransactionExceptionViewDialogResult.Canceled;
 
-        public virtual void OnOkCommand()
+        protected override void FillControls(string message, string details)
         {
-            CloseDialog(EditViewDialogResult.Success);
-        }
-
-        public virtual void OnCancelCommand()
-        {
-            CloseDialog(EditViewDialogResult.Canceled);
+            ((IDeletingTransactionExceptionView)(object)View).FillControls(message, details);
         }
     }
 }

@@ -6,11 +6,13 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
     using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Domain.Security.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class OperatorOptimisticConcurrencyViewPresenter : DialogViewPresenter<IOperatorOptimisticConcurrencyView>, IOperatorOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
+    public class OperatorOptimisticConcurrencyViewPresenter : OptimisticConcurrencyViewPresenter<IOperatorOptimisticConcurrencyView, Operator>, IOperatorOptimisticConcurrencyViewPresenter, IOptimisticConcurrencyViewEvents
     {
         protected OperatorOptimisticConcurrencyViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,16 +29,16 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IOperatorOptimisticConcurrencyView TypedView => (IOperatorOptimisticConcurrencyView)(object)View;
+        private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override Operator GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(Operator orginal, Operator current, Operator stored)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(orginal, current, stored);
         }
     }
 }

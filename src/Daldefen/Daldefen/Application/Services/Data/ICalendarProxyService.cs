@@ -14,5 +14,10 @@ namespace Dratara.Daldefen.Application.Services.Data
         int Count();
 
         void Delete(Calendar calendar, bool autoUnlink, bool ignoreConcurrency);
+
+        /// <summary>Saves a new calendar and returns its ID.</summary>
+        int Add(Calendar calendar);
+
+        void Update(Calendar calendar);
     }
 }

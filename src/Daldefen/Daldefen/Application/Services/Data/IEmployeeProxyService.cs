@@ -24,5 +24,10 @@ namespace Dratara.Daldefen.Application.Services.Data
         /// concurrency exception.
         /// </summary>
         void Delete(Employee employee, bool autoUnlink, bool ignoreConcurrency);
+
+        /// <summary>Saves a new employee and returns its ID.</summary>
+        int Add(Employee employee);
+
+        void Update(Employee employee);
     }
 }

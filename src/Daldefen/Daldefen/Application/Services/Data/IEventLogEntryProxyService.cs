@@ -15,5 +15,16 @@ namespace Dratara.Daldefen.Application.Services.Data
 
         /// <summary>Month numbers (1-12) of the year that have entries.</summary>
         IList<int> GetYearMonthsWithEntries(int year);
+
+        IList<EventLogEntry> GetAll();
+
+        EventLogEntry GetById(int id);
+
+        /// <summary>Saves a new entry and returns its ID.</summary>
+        int Add(EventLogEntry eventLogEntry);
+
+        void Update(EventLogEntry eventLogEntry);
+
+        void Delete(EventLogEntry eventLogEntry, bool autoUnlink, bool ignoreConcurrency);
     }
 }

@@ -16,5 +16,10 @@ namespace Dratara.Daldefen.Application.Services.Data
         IList<Group> GetAllAssignedToSpecifiedOperatorWithAdditionals(int operatorId);
 
         void Delete(Group group, bool autoUnlink, bool ignoreConcurrency = false);
+
+        /// <summary>Saves a new group and returns its ID.</summary>
+        int Add(Group group);
+
+        void Update(Group group);
     }
 }

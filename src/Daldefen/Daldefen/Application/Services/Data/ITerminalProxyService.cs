@@ -12,5 +12,10 @@ namespace Dratara.Daldefen.Application.Services.Data
         int Count();
 
         void Delete(Terminal terminal, bool autoUnlink, bool ignoreConcurrency);
+
+        /// <summary>Saves a new terminal and returns its ID.</summary>
+        int Add(Terminal terminal);
+
+        void Update(Terminal terminal);
     }
 }

@@ -1,15 +1,18 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.DatabaseConnectionView;
+using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Views.DatabaseConnectionView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.DatabaseConnectionView;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.DatabaseConnectionView;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
+    /// <summary>
+    /// The operator chooses the data source to work with (OK or a double click), adds one through
+    /// the connection dialog or removes one; OK ends the dialog with Success once a source is
+    /// chosen.
+    /// </summary>
     public class DaldefenDataSourceListViewPresenter : DialogViewPresenter<IDataSourceListView>, IDataSourceListViewPresenter, IDataSourceListViewEvents
     {
         protected DaldefenDataSourceListViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -23,50 +26,89 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         }
 
         /// <summary>
-        /// The view shows no system object of its own.
+        /// The dialog shows no system object.
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IDataSourceListView TypedView => (IDataSourceListView)(object)View;
+        private IDataSourceListView TypedView => (IDataSourceListView)(object)View;
 
-        public virtual void OnOkCommand()
+        private IDataSourceService DataSources => Services.GetService<IDataSourceService>();
+
+        public override void FillView()
         {
+            TypedView.FillControls(DataSources.GetDataSources());
+        }
+
+        public void OnOkCommand()
+        {
+            object dataSource = TypedView.GetSelectedRowId();
+            if (dataSource == null)
+            {
+                View.ShowWarning(StandardViewLocalization.NothingSelectedText);
+                return;
+            }
+
+            DataSources.SetCurrentDataSource(dataSource);
             CloseDialog(EditViewDialogResult.Success);
         }
 
-        public virtual void OnCancelCommand()
+        public void OnCancelCommand()
         {
             CloseDialog(EditViewDialogResult.Canceled);
         }
 
+        /// <summary>
+        /// A new data source gets its connection in the connection dialog.
+        /// </summary>
         public void OnAddCommand()
         {
-            OnRefreshCommand();
+            MsSqlServerConnectionViewPresenter presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IMsSqlServerConnectionViewPresenter>() as MsSqlServerConnectionViewPresenter;
+            if (presenter == null)
+                return;
+
+            object result = EditViewDialogResult.Canceled;
+            presenter.ShowDialog(r => result = r, null, View);
+            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+            {
+                DataSources.AddDataSource(presenter.ConnectionString);
+                FillView();
+            }
         }
 
+        /// <summary>
+        /// Opening a row chooses it.
+        /// </summary>
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            OnOkCommand();
         }
 
         public void OnDeleteCommand()
         {
-            OnRefreshCommand();
+            object dataSource = TypedView.GetSelectedRowId();
+            if (dataSource == null)
+                return;
+
+            if (!Services.GetService<IViewLoader>().QueryConfirmation(StandardViewLocalization.DeleteQuestionText, StandardMessageBoxTitles.Confirmation))
+                return;
+
+            DataSources.RemoveDataSource(dataSource);
+            TypedView.RemoveSelectedRow();
         }
 
         public void OnSelectAllCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnReportCommand()
         {
-            OnRefreshCommand();
+            FillView();
         }
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -1,15 +1,15 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Views.StandardView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Common;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.StandardView;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
+    /// <summary>
+    /// The operator logs in before the database schema is migrated, as in the login dialog.
+    /// </summary>
     public class DaldefenLoginViewBeforeMigrationPresenter : DialogViewPresenter<ILoginViewBeforeMigration>, ILoginViewBeforeMigrationPresenter, ILoginViewEvents
     {
         protected DaldefenLoginViewBeforeMigrationPresenter(IServiceProvider services, string viewRunParameters)
@@ -23,18 +23,31 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         }
 
         /// <summary>
-        /// The view shows no system object of its own.
+        /// The dialog shows no system object.
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ILoginViewBeforeMigration TypedView => (ILoginViewBeforeMigration)(object)View;
+        private ILoginViewBeforeMigration TypedView => (ILoginViewBeforeMigration)(object)View;
 
-        public virtual void OnOkCommand()
+        public void OnOkCommand()
         {
+            string login = TypedView.Login;
+            if (string.IsNullOrWhiteSpace(login))
+            {
+                View.ShowWarning(LoginLocalization.LoginRequiredText);
+                return;
+            }
+
+            if (!Services.GetService<ISessionService>().LogIn(login, TypedView.Password))
+            {
+                View.ShowError(LoginLocalization.LoginFailedText);
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 
-        public virtual void OnCancelCommand()
+        public void OnCancelCommand()
         {
             CloseDialog(EditViewDialogResult.Canceled);
         }

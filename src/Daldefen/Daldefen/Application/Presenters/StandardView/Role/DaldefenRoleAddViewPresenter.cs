@@ -34,19 +34,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.SetDefaultValues(new Role());
         }
 
         protected override Role ReadEntity()
         {
             return new Role
             {
+                Name = TypedView.FullName,
+                Description = TypedView.Description,
             };
         }
 
         protected override int InsertEntity(Role entity)
         {
             return Proxy.Add(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Role entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }

@@ -7,11 +7,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
     using Dratara.Application.Presenters.StandardView.Common;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
     using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Domain.Security.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenRoleEditViewPresenter : DialogViewPresenter<IRoleEditView>, IRoleEditViewPresenter, IEditViewEvents
+    public class DaldefenRoleEditViewPresenter : EditViewPresenter<IRoleEditView, Role>, IRoleEditViewPresenter, IEditViewEvents
     {
         protected DaldefenRoleEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,21 +30,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IRoleEditView TypedView => (IRoleEditView)(object)View;
+        private IRoleProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRoleProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override Role GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(Role entity)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(entity);
         }
 
-        public void OnEditCommand()
+        protected override void ReadEntity(Role entity)
         {
-            OnRefreshCommand();
+            entity.Name = TypedView.FullName;
+            entity.Description = TypedView.Description;
+        }
+
+        protected override void UpdateEntity(Role entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Role entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }
