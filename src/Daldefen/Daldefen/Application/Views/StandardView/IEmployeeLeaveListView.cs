@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DevExpress.XtraPrinting;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
-using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {

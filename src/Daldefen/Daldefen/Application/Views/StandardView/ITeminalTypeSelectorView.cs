@@ -1,11 +1,13 @@
-using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Dialog that asks which kind of terminal to add.
     /// </summary>
-    public interface ITeminalTypeSelectorView : IView
+    public interface ITeminalTypeSelectorView : IDialogView
     {
+        /// <summary>0: PR602LCD, 1: DALDEFEN Point, 2: any other terminal.</summary>
+        int SelectedWorkMode { get; }
     }
 }
