@@ -931,7 +931,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     {
                         dgvColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     }
-                    else if (h == HorzAlignment.Far || (h == HorzAlignment.Default && IsNumeric(type)))
+                    else if (h == HorzAlignment.Far || (h == HorzAlignment.Default && IsNumeric(type) && (column.ColumnEdit == null || column.ColumnEdit is RepositoryItemSpinEdit || column.ColumnEdit.GetType() == typeof(RepositoryItemTextEdit))))
                     {
                         dgvColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     }
@@ -1111,12 +1111,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (!HasCustomDraw || e.RowIndex < 0 || e.RowIndex >= _order.Count || e.ColumnIndex < 0)
+            if (e.RowIndex < 0 || e.RowIndex >= _order.Count || e.ColumnIndex < 0)
             {
                 return;
             }
             var grid = (DataGridView)sender;
             var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+            if (!HasCustomDraw)
+            {
+                PaintImageComboCell(e, column);
+                return;
+            }
             var handle = _order[e.RowIndex];
             var value = GetRowCellValue(handle, column);
             var appearance = new AppearanceObject();
@@ -1135,6 +1140,44 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background);
                 e.Handled = true;
             }
+        }
+
+        /// <summary>An image combo cell shows its item's image before the text.</summary>
+        private void PaintImageComboCell(DataGridViewCellPaintingEventArgs e, GridColumn column)
+        {
+            if (!(column?.ColumnEdit is RepositoryItemImageComboBox combo) || combo.SmallImages == null)
+            {
+                return;
+            }
+            var item = combo.Items.GetItem(GetRowCellValue(_order[e.RowIndex], column));
+            Image image = null;
+            if (item != null && item.ImageIndex >= 0)
+            {
+                if (combo.SmallImages is ImageList list && item.ImageIndex < list.Images.Count)
+                {
+                    image = list.Images[item.ImageIndex];
+                }
+                else if (combo.SmallImages is ImageCollection collection && item.ImageIndex < collection.Images.Count)
+                {
+                    image = collection.Images[item.ImageIndex];
+                }
+            }
+            if (image == null)
+            {
+                return;
+            }
+            var selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var back = new SolidBrush(selected ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+            {
+                e.Graphics.FillRectangle(back, e.CellBounds);
+            }
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
+            var size = Math.Min(16, e.CellBounds.Height - 2);
+            e.Graphics.DrawImage(image, new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size, size));
+            var text = e.FormattedValue?.ToString() ?? string.Empty;
+            var textBounds = new Rectangle(e.CellBounds.X + size + 4, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - size - 4), e.CellBounds.Height);
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, textBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
         }
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
