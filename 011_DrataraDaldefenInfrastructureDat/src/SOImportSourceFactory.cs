@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using Dratara.Application.Services.Core;
 using Dratara.Infrastructure.Data.Import;
-using Dratara.Daldefen.Application.Services.Data.AppSettings;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 using Dratara.Daldefen.Infrastructure.Utils.Helpers;
 

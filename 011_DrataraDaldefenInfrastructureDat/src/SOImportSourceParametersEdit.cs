@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
-using Dratara.Daldefen.Application.Services.Data.AppSettings;
 using Dratara.Daldefen.Infrastructure.Utils.Helpers;
 
 namespace Dratara.Daldefen.Infrastructure.Data.Import.SO
