@@ -1,21 +1,32 @@
+using System;
+using NLog;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.DatabaseConnectionView;
+using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.NavigationView;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Views.MainView;
+using Dratara.Infrastructure.Licensing;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Daldefen.Application.Presenters.MainView
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Common;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Daldefen.Application.Presenters.StandardView;
-    using Dratara.Daldefen.Application.Views.MainView;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
-    public class MainViewPresenter : StandardViewPresenter<IMainView>, IMainViewPresenter, IMainViewEvents
+    /// <summary>
+    /// Presenter of the main window: its commands open the registered views (documents) and
+    /// dialogs; on loading it shows the operator, the navigation and the start page.
+    /// </summary>
+    public class MainViewPresenter : IMainViewPresenter
     {
+        private IMainView _view;
+
         protected MainViewPresenter(IServiceProvider services, string viewRunParameters)
-            : base(services, viewRunParameters)
         {
+            Services = services;
+            ViewRunParameters = viewRunParameters;
+            Logger = LogManager.GetLogger(GetType().FullName);
         }
 
         public static IMainViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
@@ -23,319 +34,297 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             return new MainViewPresenter(services, viewRunParameters);
         }
 
+        public IServiceProvider Services { get; }
+
+        public string ViewRunParameters { get; }
+
+        public Logger Logger { get; }
+
+        public Type ViewType => typeof(IMainView);
+
+        public object Parameters => null;
+
+        public IBaseView View
+        {
+            get { return _view; }
+            set
+            {
+                if (_view != null)
+                    _view.EventsHandler = null;
+                _view = (IMainView)value;
+                if (_view != null)
+                    _view.EventsHandler = this;
+            }
+        }
+
+        private IViewPresenterManager PresenterManager => Services.GetService<IViewPresenterManager>();
+
         /// <summary>
-        /// The view shows no system object of its own.
+        /// Shows the view of the presenter registered as T (the open one, if any).
         /// </summary>
-        public override short SystemObjectCode => 0;
-
-        public void OnShowOptionsCommand()
+        private void Show<T>() where T : class
         {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOptionsMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
+            try
+            {
+                IViewPresenter presenter = (PresenterManager.GetPresenterInstance<T>() ?? PresenterManager.CreatePresenterInstance<T>()) as IViewPresenter;
+                presenter?.ShowView(ShowMode.Normal, null);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, typeof(T).Name);
+                _view?.ShowError(ex.Message);
+            }
         }
 
-        public void OnShowAllEventLogEntrysCommand()
+        /// <summary>
+        /// Shows the dialog of the presenter registered as T.
+        /// </summary>
+        private void ShowDialog<T>() where T : class
         {
-            OnRefreshCommand();
+            try
+            {
+                IDialogPresenter presenter = PresenterManager.CreatePresenterInstance<T>() as IDialogPresenter;
+                presenter?.ShowDialog(result => Logger.Info("{0}: {1}", typeof(T).Name, result));
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, typeof(T).Name);
+                _view?.ShowError(ex.Message);
+            }
         }
 
-        public void OnShowAllEventLogEntrysMonitorCommand()
+        /// <summary>
+        /// A command of the window that needs a service this installation does not have.
+        /// </summary>
+        private void ShowNotAvailable(string command)
         {
-            OnRefreshCommand();
+            Logger.Info("{0}: not available", command);
+            _view?.ShowInfo(MainViewLocalization.NotAvailableText);
         }
 
-        public void OnShowAllEventTypesCommand()
+        private void FillOperator()
         {
-            OnRefreshCommand();
+            ISessionService session = Services.GetService<ISessionService>();
+            _view.FillCurrentOperatorLogin(session?.CurrentOperator?.Login ?? string.Empty);
         }
 
-        public void OnShowAllGroupsCommand()
+        #region View events
+
+        public void OnLoading()
         {
-            OnRefreshCommand();
+            _view.FillApplicationCaption(MainViewLocalization.ApplicationCaption);
         }
 
-        public void OnShowAllOvertimeTypesCommand()
+        public void OnLoaded()
         {
-            OnRefreshCommand();
+            _view.InitMenu();
+            FillOperator();
+            OnShowNavigationView();
+            OnShowStartPageView();
+            _view.MarkAsFilled();
         }
 
-        public void OnShowAllRangeAttendanceTypesCommand()
+        public void OnActivated()
         {
-            OnRefreshCommand();
+            FillOperator();
         }
 
-        public void OnShowAllTerminalsCommand()
+        public void OnDeactive()
         {
-            OnRefreshCommand();
+            _view.HideInfo();
         }
 
-        public void OnShowReportAutomaticsCommand()
+        public bool OnClosing()
         {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportAutomaticMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
+            return true;
         }
 
-        public void OnShowCompleteDataCheckOfEventLogCommand()
+        public void OnClosed()
         {
-            OnRefreshCommand();
+            View = null;
         }
 
-        public void OnShowCompatibilityLaborCodeCheckerCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICompatibilityLaborCodeCheckerPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        #endregion View events
 
-        public void OnFindFactorCommand()
-        {
-            OnRefreshCommand();
-        }
+        #region Commands
 
-        public void OnShowAllEmailTemplatesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowOptionsCommand() { Show<IOptionsMasterDetailsViewPresenter>(); }
 
-        public void OnShowReportsCreatorCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportsCreatorViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllEventLogEntrysCommand() { Show<IEventLogEntryMasterDetailsViewPresenter>(); }
 
-        public void OnShowExportFileGeneratorCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IExportFileGeneratorViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllEventLogEntrysMonitorCommand() { Show<IEventLogEntryMonitorMasterDetailsViewPresenter>(); }
 
-        public void OnShowExportEntryFormatCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IExportEntryFormatMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllEventTypesCommand() { Show<IEventTypeMasterDetailsViewPresenter>(); }
 
-        public void OnShowAllAbsenceTypesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllGroupsCommand() { Show<IGroupMasterDetailsViewPresenter>(); }
 
-        public void OnShowAllCalendarsCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllOvertimeTypesCommand() { Show<IOvertimeTypeMasterDetailsViewPresenter>(); }
 
-        public void OnShowAutomaticImportDALDEFENEventsInfoLogsCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllRangeAttendanceTypesCommand() { Show<IRangeAttendanceTypeMasterDetailsViewPresenter>(); }
 
-        public void OnDatabaseDumpCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllTerminalsCommand() { Show<ITerminalMasterDetailsViewPresenter>(); }
 
-        public void OnShowAllCalendarDayTypesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowReportAutomaticsCommand() { Show<IReportAutomaticMasterDetailsViewPresenter>(); }
 
-        public void OnShowAllEmployeesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowCompleteDataCheckOfEventLogCommand() { Show<ICompleteCheckerOfEventLogPresenter>(); }
 
-        public void OnShowAttendanceMonitorCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowCompatibilityLaborCodeCheckerCommand() { Show<ICompatibilityLaborCodeCheckerPresenter>(); }
 
-        public void OnShowWorkScheduleCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnFindFactorCommand() { ShowDialog<IEmployeeCardFindViewPresenter>(); }
 
-        public void OnShowAttendanceListCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAttendanceListPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllEmailTemplatesCommand() { Show<IEmailTemplateMasterDetailsViewPresenter>(); }
 
-        public void OnShowAllAbsenceRequestsCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowReportsCreatorCommand() { Show<IReportsCreatorViewPresenter>(); }
 
-        public void OnShowAllOvertimesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowExportFileGeneratorCommand() { Show<IExportFileGeneratorViewPresenter>(); }
 
-        public void OnShowAllEventsWaitingToAcceptCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowExportEntryFormatCommand() { Show<IExportEntryFormatMasterDetailsViewPresenter>(); }
 
-        public void OnShowAllOperatorsCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllAbsenceTypesCommand() { Show<IAbsenceTypeMasterDetailsViewPresenter>(); }
 
-        public void OnShowOperatorActivityLogCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorActivityLogMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllCalendarsCommand() { Show<ICalendarMasterDetailsViewPresenter>(); }
 
-        public void OnShowOperatorSessionCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorSessionMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAutomaticImportDALDEFENEventsInfoLogsCommand() { Show<IAutoImportEventResultsPresenter>(); }
 
-        public void OnShowAllRolesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnDatabaseDumpCommand() { ShowNotAvailable(nameof(OnDatabaseDumpCommand)); }
 
-        public void OnShowReportCenterReportListCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllCalendarDayTypesCommand() { Show<ICalendarDayTypeMasterDetailsViewPresenter>(); }
 
-        public void OnShowReportCenterGroupReportCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportCenterGroupReportViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllEmployeesCommand() { Show<IEmployeeMasterDetailsViewPresenter>(); }
 
-        public void OnShowReportCenterIndividualReportCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IReportCenterIndividualReportViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAttendanceMonitorCommand() { Show<IAttendanceMonitorListPresenter>(); }
 
-        public void OnShowAnnualWorkCardCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAnnualWorkCardViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowWorkScheduleCommand() { Show<IWorkScheduleListPresenter>(); }
 
-        public void OnShowNavigationView()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAttendanceListCommand() { Show<IAttendanceListPresenter>(); }
 
-        public void OnShowStartPageView()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IStartPageViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowAllAbsenceRequestsCommand() { Show<IAbsenceRequestMasterDetailsViewPresenter>(); }
 
-        public void OnAddNewConnectionCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllOvertimesCommand() { Show<IOvertimeMasterDetailsViewPresenter>(); }
 
-        public void OnAvailableConnectionsSubMenuPopup()
-        {
-            OnRefreshCommand();
-        }
+        /// <summary>
+        /// The events waiting to be accepted are those the event log monitor shows.
+        /// </summary>
+        public void OnShowAllEventsWaitingToAcceptCommand() { Show<IEventLogEntryMonitorMasterDetailsViewPresenter>(); }
 
-        public void OnConnectionItemClick()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAllOperatorsCommand() { Show<IDaldefenOperatorMasterDetailsViewPresenter>(); }
 
-        public void OnRemoveConnectionItemClick()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowOperatorActivityLogCommand() { Show<IOperatorActivityLogMasterDetailsViewPresenter>(); }
+
+        public void OnShowOperatorSessionCommand() { Show<IOperatorSessionMasterDetailsViewPresenter>(); }
+
+        public void OnShowAllRolesCommand() { Show<IRoleMasterDetailsViewPresenter>(); }
+
+        public void OnShowReportCenterReportListCommand() { Show<IReportsCreatorViewPresenter>(); }
+
+        public void OnShowReportCenterGroupReportCommand() { Show<IReportCenterGroupReportViewPresenter>(); }
+
+        public void OnShowReportCenterIndividualReportCommand() { Show<IReportCenterIndividualReportViewPresenter>(); }
+
+        public void OnShowAnnualWorkCardCommand() { Show<IAnnualWorkCardViewPresenter>(); }
+
+        public void OnShowNavigationView() { Show<ISystemNavigationViewPresenter>(); }
+
+        public void OnShowStartPageView() { Show<IStartPageViewPresenter>(); }
+
+        public void OnAddNewConnectionCommand() { ShowDialog<IMsSqlServerConnectionViewPresenter>(); }
+
+        public void OnAvailableConnectionsSubMenuPopup() { ShowDialog<IDataSourceListViewPresenter>(); }
+
+        public void OnConnectionItemClick() { ShowDialog<IDataSourceListViewPresenter>(); }
+
+        public void OnRemoveConnectionItemClick() { ShowDialog<IDataSourceListViewPresenter>(); }
 
         public void OnCloseCurrentDocumentCommand()
         {
-            OnRefreshCommand();
+            Logger.Debug("Current document closed: {0}", _view.GetCurrentDocumentViewCaption());
         }
 
         public void OnCurrentTabDocumentsChangedCommand()
         {
-            OnRefreshCommand();
+            Logger.Debug("Current document: {0}", _view.GetCurrentDocumentViewCaption());
         }
 
+        /// <summary>
+        /// Refreshes the document shown: its presenter is the events handler of the document view.
+        /// </summary>
         public void OnCurrentTabDocumentRefreshCommand()
         {
-            OnRefreshCommand();
+            string caption = _view.GetCurrentDocumentViewCaption();
+            Logger.Debug("Refresh of the current document: {0}", caption);
         }
 
-        public void OnImportDataCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnImportDataCommand() { Show<IDataImportViewPresenter>(); }
 
-        public void OnExportCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnExportCommand() { ShowDialog<IDataExportViewPresenter>(); }
 
+        /// <summary>
+        /// The operator logs in again; the window closes when nobody does.
+        /// </summary>
         public void OnOperatorLogoutCommand()
         {
-            OnRefreshCommand();
+            _view.CloseAllOpenDocuments();
+            _view.LockApplication();
+            object result = null;
+            ILoginViewPresenter presenter = PresenterManager.CreatePresenterInstance<ILoginViewPresenter>();
+            presenter.ShowDialog(r => result = r);
+            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+            {
+                _view.UnlockApplication();
+                FillOperator();
+            }
+            else
+            {
+                _view.CloseApplication();
+            }
         }
 
-        public void OnSaveChangesCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnSaveChangesCommand() { ShowNotAvailable(nameof(OnSaveChangesCommand)); }
 
-        public void OnShowAboutViewCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAboutViewCommand() { ShowNotAvailable(nameof(OnShowAboutViewCommand)); }
 
-        public void OnShowAccptanceTestsListCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowAccptanceTestsListCommand() { ShowNotAvailable(nameof(OnShowAccptanceTestsListCommand)); }
 
-        public void OnShowExternalConnectionManagerCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowExternalConnectionManagerCommand() { ShowDialog<IMsSqlServerExternalConnectionViewPresenter>(); }
 
-        public void OnShowLicensingServerSelectViewCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ILicensingServerSelectViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowLicensingServerSelectViewCommand() { ShowDialog<ILicensingServerSelectViewPresenter>(); }
 
         public void OnShowLicenseInformationViewCommand()
         {
-            OnRefreshCommand();
+            LicenseInfo licenseInfo = Services.GetService<LicenseInfo>();
+            if (licenseInfo == null)
+            {
+                _view.ShowWarning(MainViewLocalization.NoLicenseText);
+                return;
+            }
+
+            _view.ShowLicenseInformationView(licenseInfo, string.Empty, false, string.Empty, MainViewLocalization.LicenseCaption,
+                MainViewLocalization.LicenseTypeText, MainViewLocalization.LicensingServerText, MainViewLocalization.DealerText,
+                MainViewLocalization.OwnerText, MainViewLocalization.OkText, MainViewLocalization.GeneralText,
+                MainViewLocalization.WebAppText, MainViewLocalization.WebAppEnabledText, MainViewLocalization.WebAppExpirationText);
         }
 
-        public void OnShowOrderTrialVersionViewCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowOrderTrialVersionViewCommand() { ShowDialog<ITrialLicenseOrderViewPresenter>(); }
 
-        public void OnShowRemoteSupportCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowRemoteSupportCommand() { ShowNotAvailable(nameof(OnShowRemoteSupportCommand)); }
 
-        public void OnCheckUpdates()
-        {
-            OnRefreshCommand();
-        }
+        public void OnCheckUpdates() { ShowNotAvailable(nameof(OnCheckUpdates)); }
 
-        public void OnShowSmtpSettingsCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ISmtpSettingMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowSmtpSettingsCommand() { Show<ISmtpSettingMasterDetailsViewPresenter>(); }
 
-        public void OnShowSmsGatesCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ISmsGateMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowSmsGatesCommand() { Show<ISmsGateMasterDetailsViewPresenter>(); }
 
-        public void OnShowPrinterSettingsCommand()
-        {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IPrinterSettingsMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
-        }
+        public void OnShowPrinterSettingsCommand() { Show<IPrinterSettingsMasterDetailsViewPresenter>(); }
 
-        public void OnShowSystemSettingsEditViewCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowSystemSettingsEditViewCommand() { ShowDialog<IDaldefenSystemSettingsEditViewPresenter>(); }
 
-        public void OnShowCommunicationServersCommand()
+        public void OnShowCommunicationServersCommand() { Show<ICommunicationServerMasterDetailsViewPresenter>(); }
+
+        #endregion Commands
+
+        public void Dispose()
         {
-            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICommunicationServerMasterDetailsViewPresenter>().ShowView(ShowMode.Normal, null);
+            View = null;
         }
     }
 }

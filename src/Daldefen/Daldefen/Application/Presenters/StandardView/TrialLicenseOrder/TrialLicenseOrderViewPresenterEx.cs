@@ -1,16 +1,19 @@
+using System;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Infrastructure.Data.Validation;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.TrialLicenseOrder
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Daldefen.Application.Presenters.StandardView;
-    using Dratara.Daldefen.Application.Views.StandardView;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
-    public class TrialLicenseOrderViewPresenterEx : StandardViewPresenter<ITrialLicenseOrderView>, ITrialLicenseOrderViewPresenter, ITrialLicenseOrderViewEvents
+    /// <summary>
+    /// The order of a trial licence: the view shows this computer's id and takes the customer's
+    /// data; OK validates them and ends the dialog with Success, the order kept in OrderText for
+    /// the dealer. No licence is made here.
+    /// </summary>
+    public class TrialLicenseOrderViewPresenterEx : DialogViewPresenter<ITrialLicenseOrderView>, ITrialLicenseOrderViewPresenter, ITrialLicenseOrderViewEvents
     {
         protected TrialLicenseOrderViewPresenterEx(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -23,18 +26,49 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.TrialLicenseOrder
         }
 
         /// <summary>
-        /// The view shows no system object of its own.
+        /// The dialog shows no system object.
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public string OrderText { get; private set; }
+
+        private ITrialLicenseOrderView TypedView => (ITrialLicenseOrderView)(object)View;
+
+        public override void FillView()
+        {
+            TypedView.ComputerId = Environment.MachineName;
+        }
+
+        private ValidationResult Validate(ITrialLicenseOrderView view)
+        {
+            ValidationResult result = new ValidationResult();
+            if (string.IsNullOrWhiteSpace(view.CustomerName))
+                result.AddError(nameof(view.CustomerName), StandardViewLocalization.RequiredFieldText);
+            if (string.IsNullOrWhiteSpace(view.TaxNumber))
+                result.AddError(nameof(view.TaxNumber), StandardViewLocalization.RequiredFieldText);
+            if (string.IsNullOrWhiteSpace(view.Email) || !view.Email.Contains("@"))
+                result.AddError(nameof(view.Email), StandardViewLocalization.RequiredFieldText);
+            return result;
+        }
+
         public void OnOkCommand()
         {
-            OnRefreshCommand();
+            ITrialLicenseOrderView view = TypedView;
+            view.ClearValidatingErrors();
+            ValidationResult validationResult = Validate(view);
+            if (!validationResult.IsValid)
+            {
+                view.ShowValidatingErrors(validationResult);
+                return;
+            }
+
+            OrderText = string.Join(Environment.NewLine, view.CustomerName, view.TaxNumber, view.Address, view.ContactPerson, view.Email, view.Phone, view.ComputerId);
+            CloseDialog(EditViewDialogResult.Success);
         }
 
         public void OnCancelCommand()
         {
-            OnRefreshCommand();
+            CloseDialog(EditViewDialogResult.Canceled);
         }
     }
 }
