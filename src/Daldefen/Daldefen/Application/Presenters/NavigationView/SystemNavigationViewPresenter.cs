@@ -1,16 +1,23 @@
+using System;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.TreeView;
+using Dratara.Daldefen.Application.Views.NavigationView;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Daldefen.Application.Presenters.NavigationView
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Daldefen.Application.Views.NavigationView;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
+    /// <summary>
+    /// The docked navigation panel: it holds the configuration tree (groups, calendars, terminals,
+    /// event log), whose view the view factory makes and whose presenter fills it.
+    /// </summary>
     public class SystemNavigationViewPresenter : StandardViewPresenter<ISystemNavigationView>, ISystemNavigationViewPresenter
     {
+        public const string NavigationTreeViewName = "ConfigurationTreeView";
+
+        private IConfigurationTreeViewPresenter _treePresenter;
+
         protected SystemNavigationViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -22,8 +29,43 @@ namespace Dratara.Daldefen.Application.Presenters.NavigationView
         }
 
         /// <summary>
-        /// The view shows no system object of its own.
+        /// The panel shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        protected override void LoadViewWithViewLoader(IViewLoader viewLoader)
+        {
+            viewLoader.LoadToolView(this);
+        }
+
+        /// <summary>
+        /// The tree is made once, when the panel is first filled; its presenter's state machine runs
+        /// before the tree view raises its loading events.
+        /// </summary>
+        public override void FillView()
+        {
+            if (_treePresenter != null)
+                return;
+
+            IViewFactory viewFactory = Services.GetService<IViewFactory>();
+            IView treeView = viewFactory?.Make(NavigationTreeViewName, TypedView.Caption, NavigationTreeViewName, (System.Drawing.Image)null) as IView;
+            if (treeView == null)
+            {
+                Logger.Warn("No view factory makes the navigation tree view.");
+                return;
+            }
+
+            _treePresenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IConfigurationTreeViewPresenter>();
+            _treePresenter.StartStateMachine();
+            ((IBaseViewPresenter)_treePresenter).View = treeView;
+            TypedView.SetNavigationView(treeView);
+        }
+
+        public override void Dispose()
+        {
+            _treePresenter?.Dispose();
+            _treePresenter = null;
+            base.Dispose();
+        }
     }
 }

@@ -1,14 +1,16 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     using System;
-    using System.Collections.Generic;
-    using System.Linq;
     using Dratara.Application.Presenters.Core;
+    using Dratara.Application.Presenters.DatabaseConnectionView;
     using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
+    /// <summary>
+    /// The start page: its links open the import, the event log check, the reports, the card
+    /// search and the data sources.
+    /// </summary>
     public class StartPageViewPresenter : StandardViewPresenter<IStartPageView>, IStartPageViewPresenter, IStartPageViewEvents
     {
         protected StartPageViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -26,59 +28,60 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        public void OnTestCommand()
+        private IViewPresenterManager PresenterManager => Services.GetService<IViewPresenterManager>();
+
+        private void Show<T>() where T : class
         {
-            OnRefreshCommand();
+            try
+            {
+                IViewPresenter presenter = (PresenterManager.GetPresenterInstance<T>() ?? PresenterManager.CreatePresenterInstance<T>()) as IViewPresenter;
+                presenter?.ShowView(ShowMode.Normal, null);
+            }
+            catch (Exception ex)
+            {
+                ShowException(typeof(T).Name, ex);
+            }
         }
 
-        public void OnImportAndExportCommand()
+        private void ShowDialog<T>() where T : class
         {
-            OnRefreshCommand();
+            try
+            {
+                IDialogPresenter presenter = PresenterManager.CreatePresenterInstance<T>() as IDialogPresenter;
+                presenter?.ShowDialog(result => Logger.Info("{0}: {1}", typeof(T).Name, result));
+            }
+            catch (Exception ex)
+            {
+                ShowException(typeof(T).Name, ex);
+            }
         }
 
-        public void OnDiagnoseSystemCommand()
+        private void ShowNotAvailable(string command)
         {
-            OnRefreshCommand();
+            Logger.Info("{0}: not available", command);
+            View.ShowInfo(StartPageLocalization.NotAvailableText);
         }
 
-        public void OnReportWizardCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnTestCommand() { RefreshView(); }
 
-        public void OnShowReportCenterCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnImportAndExportCommand() { Show<IDataImportViewPresenter>(); }
 
-        public void OnFindUserCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnDiagnoseSystemCommand() { Show<ICompleteCheckerOfEventLogPresenter>(); }
 
-        public void OnRunDemoCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnReportWizardCommand() { Show<IReportsCreatorViewPresenter>(); }
 
-        public void OnAddNewConnectionCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnShowReportCenterCommand() { Show<IReportCenterGroupReportViewPresenter>(); }
 
-        public void OnShowHelpCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnFindUserCommand() { ShowDialog<IEmployeeCardFindViewPresenter>(); }
 
-        public void OnShowFaqCommand()
-        {
-            OnRefreshCommand();
-        }
+        public void OnRunDemoCommand() { ShowNotAvailable(nameof(OnRunDemoCommand)); }
 
-        public void OnShowTroubleshooting()
-        {
-            OnRefreshCommand();
-        }
+        public void OnAddNewConnectionCommand() { ShowDialog<IDataSourceListViewPresenter>(); }
+
+        public void OnShowHelpCommand() { ShowNotAvailable(nameof(OnShowHelpCommand)); }
+
+        public void OnShowFaqCommand() { ShowNotAvailable(nameof(OnShowFaqCommand)); }
+
+        public void OnShowTroubleshooting() { ShowNotAvailable(nameof(OnShowTroubleshooting)); }
     }
 }

@@ -1,14 +1,17 @@
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.WorkModeSelection;
+using Dratara.Daldefen.Domain.Enumerations;
+using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
+
 namespace Dratara.Daldefen.Application.Presenters.WorkModeSelection
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Daldefen.Application.Views.WorkModeSelection;
-    using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
-
+    /// <summary>
+    /// The operator chooses the work mode of a database (the dialog's parameters describe it); OK
+    /// stores the choice as the work-mode system parameter and ends the dialog with Success.
+    /// </summary>
     public class WorkModeSelectionViewPresenter : DialogViewPresenter<IWorkModeSelectionView>, IWorkModeSelectionViewPresenter, IWorkModeSelectionViewEvents
     {
         protected WorkModeSelectionViewPresenter(IServiceProvider services, string viewRunParameters)
@@ -22,25 +25,42 @@ namespace Dratara.Daldefen.Application.Presenters.WorkModeSelection
         }
 
         /// <summary>
-        /// The view shows no system object of its own.
+        /// The dialog shows no system object.
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IWorkModeSelectionView TypedView => (IWorkModeSelectionView)(object)View;
+        private IWorkModeSelectionView TypedView => (IWorkModeSelectionView)(object)View;
 
-        public virtual void OnOkCommand()
+        public override void FillView()
         {
+            TypedView.FillControls(Parameters?.ToString() ?? string.Empty);
+        }
+
+        public void OnOkCommand()
+        {
+            try
+            {
+                Services.GetService<IServerProxy>().GetService<ISystemParametersService>().SetParameter(SystemParameters.RCPMASTER_APP_WORK_MODE, TypedView.Value);
+            }
+            catch (System.Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 
-        public virtual void OnCancelCommand()
+        public void OnCancelCommand()
         {
             CloseDialog(EditViewDialogResult.Canceled);
         }
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -8,7 +8,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class CalendarDayEditViewPresenter : DialogViewPresenter<ICalendarDayEditView>, ICalendarDayEditViewPresenter, IEditViewEvents
@@ -29,6 +31,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay
         public override short SystemObjectCode => 0;
 
         protected ICalendarDayEditView TypedView => (ICalendarDayEditView)(object)View;
+
+        public override void FillView()
+        {
+            TypedView.FillCalendarDayTypes(Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetAll());
+        }
 
         public virtual void OnOkCommand()
         {
