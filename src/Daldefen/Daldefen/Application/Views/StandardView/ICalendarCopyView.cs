@@ -3,9 +3,10 @@ using Dratara.Application.Views.StandardView.Core;
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Asks to copy a calendar with its days into another year.
     /// </summary>
     public interface ICalendarCopyView : IAddView
     {
+        void FillControls(string calendarName, short year);
     }
 }

@@ -1,11 +1,16 @@
+using System;
 using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// A repeating selection of calendar days: selected days, then skipped days, from a start date.
     /// </summary>
     public interface ICalendarDaySelectionPatternAddView : IAddView
     {
+        DateTime StartDate { get; set; }
+        int SelectedDays { get; }
+        int SkippedDays { get; }
+        bool IsSelected(DateTime date);
     }
 }

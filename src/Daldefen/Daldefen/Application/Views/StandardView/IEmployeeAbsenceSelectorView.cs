@@ -1,11 +1,14 @@
+using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Picks employee absences.
     /// </summary>
     public interface IEmployeeAbsenceSelectorView : IAssignView
     {
+        void FillControls(IList<EmployeeAbsence> employeeAbsences);
     }
 }
