@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -16,6 +18,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
     {
         private IListPartPresenter _listPresenter;
         private IDetailsPartPresenter _detailsPresenter;
+        private readonly Dictionary<IView, IViewPresenter> _tabPresenters = new Dictionary<IView, IViewPresenter>();
 
         protected MasterDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -82,10 +85,61 @@ namespace Dratara.Application.Presenters.StandardView.Core
             ShowSelectedDetails();
         }
 
+        /// <summary>
+        /// The details and the tab shown follow the list's selected row: a list in a tab shows the
+        /// rows of the selected record, a details tab the record itself.
+        /// </summary>
         protected virtual void ShowSelectedDetails()
         {
+            int? id = _listPresenter?.SelectedRowId;
             if (_detailsPresenter != null && _detailsPresenter.View != null)
-                _detailsPresenter.ShowEntity(_listPresenter?.SelectedRowId);
+                _detailsPresenter.ShowEntity(id);
+
+            IView tab = TypedView.CurrentTabDetailsView;
+            if (tab == null || ReferenceEquals(tab, TypedView.DetailsView))
+                return;
+
+            IViewPresenter tabPresenter = GetTabPresenter(tab);
+            IListPartPresenter tabList = tabPresenter as IListPartPresenter;
+            IDetailsPartPresenter tabDetails = tabPresenter as IDetailsPartPresenter;
+            if (tabList != null)
+            {
+                tabList.Filter = new MasterDetailsViewParameters { Id = id ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
+                tabList.RefreshView();
+            }
+            else if (tabDetails != null)
+            {
+                tabDetails.ShowEntity(id);
+            }
+        }
+
+        /// <summary>
+        /// The presenter of a tab's view: the one registered for the view's interface
+        /// (IXxxView → IXxxViewPresenter), made once per tab; null when none is registered.
+        /// </summary>
+        private IViewPresenter GetTabPresenter(IView tab)
+        {
+            IViewPresenter presenter;
+            if (_tabPresenters.TryGetValue(tab, out presenter))
+                return presenter;
+
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            foreach (Type viewInterface in tab.GetType().GetInterfaces())
+            {
+                Type presenterType = presenterManager.PresenterTypes.FirstOrDefault(type => type.Name == viewInterface.Name + "Presenter");
+                if (presenterType == null)
+                    continue;
+
+                presenter = presenterManager.CreatePresenterInstance(presenterType, Guid.NewGuid().ToString()) as IViewPresenter;
+                if (presenter == null)
+                    continue;
+
+                presenter.View = tab;
+                break;
+            }
+
+            _tabPresenters[tab] = presenter;
+            return presenter;
         }
 
         public virtual void OnCurrentDetailsTabChanged()
@@ -97,6 +151,9 @@ namespace Dratara.Application.Presenters.StandardView.Core
         {
             _listPresenter?.Dispose();
             _detailsPresenter?.Dispose();
+            foreach (IViewPresenter tabPresenter in _tabPresenters.Values.Where(p => p != null))
+                tabPresenter.Dispose();
+            _tabPresenters.Clear();
             base.Dispose();
         }
     }

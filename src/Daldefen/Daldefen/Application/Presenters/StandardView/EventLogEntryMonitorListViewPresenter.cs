@@ -32,7 +32,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         protected override IList<EventLogEntry> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<EventLogEntry> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
         protected override EventLogEntry GetEntityById(int id)

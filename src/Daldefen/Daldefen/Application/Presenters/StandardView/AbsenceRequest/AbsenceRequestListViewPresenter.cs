@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
 
         protected override IList<CheckableEmployeeAbsenceRequest> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CheckableEmployeeAbsenceRequest> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
         protected override CheckableEmployeeAbsenceRequest GetEntityById(int id)

@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
 
         protected override IList<EmployeeAbsence> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<EmployeeAbsence> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
         protected override EmployeeAbsence GetEntityById(int id)

@@ -8,7 +8,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class CalendarDayTypeSelectorViewPresenter : DialogViewPresenter<ICalendarDayTypeSelectorView>, ICalendarDayTypeSelectorViewPresenter, IAssignViewEvents
@@ -29,6 +31,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         public override short SystemObjectCode => 0;
 
         protected ICalendarDayTypeSelectorView TypedView => (ICalendarDayTypeSelectorView)(object)View;
+
+        public override void FillView()
+        {
+            TypedView.FillControls(Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetAll());
+        }
 
         public virtual void OnOkCommand()
         {

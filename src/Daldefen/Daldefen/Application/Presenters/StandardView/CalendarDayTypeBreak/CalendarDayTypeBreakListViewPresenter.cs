@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
 
         protected override IList<CalendarDayTypeBreak> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CalendarDayTypeBreak> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.CalendarDayTypeID == FilterId).ToList();
         }
 
         protected override CalendarDayTypeBreak GetEntityById(int id)

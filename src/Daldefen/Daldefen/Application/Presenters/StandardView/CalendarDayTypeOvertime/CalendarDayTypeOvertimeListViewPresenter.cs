@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
 
         protected override IList<CalendarDayTypeOvertime> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CalendarDayTypeOvertime> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.CalendarDayTypeID == FilterId).ToList();
         }
 
         protected override CalendarDayTypeOvertime GetEntityById(int id)

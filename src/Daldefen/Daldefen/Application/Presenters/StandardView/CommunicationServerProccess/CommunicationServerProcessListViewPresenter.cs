@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         protected override IList<CommunicationServerProcess> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CommunicationServerProcess> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.CommunicationServerID == FilterId).ToList();
         }
 
         protected override CommunicationServerProcess GetEntityById(int id)

@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         protected override IList<CommunicationServerProcessLog> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CommunicationServerProcessLog> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.CommunicationServerProcessID == FilterId).ToList();
         }
 
         protected override CommunicationServerProcessLog GetEntityById(int id)

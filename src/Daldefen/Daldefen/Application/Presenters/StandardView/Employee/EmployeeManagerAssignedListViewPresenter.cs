@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         protected override IList<CheckableEmployee> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CheckableEmployee> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.GroupID == FilterId).ToList();
         }
 
         protected override CheckableEmployee GetEntityById(int id)

@@ -33,7 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         protected override IList<Employee> GetEntities()
         {
-            return Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID);
+            return FilterId == null ? Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID) : Proxy.GetByGroupId(FilterId.Value);
         }
 
         protected override Employee GetEntityById(int id)

@@ -8,7 +8,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeAbsenceSelectorViewPresenter : DialogViewPresenter<IEmployeeAbsenceSelectorView>, IEmployeeAbsenceSelectorViewPresenter, IAssignViewEvents
@@ -29,6 +31,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         public override short SystemObjectCode => 0;
 
         protected IEmployeeAbsenceSelectorView TypedView => (IEmployeeAbsenceSelectorView)(object)View;
+
+        public override void FillView()
+        {
+            TypedView.FillControls(Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceProxyService>().GetAll());
+        }
 
         public virtual void OnOkCommand()
         {

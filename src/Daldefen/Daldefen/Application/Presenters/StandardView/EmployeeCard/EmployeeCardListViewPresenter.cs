@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         protected override IList<EmployeeCard> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<EmployeeCard> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
         protected override EmployeeCard GetEntityById(int id)

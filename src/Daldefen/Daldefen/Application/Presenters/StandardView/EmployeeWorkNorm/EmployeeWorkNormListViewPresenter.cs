@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
 
         protected override IList<EmployeeWorkNorm> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<EmployeeWorkNorm> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
         protected override EmployeeWorkNorm GetEntityById(int id)

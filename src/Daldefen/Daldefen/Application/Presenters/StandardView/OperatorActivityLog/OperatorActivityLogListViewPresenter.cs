@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
 
         protected override IList<OperatorActivityLog> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<OperatorActivityLog> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.OperatorID == FilterId).ToList();
         }
 
         protected override OperatorActivityLog GetEntityById(int id)

@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
         protected override IList<CheckableEmployeeOvertime> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<CheckableEmployeeOvertime> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
         protected override CheckableEmployeeOvertime GetEntityById(int id)

@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         protected override IList<ReportAutomatic> GetEntities()
         {
-            return Proxy.GetAll();
+            IList<ReportAutomatic> entities = Proxy.GetAll();
+            return FilterId == null ? entities : entities.Where(e => e.CommunicationServerID == FilterId).ToList();
         }
 
         protected override ReportAutomatic GetEntityById(int id)
