@@ -3,9 +3,18 @@ using Dratara.Application.Views.StandardView.Core;
 namespace Dratara.Daldefen.Application.Views.StandardView.Terminal.SpecificForms
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Edits a DALDEFEN Point terminal: name, identifier, state, network address, password, time change and description.
     /// </summary>
     public interface IRCPPointTerminalEditView : IEditView
     {
+        void FillControls(Dratara.Daldefen.Domain.Entities.Terminal terminal);
+        string FullName { get; }
+        string TerminalTAID { get; }
+        bool IsActive { get; }
+        string CommunicationIPAddress { get; }
+        int? CommunicationIPPortNumber { get; }
+        string CommunicationPassword { get; }
+        bool WinterSummerTime { get; }
+        string Description { get; }
     }
 }
