@@ -15,7 +15,7 @@ namespace DevExpress.Utils
     {
         public string Name { get; set; }
 
-        public int Id { get; set; }
+        public Guid Id { get; set; }
 
         public ContextItemVisibility Visibility { get; set; }
 

@@ -41,6 +41,8 @@ namespace DevExpress.Utils
 
         public void Add(string name, string uri) => Add(name, new Svg.SvgImage());
 
+        public void Add(Svg.SvgImage image) => Add(string.Empty, image);
+
         public Image GetImage(int index) => _images[index]?.Render(null, 1.0);
     }
 }

@@ -18,6 +18,16 @@ namespace DevExpress.XtraEditors
     /// <summary>A combo box of text items.</summary>
     public class ComboBoxEdit : ListComboEdit
     {
+        public ComboBoxEdit()
+        {
+            Combo.KeyPress += (s, e) => ProcessAutoSearchChar(e);
+        }
+
+        /// <summary>Called for each character typed into the box.</summary>
+        protected virtual void ProcessAutoSearchChar(KeyPressEventArgs e)
+        {
+        }
+
         public event EventHandler SelectedIndexChanged;
 
         public event EventHandler SelectedValueChanged;

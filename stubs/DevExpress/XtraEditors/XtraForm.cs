@@ -34,6 +34,18 @@ namespace DevExpress.XtraEditors
 
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
 
+        public Image BackgroundImageStore
+        {
+            get => BackgroundImage;
+            set => BackgroundImage = value;
+        }
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get => BackgroundImageLayout;
+            set => BackgroundImageLayout = value;
+        }
+
         public string MdiChildCaptionFormatString { get; set; }
     }
 }

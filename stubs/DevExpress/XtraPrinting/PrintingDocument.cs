@@ -15,6 +15,8 @@ namespace DevExpress.XtraPrinting
 {
     public class PrintingDocument
     {
+        public DocumentRoot Root { get; } = new DocumentRoot();
+
         public string Name { get; set; }
 
         public bool IsEmpty => true;

@@ -53,7 +53,7 @@ namespace DevExpress.XtraPrinting
             set => PageSettings.Landscape = value;
         }
 
-        public bool PrintingDocument => false;
+        public PrintingDocument PrintingDocument => Document;
 
         public void ExecCommand(PrintingSystemCommand command)
         {

@@ -43,6 +43,10 @@ namespace DevExpress.XtraRichEdit
 
         public bool EnableToolTips { get; set; }
 
+        public bool AcceptsReturn { get; set; } = true;
+
+        public bool AcceptsEscape { get; set; }
+
         public API.Native.Document Document => new API.Native.Document(this);
 
         /// <summary>The text as HTML; set HTML shows its text with the tags taken out.</summary>

@@ -35,6 +35,5 @@ namespace DevExpress.XtraEditors.Controls
             }
         }
 
-        public void Empty() => Clear();
     }
 }

@@ -145,6 +145,12 @@ namespace DevExpress.XtraReports.UI
 
         public void ExportToXls(string path) => WriteText(path);
 
+        public void ExportToRtf(string path) => WriteText(path);
+
+        public void ExportToRtf(string path, object options) => WriteText(path);
+
+        public void ExportToHtml(string path) => WriteText(path);
+
         public void ExportToCsv(string path) => WriteText(path);
 
         public void ExportToText(string path) => WriteText(path);

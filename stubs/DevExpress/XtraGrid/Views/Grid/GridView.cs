@@ -154,7 +154,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        public int GroupCount => 0;
+        /// <summary>Kept as set; rows are not grouped here.</summary>
+        public int GroupCount { get; set; }
+
+        public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
+
+        public void UpdateSummary() => UpdateTotalSummary();
+
+        public void BeginSummaryUpdate()
+        {
+        }
+
+        public void EndSummaryUpdate() => UpdateTotalSummary();
+
+        public void UpdateGroupSummary()
+        {
+        }
 
         public int SortedColumnsCount => Columns.Cast<GridColumn>().Count(c => c.SortOrder != ColumnSortOrder.None);
 
@@ -223,6 +238,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BestFitColumns(bool fitAll) => BestFitColumns();
 
         public void ShowCustomization() => ShowCustomizationForm?.Invoke(this, EventArgs.Empty);
+
+        public void ShowCustomization(Control container) => ShowCustomization();
+
+        public void ShowCustomization(Point location) => ShowCustomization();
 
         public void HideCustomization() => HideCustomizationForm?.Invoke(this, EventArgs.Empty);
 

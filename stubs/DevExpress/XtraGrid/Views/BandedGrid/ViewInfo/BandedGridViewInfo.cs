@@ -23,6 +23,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
         {
         }
 
-        public List<GridBandInfoArgs> BandsInfo { get; } = new List<GridBandInfoArgs>();
+        public GridBandInfoCollection BandsInfo { get; } = new GridBandInfoCollection();
     }
 }
