@@ -46,21 +46,9 @@ namespace Dratara.Application.Presenters.StandardView.Common
             TypedView.FillControls(entities.ToArray());
         }
 
-        protected override bool DeleteEntity(Operator entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return null;
-        }
-
-        protected override void RemoveAssign(int? ownerId, int[] ids)
-        {
-            foreach (Operator entity in Entities.Where(e => ids.Contains(e.ID)))
-                Proxy.Delete(entity, false, false);
         }
     }
 }

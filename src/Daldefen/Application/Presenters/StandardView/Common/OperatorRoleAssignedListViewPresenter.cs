@@ -46,21 +46,9 @@ namespace Dratara.Application.Presenters.StandardView.Common
             TypedView.FillControls(entities.ToArray());
         }
 
-        protected override bool DeleteEntity(Role entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorRoleAssignViewPresenter>();
-        }
-
-        protected override void RemoveAssign(int? ownerId, int[] ids)
-        {
-            foreach (Role entity in Entities.Where(e => ids.Contains(e.ID)))
-                Proxy.Delete(entity, false, false);
         }
     }
 }

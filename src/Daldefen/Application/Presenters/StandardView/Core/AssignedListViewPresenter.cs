@@ -21,7 +21,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         protected abstract IAssignViewPresenter CreateAssignViewPresenter();
 
-        protected abstract void RemoveAssign(int? ownerId, int[] ids);
+        /// <summary>
+        /// Unlinks the rows from the record in the data service; false when the list has no data
+        /// service that unlinks them.
+        /// </summary>
+        protected virtual bool RemoveAssign(int? ownerId, int[] ids)
+        {
+            return false;
+        }
 
         public virtual void OnAssignCommand()
         {
@@ -46,7 +53,11 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
             try
             {
-                RemoveAssign(FilterId, ids);
+                if (!RemoveAssign(FilterId, ids))
+                {
+                    View.ShowInfo(StandardViewLocalization.NotSupportedText);
+                    return;
+                }
             }
             catch (Exception ex)
             {

@@ -13,6 +13,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public static string RowDeletedByAnotherUserText => "Rekord został usunięty przez innego użytkownika";
 
+        public static string NotSupportedText => "Operacja niedostępna";
+
         public static string NothingSelectedText => "Nie zaznaczono żadnego rekordu";
     }
 }

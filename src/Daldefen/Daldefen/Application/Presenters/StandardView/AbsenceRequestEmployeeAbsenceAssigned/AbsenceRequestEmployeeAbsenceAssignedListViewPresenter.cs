@@ -47,21 +47,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
             TypedView.FillControls(entities);
         }
 
-        protected override bool DeleteEntity(EmployeeAbsence entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return null;
-        }
-
-        protected override void RemoveAssign(int? ownerId, int[] ids)
-        {
-            foreach (EmployeeAbsence entity in Entities.Where(e => ids.Contains(e.ID)))
-                Proxy.Delete(entity, false, false);
         }
 
         public void OnAcceptCommand()

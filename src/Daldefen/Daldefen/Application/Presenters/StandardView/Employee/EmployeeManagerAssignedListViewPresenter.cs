@@ -47,21 +47,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillControls(entities.ToArray());
         }
 
-        protected override bool DeleteEntity(CheckableEmployee entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return null;
-        }
-
-        protected override void RemoveAssign(int? ownerId, int[] ids)
-        {
-            foreach (CheckableEmployee entity in Entities.Where(e => ids.Contains(e.ID)))
-                Proxy.Delete(entity, false, false);
         }
 
         public void OnTestCommand()

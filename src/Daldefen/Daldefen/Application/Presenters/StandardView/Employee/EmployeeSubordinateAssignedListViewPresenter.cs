@@ -46,21 +46,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillControls(entities.ToArray());
         }
 
-        protected override bool DeleteEntity(Employee entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return null;
-        }
-
-        protected override void RemoveAssign(int? ownerId, int[] ids)
-        {
-            foreach (Employee entity in Entities.Where(e => ids.Contains(e.ID)))
-                Proxy.Delete(entity, false, false);
         }
 
         public void OnTestCommand()

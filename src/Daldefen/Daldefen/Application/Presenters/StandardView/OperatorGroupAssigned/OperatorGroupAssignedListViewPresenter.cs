@@ -46,21 +46,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
             TypedView.FillControls(entities.ToArray());
         }
 
-        protected override bool DeleteEntity(Group entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorGroupAssignViewPresenter>();
-        }
-
-        protected override void RemoveAssign(int? ownerId, int[] ids)
-        {
-            foreach (Group entity in Entities.Where(e => ids.Contains(e.ID)))
-                Proxy.Delete(entity, false, false);
         }
 
         public void OnTestCommand()

@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView.Terminal.SpecificForms;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DALDEFENPointTerminalAddViewPresenter : DialogViewPresenter<IRCPPointTerminalAddView>, IRCPPointTerminalAddViewPresenter, IAddViewEvents
+    public class DALDEFENPointTerminalAddViewPresenter : AddViewPresenter<IRCPPointTerminalAddView, Terminal>, IRCPPointTerminalAddViewPresenter, IAddViewEvents
     {
         protected DALDEFENPointTerminalAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,18 +30,36 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IRCPPointTerminalAddView TypedView => (IRCPPointTerminalAddView)(object)View;
+        private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
-        public int AddedRowId { get; private set; }
-
-        public virtual void OnOkCommand()
+        public override void FillView()
         {
-            CloseDialog(AddViewDialogResult.Success);
+            TypedView.SetDefaultValues(new Terminal());
         }
 
-        public virtual void OnCancelCommand()
+        protected override Terminal ReadEntity()
         {
-            CloseDialog(AddViewDialogResult.Canceled);
+            return new Terminal
+            {
+                Name = TypedView.FullName,
+                TerminalTAID = TypedView.TerminalTAID,
+                IsActive = TypedView.IsActive,
+                CommunicationIPAddress = TypedView.CommunicationIPAddress,
+                CommunicationIPPortNumber = TypedView.CommunicationIPPortNumber,
+                CommunicationPassword = TypedView.CommunicationPassword,
+                WinterSummerTime = TypedView.WinterSummerTime,
+                Description = TypedView.Description,
+            };
+        }
+
+        protected override int InsertEntity(Terminal entity)
+        {
+            return Proxy.Add(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Terminal entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }

@@ -34,19 +34,30 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public override void FillView()
         {
-            TypedView.ClearControls();
+            TypedView.SetDefaultValues(new Terminal());
         }
 
         protected override Terminal ReadEntity()
         {
             return new Terminal
             {
+                Name = TypedView.FullName,
+                TerminalTAID = TypedView.TerminalTAID,
+                IsActive = TypedView.IsActive,
+                CommunicationIPAddress = TypedView.CommunicationIPAddress,
+                CommunicationIPPortNumber = TypedView.CommunicationIPPortNumber,
+                Description = TypedView.Description,
             };
         }
 
         protected override int InsertEntity(Terminal entity)
         {
             return Proxy.Add(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Terminal entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }

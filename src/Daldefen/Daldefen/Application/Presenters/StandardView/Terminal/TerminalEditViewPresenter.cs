@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class TerminalEditViewPresenter : DialogViewPresenter<ITerminalEditView>, ITerminalEditViewPresenter, IEditViewEvents
+    public class TerminalEditViewPresenter : EditViewPresenter<ITerminalEditView, Terminal>, ITerminalEditViewPresenter, IEditViewEvents
     {
         protected TerminalEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,21 +30,36 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ITerminalEditView TypedView => (ITerminalEditView)(object)View;
+        private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override Terminal GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(Terminal entity)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(entity);
         }
 
-        public void OnEditCommand()
+        protected override void ReadEntity(Terminal entity)
         {
-            OnRefreshCommand();
+            entity.Name = TypedView.FullName;
+            entity.TerminalTAID = TypedView.TerminalTAID;
+            entity.IsActive = TypedView.IsActive;
+            entity.CommunicationIPAddress = TypedView.CommunicationIPAddress;
+            entity.CommunicationIPPortNumber = TypedView.CommunicationIPPortNumber;
+            entity.Description = TypedView.Description;
+        }
+
+        protected override void UpdateEntity(Terminal entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Terminal entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }
