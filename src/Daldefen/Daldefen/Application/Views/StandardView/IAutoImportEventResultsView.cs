@@ -3,9 +3,10 @@ using Dratara.Application.Views.Core;
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Shows how the automatic import of events went; OK is raised on IDialogViewEvents.
     /// </summary>
     public interface IAutoImportEventResultsView : IView
     {
+        void FillControls(string message, string details);
     }
 }

@@ -1,11 +1,14 @@
+using System.Collections.Generic;
 using Dratara.Application.Views.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Picks one of the listed communication servers; OK and Cancel are raised on IDialogViewEvents.
     /// </summary>
     public interface ICommunicationServerSelectView : IView
     {
+        void FillControls(IEnumerable<string> names);
+        string SelectedName { get; }
     }
 }

@@ -3,9 +3,10 @@ using Dratara.Application.Views.Core;
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Reads a card number; OK and Cancel are raised on IDialogViewEvents.
     /// </summary>
     public interface ICredentialAuthenticationFactorCardNumberReadView : IView
     {
+        string CardNumber { get; set; }
     }
 }

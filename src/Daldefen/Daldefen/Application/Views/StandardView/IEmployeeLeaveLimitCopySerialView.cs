@@ -3,9 +3,12 @@ using Dratara.Application.Views.Core;
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Copies the employees' leave limits of one year into another; OK and Cancel are raised on
+    /// IDialogViewEvents.
     /// </summary>
     public interface IEmployeeLeaveLimitCopySerialView : IView
     {
+        short SourceYear { get; }
+        short TargetYear { get; }
     }
 }

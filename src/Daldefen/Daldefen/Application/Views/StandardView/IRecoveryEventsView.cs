@@ -1,11 +1,15 @@
+using System;
 using Dratara.Application.Views.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Reads the events of a date range from the terminal again; OK and Cancel are raised on
+    /// IDialogViewEvents.
     /// </summary>
     public interface IRecoveryEventsView : IView
     {
+        DateTime DateFrom { get; }
+        DateTime DateTo { get; }
     }
 }
