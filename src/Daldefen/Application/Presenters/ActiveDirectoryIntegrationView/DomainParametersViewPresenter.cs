@@ -41,7 +41,7 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -30,22 +30,22 @@ namespace Dratara.Application.Presenters.StandardView.Common
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnNameByPatternChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnLoginByPatternChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnAuthenticationModeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()

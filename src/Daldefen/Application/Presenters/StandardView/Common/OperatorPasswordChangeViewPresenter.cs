@@ -41,7 +41,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

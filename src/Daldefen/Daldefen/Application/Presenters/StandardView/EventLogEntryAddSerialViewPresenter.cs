@@ -38,7 +38,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()

@@ -42,7 +42,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -8,10 +8,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class AbsenceRequestAddViewPresenter : DialogViewPresenter<IAbsenceRequestAddView>, IAbsenceRequestAddViewPresenter, IAddViewEvents
+    public class AbsenceRequestAddViewPresenter : AddViewPresenter<IAbsenceRequestAddView, EmployeeAbsenceRequest>, IAbsenceRequestAddViewPresenter, IAddViewEvents
     {
         protected AbsenceRequestAddViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,18 +30,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IAbsenceRequestAddView TypedView => (IAbsenceRequestAddView)(object)View;
+        private IEmployeeAbsenceRequestProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceRequestProxyService>();
 
-        public int AddedRowId { get; private set; }
-
-        public virtual void OnOkCommand()
+        public override void FillView()
         {
-            CloseDialog(AddViewDialogResult.Success);
+            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
+            TypedView.FillAbsenceTypes(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll());
+            TypedView.SetDefaultValues(new EmployeeAbsenceRequest());
         }
 
-        public virtual void OnCancelCommand()
+        protected override EmployeeAbsenceRequest ReadEntity()
         {
-            CloseDialog(AddViewDialogResult.Canceled);
+            return new EmployeeAbsenceRequest
+            {
+                Comment = TypedView.Comment,
+            };
+        }
+
+        protected override int InsertEntity(EmployeeAbsenceRequest entity)
+        {
+            return Proxy.Add(entity);
         }
     }
 }

@@ -64,7 +64,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

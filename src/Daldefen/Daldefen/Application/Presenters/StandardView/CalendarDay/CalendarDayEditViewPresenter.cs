@@ -49,7 +49,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -100,17 +100,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectedCalendarTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectedWorkTimeTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

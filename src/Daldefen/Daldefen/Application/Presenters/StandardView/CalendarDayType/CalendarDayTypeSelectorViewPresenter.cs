@@ -49,12 +49,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectionChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

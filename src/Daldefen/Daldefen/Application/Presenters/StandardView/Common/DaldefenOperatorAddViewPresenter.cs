@@ -61,22 +61,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         public void OnAuthenticationModeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnScopeTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSearchDomainUsersCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -64,17 +64,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         public void OnAuthenticationModeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnScopeTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -42,12 +42,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectionChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -54,17 +54,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnDiscoveryCommunicationServers()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnTestConnectionCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

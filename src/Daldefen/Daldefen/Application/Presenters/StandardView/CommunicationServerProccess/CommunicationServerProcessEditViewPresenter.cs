@@ -6,12 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Domain.Communication.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CommunicationServerProcessEditViewPresenter : DialogViewPresenter<ICommunicationServerProcessEditView>, ICommunicationServerProcessEditViewPresenter, IEditViewEvents
+    public class CommunicationServerProcessEditViewPresenter : EditViewPresenter<ICommunicationServerProcessEditView, CommunicationServerProcess>, ICommunicationServerProcessEditViewPresenter, IEditViewEvents
     {
         protected CommunicationServerProcessEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,21 +30,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ICommunicationServerProcessEditView TypedView => (ICommunicationServerProcessEditView)(object)View;
+        private ICommunicationServerProcessProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProcessProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override CommunicationServerProcess GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(CommunicationServerProcess entity)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(entity);
         }
 
-        public void OnEditCommand()
+        protected override void ReadEntity(CommunicationServerProcess entity)
         {
-            OnRefreshCommand();
+            entity.Name = TypedView.FullName;
+            entity.HostAddress = TypedView.HostAddress;
+            entity.IsActive = TypedView.IsActive;
+            entity.Enable = TypedView.Enable;
+        }
+
+        protected override void UpdateEntity(CommunicationServerProcess entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CommunicationServerProcess entity)
+        {
+            return ValidateName("FullName", entity.Name);
         }
     }
 }

@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public override void FillView()
         {
-            TypedView.SetDefaultValues(new Employee());
+            EmployeeAddViewParameters parameters = Parameters as EmployeeAddViewParameters;
+            TypedView.SetDefaultValues(parameters == null ? new Employee() : new Employee { GroupID = parameters.GroupID });
         }
 
         protected override Employee ReadEntity()
@@ -69,17 +70,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnEmployeeCardListViewClickCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnValidateExecuteCommand()
         {
-            OnRefreshCommand();
+            TypedView.ShowValidatingErrors(Validate(ReadEntity()));
         }
 
         public void OnExecuteSilentSaveCommand()
@@ -89,7 +90,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public void OnCurrentDetailsTabChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

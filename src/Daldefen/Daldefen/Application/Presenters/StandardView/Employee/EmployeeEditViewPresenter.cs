@@ -77,12 +77,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnCurrentDetailsTabChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

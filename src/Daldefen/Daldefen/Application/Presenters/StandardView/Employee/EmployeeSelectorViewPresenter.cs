@@ -48,12 +48,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectionChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

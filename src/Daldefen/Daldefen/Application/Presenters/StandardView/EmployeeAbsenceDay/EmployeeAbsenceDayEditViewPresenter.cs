@@ -39,12 +39,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
 
         public void OnAssignEmployeeAbsenceDayCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnUnassignEmployeeAbsenceDayCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()
@@ -59,7 +59,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

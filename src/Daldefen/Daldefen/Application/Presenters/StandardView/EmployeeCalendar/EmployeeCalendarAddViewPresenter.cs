@@ -35,7 +35,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
         public override void FillView()
         {
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
-            TypedView.SetDefaultValues(new EmployeeCalendar());
+            EmployeeCalendarAddViewParameters parameters = Parameters as EmployeeCalendarAddViewParameters;
+            TypedView.SetDefaultValues(parameters == null ? new EmployeeCalendar() : new EmployeeCalendar {  });
         }
 
         protected override EmployeeCalendar ReadEntity()

@@ -54,7 +54,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -54,12 +54,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnReadCardNumberCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -31,12 +31,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public void OnSelectedFormatTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnReadFromReaderCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()

@@ -43,7 +43,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

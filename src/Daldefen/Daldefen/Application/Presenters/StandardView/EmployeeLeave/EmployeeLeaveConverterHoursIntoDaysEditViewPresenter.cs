@@ -38,7 +38,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()
@@ -53,7 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -31,17 +31,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntry
 
         public void OnNextCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnPrevCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnShowSelectDestinationFileDialogCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()

@@ -64,12 +64,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectedDataSourceTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -66,12 +66,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         public void OnSelectedDataSourceTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()
@@ -46,12 +46,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectionChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

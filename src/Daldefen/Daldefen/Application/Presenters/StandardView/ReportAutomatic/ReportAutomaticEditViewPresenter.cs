@@ -67,17 +67,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnReportTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnReportDataTransferTypeChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

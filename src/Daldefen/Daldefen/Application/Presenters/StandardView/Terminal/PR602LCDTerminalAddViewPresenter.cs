@@ -66,17 +66,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnConnectionTest()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnFindTerminals()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -41,12 +41,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSelectionChangedCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

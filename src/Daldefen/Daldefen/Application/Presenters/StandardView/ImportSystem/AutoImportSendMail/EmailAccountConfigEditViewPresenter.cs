@@ -41,7 +41,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem.Auto
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

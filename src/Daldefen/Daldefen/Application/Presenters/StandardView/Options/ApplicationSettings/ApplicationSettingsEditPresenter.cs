@@ -41,7 +41,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.Applicati
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImpor
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public virtual void OnOkCommand()
@@ -46,7 +46,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImpor
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
     }
 }

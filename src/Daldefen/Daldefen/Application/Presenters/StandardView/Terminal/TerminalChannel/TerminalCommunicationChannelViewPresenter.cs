@@ -36,7 +36,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal.Terminal
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnCancelProcessingCommand()
