@@ -1,11 +1,16 @@
+using System;
+using System.Collections;
 using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// The employees' attendance over a date range: entry and exit of each day. Refresh works the rows out, Report prints them (list events).
     /// </summary>
     public interface IAttendanceListView : IListView
     {
+        DateTime DateFrom { get; set; }
+        DateTime DateTo { get; set; }
+        void FillControls(IList rows);
     }
 }

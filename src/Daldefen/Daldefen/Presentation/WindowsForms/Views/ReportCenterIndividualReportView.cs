@@ -1,0 +1,27 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Presentation.Utils.Extensions;
+using Dratara.Presentation.Utils.Helpers;
+
+namespace Dratara.Daldefen.Presentation.WindowsForms.Views
+{
+    /// <summary>
+    /// An individual report: an employee's work history over a date range, day by day.
+    /// </summary>
+    public class ReportCenterIndividualReportView : DateRangeListView, IReportCenterIndividualReportView
+    {
+        public ReportCenterIndividualReportView()
+        {
+            Name = "ReportCenterIndividualReportView";
+            Caption = "Raport indywidualny";
+        }
+
+        protected override void InitGridColumns()
+        {
+            AddColumnToGrid(GridControlHelper.CreateColumn("Date", 1).Caption("Dzień").Width(90));
+            AddColumnToGrid(GridControlHelper.CreateColumn("EntryTime", 2).Caption("Wejście").Width(80));
+            AddColumnToGrid(GridControlHelper.CreateColumn("ExitTime", 3).Caption("Wyjście").Width(80));
+            AddColumnToGrid(GridControlHelper.CreateColumn("WorkTime", 4).Caption("Czas pracy").Width(90));
+            AddColumnToGrid(GridControlHelper.CreateColumn("Description", 5).Caption("Opis").Width(250));
+        }
+    }
+}
