@@ -33,7 +33,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         protected override IList<EventLogEntry> GetEntities()
         {
             IList<EventLogEntry> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            EventLogEntryMasterDetailsViewParameters parameters = Filter as EventLogEntryMasterDetailsViewParameters;
+            if (parameters == null)
+                return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+
+            DateTime? from = parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
+            DateTime? to = parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
+            return entities.Where(e => (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
         }
 
         protected override EventLogEntry GetEntityById(int id)
