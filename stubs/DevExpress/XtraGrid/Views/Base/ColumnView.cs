@@ -1128,17 +1128,53 @@ namespace DevExpress.XtraGrid.Views.Base
             appearance.BackColor = e.CellStyle.BackColor;
             appearance.ForeColor = e.CellStyle.ForeColor;
             appearance.Font = e.CellStyle.Font;
+            var original = (appearance.BackColor, appearance.ForeColor, appearance.Font);
             var selected = (e.State & DataGridViewElementStates.Selected) != 0;
             e.PaintBackground(e.ClipBounds, selected);
             var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, appearance, handle, column, value, GetDisplayText(handle, column, value));
-            if (RaiseCustomDrawCellCore(args) && args.Handled)
+            var drawn = false;
+            args.DefaultDrawAction = () =>
             {
-                e.Handled = true;
+                ApplyAppearance(e, appearance, original, selected);
+                DefaultPaint(e, column);
+                drawn = true;
+            };
+            RaiseCustomDrawCellCore(args);
+            if (!args.Handled && !drawn)
+            {
+                ApplyAppearance(e, appearance, original, selected);
+                DefaultPaint(e, column);
             }
-            else
+            e.Handled = true;
+        }
+
+        private void DefaultPaint(DataGridViewCellPaintingEventArgs e, GridColumn column)
+        {
+            PaintImageComboCell(e, column);
+            if (!e.Handled)
             {
-                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background);
-                e.Handled = true;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            }
+        }
+
+        /// <summary>Puts colours and font a custom-draw handler changed into the cell's style.</summary>
+        private static void ApplyAppearance(DataGridViewCellPaintingEventArgs e, AppearanceObject appearance, (Color back, Color fore, Font font) original, bool selected)
+        {
+            if (appearance.BackColor != original.back && !appearance.BackColor.IsEmpty)
+            {
+                e.CellStyle.BackColor = appearance.BackColor;
+                if (!selected)
+                {
+                    e.CellStyle.SelectionBackColor = appearance.BackColor;
+                }
+            }
+            if (appearance.ForeColor != original.fore && !appearance.ForeColor.IsEmpty)
+            {
+                e.CellStyle.ForeColor = appearance.ForeColor;
+            }
+            if (appearance.HasFont && appearance.Font != original.font)
+            {
+                e.CellStyle.Font = appearance.Font;
             }
         }
 

@@ -41,6 +41,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool Handled { get; set; }
 
-        public void DefaultDraw() => Handled = true;
+        internal Action DefaultDrawAction { get; set; }
+
+        /// <summary>Draws the element the default way now; the handler may then draw over it.</summary>
+        public void DefaultDraw()
+        {
+            DefaultDrawAction?.Invoke();
+            Handled = true;
+        }
     }
 }
