@@ -3,9 +3,10 @@ using Dratara.Application.Views.StandardView.Core;
 namespace Dratara.Application.Views.StandardView.Common
 {
     /// <summary>
-    /// Its view comes later, with its presenter.
+    /// One of the ustawienia drukarek, read-only.
     /// </summary>
     public interface IPrinterSettingsDetailsView : IDetailsView
     {
+        void FillControls(object printerSettings);
     }
 }

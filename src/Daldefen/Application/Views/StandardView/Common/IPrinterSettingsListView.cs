@@ -1,11 +1,13 @@
+using System.Collections;
 using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.StandardView.Common
 {
     /// <summary>
-    /// Its view comes later, with its presenter.
+    /// The list of ustawienia drukarek.
     /// </summary>
     public interface IPrinterSettingsListView : IListView
     {
+        void FillControls(IList rows);
     }
 }

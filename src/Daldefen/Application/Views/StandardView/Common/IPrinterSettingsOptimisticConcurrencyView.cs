@@ -2,7 +2,11 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Application.Views.StandardView.Common
 {
+    /// <summary>
+    /// Shows the three versions of printer settings (as it was, as edited, as stored) after another user changed it.
+    /// </summary>
     public interface IPrinterSettingsOptimisticConcurrencyView : IOptimisticConcurrencyView
     {
+        void FillControls(object orginal, object current, object stored);
     }
 }

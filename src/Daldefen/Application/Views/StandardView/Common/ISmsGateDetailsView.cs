@@ -3,9 +3,10 @@ using Dratara.Application.Views.StandardView.Core;
 namespace Dratara.Application.Views.StandardView.Common
 {
     /// <summary>
-    /// Its view comes later, with its presenter.
+    /// One of the bramki sms, read-only.
     /// </summary>
     public interface ISmsGateDetailsView : IDetailsView
     {
+        void FillControls(object smsGate);
     }
 }
