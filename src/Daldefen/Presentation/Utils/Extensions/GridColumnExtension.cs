@@ -28,6 +28,12 @@ namespace Dratara.Presentation.Utils.Extensions
             return column;
         }
 
+        public static GridColumn MinWidth(this GridColumn column, int minWidth)
+        {
+            column.MinWidth = minWidth;
+            return column;
+        }
+
         public static GridColumn FixedWidth(this GridColumn column, bool fixedWidth = true)
         {
             column.OptionsColumn.FixedWidth = fixedWidth;

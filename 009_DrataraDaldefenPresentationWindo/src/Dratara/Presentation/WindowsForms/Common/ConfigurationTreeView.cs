@@ -140,7 +140,6 @@ namespace Dratara.Presentation.WindowsForms.Common
             _treeNodes.RootEventLogMonthFilterTreeNodeView.SetCommandStateInvoked += RootEventLogMonthFilterTreeNodeViewSetCommandStateInvoked;
 
             _treeNodes.RootTerminalsTreeNode.ContextMenuInvoked += RootTerminalsTreeNodeContextMenuInvoked;
-            _treeNodes.RootTerminalsTreeNode.SetCommandStateInvoked += RootTerminalsTreeNodeSetCommandStateInvoked;
 
             _treeNodes.EmployeeTreeNode.ContextMenuInvoked += EmployeeTreeNodeContextMenuInvoked;
             _treeNodes.EmployeeTreeNode.SetCommandStateInvoked += EmployeeTreeNodeSetCommandStateInvoked;

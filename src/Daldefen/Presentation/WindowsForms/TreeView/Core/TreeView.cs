@@ -30,6 +30,12 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
 
         protected TreeList treeList;
 
+        /// <summary>Manager of the tree's toolbar; the derived tree's context menus use it too.</summary>
+        protected BarManager barManager;
+
+        /// <summary>Images of the toolbar and context menu items.</summary>
+        protected ImageList imageList;
+
         protected TreeView()
         {
             treeList = new TreeList { Name = "treeList", Dock = DockStyle.Fill, SelectImageList = _nodeImages };
@@ -43,6 +49,9 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             _toolbar = new ToolbarControl { Name = "treeToolbar", Dock = DockStyle.Top };
             _btnRefresh = _toolbar.AddBarButton("btnRefresh", "Odśwież", 0);
             _btnCollapseAll = _toolbar.AddBarButton("btnCollapseAll", "Zwiń wszystko", 1);
+            imageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
+            barManager = _toolbar.BarManager;
+            barManager.Images = imageList;
             Controls.Add(treeList);
             Controls.Add(_toolbar);
             lblError.SendToBack();
