@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
         {
             TextBox.Multiline = true;
             TextBox.AutoSize = false;
+            TextBox.Dock = DockStyle.None;
             TextBox.ScrollBars = ScrollBars.Vertical;
             TextBox.AcceptsReturn = true;
             Size = new Size(100, 96);
@@ -30,6 +31,32 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
 
         public string[] Lines { get => TextBox.Lines; set => EditValue = string.Join(Environment.NewLine, value); }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            FitText();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FitText();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            FitText();
+        }
+
+        private void FitText()
+        {
+            if (TextBox != null && TextBox.Bounds != ClientRectangle)
+            {
+                TextBox.Bounds = ClientRectangle;
+            }
+        }
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
 

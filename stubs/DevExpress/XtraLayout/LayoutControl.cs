@@ -316,7 +316,7 @@ namespace DevExpress.XtraLayout
         /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
         /// closes segments that no shown item covers, shrinks evenly when short of room.
         /// </summary>
-        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available)
+        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false)
         {
             var points = spans.SelectMany(s => new[] { s.start, s.end }).Distinct().OrderBy(p => p).ToList();
             if (points.Count < 2)
@@ -342,7 +342,11 @@ namespace DevExpress.XtraLayout
                 {
                     length += extra * (double)(s.b - s.a) / stretchTotal;
                 }
-                else if (s.covered && extra < 0 && designTotal > 0)
+                else if (s.covered && extra < 0 && stretchTotal > 0 && s.stretchy)
+                {
+                    length *= Math.Max(0.25, (double)(stretchTotal + extra) / stretchTotal);
+                }
+                else if (s.covered && extra < 0 && stretchTotal == 0 && designTotal > 0 && !keepSize)
                 {
                     length *= (double)available / designTotal;
                 }
@@ -384,7 +388,7 @@ namespace DevExpress.XtraLayout
             var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width);
             var vertical = items.Select(i => (i.Location.Y - originY, i.Location.Y - originY + Math.Max(1, i.Size.Height), IsStretchyVertically(i))).ToList();
             var designHeight = vertical.Max(v => v.Item2);
-            var mapY = BuildAxisMap(vertical, Math.Max(area.Height, 0) > 0 && vertical.Any(v => v.Item3) ? area.Height : Math.Min(area.Height, designHeight));
+            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : designHeight, true);
             var captionWidth = items.OfType<LayoutControlItem>().Where(i => i.TextVisible && i.TextLocation != Locations.Top && i.TextLocation != Locations.Bottom && !string.IsNullOrEmpty(i.Text)).Select(i => MeasureCaption(i)).DefaultIfEmpty(0).Max();
             foreach (var item in items)
             {
@@ -481,7 +485,11 @@ namespace DevExpress.XtraLayout
                     : item.ControlAlignment == ContentAlignment.TopRight || item.ControlAlignment == ContentAlignment.MiddleRight || item.ControlAlignment == ContentAlignment.BottomRight ? controlBounds.Right - width : controlBounds.X;
                 controlBounds = new Rectangle(x, controlBounds.Y, width, controlBounds.Height);
             }
-            control.Bounds = controlBounds;
+            if (control.Bounds != controlBounds)
+            {
+                control.Bounds = controlBounds;
+                control.PerformLayout();
+            }
             control.Visible = item.ContentVisible;
             if (!item.Enabled)
             {
