@@ -20,11 +20,27 @@ namespace DevExpress.XtraWizard
     /// <summary>A page of a wizard.</summary>
     public class BaseWizardPage : Panel
     {
-        public bool AllowBack { get; set; } = true;
+        private bool _allowBack = true;
+        private bool _allowNext = true;
+        private bool _allowCancel = true;
 
-        public bool AllowNext { get; set; } = true;
+        public bool AllowBack
+        {
+            get => _allowBack;
+            set { _allowBack = value; Owner?.UpdateButtons(); }
+        }
 
-        public bool AllowCancel { get; set; } = true;
+        public bool AllowNext
+        {
+            get => _allowNext;
+            set { _allowNext = value; Owner?.UpdateButtons(); }
+        }
+
+        public bool AllowCancel
+        {
+            get => _allowCancel;
+            set { _allowCancel = value; Owner?.UpdateButtons(); }
+        }
 
         public bool AllowFinish { get; set; } = true;
 

@@ -194,7 +194,7 @@ namespace DevExpress.XtraWizard
             SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(previous, page));
         }
 
-        private void UpdateButtons()
+        internal void UpdateButtons()
         {
             var page = SelectedPage;
             _back.Text = PreviousText;

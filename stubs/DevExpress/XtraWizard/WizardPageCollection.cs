@@ -28,6 +28,10 @@ namespace DevExpress.XtraWizard
 
         public new void Add(BaseWizardPage page)
         {
+            if (Contains(page))
+            {
+                return;
+            }
             base.Add(page);
             _owner.PageAdded(page);
         }
