@@ -45,7 +45,12 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
                 if ((workDay == null || closesOpenWork) && openDay != null && taEvent.EventDate <= openUntil)
                     workDay = openDay;
                 if (workDay == null)
+                {
+                    // Left out, an event in no day's bounds and continuing no day's work is an error of its date's day.
+                    workDays.FirstOrDefault(d => d.StartDateTime == taEvent.EventDate.Date)
+                        ?.AddError(TaErrorCode.OutOfWorkTimeEvents, "Events outside the day's bounds");
                     continue;
+                }
                 workDaysEvents[workDay].Add(taEvent);
                 if (taEvent.TaType.EventCode != ExitEventCode)
                 {

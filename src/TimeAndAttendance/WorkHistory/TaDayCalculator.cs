@@ -97,7 +97,29 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
             _result.NightTime = _dayDef.NightTimeAlwaysZero ? TimeSpan.Zero : NightWindows().Aggregate(TimeSpan.Zero, (sum, w) => sum + w.Overlap(intervals));
             _result.SunAndHolidays = SunAndHolidayWindows().Aggregate(TimeSpan.Zero, (sum, w) => sum + w.Overlap(intervals));
             CountDelayAndEarlierExit(segments);
+            if (IsMissingExit())
+                _workDay.AddError(TaErrorCode.MissingExitEvent, "No exit closes the day's work");
             return _result;
+        }
+
+        /// <summary>
+        /// Whether the day's work is left open: its last event opens work (an entry, or a type
+        /// counted to work time) and no exit follows. A business exit with automatic closing
+        /// closes the day itself, and a type not counted to work time runs to the end of work.
+        /// </summary>
+        private bool IsMissingExit()
+        {
+            var open = false;
+            foreach (var taEvent in _events)
+            {
+                var code = taEvent.TaType.EventCode;
+                if (code == BusinessExitWithCloseEventCode)
+                    return false;
+                var type = AttendanceTypeOf(taEvent);
+                if (code == EntryEventCode || code == ExitEventCode || type != null)
+                    open = code == EntryEventCode || (code != ExitEventCode && type.ToWorkTime);
+            }
+            return open;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
 {
@@ -15,5 +16,12 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory
         public TaCalendarWorkDayDef DayDef { get; set; }
 
         public List<TaStandardError> ListStandardErrors { get; } = new List<TaStandardError>();
+
+        /// <summary>Records an error of the day, once for each code.</summary>
+        public void AddError(TaErrorCode code, string description)
+        {
+            if (ListStandardErrors.All(e => e.ErrorCode != code))
+                ListStandardErrors.Add(new TaStandardError { ErrorCode = code, Description = description });
+        }
     }
 }
