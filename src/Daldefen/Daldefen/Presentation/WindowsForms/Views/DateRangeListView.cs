@@ -29,6 +29,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             splitContainerControl1.BringToFront();
             AddButtonVisibility = EditButtonVisibility = DeleteButtonVisibility = SelectAllButtonVisibility = BarItemVisibility.Never;
             RefreshButtonCaption = "Wykonaj";
+            Size = new System.Drawing.Size(800, 500);
         }
 
         public DateTime DateFrom
