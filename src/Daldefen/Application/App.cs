@@ -9,6 +9,7 @@ using Dratara.Application.Presenters.DatabaseConnectionView;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Infrastructure.Licensing;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -59,6 +60,8 @@ namespace Dratara.Application
             services.AddService<ICommandManager>(new DefaultCommandManager());
             services.AddService<IObservableManagerService>(new ObservableManager());
             services.AddService<IServerProxy>(new InProcessServerProxy());
+            services.AddService<IContextService>(new ContextService());
+            services.AddService<IDataSourceService>(new DataSourceService(DataSourcesFileName));
             services.AddService<IViewPresenterManager>(new ViewPresenterManager(services));
             services.AddService<IViewLoader>(viewLoaderCreatorCallback(services));
 
@@ -154,6 +157,14 @@ namespace Dratara.Application
         {
             (ServiceContainer.GetService<IViewPresenterManager>() as IDisposable)?.Dispose();
         }
+
+        /// <summary>
+        /// The data sources file: appSettings DataSourcesFile, or DataSources.txt in the user's
+        /// application data folder.
+        /// </summary>
+        private static string DataSourcesFileName =>
+            ConfigurationManager.AppSettings["DataSourcesFile"]
+            ?? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Dratara", "DataSources.txt");
 
         private IViewPresenterManager PresenterManager => ServiceContainer.GetService<IViewPresenterManager>();
 

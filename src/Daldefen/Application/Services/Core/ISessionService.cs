@@ -15,5 +15,11 @@ namespace Dratara.Application.Services.Core
         /// True when the operator's scope covers the whole system.
         /// </summary>
         bool HasSystemAdministratorScope { get; }
+
+        /// <summary>
+        /// True sets CurrentOperator and SessionToken; false for an unknown login or a wrong
+        /// password.
+        /// </summary>
+        bool LogIn(string login, string password);
     }
 }

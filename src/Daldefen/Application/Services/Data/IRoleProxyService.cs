@@ -19,6 +19,8 @@ namespace Dratara.Application.Services.Data
         /// </summary>
         int Add(Role role);
 
+        void Update(Role role);
+
         void Delete(Role role, bool deleteWithAutoUnlink);
 
         void Delete(Role role, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);
