@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
 
@@ -12,7 +13,7 @@ namespace Dratara.Daldefen.Domain.Entities
         public string EmployeeLastName { get; set; }
         public int? EmployeeGroupId { get; set; }
         public byte[] EmployeePhoto { get; set; }
-        public byte[] EventPicture { get; set; }
+        public Image EventPicture { get; set; }
         public int? EventTypeID { get; set; }
         public string EventTypeCodeAndName { get; set; }
         public int? TerminalID { get; set; }
