@@ -3,7 +3,7 @@ using System.Drawing;
 namespace Dratara.Presentation.Utils.Helpers
 {
     /// <summary>
-    /// Colours stored as ARGB integers, and a readable text colour for a background.
+    /// Colours stored as ARGB integers, and the brightness of a colour.
     /// </summary>
     public static class ColorHelper
     {
@@ -19,11 +19,13 @@ namespace Dratara.Presentation.Utils.Helpers
             return Color.FromArgb(argb);
         }
 
-        /// <summary>Black on light backgrounds, white on dark ones.</summary>
-        public static Color GetContrast(Color background)
+        /// <summary>
+        /// The brightness of a colour from 0 (black) to 1 (white), weighted as the eye sees the
+        /// red, green and blue parts.
+        /// </summary>
+        public static double GetContrast(Color color)
         {
-            var brightness = (background.R * 299 + background.G * 587 + background.B * 114) / 1000;
-            return brightness >= 128 ? Color.Black : Color.White;
+            return (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
         }
     }
 }
