@@ -11,8 +11,16 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class SvgImageCollection : Component
+    public class SvgImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private readonly List<Svg.SvgImage> _images = new List<Svg.SvgImage>();
         private readonly List<string> _names = new List<string>();
 

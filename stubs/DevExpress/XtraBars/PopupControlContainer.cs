@@ -14,8 +14,16 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraBars
 {
     /// <summary>A panel shown as a drop-down (for example from the ribbon's application button).</summary>
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private ToolStripDropDown _dropDown;
 
         public PopupControlContainer()

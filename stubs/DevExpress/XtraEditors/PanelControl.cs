@@ -13,8 +13,16 @@ using DevExpress.XtraEditors.Controls;
 namespace DevExpress.XtraEditors
 {
     /// <summary>A panel with a border.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private BorderStyles _borderStyle = BorderStyles.Default;
 
         public PanelControl()

@@ -53,7 +53,7 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(_tabs);
             Controls.Add(_quickStrip);
             Dock = DockStyle.Top;
-            Height = 140;
+            Height = 152;
         }
 
         public event EventHandler SelectedPageChanged;
@@ -224,7 +224,14 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var page in Pages.Where(p => p.Visible))
                 {
                     var tab = new TabPage(page.Text) { Tag = page, BackColor = SystemColors.Control };
-                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Padding = new System.Windows.Forms.Padding(2) };
+                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = false, Padding = new System.Windows.Forms.Padding(2) };
+                    flow.Resize += (s, e) =>
+                    {
+                        foreach (Control box in flow.Controls)
+                        {
+                            box.Height = Math.Max(40, flow.ClientSize.Height - 6);
+                        }
+                    };
                     foreach (var group in page.Groups.Where(g => g.Visible))
                     {
                         var box = new GroupBox { Text = group.Text, AutoSize = false, Height = 92, Padding = new System.Windows.Forms.Padding(2, 2, 2, 2), Margin = new System.Windows.Forms.Padding(2, 0, 2, 0) };

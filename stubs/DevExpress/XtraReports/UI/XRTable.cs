@@ -16,7 +16,7 @@ using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
 
 namespace DevExpress.XtraReports.UI
 {
-    public class XRTable : XRControl
+    public class XRTable : XRControl, ISupportInitialize
     {
         public XRTable()
         {
