@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Dratara.Application.Commands;
-using Dratara.Application.Services.Colors;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Utils.Helpers;

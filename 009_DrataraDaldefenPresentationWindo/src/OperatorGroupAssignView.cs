@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Dratara.Application.Commands;
-using Dratara.Application.Services.Helpers;
 using Dratara.Application.Services.Images;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Common;

@@ -5,7 +5,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Dratara.Application;
 using Dratara.Application.Commands;
-using Dratara.Application.Common.Utils;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.Communication.Entities;

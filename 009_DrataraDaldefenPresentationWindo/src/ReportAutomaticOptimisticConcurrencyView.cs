@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DevExpress.Utils;
 using Dratara.Application.Commands;
-using Dratara.Application.Presenters.Command;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Utils.Language;
 using Dratara.Domain.Common;

@@ -5,11 +5,11 @@ namespace Dratara.Presentation.Utils.Helpers
     /// </summary>
     public static class EntityState
     {
-        public const byte Unchanged = 0;
+        public const int Unchanged = 0;
 
         /// <summary>The entity was deleted by another user.</summary>
-        public const byte ItemDeleted = 4;
+        public const int ItemDeleted = 4;
 
-        public const byte Deleted = ItemDeleted;
+        public const int Deleted = ItemDeleted;
     }
 }
