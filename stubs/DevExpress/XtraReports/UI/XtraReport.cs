@@ -17,7 +17,7 @@ using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
 namespace DevExpress.XtraReports.UI
 {
     /// <summary>A report: keeps what the report code sets, runs it over its data and shows a plain preview.</summary>
-    public class XtraReport : XtraReportBase, IComponent, XtraPrinting.IPrintable
+    public class XtraReport : XtraReportBase, ISupportInitialize, XtraPrinting.IPrintable
     {
         private List<Tuple<List<string>, List<List<string>>>> _tables;
 
