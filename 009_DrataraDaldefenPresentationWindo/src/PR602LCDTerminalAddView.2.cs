@@ -149,6 +149,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         public int? DefaultDaldefenModeID { get { return lueDefaultDALDEFENMode.EditValue == null ? null : (int?)Convert.ToInt32(lueDefaultDALDEFENMode.EditValue); } }
         public int? AdditionalDaldefenModeID { get { return lueAdditionalTerminalDaldefenMode.EditValue == null ? null : (int?)Convert.ToInt32(lueAdditionalTerminalDaldefenMode.EditValue); } }
+        public int? DefaultDaldefenModeIDForAdditionalTerminal { get; set; }
         public bool IsAdditionallTerminal { get { return chxAddTerminal.Checked; } }
 
         /// <summary>
