@@ -837,7 +837,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var columns = VisibleColumns.ToList();
                 handles = handles.Where(h => columns.Any(c => GetRowCellDisplayText(h, c).IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToList();
             }
-            var sorted = Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None).ToList();
+            var grouped = Columns.Cast<GridColumn>().Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+            var sorted = grouped.Concat(Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && c.GroupIndex < 0)).ToList();
             if (sorted.Count > 0)
             {
                 var list = handles.ToList();
@@ -860,6 +861,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         }
                         if (result != 0)
                         {
+                            // Grouped columns keep their rows together (no group rows are shown).
                             return column.SortOrder == ColumnSortOrder.Descending ? -result : result;
                         }
                     }
