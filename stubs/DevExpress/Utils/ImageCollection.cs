@@ -32,7 +32,11 @@ namespace DevExpress.Utils
             get => null;
             set
             {
-                if (value is ImageListStreamer streamer)
+                if (value is ImageCollectionStreamer collectionStreamer)
+                {
+                    Images.AddRange(collectionStreamer.Images);
+                }
+                else if (value is ImageListStreamer streamer)
                 {
                     using (var list = new ImageList())
                     {
