@@ -12,8 +12,16 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class SplitGroupPanel : Panel
+    public class SplitGroupPanel : Panel, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         public bool ShowCaption { get; set; }
 
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();

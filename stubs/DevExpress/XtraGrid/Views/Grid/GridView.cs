@@ -304,7 +304,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected override void OnDataRefreshed()
         {
-            if (OptionsView.ShowFooter)
+            if (OptionsView.ShowFooter && GridControl?.DataSource != null)
             {
                 UpdateTotalSummary();
             }
