@@ -7,8 +7,8 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     {
         new IEventTypeDetailsViewEvents EventsHandler { get; set; }
         void FillControls(EventType eventType);
-        void FillWorkMode(Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workMode);
-        Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        void FillWorkMode(Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workMode);
+        Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
         string LabelName { set; }
         string LabelCode { set; }
         string LabelNonStandardInput { set; }

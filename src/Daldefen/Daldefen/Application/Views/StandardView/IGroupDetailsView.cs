@@ -7,8 +7,8 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     {
         new IGroupDetailsViewEvents EventsHandler { get; set; }
         void FillControls(Group group);
-        void FillWorkMode(Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workmode);
-        Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        void FillWorkMode(Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workmode);
+        Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
         string LabelName { set; }
         string LabelComment1 { set; }
         string LabelComment2 { set; }

@@ -16,6 +16,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         bool IsActive { get; }
         int? DefaultDaldefenModeID { get; }
         int? AdditionalDaldefenModeID { get; }
+        int? DefaultDaldefenModeIDForAdditionalTerminal { get; set; }
         bool IsAdditionallTerminal { get; }
         int? KeyFunctionF1FunctionType { get; }
         int? KeyFunctionF2FunctionType { get; }

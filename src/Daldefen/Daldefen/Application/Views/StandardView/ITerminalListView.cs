@@ -11,8 +11,8 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         new ITerminalListViewEvents EventsHandler { get; set; }
         void RemoveRow(Int32 id);
         void FillControls(IList<Domain.Entities.Terminal> terminals);
-        void FillWorkMode(Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes workmode);
-        Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes WorkMode { get; set; }
+        void FillWorkMode(DaldefenMasterWorkModeTypes workmode);
+        DaldefenMasterWorkModeTypes WorkMode { get; set; }
         void FillDictionaries(DataTable teminalTypes, DataTable communicationInterfacesTypes);
         string GridColumnCodeCaption { get; set; }
         string GridColumnIsActiveCaption { get; set; }

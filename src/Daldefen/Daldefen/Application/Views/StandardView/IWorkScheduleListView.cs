@@ -32,8 +32,8 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string ButtonOptionChangeView { set; }
         string PopupMenuItemButtonCorrectEmployeeCalendarDayCaption { get; set; }
         string PopupMenuItemButtonCorrectEmployeeAbsenceCaption { get; set; }
-        void FillGroupAndEmployeeSelector(List<Group> groups, List<Employee> employees);
-        void FillResult(List<Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<EmployeeAbsenceHour> absenceHours, List<DateTime> days);
+        void FillGroupAndEmployeeSelector(List<Group> groups, List<Domain.Entities.Employee> employees);
+        void FillResult(List<Domain.Entities.Employee> results, List<EmployeeCalendarDay> employeeCalendarDays, List<EmployeeAbsenceDay> absenceDays, List<EmployeeAbsenceHour> absenceHours, List<DateTime> days);
         List<int> SelectedObjectsId { get; }
         bool TimeRangeMonth { get; }
         int Month { get; }

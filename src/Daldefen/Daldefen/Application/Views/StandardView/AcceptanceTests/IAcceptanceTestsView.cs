@@ -30,7 +30,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView.AcceptanceTests
         void SetDateRange();
         void SetDateRange(bool isMonth, DateTime from, DateTime to);
         void FillGroups(List<Group> groups);
-        void FillEmployees(List<Employee> employees);
+        void FillEmployees(List<Domain.Entities.Employee> employees);
         void FillResultData(List<TaDaysListItem> input);
         void FillListOfMonths();
         int LastSelectedRowToOpen { get; }
