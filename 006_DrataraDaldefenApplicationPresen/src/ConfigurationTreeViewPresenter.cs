@@ -16,12 +16,10 @@ using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Commands;
 using Dratara.Domain.Core;
 using Dratara.Application.Presenters.Core;
-using Dratara.Daldefen.Application.Presenters.Controls.Dialogs;
 using Dratara.Daldefen.Domain.MainModule.Entities;
 using Dratara.Daldefen.Domain.Views;
 using Dratara.Daldefen.Domain.ViewParameters;
 using Dratara.Daldefen.Domain.ViewsParameters;
-using Dratara.Daldefen.Application.Presenters.Controls.Views;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Data;
@@ -32,7 +30,6 @@ using Dratara.Infrastructure.Utils;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Daldefen.Domain.Exceptions;
-using Dratara.Daldefen.Application.Views.Controls.Dialogs;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Daldefen.Application.Presenters.TreeView

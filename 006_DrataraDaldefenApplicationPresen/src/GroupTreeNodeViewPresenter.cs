@@ -14,7 +14,6 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.TreeView.Properties;
 using Dratara.Daldefen.Application.Services.Data;
-using Dratara.Daldefen.Application.Services.Data.Core;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain;
 using Dratara.Daldefen.Domain.Entities;

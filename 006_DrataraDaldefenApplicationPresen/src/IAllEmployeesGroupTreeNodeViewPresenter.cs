@@ -5,7 +5,6 @@ using Dratara.Domain.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Daldefen.Application.Commands;
 using Dratara.Daldefen.Application.Presenters.Localization;
-using Dratara.Daldefen.Application.Views.Controls.Dialogs;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.MainModule.Entities;
 

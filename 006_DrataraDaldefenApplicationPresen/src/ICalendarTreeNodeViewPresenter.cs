@@ -1,8 +1,6 @@
 using Dratara.Application.Presenters.Core;
 using Dratara.Daldefen.Application.Presenters.Localization;
 using Dratara.Daldefen.Application.Presenters.StandardView;
-using Dratara.Daldefen.Application.Presenters.TreeView.Localization;
-using Dratara.Daldefen.Application.Views.Controls.Dialogs;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.MainModule.Entities;
 using Dratara.Daldefen.Domain.Views;

@@ -14,7 +14,6 @@ using Dratara.Infrastructure.Data.Transaction;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Common;
-using Dratara.Daldefen.Application.Presenters.StandardView.Core;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
