@@ -49,5 +49,38 @@ namespace DevExpress.XtraGrid
         {
             e.ThrowException = false;
         }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FillColumns();
+        }
+
+        /// <summary>Shares the width among the fill columns by their weights.</summary>
+        internal void FillColumns()
+        {
+            if (AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill || Columns.Count == 0)
+            {
+                return;
+            }
+            var columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            var fixedWidth = columns.Where(c => c.AutoSizeMode == DataGridViewAutoSizeColumnMode.None).Sum(c => c.Width);
+            var fill = columns.Where(c => c.AutoSizeMode != DataGridViewAutoSizeColumnMode.None).ToList();
+            var scroll = Controls.OfType<VScrollBar>().Any(v => v.Visible) ? SystemInformation.VerticalScrollBarWidth : 0;
+            var available = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - fixedWidth - scroll - 2;
+            var weights = fill.Sum(c => c.FillWeight);
+            if (available <= 0 || weights <= 0)
+            {
+                return;
+            }
+            foreach (var column in fill)
+            {
+                var width = (int)(available * column.FillWeight / weights);
+                if (width >= column.MinimumWidth && column.Width != width)
+                {
+                    column.Width = width;
+                }
+            }
+        }
     }
 }

@@ -399,6 +399,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 grid.RowTemplate.Height = _rowHeight;
             }
+            (grid as GridDataView)?.FillColumns();
             if (Appearance.HeaderPanel.HasFont)
             {
                 grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
