@@ -24,7 +24,5 @@ namespace DevExpress.XtraLayout
         public bool EnableAutoTabOrder { get; set; } = true;
 
         public bool MoveFocusRightToLeft { get; set; }
-
-        public bool MoveFocusDirection2 { get; set; }
     }
 }
