@@ -68,11 +68,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView.Terminal.TerminalChan
 using Dratara.Daldefen.Application.Presenters.WorkModeSelection;
 using Dratara.Daldefen.Application.Presenters.TreeView;
 using Dratara.Daldefen.Application.Services.Images;
-using Dratara.Daldefen.Application.Views.StandardView.AnnualWorkCard;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Daldefen.Application.Views.StandardView.Option.ApplicationSettingOption;
-using Dratara.Daldefen.Application.Views.StandardView.Option.CompatibilityLaborCodeChecker;
-using Dratara.Daldefen.Application.Views.StandardView.Option.DaldefenSystemSettings;
 using Dratara.Daldefen.Application.Presenters.StandardView.YearSelector;
 using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDay;
 using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem.AutoImportResult;
