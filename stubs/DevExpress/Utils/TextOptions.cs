@@ -1,13 +1,6 @@
 // Stand-in for DevExpress.Utils.TextOptions of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.IO;
-using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {

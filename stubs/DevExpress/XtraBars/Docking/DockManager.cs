@@ -1,13 +1,10 @@
 // Stand-in for DevExpress.XtraBars.Docking.DockManager of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
-using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Docking
 {

@@ -1,12 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.Controls.ClosedEventHandler of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {

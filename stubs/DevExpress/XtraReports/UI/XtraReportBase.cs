@@ -3,15 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Drawing;
-using DevExpress.Drawing.Printing;
-using DevExpress.Utils;
-using DevExpress.XtraPrinting;
 using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
 
 namespace DevExpress.XtraReports.UI

@@ -1,24 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.Views.Base.ColumnViewOptionsView of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Globalization;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Data;
-using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Menu;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
