@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using Dratara.Application.Commands;
 using Dratara.Application.Views;
 using Dratara.Application.Views.StandardView;

@@ -11,7 +11,7 @@ namespace DevExpress.XtraPrinting
 
         public bool ExportEditingFieldsToAcroForms { get; set; }
 
-        public PdfImageQuality ImageQuality { get; set; }
+        public PdfJpegImageQuality ImageQuality { get; set; }
 
         public string PageRange { get; set; }
 

@@ -1,7 +1,7 @@
-// Stand-in for DevExpress.XtraEditors.Controls.PopupCloseMode of the DevExpress WinForms library (not served by any registry),
+// Stand-in for DevExpress.XtraEditors.PopupCloseMode of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
 
-namespace DevExpress.XtraEditors.Controls
+namespace DevExpress.XtraEditors
 {
     public enum PopupCloseMode
     {
