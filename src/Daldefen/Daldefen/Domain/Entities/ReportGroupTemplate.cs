@@ -5,6 +5,7 @@ namespace Dratara.Daldefen.Domain.Entities
     public class ReportGroupTemplate : NamedEntityBase
     {
         public bool IsInBuild { get; set; }
+        public byte[] Layout { get; set; }
 
         public bool IsDefaultTemplate()
         {
