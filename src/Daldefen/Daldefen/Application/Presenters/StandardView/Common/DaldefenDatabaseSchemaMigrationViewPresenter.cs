@@ -9,6 +9,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.DatabaseConnectionView;
     using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Daldefen.Infrastructure.Data.Schema;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class DaldefenDatabaseSchemaMigrationViewPresenter : DialogViewPresenter<IDatabaseSchemaMigrationView>, IDatabaseSchemaMigrationViewPresenter, IDialogViewEvents
@@ -30,8 +31,42 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         protected IDatabaseSchemaMigrationView TypedView => (IDatabaseSchemaMigrationView)(object)View;
 
+        private IDatabaseSchemaMigrationService Migration => Services.GetService<IDatabaseSchemaMigrationService>();
+
+        /// <summary>
+        /// Shows the schema scripts the database still lacks.
+        /// </summary>
+        public override void FillView()
+        {
+            IList<string> pending = Migration.GetPendingScripts();
+            TypedView.FillControls(string.Format("Skrypty do wykonania: {0}", pending.Count), string.Join(Environment.NewLine, pending));
+        }
+
+        /// <summary>
+        /// Applies the pending scripts, showing each one and the progress; Success once all are applied.
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            TypedView.SetButtonsEnabled(false);
+            try
+            {
+                Migration.ApplyPendingScripts((script, percent) =>
+                {
+                    TypedView.SetProgress(percent);
+                    if (script != null)
+                        TypedView.AddLogMessage(script);
+                });
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, "Schema migration failed");
+                TypedView.AddLogMessage(ex.Message);
+                TypedView.SetButtonsEnabled(true);
+                View.ShowError(ex.Message);
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 

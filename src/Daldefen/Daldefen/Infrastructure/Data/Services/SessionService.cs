@@ -1,0 +1,45 @@
+using System;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
+using Dratara.Application.Services.Core;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Infrastructure.Data.Security;
+using Dratara.Domain.Security.Entities;
+
+namespace Dratara.Daldefen.Infrastructure.Data.Services
+{
+    /// <summary>
+    /// Logs an operator in against the operators' table: the login must be known, the operator not
+    /// blocked, and the password must match the stored hash. A login fills the command permission
+    /// cache with what the operator's roles grant.
+    /// </summary>
+    public class SessionService : ISessionService
+    {
+        private readonly OperatorProxyService _operators;
+
+        public SessionService(OperatorProxyService operators)
+        {
+            _operators = operators;
+        }
+
+        public Operator CurrentOperator { get; private set; }
+
+        public string SessionToken { get; private set; }
+
+        public bool HasSystemAdministratorScope => CurrentOperator != null && CurrentOperator.Scope == DaldefenOperationsScopeTypes.All;
+
+        public bool LogIn(string login, string password)
+        {
+            Operator systemOperator = _operators.GetByLogin(login);
+            if (systemOperator == null || systemOperator.Blocked || !PasswordHasher.Verify(password, systemOperator.Password))
+                return false;
+
+            CurrentOperator = systemOperator;
+            SessionToken = Guid.NewGuid().ToString("N");
+            CommandPermissionCache.Instance.Clear();
+            foreach ((short commandCode, short accessOperation) in _operators.GetPermissions(systemOperator.ID))
+                CommandPermissionCache.Instance.SetPermission(commandCode, accessOperation, CommandState.Normal);
+            return true;
+        }
+    }
+}
