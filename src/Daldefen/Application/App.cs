@@ -12,6 +12,8 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Infrastructure.Licensing;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Infrastructure.Data.Schema;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Application
@@ -100,11 +102,18 @@ namespace Dratara.Application
         }
 
         /// <summary>
-        /// The operator chooses the data source and logs in.
+        /// The operator chooses the data source; its data services are registered, pending schema
+        /// scripts are run through the migration dialog, and the operator logs in.
         /// </summary>
         public bool Init()
         {
-            return ShowDialog(PresenterManager.CreatePresenterInstance<IDataSourceListViewPresenter>())
+            if (!ShowDialog(PresenterManager.CreatePresenterInstance<IDataSourceListViewPresenter>()))
+                return false;
+
+            string connectionString = ServiceContainer.GetService<IDataSourceService>().CurrentDataSource.ConnectionString;
+            IDatabaseSchemaMigrationService migration = DataServices.Register(ServiceContainer, connectionString);
+
+            return (migration.GetPendingScripts().Count == 0 || ShowDialog(PresenterManager.CreatePresenterInstance<IDatabaseSchemaMigrationViewPresenter>()))
                 && ShowDialog(PresenterManager.CreatePresenterInstance<ILoginViewPresenter>());
         }
 
