@@ -17,19 +17,14 @@ using Dratara.Application.Commands;
 using Dratara.Domain.Core;
 using Dratara.Application.Presenters.Core;
 using Dratara.Daldefen.Domain.MainModule.Entities;
-using Dratara.Daldefen.Domain.Views;
-using Dratara.Daldefen.Domain.ViewParameters;
-using Dratara.Daldefen.Domain.ViewsParameters;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Data;
 using Dratara.Infrastructure.Data.Concurrency;
 using Dratara.Infrastructure.Data.Transaction;
-using Dratara.Daldefen.Domain.ValueObjects;
 using Dratara.Infrastructure.Utils;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core;
-using Dratara.Daldefen.Domain.Exceptions;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Daldefen.Application.Presenters.TreeView

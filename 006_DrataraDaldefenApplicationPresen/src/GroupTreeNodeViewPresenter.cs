@@ -19,7 +19,6 @@ using Dratara.Daldefen.Domain;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Daldefen.Domain.Security.Flags;
 using System;
 using System.Drawing;
 using System.Collections.Generic;

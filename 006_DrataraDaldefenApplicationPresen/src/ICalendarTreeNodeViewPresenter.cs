@@ -3,7 +3,6 @@ using Dratara.Daldefen.Application.Presenters.Localization;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.MainModule.Entities;
-using Dratara.Daldefen.Domain.Views;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Domain;
 using Dratara.Application.Views.TreeView.Core;

@@ -23,10 +23,6 @@ using Dratara.Domain.Core;
 using System.Linq;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Common;
-using Dratara.Daldefen.Domain.Entities.Daldefen602;
-using Dratara.Daldefen.Domain.Enumerations.Daldefen602;
-using Dratara.Daldefen.Domain.Enumerations.DaldefenPoint;
-using Dratara.Daldefen.Domain.Enumerations.Terminal;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 #endregion
 

@@ -2,7 +2,6 @@
 using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Domain.Core.Exceptions;
 using Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency;
 using Dratara.Presentation.Utils.EventHandlerValidation;
 using Dratara.Presentation.Utils.Extensions;

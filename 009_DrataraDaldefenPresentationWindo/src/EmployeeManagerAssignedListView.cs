@@ -24,7 +24,6 @@ using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Daldefen.Domain;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Presentation.WindowsForms.Common.Views;
-using Dratara.Daldefen.Domain.Enums;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory;

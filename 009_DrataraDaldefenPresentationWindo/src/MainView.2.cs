@@ -15,7 +15,6 @@ using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Daldefen.Application.Views.MainView;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
-using Dratara.Daldefen.Presentation.WindowsForms.Views.ConfigurationView;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.StartPage;

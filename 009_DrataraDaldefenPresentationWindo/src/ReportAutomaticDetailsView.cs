@@ -9,8 +9,6 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core.Entities;
-using Dratara.Domain.Core.Enums;
-using Dratara.Domain.Entities;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Daldefen.Application.Views.StandardView;

@@ -10,7 +10,6 @@ using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
-using Dratara.Daldefen.Domain.Enum;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {

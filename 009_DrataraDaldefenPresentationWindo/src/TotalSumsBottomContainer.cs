@@ -10,7 +10,6 @@ using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Application.Views.StandardView.WorkHistoryAttendances.TotalSums;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Domain.Entities.Extensions;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {
