@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -31,15 +32,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
 
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
+        /// <summary>
+        /// The id is the employee's (the view is a part of the employee's details): his latest calendar.
+        /// </summary>
         protected override Calendar GetEntityById(int id)
         {
-            return Proxy.GetById(id);
+            EmployeeCalendar link = Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>().GetAll()
+                .Where(c => c.EmployeeID == id).OrderByDescending(c => c.Year).FirstOrDefault();
+            return link == null ? null : Proxy.GetById(link.CalendarID);
         }
 
         protected override void FillControls(Calendar entity)
         {
             TypedView.FillEventsLog(Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>().GetAll());
             TypedView.FillCalendar(entity);
+            DateTime from = TypedView.DateTimeRangeFrom != default(DateTime) ? TypedView.DateTimeRangeFrom : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            DateTime to = TypedView.DateTimeRangeTo >= from ? TypedView.DateTimeRangeTo : from.AddMonths(1).AddDays(-1);
+            TypedView.FillCalculationResults(new TaWorkHistoryService().Calculate(Services.GetService<IServerProxy>(), EntityId.Value, from, to));
         }
 
         public void OnTestCommand()
