@@ -14,7 +14,6 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Communication.Entities;
 using Dratara.Domain.Core;
 using Dratara.Domain.Core.Entities;
-using Dratara.Infrastructure.Data.Validation.Extensions;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.StandardView.Core;

@@ -5,7 +5,6 @@ using Dratara.Application.Commands;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Utils.Localization;
 using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Daldefen.Application.Views.StandardView;

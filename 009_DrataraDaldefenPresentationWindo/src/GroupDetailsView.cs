@@ -3,7 +3,6 @@ using Dratara.Application.Commands;
 using Dratara.Application.Commands.Core;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
-using Dratara.Application.Views.NavigationView.Core;
 using Dratara.Presentation.WindowsForms.NavigationView.Core;
 using Dratara.Daldefen.Application.Presenters.MainView;
 using Dratara.Daldefen.Application.Views.StandardView;

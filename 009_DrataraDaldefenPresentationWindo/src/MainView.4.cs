@@ -8,7 +8,6 @@ using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using Dratara.Application.Views.Core;
-using Dratara.Application.Views.NavigationView.Core;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Daldefen.Application.Views.MainView;

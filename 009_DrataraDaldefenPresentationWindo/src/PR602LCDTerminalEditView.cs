@@ -2,7 +2,6 @@ using System;
 using Dratara.Application.Commands;
 using Dratara.Infrastructure.Utils;
 using Dratara.Infrastructure.Data.Validation;
-using Dratara.Infrastructure.Data.Validation.Validators;
 using Dratara.Domain.Core;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DevExpress.Utils;
 using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
-using Dratara.Infrastructure.Utils.Language;
 using Dratara.Domain.Common;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;

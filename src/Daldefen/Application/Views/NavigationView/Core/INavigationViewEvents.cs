@@ -1,8 +1,0 @@
-using Dratara.Application.Views.Core;
-
-namespace Dratara.Application.Views.NavigationView.Core
-{
-    public interface INavigationViewEvents : IViewEvents
-    {
-    }
-}
