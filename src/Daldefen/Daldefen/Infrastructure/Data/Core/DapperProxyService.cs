@@ -22,7 +22,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
     public abstract class DapperProxyService<T> where T : EntityBase, new()
     {
         private static readonly ConcurrentDictionary<string, HashSet<string>> TableColumns = new ConcurrentDictionary<string, HashSet<string>>();
-        private static readonly Dictionary<string, Accessor> Accessors = CreateAccessors();
+        private static readonly Dictionary<string, (Type Type, Func<object, object> Get, Action<object, object> Set)> Accessors = CreateAccessors();
 
         protected DapperProxyService(string connectionString, string tableName)
         {
@@ -174,8 +174,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
             T entity = new T();
             foreach (KeyValuePair<string, object> column in row)
             {
-                Accessor accessor;
-                if (column.Value != null && !(column.Value is DBNull) && Accessors.TryGetValue(column.Key, out accessor))
+                if (column.Value != null && !(column.Value is DBNull) && Accessors.TryGetValue(column.Key, out var accessor))
                     accessor.Set(entity, ToPropertyType(column.Value, accessor.Type));
             }
 
@@ -232,20 +231,20 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
             return Convert.ChangeType(value, target);
         }
 
-        private static Dictionary<string, Accessor> CreateAccessors()
+        private static Dictionary<string, (Type Type, Func<object, object> Get, Action<object, object> Set)> CreateAccessors()
         {
-            Dictionary<string, Accessor> accessors = new Dictionary<string, Accessor>(StringComparer.OrdinalIgnoreCase);
+            var accessors = new Dictionary<string, (Type Type, Func<object, object> Get, Action<object, object> Set)>(StringComparer.OrdinalIgnoreCase);
             foreach (PropertyInfo property in typeof(T).GetProperties().Where(IsColumn))
-                accessors[property.Name.ToLowerInvariant()] = new Accessor(property.PropertyType, property.GetValue, property.SetValue);
+                accessors[property.Name.ToLowerInvariant()] = (property.PropertyType, (Func<object, object>)property.GetValue, (Action<object, object>)property.SetValue);
 
             if (IsAuditable)
             {
                 foreach (PropertyInfo property in typeof(ModificationInfo).GetProperties().Where(IsColumn))
                 {
                     PropertyInfo info = property;
-                    accessors[property.Name.ToLowerInvariant()] = new Accessor(property.PropertyType,
-                        entity => info.GetValue(((AuditableEntityBase)entity).ModificationInfo),
-                        (entity, value) => info.SetValue(((AuditableEntityBase)entity).ModificationInfo, value));
+                    accessors[property.Name.ToLowerInvariant()] = (property.PropertyType,
+                        (Func<object, object>)(entity => info.GetValue(((AuditableEntityBase)entity).ModificationInfo)),
+                        (Action<object, object>)((entity, value) => info.SetValue(((AuditableEntityBase)entity).ModificationInfo, value)));
                 }
             }
 
@@ -261,22 +260,6 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
             Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
             return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)
                 || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(byte[]);
-        }
-
-        private sealed class Accessor
-        {
-            public Accessor(Type type, Func<object, object> get, Action<object, object> set)
-            {
-                Type = type;
-                Get = get;
-                Set = set;
-            }
-
-            public Type Type { get; }
-
-            public Func<object, object> Get { get; }
-
-            public Action<object, object> Set { get; }
         }
     }
 }
