@@ -71,11 +71,13 @@ namespace Dratara.Application
         }
 
         /// <summary>
-        /// Asks the licensing server for the licence; while none is granted the operator may choose
-        /// another server. Returns false when the operator gives up.
+        /// Asks the licensing server for the licence; while none is granted the operator is told why
+        /// and may choose another server or order a trial licence. Returns false when the operator
+        /// gives up.
         /// </summary>
         public bool CheckLicense()
         {
+            string refusalText = null;
             while (true)
             {
                 if (!string.IsNullOrEmpty(_licensingServerAddress) && _licensingServerPort > 0)
@@ -85,11 +87,16 @@ namespace Dratara.Application
                     if (LicenseInfo != null)
                     {
                         ServiceContainer.AddService<LicenseInfo>(LicenseInfo);
+                        ServiceContainer.AddService<ILicensingService>(licensingService);
                         return true;
                     }
+                    refusalText = string.Format("Serwer licencji {0} nie udzielił licencji: {1}", licensingService.ServiceAddress, licensingService.RefusalReason);
                 }
 
                 ILicensingServerSelectViewPresenter presenter = PresenterManager.CreatePresenterInstance<ILicensingServerSelectViewPresenter>();
+                presenter.ServerAddress = _licensingServerAddress;
+                presenter.Port = _licensingServerPort;
+                presenter.RefusalText = refusalText;
                 if (!ShowDialog(presenter))
                 {
                     Logger.Warn("No licence; the operator closed the licensing server selection.");

@@ -76,7 +76,6 @@ namespace DevExpress.XtraEditors
             _spin.Text = _spin.Value.ToString("F" + _spin.DecimalPlaces, CultureInfo.CurrentCulture);
             _spin.ReadOnly = Properties.ReadOnly;
             _spin.Enabled = Properties.Enabled;
-            _spin.TextAlign = HorizontalAlignment.Right;
         }
 
         private static int DecimalPlacesOf(string mask)

@@ -12,5 +12,16 @@ namespace Dratara.Infrastructure.Licensing
         /// reached.
         /// </summary>
         LicenseInfo GetLicenseInfo();
+
+        /// <summary>
+        /// Sends the order of a trial licence; false when the server refuses it or can't be
+        /// reached. No licence comes with it.
+        /// </summary>
+        bool OrderTrialLicense(string orderText);
+
+        /// <summary>
+        /// Why the last request was refused: the server's reply, or why it couldn't be reached.
+        /// </summary>
+        string RefusalReason { get; }
     }
 }

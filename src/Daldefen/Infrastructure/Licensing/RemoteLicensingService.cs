@@ -43,20 +43,43 @@ namespace Dratara.Infrastructure.Licensing
             }
         }
 
+        public string RefusalReason { get; private set; }
+
         public LicenseInfo GetLicenseInfo()
         {
-            string reply;
+            Ask("GET_LICENSE");
+            Logger.Warn("Licensing server {0} granted no licence: {1}", ServiceAddress, RefusalReason);
+            return null;
+        }
+
+        /// <summary>
+        /// Sends "ORDER_TRIAL" and the order on one line; the order is taken unless the server
+        /// refuses it.
+        /// </summary>
+        public bool OrderTrialLicense(string orderText)
+        {
+            string reply = Ask("ORDER_TRIAL " + orderText.Replace("\r", "").Replace('\n', '\t'));
+            Logger.Info("Licensing server {0} answered the trial order: {1}", ServiceAddress, RefusalReason);
+            return reply != null && !reply.StartsWith("REFUSED");
+        }
+
+        /// <summary>
+        /// Sends one request; the reply, or null when the server can't be reached (RefusalReason
+        /// says why).
+        /// </summary>
+        private string Ask(string request)
+        {
             try
             {
-                reply = Request("GET_LICENSE");
+                string reply = Request(request);
+                RefusalReason = reply ?? "(no reply)";
+                return reply;
             }
             catch (Exception ex) when (ex is SocketException || ex is IOException || ex is TimeoutException)
             {
-                Logger.Warn("Licensing server {0} not reachable: {1}", ServiceAddress, ex.Message);
+                RefusalReason = ex.Message;
                 return null;
             }
-            Logger.Warn("Licensing server {0} granted no licence: {1}", ServiceAddress, reply ?? "(no reply)");
-            return null;
         }
 
         private string Request(string request)

@@ -101,7 +101,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             lblError.SendToBack();
             Name = "TrialLicenseOrderView";
             Caption = "Zamówienie licencji próbnej";
-            Size = new Size(460, 270);
+            Size = new Size(520, 270);
 
             btnOK.Click += (s, e) => OnOkCommand();
             btnCancel.Click += (s, e) => OnCancelCommand();

@@ -7,8 +7,8 @@ using Dratara.Application.Views.StandardView.Common;
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
     /// <summary>
-    /// Asks for the address and port of the licensing server; the port starts at the product's
-    /// default port.
+    /// Asks for the address and port of the licensing server (the port starts at the product's
+    /// default port) and offers the order of a trial licence.
     /// </summary>
     public class LicensingServerSelectView : EditView, ILicensingServerSelectView
     {
@@ -22,19 +22,23 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             _spinPort.Properties.IsFloatValue = false;
             _spinPort.Properties.MaxValue = 65535;
             _spinPort.Properties.MinValue = 1;
+            var btnOrderTrialLicense = new SimpleButton { Name = "btnOrderTrialLicense", Text = "Zamów licencję próbną..." };
+            btnOrderTrialLicense.Click += (s, e) => (EventsHandler as ILicensingServerSelectViewEvents)?.OnOrderTrialLicenseCommand();
 
             var layout = new LayoutControl { Name = "layoutControlServer", Dock = DockStyle.Fill, AllowCustomization = false };
             layout.Controls.Add(_txtServerAddress);
             layout.Controls.Add(_spinPort);
+            layout.Controls.Add(btnOrderTrialLicense);
             layout.Root.GroupBordersVisible = false;
             layout.Root.Items.AddRange(new BaseLayoutItem[]
             {
                 new LayoutControlItem { Name = "itemServerAddress", Control = _txtServerAddress, Text = "Serwer licencji:", Location = new Point(0, 0), Size = new Size(360, 24) },
-                new LayoutControlItem { Name = "itemPort", Control = _spinPort, Text = "Port:", Location = new Point(0, 24), Size = new Size(360, 24) }
+                new LayoutControlItem { Name = "itemPort", Control = _spinPort, Text = "Port:", Location = new Point(0, 24), Size = new Size(360, 24) },
+                new LayoutControlItem { Name = "itemOrderTrialLicense", Control = btnOrderTrialLicense, TextVisible = false, Location = new Point(0, 48), Size = new Size(360, 26) }
             });
             Controls.Add(layout);
             layout.BringToFront();
-            Size = new Size(380, 110);
+            Size = new Size(520, 130);
             ClearControls();
         }
 

@@ -4,14 +4,16 @@ using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Infrastructure.Data.Validation;
+using Dratara.Infrastructure.Licensing;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView.TrialLicenseOrder
 {
     /// <summary>
     /// The order of a trial licence: the view shows this computer's id and takes the customer's
-    /// data; OK validates them and ends the dialog with Success, the order kept in OrderText for
-    /// the dealer. No licence is made here.
+    /// data; OK validates them and sends the order (OrderText) to the licensing server given as the
+    /// dialog's parameter (or the one in the services); a refusal is shown and the dialog stays,
+    /// an order taken ends it with Success. No licence is made here.
     /// </summary>
     public class TrialLicenseOrderViewPresenterEx : DialogViewPresenter<ITrialLicenseOrderView>, ITrialLicenseOrderViewPresenter, ITrialLicenseOrderViewEvents
     {
@@ -63,6 +65,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.TrialLicenseOrder
             }
 
             OrderText = string.Join(Environment.NewLine, view.CustomerName, view.TaxNumber, view.Address, view.ContactPerson, view.Email, view.Phone, view.ComputerId);
+            ILicensingService licensingService = Parameters as ILicensingService ?? Services.GetService<ILicensingService>();
+            if (!licensingService.OrderTrialLicense(OrderText))
+            {
+                view.ShowError(string.Format("Serwer licencji {0} nie przyjął zamówienia: {1}", licensingService.ServiceAddress, licensingService.RefusalReason));
+                return;
+            }
             CloseDialog(EditViewDialogResult.Success);
         }
 
