@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Infrastructure.Utils.Helpers;
 
 namespace Dratara.Infrastructure.Utils.Extensions
 {
@@ -10,10 +11,7 @@ namespace Dratara.Infrastructure.Utils.Extensions
         /// </summary>
         public static IEnumerable<DateTime> EachDay(this DateTime from, DateTime thru)
         {
-            for (var day = from.Date; day <= thru.Date; day = day.AddDays(1))
-            {
-                yield return day;
-            }
+            return DateTimeHelper.EachDay(from, thru);
         }
     }
 }
