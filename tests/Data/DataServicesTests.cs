@@ -47,7 +47,7 @@ namespace Daldefen.Tests.Data
 
             _services = ((App)App.CreateNewApp(services => null)).ServiceContainer;
             IDatabaseSchemaMigrationService migration = DataServices.Register(_services, ConnectionString);
-            CollectionAssert.AreEqual(new[] { "001_initial.sql", "002_initial_data.sql" }, migration.GetPendingScripts());
+            Assert.That(migration.GetPendingScripts(), Is.EqualTo(DatabaseSchemaMigrationService.Scripts).And.Contains("002_initial_data.sql"));
             migration.ApplyPendingScripts(null);
             Assert.That(migration.GetPendingScripts(), Is.Empty);
         }
@@ -83,6 +83,23 @@ namespace Daldefen.Tests.Data
             employees.Delete(employee, false, false);
             Assert.That(employees.CountByGroupId(groupId), Is.EqualTo(0));
             Assert.That(employees.GetAllDeletedListItems(1).Select(e => e.ID), Does.Contain(id));
+        }
+
+        [Test]
+        public void CalendarComesWithItsDaysAndTheirDayTypesTimes()
+        {
+            CalendarDayType dayType = new CalendarDayType { Name = "Praca 7-15", DayDefBegin = TimeValue.FromTime(5, 0), NightHoursRange = new TimeRange { To = TimeValue.FromTime(6, 0) } };
+            dayType.WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(7, 0), To = TimeValue.FromTime(15, 0) };
+            int dayTypeId = Proxy.GetService<ICalendarDayTypeProxyService>().Add(dayType);
+            Calendar calendar = new Calendar { Name = "Biuro", Year = 2026, NumberOfYears = 1 };
+            calendar.CalendarDays.Add(new CalendarDay { Date = new DateTime(2026, 3, 2), CalendarDayTypeID = dayTypeId });
+            ICalendarProxyService calendars = Proxy.GetService<ICalendarProxyService>();
+
+            CalendarDayType stored = calendars.GetById(calendars.Add(calendar)).CalendarDays.Single().CalendarDayType;
+            Assert.That(stored.WorkTime.To, Is.EqualTo(TimeValue.FromTime(15, 0)));
+            Assert.That(stored.DayDefBegin.TotalMinutes, Is.EqualTo(300));
+            Assert.That(stored.NightHoursRange.From, Is.Null);
+            Assert.That(calendars.GetByYear(2026).Select(c => c.Name), Does.Contain("Biuro"));
         }
 
         [Test]

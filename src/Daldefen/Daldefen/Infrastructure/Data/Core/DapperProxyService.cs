@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
 using Dapper;
+using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Concurrency;
 using Dratara.Infrastructure.Data.Transaction;
@@ -67,7 +69,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
 
             List<string> columns = WrittenColumns();
             string sql = string.Format("INSERT INTO \"{0}\" ({1}) VALUES ({2}) RETURNING id", TableName,
-                string.Join(", ", columns), string.Join(", ", columns.Select(column => "@" + column)));
+                string.Join(", ", columns.Select(column => "\"" + column + "\"")), string.Join(", ", columns.Select(column => "@" + column)));
             using (NpgsqlConnection connection = OpenConnection())
                 entity.ID = connection.ExecuteScalar<int>(sql, Parameters(entity, columns));
             return entity.ID;
@@ -83,7 +85,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
             List<string> columns = WrittenColumns();
             DynamicParameters parameters = Parameters(entity, columns);
             string sql = string.Format("UPDATE \"{0}\" SET {1} WHERE id = @id{2}", TableName,
-                string.Join(", ", columns.Select(column => column + " = @" + column)), VersionCondition(parameters, version, info != null));
+                string.Join(", ", columns.Select(column => "\"" + column + "\" = @" + column)), VersionCondition(parameters, version, info != null));
             try
             {
                 Execute(sql, parameters, entity);
@@ -234,32 +236,43 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
         private static Dictionary<string, (Type Type, Func<object, object> Get, Action<object, object> Set)> CreateAccessors()
         {
             var accessors = new Dictionary<string, (Type Type, Func<object, object> Get, Action<object, object> Set)>(StringComparer.OrdinalIgnoreCase);
-            foreach (PropertyInfo property in typeof(T).GetProperties().Where(IsColumn))
-                accessors[property.Name.ToLowerInvariant()] = (property.PropertyType, (Func<object, object>)property.GetValue, (Action<object, object>)property.SetValue);
-
-            if (IsAuditable)
-            {
-                foreach (PropertyInfo property in typeof(ModificationInfo).GetProperties().Where(IsColumn))
-                {
-                    PropertyInfo info = property;
-                    accessors[property.Name.ToLowerInvariant()] = (property.PropertyType,
-                        (Func<object, object>)(entity => info.GetValue(((AuditableEntityBase)entity).ModificationInfo)),
-                        (Action<object, object>)((entity, value) => info.SetValue(((AuditableEntityBase)entity).ModificationInfo, value)));
-                }
-            }
-
+            AddAccessors(accessors, typeof(T), string.Empty, entity => entity, entity => entity);
             accessors.Remove("concurrencystate");
             return accessors;
         }
 
-        private static bool IsColumn(PropertyInfo property)
+        /// <summary>
+        /// The columns of a type's properties: scalars as they are, a TimeValue as its minutes, and
+        /// the properties of a part (ModificationInfo, a day type's work time, a time range) under
+        /// the part's name (ModificationInfo's without it). The part is made when a column is read.
+        /// </summary>
+        private static void AddAccessors(Dictionary<string, (Type Type, Func<object, object> Get, Action<object, object> Set)> accessors,
+            Type type, string prefix, Func<object, object> getOwner, Func<object, object> getOrCreateOwner)
         {
-            if (!property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0)
-                return false;
-
-            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)
-                || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(byte[]);
+            foreach (PropertyInfo property in type.GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+            {
+                PropertyInfo p = property;
+                Type propertyType = p.PropertyType;
+                Type scalarType = Nullable.GetUnderlyingType(propertyType) ?? propertyType;
+                string column = prefix + p.Name.ToLowerInvariant();
+                Func<object, object> get = entity => getOwner(entity) == null ? null : p.GetValue(getOwner(entity));
+                if (scalarType.IsPrimitive || scalarType.IsEnum || scalarType == typeof(string) || scalarType == typeof(DateTime) || scalarType == typeof(decimal)
+                    || scalarType == typeof(TimeSpan) || scalarType == typeof(Guid) || scalarType == typeof(byte[]))
+                    accessors[column] = (propertyType, get, (entity, value) => p.SetValue(getOrCreateOwner(entity), value));
+                else if (propertyType == typeof(TimeValue))
+                    accessors[column] = (typeof(int?), entity => ((TimeValue)get(entity))?.TotalMinutes,
+                        (entity, value) => p.SetValue(getOrCreateOwner(entity), new TimeValue((int)value)));
+                else if (propertyType.IsClass && !typeof(EntityBase).IsAssignableFrom(propertyType) && !typeof(IEnumerable).IsAssignableFrom(propertyType)
+                    && propertyType.Namespace != null && propertyType.Namespace.StartsWith("Dratara", StringComparison.Ordinal) && propertyType.GetConstructor(Type.EmptyTypes) != null)
+                    AddAccessors(accessors, propertyType, propertyType == typeof(ModificationInfo) ? prefix : column, get, entity =>
+                    {
+                        object owner = getOrCreateOwner(entity);
+                        object part = p.GetValue(owner);
+                        if (part == null)
+                            p.SetValue(owner, part = Activator.CreateInstance(propertyType));
+                        return part;
+                    });
+            }
         }
     }
 }

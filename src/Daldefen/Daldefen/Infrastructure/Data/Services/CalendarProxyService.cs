@@ -6,7 +6,8 @@ using Dratara.Daldefen.Infrastructure.Data.Core;
 namespace Dratara.Daldefen.Infrastructure.Data.Services
 {
     /// <summary>
-    /// Calendars; a calendar covers NumberOfYears years from its Year.
+    /// Calendars; a calendar covers NumberOfYears years from its Year. A calendar read by its ID
+    /// comes with its days; a calendar added with days (a copy) stores them too.
     /// </summary>
     public class CalendarProxyService : DapperProxyService<Calendar>, ICalendarProxyService
     {
@@ -15,9 +16,30 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
         {
         }
 
+        public override Calendar GetById(int id)
+        {
+            Calendar calendar = base.GetById(id);
+            if (calendar != null)
+                calendar.CalendarDays = new CalendarDayProxyService(ConnectionString).GetByCalendarId(id);
+            return calendar;
+        }
+
+        public override int Add(Calendar calendar)
+        {
+            int id = base.Add(calendar);
+            CalendarDayProxyService days = new CalendarDayProxyService(ConnectionString);
+            foreach (CalendarDay day in calendar.CalendarDays)
+            {
+                day.CalendarID = id;
+                days.Add(day);
+            }
+
+            return id;
+        }
+
         public Calendar GetListItemById(int id)
         {
-            return GetById(id);
+            return base.GetById(id);
         }
 
         public IList<Calendar> GetByYear(short year)
