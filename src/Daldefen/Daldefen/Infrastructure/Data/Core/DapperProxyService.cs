@@ -16,7 +16,8 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
 {
     /// <summary>
     /// The CRUD that most data services are, over one PostgreSQL table whose columns are named after
-    /// the entity's properties in lower case (ModificationInfo's properties flattened). Only the
+    /// the entity's properties in lower case (a TimeValue as its minutes, the properties of a part
+    /// such as ModificationInfo or a time range flattened). Only the
     /// properties that have a column in the table are written. An auditable entity's UpdatedDate is
     /// its version: Update and Delete go through only when the stored row still has the version
     /// read, otherwise OptimisticConcurrencyException.
