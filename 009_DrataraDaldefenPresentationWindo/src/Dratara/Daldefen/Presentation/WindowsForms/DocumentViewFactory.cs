@@ -168,6 +168,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
 				case "CommunicationServerMasterDetailsView":
 					retval = new CommunicationServerMasterDetailsView();
 					break;
+				case "ConfigurationTreeView":
+					retval = new Dratara.Presentation.WindowsForms.Common.ConfigurationTreeView();
+					break;
 				// A null name also lands here, because a switch on a null string matches no case
 				// label.
 				default:

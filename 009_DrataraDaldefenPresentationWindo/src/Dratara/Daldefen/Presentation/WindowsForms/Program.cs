@@ -791,6 +791,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             // reach the container reads it from there, so it must be set before any view is
             // created.
             ViewServicesCache.SystemImageService = systemImageService;
+            // The navigation panel asks the container for the factory that makes its tree view.
+            _app.ServiceContainer.AddService<Dratara.Application.Views.Core.IViewFactory>(new DocumentViewFactory());
 
             // The && operators run these steps in order and stop at the first one that returns
             // false. Init runs only with a valid licence, and Run only after Init succeeds. If any

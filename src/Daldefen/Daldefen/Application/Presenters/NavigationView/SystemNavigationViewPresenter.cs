@@ -39,8 +39,8 @@ namespace Dratara.Daldefen.Application.Presenters.NavigationView
         }
 
         /// <summary>
-        /// The tree is made once, when the panel is first filled; its presenter's state machine runs
-        /// before the tree view raises its loading events.
+        /// The tree is made once, when the panel is first filled; once the panel holds it, its
+        /// presenter is told the tree is loaded, which fills it.
         /// </summary>
         public override void FillView()
         {
@@ -59,6 +59,8 @@ namespace Dratara.Daldefen.Application.Presenters.NavigationView
             _treePresenter.StartStateMachine();
             ((IBaseViewPresenter)_treePresenter).View = treeView;
             TypedView.SetNavigationView(treeView);
+            ((IViewEvents)_treePresenter).OnLoading();
+            ((IViewEvents)_treePresenter).OnLoaded();
         }
 
         public override void Dispose()
