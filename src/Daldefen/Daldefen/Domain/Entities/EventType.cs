@@ -18,7 +18,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public static class ConcurrencyStateType
         {
             public const ConcurrencyState Orginal = ConcurrencyState.Orginal;
-            public const ConcurrencyState Original = ConcurrencyState.Orginal;
             public const ConcurrencyState Current = ConcurrencyState.Current;
             public const ConcurrencyState Stored = ConcurrencyState.Stored;
         }

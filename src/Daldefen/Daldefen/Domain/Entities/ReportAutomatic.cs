@@ -45,7 +45,6 @@ namespace Dratara.Daldefen.Domain.Entities
         /// <summary>The copies shown by the optimistic-concurrency view.</summary>
         public static class ConcurrencyStateEnum
         {
-            public const ConcurrencyState Orginal = ConcurrencyState.Orginal;
             public const ConcurrencyState Original = ConcurrencyState.Orginal;
             public const ConcurrencyState Current = ConcurrencyState.Current;
             public const ConcurrencyState Stored = ConcurrencyState.Stored;

@@ -7,7 +7,6 @@ namespace Dratara.Infrastructure.Data.Concurrency.OptimisticConcurrency
     /// </summary>
     public static class ConcurrencyStateType
     {
-        public const DomainConcurrencyState Orginal = DomainConcurrencyState.Orginal;
         public const DomainConcurrencyState Original = DomainConcurrencyState.Orginal;
         public const DomainConcurrencyState Current = DomainConcurrencyState.Current;
         public const DomainConcurrencyState Stored = DomainConcurrencyState.Stored;
