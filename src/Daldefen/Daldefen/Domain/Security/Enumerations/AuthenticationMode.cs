@@ -1,5 +1,3 @@
-using Dratara.Domain.Security.Enumerations;
-
 namespace Dratara.Daldefen.Domain.Security.Enumerations
 {
     /// <summary>How an operator signs in (the name files inside Dratara.Daldefen reach as Domain.Security.Enumerations).</summary>
