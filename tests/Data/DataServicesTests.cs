@@ -41,7 +41,7 @@ namespace Daldefen.Tests.Data
             {
                 connection.Open();
                 NpgsqlConnection.ClearAllPools();
-                new NpgsqlCommand("DROP DATABASE IF EXISTS " + database, connection).ExecuteNonQuery();
+                new NpgsqlCommand("DROP DATABASE IF EXISTS " + database + " WITH (FORCE)", connection).ExecuteNonQuery();
                 new NpgsqlCommand("CREATE DATABASE " + database, connection).ExecuteNonQuery();
             }
 
