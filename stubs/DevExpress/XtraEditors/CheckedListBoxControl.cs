@@ -91,6 +91,19 @@ namespace DevExpress.XtraEditors
             _refreshing = false;
         }
 
+        /// <summary>A bound list gives one check box for each of its objects.</summary>
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            _refreshing = true;
+            _items.Clear();
+            foreach (var value in DataSource as System.Collections.IEnumerable ?? new object[0])
+            {
+                _items.Add(new CheckedListBoxItem(value));
+            }
+            _refreshing = false;
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();

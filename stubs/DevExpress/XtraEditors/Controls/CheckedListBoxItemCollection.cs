@@ -12,7 +12,9 @@ namespace DevExpress.XtraEditors.Controls
 
         public int Add(object value, string description, CheckState checkState, bool enabled) => Add(new CheckedListBoxItem(value, description, checkState, enabled));
 
-        public int Add(object value) => value is CheckedListBoxItem item ? Add(item) : Add(new CheckedListBoxItem(value));
+        public int Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+
+        public new CheckedListBoxItem this[int index] { get => base[index]; set => base[index] = value; }
 
         public CheckedListBoxItem this[object value]
         {

@@ -14,7 +14,7 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// parameters panel), check the kinds of objects to import, then follow the import. Next,
     /// Back, Cancel and Finish are commands for the presenter, which moves the wizard on.
     /// </summary>
-    public class DataImportView : Dratara.Presentation.WindowsForms.Core.View
+    public class DataImportView : Dratara.Presentation.WindowsForms.Core.View, IDataImportView
     {
         protected WizardControl WizardControlExt;
         protected WizardPage WizardPageSelectImportSourceExt;
