@@ -36,12 +36,15 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public TEntity[] Entities => _entities;
 
+        /// <summary>
+        /// The selected row's id; null when none is selected (a view may give a negative id then).
+        /// </summary>
         public int? SelectedRowId
         {
             get
             {
                 object id = View == null ? null : TypedView.GetSelectedRowId();
-                return id == null ? (int?)null : Convert.ToInt32(id);
+                return id == null || Convert.ToInt32(id) < 0 ? (int?)null : Convert.ToInt32(id);
             }
         }
 

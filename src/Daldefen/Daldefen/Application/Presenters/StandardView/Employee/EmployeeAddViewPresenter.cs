@@ -6,10 +6,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeAddViewPresenter : AddViewPresenter<IEmployeeAddView, Employee>, IEmployeeAddViewPresenter, IEmployeeAddViewEvents
@@ -31,9 +33,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
+        /// <summary>
+        /// The employee the view saved before OK (to attach its cards, norms, calendars…); OK then
+        /// updates it.
+        /// </summary>
+        private Employee _silentlySaved;
+
         public override void FillView()
         {
             EmployeeAddViewParameters parameters = Parameters as EmployeeAddViewParameters;
+            TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
+            TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.SetDefaultValues(parameters == null ? new Employee() : new Employee { GroupID = parameters.GroupID });
         }
 
@@ -63,9 +73,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             };
         }
 
+        /// <summary>
+        /// An employee needs its identifier, first and last name and group.
+        /// </summary>
+        protected override ValidationResult Validate(Employee entity)
+        {
+            ValidationResult result = new ValidationResult();
+            if (string.IsNullOrWhiteSpace(entity.DaldefenID))
+                result.AddError("DaldefenID", StandardViewLocalization.RequiredFieldText);
+            if (string.IsNullOrWhiteSpace(entity.FirstName))
+                result.AddError("FirstName", StandardViewLocalization.RequiredFieldText);
+            if (string.IsNullOrWhiteSpace(entity.LastName))
+                result.AddError("LastName", StandardViewLocalization.RequiredFieldText);
+            if (entity.GroupID == null)
+                result.AddError("Group", StandardViewLocalization.RequiredFieldText);
+            return result;
+        }
+
         protected override int InsertEntity(Employee entity)
         {
-            return Proxy.Add(entity);
+            if (_silentlySaved == null)
+                return Proxy.Add(entity);
+
+            entity.ID = _silentlySaved.ID;
+            entity.ModificationInfo = _silentlySaved.ModificationInfo;
+            Proxy.Update(entity);
+            return entity.ID;
         }
 
         public void OnTestCommand()
@@ -80,12 +113,33 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public void OnValidateExecuteCommand()
         {
-            TypedView.ShowValidatingErrors(Validate(ReadEntity()));
+            ValidationResult result = Validate(ReadEntity());
+            TypedView.ShowValidatingErrors(result);
+            TypedView.IsDataValidated = result.IsValid;
         }
 
+        /// <summary>
+        /// Saves the employee once without closing the dialog, so records can be attached to it.
+        /// </summary>
         public void OnExecuteSilentSaveCommand()
         {
-            OnOkCommand();
+            try
+            {
+                if (_silentlySaved == null)
+                {
+                    Employee employee = ReadEntity();
+                    Proxy.Add(employee);
+                    _silentlySaved = employee;
+                }
+
+                TypedView.LastAddedEmployeeId = _silentlySaved.ID;
+                TypedView.EmployeeWasCreated = true;
+            }
+            catch (Exception ex)
+            {
+                TypedView.EmployeeWasCreated = false;
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.AddingErrorText, ex.Message));
+            }
         }
 
         public void OnCurrentDetailsTabChanged()
