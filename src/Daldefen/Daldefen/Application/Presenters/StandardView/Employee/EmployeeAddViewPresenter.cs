@@ -73,10 +73,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             };
         }
 
-        /// <summary>
-        /// An employee needs its identifier, first and last name and group.
-        /// </summary>
         protected override ValidationResult Validate(Employee entity)
+        {
+            return ValidateEmployee(entity);
+        }
+
+        /// <summary>
+        /// An employee needs its identifier, first and last name and group (when added and edited).
+        /// </summary>
+        internal static ValidationResult ValidateEmployee(Employee entity)
         {
             ValidationResult result = new ValidationResult();
             if (string.IsNullOrWhiteSpace(entity.DaldefenID))

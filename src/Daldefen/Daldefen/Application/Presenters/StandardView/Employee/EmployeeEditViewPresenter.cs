@@ -12,6 +12,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using Dratara.Domain.Security.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeEditViewPresenter : EditViewPresenter<IEmployeeEditView, Employee>, IEmployeeEditViewPresenter, IEmployeeEditViewEvents
@@ -68,6 +69,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             entity.Address = TypedView.Address;
             entity.AcceptationOfProcessingPersonalData = TypedView.AcceptationOfProcessingPersonalData;
             entity.AccessToPersonalDataFor = TypedView.AccessToPersonalDataFor;
+        }
+
+        protected override ValidationResult Validate(Employee entity)
+        {
+            return EmployeeAddViewPresenter.ValidateEmployee(entity);
         }
 
         protected override void UpdateEntity(Employee entity)
