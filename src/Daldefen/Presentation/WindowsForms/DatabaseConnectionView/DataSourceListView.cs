@@ -43,6 +43,12 @@ namespace Dratara.Presentation.WindowsForms.DatabaseConnectionView
             set { base.EventsHandler = value; }
         }
 
+        /// <summary>A data source has no ID: the selected row is the data source itself.</summary>
+        public override object GetSelectedRowId()
+        {
+            return FocusedRow;
+        }
+
         /// <summary>Shows the data sources (rows with Name and Description).</summary>
         public void FillControls(IList dataSources)
         {
