@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
+using Dratara.Application.Services.Core.ServerProxy;
 
 namespace Dratara.Application.Services.Core
 {
     /// <summary>
     /// The application's services, one instance per service type.
     /// </summary>
-    public class ServiceContainer : IServiceProvider
+    public class ServiceContainer : IServiceProvider, IServerProxy
     {
         private readonly Dictionary<Type, object> _services = new Dictionary<Type, object>();
         private readonly object _locker = new object();

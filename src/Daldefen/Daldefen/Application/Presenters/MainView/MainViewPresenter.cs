@@ -1,14 +1,23 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
 using NLog;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.DatabaseConnectionView;
 using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Services.SystemMonitore;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.NavigationView;
 using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Application.Views.MainView;
+using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
+using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Licensing;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -16,11 +25,16 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 {
     /// <summary>
     /// Presenter of the main window: its commands open the registered views (documents) and
-    /// dialogs; on loading it shows the operator, the navigation and the start page.
+    /// dialogs; on loading it shows the operator, the navigation and the start page, and starts the
+    /// status notifiers whose services this installation has (stopped on closing): the view shows
+    /// what they report.
     /// </summary>
-    public class MainViewPresenter : IMainViewPresenter
+    public class MainViewPresenter : IMainViewPresenter, IContextStateObserver, ILicensingServiceAvailabilityObserver,
+        ICommunicationServerStatusObserver, IAutomaticImportOfDaldefenEventsObserver
     {
+        private readonly List<Action> _notifierStops = new List<Action>();
         private IMainView _view;
+        private SynchronizationContext _uiContext;
 
         protected MainViewPresenter(IServiceProvider services, string viewRunParameters)
         {
@@ -108,6 +122,73 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             _view.FillCurrentOperatorLogin(session?.CurrentOperator?.Login ?? string.Empty);
         }
 
+        private void StartNotifiers()
+        {
+            _uiContext = SynchronizationContext.Current;
+            string connectionString = Services.GetService<IDataSourceService>()?.CurrentDataSource?.ConnectionString;
+            if (connectionString != null)
+            {
+                ContextStateNotifier.Init(Services.GetService<IContextService>(), new ConfigurationManager(new ConnectionString(connectionString, new DataProvider("Npgsql"))));
+                ContextStateNotifier.Instance.RegistryObserver(this);
+                ContextStateNotifier.Instance.Start();
+                _notifierStops.Add(() => { ContextStateNotifier.Instance.UnRegisterObserver(this); ContextStateNotifier.Instance.Stop(); });
+            }
+
+            // The licensing server that granted the licence (ServiceAddress is host:port).
+            string[] licensingServer = Services.GetService<ILicensingService>()?.ServiceAddress.Split(':');
+            if (licensingServer != null)
+            {
+                LicensingServiceAvailabilityNotifier.Init(new LicensingServiceFactory(licensingServer[0], int.Parse(licensingServer[1])));
+                LicensingServiceAvailabilityNotifier.Instance.RegisterObserver(this);
+                LicensingServiceAvailabilityNotifier.Instance.Start();
+                _notifierStops.Add(() => { LicensingServiceAvailabilityNotifier.Instance.UnRegisterObserver(this); LicensingServiceAvailabilityNotifier.Instance.Stop(); });
+            }
+
+            IServerProxy proxy = Services.GetService<IServerProxy>();
+            if (proxy?.GetService<ICommunicationServerProxyService>() != null)
+            {
+                DaldefenCommunicationServerStatusNotifier.Init(new UnavailableCommunicationServiceChannelManager(), proxy.GetService<ICommunicationServerProxyService>(), proxy.GetService<ISystemParametersService>());
+                DaldefenCommunicationServerStatusNotifier.Instance.RegisterObserver(this);
+                DaldefenCommunicationServerStatusNotifier.Instance.StartAsync();
+                // The automatic import's timer ticks on this (the view's) thread.
+                AutomaticImportOfDaldefenEventNotifier.Init((IServerProxy)Services);
+                AutomaticImportOfDaldefenEventNotifier.Instance.RegisterObserver(this);
+                AutomaticImportOfDaldefenEventNotifier.Start();
+                _notifierStops.Add(() => { DaldefenCommunicationServerStatusNotifier.Instance.UnRegisterObserver(this); DaldefenCommunicationServerStatusNotifier.Instance.Stop(); });
+                _notifierStops.Add(() => { AutomaticImportOfDaldefenEventNotifier.Instance.UnRegisterObserver(this); AutomaticImportOfDaldefenEventNotifier.Stop(); });
+            }
+        }
+
+        #region Notifier results
+
+        public void Update(bool active)
+        {
+            if (!active)
+                _view?.ShowDatabaseConnectionLost();
+        }
+
+        /// <summary>
+        /// Comes on a pool thread: shown on the view's thread.
+        /// </summary>
+        public void Update(LicensingServiceStatus status)
+        {
+            _uiContext?.Post(state => _view?.SetLicensingServiceStatus(status), null);
+        }
+
+        public void Update(CommunicationServerStatus communicationServiceStatus)
+        {
+            var notifier = DaldefenCommunicationServerStatusNotifier.Instance;
+            var status = notifier.GetLastKnownGlobalCommunicationServersStatus();
+            _view?.SetCommunicationServiceStatus(status, notifier.GetMessageForGlobalCommunicationServersStatus(status));
+        }
+
+        public void Update(int lastSynchronizationStatus, string lastSynchronizationMessage, DateTime lastSynchronizationTimestamp)
+        {
+            _view?.SetAutomaticImportEventStatus(lastSynchronizationStatus, MainViewLocalization.AutomaticImportStatusText(lastSynchronizationStatus));
+        }
+
+        #endregion Notifier results
+
         #region View events
 
         public void OnLoading()
@@ -122,6 +203,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             OnShowNavigationView();
             OnShowStartPageView();
             _view.MarkAsFilled();
+            StartNotifiers();
         }
 
         public void OnActivated()
@@ -141,6 +223,8 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnClosed()
         {
+            _notifierStops.ForEach(stop => stop());
+            _notifierStops.Clear();
             View = null;
         }
 
