@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Infrastructure.Licensing;
 
@@ -106,21 +107,22 @@ namespace Dratara.Presentation.WindowsForms.Core
             _waitForm = null;
         }
 
-        /// <summary>Caption of a document: the key, followed by the presenter's parameters when it has them.</summary>
+        /// <summary>Caption of a document: the caption its master-details parameters carry, otherwise the key.</summary>
         protected string GetViewCaption(string key, IBaseViewPresenter viewPresenter)
         {
-            var parameters = viewPresenter.Parameters;
-            return parameters == null ? key : key + ": " + parameters;
+            var parameters = viewPresenter.Parameters as MasterDetailsViewParameters;
+            return string.IsNullOrEmpty(parameters?.Caption) ? key : parameters.Caption;
         }
 
         /// <summary>
-        /// Identifier of a document: the key followed by the presenter's parameters, or by "s"
-        /// for the document of all entities of the kind (one per kind).
+        /// Identifier of a document: the key followed by the kind and id of its master-details
+        /// parameters, or by "s" for the document of all entities of the kind (one per kind).
         /// </summary>
         protected string GetViewIdentifier(string key, IBaseViewPresenter viewPresenter)
         {
             var parameters = viewPresenter.Parameters;
-            return key + (parameters == null ? "s" : parameters.ToString());
+            var masterDetails = parameters as MasterDetailsViewParameters;
+            return key + (parameters == null ? "s" : masterDetails != null ? masterDetails.ParametersType + ":" + masterDetails.Id : parameters.ToString());
         }
     }
 }
