@@ -570,8 +570,8 @@ namespace DevExpress.XtraLayout
                         g.DrawRectangle(SystemPens.ControlDark, rect);
                         TextRenderer.DrawText(g, text, font, rect, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                     });
-                    var index = pages.IndexOf(page);
-                    _clickAreas.Add(new KeyValuePair<Rectangle, Action>(rect, () => tabbed.SelectedTabPageIndex = index));
+                    var clicked = page;
+                    _clickAreas.Add(new KeyValuePair<Rectangle, Action>(rect, () => tabbed.SelectedTabPage = clicked));
                 }
                 x += width + 2;
             }

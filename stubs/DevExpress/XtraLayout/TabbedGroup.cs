@@ -39,37 +39,38 @@ namespace DevExpress.XtraLayout
             get => _selectedIndex >= 0 && _selectedIndex < TabPages.Count ? TabPages[_selectedIndex] : null;
             set
             {
-                var index = TabPages.IndexOf(value);
-                if (index >= 0)
-                {
-                    SelectedTabPageIndex = index;
-                }
+                SelectPage(TabPages.IndexOf(value));
             }
         }
 
+        /// <summary>The position of the selected page among the visible pages (a hidden page has no position).</summary>
         public int SelectedTabPageIndex
         {
-            get => _selectedIndex;
-            set
-            {
-                if (value == _selectedIndex || value < 0 || value >= TabPages.Count)
-                {
-                    return;
-                }
-                var previous = SelectedTabPage;
-                var changing = new LayoutTabPageChangingEventArgs(previous, TabPages[value]);
-                SelectedPageChanging?.Invoke(this, changing);
-                if (changing.Cancel)
-                {
-                    return;
-                }
-                _selectedIndex = value;
-                Changed();
-                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(previous, SelectedTabPage));
-            }
+            get => VisibleTabPages.IndexOf(SelectedTabPage);
+            set => SelectPage(value >= 0 && value < VisibleTabPagesCount ? TabPages.IndexOf(VisibleTabPages[value]) : -1);
         }
 
-        public int VisibleTabPagesCount => TabPages.Cast<LayoutGroup>().Count(p => p.PageVisible && !p.IsHidden);
+        public int VisibleTabPagesCount => VisibleTabPages.Count;
+
+        private List<LayoutGroup> VisibleTabPages => TabPages.Cast<LayoutGroup>().Where(p => p.PageVisible && !p.IsHidden).ToList();
+
+        private void SelectPage(int value)
+        {
+            if (value == _selectedIndex || value < 0 || value >= TabPages.Count)
+            {
+                return;
+            }
+            var previous = SelectedTabPage;
+            var changing = new LayoutTabPageChangingEventArgs(previous, TabPages[value]);
+            SelectedPageChanging?.Invoke(this, changing);
+            if (changing.Cancel)
+            {
+                return;
+            }
+            _selectedIndex = value;
+            Changed();
+            SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(previous, SelectedTabPage));
+        }
 
         public LayoutControlGroup AddTabPage() => AddTabPage(new LayoutControlGroup());
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data.Core;
@@ -7,7 +8,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
 {
     /// <summary>
     /// Calendars; a calendar covers NumberOfYears years from its Year. A calendar read by its ID
-    /// comes with its days; a calendar added with days (a copy) stores them too.
+    /// comes with its days; a calendar added with days (a copy) stores them too, an updated one its new days.
     /// </summary>
     public class CalendarProxyService : DapperProxyService<Calendar>, ICalendarProxyService
     {
@@ -35,6 +36,17 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
             }
 
             return id;
+        }
+
+        public override void Update(Calendar calendar)
+        {
+            base.Update(calendar);
+            CalendarDayProxyService days = new CalendarDayProxyService(ConnectionString);
+            foreach (CalendarDay day in calendar.CalendarDays.Where(day => day.ID == 0))
+            {
+                day.CalendarID = calendar.ID;
+                days.Add(day);
+            }
         }
 
         public Calendar GetListItemById(int id)

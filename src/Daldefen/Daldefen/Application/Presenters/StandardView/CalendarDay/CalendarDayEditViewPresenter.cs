@@ -32,13 +32,54 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay
 
         protected ICalendarDayEditView TypedView => (ICalendarDayEditView)(object)View;
 
+        /// <summary>
+        /// The tree nodes open the dialog keyed by the calendar's ID.
+        /// </summary>
+        private int CalendarId => int.Parse(ViewRunParameters);
+
+        private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
+
+        /// <summary>
+        /// The months shown are the year chosen in the tree, otherwise all years of the calendar.
+        /// </summary>
         public override void FillView()
         {
             TypedView.FillCalendarDayTypes(Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetAll());
+            Calendar calendar = Proxy.GetListItemById(CalendarId);
+            int? selectedYear = (Parameters as CalendarDayEditViewParameters)?.SelectedYear;
+            TypedView.SetDateRange(selectedYear ?? calendar.Year, selectedYear.HasValue ? (int?)null : calendar.Year + Math.Max(calendar.NumberOfYears, 1) - 1);
         }
 
+        /// <summary>
+        /// The selected days get the chosen day type: days the calendar already has are updated, the others added to it.
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            try
+            {
+                Calendar calendar = Proxy.GetById(CalendarId);
+                foreach (DateTime date in TypedView.SelectedDates)
+                {
+                    CalendarDay day = calendar.CalendarDays.FirstOrDefault(d => d.Date.Date == date.Date);
+                    if (day == null)
+                        calendar.CalendarDays.Add(new CalendarDay { Date = date.Date, CalendarDayTypeID = TypedView.CalendarDayTypeID });
+                    else if (day.CalendarDayTypeID != TypedView.CalendarDayTypeID)
+                    {
+                        day.CalendarDayTypeID = TypedView.CalendarDayTypeID;
+                        Services.GetService<IServerProxy>().GetService<ICalendarDayBaseProxyService>().Update(day);
+                    }
+                }
+
+                Proxy.Update(calendar);
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 

@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -35,6 +36,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         protected override IDetailsPartPresenter CreateDetailsPresenter()
         {
             return CreatePresenter<IEmployeeDetailsViewPresenter>();
+        }
+
+        /// <summary>
+        /// The view numbers its tabs (details, work history, leave, work calendar) without the cards tab, which it hides.
+        /// </summary>
+        protected override void SetView(IBaseView view)
+        {
+            base.SetView(view);
+            TypedView?.SetControlsVisibility();
         }
 
         public void OnTestCommand()

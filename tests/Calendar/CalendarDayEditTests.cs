@@ -1,0 +1,61 @@
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Npgsql;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Calendars;
+
+public class CalendarDayEditTests
+{
+    [Test]
+    public void OkStoresTheSelectedDaysWithTheChosenType()
+    {
+        const string cs = "Host=127.0.0.1;Username=daldefen;Password=daldefen;Database=";
+        using (var db = new NpgsqlConnection(cs + "postgres"))
+        {
+            db.Open();
+            new NpgsqlCommand("DROP DATABASE IF EXISTS daldefen_calday; CREATE DATABASE daldefen_calday", db).ExecuteNonQuery();
+        }
+
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, cs + "daldefen_calday").ApplyPendingScripts(null);
+        var px = sc.GetService<IServerProxy>();
+        int id = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 });
+        ld.TypeId = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "8-16" });
+        CalendarDayEditViewPresenter.PresenterCreatorCallback(sc, id.ToString()).ShowDialog(null);
+
+        Assert.That(ld.Result, Is.EqualTo(EditViewDialogResult.Success));
+        Assert.That(px.GetService<ICalendarProxyService>().GetById(id).CalendarDays, Has.Count.EqualTo(261)
+            .And.All.Matches<CalendarDay>(d => d.Date.Year == 2026 && (int)d.Date.DayOfWeek % 6 > 0 && d.CalendarDayType.Name == "8-16"));
+    }
+
+    class Loader : IViewLoader
+    {
+        public int TypeId;
+        public object Result;
+
+        public void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        {
+            dynamic view = new CalendarDayEditView(), presenter = p;
+            p.View = view;
+            presenter.OnLoaded();
+            ((CalendarDayEditControl)view.Controls.Find("calendarDayEditControl", true)[0]).btnSelectFromMondayToFriday.PerformClick();
+            view.Controls.Find("lueCalendarDayType", true)[0].EditValue = TypeId;
+            presenter.OnOkCommand();
+        }
+
+        public void CloseViewDialog(object result) => Result = result;
+        public bool QueryConfirmation(string t, string ti) => true;
+        public void LoadDocument(IBaseViewPresenter p) { } public void LoadToolView(IBaseViewPresenter p) { } public void LoadFloatView(IBaseViewPresenter p) { }
+        public void BringViewToFront(IBaseViewPresenter p) { } public void CloseView(IBaseViewPresenter p) { } public void CloseWaitDialog() { }
+        public void ShowWaitDialog(object o, string t, string ti, bool b) { }
+    }
+}
