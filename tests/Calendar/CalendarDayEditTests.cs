@@ -7,7 +7,6 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Npgsql;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Calendars;
@@ -17,16 +16,9 @@ public class CalendarDayEditTests
     [Test]
     public void OkStoresTheSelectedDaysWithTheChosenType()
     {
-        const string cs = "Host=127.0.0.1;Username=daldefen;Password=daldefen;Database=";
-        using (var db = new NpgsqlConnection(cs + "postgres"))
-        {
-            db.Open();
-            new NpgsqlCommand("DROP DATABASE IF EXISTS daldefen_calday; CREATE DATABASE daldefen_calday", db).ExecuteNonQuery();
-        }
-
         var ld = new Loader();
         var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, cs + "daldefen_calday").ApplyPendingScripts(null);
+        DataServices.Register(sc, TestDatabase.Create("daldefen_calday")).ApplyPendingScripts(null);
         var px = sc.GetService<IServerProxy>();
         int id = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 });
         ld.TypeId = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "8-16" });

@@ -11,7 +11,6 @@ using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Data.Schema;
 using Dratara.Infrastructure.Data.Concurrency;
-using Npgsql;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Data
@@ -24,9 +23,6 @@ namespace Daldefen.Tests.Data
     [TestFixture]
     public class DataServicesTests
     {
-        private static readonly string ConnectionString = Environment.GetEnvironmentVariable("DALDEFEN_TEST_DB")
-            ?? "Host=127.0.0.1;Port=5432;Username=daldefen;Password=daldefen;Database=daldefen_test";
-
         private ServiceContainer _services;
 
         private IServerProxy Proxy => _services.GetService<IServerProxy>();
@@ -34,19 +30,8 @@ namespace Daldefen.Tests.Data
         [OneTimeSetUp]
         public void CreateDatabase()
         {
-            NpgsqlConnectionStringBuilder builder = new NpgsqlConnectionStringBuilder(ConnectionString);
-            string database = builder.Database;
-            builder.Database = "postgres";
-            using (NpgsqlConnection connection = new NpgsqlConnection(builder.ConnectionString))
-            {
-                connection.Open();
-                NpgsqlConnection.ClearAllPools();
-                new NpgsqlCommand("DROP DATABASE IF EXISTS " + database + " WITH (FORCE)", connection).ExecuteNonQuery();
-                new NpgsqlCommand("CREATE DATABASE " + database, connection).ExecuteNonQuery();
-            }
-
             _services = ((App)App.CreateNewApp(services => null)).ServiceContainer;
-            IDatabaseSchemaMigrationService migration = DataServices.Register(_services, ConnectionString);
+            IDatabaseSchemaMigrationService migration = DataServices.Register(_services, TestDatabase.Create("daldefen_test"));
             Assert.That(migration.GetPendingScripts(), Is.EqualTo(DatabaseSchemaMigrationService.Scripts).And.Contains("002_initial_data.sql"));
             migration.ApplyPendingScripts(null);
             Assert.That(migration.GetPendingScripts(), Is.Empty);

@@ -14,7 +14,6 @@ using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
-using Npgsql;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Employees;
@@ -26,16 +25,9 @@ public class EmployeePresentersTests
     [Test]
     public void AddedEmployeeShowsInTheListUntilDeleted()
     {
-        var cs = new NpgsqlConnectionStringBuilder("Host=127.0.0.1;Username=daldefen;Password=daldefen;Database=postgres");
-        using var db = new NpgsqlConnection(cs.ConnectionString);
-        db.Open();
-        foreach (string sql in new[] { "DROP DATABASE IF EXISTS daldefen_emp", "CREATE DATABASE daldefen_emp" })
-            new NpgsqlCommand(sql, db).ExecuteNonQuery();
-
-        cs.Database = "daldefen_emp";
         var ld = new Loader();
         var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, cs.ConnectionString).ApplyPendingScripts(null);
+        DataServices.Register(sc, TestDatabase.Create("daldefen_emp")).ApplyPendingScripts(null);
         sc.GetService<ISessionService>().LogIn("admin", "admin");
         ld.GroupId = sc.GetService<IServerProxy>().GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
         var pm = sc.GetService<IViewPresenterManager>();

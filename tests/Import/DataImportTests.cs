@@ -9,7 +9,6 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Data.Import.SO;
-using Npgsql;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Import
@@ -17,19 +16,11 @@ namespace Daldefen.Tests.Import
     [TestFixture]
     public class DataImportTests
     {
-        private const string ConnectionString = "Host=127.0.0.1;Port=5432;Username=daldefen;Password=daldefen;Database=daldefen_import_test";
-
         [Test]
         public void SoCsvAbsencesAreImportedThroughTheWizardsPresenter()
         {
-            using (var connection = new NpgsqlConnection(ConnectionString.Replace("daldefen_import_test", "postgres")))
-            {
-                connection.Open();
-                new NpgsqlCommand("DROP DATABASE IF EXISTS daldefen_import_test", connection).ExecuteNonQuery();
-                new NpgsqlCommand("CREATE DATABASE daldefen_import_test", connection).ExecuteNonQuery();
-            }
             ServiceContainer services = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-            DataServices.Register(services, ConnectionString).ApplyPendingScripts(null);
+            DataServices.Register(services, TestDatabase.Create("daldefen_import_test")).ApplyPendingScripts(null);
             IServerProxy proxy = services.GetService<IServerProxy>();
             IEmployeeProxyService employees = proxy.GetService<IEmployeeProxyService>();
             int nowak = employees.Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "101" });

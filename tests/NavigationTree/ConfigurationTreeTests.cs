@@ -13,7 +13,6 @@ using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Presentation.WindowsForms.Common;
-using Npgsql;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.NavigationTree
@@ -27,16 +26,8 @@ namespace Daldefen.Tests.NavigationTree
         [Test]
         public void TreeShowsTheRootNodesAndTheGroupsUnderTheirRoot()
         {
-            var builder = new NpgsqlConnectionStringBuilder("Host=127.0.0.1;Port=5432;Username=daldefen;Password=daldefen;Database=postgres");
-            using (var connection = new NpgsqlConnection(builder.ConnectionString))
-            {
-                connection.Open();
-                new NpgsqlCommand("DROP DATABASE IF EXISTS daldefen_navtree", connection).ExecuteNonQuery();
-                new NpgsqlCommand("CREATE DATABASE daldefen_navtree", connection).ExecuteNonQuery();
-            }
-            builder.Database = "daldefen_navtree";
             ServiceContainer services = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-            DataServices.Register(services, builder.ConnectionString).ApplyPendingScripts(null);
+            DataServices.Register(services, TestDatabase.Create("daldefen_navtree")).ApplyPendingScripts(null);
             Assert.That(services.GetService<ISessionService>().LogIn("admin", "admin"), Is.True);
             IServerProxy proxy = services.GetService<IServerProxy>();
             var groupId = proxy.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
