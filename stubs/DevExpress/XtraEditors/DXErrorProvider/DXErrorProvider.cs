@@ -57,10 +57,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             }
             _errors[control] = errorText;
             _provider.SetIconAlignment(control, ErrorIconAlignment.MiddleRight);
-            if (control is BaseEdit)
-            {
-                _provider.SetIconPadding(control, -18);
-            }
             _provider.SetError(control, errorText ?? string.Empty);
         }
 
