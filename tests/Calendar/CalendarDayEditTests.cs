@@ -29,12 +29,12 @@ public class CalendarDayEditTests
             .And.All.Matches<CalendarDay>(d => d.Date.Year == 2026 && (int)d.Date.DayOfWeek % 6 > 0 && d.CalendarDayType.Name == "8-16"));
     }
 
-    class Loader : IViewLoader
+    class Loader : TestViewLoader
     {
         public int TypeId;
         public object Result;
 
-        public void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
             dynamic view = new CalendarDayEditView(), presenter = p;
             p.View = view;
@@ -44,10 +44,6 @@ public class CalendarDayEditTests
             presenter.OnOkCommand();
         }
 
-        public void CloseViewDialog(object result) => Result = result;
-        public bool QueryConfirmation(string t, string ti) => true;
-        public void LoadDocument(IBaseViewPresenter p) { } public void LoadToolView(IBaseViewPresenter p) { } public void LoadFloatView(IBaseViewPresenter p) { }
-        public void BringViewToFront(IBaseViewPresenter p) { } public void CloseView(IBaseViewPresenter p) { } public void CloseWaitDialog() { }
-        public void ShowWaitDialog(object o, string t, string ti, bool b) { }
+        public override void CloseViewDialog(object result) => Result = result;
     }
 }

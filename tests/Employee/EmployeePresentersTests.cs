@@ -47,13 +47,13 @@ public class EmployeePresentersTests
         Assert.That(list.Entities, Is.Empty);
     }
 
-    class Loader : IViewLoader
+    class Loader : TestViewLoader
     {
         DialogResultCallback _callback;
         public int GroupId;
         public List<object> Results = new();
 
-        public void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
             _callback = callback;
             dynamic view = Activator.CreateInstance(typeof(EmployeeAddView));
@@ -66,10 +66,6 @@ public class EmployeePresentersTests
             events.OnOkCommand();
         }
 
-        public void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
-        public bool QueryConfirmation(string t, string ti) => true;
-        public void LoadDocument(IBaseViewPresenter p) { } public void LoadToolView(IBaseViewPresenter p) { } public void LoadFloatView(IBaseViewPresenter p) { }
-        public void BringViewToFront(IBaseViewPresenter p) { } public void CloseView(IBaseViewPresenter p) { }
-        public void ShowWaitDialog(object o, string t, string ti, bool b) { } public void CloseWaitDialog() { }
+        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
     }
 }

@@ -75,13 +75,10 @@ class MyTreePresenter : TreeViewPresenter<ITreeView>
     public MyTreePresenter(IServiceProvider s, IBaseTreeNodeViewPresenter[] n) : base(s, n, "tree") { }
     public override short SystemObjectCode => 1;
 }
-class Loader : IViewLoader
+class Loader : TestViewLoader
 {
     public ITreeView Tree;
-    public void LoadDocument(IBaseViewPresenter p) { p.View = Tree; ((IViewEvents)p).OnLoading(); ((IViewEvents)p).OnLoaded(); }
-    public void LoadToolView(IBaseViewPresenter p) { } public void LoadFloatView(IBaseViewPresenter p) { } public void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c) { }
-    public void BringViewToFront(IBaseViewPresenter p) { } public void CloseView(IBaseViewPresenter p) { } public void CloseViewDialog(object r) { }
-    public bool QueryConfirmation(string t, string title) => true; public void ShowWaitDialog(object o, string t, string ti, bool b) { } public void CloseWaitDialog() { }
+    public override void LoadDocument(IBaseViewPresenter p) { p.View = Tree; ((IViewEvents)p).OnLoading(); ((IViewEvents)p).OnLoaded(); }
 }
 [TestFixture]
 public class TreeViewPresenterTests
