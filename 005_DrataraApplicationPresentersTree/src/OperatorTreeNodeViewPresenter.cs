@@ -35,7 +35,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		IOperatorTreeNodeViewPresenter,
 		IOperatorTreeNodeViewPresenterActions,
 		IOperatorTreeNodeViewPresenterCommandStates,
-		IOperatorTreeNodeViewPresenterFSM
+		IOperatorTreeNodeViewPresenterFSM, IOperatorTreeNodeViewEvents
 	{
 		private const string OPERATOR_IMAGE_KEY = "operator";
 

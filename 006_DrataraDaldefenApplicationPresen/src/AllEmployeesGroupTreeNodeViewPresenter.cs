@@ -26,7 +26,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// </summary>
     public class AllEmployeesGroupTreeNodeViewPresenter : TreeNodeViewPresenter<IAllEmployeesGroupTreeNodeView>,
         IAllEmployeesGroupTreeNodeViewPresenter,
-        IAllEmployeesGroupTreeNodeViewPresenterFSM, IAllEmployeesGroupTreeNodeViewPresenterActions, IAllEmployeesGroupTreeNodeViewPresenterCommandStates
+        IAllEmployeesGroupTreeNodeViewPresenterFSM, IAllEmployeesGroupTreeNodeViewPresenterActions, IAllEmployeesGroupTreeNodeViewPresenterCommandStates, IAllEmployeesGroupTreeNodeViewEvents
     {
         #region Private fields
 

@@ -26,7 +26,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// </summary>
     public class CalendarTreeNodeViewPresenter : TreeNodeViewPresenter<ICalendarTreeNodeView>,
         ICalendarTreeNodeViewPresenter,
-        ICalendarTreeNodeViewPresenterFSM, ICalendarTreeNodeViewPresenterActions, ICalendarTreeNodeViewPresenterCommandStates
+        ICalendarTreeNodeViewPresenterFSM, ICalendarTreeNodeViewPresenterActions, ICalendarTreeNodeViewPresenterCommandStates, ICalendarTreeNodeViewEvents
     {
         private const string CALENDAR_IMAGE_KEY = "Calendar";
 

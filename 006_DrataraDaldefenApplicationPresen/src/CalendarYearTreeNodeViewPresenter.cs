@@ -25,7 +25,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// </summary>
     public class CalendarYearTreeNodeViewPresenter :
     TreeNodeViewPresenter<ICalendarYearTreeNodeView>, ICalendarYearTreeNodeViewPresenter,
-    ICalendarYearTreeNodeViewPresenterFSM, ICalendarYearTreeNodeViewPresenterActions, ICalendarYearTreeNodeViewPresenterCommandStates
+    ICalendarYearTreeNodeViewPresenterFSM, ICalendarYearTreeNodeViewPresenterActions, ICalendarYearTreeNodeViewPresenterCommandStates, ICalendarYearTreeNodeViewEvents
     {
         private const string CALENDAR_IMAGE_KEY = "Calendar";
         private readonly TreeNodeImage[] _usedNodeImages;

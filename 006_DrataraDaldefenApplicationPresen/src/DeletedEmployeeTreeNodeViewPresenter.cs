@@ -24,7 +24,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// through result codes instead of being thrown.
     /// </summary>
     public class DeletedEmployeeTreeNodeViewPresenter : TreeNodeViewPresenter<IDeletedEmployeeTreeNodeView>, IDeletedEmployeeTreeNodeViewPresenter,
-        IDeletedEmployeeTreeNodeViewPresenterFSM, IDeletedEmployeeTreeNodeViewPresenterActions, IDeletedEmployeeTreeNodeViewPresenterCommandStates
+        IDeletedEmployeeTreeNodeViewPresenterFSM, IDeletedEmployeeTreeNodeViewPresenterActions, IDeletedEmployeeTreeNodeViewPresenterCommandStates, IDeletedEmployeeTreeNodeViewEvents
     {
         private const string DeletedEmployee_IMAGE_KEY = "DeletedEmployee";
 

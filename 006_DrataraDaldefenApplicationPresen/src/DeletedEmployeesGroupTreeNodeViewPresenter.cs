@@ -31,7 +31,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
   public class DeletedEmployeesGroupTreeNodeViewPresenter :
     TreeNodeViewPresenter<IDeletedEmployeesGroupTreeNodeView>,
     IDeletedEmployeesGroupTreeNodeViewPresenter,
-    IDeletedEmployeesGroupTreeNodeViewPresenterFSM, IDeletedEmployeesGroupTreeNodeViewPresenterActions, IDeletedEmployeesGroupTreeNodeViewPresenterCommandStates
+    IDeletedEmployeesGroupTreeNodeViewPresenterFSM, IDeletedEmployeesGroupTreeNodeViewPresenterActions, IDeletedEmployeesGroupTreeNodeViewPresenterCommandStates, IDeletedEmployeesGroupTreeNodeViewEvents
   {
     private const string GROUP_IMAGE_KEY = "DeletedEmployeesGroup";
     private const string EMPLOYEE_IMAGE_KEY = "EmployeePerson";

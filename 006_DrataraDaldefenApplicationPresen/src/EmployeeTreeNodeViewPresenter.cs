@@ -21,7 +21,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// Presenter for a leaf employee node in the tree. It loads, deletes, adds, edits and opens the
     /// employee through the employee proxy service and records failures in LastException.
     /// </summary>
-    public class EmployeeTreeNodeViewPresenter : TreeNodeViewPresenter<IEmployeeTreeNodeView>, IEmployeeTreeNodeViewPresenter
+    public class EmployeeTreeNodeViewPresenter : TreeNodeViewPresenter<IEmployeeTreeNodeView>, IEmployeeTreeNodeViewPresenter, IEmployeeTreeNodeViewEvents
     {
         #region Properties
         /// <summary>

@@ -30,7 +30,7 @@ using Dratara.Application.Views.TreeView.Core;
 namespace Dratara.Daldefen.Application.Presenters.TreeView
 {
     public class GroupTreeNodeViewPresenter : TreeNodeViewPresenter<IGroupTreeNodeView>, IGroupTreeNodeViewPresenter,
-        IGroupTreeNodeViewPresenterFSM, IGroupTreeNodeViewPresenterActions, IGroupTreeNodeViewPresenterCommandStates
+        IGroupTreeNodeViewPresenterFSM, IGroupTreeNodeViewPresenterActions, IGroupTreeNodeViewPresenterCommandStates, IGroupTreeNodeViewEvents
     {
         #region Constructors
 

@@ -25,7 +25,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// </summary>
     public class RootCalendarsTreeNodeViewPresenter 
         : RootTreeNodeViewPresenter<IRootCalendarsTreeNodeView>, IRootCalendarsTreeNodeViewPresenter
-        , IRootCalendarsTreeNodeViewPresenterActions, IRootCalendarsTreeNodeViewPresenterCommandStates
+        , IRootCalendarsTreeNodeViewPresenterActions, IRootCalendarsTreeNodeViewPresenterCommandStates, IRootCalendarsTreeNodeViewEvents
     {
         private const string CALENDAR_FOLDER_IMAGE_KEY = "CalendarFolder";
         private const string CALENDAR_IMAGE_KEY = "Calendar";

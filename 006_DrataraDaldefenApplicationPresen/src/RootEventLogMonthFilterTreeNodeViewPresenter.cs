@@ -24,7 +24,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// </summary>
     public class RootEventLogMonthFilterTreeNodeViewPresenter
         : RootTreeNodeViewPresenter<IRootEventLogMonthFilterTreeNodeView>, IRootEventLogMonthFilterTreeNodeViewPresenter
-        , IRootEventLogMonthFilterTreeNodeViewPresenterActions, IRootEventLogMonthFilterTreeNodeViewPresenterCommandStates
+        , IRootEventLogMonthFilterTreeNodeViewPresenterActions, IRootEventLogMonthFilterTreeNodeViewPresenterCommandStates, IRootEventLogMonthFilterTreeNodeViewEvents
     {
         private const string EVENT_LOG_FOLDER_IMAGE_KEY = "EventLogFolder";
         private const string EVENT_LOG_IMAGE_KEY = "EventLog";

@@ -27,7 +27,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// <seealso cref="Dratara.Daldefen.Application.Presenters.TreeView.IRootEventLogYearFilterTreeNodeViewPresenter"/>
     public class RootEventLogYearFilterTreeNodeViewPresenter :
         RootTreeNodeViewPresenter<IRootEventLogYearFilterTreeNodeView>,
-        IRootEventLogYearFilterTreeNodeViewPresenter
+        IRootEventLogYearFilterTreeNodeViewPresenter, IRootEventLogYearFilterTreeNodeViewEvents
     {
         /// <summary>
         /// The event log folder image key.

@@ -25,7 +25,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// <seealso cref="Dratara.Application.Presenters.TreeView.Core.RootTreeNodeViewPresenter{Dratara.Daldefen.Application.Views.TreeView.IRootEventLogsTreeNodeView}"/>
     /// <seealso cref="Dratara.Daldefen.Application.Presenters.TreeView.IRootEventLogsTreeNodeViewPresenter"/>
     public class RootEventLogsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootEventLogsTreeNodeView>,
-        IRootEventLogsTreeNodeViewPresenter
+        IRootEventLogsTreeNodeViewPresenter, IRootEventLogsTreeNodeViewEvents
     {
         /// <summary>
         /// The event log folder image key.

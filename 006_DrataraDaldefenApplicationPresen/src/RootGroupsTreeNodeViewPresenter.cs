@@ -22,7 +22,7 @@ using Dratara.Daldefen.Domain.MainModule.Entities;
 
 namespace Dratara.Daldefen.Application.Presenters.TreeView
 {
-	public class RootGroupsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootGroupsTreeNodeView>, IRootGroupsTreeNodeViewPresenter
+	public class RootGroupsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootGroupsTreeNodeView>, IRootGroupsTreeNodeViewPresenter, IRootGroupsTreeNodeViewEvents
 	{
 		private readonly TreeNodeImage[] _usedNodeImages;
 		private AddViewDialogResult _modalAddingViewResult;

@@ -31,7 +31,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// <summary>
     /// Предствляет презентер узла дерева подчиненного сущности Терминал
     /// </summary>
-    public partial class RootTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootTerminalsTreeNodeView>, IRootTerminalsTreeNodeViewPresenter
+    public partial class RootTerminalsTreeNodeViewPresenter : RootTreeNodeViewPresenter<IRootTerminalsTreeNodeView>, IRootTerminalsTreeNodeViewPresenter, IRootTerminalsTreeNodeViewEvents
     {
         #region Поля/Свойства
 

@@ -26,7 +26,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// </summary>
     public class RootYearCalendarsTreeNodeViewPresenter 
         : RootTreeNodeViewPresenter<IRootYearCalendarsTreeNodeView>, IRootYearCalendarsTreeNodeViewPresenter
-        , IRootYearCalendarsTreeNodeViewPresenterActions, IRootYearCalendarsTreeNodeViewPresenterCommandStates
+        , IRootYearCalendarsTreeNodeViewPresenterActions, IRootYearCalendarsTreeNodeViewPresenterCommandStates, IRootYearCalendarsTreeNodeViewEvents
     {
         private const string CALENDAR_FOLDER_IMAGE_KEY = "CalendarFolder";
         private const string CALENDAR_IMAGE_KEY = "Calendar";

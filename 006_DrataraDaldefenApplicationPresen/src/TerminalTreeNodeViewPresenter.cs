@@ -31,7 +31,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
     /// details views, and asks for confirmation before sending configuration to the device or
     /// reading its events.
     /// </summary>
-    public class TerminalTreeNodeViewPresenter : TreeNodeViewPresenter<ITerminalTreeNodeView>, ITerminalTreeNodeViewPresenter
+    public class TerminalTreeNodeViewPresenter : TreeNodeViewPresenter<ITerminalTreeNodeView>, ITerminalTreeNodeViewPresenter, ITerminalTreeNodeViewEvents
     {
         #region Private data members
 

@@ -562,10 +562,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string GetCurrentDocumentViewUID() => string.Empty;
         /// <summary>
-        /// These throw if no current document is set.
+        /// These give null while no document is current (no tab activated yet).
         /// </summary>
-        public string GetCurrentDocumentViewCaption() => _currentDocument.Caption;
-        public string GetCurrentDocumentViewControlName() => _currentDocument.Control.Name;
+        public string GetCurrentDocumentViewCaption() => _currentDocument?.Caption;
+        public string GetCurrentDocumentViewControlName() => _currentDocument?.Control?.Name;
 
         public void HideServerInfo()
         {

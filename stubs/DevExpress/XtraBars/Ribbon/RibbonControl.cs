@@ -221,7 +221,7 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var page in Pages.Where(p => p.Visible))
                 {
                     var tab = new TabPage(page.Text) { Tag = page, BackColor = SystemColors.Control };
-                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = false, Padding = new System.Windows.Forms.Padding(2) };
+                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Padding = new System.Windows.Forms.Padding(2) };
                     flow.Resize += (s, e) =>
                     {
                         foreach (Control box in flow.Controls)
