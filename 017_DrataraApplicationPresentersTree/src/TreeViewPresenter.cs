@@ -165,7 +165,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         return;
       this.View.ChangeFocusedNodeToSpecified(viewType, nodeIdentity);
       this.SetSelectedNodeViewPresenter();
-      this._selectedNodePresenter.GetNodeData();
+      this._selectedNodePresenter?.GetNodeData();
     }
 
     public void RemoveVisibleNode(Type viewType, object nodeIdentity)
@@ -220,6 +220,10 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// </summary>
     public void SetSelectedNodeViewPresenter()
     {      
+      // While the tree refills, no node is selected: no node presenter is either.
+      this._selectedNodePresenter = null;
+      if (this.View.SelectedNode == null)
+        return;
       if (this._nodePresenters != null)
       {
         foreach (IBaseTreeNodeViewPresenter controller in this._nodePresenters)
@@ -238,7 +242,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
     public void SelectedNodeOnSelect()
     {
-      _selectedNodePresenter.OnSelect();
+      _selectedNodePresenter?.OnSelect();
     }
 
     public void ShowContextMenu()

@@ -444,6 +444,16 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
 
         public override void BringViewToFront(IBaseViewPresenter viewPresenter)
         {
+            // The window that holds the presenter's own view, whatever parameters it was opened
+            // with (a tab opened from the ribbon and shown again from the tree).
+            var ownWindow = MainView.MdiChildren.FirstOrDefault(f => viewPresenter.View is Control && f.Controls.Contains((Control)viewPresenter.View));
+            if (ownWindow != null)
+            {
+                ownWindow.BringToFront();
+                LastLoadedView = ownWindow;
+                return;
+            }
+
             #region Find ViewIdentifier
 
             // This stays empty for types with no branch below. The empty value is then passed on

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Daldefen.Application.Services.Data;
@@ -8,7 +9,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
 {
     /// <summary>
     /// Calendars; a calendar covers NumberOfYears years from its Year. A calendar read by its ID
-    /// comes with its days; a calendar added with days (a copy) stores them too, an updated one its new days.
+    /// comes with its days and its years; a calendar added with days (a copy) stores them too, an updated one its new days.
     /// </summary>
     public class CalendarProxyService : DapperProxyService<Calendar>, ICalendarProxyService
     {
@@ -21,7 +22,10 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
         {
             Calendar calendar = base.GetById(id);
             if (calendar != null)
+            {
                 calendar.CalendarDays = new CalendarDayProxyService(ConnectionString).GetByCalendarId(id);
+                calendar.Years = Enumerable.Range(calendar.Year, Math.Max(calendar.NumberOfYears, 1)).Select(year => (short)year).ToList();
+            }
             return calendar;
         }
 
