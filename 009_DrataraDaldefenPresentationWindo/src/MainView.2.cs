@@ -567,6 +567,17 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public string GetCurrentDocumentViewCaption() => _currentDocument?.Caption;
         public string GetCurrentDocumentViewControlName() => _currentDocument?.Control?.Name;
 
+        /// <summary>
+        /// The file the database dump goes to; null when the operator cancels.
+        /// </summary>
+        public string SelectDatabaseDumpFile(string suggestedFileName)
+        {
+            using (var dialog = new SaveFileDialog { FileName = suggestedFileName, Filter = "SQL (*.sql)|*.sql|*.*|*.*", OverwritePrompt = true })
+            {
+                return dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : null;
+            }
+        }
+
         public void HideServerInfo()
         {
             barServerName.Visibility = BarItemVisibility.Never;

@@ -210,6 +210,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
             // This handler is attached in code rather than in the designer.
             btnAutomaticImportDALDEFENEventsInfo.ItemClick += btnAutomaticImportDALDEFENEventsInfo_ItemClick;
+            // The connection-service status button opens the communication servers it reports on.
+            btnCommunicationServiceStatus.ItemClick += (sender, e) => OnShowCommunicationServersCommand();
 
             // The SVG images are assigned after InitializeComponent, so they replace any image set
             // in the designer.

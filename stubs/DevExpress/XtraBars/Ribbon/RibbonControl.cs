@@ -226,7 +226,8 @@ namespace DevExpress.XtraBars.Ribbon
                     {
                         foreach (Control box in flow.Controls)
                         {
-                            box.Height = Math.Max(40, flow.ClientSize.Height - 6);
+                            // Room is kept for the scroll bar that shows the groups beyond the right edge.
+                            box.Height = Math.Max(40, flow.Height - flow.Padding.Vertical - SystemInformation.HorizontalScrollBarHeight - 2);
                         }
                     };
                     foreach (var group in page.Groups.Where(g => g.Visible))
@@ -326,7 +327,8 @@ namespace DevExpress.XtraBars.Ribbon
             var form = FindForm();
             if (form != null)
             {
-                form.Text = string.IsNullOrEmpty(_applicationDocumentCaption) ? _applicationCaption : _applicationDocumentCaption + " - " + _applicationCaption;
+                form.Text = string.IsNullOrEmpty(_applicationDocumentCaption) ? _applicationCaption
+                    : string.IsNullOrEmpty(_applicationCaption) ? _applicationDocumentCaption : _applicationDocumentCaption + " - " + _applicationCaption;
             }
         }
 

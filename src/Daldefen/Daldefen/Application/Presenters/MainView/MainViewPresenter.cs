@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using NLog;
+using Npgsql;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.DatabaseConnectionView;
 using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
@@ -16,6 +18,11 @@ using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Application.Views.MainView;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Domain.Enumerations.WorkMode;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Infrastructure.Utils.Helpers;
+using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Licensing;
@@ -193,12 +200,140 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnLoading()
         {
+            LocalizeView();
             _view.FillApplicationCaption(MainViewLocalization.ApplicationCaption);
+        }
+
+        /// <summary>
+        /// The texts of the ribbon, the System menu and the status bar.
+        /// </summary>
+        private void LocalizeView()
+        {
+            _view.ButtonNavigationViewToolTipText = MainViewLocalization.ButtonNavigationViewToolTipText;
+            _view.ButtonStartPageToolTipText = MainViewLocalization.ButtonStartPageToolTipText;
+            _view.ButtonOpenViewsToolTipText = MainViewLocalization.ButtonOpenViewsToolTipText;
+            _view.ButtonAboutToolTipText = MainViewLocalization.ButtonAboutToolTipText;
+            _view.ButtonAboutText = MainViewLocalization.ButtonAboutText;
+            _view.ButtonCloseAllVsibleTabsText = MainViewLocalization.ButtonCloseAllVsibleTabsText;
+            _view.ButtonNormalViewHint = MainViewLocalization.ButtonNormalViewHint;
+            _view.ButtonCompactViewHint = MainViewLocalization.ButtonCompactViewHint;
+            _view.MenuTabGroupReportCenterCaption = MainViewLocalization.MenuTabGroupReportCenterCaption;
+            _view.PageGroupReportCenterDescription = MainViewLocalization.PageGroupReportCenterDescription;
+            _view.ButtonGroupReports = MainViewLocalization.ButtonGroupReports;
+            _view.ButtonIndividualReports = MainViewLocalization.ButtonIndividualReports;
+            _view.ButtonAnnualWorkCard = MainViewLocalization.ButtonAnnualWorkCard;
+            _view.ButtonReportAutomaticText = MainViewLocalization.ButtonReportAutomaticText;
+            _view.PageGroupReportsGeneratorDescription = MainViewLocalization.PageGroupReportsGeneratorDescription;
+            _view.ButtonReportGenerator = MainViewLocalization.ButtonReportGenerator;
+            _view.ButtonManageExternalConnectionCaption = MainViewLocalization.ButtonManageExternalConnectionCaption;
+            _view.StatusBarLabelExternalDatabaseText = MainViewLocalization.StatusBarLabelExternalDatabaseText;
+            _view.ConfirmationButtonYes = MainViewLocalization.ConfirmationButtonYes;
+            _view.ConfirmationButtonYesToAll = MainViewLocalization.ConfirmationButtonYesToAll;
+            _view.ConfirmationButtonNo = MainViewLocalization.ConfirmationButtonNo;
+            _view.ConfirmationButtonNoToAll = MainViewLocalization.ConfirmationButtonNoToAll;
+            _view.ConfirmationButtonCancel = MainViewLocalization.ConfirmationButtonCancel;
+            _view.ExternalConnectionCorectlyMessage = MainViewLocalization.ExternalConnectionCorectlyMessage;
+            _view.ManuBtnFindFactor = MainViewLocalization.ManuBtnFindFactor;
+            _view.RemoteConnectionMessage = MainViewLocalization.RemoteConnectionMessage;
+            _view.ManuBtnOptionsCheckUpdates = MainViewLocalization.ManuBtnOptionsCheckUpdates;
+            _view.CommunicationServiceListViewCaption = MainViewLocalization.CommunicationServiceListViewCaption;
+            _view.CommunicationServiceListViewButtonCloseText = MainViewLocalization.CommunicationServiceListViewButtonCloseText;
+            _view.CommunicationServiceListViewGridColumnAddressCaption = MainViewLocalization.CommunicationServiceListViewGridColumnAddressCaption;
+            _view.CommunicationServiceListViewGridColumnDatasourceCaption = MainViewLocalization.CommunicationServiceListViewGridColumnDatasourceCaption;
+            _view.MenuItemAttendanceMonitorTest = MainViewLocalization.MenuItemAttendanceMonitorTest;
+            _view.ButtonWorkScheduleText = MainViewLocalization.ButtonWorkScheduleText;
+            _view.ButtonAttendanceListText = MainViewLocalization.ButtonAttendanceListText;
+            _view.ButtonSystemSettingsText = MainViewLocalization.ButtonSystemSettingsText;
+            _view.PageGroupExternalAccountsText = MainViewLocalization.PageGroupExternalAccountsText;
+            _view.ButtonSmtpAccountsText = MainViewLocalization.ButtonSmtpAccountsText;
+            _view.ButtonSmsGatesText = MainViewLocalization.ButtonSmsGatesText;
+            _view.ButtonPrinterSettingsText = MainViewLocalization.ButtonPrinterSettingsText;
+            _view.PageGroupNetworkText = MainViewLocalization.PageGroupNetworkText;
+            _view.ButtonCommunicationServersText = MainViewLocalization.ButtonCommunicationServersText;
+            _view.MenuItemSelectLicensingServerText = MainViewLocalization.MenuItemSelectLicensingServerText;
+            _view.MenuItemLogoutButtonText = MainViewLocalization.MenuItemLogoutButtonText;
+            _view.ButtonOptionsText = MainViewLocalization.ButtonOptionsText;
+            _view.MenuItemLicenceInformationText = MainViewLocalization.MenuItemLicenceInformationText;
+            _view.MenuItemLicenOrderTrialVersionText = MainViewLocalization.MenuItemLicenOrderTrialVersionText;
+            _view.ButtonExportDataToFileText = MainViewLocalization.ButtonExportDataToFileText;
+            _view.ButtonExportEntryFormatText = MainViewLocalization.ButtonExportEntryFormatText;
+            _view.RibbonPageGroupOptionsCaption = MainViewLocalization.RibbonPageGroupOptionsCaption;
+            _view.ButtonCompatibilityLaborCodeChecker = MainViewLocalization.ButtonCompatibilityLaborCodeChecker;
+            _view.PageToolsText = MainViewLocalization.PageToolsText;
+            _view.PageGroupAdditionalToolsText = MainViewLocalization.PageGroupAdditionalToolsText;
+            _view.ButtonItemCompleteDataCheckOfEventLog = MainViewLocalization.ButtonItemCompleteDataCheckOfEventLog;
+            _view.PageConfigurationText = MainViewLocalization.PageConfigurationText;
+            _view.PageAdministrationText = MainViewLocalization.PageAdministrationText;
+            _view.PageGroupPageAdministrationText = MainViewLocalization.PageGroupPageAdministrationText;
+            _view.PageGroupAdministrationText = MainViewLocalization.PageGroupAdministrationText;
+            _view.ButtonOperatorText = MainViewLocalization.ButtonOperatorText;
+            _view.ButtonOperatorSessionsText = MainViewLocalization.ButtonOperatorSessionsText;
+            _view.ButtonRoleText = MainViewLocalization.ButtonRoleText;
+            _view.ButtonItemOperatorActivitiesLogs = MainViewLocalization.ButtonItemOperatorActivitiesLogs;
+            _view.ButtonSystemText = MainViewLocalization.ButtonSystemText;
+            _view.MenuItemConnectionText = MainViewLocalization.MenuItemConnectionText;
+            _view.MenuItemAddNewConnectionText = MainViewLocalization.MenuItemAddNewConnectionText;
+            _view.MenuItemRemoveConnectionText = MainViewLocalization.MenuItemRemoveConnectionText;
+            _view.MenuItemImportExportText = MainViewLocalization.MenuItemImportExportText;
+            _view.MenuItemExitText = MainViewLocalization.MenuItemExitText;
+            _view.MenuItemCreateDatabaseBackupText = MainViewLocalization.MenuItemCreateDatabaseBackupText;
+            _view.MenuItemImportText = MainViewLocalization.MenuItemImportText;
+            _view.MenuItemExportText = MainViewLocalization.MenuItemExportText;
+            _view.PageGroupCustomizationText = MainViewLocalization.PageGroupCustomizationText;
+            _view.PageGroupEmployeeManagementText = MainViewLocalization.PageGroupEmployeeManagementText;
+            _view.ButtonEmployeeText = MainViewLocalization.ButtonEmployeeText;
+            _view.ButtonGroupText = MainViewLocalization.ButtonGroupText;
+            _view.PageGroupEventLogText = MainViewLocalization.PageGroupEventLogText;
+            _view.ButtonEventText = MainViewLocalization.ButtonEventText;
+            _view.PageGroupMonitoringText = MainViewLocalization.PageGroupMonitoringText;
+            _view.ButtonEventMonitorText = MainViewLocalization.ButtonEventMonitorText;
+            _view.ButtonEventTypeText = MainViewLocalization.ButtonEventTypeText;
+            _view.PageGroupAttendanceTypeText = MainViewLocalization.PageGroupAttendanceTypeText;
+            _view.ButtonRangeAttendanceTypeText = MainViewLocalization.ButtonRangeAttendanceTypeText;
+            _view.ButtonAbsenceTypeText = MainViewLocalization.ButtonAbsenceTypeText;
+            _view.ButtonOvertimeTypeText = MainViewLocalization.ButtonOvertimeTypeText;
+            _view.PageGroupCalendarText = MainViewLocalization.PageGroupCalendarText;
+            _view.ButtonCalendarDayTypeText = MainViewLocalization.ButtonCalendarDayTypeText;
+            _view.ButtonCalendarText = MainViewLocalization.ButtonCalendarText;
+            _view.PageGroupForAcceptanceText = MainViewLocalization.PageGroupForAcceptanceText;
+            _view.ButtonAbsenceRequestsText = MainViewLocalization.ButtonAbsenceRequestsText;
+            _view.ButtonOvertimesText = MainViewLocalization.ButtonOvertimesText;
+            _view.ButtonEventsWaitingToAcceptText = MainViewLocalization.ButtonEventsWaitingToAcceptText;
+            _view.PageGroupTerminalsText = MainViewLocalization.PageGroupTerminalsText;
+            _view.ButtonTerminalText = MainViewLocalization.ButtonTerminalText;
+            _view.ButtonEmailTemplatesText = MainViewLocalization.ButtonEmailTemplatesText;
+            _view.StatusBarLabelServerText = MainViewLocalization.StatusBarLabelServerText;
+            _view.StatusBarLabelDatabaseText = MainViewLocalization.StatusBarLabelDatabaseText;
+            _view.StatusBarLabelOperatorText = MainViewLocalization.StatusBarLabelOperatorText;
+            _view.StatusBarLabelCommunicationServiceStatus = MainViewLocalization.StatusBarLabelCommunicationServiceStatus;
+            _view.StatusBarLabelLicensingServiceStatus = MainViewLocalization.StatusBarLabelLicensingServiceStatus;
+            _view.LabelLicenceServerNotSetMessage = MainViewLocalization.LabelLicenceServerNotSetMessage;
+        }
+
+        /// <summary>
+        /// The status bar shows the server and database of the current data source; the external
+        /// (VISO) database and its connection button belong to the Engine and Service work modes.
+        /// </summary>
+        private void FillStatusBar()
+        {
+            string connectionString = Services.GetService<IDataSourceService>()?.CurrentDataSource?.ConnectionString;
+            if (connectionString != null)
+            {
+                var connection = new NpgsqlConnectionStringBuilder(connectionString);
+                _view.FillCurrentServerName(connection.Host + (connection.Port == NpgsqlConnection.DefaultPort ? string.Empty : ":" + connection.Port));
+                _view.FillCurrentDatabaseName(connection.Database);
+            }
+
+            DaldefenMasterWorkModeTypes workMode = Services.GetService<IServerProxy>()?.GetService<ISystemParametersService>()?.GetWorkModeByName(SystemParameters.RCPMASTER_APP_WORK_MODE) ?? DaldefenMasterWorkModeTypes.ManagerMode;
+            _view.WorkModeType = workMode;
+            _view.SetButtonManageExternalConnectionVisible(workMode == DaldefenMasterWorkModeTypes.Engine || workMode == DaldefenMasterWorkModeTypes.Service);
+            _view.SetCommunicationServiceConnectingText(MainViewLocalization.CommunicationServersNotConnectedText);
         }
 
         public void OnLoaded()
         {
             _view.InitMenu();
+            FillStatusBar();
             FillOperator();
             OnShowNavigationView();
             OnShowStartPageView();
@@ -270,7 +405,31 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowAutomaticImportDALDEFENEventsInfoLogsCommand() { Show<IAutoImportEventResultsPresenter>(); }
 
-        public void OnDatabaseDumpCommand() { ShowNotAvailable(nameof(OnDatabaseDumpCommand)); }
+        /// <summary>
+        /// Writes a dump of the current database (pg_dump) to the file the operator picks.
+        /// </summary>
+        public void OnDatabaseDumpCommand()
+        {
+            string connectionString = Services.GetService<IDataSourceService>()?.CurrentDataSource?.ConnectionString;
+            if (connectionString == null)
+                return;
+
+            var connection = new NpgsqlConnectionStringBuilder(connectionString);
+            string fileName = _view.SelectDatabaseDumpFile(connection.Database + "_" + DateTime.Now.ToString("yyyyMMdd_HHmm") + ".sql");
+            if (string.IsNullOrEmpty(fileName))
+                return;
+
+            try
+            {
+                DatabaseDump.Write(connectionString, fileName);
+                _view.ShowInfo(string.Format(MainViewLocalization.DatabaseDumpDoneText, fileName));
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, nameof(OnDatabaseDumpCommand));
+                _view.ShowError(string.Format(MainViewLocalization.DatabaseDumpFailedText, ex.Message));
+            }
+        }
 
         public void OnShowAllCalendarDayTypesCommand() { Show<ICalendarDayTypeMasterDetailsViewPresenter>(); }
 
@@ -365,7 +524,23 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnSaveChangesCommand() { ShowNotAvailable(nameof(OnSaveChangesCommand)); }
 
-        public void OnShowAboutViewCommand() { ShowNotAvailable(nameof(OnShowAboutViewCommand)); }
+        public void OnShowAboutViewCommand()
+        {
+            var assembly = new AssemblyInfoHelper(System.Reflection.Assembly.GetEntryAssembly() ?? GetType().Assembly);
+            LicenseInfo licenseInfo = Services.GetService<LicenseInfo>();
+            var texts = new AboutViewLocalizationTool
+            {
+                ProductDescriptionText = MainViewLocalization.AboutProductDescriptionText,
+                ProductVersionText = MainViewLocalization.AboutVersionText + " " + assembly.AssemblyVersion,
+                ReleaseDateText = File.GetLastWriteTime(_view.GetExecutablePath()).ToShortDateString(),
+                RegisteredForText = MainViewLocalization.AboutRegisteredForText + ": " + (licenseInfo?.RegisteredForExtended ?? MainViewLocalization.AboutNotRegisteredText),
+                ProductCopyrightText = assembly.Product,
+                OptionalParameterLocalizationText = string.Empty,
+                OpenSourceFormTitleText = MainViewLocalization.AboutOpenSourceTitleText,
+                OpenSourceFormBtnCloseCaption = MainViewLocalization.AboutCloseText
+            };
+            (Services.GetService<IViewLoader>() as BaseViewLoader)?.ShowAboutView(_view, texts, null);
+        }
 
         public void OnShowAccptanceTestsListCommand() { ShowNotAvailable(nameof(OnShowAccptanceTestsListCommand)); }
 

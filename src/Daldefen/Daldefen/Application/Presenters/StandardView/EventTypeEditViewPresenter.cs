@@ -57,7 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EventType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }

@@ -74,5 +74,6 @@ namespace Dratara.Daldefen.Application.Views.MainView
         DaldefenMasterWorkModeTypes WorkModeType { get; set; }
         LicenseType LicenseType { get; set; }
         void Enable(Control control, bool enable);
+        string SelectDatabaseDumpFile(string suggestedFileName);
     }
 }

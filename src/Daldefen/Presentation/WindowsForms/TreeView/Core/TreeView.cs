@@ -60,7 +60,12 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             _btnCollapseAll.ItemClick += (s, e) => (EventsHandler as ITreeViewEvents)?.OnCollapseAllCommand();
             treeList.FocusedNodeChanged += (s, e) => OnFocusedNodeChanged();
             treeList.BeforeExpand += (s, e) => OnBeforeExpand(e.Node);
-            treeList.AfterCollapse += (s, e) => NodeViewOf(e.Node)?.OnCollapse();
+            // The node view acts on the focused node: only its collapse is passed on.
+            treeList.AfterCollapse += (s, e) =>
+            {
+                if (e.Node == treeList.FocusedNode)
+                    NodeViewOf(e.Node)?.OnCollapse();
+            };
             treeList.MouseUp += TreeListMouseUp;
             treeList.DoubleClick += (s, e) =>
             {
@@ -167,8 +172,12 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             var node = treeList.FocusedNode;
             if (node == null)
                 return;
+            bool hadChildren = node.Nodes.Count > 0;
             foreach (var child in node.Nodes.Cast<TreeListNode>().ToList())
                 treeList.DeleteNode(child);
+            // It keeps its expand button: its children are read again when it is expanded.
+            if (hadChildren)
+                AddLoadingNode(node);
         }
 
         public void ExpandFocusedNode()

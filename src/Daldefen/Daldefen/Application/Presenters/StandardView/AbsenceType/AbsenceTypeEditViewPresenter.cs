@@ -61,7 +61,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(AbsenceType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()

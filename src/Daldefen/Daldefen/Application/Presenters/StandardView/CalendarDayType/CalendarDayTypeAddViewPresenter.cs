@@ -92,7 +92,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()

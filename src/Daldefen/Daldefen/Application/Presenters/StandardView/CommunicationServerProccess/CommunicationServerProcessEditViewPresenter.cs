@@ -57,7 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CommunicationServerProcess entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }

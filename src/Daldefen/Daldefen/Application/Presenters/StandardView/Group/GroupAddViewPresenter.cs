@@ -54,7 +54,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Group entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }

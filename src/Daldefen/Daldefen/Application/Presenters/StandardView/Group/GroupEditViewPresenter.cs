@@ -56,7 +56,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Group entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }

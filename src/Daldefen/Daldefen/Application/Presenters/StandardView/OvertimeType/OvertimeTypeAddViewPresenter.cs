@@ -56,7 +56,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(OvertimeType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()

@@ -56,7 +56,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(RangeAttendanceType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()

@@ -61,7 +61,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Terminal entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()
