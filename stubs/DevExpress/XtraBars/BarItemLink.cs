@@ -15,6 +15,11 @@ namespace DevExpress.XtraBars
         {
             Item = item;
             Owner = owner;
+            // The item lists every place where it shows.
+            if (owner != null && item != null && owner != item.Links)
+            {
+                item.Links.Register(this);
+            }
         }
 
         public BarItem Item { get; }

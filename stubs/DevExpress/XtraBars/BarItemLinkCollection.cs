@@ -25,6 +25,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item) => Add(item, false);
 
+        internal void Register(BarItemLink link) => _links.Add(link);
+
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
             var link = new BarItemLink(item, this);

@@ -11,11 +11,15 @@ namespace DevExpress.XtraEditors
     public class DateEdit : PopupBaseEdit
     {
         private DateTimePicker _picker;
+        private bool _pickerChecked;
 
         public DateEdit()
         {
             _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
             _picker.ValueChanged += (s, e) => OnPickerChanged();
+            // Ticking the check box changes no value: it is noticed after the click or key.
+            _picker.MouseUp += (s, e) => OnPickerCheckedChanged();
+            _picker.KeyUp += (s, e) => OnPickerCheckedChanged();
             _picker.KeyDown += (s, e) => OnKeyDown(e);
             Controls.Add(_picker);
             _picker.BringToFront();
@@ -63,18 +67,41 @@ namespace DevExpress.XtraEditors
             {
                 _picker.Checked = false;
             }
+            _pickerChecked = _picker.Checked;
             _picker.Enabled = Properties.Enabled && !Properties.ReadOnly;
         }
 
+        private void OnPickerCheckedChanged()
+        {
+            if (_picker.Checked != _pickerChecked)
+            {
+                OnPickerChanged();
+            }
+        }
+
+        /// <summary>
+        /// A picker that shows the time gives the edited time; one that shows only the date keeps
+        /// the time of the value it edits.
+        /// </summary>
         private void OnPickerChanged()
         {
+            _pickerChecked = _picker.Checked;
             if (Updating)
             {
                 return;
             }
-            UserChanged(_picker.Checked ? (object)_picker.Value.Date.Add(EditValue is DateTime old ? old.TimeOfDay : TimeSpan.Zero) : null);
+            var showsTime = _picker.Format == DateTimePickerFormat.Time || (_picker.Format == DateTimePickerFormat.Custom && (_picker.CustomFormat ?? string.Empty).IndexOfAny(new[] { 'H', 'h', 'm' }) >= 0);
+            var date = showsTime ? _picker.Value : _picker.Value.Date.Add(EditValue is DateTime old ? old.TimeOfDay : TimeSpan.Zero);
+            UserChanged(_picker.Checked ? (object)date : null);
         }
 
         protected override void DoShowPopup() => _picker.Focus();
+
+        /// <summary>The display format set after construction reaches the picker when it is shown.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            UpdateInner();
+        }
     }
 }
