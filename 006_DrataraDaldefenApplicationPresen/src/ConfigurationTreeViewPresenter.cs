@@ -366,6 +366,19 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             View.ChangeIconAndCaptionOfDeletedEmployeeVisibilityModeBarButton(IsEmployeeDeletedWillBeVisible());
         }
 
+        /// <summary>
+        /// Groups (and their employees), calendars and terminals are listed under their roots.
+        /// </summary>
+        public override void RefreshNodesOfEntity(Type entityType)
+        {
+            if (entityType == typeof(Daldefen.Domain.Entities.Group) || entityType == typeof(Daldefen.Domain.Entities.Employee))
+                RefreshChildNodesOfVisibleNode(typeof(IRootGroupsTreeNodeView), null);
+            else if (entityType == typeof(Daldefen.Domain.Entities.Calendar))
+                RefreshChildNodesOfVisibleNode(typeof(IRootCalendarsTreeNodeView), null);
+            else if (entityType == typeof(Daldefen.Domain.Entities.Terminal))
+                RefreshChildNodesOfVisibleNode(typeof(IRootTerminalsTreeNodeView), null);
+        }
+
         public void ExpandRootGroupNode()
         {
             View.ExpandRootGroupNode();

@@ -33,6 +33,12 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         void AddChildToExpandedVisibleNode(TreeNodeData nodeData);
 
+        /// <summary>
+        /// The visible nodes that list entities of this type read their child nodes again (after
+        /// a list added, changed or deleted one).
+        /// </summary>
+        void RefreshNodesOfEntity(Type entityType);
+
     }
 
 }

@@ -194,6 +194,31 @@ namespace Dratara.Application.Presenters.TreeView.Core
     {
       this.View.AddChildToExpandedNode(nodeData);
     }
+    /// <summary>
+    /// The tree's own kinds of entity nodes: none in the generic tree.
+    /// </summary>
+    public virtual void RefreshNodesOfEntity(Type entityType)
+    {
+    }
+
+    /// <summary>
+    /// A shown node reads its child nodes again: an expanded node is collapsed and expanded, a
+    /// collapsed one gets its expand button.
+    /// </summary>
+    protected void RefreshChildNodesOfVisibleNode(Type viewType, object nodeIdentity)
+    {
+      if (this.View.FindNodeData(viewType, nodeIdentity) == null)
+        return;
+      this.View.ChangeFocusedNodeToSpecified(viewType, nodeIdentity);
+      if (this.View.IsFocusedNodeExpanded())
+      {
+        this.View.CollapseFocusedNode();
+        this.View.ExpandFocusedNode();
+      }
+      else
+        this.View.SetFocusedNodeHasChildren();
+    }
+
     public void OnRefreshCommand()
     {
       CurrentState.OnRefreshCommand();

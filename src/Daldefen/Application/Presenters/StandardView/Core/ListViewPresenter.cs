@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Concurrency;
@@ -137,11 +138,20 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Concat(new[] { entity }).ToArray();
                 TypedView.AddRowAndSelectIt(entity);
+                RefreshTree();
             }
             catch (Exception ex)
             {
                 ShowException(StandardErrorMessages.AddingErrorText, ex);
             }
+        }
+
+        /// <summary>
+        /// The navigation tree shows the entities of some lists: it reads them again.
+        /// </summary>
+        protected void RefreshTree()
+        {
+            Services.GetService<ITreeViewPresenter>()?.RefreshNodesOfEntity(typeof(TEntity));
         }
 
         public virtual void OnEditCommand()
@@ -178,6 +188,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Select(e => e.ID == id ? entity : e).ToArray();
                 TypedView.UpdateSelectedRow(entity);
+                RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
@@ -210,6 +221,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Where(e => e.ID != id.Value).ToArray();
                 TypedView.RemoveSelectedRow();
+                RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }
             catch (OptimisticConcurrencyException)

@@ -1,6 +1,8 @@
 using System;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Presenters.TreeView.Core;
+using Dratara.Application.Services.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.TreeView;
 using Dratara.Daldefen.Application.Views.NavigationView;
@@ -59,12 +61,15 @@ namespace Dratara.Daldefen.Application.Presenters.NavigationView
             _treePresenter.StartStateMachine();
             ((IBaseViewPresenter)_treePresenter).View = treeView;
             TypedView.SetNavigationView(treeView);
+            // The lists tell the tree when the entities it shows change.
+            (Services as ServiceContainer)?.AddService<ITreeViewPresenter>(_treePresenter);
             ((IViewEvents)_treePresenter).OnLoading();
             ((IViewEvents)_treePresenter).OnLoaded();
         }
 
         public override void Dispose()
         {
+            (Services as ServiceContainer)?.RemoveService<ITreeViewPresenter>();
             _treePresenter?.Dispose();
             _treePresenter = null;
             base.Dispose();

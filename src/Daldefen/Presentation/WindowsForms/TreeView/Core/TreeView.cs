@@ -343,7 +343,7 @@ namespace Dratara.Presentation.WindowsForms.TreeView.Core
             return AllNodes(treeList.Nodes).FirstOrDefault(n =>
             {
                 var data = DataOf(n);
-                return data != null && data.ViewType == type && Equals(data.Id, Convert.ToInt32(id));
+                return data != null && data.ViewType == type && (id == null ? data.Id == null : Equals(data.Id, Convert.ToInt32(id)));
             });
         }
 

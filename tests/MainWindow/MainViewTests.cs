@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Daldefen.Application.Presenters.MainView;
+using Dratara.Daldefen.Application.Views.MainView;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.MainWindow
+{
+    /// <summary>
+    /// The main window with its presenter, as Program.Main shows it.
+    /// </summary>
+    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
+    public class MainViewTests
+    {
+        [Test]
+        public void EveryRibbonPageCanBeChosenWithoutAnOpenDocument()
+        {
+            ServiceContainer services = ((App)App.CreateNewApp(s => null)).ServiceContainer;
+            var presenter = (IBaseViewPresenter)MainViewPresenter.PresenterCreatorCallback(services, null);
+            var view = (IMainView)Activator.CreateInstance(typeof(MainView));
+            presenter.View = view;
+            dynamic ribbon = typeof(MainView).GetField("ribbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+
+            foreach (dynamic page in ribbon.Pages)
+                Assert.DoesNotThrow(() => ribbon.SelectedPage = page, (string)page.Text);
+            ribbon.SelectedPage = ribbon.Pages[0];
+
+            Assert.That(ribbon.SelectedPage, Is.SameAs(ribbon.Pages[0]));
+            ((IDisposable)view).Dispose();
+        }
+    }
+}
