@@ -5,106 +5,12 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeAddView : IAddView
+    public interface ICalendarDayTypeAddView : IAddView, ICalendarDayTypeDataView
     {
         new ICalendarDayTypeAddViewEvents EventsHandler { get; set; }
         void SetDefaultValues(CalendarDayType calendarDayType);
-        void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);
-        void FillWorkTimeTypes(IList<ListItem> workTimeTypes);
-        void FillOvertimeCalcTypes(IList<ListItem> overtimeCalcTypes);
-        void FillNightHoursAttendanceTypes(IList<OvertimeType> overtimeTypes);
-        void FillNightHoursRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
-        void FillDailyExceedanceAttendanceTypes(IList<OvertimeType> overtimeTypes);
-        void FillDailyExceedanceRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
-        void FillMoveFirstEntryAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
-        void FillMoveLastExitAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
-        void ShowDetails();
-        void HideDetails();
-        void HideWorkTimeType();
-        void HideCalendarDayTypeFixedTimeControl();
-        void HideTabAdvancedSettings();
-        void HideTabRounding();
-        void HideTabAdditionalSettings();
-        void ShowMarkAsNotDoneWorkNorm();
-        void ShowOptionCompleteTheNormOfDay();
         void HideOptionCompleteTheNormOfDay();
-        void HideMarkAsNotDoneWorkNorm();
-        void ShowTabRounding();
-        void ShowTabAdditionalSettings();
-        void SetWorkTimeTypeAs(byte workTimeType);
-        void ShowTabAdvancedSettings();
-        void ShowWorkTimeType();
-        void ShowCalendarDayTypeFixedTimeControl();
-        void CustomizeToFixedWorkTime();
-        void CustomizeToFlexibleWorkTime();
-        void CustomizeToShiftsWorkTime();
-        void CustomizeToContinuousWorkTime();
-        string FullName { get; }
-        string Code { get; }
-        int? Color { get; }
-        string Description { get; }
-        byte CalendarDayType { get; }
-        byte WorkTimeType { get; }
-        TimeValue WorkTimeFrom { get; }
-        TimeValue WorkTimeTo { get; }
-        TimeValue WorkTimeDailyHoursLimit { get; }
-        bool MarkAsSundayAndHoliday { get; }
-        TimeRange SundayAndHolidayRange { get; }
-        bool IncludeEarlyStay { get; }
-        TimeValue EarlyStayBeforeTime { get; }
-        bool IncludeLateStay { get; }
-        TimeValue LateStayUntilTime { get; }
-        bool MarkAsLateArrival { get; }
-        TimeValue LateArrivalAfterTime { get; }
-        bool MarkAsEarlyDeparture { get; }
-        TimeValue EarlyDepartureBeforeTime { get; }
-        bool MarkNotDoneWorkNorm { get; }
-        bool MarkAsNightHours { get; }
-        TimeRange NightHoursRange { get; }
-        int? NightHoursOvertime { get; }
-        int? NightHoursRejectedAttendanceTypeId { get; }
-        bool NightHoursIsAcceptable { get; }
-        int? DailyExceedanceOvertime { get; }
-        int? DailyExceedanceRejected { get; }
-        bool DailyExceedanceIsAcceptable { get; }
-        bool DailyExceedanceDoesNotVerifyPreviousDay { get; }
-        int? OvertimeCalcType { get; }
-        int WorkTimeShiftNumbers { get; }
-        bool WorkTimeManualShifts { get; }
-        TimeValue WorkTimeFirstShiftStartTime { get; }
-        TimeValue WorkTimeSecondShiftStartTime { get; }
-        TimeValue WorkTimeThirdShiftStartTime { get; }
-        TimeValue WorkTimeFourthShiftStartTime { get; }
-        TimeValue WorkTimeFirstShiftEndTime { get; }
-        TimeValue WorkTimeSecondShiftEndTime { get; }
-        TimeValue WorkTimeThirdShiftEndTime { get; }
-        TimeValue WorkTimeFourthShiftEndTime { get; }
-        TimeValue WorkTimeFirstShiftDefinitionStartTime { get; }
-        TimeValue WorkTimeSecondShiftDefinitionStartTime { get; }
-        TimeValue WorkTimeThirdShiftDefinitionStartTime { get; }
-        TimeValue WorkTimeFourthShiftDefinitionStartTime { get; }
-        TimeValue DayDefBegin { get; }
-        TimeValue DayDefEnd { get; }
-        int DayDefBeginOffset { get; }
         int DayDefOutputOffset { get; }
-        bool StartWorkRounding { get; }
-        int CountStartEvery { get; }
-        int AllowArrivalAfterStartLimit { get; }
-        bool EndWorkRounding { get; }
-        int CountEndEvery { get; }
-        bool CalcTimeRound { get; }
-        int CalcTimeRoundCountEvery { get; }
-        int CalcTimeRoundMargin { get; }
-        int AllowDepartureBeforeEndLimit { get; }
-        bool BusinessExitWithAutoCloseAddsToWorkNorm { get; }
-        bool SkipIntermediateEvents { get; }
-        bool CompleteTheNormOfDay { get; }
-        bool MoveFirstEntryEnable { get; }
-        int MoveFirstEntryMinutes { get; }
-        int? MoveFirstEntryAttendanceTypeId { get; }
-        bool MoveLastExitEnable { get; }
-        int MoveLastExitMinutes { get; }
-        int? MoveLastExitAttendanceTypeId { get; }
         string LabelName { set; }
         string LabelCode { set; }
         string LabelColor { set; }

@@ -32,6 +32,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
+        public override void FillView()
+        {
+            CalendarCopyViewParameters parameters = (CalendarCopyViewParameters)Parameters;
+            TypedView.FillControls(Proxy.GetListItemById(parameters.CalendarId).Name, parameters.Year);
+        }
+
         protected override Calendar ReadEntity()
         {
             CalendarCopyViewParameters parameters = (CalendarCopyViewParameters)Parameters;

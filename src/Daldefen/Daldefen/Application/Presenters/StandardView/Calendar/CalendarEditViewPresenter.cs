@@ -57,7 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Calendar entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }

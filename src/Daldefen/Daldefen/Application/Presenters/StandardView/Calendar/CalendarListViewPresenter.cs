@@ -67,14 +67,35 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// Opens the days dialog of the selected calendar over all its years; the row (and the
+        /// days tab) is read again after it.
+        /// </summary>
         public void OnEditDaysCommand()
         {
-            OnEditCommand();
+            int? id = SelectedRowId;
+            if (id == null)
+                return;
+
+            object result = EditViewDialogResult.Canceled;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayEditViewPresenter>(id.ToString()).ShowDialog(r => result = r, null, View);
+            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+                UpdateSelectedRow(id.Value);
         }
 
+        /// <summary>
+        /// Copies the selected calendar with its days (as the tree's copy does); the list is read again after it.
+        /// </summary>
         public void OnCopyCommand()
         {
-            OnRefreshCommand();
+            Calendar calendar = SelectedRowId == null ? null : Entities.FirstOrDefault(e => e.ID == SelectedRowId.Value);
+            if (calendar == null)
+                return;
+
+            object result = AddViewDialogResult.Canceled;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarCopyViewPresenter>().ShowDialog(r => result = r, new CalendarCopyViewParameters(calendar.Year, calendar.ID), View);
+            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success)
+                RefreshView();
         }
     }
 }

@@ -33,56 +33,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         public override void FillView()
         {
-            TypedView.FillNightHoursAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillNightHoursRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveFirstEntryAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveLastExitAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            CalendarDayTypeViewHelper.FillLists(Services, TypedView);
             TypedView.SetDefaultValues(new CalendarDayType());
+            CalendarDayTypeViewHelper.ShowPartsOfCalendarType(TypedView);
         }
 
         protected override CalendarDayType ReadEntity()
         {
-            return new CalendarDayType
-            {
-                Name = TypedView.FullName,
-                Code = TypedView.Code,
-                Description = TypedView.Description,
-                MarkAsSundayAndHoliday = TypedView.MarkAsSundayAndHoliday,
-                SundayAndHolidayRange = TypedView.SundayAndHolidayRange,
-                IncludeEarlyStay = TypedView.IncludeEarlyStay,
-                EarlyStayBeforeTime = TypedView.EarlyStayBeforeTime,
-                IncludeLateStay = TypedView.IncludeLateStay,
-                LateStayUntilTime = TypedView.LateStayUntilTime,
-                MarkAsLateArrival = TypedView.MarkAsLateArrival,
-                LateArrivalAfterTime = TypedView.LateArrivalAfterTime,
-                MarkAsEarlyDeparture = TypedView.MarkAsEarlyDeparture,
-                EarlyDepartureBeforeTime = TypedView.EarlyDepartureBeforeTime,
-                MarkNotDoneWorkNorm = TypedView.MarkNotDoneWorkNorm,
-                MarkAsNightHours = TypedView.MarkAsNightHours,
-                NightHoursRange = TypedView.NightHoursRange,
-                NightHoursIsAcceptable = TypedView.NightHoursIsAcceptable,
-                DailyExceedanceIsAcceptable = TypedView.DailyExceedanceIsAcceptable,
-                DailyExceedanceDoesNotVerifyPreviousDay = TypedView.DailyExceedanceDoesNotVerifyPreviousDay,
-                DayDefBegin = TypedView.DayDefBegin,
-                DayDefEnd = TypedView.DayDefEnd,
-                DayDefBeginOffset = TypedView.DayDefBeginOffset,
-                StartWorkRounding = TypedView.StartWorkRounding,
-                CountStartEvery = TypedView.CountStartEvery,
-                AllowArrivalAfterStartLimit = TypedView.AllowArrivalAfterStartLimit,
-                EndWorkRounding = TypedView.EndWorkRounding,
-                CountEndEvery = TypedView.CountEndEvery,
-                CalcTimeRound = TypedView.CalcTimeRound,
-                CalcTimeRoundCountEvery = TypedView.CalcTimeRoundCountEvery,
-                CalcTimeRoundMargin = TypedView.CalcTimeRoundMargin,
-                AllowDepartureBeforeEndLimit = TypedView.AllowDepartureBeforeEndLimit,
-                BusinessExitWithAutoCloseAddsToWorkNorm = TypedView.BusinessExitWithAutoCloseAddsToWorkNorm,
-                SkipIntermediateEvents = TypedView.SkipIntermediateEvents,
-                CompleteTheNormOfDay = TypedView.CompleteTheNormOfDay,
-                MoveFirstEntryMinutes = TypedView.MoveFirstEntryMinutes,
-                MoveLastExitMinutes = TypedView.MoveLastExitMinutes,
-            };
+            CalendarDayType entity = new CalendarDayType();
+            CalendarDayTypeViewHelper.Read(TypedView, entity);
+            entity.DayDefEndOffset = TypedView.DayDefOutputOffset;
+            return entity;
         }
 
         protected override int InsertEntity(CalendarDayType entity)
@@ -92,7 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return CalendarDayTypeViewHelper.Validate(entity);
         }
 
         public void OnTestCommand()
@@ -102,12 +63,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         public void OnSelectedCalendarTypeChanged()
         {
-            View.HideInfo();
+            CalendarDayTypeViewHelper.ShowPartsOfCalendarType(TypedView);
         }
 
         public void OnSelectedWorkTimeTypeChanged()
         {
-            View.HideInfo();
+            CalendarDayTypeViewHelper.ShowPartsOfWorkTimeType(TypedView);
         }
     }
 }

@@ -25,77 +25,52 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         }
 
         /// <summary>
+        /// True while the view is filled: the drop-downs it sets raise their change events then.
+        /// </summary>
+        private bool _filling;
+
+        /// <summary>
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
 
         private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();
 
+        private CalendarDayType Source => Proxy.GetById(((EditViewParameters)Parameters).Id);
+
         public override void FillView()
         {
-            TypedView.FillNightHoursAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillNightHoursRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveFirstEntryAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveLastExitAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            EditViewParameters parameters = Parameters as EditViewParameters;
-            if (parameters != null)
-                TypedView.FillControls(Proxy.GetById(parameters.Id));
+            _filling = true;
+            try
+            {
+                CalendarDayTypeViewHelper.Fill(Services, TypedView, Source);
+            }
+            finally
+            {
+                _filling = false;
+            }
+
+            CalendarDayTypeViewHelper.ShowPartsOfCalendarType(TypedView);
         }
 
         protected override CalendarDayType ReadEntity()
         {
-            return new CalendarDayType
-            {
-                Name = TypedView.FullName,
-                Code = TypedView.Code,
-                Description = TypedView.Description,
-                IncludeEarlyStay = TypedView.IncludeEarlyStay,
-                EarlyStayBeforeTime = TypedView.EarlyStayBeforeTime,
-                IncludeLateStay = TypedView.IncludeLateStay,
-                LateStayUntilTime = TypedView.LateStayUntilTime,
-                MarkAsLateArrival = TypedView.MarkAsLateArrival,
-                LateArrivalAfterTime = TypedView.LateArrivalAfterTime,
-                MarkAsEarlyDeparture = TypedView.MarkAsEarlyDeparture,
-                EarlyDepartureBeforeTime = TypedView.EarlyDepartureBeforeTime,
-                MarkNotDoneWorkNorm = TypedView.MarkNotDoneWorkNorm,
-                MarkAsSundayAndHoliday = TypedView.MarkAsSundayAndHoliday,
-                SundayAndHolidayRange = TypedView.SundayAndHolidayRange,
-                MarkAsNightHours = TypedView.MarkAsNightHours,
-                NightHoursRange = TypedView.NightHoursRange,
-                NightHoursIsAcceptable = TypedView.NightHoursIsAcceptable,
-                DailyExceedanceIsAcceptable = TypedView.DailyExceedanceIsAcceptable,
-                DailyExceedanceDoesNotVerifyPreviousDay = TypedView.DailyExceedanceDoesNotVerifyPreviousDay,
-                DayDefBegin = TypedView.DayDefBegin,
-                DayDefEnd = TypedView.DayDefEnd,
-                DayDefBeginOffset = TypedView.DayDefBeginOffset,
-                DayDefEndOffset = TypedView.DayDefEndOffset,
-                StartWorkRounding = TypedView.StartWorkRounding,
-                CountStartEvery = TypedView.CountStartEvery,
-                AllowArrivalAfterStartLimit = TypedView.AllowArrivalAfterStartLimit,
-                EndWorkRounding = TypedView.EndWorkRounding,
-                CountEndEvery = TypedView.CountEndEvery,
-                AllowDepartureBeforeEndLimit = TypedView.AllowDepartureBeforeEndLimit,
-                CalcTimeRound = TypedView.CalcTimeRound,
-                CalcTimeRoundCountEvery = TypedView.CalcTimeRoundCountEvery,
-                CalcTimeRoundMargin = TypedView.CalcTimeRoundMargin,
-                BusinessExitWithAutoCloseAddsToWorkNorm = TypedView.BusinessExitWithAutoCloseAddsToWorkNorm,
-                SkipIntermediateEvents = TypedView.SkipIntermediateEvents,
-                CompleteTheNormOfDay = TypedView.CompleteTheNormOfDay,
-                MoveFirstEntryMinutes = TypedView.MoveFirstEntryMinutes,
-                MoveLastExitMinutes = TypedView.MoveLastExitMinutes,
-            };
+            CalendarDayType entity = new CalendarDayType();
+            CalendarDayTypeViewHelper.Read(TypedView, entity);
+            entity.DayDefEndOffset = TypedView.DayDefEndOffset;
+            return entity;
         }
 
         protected override int InsertEntity(CalendarDayType entity)
         {
-            return Proxy.Add(entity);
+            int id = Proxy.Add(entity);
+            CalendarDayTypeViewHelper.CopyPeriods(Services, ((EditViewParameters)Parameters).Id, id);
+            return id;
         }
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return CalendarDayTypeViewHelper.Validate(entity);
         }
 
         public void OnTestCommand()
@@ -105,12 +80,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         public void OnSelectedCalendarTypeChanged()
         {
-            View.HideInfo();
+            if (!_filling)
+                CalendarDayTypeViewHelper.ShowPartsOfCalendarType(TypedView);
         }
 
         public void OnSelectedWorkTimeTypeChanged()
         {
-            View.HideInfo();
+            if (!_filling)
+                CalendarDayTypeViewHelper.ChangeWorkTimeType(TypedView);
         }
     }
 }

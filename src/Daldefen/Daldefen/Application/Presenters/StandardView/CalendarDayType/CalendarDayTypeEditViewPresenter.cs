@@ -25,6 +25,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         }
 
         /// <summary>
+        /// True while the view is filled: the drop-downs it sets raise their change events then.
+        /// </summary>
+        private bool _filling;
+
+        /// <summary>
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
@@ -38,54 +43,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         protected override void FillControls(CalendarDayType entity)
         {
-            TypedView.FillNightHoursAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillNightHoursRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveFirstEntryAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveLastExitAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillControls(entity);
+            _filling = true;
+            try
+            {
+                CalendarDayTypeViewHelper.Fill(Services, TypedView, entity);
+            }
+            finally
+            {
+                _filling = false;
+            }
+
+            CalendarDayTypeViewHelper.ShowPartsOfCalendarType(TypedView);
         }
 
         protected override void ReadEntity(CalendarDayType entity)
         {
-            entity.Name = TypedView.FullName;
-            entity.Code = TypedView.Code;
-            entity.Description = TypedView.Description;
-            entity.IncludeEarlyStay = TypedView.IncludeEarlyStay;
-            entity.EarlyStayBeforeTime = TypedView.EarlyStayBeforeTime;
-            entity.IncludeLateStay = TypedView.IncludeLateStay;
-            entity.LateStayUntilTime = TypedView.LateStayUntilTime;
-            entity.MarkAsLateArrival = TypedView.MarkAsLateArrival;
-            entity.LateArrivalAfterTime = TypedView.LateArrivalAfterTime;
-            entity.MarkAsEarlyDeparture = TypedView.MarkAsEarlyDeparture;
-            entity.EarlyDepartureBeforeTime = TypedView.EarlyDepartureBeforeTime;
-            entity.MarkNotDoneWorkNorm = TypedView.MarkNotDoneWorkNorm;
-            entity.MarkAsSundayAndHoliday = TypedView.MarkAsSundayAndHoliday;
-            entity.SundayAndHolidayRange = TypedView.SundayAndHolidayRange;
-            entity.MarkAsNightHours = TypedView.MarkAsNightHours;
-            entity.NightHoursRange = TypedView.NightHoursRange;
-            entity.NightHoursIsAcceptable = TypedView.NightHoursIsAcceptable;
-            entity.DailyExceedanceIsAcceptable = TypedView.DailyExceedanceIsAcceptable;
-            entity.DailyExceedanceDoesNotVerifyPreviousDay = TypedView.DailyExceedanceDoesNotVerifyPreviousDay;
-            entity.DayDefBegin = TypedView.DayDefBegin;
-            entity.DayDefEnd = TypedView.DayDefEnd;
-            entity.DayDefBeginOffset = TypedView.DayDefBeginOffset;
+            CalendarDayTypeViewHelper.Read(TypedView, entity);
             entity.DayDefEndOffset = TypedView.DayDefEndOffset;
-            entity.StartWorkRounding = TypedView.StartWorkRounding;
-            entity.CountStartEvery = TypedView.CountStartEvery;
-            entity.AllowArrivalAfterStartLimit = TypedView.AllowArrivalAfterStartLimit;
-            entity.EndWorkRounding = TypedView.EndWorkRounding;
-            entity.CountEndEvery = TypedView.CountEndEvery;
-            entity.AllowDepartureBeforeEndLimit = TypedView.AllowDepartureBeforeEndLimit;
-            entity.CalcTimeRound = TypedView.CalcTimeRound;
-            entity.CalcTimeRoundCountEvery = TypedView.CalcTimeRoundCountEvery;
-            entity.CalcTimeRoundMargin = TypedView.CalcTimeRoundMargin;
-            entity.BusinessExitWithAutoCloseAddsToWorkNorm = TypedView.BusinessExitWithAutoCloseAddsToWorkNorm;
-            entity.SkipIntermediateEvents = TypedView.SkipIntermediateEvents;
-            entity.CompleteTheNormOfDay = TypedView.CompleteTheNormOfDay;
-            entity.MoveFirstEntryMinutes = TypedView.MoveFirstEntryMinutes;
-            entity.MoveLastExitMinutes = TypedView.MoveLastExitMinutes;
         }
 
         protected override void UpdateEntity(CalendarDayType entity)
@@ -95,7 +69,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return CalendarDayTypeViewHelper.Validate(entity);
         }
 
         public void OnTestCommand()
@@ -105,12 +79,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         public void OnSelectedCalendarTypeChanged()
         {
-            View.HideInfo();
+            if (!_filling)
+                CalendarDayTypeViewHelper.ShowPartsOfCalendarType(TypedView);
         }
 
         public void OnSelectedWorkTimeTypeChanged()
         {
-            View.HideInfo();
+            if (!_filling)
+                CalendarDayTypeViewHelper.ChangeWorkTimeType(TypedView);
         }
     }
 }

@@ -67,9 +67,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// Copies the selected day type, with its breaks, overtime periods and hours-at-work
+        /// limits, through the copy dialog; the list is read again after it.
+        /// </summary>
         public void OnCopyCommand()
         {
-            OnRefreshCommand();
+            int? id = SelectedRowId;
+            if (id == null)
+                return;
+
+            object result = AddViewDialogResult.Canceled;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeCopyViewPresenter>().ShowDialog(r => result = r, new EditViewParameters { Id = id.Value }, View);
+            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success)
+                RefreshView();
         }
     }
 }

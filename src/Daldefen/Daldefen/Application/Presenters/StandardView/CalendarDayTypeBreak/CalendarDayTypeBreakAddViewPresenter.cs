@@ -42,6 +42,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
         {
             return new CalendarDayTypeBreak
             {
+                CalendarDayTypeID = Parameters as int? ?? 0,
                 AttendanceTypeID = TypedView.AttendanceTypeID,
                 From = TypedView.From,
                 To = TypedView.To,

@@ -53,6 +53,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeBreakAddViewPresenter>();
         }
 
+        /// <summary>
+        /// The add dialog gets the day type the list shows, its new row's parent.
+        /// </summary>
+        protected override object GetAddViewParameters()
+        {
+            return FilterId;
+        }
+
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeBreakEditViewPresenter>(id.ToString());

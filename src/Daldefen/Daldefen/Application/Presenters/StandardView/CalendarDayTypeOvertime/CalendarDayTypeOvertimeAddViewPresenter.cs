@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -35,12 +36,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
         {
             TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
             TypedView.FillRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            CalendarDayType dayType = Parameters is int ? Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetById((int)Parameters) : null;
+            TypedView.TypeOfOvertimeCalculation = dayType?.OvertimeCalcType;
+            TypedView.FillOvertimeCountTypes(CalendarDayTypeViewHelper.OvertimeCalcTypes());
         }
 
         protected override CalendarDayTypeOvertime ReadEntity()
         {
             return new CalendarDayTypeOvertime
             {
+                CalendarDayTypeID = Parameters as int? ?? 0,
+                From = TypedView.From,
+                To = TypedView.To,
                 RejectedAttendanceTypeID = TypedView.RejectedAttendanceTypeID,
                 AttendanceTypeID = TypedView.AttendanceTypeID,
                 OvertimeCountType = TypedView.OvertimeCountType,

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -38,6 +39,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
 
         protected override void FillControls(CalendarDayTypeOvertime entity)
         {
+            TypedView.FillOvertimeCountTypes(CalendarDayTypeViewHelper.OvertimeCalcTypes());
             TypedView.FillControls(entity);
         }
 

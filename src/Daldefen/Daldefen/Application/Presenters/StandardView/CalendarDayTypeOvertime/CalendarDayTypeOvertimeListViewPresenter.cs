@@ -55,6 +55,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeOvertimeAddViewPresenter>();
         }
 
+        /// <summary>
+        /// The add dialog gets the day type the list shows, its new row's parent.
+        /// </summary>
+        protected override object GetAddViewParameters()
+        {
+            return FilterId;
+        }
+
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeOvertimeEditViewPresenter>(id.ToString());
