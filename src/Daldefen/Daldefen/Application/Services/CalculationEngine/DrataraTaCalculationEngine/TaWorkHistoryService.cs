@@ -47,8 +47,10 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                     { EmployeeID = employeeId, Date = a.DateFrom.Date.AddDays(i), AbsenceTypeID = a.AbsenceTypeID, AbsenceType = a.AbsenceType ?? types.OfType<AbsenceType>().FirstOrDefault(t => t.ID == a.AbsenceTypeID) }))
                 .Where(d => d.Date >= from.Date && d.Date <= to.Date).ToList();
             var events = proxy.GetService<IEventLogEntryProxyService>().GetAll().Where(e => e.EmployeeID == employeeId).ToList();
+            var absenceHours = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Where(a => a.EmployeeID == employeeId && a.Date.Date >= from.Date && a.Date.Date <= to.Date).ToList();
+            absenceHours.ForEach(a => a.AbsenceType = a.AbsenceType ?? types.OfType<AbsenceType>().FirstOrDefault(t => t.ID == a.AbsenceTypeID));
             return Calculate(proxy.GetService<IEmployeeProxyService>().GetById(employeeId), from, to, days, events, types,
-                proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll(), proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll(), absenceDays);
+                proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll(), proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll(), absenceDays, absenceHours);
         }
 
         public TaWorkHistoryWrapper Calculate(Employee employee, DateTime from, DateTime to, IList<EmployeeCalendarDay> calendarDays, IList<EventLogEntry> events,
