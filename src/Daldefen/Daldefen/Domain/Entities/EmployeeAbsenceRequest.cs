@@ -17,5 +17,10 @@ namespace Dratara.Daldefen.Domain.Entities
         public string EmployeeDisplayGroupName { get; set; }
         public string AbsenceTypeDisplayName { get; set; }
         public string AbsenceTimeUnitDisplayName { get; set; }
+        public int? AbsenceTypeID { get; set; }
+        public DateTime StartDate { get; set; }
+        public DateTime EndDate { get; set; }
+        public string StartDateDisplay => StartDate == default(DateTime) ? null : StartDate.ToShortDateString();
+        public string EndDateDisplay => EndDate == default(DateTime) ? null : EndDate.ToShortDateString();
     }
 }

@@ -4,7 +4,7 @@ using Dratara.Daldefen.Domain.Entities;
 namespace Dratara.Daldefen.Application.Services.Data
 {
     /// <summary>
-    /// The data service of EmployeeAbsenceRequest records (its PostgreSQL implementation comes later).
+    /// The data service of EmployeeAbsenceRequest records.
     /// </summary>
     public interface IEmployeeAbsenceRequestProxyService
     {
@@ -19,5 +19,14 @@ namespace Dratara.Daldefen.Application.Services.Data
         void Update(EmployeeAbsenceRequest entity);
 
         void Delete(EmployeeAbsenceRequest entity, bool autoUnlink, bool ignoreConcurrency);
+
+        /// <summary>
+        /// Accepts a pending request: the employee gets the absence it asks for. False when the
+        /// request no longer waits.
+        /// </summary>
+        bool Accept(int id, string operatorName);
+
+        /// <summary>Rejects a pending request (the refusal, when and by whom, is recorded).</summary>
+        bool Reject(int id, string operatorName);
     }
 }

@@ -31,9 +31,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
 
         private IEmployeeAbsenceRequestProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceRequestProxyService>();
 
+        /// <summary>
+        /// The request with its employee (the view shows the employee's name).
+        /// </summary>
         protected override EmployeeAbsenceRequest GetEntityById(int id)
         {
-            return Proxy.GetById(id);
+            EmployeeAbsenceRequest request = Proxy.GetById(id);
+            if (request != null)
+                request.Employee = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetById(request.EmployeeID)
+                    ?? new Domain.Entities.Employee { Name = request.EmployeeDisplayName };
+            return request;
         }
 
         protected override void FillControls(EmployeeAbsenceRequest entity)

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -34,7 +35,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         protected override IList<CheckableEmployeeAbsenceRequest> GetEntities()
         {
             IList<CheckableEmployeeAbsenceRequest> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            EmployeeWorkHistoryDateRange range = View == null ? null : TypedView.LastSelectedDateRange;
+            return entities.Where(e => (FilterId == null || e.EmployeeID == FilterId)
+                && (range == null || (e.StartDate.Date <= range.End.Date && e.EndDate.Date >= range.Start.Date))).ToList();
         }
 
         protected override CheckableEmployeeAbsenceRequest GetEntityById(int id)
@@ -58,19 +61,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             return true;
         }
 
+        /// <summary>
+        /// Accepts the checked requests (or the selected one when none is checked): each employee
+        /// gets the absence the request asks for.
+        /// </summary>
         public void OnAcceptCommand()
         {
-            OnRefreshCommand();
+            Decide(id => RequestProxy.Accept(id, CurrentOperator?.UserFriendlyName));
         }
 
+        /// <summary>
+        /// Rejects the checked requests (or the selected one): the refusal is recorded.
+        /// </summary>
         public void OnRejectCommand()
         {
-            OnRefreshCommand();
+            Decide(id => RequestProxy.Reject(id, CurrentOperator?.UserFriendlyName));
         }
 
         public void OnCheckUncheckAllCommand()
         {
-            OnRefreshCommand();
+            TypedView.SwitchCheckUncheck();
         }
 
         public void OnChangeDateRangeCommand()
@@ -78,9 +88,35 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// A ticked row is kept by the view until accept or reject reads the checked rows; the
+        /// info bar tells how many are ticked.
+        /// </summary>
         public void OnChangeCheckedRowCommand()
         {
-            OnRefreshCommand();
+            View.ShowInfo(string.Format("Zaznaczone wnioski: {0}", TypedView.GetCheckedRowIds().Length));
+        }
+
+        private IEmployeeAbsenceRequestProxyService RequestProxy => Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceRequestProxyService>();
+
+        private void Decide(Func<int, bool> decide)
+        {
+            int[] ids = TypedView.GetCheckedRowIds();
+            if (ids.Length == 0 && SelectedRowId != null)
+                ids = new[] { SelectedRowId.Value };
+            try
+            {
+                int done = ids.Count(decide);
+                OnRefreshCommand();
+                if (done < ids.Length)
+                    View.ShowInfo(string.Format("Pominięto wnioski już rozpatrzone: {0}", ids.Length - done));
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+            }
         }
     }
 }

@@ -33,8 +33,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
 
         protected override IList<EmployeeAbsence> GetEntities()
         {
-            IList<EmployeeAbsence> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            EmployeeAbsenceRequest request = Request;
+            if (request == null)
+                return new List<EmployeeAbsence>();
+            IList<AbsenceType> types = Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll();
+            List<EmployeeAbsence> absences = Proxy.GetAll().Where(e => e.EmployeeID == request.EmployeeID && e.DateFrom.Date <= request.EndDate.Date && e.DateTo.Date >= request.StartDate.Date).ToList();
+            absences.ForEach(a => a.AbsenceType = a.AbsenceType ?? types.FirstOrDefault(t => t.ID == a.AbsenceTypeID));
+            return absences;
         }
 
         protected override EmployeeAbsence GetEntityById(int id)
@@ -52,14 +57,42 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
             return null;
         }
 
+        /// <summary>
+        /// The request whose absences the list shows (the master list's selected request).
+        /// </summary>
+        private EmployeeAbsenceRequest Request => FilterId == null ? null : RequestProxy.GetById(FilterId.Value);
+
+        private IEmployeeAbsenceRequestProxyService RequestProxy => Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceRequestProxyService>();
+
+        /// <summary>
+        /// Accepts the request: its employee gets the absence it asks for, which the list then shows.
+        /// </summary>
         public void OnAcceptCommand()
         {
-            OnRefreshCommand();
+            Decide(id => RequestProxy.Accept(id, CurrentOperator?.UserFriendlyName));
         }
 
         public void OnRejectCommand()
         {
-            OnRefreshCommand();
+            Decide(id => RequestProxy.Reject(id, CurrentOperator?.UserFriendlyName));
+        }
+
+        private void Decide(Func<int, bool> decide)
+        {
+            if (FilterId == null)
+                return;
+            try
+            {
+                if (!decide(FilterId.Value))
+                    View.ShowInfo("Wniosek został już rozpatrzony");
+                OnRefreshCommand();
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+            }
         }
     }
 }
