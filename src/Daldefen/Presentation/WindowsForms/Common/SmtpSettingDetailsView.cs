@@ -1,46 +1,51 @@
-using System.ComponentModel;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Dratara.Application.Views.StandardView.Common;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.EmailAccountConfig;
 using Dratara.Domain.Common.Entities;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 
 namespace Dratara.Presentation.WindowsForms.Common
 {
     /// <summary>
-    /// One of the serwery smtp, read-only.
+    /// One SMTP setting, read-only, with the test of its account (as the e-mail account details).
     /// </summary>
     public class SmtpSettingDetailsView : DetailsView, ISmtpSettingDetailsView
     {
-        private readonly TextEdit[] _edits;
-        private readonly string[] _fields = { "Name" };
+        private readonly TextEdit txtName;
+        private readonly EmailAccountConfigCommonCtrl accountCtrl;
 
         public SmtpSettingDetailsView()
         {
-            string[] captions = { "Nazwa:" };
-            _edits = new TextEdit[_fields.Length];
-            for (int i = 0; i < _fields.Length; i++)
-            {
-                _edits[i] = new TextEdit { Name = "txt" + _fields[i] };
-                _edits[i].Properties.ReadOnly = true;
-                layoutControlGroup1.AddItem(captions[i], _edits[i]);
-            }
+            txtName = new TextEdit { Name = "txtName" };
+            txtName.Properties.ReadOnly = true;
+            accountCtrl = SmtpSettingAccountControl.Create();
+            accountCtrl.SetControlsState(false);
+            layoutControlGroup1.AddItem("Nazwa:", txtName);
+            layoutControlGroup1.AddItem(string.Empty, accountCtrl).TextVisible = false;
+            BarButtonItem btnTest = DetailControlToolbar.AddBarButton("btnTest", "Wyślij wiadomość testową", 2);
+            btnTest.ItemClick += (sender, e) => OnTestCommand();
             Name = "SmtpSettingDetailsView";
-            PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            PrintButtonVisibility = BarItemVisibility.Never;
         }
 
         public void FillControls(SmtpSetting smtpSetting)
         {
             if (smtpSetting == null)
                 return;
-            var properties = TypeDescriptor.GetProperties(smtpSetting);
-            for (int i = 0; i < _fields.Length; i++)
-                _edits[i].Text = properties[_fields[i]]?.GetValue(smtpSetting)?.ToString() ?? string.Empty;
+            txtName.Text = smtpSetting.Name;
+            SmtpSettingAccountControl.Fill(accountCtrl, smtpSetting);
+        }
+
+        public void OnTestCommand()
+        {
+            (EventsHandler as ISmtpSettingDetailsViewEvents)?.OnTestCommand();
         }
 
         public override void ClearControls()
         {
-            foreach (var edit in _edits)
-                edit.Text = string.Empty;
+            txtName.Text = string.Empty;
+            SmtpSettingAccountControl.Fill(accountCtrl, new SmtpSetting());
             base.ClearControls();
         }
     }

@@ -34,13 +34,19 @@ namespace Dratara.Application.Presenters.StandardView.Common
         public override void FillView()
         {
             TypedView.ClearControls();
+            TypedView.SetDefaultValues(new SmtpSetting { Port = 25 });
         }
 
         protected override SmtpSetting ReadEntity()
         {
-            return new SmtpSetting
-            {
-            };
+            SmtpSetting entity = new SmtpSetting();
+            SmtpSettingAccountReader.Read(TypedView, TypedView.FullName, entity);
+            return entity;
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(SmtpSetting entity)
+        {
+            return SmtpSettingAccountReader.Validate(entity);
         }
 
         protected override int InsertEntity(SmtpSetting entity)

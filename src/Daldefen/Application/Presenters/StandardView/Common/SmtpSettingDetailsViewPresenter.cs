@@ -9,10 +9,11 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
     using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Daldefen.Infrastructure.Mail;
     using Dratara.Domain.Common.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmtpSettingDetailsViewPresenter : DetailsViewPresenter<ISmtpSettingDetailsView, SmtpSetting>, ISmtpSettingDetailsViewPresenter, IDetailsViewEvents
+    public class SmtpSettingDetailsViewPresenter : DetailsViewPresenter<ISmtpSettingDetailsView, SmtpSetting>, ISmtpSettingDetailsViewPresenter, ISmtpSettingDetailsViewEvents
     {
         protected SmtpSettingDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -39,6 +40,26 @@ namespace Dratara.Application.Presenters.StandardView.Common
         protected override void FillControls(SmtpSetting entity)
         {
             TypedView.FillControls(entity);
+        }
+
+        /// <summary>
+        /// Sends a test mail to the shown account's own address and says how it went.
+        /// </summary>
+        public void OnTestCommand()
+        {
+            SmtpSetting account = Entity;
+            if (account == null)
+                return;
+            try
+            {
+                new SmtpMailSender().SendTestMail(account);
+                View.ShowInfo(string.Format("Wysłano wiadomość testową na adres {0}.", account.EmailAddress));
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, "Test mail");
+                View.ShowError("Nie udało się wysłać wiadomości testowej: " + (ex.InnerException ?? ex).Message);
+            }
         }
     }
 }

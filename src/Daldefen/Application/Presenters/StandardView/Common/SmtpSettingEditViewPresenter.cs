@@ -6,11 +6,13 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
     using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Domain.Common.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class SmtpSettingEditViewPresenter : DialogViewPresenter<ISmtpSettingEditView>, ISmtpSettingEditViewPresenter, IEditViewEvents
+    public class SmtpSettingEditViewPresenter : EditViewPresenter<ISmtpSettingEditView, SmtpSetting>, ISmtpSettingEditViewPresenter, IEditViewEvents
     {
         protected SmtpSettingEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,21 +29,31 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected ISmtpSettingEditView TypedView => (ISmtpSettingEditView)(object)View;
+        private ISmtpSettingProxyService Proxy => Services.GetService<IServerProxy>().GetService<ISmtpSettingProxyService>();
 
-        public virtual void OnOkCommand()
+        protected override SmtpSetting GetEntityById(int id)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return Proxy.GetById(id);
         }
 
-        public virtual void OnCancelCommand()
+        protected override void FillControls(SmtpSetting entity)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            TypedView.FillControls(entity);
         }
 
-        public void OnEditCommand()
+        protected override void ReadEntity(SmtpSetting entity)
         {
-            View.HideInfo();
+            SmtpSettingAccountReader.Read(TypedView, TypedView.FullName, entity);
+        }
+
+        protected override void UpdateEntity(SmtpSetting entity)
+        {
+            Proxy.Update(entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(SmtpSetting entity)
+        {
+            return SmtpSettingAccountReader.Validate(entity);
         }
     }
 }

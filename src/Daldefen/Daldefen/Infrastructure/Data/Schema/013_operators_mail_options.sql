@@ -1,0 +1,7 @@
+-- Issue 13: an SMTP account's server, port, sender and login.
+ALTER TABLE "smtpsetting" ADD COLUMN server text;
+ALTER TABLE "smtpsetting" ADD COLUMN port integer NOT NULL DEFAULT 25;
+ALTER TABLE "smtpsetting" ADD COLUMN emailaddress text;
+ALTER TABLE "smtpsetting" ADD COLUMN authenticationneeded boolean NOT NULL DEFAULT false;
+ALTER TABLE "smtpsetting" ADD COLUMN login text;
+ALTER TABLE "smtpsetting" ADD COLUMN password text;
