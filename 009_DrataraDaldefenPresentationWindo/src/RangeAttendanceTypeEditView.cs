@@ -146,10 +146,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // FillRoles adds items typed as int, so the Role value must be an int for the combo to
             // find a matching item.
             cmbRoles.EditValue = rangeAttendanceType.Role;
-            // The break box has no field of its own on the entity. It is checked only when Role
-            // equals the boxed int 1. IsBrake later reads the check box alone, so the role and the
-            // box can end up disagreeing after the user edits one of them.
-            checkBrake.Checked = rangeAttendanceType.Role.Equals(1);
+            // The break box has no field of its own on the entity: it is checked when the role is
+            // the break role (1).
+            checkBrake.Checked = (int)rangeAttendanceType.Role == 1;
             txtDescription.Text = rangeAttendanceType.Description;
         }
 

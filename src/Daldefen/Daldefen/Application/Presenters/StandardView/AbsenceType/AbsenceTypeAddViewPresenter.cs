@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
                 Code = TypedView.Code,
                 StartEventTypeID = TypedView.StartEventTypeID,
                 Color = TypedView.Color,
+                IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours,
                 IsLeave = TypedView.IsLeave,
                 ShowInWebApp = TypedView.ShowInWebApp,
                 LimitEnabled = TypedView.LimitEnabled,

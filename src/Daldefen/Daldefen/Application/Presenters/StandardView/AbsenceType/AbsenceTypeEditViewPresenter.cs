@@ -48,6 +48,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
             entity.Code = TypedView.Code;
             entity.StartEventTypeID = TypedView.StartEventTypeID;
             entity.Color = TypedView.Color;
+            entity.IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours;
             entity.IsLeave = TypedView.IsLeave;
             entity.ShowInWebApp = TypedView.ShowInWebApp;
             entity.LimitEnabled = TypedView.LimitEnabled;

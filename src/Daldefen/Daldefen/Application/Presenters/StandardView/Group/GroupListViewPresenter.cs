@@ -62,9 +62,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
             return true;
         }
 
+        /// <summary>
+        /// Opens the assign dialog of the selected group; the group's row is read again after it.
+        /// </summary>
         public void OnAssignCommand()
         {
-            OnRefreshCommand();
+            int? id = SelectedRowId;
+            if (id == null)
+                return;
+
+            IGroupAssignEmployeeViewPresenter presenter = Services.GetService<IViewPresenterManager>()
+                .CreatePresenterInstance<IGroupAssignEmployeeViewPresenter>(id.ToString());
+            object result = AssignViewDialogResult.Canceled;
+            presenter.ShowDialog(r => result = r, new AssignViewParameters { Id = id.Value }, View);
+            if (result is AssignViewDialogResult && (AssignViewDialogResult)result == AssignViewDialogResult.Success)
+                UpdateSelectedRow(id.Value);
         }
 
         public void OnTestCommand()

@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
                 Code = TypedView.Code,
                 StartEventTypeID = TypedView.StartEventTypeID,
                 Color = TypedView.Color,
+                IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours,
                 Description = TypedView.Description,
             };
         }

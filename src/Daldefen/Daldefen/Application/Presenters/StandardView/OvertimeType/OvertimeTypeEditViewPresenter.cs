@@ -49,6 +49,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
             entity.Code = TypedView.Code;
             entity.StartEventTypeID = TypedView.StartEventTypeID;
             entity.Color = TypedView.Color;
+            entity.IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours;
             entity.Description = TypedView.Description;
         }
 

@@ -45,6 +45,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
                 Code = TypedView.Code,
                 StartEventTypeID = TypedView.StartEventTypeID,
                 Color = TypedView.Color,
+                IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours,
+                Role = TypedView.IsBrake ? AttendanceTypeRole.Brake : AttendanceTypeRole.None,
                 Description = TypedView.Description,
             };
         }

@@ -48,6 +48,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
             entity.Code = TypedView.Code;
             entity.StartEventTypeID = TypedView.StartEventTypeID;
             entity.Color = TypedView.Color;
+            entity.IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours;
+            entity.Role = TypedView.IsBrake ? AttendanceTypeRole.Brake : AttendanceTypeRole.None;
             entity.Description = TypedView.Description;
         }
 
