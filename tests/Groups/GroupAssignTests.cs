@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Group;
+using Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmployee;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Groups;
+
+/// <summary>The group list's Assign through the real list and assign dialog.</summary>
+public class GroupAssignTests
+{
+    [Test]
+    public void AssignMovesTheCheckedEmployeeIntoTheSelectedGroup()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_groups")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var px = sc.GetService<IServerProxy>();
+        int a = px.GetService<IGroupProxyService>().Add(new Group { Name = "A" });
+        int b = px.GetService<IGroupProxyService>().Add(new Group { Name = "B" });
+        int e = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak", GroupID = b });
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IGroupListViewPresenter>(GroupListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IGroupAssignEmployeeViewPresenter>(GroupAssignEmployeeViewPresenter.PresenterCreatorCallback);
+
+        var list = (GroupListViewPresenter)pm.CreatePresenterInstance<IGroupListViewPresenter>();
+        list.View = (IView)Activator.CreateInstance(typeof(GroupListView));
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        list.RefreshView();
+        Assert.That(list.SelectedRowId, Is.EqualTo(a));
+        list.OnAssignCommand();
+
+        Assert.That(ld.Result, Is.EqualTo(AssignViewDialogResult.Success));
+        Assert.That(px.GetService<IEmployeeProxyService>().GetById(e).GroupID, Is.EqualTo(a));
+    }
+
+    class Loader : TestViewLoader
+    {
+        public object Result;
+        DialogResultCallback _callback;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        {
+            _callback = c;
+            dynamic view = Activator.CreateInstance(typeof(GroupAssignEmployeeView)), presenter = p;
+            p.View = view;
+            presenter.OnLoaded();
+            ((IEnumerable<CheckableEmployee>)view.DataSource).Single().Selected = true;
+            presenter.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) { Result = result; _callback(result); }
+    }
+}
