@@ -654,9 +654,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         public Int32? OvertimeCalcType
         {
-            // A direct cast: EditValue must be a boxed Int32 or null, which holds for the items
-            // added by FillOvertimeCalcTypes.
-            get { return (Int32?)lueTypeOfOvertimeCalculation.EditValue; }
+            // Converted: the items hold Int32 values, FillControls puts the day type's byte.
+            get { return ConversionHelper.AsNullableIntValue(lueTypeOfOvertimeCalculation.EditValue); }
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace DevExpress.XtraEditors
 
         public DateTime Time
         {
-            get => EditValue is DateTime date ? date : EditValue is TimeSpan span ? DateTime.MinValue.Add(span) : DateTime.MinValue;
+            get => EditValue is DateTime date ? date : DateTime.MinValue.Add(ValueTime);
             set => EditValue = value;
         }
 
@@ -50,6 +50,10 @@ namespace DevExpress.XtraEditors
             get => Time.TimeOfDay;
             set => EditValue = DateTime.MinValue.Add(value);
         }
+
+        /// <summary>The time of a TimeSpan value, or of another value written as a time ("06:00").</summary>
+        private TimeSpan ValueTime => EditValue is TimeSpan span ? span
+            : EditValue != null && TimeSpan.TryParse(EditValue.ToString(), out var parsed) ? parsed : TimeSpan.Zero;
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
 
@@ -61,7 +65,7 @@ namespace DevExpress.XtraEditors
             }
             var mask = Properties.Mask.EditMask;
             _picker.CustomFormat = string.IsNullOrEmpty(mask) || mask.Length < 2 ? "HH:mm" : mask;
-            var time = EditValue is DateTime date ? date.TimeOfDay : EditValue is TimeSpan span ? span : TimeSpan.Zero;
+            var time = EditValue is DateTime date ? date.TimeOfDay : ValueTime;
             _picker.Value = DateTime.Today.Add(new TimeSpan(time.Hours, time.Minutes, time.Seconds));
             _picker.Enabled = Properties.Enabled && !Properties.ReadOnly;
         }
