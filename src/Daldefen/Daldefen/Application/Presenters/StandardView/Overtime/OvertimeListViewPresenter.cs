@@ -7,9 +7,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Enumerations;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class OvertimeListViewPresenter : ListViewPresenter<IOvertimeListView, CheckableEmployeeOvertime>, IOvertimeListViewPresenter, IOvertimeListViewEvents
@@ -33,8 +36,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
         protected override IList<CheckableEmployeeOvertime> GetEntities()
         {
-            IList<CheckableEmployeeOvertime> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            if (!_calculated)
+                Calculate();
+            EmployeeWorkHistoryDateRange range = Range;
+            return Proxy.GetAll().Where(e => (FilterId == null || e.EmployeeID == FilterId) && e.DayDate.Date >= range.Start.Date && e.DayDate.Date <= range.End.Date).ToList();
         }
 
         protected override CheckableEmployeeOvertime GetEntityById(int id)
@@ -53,44 +58,153 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             return true;
         }
 
+        /// <summary>Whether the overtimes of the range were calculated since the list opened or the range changed.</summary>
+        private bool _calculated;
+
+        private IEmployeeOvertimeProxyService OvertimeProxy => Services.GetService<IServerProxy>().GetService<IEmployeeOvertimeProxyService>();
+
+        /// <summary>The range chosen in the view, the current month until one is chosen.</summary>
+        private EmployeeWorkHistoryDateRange Range
+        {
+            get
+            {
+                EmployeeWorkHistoryDateRange range = View == null ? null : TypedView.LastSelectedDateRange;
+                DateTime month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                return range ?? new EmployeeWorkHistoryDateRange(month, month.AddMonths(1).AddDays(-1), EmployeeWorkHistoryDateRangeType.Month, month.Year);
+            }
+        }
+
+        /// <summary>
+        /// The list has no add dialog: adding takes the overtimes of the range from the calculated
+        /// work history, like calculate.
+        /// </summary>
+        public override void OnAddCommand()
+        {
+            OnCalculateCommand();
+        }
+
         public void OnAcceptCommand()
         {
-            OnRefreshCommand();
+            Decide(AcceptanceStatusType.Accepted);
         }
 
         public void OnRejectCommand()
         {
-            OnRefreshCommand();
+            Decide(AcceptanceStatusType.Rejected);
         }
 
+        /// <summary>
+        /// Opens the transform dialog for the checked overtimes (or the selected one); it turns them
+        /// into the attendance type chosen there.
+        /// </summary>
         public void OnTransformCommand()
         {
-            OnRefreshCommand();
+            int[] ids = ChosenIds();
+            if (ids.Length == 0)
+                return;
+            IOvertimeTransformViewPresenter transform = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOvertimeTransformViewPresenter>();
+            transform.ShowDialog(result => OnRefreshCommand(), ids);
         }
 
+        /// <summary>Puts the overtimes back to waiting for acceptance, in their calculated form.</summary>
         public void OnRestoreCommand()
         {
-            OnRefreshCommand();
+            Decide(AcceptanceStatusType.Pending);
         }
 
         public void OnCheckUncheckAllCommand()
         {
-            OnRefreshCommand();
+            TypedView.SwitchCheckUncheck();
         }
 
         public void OnChangeDateRangeCommand()
         {
+            _calculated = false;
             OnRefreshCommand();
         }
 
         public void OnChangeCheckedRowCommand()
         {
-            OnRefreshCommand();
+            View.ShowInfo(string.Format("Zaznaczone nadgodziny: {0}", TypedView.GetCheckedRowIds().Length));
         }
 
         public void OnCalculateCommand()
         {
+            int added = Calculate();
             OnRefreshCommand();
+            View.ShowInfo(string.Format("Dodane nadgodziny: {0}", added));
+        }
+
+        /// <summary>
+        /// Adds, as waiting for acceptance, the overtimes of the range in the calculated work
+        /// history of the list's employees that are not stored yet (one a day and employee).
+        /// </summary>
+        private int Calculate()
+        {
+            _calculated = true;
+            IServerProxy proxy = Services.GetService<IServerProxy>();
+            EmployeeWorkHistoryDateRange range = Range;
+            IList<Domain.Entities.Employee> employees = proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0)
+                .Where(e => FilterId == null || e.ID == FilterId).ToList();
+            IList<EmployeeOvertime> stored = OvertimeProxy.GetAll();
+            int added = 0;
+            foreach (Domain.Entities.Employee employee in employees)
+            {
+                foreach (EmployeeOvertime overtime in new TaWorkHistoryService().CalculateOvertimes(proxy, employee.ID, range.Start, range.End)
+                    .Where(o => !stored.Any(s => s.EmployeeID == o.EmployeeID && s.DayDate.Date == o.DayDate)))
+                {
+                    overtime.EmployeeDisplayName = employee.UserFriendlyName;
+                    overtime.EmployeeDisplayGroupName = employee.GroupDisplay;
+                    overtime.Status = (int)AcceptanceStatusType.Pending;
+                    overtime.StatusDisplayName = AcceptanceStatusType.Pending.DisplayName();
+                    OvertimeProxy.Add(overtime);
+                    added++;
+                }
+            }
+
+            return added;
+        }
+
+        private int[] ChosenIds()
+        {
+            int[] ids = TypedView.GetCheckedRowIds();
+            return ids.Length == 0 && SelectedRowId != null ? new[] { SelectedRowId.Value } : ids;
+        }
+
+        private void Decide(AcceptanceStatusType status)
+        {
+            try
+            {
+                foreach (int id in ChosenIds())
+                {
+                    EmployeeOvertime overtime = OvertimeProxy.GetById(id);
+                    if (overtime == null)
+                        continue;
+                    SetStatus(overtime, status, CurrentOperator?.UserFriendlyName);
+                    if (status == AcceptanceStatusType.Pending)
+                    {
+                        overtime.CurrentAttendanceTypeID = null;
+                        overtime.CurrentAttendanceTypeDisplayName = null;
+                    }
+                    OvertimeProxy.Update(overtime);
+                }
+                OnRefreshCommand();
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+            }
+        }
+
+        /// <summary>The decision on an overtime: its status, when and by whom.</summary>
+        internal static void SetStatus(EmployeeOvertime overtime, AcceptanceStatusType status, string operatorName)
+        {
+            overtime.Status = (int)status;
+            overtime.StatusDisplayName = status.DisplayName();
+            overtime.StatusUpdatedDate = DateTime.Now;
+            overtime.StatusUpdatedByOperatorDisplayName = operatorName;
         }
     }
 }

@@ -49,8 +49,27 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
             var events = proxy.GetService<IEventLogEntryProxyService>().GetAll().Where(e => e.EmployeeID == employeeId).ToList();
             var absenceHours = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Where(a => a.EmployeeID == employeeId && a.Date.Date >= from.Date && a.Date.Date <= to.Date).ToList();
             absenceHours.ForEach(a => a.AbsenceType = a.AbsenceType ?? types.OfType<AbsenceType>().FirstOrDefault(t => t.ID == a.AbsenceTypeID));
+            var overtimeTypes = proxy.GetService<IOvertimeTypeProxyService>().GetAll();
+            var overtimes = proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll();
+            foreach (var overtime in overtimes)
+                overtime.AttendanceType = overtime.AttendanceType ?? overtimeTypes.FirstOrDefault(t => t.ID == overtime.AttendanceTypeID);
             return Calculate(proxy.GetService<IEmployeeProxyService>().GetById(employeeId), from, to, days, events, types,
-                proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll(), proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll(), absenceDays, absenceHours);
+                proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll(), overtimes, absenceDays, absenceHours);
+        }
+
+        /// <summary>
+        /// The overtime of each day of the period in the employee's calculated work history; it
+        /// ends with the day's last event.
+        /// </summary>
+        public IList<EmployeeOvertime> CalculateOvertimes(IServerProxy proxy, int employeeId, DateTime from, DateTime to)
+        {
+            var days = Calculate(proxy, employeeId, from, to).TotalSumsItems.Where(s => s.IsSummary && s.Overtimes != null && s.Overtimes.TotalMinutes > 0).ToList();
+            var events = days.Count == 0 ? new List<EventLogEntry>() : proxy.GetService<IEventLogEntryProxyService>().GetAll().Where(e => e.EmployeeID == employeeId && e.LoggedOn != null && !e.IsDeleted).ToList();
+            return days.Select(d =>
+            {
+                var end = events.Where(e => e.LoggedOn.Value.Date == d.WorkDayDate.Date).Select(e => e.LoggedOn.Value).DefaultIfEmpty(d.WorkDayDate.Date.AddDays(1)).Max();
+                return new EmployeeOvertime { EmployeeID = employeeId, DayDate = d.WorkDayDate.Date, StartDate = end.AddMinutes(-d.Overtimes.TotalMinutes), EndDate = end, DurationDisplayName = d.Overtimes.ToString() };
+            }).ToList();
         }
 
         public TaWorkHistoryWrapper Calculate(Employee employee, DateTime from, DateTime to, IList<EmployeeCalendarDay> calendarDays, IList<EventLogEntry> events,
@@ -67,7 +86,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 EmployeeId = employee.ID, EmployeeTaid = employee.DaldefenID, LastName = employee.LastName, FirstName = employee.FirstName,
                 Calendar = new TaCalendar { CalendarDays = calendarDays.Where(d => d.CalendarDayType != null)
                     .Select(d => ToDayDef(d, (breaks ?? new List<CalendarDayTypeBreak>()).Where(b => b.CalendarDayTypeID == d.CalendarDayType.ID).Select(b => Interval(d, TaIntervalType.Break, b.From, b.To, TypeOf(b.AttendanceTypeID))),
-                        (overtimes ?? new List<CalendarDayTypeOvertime>()).Where(o => o.CalendarDayTypeID == d.CalendarDayType.ID).Select(o => Interval(d, TaIntervalType.Overtime, o.From, o.To, TypeOf(o.AttendanceTypeID))), TypeOf)).ToList() }
+                        (overtimes ?? new List<CalendarDayTypeOvertime>()).Where(o => o.CalendarDayTypeID == d.CalendarDayType.ID).Select(o => Interval(d, TaIntervalType.Overtime, o.From, o.To, o.AttendanceType != null ? ToPeriod(o.AttendanceType) : TypeOf(o.AttendanceTypeID))), TypeOf)).ToList() }
             };
             var period = new TaWorkPeriod
             {

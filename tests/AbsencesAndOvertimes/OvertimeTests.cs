@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Overtime;
+using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using Dratara.Presentation.WindowsForms.StandardView.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.AbsencesAndOvertimes;
+
+/// <summary>Overtimes through the list and transform presenters with their real views.</summary>
+public class OvertimeTests
+{
+    [Test]
+    public void OvertimeOfTheWorkHistoryIsListedTransformedRestoredAndRejected()
+    {
+        var ld = new Loader();
+        var px = AbsenceRequestTests.Start(ld, "daldefen_i11_overtimes", out var pm);
+        WorkDaySeed.Add(px);
+        ld.TypeId = px.GetService<IAttendanceTypeBaseProxyService>().Add(new Dratara.Daldefen.Domain.Entities.AttendanceTypeBase { Code = "WN", Name = "Wolne za nadgodziny" });
+        pm.AddPresenterCreator<IOvertimeListViewPresenter>(OvertimeListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IOvertimeTransformViewPresenter>(OvertimeTransformViewPresenter.PresenterCreatorCallback);
+        var list = (OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>();
+        list.View = (IView)Activator.CreateInstance(typeof(OvertimeListView));
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        ((IOvertimeListView)list.View).LastSelectedDateRange = new EmployeeWorkHistoryDateRange(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), EmployeeWorkHistoryDateRangeType.Month, 2026);
+        list.OnChangeDateRangeCommand();
+
+        list.OnCalculateCommand();
+        var overtime = list.Entities.Single();
+        Assert.That((overtime.EmployeeDisplayName, overtime.DayDate, overtime.StartDate, overtime.EndDate, overtime.DurationDisplayName, overtime.Status),
+            Is.EqualTo(("Nowak Jan", WorkDaySeed.Day, WorkDaySeed.Day.AddHours(16), WorkDaySeed.Day.AddMinutes(1090), "02:10", (int)AcceptanceStatusType.Pending)));
+        list.OnCalculateCommand();
+        Assert.That(list.Entities, Has.Length.EqualTo(1), "a day's overtime is stored once");
+
+        list.OnTransformCommand();
+        Assert.That(ld.ErrorsBeforeTypeChosen, Is.EqualTo(1));
+        Assert.That(ld.Result, Is.EqualTo(EditViewDialogResult.Success));
+        overtime = list.Entities.Single();
+        Assert.That((overtime.Status, overtime.CurrentAttendanceTypeDisplayName, overtime.Comment), Is.EqualTo(((int)AcceptanceStatusType.PartialAccepted, "WN - Wolne za nadgodziny", "odbiór")));
+
+        list.OnRestoreCommand();
+        Assert.That((list.Entities.Single().Status, list.Entities.Single().CurrentAttendanceTypeID), Is.EqualTo(((int)AcceptanceStatusType.Pending, (int?)null)));
+        list.OnRejectCommand();
+        Assert.That(list.Entities.Single().StatusDisplayName, Is.EqualTo("Odrzucony"));
+    }
+
+    class Loader : TestViewLoader
+    {
+        public int TypeId, ErrorsBeforeTypeChosen;
+        public object Result;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            dynamic view = Activator.CreateInstance(typeof(OvertimeTransformView));
+            p.View = view;
+            var events = (IEditViewEvents)p;
+            events.OnLoaded();
+            view.Controls.Find("txtComment", true)[0].Text = "odbiór";
+            events.OnOkCommand();
+            ErrorsBeforeTypeChosen = ((dynamic)typeof(DataEntryView).GetField("errorProvider", (System.Reflection.BindingFlags)36).GetValue(view)).GetControlsWithError().Length;
+            view.Controls.Find("lueCurrentAttendanceType", true)[0].EditValue = TypeId;
+            _callback = callback;
+            events.OnOkCommand();
+        }
+
+        DialogResultCallback _callback;
+
+        public override void CloseViewDialog(object result) => _callback(Result = result);
+    }
+}
