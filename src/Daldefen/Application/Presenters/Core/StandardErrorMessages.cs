@@ -16,6 +16,7 @@ namespace Dratara.Application.Presenters.Core
         public static string DeletedByAnotherUserText => "Obiekt został usunięty przez innego użytkownika.";
         public static string RelatedObjectsExistText => "Obiektu nie można usunąć, ponieważ są z nim powiązane inne obiekty.";
         public static string DeleteWithUnlinkQuestion => "Z obiektem są powiązane inne obiekty. Odłączyć je i usunąć obiekt?";
+        public static string BuiltInObjectDeleteErrorText => "Obiektu wbudowanego nie można usunąć.";
         public static string ChangedByAnotherUserDeleteQuestion => "Obiekt został zmieniony przez innego użytkownika. Usunąć go mimo to?";
     }
 }

@@ -237,6 +237,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
         public virtual void OnReportCommand()
         {
             RefreshView();
+            TypedView.ShowReport(View.Caption, null, CurrentOperator?.Name, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
         public virtual void OnSelectedRowChanged()

@@ -16,5 +16,10 @@ namespace Dratara.Application.Views.StandardView.Core
         void RemoveSelectedRow();
 
         void ShowSelectedRowInfoDeletedByAnotherUser();
+
+        /// <summary>
+        /// Prints the grid's rows under the header, with who printed it and when at the bottom.
+        /// </summary>
+        void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText);
     }
 }

@@ -55,8 +55,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventTypeEditViewPresenter>(id.ToString());
         }
 
+        /// <summary>
+        /// A built-in event type stays: the view says why.
+        /// </summary>
         protected override bool DeleteEntity(EventType entity)
         {
+            if (entity.IsInBuild)
+            {
+                View.ShowError(StandardErrorMessages.BuiltInObjectDeleteErrorText);
+                return false;
+            }
+
             Proxy.Delete(entity, false, false);
             return true;
         }

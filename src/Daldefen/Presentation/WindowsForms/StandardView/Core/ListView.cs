@@ -255,6 +255,19 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         }
 
         /// <summary>Tells the user that the focused row no longer exists in the database.</summary>
+        /// <summary>
+        /// The grid through the report engine: a printable link with the header above and the
+        /// footer (who printed it, when) below, shown in the print preview.
+        /// </summary>
+        public virtual void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText)
+        {
+            var link = new DevExpress.XtraPrintingLinks.PrintableComponentLink(new DevExpress.XtraPrinting.PrintingSystem()) { Component = gridControl, Landscape = true };
+            link.CreateMarginalHeaderArea += (s, e) => Dratara.Daldefen.Presentation.Utils.Helpers.ReportHelper.LinkCreateMarginalHeaderArea(s, e.Graph, header, null);
+            link.CreateMarginalFooterArea += (s, e) => Dratara.Daldefen.Presentation.Utils.Helpers.ReportHelper.LinkCreateMarginalBasicFooterArea(s, e.Graph, reportCreatedBy, reportDateText, footer);
+            link.CreateDocument();
+            link.ShowPreviewDialog();
+        }
+
         public virtual void ShowSelectedRowInfoDeletedByAnotherUser()
         {
             ShowError(ToolTipObjectDeletedText ?? "Wybrany element został usunięty przez innego użytkownika.");
