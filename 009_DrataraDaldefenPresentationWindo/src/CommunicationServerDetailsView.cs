@@ -53,7 +53,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // The unique ID row never appears, although UpdateViewFromEntity still fills
             // txtUniqueID.
             itemUniqueID.Visibility = LayoutVisibility.Never;
+            _btnRestart = DetailControlToolbar.AddBarButton("btnRestartCommunicationServer", "Uruchom ponownie", 5, null, true);
+            _btnRestart.ItemClick += (s, e) => RestartCommunicationServerBtnClick(s, e);
         }
+
+        private readonly BarButtonItem _btnRestart;
         private void RestartCommunicationServerBtnClick(object sender, EventArgs e)
         {
             OnRestartCommunicationServer();
@@ -197,7 +201,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string MessageCommunicationServerRestartRequiredText { set => _ = value; }
 
-        public string ButtonRestartCommunicationServerText { set => _ = value; }
+        public string ButtonRestartCommunicationServerText { set => _btnRestart.Caption = value; }
 
         protected override void Dispose(bool disposing)
         {

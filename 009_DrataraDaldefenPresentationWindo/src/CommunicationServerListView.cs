@@ -40,7 +40,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             gridView.OptionsView.RowAutoHeight = true;
             gridView.OptionsView.ColumnHeaderAutoHeight = DefaultBoolean.True;
             gridView.RowCellStyle += RowCellStyle;
+            _btnRestart = ListControlToolbar.AddBarButton("btnRestartCommunicationServer", "Uruchom ponownie", 5, null, true);
+            _btnRestart.ItemClick += RestartCommunicationServerBtnClick;
         }
+
+        private readonly DevExpress.XtraBars.BarButtonItem _btnRestart;
 
         private void RestartCommunicationServerBtnClick(object sender, EventArgs e) => OnRestartCommunicationServer();
 
@@ -381,7 +385,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string ButtonRestartCommunicationServerText
         {
-            set { }
+            set { _btnRestart.Caption = value; }
         }
 
         public string TooltipCommunicationServerActiveText { get; set; }

@@ -27,6 +27,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<ICommunicationServerProcessProxyService>(new CommunicationServerProcessProxyService(connectionString));
             proxy.AddService<ICommunicationServerProcessLogProxyService>(new CommunicationServerProcessLogProxyService(connectionString));
             proxy.AddService<ICommunicationServerProxyService>(new CommunicationServerProxyService(connectionString));
+            proxy.AddService<Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter.ICommunicationServiceChannelManger>(new Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter.TcpCommunicationServiceChannelManager());
             proxy.AddService<IApplicationSettingProxyService>(new ApplicationSettingProxyService(connectionString));
             proxy.AddService<ISystemParametersService>(new SystemParametersService(connectionString));
             EmployeeProxyService employees = new EmployeeProxyService(connectionString);

@@ -147,7 +147,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             IServerProxy proxy = Services.GetService<IServerProxy>();
             if (proxy?.GetService<ICommunicationServerProxyService>() != null)
             {
-                DaldefenCommunicationServerStatusNotifier.Init(new UnavailableCommunicationServiceChannelManager(), proxy.GetService<ICommunicationServerProxyService>(), proxy.GetService<ISystemParametersService>());
+                DaldefenCommunicationServerStatusNotifier.Init(proxy.GetService<ICommunicationServiceChannelManger>(), proxy.GetService<ICommunicationServerProxyService>(), proxy.GetService<ISystemParametersService>());
                 DaldefenCommunicationServerStatusNotifier.Instance.RegisterObserver(this);
                 DaldefenCommunicationServerStatusNotifier.Instance.StartAsync();
                 // The automatic import's timer ticks on this (the view's) thread.

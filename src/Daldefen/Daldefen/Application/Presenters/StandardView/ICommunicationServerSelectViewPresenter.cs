@@ -3,7 +3,8 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    public interface ICommunicationServerSelectViewPresenter : IViewPresenter
+    public interface ICommunicationServerSelectViewPresenter : IViewPresenter, IDialogPresenter
     {
+        string SelectedName { get; }
     }
 }

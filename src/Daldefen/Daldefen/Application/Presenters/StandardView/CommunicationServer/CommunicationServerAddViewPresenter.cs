@@ -33,6 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         public override void FillView()
         {
+            TypedView.FillSecurityModes(CommunicationServerChannel.SecurityModes());
             TypedView.SetDefaultValues(new CommunicationServer());
         }
 
@@ -40,11 +41,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         {
             return new CommunicationServer
             {
+                Name = TypedView.ServerName,
                 Description = TypedView.Description,
                 ServiceAddress = TypedView.ServiceAddress,
                 ServicePort = TypedView.ServicePort,
                 SecurityMode = TypedView.SecurityMode,
             };
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CommunicationServer entity)
+        {
+            return CommunicationServerChannel.Validate(entity);
         }
 
         protected override int InsertEntity(CommunicationServer entity)
@@ -59,12 +66,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         public void OnDiscoveryCommunicationServers()
         {
-            View.HideInfo();
+            Tuple<string, int> server = CommunicationServerChannel.Discover(Services, View);
+            if (server == null)
+                return;
+
+            TypedView.ServiceAddress = server.Item1;
+            TypedView.ServicePort = server.Item2;
         }
 
         public void OnTestConnectionCommand()
         {
-            View.HideInfo();
+            CommunicationServerChannel.TestConnection(Services, View, TypedView.ServiceAddress, TypedView.ServicePort, TypedView.SecurityMode);
         }
     }
 }

@@ -46,9 +46,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// Asks the shown server to restart; once it acknowledged, it no longer needs one.
+        /// </summary>
         public void OnRestartCommunicationServer()
         {
-            OnRefreshCommand();
+            if (Entity == null)
+                return;
+
+            if (CommunicationServerChannel.SendCommand(Services, View, Entity, "RESTART") == null || !Entity.RestartRequired)
+                return;
+
+            Entity.RestartRequired = false;
+            Proxy.Update(Entity);
         }
     }
 }

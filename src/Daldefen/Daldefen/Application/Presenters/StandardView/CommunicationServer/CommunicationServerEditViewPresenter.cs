@@ -38,15 +38,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         protected override void FillControls(CommunicationServer entity)
         {
+            TypedView.FillSecurityModes(CommunicationServerChannel.SecurityModes());
             TypedView.FillControls(entity);
         }
 
         protected override void ReadEntity(CommunicationServer entity)
         {
+            entity.Name = TypedView.CommunicationServerName;
             entity.ServiceAddress = TypedView.ServiceAddress;
             entity.ServicePort = TypedView.ServicePort;
             entity.SecurityMode = TypedView.SecurityMode;
             entity.Description = TypedView.Description;
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CommunicationServer entity)
+        {
+            return CommunicationServerChannel.Validate(entity);
         }
 
         protected override void UpdateEntity(CommunicationServer entity)
@@ -61,12 +68,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         public void OnDiscoveryCommunicationServers()
         {
-            View.HideInfo();
+            Tuple<string, int> server = CommunicationServerChannel.Discover(Services, View);
+            if (server == null)
+                return;
+
+            TypedView.ServiceAddress = server.Item1;
+            TypedView.ServicePort = server.Item2;
         }
 
         public void OnTestConnectionCommand()
         {
-            View.HideInfo();
+            CommunicationServerChannel.TestConnection(Services, View, TypedView.ServiceAddress, TypedView.ServicePort, TypedView.SecurityMode);
         }
     }
 }

@@ -67,9 +67,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// Asks the selected server to restart; once it acknowledged, it no longer needs one.
+        /// </summary>
         public void OnRestartCommunicationServer()
         {
-            OnRefreshCommand();
+            int? id = SelectedRowId;
+            if (id == null)
+                return;
+
+            CommunicationServer server = Proxy.GetById(id.Value);
+            if (CommunicationServerChannel.SendCommand(Services, View, server, "RESTART") == null || !server.RestartRequired)
+                return;
+
+            server.RestartRequired = false;
+            Proxy.Update(server);
+            UpdateSelectedRow(server.ID);
         }
     }
 }

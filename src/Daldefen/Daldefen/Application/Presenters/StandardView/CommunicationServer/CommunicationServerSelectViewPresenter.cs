@@ -1,16 +1,16 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer
 {
-    using System;
     using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
-    using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CommunicationServerSelectViewPresenter : StandardViewPresenter<ICommunicationServerSelectView>, ICommunicationServerSelectViewPresenter
+    /// <summary>
+    /// Picks one of the communication servers that discovery found ("address:port", the dialog's
+    /// parameters).
+    /// </summary>
+    public class CommunicationServerSelectViewPresenter : NameSelectionViewPresenter<ICommunicationServerSelectView>, ICommunicationServerSelectViewPresenter
     {
         protected CommunicationServerSelectViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -22,9 +22,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             return new CommunicationServerSelectViewPresenter(services, viewRunParameters);
         }
 
-        /// <summary>
-        /// The view shows no system object of its own.
-        /// </summary>
-        public override short SystemObjectCode => 0;
+        protected override void FillControls(IEnumerable<string> names)
+        {
+            ((ICommunicationServerSelectView)(object)View).FillControls(names);
+        }
+
+        protected override string GetSelectedName()
+        {
+            return ((ICommunicationServerSelectView)(object)View).SelectedName;
+        }
     }
 }

@@ -8,6 +8,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Domain.Communication.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -65,12 +67,62 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         public void OnStartProcessCommand()
         {
-            OnRefreshCommand();
+            SwitchSelectedProcess(true);
         }
 
         public void OnStopProcessCommand()
         {
-            OnRefreshCommand();
+            SwitchSelectedProcess(false);
+        }
+
+        /// <summary>
+        /// A new process of the shown server: stored, then edited in its dialog (removed again
+        /// when the dialog is canceled).
+        /// </summary>
+        public override void OnAddCommand()
+        {
+            if (FilterId == null)
+                return;
+
+            CommunicationServerProcess process = new CommunicationServerProcess { CommunicationServerID = FilterId.Value, Enable = true };
+            process.ID = Proxy.Add(process);
+            object result = EditViewDialogResult.Canceled;
+            CreateEditViewPresenter(process.ID).ShowDialog(r => result = r, new EditViewParameters { Id = process.ID }, View);
+            if (!(result is EditViewDialogResult) || (EditViewDialogResult)result != EditViewDialogResult.Success)
+            {
+                Proxy.Delete(process, false, true);
+                return;
+            }
+
+            process = Proxy.GetById(process.ID);
+            TypedView.AddRowAndSelectIt(process);
+            RefreshView();
+        }
+
+        /// <summary>
+        /// Asks the process's server to start or stop it; once acknowledged, the process is stored
+        /// as running or stopped and its log says so.
+        /// </summary>
+        private void SwitchSelectedProcess(bool start)
+        {
+            CommunicationServerProcess process = TypedView.GetSelectedProcess();
+            if (process == null)
+                return;
+
+            CommunicationServer server = Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetById(process.CommunicationServerID);
+            string command = (start ? "START_PROCESS " : "STOP_PROCESS ") + process.ID;
+            if (CommunicationServerChannel.SendCommand(Services, View, server, command) == null)
+                return;
+
+            process.IsActive = start;
+            Proxy.Update(process);
+            Services.GetService<IServerProxy>().GetService<ICommunicationServerProcessLogProxyService>().Add(new CommunicationServerProcessLog
+            {
+                CommunicationServerProcessID = process.ID,
+                Timestamp = DateTime.Now,
+                Message = string.Format(start ? CommunicationServerLocalization.ProcessStartedText : CommunicationServerLocalization.ProcessStoppedText, process.Name),
+            });
+            UpdateSelectedRow(process.ID);
         }
     }
 }

@@ -33,8 +33,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         protected override IList<CommunicationServerProcessLog> GetEntities()
         {
+            // The log tab sits under a communication server: the log of that server's processes.
             IList<CommunicationServerProcessLog> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.CommunicationServerProcessID == FilterId).ToList();
+            if (FilterId == null)
+                return entities;
+
+            HashSet<int> processIds = new HashSet<int>(Services.GetService<IServerProxy>().GetService<ICommunicationServerProcessProxyService>().GetAll()
+                .Where(p => p.CommunicationServerID == FilterId).Select(p => p.ID));
+            return entities.Where(e => processIds.Contains(e.CommunicationServerProcessID)).OrderByDescending(e => e.Timestamp).ToList();
         }
 
         protected override CommunicationServerProcessLog GetEntityById(int id)

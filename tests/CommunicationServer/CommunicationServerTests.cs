@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer;
+using Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServerProccess;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Synchronization;
+using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Domain.Communication.Entities;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+using Server = Dratara.Domain.Communication.Entities.CommunicationServer;
+
+namespace Daldefen.Tests.CommunicationServers;
+
+/// <summary>
+/// Communication servers against the stand-in (stubs/CommunicationServer) through the program's
+/// channel: the add dialog with its real view, the status monitor, a process started.
+/// </summary>
+[TestFixture]
+public class CommunicationServerTests : ICommunicationServerStatusObserver
+{
+    ServiceContainer _sc;
+    IServerProxy _proxy;
+    Process _stub;
+    int _port;
+    readonly BlockingCollection<CommunicationServerStatus> _states = new();
+
+    [OneTimeSetUp]
+    public void Start()
+    {
+        _sc = ((App)App.CreateNewApp(s => new Loader())).ServiceContainer;
+        Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService = new Dratara.Daldefen.Application.Services.Images.DaldefenImageService(new Dratara.Application.Services.LookAndFeel.LookAndFeelService());
+        DataServices.Register(_sc, TestDatabase.Create("daldefen_i12_comm")).ApplyPendingScripts(null);
+        _sc.GetService<ISessionService>().LogIn("admin", "admin");
+        _proxy = _sc.GetService<IServerProxy>();
+        var pm = _sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<ICommunicationServerListViewPresenter>(CommunicationServerListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<ICommunicationServerAddViewPresenter>(CommunicationServerAddViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<ICommunicationServerProcessListViewPresenter>(CommunicationServerProcessListViewPresenter.PresenterCreatorCallback);
+        _port = FreePort();
+        string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "CommunicationServer.exe");
+        _stub = Process.Start(new ProcessStartInfo("mono", $"{exe} {_port} daldefen_i12_comm") { UseShellExecute = false, RedirectStandardOutput = true });
+        _stub.StandardOutput.ReadLine();
+    }
+
+    [OneTimeTearDown]
+    public void Stop() => _stub.Kill();
+
+    static int FreePort()
+    {
+        var l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    static T Show<T>(IViewPresenter p) where T : new()
+    {
+        p.View = (IView)new T();
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), p.View, false)).Show();
+        return (T)(object)p.View;
+    }
+
+    static string Message(object view) => ((dynamic)view).Controls.Find("lblError", true)[0].Text;
+
+    [Test]
+    public void AddDialog_RefusesANumberAsAddress_TestsTheConnection_SavesTheName()
+    {
+        var pm = _sc.GetService<IViewPresenterManager>();
+        var add = (CommunicationServerAddViewPresenter)pm.CreatePresenterInstance<ICommunicationServerAddViewPresenter>();
+        dynamic view = Show<CommunicationServerAddView>(add);
+        add.FillView();
+        void Set(string name, object value) => view.Controls.Find(name, true)[0].EditValue = value;
+        Set("txtName", "Serwer 1");
+        Set("txtAddress", "9090");
+        Set("spinPort", _port);
+        add.OnOkCommand();
+        Assert.That(add.AddedRowId, Is.Zero);
+
+        Set("txtAddress", "127.0.0.1");
+        add.OnTestConnectionCommand();
+        Assert.That(Message(view), Does.Contain("odpowiada: wersja ").And.Contain("baza danych daldefen_i12_comm"));
+        Set("spinPort", FreePort());
+        add.OnTestConnectionCommand();
+        Assert.That(Message(view), Does.Contain("nie odpowiada"));
+
+        Set("spinPort", _port);
+        add.OnOkCommand();
+        Server saved = _proxy.GetService<ICommunicationServerProxyService>().GetById(add.AddedRowId);
+        Assert.That((saved.Name, saved.ServiceAddress, saved.ServicePort), Is.EqualTo(("Serwer 1", "127.0.0.1", _port)));
+    }
+
+    public void Update(CommunicationServerStatus status) => _states.Add(status);
+
+    [Test]
+    public void StatusMonitor_ServerOfThisDatabaseIsAvailable_WrongPortIsNot()
+    {
+        var servers = _proxy.GetService<ICommunicationServerProxyService>();
+        int good = servers.Add(new Server { Name = "A", ServiceAddress = "127.0.0.1", ServicePort = _port, IsActive = true });
+        int bad = servers.Add(new Server { Name = "B", ServiceAddress = "127.0.0.1", ServicePort = FreePort(), IsActive = true });
+        DaldefenCommunicationServerStatusNotifier.Init(_proxy.GetService<ICommunicationServiceChannelManger>(), servers, _proxy.GetService<ISystemParametersService>());
+        DaldefenCommunicationServerStatusNotifier.Instance.RegisterObserver(this);
+        DaldefenCommunicationServerStatusNotifier.Instance.StartAsync();
+        try
+        {
+            var seen = new[] { _states.Take(), _states.Take() }.Where(s => s.CommunicationServerData.ID == good || s.CommunicationServerData.ID == bad).ToDictionary(s => s.CommunicationServerData.ID);
+            Assert.That(seen[good].ConnectionStatus.IsAvailable && seen[good].CommunicationServerData.WorkingState == 1, Is.True);
+            Assert.That(seen[bad].ConnectionStatus.IsAvailable, Is.False);
+        }
+        finally
+        {
+            DaldefenCommunicationServerStatusNotifier.Instance.UnRegisterObserver(this);
+            DaldefenCommunicationServerStatusNotifier.Instance.Stop();
+        }
+    }
+
+    [Test]
+    public void ProcessStarted_ServerAcknowledges_ProcessRunsAndItsLogSaysSo()
+    {
+        int server = _proxy.GetService<ICommunicationServerProxyService>().Add(new Server { Name = "C", ServiceAddress = "127.0.0.1", ServicePort = _port });
+        var processes = _proxy.GetService<ICommunicationServerProcessProxyService>();
+        int id = processes.Add(new CommunicationServerProcess { CommunicationServerID = server, Name = "Odczyt", DisplayName = "Odczyt", Enable = true });
+        var list = (CommunicationServerProcessListViewPresenter)_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<ICommunicationServerProcessListViewPresenter>();
+        list.Filter = new Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParameters { Id = server };
+        Show<CommunicationServerProcessListView>(list);
+        list.RefreshView();
+        list.OnStartProcessCommand();
+        Assert.That(processes.GetById(id).IsActive, Is.True);
+        Assert.That(_proxy.GetService<ICommunicationServerProcessLogProxyService>().GetAll().Single(l => l.CommunicationServerProcessID == id).Message, Is.EqualTo("Uruchomiono proces Odczyt."));
+    }
+
+    class Loader : TestViewLoader
+    {
+    }
+}
