@@ -29,8 +29,39 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
 
         protected IDomainParametersView TypedView => (IDomainParametersView)(object)View;
 
+        public string DomainName { get; private set; }
+
+        public string UserName { get; private set; }
+
+        public string Password { get; private set; }
+
+        /// <summary>
+        /// Starts from the domain name it is given.
+        /// </summary>
+        public override void FillView()
+        {
+            TypedView.DomainName = Parameters as string ?? string.Empty;
+            TypedView.UserName = string.Empty;
+            TypedView.Password = string.Empty;
+        }
+
+        /// <summary>
+        /// The domain name is required; the user and password are those the directory is read as.
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            TypedView.ClearValidatingErrors();
+            if (string.IsNullOrWhiteSpace(TypedView.DomainName))
+            {
+                var result = new global::Dratara.Infrastructure.Data.Validation.ValidationResult();
+                result.AddError("DomainName", StandardViewLocalization.RequiredFieldText);
+                TypedView.ShowValidatingErrors(result);
+                return;
+            }
+
+            DomainName = TypedView.DomainName.Trim();
+            UserName = TypedView.UserName;
+            Password = TypedView.Password;
             CloseDialog(EditViewDialogResult.Success);
         }
 
@@ -41,7 +72,7 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
 
         public void OnEditCommand()
         {
-            View.HideInfo();
+            TypedView.ClearValidatingErrors();
         }
     }
 }

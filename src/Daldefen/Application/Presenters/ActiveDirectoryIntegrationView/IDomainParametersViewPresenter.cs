@@ -4,5 +4,11 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
 {
     public interface IDomainParametersViewPresenter : IEditViewPresenter
     {
+        /// <summary>The directory server's address (host or host:port).</summary>
+        string DomainName { get; }
+
+        string UserName { get; }
+
+        string Password { get; }
     }
 }

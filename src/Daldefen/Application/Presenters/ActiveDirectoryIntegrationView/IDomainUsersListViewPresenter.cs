@@ -4,5 +4,6 @@ namespace Dratara.Application.Presenters.ActiveDirectoryIntegrationView
 {
     public interface IDomainUsersListViewPresenter : IViewPresenter, IDialogPresenter
     {
+        string SelectedName { get; }
     }
 }

@@ -17,5 +17,9 @@ namespace Dratara.Domain.Security.Entities
         public byte Scope { get; set; }
         public int? ScopeIdentity { get; set; }
         public int ChildrenCount { get; set; }
+        public bool DomainSsl { get; set; }
+        /// <summary>The employee the operator is, if any.</summary>
+        public int? EmployeeId { get; set; }
+        public bool EmailNotifications { get; set; }
     }
 }

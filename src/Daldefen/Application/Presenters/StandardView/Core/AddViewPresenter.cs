@@ -65,6 +65,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 }
 
                 AddedRowId = InsertEntity(entity);
+                OperatorActivityLogWriter.Write(Services, 2, SystemObjectCode, entity);
             }
             catch (Exception ex)
             {

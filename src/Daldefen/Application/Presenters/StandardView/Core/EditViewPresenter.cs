@@ -107,6 +107,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 }
 
                 UpdateEntity(Entity);
+                OperatorActivityLogWriter.Write(Services, 4, SystemObjectCode, Entity);
             }
             catch (OptimisticConcurrencyException ex)
             {

@@ -207,6 +207,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 if (!DeleteEntity(entity))
                     return;
+                OperatorActivityLogWriter.Write(Services, 5, SystemObjectCode, entity);
 
                 _entities = _entities.Where(e => e.ID != id.Value).ToArray();
                 TypedView.RemoveSelectedRow();

@@ -8,6 +8,9 @@ namespace Dratara.Application.Views.StandardView.Common
 
         void HideRoleTab();
 
+        /// <summary>Adds the assigned groups, managers and subordinates tabs.</summary>
+        void ShowAddigionalDetailsView();
+
         void SetPasswordChangeBarItemImage();
     }
 }

@@ -7,7 +7,7 @@ using Dratara.Infrastructure.DirectoryServices;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IDaldefenOperatorAddView : IOperatorAddView
+    public interface IDaldefenOperatorAddView : IOperatorAddView, IDaldefenOperatorFields
     {
         new IOperatorAddViewEvents EventsHandler { get; set; }
         void FillControls();

@@ -6,7 +6,7 @@ using Dratara.Domain.Security.Enumerations;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IDaldefenOperatorEditView : IOperatorEditView
+    public interface IDaldefenOperatorEditView : IOperatorEditView, IDaldefenOperatorFields
     {
         new IOperatorEditViewEvents EventsHandler { get; set; }
         void ClearLueScopeIdentity();

@@ -5,3 +5,8 @@ ALTER TABLE "smtpsetting" ADD COLUMN emailaddress text;
 ALTER TABLE "smtpsetting" ADD COLUMN authenticationneeded boolean NOT NULL DEFAULT false;
 ALTER TABLE "smtpsetting" ADD COLUMN login text;
 ALTER TABLE "smtpsetting" ADD COLUMN password text;
+
+-- An operator's domain SSL, the employee it is and its e-mail notifications.
+ALTER TABLE "operator" ADD COLUMN domainssl boolean NOT NULL DEFAULT false;
+ALTER TABLE "operator" ADD COLUMN employeeid integer REFERENCES "employee" (id) ON DELETE SET NULL;
+ALTER TABLE "operator" ADD COLUMN emailnotifications boolean NOT NULL DEFAULT false;

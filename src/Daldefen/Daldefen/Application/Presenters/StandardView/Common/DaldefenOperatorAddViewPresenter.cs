@@ -7,7 +7,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
+    using Dratara.Application.Presenters.ActiveDirectoryIntegrationView;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Infrastructure.DirectoryServices;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -34,24 +36,29 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 
+        /// <summary>
+        /// The view loader makes the operator's add view for IOperatorAddView.
+        /// </summary>
+        public override Type ViewType => typeof(IOperatorAddView);
+
         public override void FillView()
         {
-            TypedView.FillScopeIdentities(Services.GetService<IServerProxy>().GetService<IOrganizationProxyService>().GetAll());
-            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
+            DaldefenOperatorForm.FillLists(TypedView, Services.GetService<IServerProxy>(), CurrentSessionToken, CurrentOperator.ID);
+            TypedView.SetRacsAuthenticationMode();
+            DaldefenOperatorForm.ApplyAuthenticationMode(TypedView);
+            DaldefenOperatorForm.ApplyScopeType(TypedView);
         }
 
         protected override Operator ReadEntity()
         {
-            return new Operator
-            {
-                Login = TypedView.Login,
-                DomainName = TypedView.DomainName,
-                Password = TypedView.Password,
-                Email = TypedView.Email,
-                Phone = TypedView.Phone,
-                Description = TypedView.Description,
-                ScopeIdentity = TypedView.ScopeIdentity,
-            };
+            Operator entity = new Operator();
+            DaldefenOperatorForm.Read(TypedView, entity);
+            return entity;
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Operator entity)
+        {
+            return DaldefenOperatorForm.Validate(TypedView, entity, Proxy.GetAllTreeListItems());
         }
 
         protected override int InsertEntity(Operator entity)
@@ -61,17 +68,50 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         public void OnAuthenticationModeChanged()
         {
-            View.HideInfo();
+            DaldefenOperatorForm.ApplyAuthenticationMode(TypedView);
         }
 
         public void OnScopeTypeChanged()
         {
-            View.HideInfo();
+            DaldefenOperatorForm.ApplyScopeType(TypedView);
         }
 
+        /// <summary>
+        /// Asks for the directory server (the domain parameters, starting from the domain name
+        /// entered), reads its users and takes over the name, login and description of the one
+        /// picked.
+        /// </summary>
         public void OnSearchDomainUsersCommand()
         {
-            View.HideInfo();
+            IViewPresenterManager presenters = Services.GetService<IViewPresenterManager>();
+            IDomainParametersViewPresenter domain = presenters.CreatePresenterInstance<IDomainParametersViewPresenter>();
+            object domainResult = null;
+            domain.ShowDialog(r => domainResult = r, TypedView.DomainName, View);
+            if (!Equals(domainResult, EditViewDialogResult.Success))
+                return;
+
+            IList<DirectoryServiceUser> users;
+            try
+            {
+                users = new DirectoryServiceUserSearch().FindUsers(domain.DomainName, domain.UserName, domain.Password);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, "Domain users");
+                View.ShowError("Nie udało się odczytać użytkowników domeny " + domain.DomainName + ": " + ex.Message);
+                return;
+            }
+
+            List<string> names = users.Select(user => user.Name + " (" + user.SamAccountName + ")").ToList();
+            IDomainUsersListViewPresenter list = presenters.CreatePresenterInstance<IDomainUsersListViewPresenter>();
+            object listResult = null;
+            list.ShowDialog(r => listResult = r, names, View);
+            int index = names.IndexOf(list.SelectedName);
+            if (!Equals(listResult, EditViewDialogResult.Success) || index < 0)
+                return;
+
+            TypedView.DomainName = domain.DomainName;
+            TypedView.FillActiveDirectoryUser(users[index]);
         }
 
         public void OnTestCommand()

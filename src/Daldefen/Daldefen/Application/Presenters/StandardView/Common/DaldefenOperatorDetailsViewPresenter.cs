@@ -10,7 +10,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Domain.Enumerations;
     using Dratara.Domain.Security.Entities;
+    using Dratara.Domain.Security.Enumerations;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class DaldefenOperatorDetailsViewPresenter : DetailsViewPresenter<IDaldefenOperatorDetailsView, Operator>, IOperatorDetailsViewPresenter, IOperatorDetailsViewEvents
@@ -40,11 +43,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         protected override void FillControls(Operator entity)
         {
             TypedView.FillControls(entity);
+            TypedView.DomainSsl = entity.DomainSsl;
+            TypedView.CustomizeViewToCurrentAuthenticationMode(entity.ActiveAuthenticationMode);
+            IServerProxy proxy = Services.GetService<IServerProxy>();
+            Dratara.Daldefen.Domain.Entities.Employee employee = entity.EmployeeId == null ? null : proxy.GetService<IEmployeeProxyService>().GetById(entity.EmployeeId.Value);
+            TypedView.FillAdditionalParameters(employee?.UserFriendlyName, entity.EmailNotifications);
+            Dratara.Daldefen.Domain.Entities.Organization organization = entity.ScopeIdentity == null ? null : proxy.GetService<IOrganizationProxyService>().GetById(entity.ScopeIdentity.Value);
+            TypedView.FillScope(entity.Scope == DaldefenOperationsScopeTypes.All ? "Cały system" : "Przypisane grupy", organization?.Name);
+            TypedView.ChangePasswordButtonEnabled(entity.ActiveAuthenticationMode == AuthenticationMode.Racs);
         }
 
+        /// <summary>
+        /// Changes the shown operator's password, then shows the operator again.
+        /// </summary>
         public void OnPasswordChangeCommand()
         {
-            OnRefreshCommand();
+            if (Entity == null)
+                return;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorPasswordChangeViewPresenter>()
+                .ShowDialog(r => { }, new OperatorPasswordChangeViewParameters { Id = Entity.ID }, View);
+            ShowEntity(Entity.ID);
         }
 
         public void OnTestCommand()

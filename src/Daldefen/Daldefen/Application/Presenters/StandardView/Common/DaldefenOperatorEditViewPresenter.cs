@@ -34,6 +34,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 
+        /// <summary>
+        /// The view loader makes the operator's edit view for IOperatorEditView.
+        /// </summary>
+        public override Type ViewType => typeof(IOperatorEditView);
+
         protected override Operator GetEntityById(int id)
         {
             return Proxy.GetById(id);
@@ -41,20 +46,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         protected override void FillControls(Operator entity)
         {
-            TypedView.FillScopeIdentities(Services.GetService<IServerProxy>().GetService<IOrganizationProxyService>().GetAll());
-            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
+            DaldefenOperatorForm.FillLists(TypedView, Services.GetService<IServerProxy>(), CurrentSessionToken, CurrentOperator.ID);
             TypedView.FillControls(entity);
+            TypedView.FillAdditionalParameters(entity.EmployeeId == null ? null : Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetById(entity.EmployeeId.Value), entity.EmailNotifications);
+            DaldefenOperatorForm.ApplyAuthenticationMode(TypedView);
+            DaldefenOperatorForm.ApplyScopeType(TypedView);
         }
 
         protected override void ReadEntity(Operator entity)
         {
-            entity.Login = TypedView.Login;
-            entity.DomainName = TypedView.DomainName;
-            entity.Password = TypedView.Password;
-            entity.Email = TypedView.Email;
-            entity.Phone = TypedView.Phone;
-            entity.Description = TypedView.Description;
-            entity.ScopeIdentity = TypedView.ScopeIdentity;
+            DaldefenOperatorForm.Read(TypedView, entity);
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Operator entity)
+        {
+            return DaldefenOperatorForm.Validate(TypedView, entity, Proxy.GetAllTreeListItems());
         }
 
         protected override void UpdateEntity(Operator entity)
@@ -64,12 +70,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         public void OnAuthenticationModeChanged()
         {
-            View.HideInfo();
+            DaldefenOperatorForm.ApplyAuthenticationMode(TypedView);
         }
 
         public void OnScopeTypeChanged()
         {
-            View.HideInfo();
+            DaldefenOperatorForm.ApplyScopeType(TypedView);
         }
 
         public void OnTestCommand()

@@ -1,6 +1,7 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 {
     using System;
+    using Dratara.Application.Presenters.StandardView.Common;
     using System.Collections.Generic;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
@@ -30,6 +31,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IDaldefenOperatorListViewPresenter>();
+        }
+
+        protected override IDetailsPartPresenter CreateDetailsPresenter()
+        {
+            return CreatePresenter<IOperatorDetailsViewPresenter>();
+        }
+
+        /// <summary>
+        /// The view adds its assigned groups, managers and subordinates tabs when told to.
+        /// </summary>
+        protected override void SetView(Dratara.Application.Views.Core.IBaseView view)
+        {
+            base.SetView(view);
+            TypedView?.ShowAddigionalDetailsView();
         }
 
         public void OnTestCommand()
