@@ -82,7 +82,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // Both heights must be captured here, before the first SetTypeEditControl call. Until
             // Load runs they are zero, and the height formula would start from 0 instead of the
             // designer height.
-            _initialHeight = ParentHeight;
+            _initialHeight = ParentHeight = ReportDetailsControl.FitToScreen(ParentHeight);
+            BaseControlContainer?.CenterToParent();
             // This is 0 when no parameters control exists yet. The resize formula then adds the
             // preferred height of every later control without subtracting anything.
             _initialPanelActionParametersHeight = ReportDetailsControl.CurrentParametersEditControl?.Height ?? 0;
@@ -155,6 +156,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 ReportDetailsControl.cmbExecutionDateType,
                 ReportDetailsControl.cmbReportType,
                 ReportDetailsControl.cmbReportFormat,
+                ReportDetailsControl.cmbDataTransferType,
                 ReportDetailsControl.groupAndPersonSelectorControl.personSelectorControl,
                 ReportDetailsControl.groupAndPersonSelectorControl.groupSelectorControl
             };
@@ -317,7 +319,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // parameters control at Load (0), a preferred height of 300 and the allowance of 220:
             // 921 - 0 + 300 + 220 = 1441.
             parametersHeight = _initialHeight - _initialPanelActionParametersHeight + parametersControlHeight + radioGroupHeight;
-            ParentHeight = parametersHeight;
+            ParentHeight = ReportDetailsControl.FitToScreen(parametersHeight);
         }
 
         public void SetDataTransferTypeEditControl(byte dataTransferType)

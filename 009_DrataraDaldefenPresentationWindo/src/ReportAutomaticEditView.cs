@@ -82,7 +82,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             // Captured once on Load as the baseline for every later resize. When no parameters
             // control exists yet, the panel height counts as 0.
-            _initialHeight = ParentHeight;
+            _initialHeight = ParentHeight = ReportDetailsControl.FitToScreen(ParentHeight);
             _initialPanelActionParametersHeight = ReportDetailsControl.CurrentParametersEditControl?.Height ?? 0;
             // In the edit view, the identifier, report type and transfer type are fixed. Their
             // EditValueChanged handlers can then fire only from programmatic changes.
@@ -176,6 +176,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 ReportDetailsControl.cmbExecutionDateType,
                 ReportDetailsControl.cmbReportType, 
                 ReportDetailsControl.cmbReportFormat,
+                ReportDetailsControl.cmbDataTransferType,
                 ReportDetailsControl.groupAndPersonSelectorControl.personSelectorControl,
                 ReportDetailsControl.groupAndPersonSelectorControl.groupSelectorControl
             };
@@ -351,7 +352,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // For the attendance monitor the margin is 245, giving 1266.
             newDialogHeight = _initialHeight - _initialPanelActionParametersHeight + requiredHeightControl + margin;
 
-            ParentHeight = newDialogHeight;
+            ParentHeight = ReportDetailsControl.FitToScreen(newDialogHeight);
         }
 
         public void SetDataTransferTypeEditControl(byte dataTransferType)

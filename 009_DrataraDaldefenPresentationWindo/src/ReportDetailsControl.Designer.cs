@@ -202,6 +202,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.cmbDataTransferType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cmbDataTransferType.Size = new System.Drawing.Size(230, 26);
+            this.cmbDataTransferType.Tag = "DataTransferType";
             this.cmbDataTransferType.StyleController = this.layoutControl1;
             this.cmbDataTransferType.TabIndex = 27;
             // 

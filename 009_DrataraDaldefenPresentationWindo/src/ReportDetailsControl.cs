@@ -82,6 +82,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public ReportDetailsControl()
         {
             InitializeComponent();
+            // The groups are taller than a dialog on a 900-pixel screen: they scroll in it.
+            layoutControl1.Dock = DockStyle.Top;
+            AutoScroll = true;
             BuildReportParametersEditControls();
             BuildReportDataTransferTypeParametersEditControls();
             InitializeEventHandlers();
@@ -285,6 +288,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             groupParameters.Width = 300;
         }
 
+        /// <summary>The dialog height, at most the height of the screen the control is on.</summary>
+        public int FitToScreen(int height)
+        {
+            return Math.Min(height, Screen.FromControl(this).WorkingArea.Height);
+        }
+
         /// <summary>Clears the controls.</summary>
         public void ClearControls()
         {
@@ -473,6 +482,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             var timeRangeTypes = _allTimeRangeTypes
                 .Where(t => t.Value == ((byte)ReportAutomaticTimeRangeTypes.Fixed).ToString()).ToList();
 
+            cmbTimeRangeType.Properties.Items.Clear();
             cmbTimeRangeType.AddItemsFromListItems(timeRangeTypes, typeof(byte)); //Default null = False
 
             // Forcing the fixed type raises EditValueChanged, which makes hours back visible.
@@ -488,6 +498,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             var timeRangeTypes = _allTimeRangeTypes
                 .Where(t => t.Value != ((byte)ReportAutomaticTimeRangeTypes.Fixed).ToString()).ToList();
 
+            cmbTimeRangeType.Properties.Items.Clear();
             cmbTimeRangeType.AddItemsFromListItems(timeRangeTypes, typeof(byte)); //Default null = False
 
             // A fixed selection is no longer in the list, so it is cleared. That shows the "none"

@@ -1,8 +1,9 @@
 namespace Dratara.Daldefen.Domain.Enumerations
 {
+    /// <summary>How an automatic report is handed on; 0 is none chosen.</summary>
     public enum ReportAutomaticDataTransferTypes
     {
-        SendByEMail,
+        SendByEMail = 1,
         WriteToDisk
     }
 }

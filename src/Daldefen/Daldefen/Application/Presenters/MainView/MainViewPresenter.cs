@@ -14,6 +14,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.NavigationView;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report;
 using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Application.Views.MainView;
 using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
@@ -156,6 +157,9 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
                 AutomaticImportOfDaldefenEventNotifier.Start();
                 _notifierStops.Add(() => { DaldefenCommunicationServerStatusNotifier.Instance.UnRegisterObserver(this); DaldefenCommunicationServerStatusNotifier.Instance.Stop(); });
                 _notifierStops.Add(() => { AutomaticImportOfDaldefenEventNotifier.Instance.UnRegisterObserver(this); AutomaticImportOfDaldefenEventNotifier.Stop(); });
+                var reportScheduler = new ReportAutomaticScheduler(proxy);
+                reportScheduler.Start();
+                _notifierStops.Add(reportScheduler.Stop);
             }
         }
 

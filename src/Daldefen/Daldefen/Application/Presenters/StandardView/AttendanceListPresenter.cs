@@ -1,16 +1,12 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.StandardView.Core;
+    using System.Collections;
     using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class AttendanceListPresenter : StandardViewPresenter<IAttendanceListView>, IAttendanceListPresenter, IListViewEvents
+    public class AttendanceListPresenter : DateRangeReportPresenter<IAttendanceListView>, IAttendanceListPresenter
     {
         protected AttendanceListPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,34 +23,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        public void OnAddCommand()
-        {
-            OnRefreshCommand();
-        }
+        protected override string NoRowsText => "Brak wejść i wyjść w wybranym okresie.";
 
-        public void OnEditCommand()
+        /// <summary>Each employee's days with events in the range: first entry and last exit.</summary>
+        protected override IList GetRows()
         {
-            OnRefreshCommand();
-        }
-
-        public void OnDeleteCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnSelectAllCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnReportCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnSelectedRowChanged()
-        {
-            OnRefreshCommand();
+            var data = new ReportDataService(Services.GetService<IServerProxy>());
+            return (IList)data.Attendance(data.Employees(ReportDataService.WhoAllEmployees, null), TypedView.DateFrom, TypedView.DateTo);
         }
     }
 }

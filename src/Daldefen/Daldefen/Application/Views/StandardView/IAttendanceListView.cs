@@ -7,10 +7,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     /// <summary>
     /// The employees' attendance over a date range: entry and exit of each day. Refresh works the rows out, Report prints them (list events).
     /// </summary>
-    public interface IAttendanceListView : IListView
+    public interface IAttendanceListView : IListView, IDateRangeReportView
     {
-        DateTime DateFrom { get; set; }
-        DateTime DateTo { get; set; }
-        void FillControls(IList rows);
     }
 }

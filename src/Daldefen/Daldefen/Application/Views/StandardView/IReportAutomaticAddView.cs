@@ -8,40 +8,11 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IReportAutomaticAddView : IAddView
+    public interface IReportAutomaticAddView : IAddView, IReportAutomaticEntryView
     {
         new IReportAutomaticAddViewEvents EventsHandler { get; set; }
-        void SetDefaultValues(ReportAutomatic reportAutomatic);
-        void FillCommunicationServers(IList<CommunicationServer> communicationServers);
-        void FillReportTypes(IList<ListItem> types);
-        void FillReportFormats(IList<ListItem> fileFormats);
-        void FillLanguages(IList<ListItem> languages);
-        void FillReportExecutionDateTypes(IList<ListItem> executionDateTypes);
-        void FillReportTimeRangeTypes(IList<ListItem> timeRangeTypes);
-        void FillReportDataTransferTypes(IList<ListItem> dataTransferTypes);
-        void FillGroupAndEmployeeSelector(IList<Employee> employees, IList<Group> groups);
-        void SetTypeEditControl(short reportType);
-        void SetDataTransferTypeEditControl(byte dataTransferType);
-        string ObjectName { get; }
-        string Description { get; }
-        short Type { get; }
-        int CommunicationServerId { get; }
-        byte ExecutionDateType { get; }
-        TimeValue ExecutionTime { get; }
-        byte TimeRangeType { get; }
-        byte HoursBack { get; }
-        byte DataTransferType { get; }
         short ReportType { get; }
         byte EmploeeOrGroupEmail { get; }
-        byte FileFormat { get; }
-        string CultureName { get; }
-        IList<ReportAutomaticParameter> Parameters { get; }
-        void FillExportFileGeneratorReportTypes(IList<TreeNodeData> nodeReportTypes);
-        void FillReportGroupTemplates(IList<ReportGroupTemplate> reportGroupTemplates);
-        void FillReportIndividualTemplates(IList<ReportIndividualTemplate> reportIndividualTemplates);
-        void FillSmtpAccounts(IList<SmtpSetting> smtpAccounts);
-        void FillReportGroupFilters(IList<OperatorViewFilter> filters);
-        void FillReportIndividualFilters(IList<OperatorViewFilter> filters);
         string LabelGroupGeneralText { set; }
         string LabelGroupParametersText { set; }
         string LabelGroupWhoText { set; }

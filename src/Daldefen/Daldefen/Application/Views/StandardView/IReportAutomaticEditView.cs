@@ -7,39 +7,10 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IReportAutomaticEditView : IEditView
+    public interface IReportAutomaticEditView : IEditView, IReportAutomaticEntryView
     {
         new IReportAutomaticEditViewEvents EventsHandler { get; set; }
-        void SetDefaultValues(ReportAutomatic reportAutomatic);
-        void FillCommunicationServers(IList<Dratara.Domain.Communication.Entities.CommunicationServer> communicationServers);
-        void FillReportTypes(IList<ListItem> types);
-        void FillReportFormats(IList<ListItem> fileFormats);
-        void FillLanguages(IList<ListItem> languages);
-        void FillReportExecutionDateTypes(IList<ListItem> executionDateTypes);
-        void FillReportTimeRangeTypes(IList<ListItem> timeRangeTypes);
-        void FillReportDataTransferTypes(IList<ListItem> dataTransferTypes);
-        void FillGroupAndEmployeeSelector(IList<Employee> employees, IList<Group> groups);
-        void SetTypeEditControl(short reportType);
-        void SetDataTransferTypeEditControl(byte dataTransferType);
-        string ObjectName { get; }
-        string Description { get; }
-        int CommunicationServerId { get; }
-        short Type { get; }
-        byte ExecutionDateType { get; }
-        TimeValue ExecutionTime { get; }
-        byte TimeRangeType { get; }
-        byte HoursBack { get; }
-        byte DataTransferType { get; }
-        byte FileFormat { get; }
-        string CultureName { get; }
-        IList<ReportAutomaticParameter> Parameters { get; }
         short ReportType { get; }
-        void FillExportFileGeneratorReportTypes(IList<TreeNodeData> nodeReportTypes);
-        void FillReportGroupTemplates(IList<ReportGroupTemplate> reportGroupTemplates);
-        void FillReportIndividualTemplates(IList<ReportIndividualTemplate> reportIndividualTemplates);
-        void FillSmtpAccounts(IList<SmtpSetting> smtpAccounts);
-        void FillReportGroupFilters(IList<OperatorViewFilter> filters);
-        void FillReportIndividualFilters(IList<OperatorViewFilter> filters);
         string LabelGroupGeneralText { set; }
         string LabelGroupParametersText { set; }
         string LabelGroupWhoText { set; }

@@ -1,16 +1,17 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
     /// An individual report: an employee's work history over a date range, day by day. Refresh works the rows out, Report prints them (list events).
     /// </summary>
-    public interface IReportCenterIndividualReportView : IView
+    public interface IReportCenterIndividualReportView : IView, IDateRangeReportView
     {
-        DateTime DateFrom { get; set; }
-        DateTime DateTo { get; set; }
-        void FillControls(IList rows);
+        int? EmployeeID { get; }
+        void FillEmployees(IList<Employee> employees);
     }
 }

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrintingLinks;
 
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {
@@ -48,6 +50,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public void FillControls(IList rows)
         {
             DataSource = rows;
+        }
+
+        /// <summary>Shows the rows in the print preview, from where they print.</summary>
+        public void PrintRows()
+        {
+            new PrintableComponentLink(new PrintingSystem()) { Component = gridControl }.ShowPreviewDialog();
         }
 
         /// <summary>A double click opens nothing here.</summary>

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using DevExpress.XtraEditors;
 using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Entities;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Presentation.Utils.Helpers;
 
@@ -9,10 +12,25 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
     /// </summary>
     public class ReportCenterIndividualReportView : DateRangeListView, IReportCenterIndividualReportView
     {
+        private readonly LookUpEdit lueEmployee;
+
         public ReportCenterIndividualReportView()
         {
             Name = "ReportCenterIndividualReportView";
             Caption = "Raport indywidualny";
+            lueEmployee = new LookUpEdit { Name = "lueEmployee", Tag = "EmployeeID" };
+            lueEmployee.Properties.DisplayMember = "UserFriendlyName";
+            lueEmployee.Properties.ValueMember = "ID";
+            lueEmployee.Properties.NullText = string.Empty;
+            parametersLayoutControl.Root.AddItem("Pracownik:", lueEmployee);
+        }
+
+        public int? EmployeeID => lueEmployee.EditValue as int?;
+
+        /// <summary>The employees to choose from; the chosen one stays chosen.</summary>
+        public void FillEmployees(IList<Employee> employees)
+        {
+            lueEmployee.Properties.DataSource = employees;
         }
 
         protected override void InitGridColumns()

@@ -13,6 +13,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
     using Dratara.Daldefen.Domain.Entities;
     using Dratara.Domain.Common.Entities;
     using Dratara.Domain.Communication.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ReportAutomaticAddViewPresenter : AddViewPresenter<IReportAutomaticAddView, ReportAutomatic>, IReportAutomaticAddViewPresenter, IReportAutomaticAddViewEvents
@@ -36,26 +37,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         public override void FillView()
         {
-            TypedView.FillCommunicationServers(Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetAll());
-            TypedView.FillReportGroupTemplates(Services.GetService<IServerProxy>().GetService<IReportGroupTemplateProxyService>().GetAll());
-            TypedView.FillReportIndividualTemplates(Services.GetService<IServerProxy>().GetService<IReportIndividualTemplateProxyService>().GetAll());
-            TypedView.FillSmtpAccounts(Services.GetService<IServerProxy>().GetService<ISmtpSettingProxyService>().GetAll());
-            TypedView.FillReportGroupFilters(Services.GetService<IServerProxy>().GetService<IOperatorViewFilterProxyService>().GetAll());
-            TypedView.FillReportIndividualFilters(Services.GetService<IServerProxy>().GetService<IOperatorViewFilterProxyService>().GetAll());
-            TypedView.SetDefaultValues(new ReportAutomatic());
+            ReportAutomaticEntry.FillLists(TypedView, Services.GetService<IServerProxy>());
+            TypedView.SetDefaultValues(new ReportAutomatic { ExecutionTime = DateTime.Today.AddHours(6), HoursBack = 8 });
         }
 
         protected override ReportAutomatic ReadEntity()
         {
-            return new ReportAutomatic
-            {
-                Description = TypedView.Description,
-                ExecutionDateType = TypedView.ExecutionDateType,
-                TimeRangeType = TypedView.TimeRangeType,
-                DataTransferType = TypedView.DataTransferType,
-                FileFormat = TypedView.FileFormat,
-                CultureName = TypedView.CultureName,
-            };
+            var entity = new ReportAutomatic();
+            ReportAutomaticEntry.Read(entity, TypedView);
+            return entity;
+        }
+
+        protected override ValidationResult Validate(ReportAutomatic entity)
+        {
+            return ReportAutomaticEntry.Validate(entity);
         }
 
         protected override int InsertEntity(ReportAutomatic entity)
@@ -65,17 +60,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         public void OnTestCommand()
         {
-            View.HideInfo();
+            ReportAutomaticEntry.Test(TypedView, Services.GetService<IServerProxy>(), Logger);
         }
 
         public void OnReportTypeChanged()
         {
             View.HideInfo();
+            ReportAutomaticEntry.ShowTypeParameters(TypedView);
         }
 
         public void OnReportDataTransferTypeChanged()
         {
             View.HideInfo();
+            ReportAutomaticEntry.ShowDataTransferParameters(TypedView);
         }
     }
 }

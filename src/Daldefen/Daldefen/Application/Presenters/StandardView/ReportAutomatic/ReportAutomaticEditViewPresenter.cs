@@ -13,6 +13,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
     using Dratara.Daldefen.Domain.Entities;
     using Dratara.Domain.Common.Entities;
     using Dratara.Domain.Communication.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ReportAutomaticEditViewPresenter : EditViewPresenter<IReportAutomaticEditView, ReportAutomatic>, IReportAutomaticEditViewPresenter, IReportAutomaticEditViewEvents
@@ -41,23 +42,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         protected override void FillControls(ReportAutomatic entity)
         {
-            TypedView.FillCommunicationServers(Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetAll());
-            TypedView.FillReportGroupTemplates(Services.GetService<IServerProxy>().GetService<IReportGroupTemplateProxyService>().GetAll());
-            TypedView.FillReportIndividualTemplates(Services.GetService<IServerProxy>().GetService<IReportIndividualTemplateProxyService>().GetAll());
-            TypedView.FillSmtpAccounts(Services.GetService<IServerProxy>().GetService<ISmtpSettingProxyService>().GetAll());
-            TypedView.FillReportGroupFilters(Services.GetService<IServerProxy>().GetService<IOperatorViewFilterProxyService>().GetAll());
-            TypedView.FillReportIndividualFilters(Services.GetService<IServerProxy>().GetService<IOperatorViewFilterProxyService>().GetAll());
+            ReportAutomaticEntry.FillLists(TypedView, Services.GetService<IServerProxy>());
             TypedView.SetDefaultValues(entity);
         }
 
         protected override void ReadEntity(ReportAutomatic entity)
         {
-            entity.Description = TypedView.Description;
-            entity.ExecutionDateType = TypedView.ExecutionDateType;
-            entity.TimeRangeType = TypedView.TimeRangeType;
-            entity.DataTransferType = TypedView.DataTransferType;
-            entity.FileFormat = TypedView.FileFormat;
-            entity.CultureName = TypedView.CultureName;
+            ReportAutomaticEntry.Read(entity, TypedView);
+        }
+
+        protected override ValidationResult Validate(ReportAutomatic entity)
+        {
+            return ReportAutomaticEntry.Validate(entity);
         }
 
         protected override void UpdateEntity(ReportAutomatic entity)
@@ -67,17 +63,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         public void OnTestCommand()
         {
-            View.HideInfo();
+            ReportAutomaticEntry.Test(TypedView, Services.GetService<IServerProxy>(), Logger);
         }
 
         public void OnReportTypeChanged()
         {
             View.HideInfo();
+            ReportAutomaticEntry.ShowTypeParameters(TypedView);
         }
 
         public void OnReportDataTransferTypeChanged()
         {
             View.HideInfo();
+            ReportAutomaticEntry.ShowDataTransferParameters(TypedView);
         }
     }
 }

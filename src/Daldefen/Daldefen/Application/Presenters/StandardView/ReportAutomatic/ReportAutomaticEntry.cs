@@ -1,0 +1,147 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Services.Report;
+    using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Domain.Core.Entities;
+    using Dratara.Infrastructure.Data.Validation;
+    using NLog;
+
+    /// <summary>
+    /// What the add and edit dialogs of an automatic report share: their lists, reading every field
+    /// (the type's and transfer's parameters onto the report's own fields) and the rules a report
+    /// must meet to be run.
+    /// </summary>
+    public static class ReportAutomaticEntry
+    {
+        public static void FillLists(IReportAutomaticEntryView view, IServerProxy proxy)
+        {
+            view.FillReportTypes(Items("Raport grupowy", "Raport indywidualny", "Monitor obecności"));
+            view.FillReportFormats(Items("CSV", "TXT"));
+            view.FillLanguages(new List<ListItem> { new SimpleListItem { ID = 1, Value = "pl-PL", Name = "Polski" } });
+            view.FillReportExecutionDateTypes(Items("Codziennie", "W każdy poniedziałek", "Pierwszego dnia miesiąca"));
+            view.FillReportTimeRangeTypes(Items("Stała liczba godzin wstecz", "Poprzedni dzień", "Poprzedni tydzień", "Poprzedni miesiąc", "Bieżący miesiąc"));
+            view.FillReportDataTransferTypes(Items("Wyślij e-mailem", "Zapisz na dysku"));
+            view.FillGroupAndEmployeeSelector(proxy.GetService<IEmployeeProxyService>().GetAll(null, 0), proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0));
+            view.FillCommunicationServers(proxy.GetService<ICommunicationServerProxyService>().GetAll());
+            view.FillReportGroupTemplates(proxy.GetService<IReportGroupTemplateProxyService>().GetAll());
+            view.FillReportIndividualTemplates(proxy.GetService<IReportIndividualTemplateProxyService>().GetAll());
+            view.FillSmtpAccounts(proxy.GetService<ISmtpSettingProxyService>().GetAll());
+            view.FillReportGroupFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
+            view.FillReportIndividualFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
+        }
+
+        /// <summary>Shows the parameters of the chosen report type.</summary>
+        public static void ShowTypeParameters(IReportAutomaticEntryView view)
+        {
+            if (view.Type != 0)
+                view.SetTypeEditControl(view.Type);
+        }
+
+        /// <summary>Shows the parameters of the chosen transfer type.</summary>
+        public static void ShowDataTransferParameters(IReportAutomaticEntryView view)
+        {
+            if (view.DataTransferType != 0)
+                view.SetDataTransferTypeEditControl(view.DataTransferType);
+        }
+
+        public static void Read(Domain.Entities.ReportAutomatic entity, IReportAutomaticEntryView view)
+        {
+            entity.Name = view.ObjectName;
+            entity.Description = view.Description;
+            entity.Type = (byte)view.Type;
+            entity.CommunicationServerID = view.CommunicationServerId == 0 ? (int?)null : view.CommunicationServerId;
+            entity.ExecutionDateType = view.ExecutionDateType;
+            entity.ExecutionTime = DateTime.Today + view.ExecutionTime.ToTimeSpan();
+            entity.TimeRangeType = view.TimeRangeType;
+            entity.HoursBack = view.HoursBack;
+            entity.DataTransferType = view.DataTransferType;
+            entity.FileFormat = view.FileFormat;
+            entity.CultureName = view.CultureName;
+            var parameters = view.Parameters.ToList();
+            string Value(string name) => parameters.FirstOrDefault(p => p.Name == name)?.Value;
+            string Values(string name) => string.Join(",", parameters.Where(p => p.Name == name).Select(p => p.Value));
+            int? Id(string name) => int.TryParse(Value(name), out var id) && id != 0 ? id : (int?)null;
+            entity.ReportGroupTemplateID = Id("ReportGroupTemplateID");
+            entity.ReportGroupFilterID = Id("ReportGroupFilterID");
+            entity.ReportIndividualTemplateID = Id("ReportIndividualTemplateID");
+            entity.ReportIndividualFilterID = Id("ReportIndividualFilterID");
+            entity.ExportFileGeneratorReportTypes = Value("ExportFileGeneratorReportTypes");
+            entity.Who = (byte)(Id("GroupAndPersonSelectorWho") ?? 0);
+            entity.WhoIds = Values("GroupAndPersonSelectorWhoIds");
+            entity.NetworkPath = entity.DataTransferWriteToDiskNetworkPath = Value("DataTransferWriteToDiskNetworkPath");
+            entity.SmtpAccountID = Id("DataTransferSendByEmailSmtpAccount") ?? 0;
+            entity.DataTransferSendByEmailSmtpAccount = Value("DataTransferSendByEmailSmtpAccount");
+            entity.ToWhom = (byte)(Id("DataTransferSendByEmailToWhom") ?? 0);
+            entity.ToWhomIds = entity.DataTransferSendByEmailToWhomIds = Values("DataTransferSendByEmailToWhomIds");
+            entity.Parameters = parameters;
+        }
+
+        public static ValidationResult Validate(Domain.Entities.ReportAutomatic entity)
+        {
+            var result = new ValidationResult();
+            void Require(bool given, string propertyName)
+            {
+                if (!given)
+                    result.AddError(propertyName, StandardViewLocalization.RequiredFieldText);
+            }
+
+            Require(!string.IsNullOrWhiteSpace(entity.Name), "Name");
+            Require(entity.Type != 0, "ReportType");
+            Require(entity.ExecutionDateType != 0, "ExecutionDateType");
+            Require(entity.TimeRangeType != 0, "TimeRangeType");
+            Require(entity.FileFormat != 0, "FileFormat");
+            Require(entity.DataTransferType != 0, "DataTransferType");
+            Require(entity.Who != 1 || !string.IsNullOrEmpty(entity.WhoIds), "Groups");
+            Require(entity.Who != 2 || !string.IsNullOrEmpty(entity.WhoIds), "Users");
+            if (entity.DataTransferType == (byte)ReportAutomaticDataTransferTypes.WriteToDisk)
+            {
+                Require(!string.IsNullOrWhiteSpace(entity.NetworkPath), "DataTransferWriteToDiskNetworkPath");
+                if (!string.IsNullOrWhiteSpace(entity.NetworkPath) && !Directory.Exists(entity.NetworkPath))
+                    result.AddError("DataTransferWriteToDiskNetworkPath", "Folder nie istnieje");
+            }
+
+            if (entity.DataTransferType == (byte)ReportAutomaticDataTransferTypes.SendByEMail)
+                Require(entity.SmtpAccountID != 0, "DataTransferSendByEmailSmtpAccount");
+            return result;
+        }
+
+        /// <summary>Runs the report as entered once now and says where it went.</summary>
+        public static void Test(IReportAutomaticEntryView view, IServerProxy proxy, Logger logger)
+        {
+            var entity = new Domain.Entities.ReportAutomatic();
+            Read(entity, view);
+            view.ClearValidatingErrors();
+            var validationResult = Validate(entity);
+            if (!validationResult.IsValid)
+            {
+                view.ShowValidatingErrors(validationResult);
+                return;
+            }
+
+            try
+            {
+                view.ShowInfo(string.Format("Raport wygenerowany: {0}", new ReportAutomaticRunner(proxy).Run(entity, DateTime.Now)));
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex, "Report test");
+                view.ShowError(string.Format("Raport nie został wygenerowany: {0}", ex.Message));
+            }
+        }
+
+        /// <summary>List items numbered from 1 in the order given (0 stays "none").</summary>
+        private static IList<ListItem> Items(params string[] names)
+        {
+            return names.Select((name, i) => (ListItem)SimpleListItem.CreateNew(i + 1, name)).ToList();
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+
+namespace Dratara.Daldefen.Application.Services.Report
+{
+    /// <summary>
+    /// The figures of the reports: the employees a report covers, their entries and exits from the
+    /// event log, and their days and totals from the calculated work history.
+    /// </summary>
+    public class ReportDataService
+    {
+        public const int WhoAllEmployees = 0;
+        public const int WhoGroups = 1;
+        public const int WhoEmployees = 2;
+        private const int EntryCode = 0;
+        private const int ExitCode = 16;
+
+        private readonly IServerProxy _proxy;
+
+        public ReportDataService(IServerProxy proxy)
+        {
+            _proxy = proxy;
+        }
+
+        /// <summary>The employees of a report: all, those of the chosen groups, or the chosen ones.</summary>
+        public IList<Employee> Employees(int who, IEnumerable<int> ids)
+        {
+            var chosen = new HashSet<int>(ids ?? new int[0]);
+            return _proxy.GetService<IEmployeeProxyService>().GetAll(null, 0)
+                .Where(e => who == WhoAllEmployees || chosen.Contains(who == WhoGroups ? e.GroupID ?? 0 : e.ID)).ToList();
+        }
+
+        /// <summary>Each day with events of each employee: the first entry and the last exit.</summary>
+        public IList<ReportDayRow> Attendance(IList<Employee> employees, DateTime from, DateTime to)
+        {
+            var events = Events(employees, from, to);
+            return employees.SelectMany(employee => events.Where(e => e.EmployeeID == employee.ID).GroupBy(e => e.LoggedOn.Value.Date)
+                    .Select(day => DayRow(employee, day.Key, day.ToList())))
+                .OrderBy(r => r.EmployeeDisplayName).ThenBy(r => r.Date).ToList();
+        }
+
+        /// <summary>The calculated days of one employee: the day's schedule and counted time, with the entry and exit.</summary>
+        public IList<ReportDayRow> WorkDays(Employee employee, DateTime from, DateTime to)
+        {
+            var events = Events(new[] { employee }, from, to);
+            return new TaWorkHistoryService().Calculate(_proxy, employee.ID, from, to).DaysListViewItems.Where(r => r.IsSummary)
+                .Select(r =>
+                {
+                    var row = DayRow(employee, r.WorkDayDate, events.Where(e => e.LoggedOn.Value.Date == r.WorkDayDate.Date).ToList());
+                    row.WorkTime = r.CalculatedTimeDisplay;
+                    row.Description = r.Name + (r.IsWarning ? " (błąd)" : string.Empty);
+                    return row;
+                }).ToList();
+        }
+
+        /// <summary>The totals of each employee over the period, from the calculated work history.</summary>
+        public IList<ReportTotalsRow> Totals(IList<Employee> employees, DateTime from, DateTime to)
+        {
+            return employees.Select(employee =>
+            {
+                var history = new TaWorkHistoryService().Calculate(_proxy, employee.ID, from, to);
+                var sums = history.BottomSumsItems;
+                return new ReportTotalsRow
+                {
+                    EmployeeID = employee.ID, DaldefenID = employee.DaldefenID, EmployeeDisplayName = employee.UserFriendlyName, GroupName = employee.GroupDisplay,
+                    CalendarWorkHours = sums.CalendarWorkHours?.ToString(), CalculatedTime = sums.CalculatedTime?.ToString(), Balance = sums.Balance?.ToString(),
+                    LateEntries = sums.LateEntries?.ToString(), EarlyDepartures = sums.EarlyDepartures?.ToString(), Overtimes = sums.Overtimes?.ToString(),
+                    NightHours = sums.NightHours?.ToString(), SundaysAndHolidays = sums.SundaysAndHolidays?.ToString(),
+                    DaysWithErrors = history.DaysListViewItems.Count(r => r.IsSummary && history.DayHasAnyError(r.WorkDayDate))
+                };
+            }).ToList();
+        }
+
+        /// <summary>The rows as text: a header of the property names, then one line a row.</summary>
+        public static string ToText(IEnumerable rows, Type rowType, string separator)
+        {
+            var properties = rowType.GetProperties();
+            var text = new StringBuilder(string.Join(separator, properties.Select(p => p.Name))).AppendLine();
+            foreach (var row in rows)
+                text.AppendLine(string.Join(separator, properties.Select(p => p.GetValue(row) is DateTime date ? date.ToString("yyyy-MM-dd") : Convert.ToString(p.GetValue(row)))));
+            return text.ToString();
+        }
+
+        private IList<EventLogEntry> Events(IEnumerable<Employee> employees, DateTime from, DateTime to)
+        {
+            var ids = new HashSet<int>(employees.Select(e => e.ID));
+            return _proxy.GetService<IEventLogEntryProxyService>().GetAll()
+                .Where(e => !e.IsDeleted && e.LoggedOn != null && e.EmployeeID != null && ids.Contains(e.EmployeeID.Value) && e.LoggedOn.Value.Date >= from.Date && e.LoggedOn.Value.Date <= to.Date)
+                .OrderBy(e => e.LoggedOn).ToList();
+        }
+
+        private static ReportDayRow DayRow(Employee employee, DateTime day, IList<EventLogEntry> events)
+        {
+            return new ReportDayRow
+            {
+                EmployeeID = employee.ID, EmployeeDisplayName = employee.UserFriendlyName, GroupName = employee.GroupDisplay, Date = day.Date,
+                EntryTime = events.FirstOrDefault(e => e.EventTypeCode == EntryCode)?.LoggedOn?.ToString("HH:mm"),
+                ExitTime = events.LastOrDefault(e => e.EventTypeCode == ExitCode)?.LoggedOn?.ToString("HH:mm")
+            };
+        }
+    }
+}

@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterIndividualReport;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Reports;
+
+/// <summary>
+/// The report screens with their real views over employee 101 (Nowak Jan): an 8-16 calendar on
+/// 2 and 3 March 2026, in 7:55 and out 16:10 on the 2nd, in 8:00 and no exit on the 3rd.
+/// </summary>
+[TestFixture]
+public class ReportsTests
+{
+    Loader _ld;
+    ServiceContainer _sc;
+    IServerProxy _px;
+    int _employeeId;
+
+    [OneTimeSetUp]
+    public void CreateEmployeeWithCalendarAndEvents()
+    {
+        _ld = new Loader();
+        _sc = ((App)App.CreateNewApp(s => _ld)).ServiceContainer;
+        DataServices.Register(_sc, TestDatabase.Create("daldefen_i14_reports")).ApplyPendingScripts(null);
+        _sc.GetService<ISessionService>().LogIn("admin", "admin");
+        _px = _sc.GetService<IServerProxy>();
+        int groupId = _px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
+        _employeeId = _px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "101", FirstName = "Jan", LastName = "Nowak", GroupID = groupId, Email = "jan@example.com" });
+        int typeId = _px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType
+            { Name = "8-16", DayDefBegin = TimeValue.FromTime(5, 0), DayDefEnd = TimeValue.FromTime(20, 0), WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } });
+        var calendar = new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 };
+        calendar.CalendarDays.AddRange(new[] { 2, 3 }.Select(d => new CalendarDay { Date = new DateTime(2026, 3, d), CalendarDayTypeID = typeId }));
+        int calendarId = _px.GetService<ICalendarProxyService>().Add(calendar);
+        _px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = _employeeId, CalendarID = calendarId, Year = 2026 });
+        var types = _px.GetService<IEventTypeProxyService>().GetAll();
+        foreach (var (time, code) in new[] { (new DateTime(2026, 3, 2, 7, 55, 0), 0), (new DateTime(2026, 3, 2, 16, 10, 0), 16), (new DateTime(2026, 3, 3, 8, 0, 0), 0) })
+            _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = _employeeId, LoggedOn = time, EventTypeID = types.Single(t => t.Code == code).ID });
+    }
+
+    [Test]
+    public void AddedAutomaticReportIsValidatedStoredAndRunAtItsTimeIntoItsFolder()
+    {
+        var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "i14_reports")).FullName;
+        _ld.Folder = folder;
+        ReportAutomaticAddViewPresenter.PresenterCreatorCallback(_sc, null).ShowDialog(r => _ld.Result = r);
+
+        Assert.That(_ld.FirstErrors, Does.Contain("Pole jest wymagane"));
+        Assert.That(_ld.Result, Is.EqualTo(AddViewDialogResult.Success));
+        var report = _px.GetService<IReportAutomaticProxyService>().GetAll().Single();
+        Assert.That((report.Name, report.Type, report.ExecutionTime.TimeOfDay, report.TimeRangeType, report.DataTransferType, report.NetworkPath, report.Who),
+            Is.EqualTo(("Miesiąc", (byte)1, new TimeSpan(6, 0, 0), (byte)5, (byte)2, folder, (byte)0)));
+
+        new ReportAutomaticScheduler(_px).Check(new DateTime(2026, 3, 4, 5, 59, 30), new DateTime(2026, 3, 4, 6, 0, 0));
+        var lines = File.ReadAllLines(Directory.GetFiles(folder, "Miesiąc_20260304_0600.csv").Single());
+        StringAssert.StartsWith("EmployeeID;DaldefenID;EmployeeDisplayName;GroupName;CalendarWorkHours;CalculatedTime", lines[0]);
+        StringAssert.StartsWith(_employeeId + ";101;Nowak Jan;Produkcja;16:00;08:00;", lines[1]);
+        Assert.That(_px.GetService<ILongRunningTaskLogProxyService>().GetAll().Single().Message, Does.Contain("Miesiąc"));
+    }
+
+    [Test]
+    public void AttendanceListShowsEachDaysFirstEntryAndLastExit()
+    {
+        var presenter = (AttendanceListPresenter)AttendanceListPresenter.PresenterCreatorCallback(_sc, null);
+        var view = (IAttendanceListView)Activator.CreateInstance(typeof(AttendanceListView));
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+        var rows = Show(presenter, view).Select(r => (r.EmployeeDisplayName, r.Date.Day, r.EntryTime, r.ExitTime));
+        Assert.That(rows, Is.EqualTo(new[] { ("Nowak Jan", 2, "07:55", "16:10"), ("Nowak Jan", 3, "08:00", (string)null) }));
+    }
+
+    [Test]
+    public void IndividualReportShowsTheChosenEmployeesCalculatedDays()
+    {
+        var presenter = (ReportCenterIndividualReportViewPresenter)ReportCenterIndividualReportViewPresenter.PresenterCreatorCallback(_sc, null);
+        var view = (IReportCenterIndividualReportView)Activator.CreateInstance(typeof(ReportCenterIndividualReportView));
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 2), new DateTime(2026, 3, 3));
+        Assert.That(Show(presenter, view), Is.Empty);
+        ((dynamic)view).Controls.Find("lueEmployee", true)[0].EditValue = _employeeId;
+        var rows = Show(presenter, view).ToList();
+        Assert.That(rows.Select(r => (r.Date.Day, r.EntryTime, r.ExitTime, r.WorkTime)), Is.EqualTo(new[] { (2, "07:55", "16:10", "08:00"), (3, "08:00", null, "00:00") }));
+        StringAssert.EndsWith("(błąd)", rows[1].Description);
+    }
+
+    [Test]
+    public void ReportRunsOnItsDaysAtItsTimeOverItsPeriod()
+    {
+        var monday = new ReportAutomatic { ExecutionDateType = 2, ExecutionTime = new DateTime(2026, 1, 1, 6, 0, 0), TimeRangeType = 3 };
+        Assert.That(ReportAutomaticRunner.IsDue(monday, new DateTime(2026, 3, 9, 5, 59, 0), new DateTime(2026, 3, 9, 6, 0, 0)), Is.True);
+        Assert.That(ReportAutomaticRunner.IsDue(monday, new DateTime(2026, 3, 9, 6, 0, 0), new DateTime(2026, 3, 9, 6, 1, 0)), Is.False);
+        Assert.That(ReportAutomaticRunner.IsDue(monday, new DateTime(2026, 3, 10, 5, 0, 0), new DateTime(2026, 3, 10, 7, 0, 0)), Is.False);
+        Assert.That(ReportAutomaticRunner.Period(monday, new DateTime(2026, 3, 11, 6, 0, 0)), Is.EqualTo(Tuple.Create(new DateTime(2026, 3, 2), new DateTime(2026, 3, 8))));
+        var hours = new ReportAutomatic { TimeRangeType = 1, HoursBack = 8 };
+        Assert.That(ReportAutomaticRunner.Period(hours, new DateTime(2026, 3, 11, 6, 0, 0)).Item1, Is.EqualTo(new DateTime(2026, 3, 10, 22, 0, 0)));
+        var month = new ReportAutomatic { TimeRangeType = 4 };
+        Assert.That(ReportAutomaticRunner.Period(month, new DateTime(2026, 3, 1, 6, 0, 0)), Is.EqualTo(Tuple.Create(new DateTime(2026, 2, 1), new DateTime(2026, 2, 28))));
+    }
+
+    [Test]
+    public void ReportToDiskNeedsAnExistingFolderAndByEmailAnAccount()
+    {
+        var report = new ReportAutomatic { Name = "R", Type = 1, ExecutionDateType = 1, TimeRangeType = 2, FileFormat = 1, DataTransferType = 2, NetworkPath = "/nie/ma/takiego" };
+        Assert.That(ReportAutomaticEntry.Validate(report).Errors.Select(e => (e.PropertyName, e.Message)), Is.EqualTo(new[] { ("DataTransferWriteToDiskNetworkPath", "Folder nie istnieje") }));
+        report.DataTransferType = 1;
+        report.Who = 1;
+        Assert.That(ReportAutomaticEntry.Validate(report).Errors.Select(e => e.PropertyName), Is.EqualTo(new[] { "Groups", "DataTransferSendByEmailSmtpAccount" }));
+    }
+
+    static System.Collections.Generic.IEnumerable<ReportDayRow> Show(IBaseViewPresenter presenter, IView view)
+    {
+        if (presenter.View == null)
+        {
+            presenter.View = view;
+            ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        }
+
+        ((dynamic)presenter).RefreshView();
+        return ((System.Collections.IEnumerable)((dynamic)view).DataSource).Cast<ReportDayRow>();
+    }
+
+    class Loader : TestViewLoader
+    {
+        public string Folder, FirstErrors;
+        public object Result;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            dynamic view = new ReportAutomaticAddView(), presenter = p;
+            p.View = view;
+            presenter.OnLoaded();
+            presenter.OnOkCommand();
+            FirstErrors = view.Controls.Find("lblError", true)[0].Text;
+            void Set(string name, object value) => view.Controls.Find(name, true)[0].EditValue = value;
+            Set("txtName", "Miesiąc");
+            Set("cmbReportType", (short)1);
+            Set("cmbExecutionDateType", (byte)1);
+            Set("timeEditExecutionTime", new DateTime(2026, 1, 1, 6, 0, 0));
+            Set("cmbTimeRangeType", (byte)5);
+            Set("cmbReportFormat", (byte)1);
+            Set("cmbDataTransferType", (byte)2);
+            Set("txtNetworkPath", Folder);
+            presenter.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) => Result = result;
+    }
+}
