@@ -15,6 +15,7 @@ namespace DevExpress.XtraWaitForm
 
         public ProgressPanel()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             _caption = new Label { Dock = DockStyle.Top, Height = 20, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
             _description = new Label { Dock = DockStyle.Top, Height = 18 };
             _bar = new ProgressBar { Dock = DockStyle.Top, Height = 12, Style = ProgressBarStyle.Marquee };

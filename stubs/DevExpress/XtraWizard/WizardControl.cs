@@ -139,6 +139,11 @@ namespace DevExpress.XtraWizard
             if (_index == Pages.Count - 1)
             {
                 FinishClick?.Invoke(this, args);
+                if (!args.Cancel && !args.Handled)
+                {
+                    // As DevExpress does, an unhandled Finish closes the form the wizard sits on.
+                    FindForm()?.Close();
+                }
                 return;
             }
             NextClick?.Invoke(this, args);

@@ -25,9 +25,18 @@ namespace DevExpress.XtraWizard
 
         public void AddRange(BaseWizardPage[] pages)
         {
+            // The designer lists the pages in their order; pages its Controls.Add calls already
+            // added move into that order.
             foreach (var page in pages)
             {
-                Add(page);
+                if (Remove(page))
+                {
+                    base.Add(page);
+                }
+                else
+                {
+                    Add(page);
+                }
             }
         }
     }

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.ExportEntry;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Infrastructure.Export;
+using Dratara.Daldefen.Presentation.WindowsForms.Common.Views;
+using Newtonsoft.Json;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.ExportImport;
+
+/// <summary>The export wizard with its real view writes the database to the chosen file.</summary>
+[TestFixture]
+public class DataExportTests
+{
+    [Test]
+    public void WizardWritesGroupsEmployeesAndTerminalsToTheChosenFile()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_export")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var proxy = sc.GetService<IServerProxy>();
+        int group = proxy.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
+        proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "7", GroupID = group });
+        proxy.GetService<ITerminalProxyService>().Add(new Terminal { Name = "Wejście", TerminalTAID = "3", IsActive = true });
+        sc.GetService<IViewPresenterManager>().AddPresenterCreator<IDataExportViewPresenter>(DataExportViewPresenter.PresenterCreatorCallback);
+
+        ld.File = Path.GetTempFileName();
+        sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IDataExportViewPresenter>().ShowDialog(r => { });
+        var data = JsonConvert.DeserializeObject<ExportObject>(File.ReadAllText(ld.File));
+        File.Delete(ld.File);
+
+        Assert.That(ld.StepsBeforeFile, Is.EqualTo(1), "no file chosen: the settings page stays");
+        Assert.That(data.GroupsData.Select(g => g.Name), Does.Contain("Biuro"));
+        Assert.That(data.Employees.Single().GroupName, Is.EqualTo("Biuro"));
+        Assert.That(data.Terminals.Single().TerminalName, Is.EqualTo("Wejście"));
+    }
+
+    class Loader : TestViewLoader
+    {
+        public string File;
+        public int StepsBeforeFile;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            dynamic view = Activator.CreateInstance(typeof(DataExportView));
+            p.View = (Dratara.Application.Views.Core.IBaseView)view;
+            ((Dratara.Application.Views.Core.IBaseViewEvents)p).OnLoaded();
+            view.OnNextCommand();
+            view.OnNextCommand();
+            StepsBeforeFile = ((dynamic)view.Controls.Find("wizardControl", true)[0]).SelectedPageIndex;
+            view.SetDestinationFilePath(File);
+            view.OnNextCommand();
+            view.OnNextCommand();
+        }
+    }
+}
