@@ -60,9 +60,13 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.SO
 				{
 					try
 					{
-						// Only hourly-free parsing is run, and invalid rows simply yield no
-						// absences, so only exceptions produce an error entry.
+						// A row that throws or that holds no valid absence (a bad date or time, no
+						// code, the end before the start) produces an error entry.
 						_parsingTool.ParseEmployeeAbsences(_rows[i]);
+						if (!SOCsvParsingTool.EmployeeAbsenceCommonData.CreateNew(_rows[i]).IsValid)
+						{
+							parsingErrors.Add(new ParsingError(LineNumber(i), ParsingErrorsMessagesLocalization.EmployeeAbsenceParsingError.FormatWith(string.Join(";", _rows[i]))));
+						}
 					}
 					catch (Exception ex)
 					{

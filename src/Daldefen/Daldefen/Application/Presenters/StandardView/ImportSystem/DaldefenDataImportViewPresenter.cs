@@ -13,6 +13,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Domain.Entities;
     using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Daldefen.Domain.ImportAndExport;
     using Dratara.Daldefen.Infrastructure.Data.Import;
     using Dratara.Infrastructure.Data.Import;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -138,6 +139,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportGroups(source);
                 else if (type.ID == ImportObjectTypes.Employee.ID)
                     ImportEmployees(source);
+                else if (type.ID == ImportObjectTypes.Terminal.ID)
+                    ImportTerminals(source);
                 else if (type.ID == ImportObjectTypes.EmployeeAbsences.ID)
                     ImportEmployeeAbsences(source);
                 else
@@ -180,6 +183,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 count++;
             }
             TypedView?.AddLogMessage(ImportObjectTypes.Employee.Name + ": " + count);
+        }
+
+        /// <summary>
+        /// Adds the source's terminals, matched by their TA identifier; a known one is updated
+        /// only when the source overwrites data.
+        /// </summary>
+        private void ImportTerminals(IImportSource source)
+        {
+            var terminals = Proxy.GetService<ITerminalProxyService>();
+            var existing = terminals.GetAll();
+            int count = 0;
+            foreach (var data in source.GetTerminalData() ?? new List<TerminalData>())
+            {
+                var terminal = existing.FirstOrDefault(t => t.TerminalTAID == data.TerminalTaid);
+                if (terminal != null && !source.OverWriteData())
+                    continue;
+                terminal = terminal ?? new Terminal { TerminalTAID = data.TerminalTaid };
+                terminal.Name = data.TerminalName;
+                terminal.Description = data.TerminalDescription;
+                terminal.IsActive = data.IsActive;
+                terminal.IsAdditional = !data.IsTerminal;
+                if (terminal.ID == 0)
+                    terminals.Add(terminal);
+                else
+                    terminals.Update(terminal);
+                count++;
+            }
+            TypedView?.AddLogMessage(ImportObjectTypes.Terminal.Name + ": " + count);
         }
 
         private void ImportEmployeeAbsences(IImportSource source)

@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Infrastructure.Data.Import;
+using Dratara.Daldefen.Infrastructure.Data.Import.Daldefen;
+using Dratara.Daldefen.Infrastructure.Data.Import.SO;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.ExportImport;
+
+[TestFixture]
+public class ImportRulesTests
+{
+    [Test]
+    public void JsonTerminalsAreAddedOnceByTheirIdentifier()
+    {
+        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_json")).ApplyPendingScripts(null);
+        var terminals = sc.GetService<IServerProxy>().GetService<ITerminalProxyService>();
+        terminals.Add(new Terminal { Name = "Stary", TerminalTAID = "1" });
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "{Terminals:[{TerminalName:'Brama',TerminalTaid:'1'},{TerminalName:'Hala',TerminalTaid:'2',IsActive:true,IsTerminal:true}]}");
+
+        var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
+        presenter.Import(new DaldefenJsonImportSource(new DaldefenJsonImportSourceParameters(file, false), sc), new[] { ImportObjectTypes.Terminal });
+        File.Delete(file);
+
+        Assert.That(terminals.GetAll().OrderBy(t => t.TerminalTAID).Select(t => t.Name + t.IsActive), Is.EqualTo(new[] { "StaryFalse", "HalaTrue" }));
+    }
+
+    [Test]
+    public void SoCsvRowsWithoutAValidAbsenceAreReported()
+    {
+        var rows = new[] { "nagłówek", "101;;;;02.03.2026;03.03.2026;UW", "102;;;;31.02.2026;31.02.2026;UW", "103;;;;05.03.2026;04.03.2026;UW", "104;;;;05.03.2026" };
+        var errors = new SOCsvValidator(rows.Select(r => r.Split(';')).ToList()).GetParsingErrorsForEmployeeAbsences();
+        Assert.That(errors.Select(e => e.LineNumber), Is.EqualTo(new[] { 3, 4, 5 }));
+    }
+}
