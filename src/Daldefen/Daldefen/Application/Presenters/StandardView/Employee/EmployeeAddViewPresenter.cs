@@ -8,6 +8,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -39,12 +40,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         private Employee _silentlySaved;
 
+        /// <summary>
+        /// The presenter of the view's embedded card list.
+        /// </summary>
+        private EmployeeCardListViewPresenter _cards;
+
         public override void FillView()
         {
             EmployeeAddViewParameters parameters = Parameters as EmployeeAddViewParameters;
             TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.SetDefaultValues(parameters == null ? new Employee() : new Employee { GroupID = parameters.GroupID });
+            _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), null);
         }
 
         protected override Employee ReadEntity()
@@ -150,6 +157,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public void OnCurrentDetailsTabChanged()
         {
             View.HideInfo();
+        }
+
+        public override void Dispose()
+        {
+            _cards?.Dispose();
+            base.Dispose();
         }
     }
 }

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -31,6 +32,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
+        /// <summary>
+        /// The presenter of the view's embedded card list.
+        /// </summary>
+        private EmployeeCardListViewPresenter _cards;
+
         protected override Employee GetEntityById(int id)
         {
             return Proxy.GetById(id);
@@ -40,6 +46,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         {
             TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
+            _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), entity?.ID);
         }
 
         public void OnTestCommand()
@@ -50,6 +57,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public void OnCurrentDetailsTabChanged()
         {
             OnRefreshCommand();
+        }
+
+        public override void Dispose()
+        {
+            _cards?.Dispose();
+            base.Dispose();
         }
     }
 }

@@ -8,6 +8,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -34,6 +35,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
+        /// <summary>
+        /// The presenter of the view's embedded card list.
+        /// </summary>
+        private EmployeeCardListViewPresenter _cards;
+
         protected override Employee GetEntityById(int id)
         {
             return Proxy.GetById(id);
@@ -46,6 +52,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.FillControls(entity);
+            _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), entity.ID);
         }
 
         protected override void ReadEntity(Employee entity)
@@ -89,6 +96,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public void OnCurrentDetailsTabChanged()
         {
             View.HideInfo();
+        }
+
+        public override void Dispose()
+        {
+            _cards?.Dispose();
+            base.Dispose();
         }
     }
 }

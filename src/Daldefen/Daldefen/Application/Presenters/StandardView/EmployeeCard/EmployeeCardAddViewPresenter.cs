@@ -2,6 +2,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 {
     using System;
     using System.Collections.Generic;
+    using System.Data;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
@@ -11,6 +12,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeCardAddViewPresenter : AddViewPresenter<IEmployeeCardAddView, EmployeeCard>, IEmployeeCardAddViewPresenter, IAddViewEvents
@@ -37,13 +39,41 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
             TypedView.SetDefaultValues(new EmployeeCard());
         }
 
+        /// <summary>
+        /// The kinds of authentication factor (ID, Name) the card lists name in their type column.
+        /// </summary>
+        internal static DataTable FactorTypes()
+        {
+            DataTable types = new DataTable();
+            types.Columns.Add("ID", typeof(int));
+            types.Columns.Add("Name", typeof(string));
+            types.Rows.Add((int)UserAuthenticationFactorType.DaldefenTransponderCard, "Karta");
+            types.Rows.Add((int)UserAuthenticationFactorType.KeyboardCode, "Kod PIN");
+            return types;
+        }
+
+        /// <summary>
+        /// The card belongs to the employee of the dialog's parameters (the card list's employee).
+        /// </summary>
         protected override EmployeeCard ReadEntity()
         {
+            Employee employee = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetById((Parameters as MasterDetailsViewParameters)?.Id ?? 0);
             return new EmployeeCard
             {
+                EmployeeID = employee?.ID ?? 0,
+                EmployeeTAID = employee?.DaldefenID,
+                FactorTypeID = (int)UserAuthenticationFactorType.DaldefenTransponderCard,
                 CardNumber = TypedView.CardNumber,
                 Description = TypedView.Description,
             };
+        }
+
+        protected override ValidationResult Validate(EmployeeCard entity)
+        {
+            ValidationResult result = new ValidationResult();
+            if (string.IsNullOrWhiteSpace(entity.CardNumber))
+                result.AddError("CardNumber", StandardViewLocalization.RequiredFieldText);
+            return result;
         }
 
         protected override int InsertEntity(EmployeeCard entity)

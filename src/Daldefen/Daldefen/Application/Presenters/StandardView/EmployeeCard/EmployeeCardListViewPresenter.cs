@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -31,10 +32,37 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         private IEmployeeCardProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCardProxyService>();
 
+        /// <summary>
+        /// The employee whose cards the list shows: the one the add dialog saved early
+        /// (MasterEmployeeId), otherwise the filter's; null before the employee is saved.
+        /// </summary>
+        private int? EmployeeId => View != null && TypedView.MasterEmployeeId > 0 ? TypedView.MasterEmployeeId : FilterId;
+
+        /// <summary>
+        /// Gives the card list embedded in an employee dialog or details tab its presenter (once)
+        /// and shows the cards of the employee.
+        /// </summary>
+        internal static EmployeeCardListViewPresenter ShowCards(IServiceProvider services, EmployeeCardListViewPresenter presenter, IView view, int? employeeId)
+        {
+            MasterDetailsViewParameters filter = new MasterDetailsViewParameters { Id = employeeId ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
+            if (presenter != null)
+            {
+                presenter.Filter = filter;
+                presenter.RefreshView();
+                return presenter;
+            }
+
+            presenter = (EmployeeCardListViewPresenter)services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardListViewPresenter>(Guid.NewGuid().ToString());
+            presenter.View = view;
+            presenter.Filter = filter;
+            presenter.OnLoaded();
+            return presenter;
+        }
+
         protected override IList<EmployeeCard> GetEntities()
         {
-            IList<EmployeeCard> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            int? employeeId = EmployeeId;
+            return employeeId == null ? new List<EmployeeCard>() : Proxy.GetAll().Where(e => e.EmployeeID == employeeId).ToList();
         }
 
         protected override EmployeeCard GetEntityById(int id)
@@ -44,7 +72,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         protected override void FillControls(EmployeeCard[] entities)
         {
+            TypedView.SetEmployeeAuthenticationFactorTypeRepository(EmployeeCardAddViewPresenter.FactorTypes());
             TypedView.FillControls(entities);
+        }
+
+        /// <summary>
+        /// In the add dialog the view saves its employee first (the early save); a card is added
+        /// only to a saved employee.
+        /// </summary>
+        public override void OnAddCommand()
+        {
+            TypedView.AddButtonClickEventHandlerExecute();
+            if (EmployeeId != null)
+                base.OnAddCommand();
+        }
+
+        protected override object GetAddViewParameters()
+        {
+            return new MasterDetailsViewParameters { Id = EmployeeId ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
         }
 
         protected override IAddViewPresenter CreateAddViewPresenter()
