@@ -27,6 +27,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<ICommunicationServerProcessProxyService>(new CommunicationServerProcessProxyService(connectionString));
             proxy.AddService<ICommunicationServerProcessLogProxyService>(new CommunicationServerProcessLogProxyService(connectionString));
             proxy.AddService<ICommunicationServerProxyService>(new CommunicationServerProxyService(connectionString));
+            proxy.AddService<Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter.ICommunicationServiceChannelManger>(new Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter.TcpCommunicationServiceChannelManager());
             proxy.AddService<IApplicationSettingProxyService>(new ApplicationSettingProxyService(connectionString));
             proxy.AddService<ISystemParametersService>(new SystemParametersService(connectionString));
             EmployeeProxyService employees = new EmployeeProxyService(connectionString);
@@ -56,6 +57,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IEmailTemplateProxyService>(new EmailTemplateProxyService(connectionString));
             proxy.AddService<IEmployeeAbsenceProxyService>(new EmployeeAbsenceProxyService(connectionString));
             proxy.AddService<IEmployeeAbsenceRequestProxyService>(new EmployeeAbsenceRequestProxyService(connectionString));
+            proxy.AddService<IEmployeeAbsenceHourProxyService>(new EmployeeAbsenceHourProxyService(connectionString));
             proxy.AddService<IEmployeeCalendarProxyService>(new EmployeeCalendarProxyService(connectionString));
             proxy.AddService<IEmployeeCardProxyService>(new EmployeeCardProxyService(connectionString));
             proxy.AddService<IEmployeeLeaveProxyService>(new EmployeeLeaveProxyService(connectionString));

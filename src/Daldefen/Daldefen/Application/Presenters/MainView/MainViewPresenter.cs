@@ -16,6 +16,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.NavigationView;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report;
 using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Application.Views.MainView;
 using Dratara.Daldefen.Domain.Enumerations;
@@ -154,7 +155,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             IServerProxy proxy = Services.GetService<IServerProxy>();
             if (proxy?.GetService<ICommunicationServerProxyService>() != null)
             {
-                DaldefenCommunicationServerStatusNotifier.Init(new UnavailableCommunicationServiceChannelManager(), proxy.GetService<ICommunicationServerProxyService>(), proxy.GetService<ISystemParametersService>());
+                DaldefenCommunicationServerStatusNotifier.Init(proxy.GetService<ICommunicationServiceChannelManger>(), proxy.GetService<ICommunicationServerProxyService>(), proxy.GetService<ISystemParametersService>());
                 DaldefenCommunicationServerStatusNotifier.Instance.RegisterObserver(this);
                 DaldefenCommunicationServerStatusNotifier.Instance.StartAsync();
                 // The automatic import's timer ticks on this (the view's) thread.
@@ -163,6 +164,9 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
                 AutomaticImportOfDaldefenEventNotifier.Start();
                 _notifierStops.Add(() => { DaldefenCommunicationServerStatusNotifier.Instance.UnRegisterObserver(this); DaldefenCommunicationServerStatusNotifier.Instance.Stop(); });
                 _notifierStops.Add(() => { AutomaticImportOfDaldefenEventNotifier.Instance.UnRegisterObserver(this); AutomaticImportOfDaldefenEventNotifier.Stop(); });
+                var reportScheduler = new ReportAutomaticScheduler(proxy);
+                reportScheduler.Start();
+                _notifierStops.Add(reportScheduler.Stop);
             }
         }
 
