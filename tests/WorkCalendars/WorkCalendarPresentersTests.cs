@@ -113,49 +113,71 @@ public class WorkCalendarPresentersTests
     }
 
     [Test]
+    public void TheEmployeeDialogListsAndAddsTheEmployeesWorkNormsAndCalendars()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "101", FirstName = "Jan", LastName = "Nowak", GroupID = group });
+        int calendar = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Zmianowy", Year = 2027, NumberOfYears = 1 });
+        int? listed = null;
+        ld.Dialogs.Enqueue(v =>
+        {
+            ld.Dialogs.Enqueue(n => { Find(n, "dateStartDate").EditValue = new DateTime(2027, 1, 1); Find(n, "timeTimeNorm").EditValue = TimeSpan.FromHours(7); });
+            ((IListViewEvents)v.GetChildView(typeof(IEmployeeWorkNormListView)).EventsHandler).OnAddCommand();
+            ld.Dialogs.Enqueue(c => { Find(c, "spinYear").EditValue = 2027m; Find(c, "lueCalendarID").EditValue = calendar; });
+            ((IListViewEvents)v.GetChildView(typeof(IEmployeeCalendarListView)).EventsHandler).OnAddCommand();
+            listed = ((EmployeeCalendar[])((dynamic)v.GetChildView(typeof(IEmployeeCalendarListView)).EventsHandler).Entities).Single().ID;
+        });
+        pm.CreatePresenterInstance<IEmployeeEditViewPresenter>(employee.ToString()).ShowDialog(r => { });
+
+        Assert.That(px.GetService<IEmployeeWorkNormProxyService>().GetAll().Select(n => (n.EmployeeID, n.TimeNorm.TotalMinutes)), Is.EqualTo(new[] { (employee, 420) }));
+        Assert.That(px.GetService<IEmployeeCalendarProxyService>().GetAll().Select(c => (c.ID, c.EmployeeID, c.CalendarID, c.Year)), Is.EqualTo(new[] { (listed.Value, employee, calendar, (short)2027) }));
+    }
+
+    [Test]
     public void AnEmptyNameIsRefusedBesideItsEditor()
     {
         ld.Dialogs.Enqueue(v =>
         {
             Find(v, "txtName").Text = "";
             ld.Ok();
-            Assert.That(ErrorOf(v, "txtName"), Is.Not.Empty);
-            ld.Result = "refused";
+            ld.Result = ErrorOf(v, "txtName");
         });
         pm.CreatePresenterInstance<ICalendarAddViewPresenter>().ShowDialog(r => { });
-        Assert.That(ld.Result, Is.EqualTo("refused"));
+        Assert.That(ld.Result, Is.EqualTo("Pole jest wymagane"));
     }
 
     class Loader : TestViewLoader
     {
-        readonly Stack<DialogResultCallback> _callbacks = new();
-        IBaseViewPresenter _presenter;
+        readonly Stack<(IBaseViewPresenter Presenter, DialogResultCallback Callback)> _open = new();
         public Queue<Action<dynamic>> Dialogs = new();
         public object Result;
 
-        public void Ok() => ((dynamic)_presenter).OnOkCommand();
+        /// <summary>Presses OK in the top dialog.</summary>
+        public void Ok() => ((dynamic)_open.Peek().Presenter).OnOkCommand();
 
+        /// <summary>Opens the presenter's real view, lets the test fill it, then presses OK unless the test closed it.</summary>
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
             var type = p.ViewType == typeof(IEmployeeCalendarDayEditView) ? typeof(CalendarDayEditView)
                 : typeof(CalendarListView).Assembly.GetType("Dratara.Daldefen.Presentation.WindowsForms.Views." + p.ViewType.Name.Substring(1));
             dynamic view = Activator.CreateInstance(type), form = Activator.CreateInstance(typeof(BaseControlContainer), view, false);
             form.Show();
-            _callbacks.Push(callback);
-            _presenter = p;
+            _open.Push((p, callback));
+            int depth = _open.Count;
             p.View = (IBaseView)view;
             ((IBaseViewEvents)p).OnLoaded();
-            Result = null;
             Dialogs.Dequeue()((object)view);
-            if (Result == null)
+            if (_open.Count == depth)
                 Ok();
+            if (_open.Count == depth)
+                _open.Pop();
             form.Close();
         }
 
         public override void CloseViewDialog(object result)
         {
             Result = result;
-            _callbacks.Pop()?.Invoke(result);
+            _open.Pop().Callback?.Invoke(result);
         }
     }
 }

@@ -40,6 +40,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         {
             TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
+            StandardView.EmployeeWorkNorm.EmployeeWorkListParts.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
         public void OnTestCommand()

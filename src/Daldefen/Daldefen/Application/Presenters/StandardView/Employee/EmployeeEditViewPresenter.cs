@@ -46,6 +46,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.FillControls(entity);
+            StandardView.EmployeeWorkNorm.EmployeeWorkListParts.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
         protected override void ReadEntity(Employee entity)

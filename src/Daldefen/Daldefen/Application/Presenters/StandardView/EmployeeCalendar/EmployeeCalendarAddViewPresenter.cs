@@ -11,6 +11,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeCalendarAddViewPresenter : AddViewPresenter<IEmployeeCalendarAddView, EmployeeCalendar>, IEmployeeCalendarAddViewPresenter, IAddViewEvents
@@ -32,11 +33,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
 
         private IEmployeeCalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>();
 
+        private int[] SelectedEmployees => (Parameters as EmployeeCalendarAddViewParameters)?.SelectedEmployees ?? new int[0];
+
         public override void FillView()
         {
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
-            EmployeeCalendarAddViewParameters parameters = Parameters as EmployeeCalendarAddViewParameters;
-            TypedView.SetDefaultValues(parameters == null ? new EmployeeCalendar() : new EmployeeCalendar {  });
+            TypedView.SetDefaultValues(new EmployeeCalendar { Year = (short)DateTime.Today.Year });
         }
 
         protected override EmployeeCalendar ReadEntity()
@@ -44,12 +46,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
             return new EmployeeCalendar
             {
                 Year = TypedView.Year,
+                CalendarID = TypedView.CalendarID ?? 0,
             };
         }
 
+        /// <summary>
+        /// Each selected employee gets the calendar for the year; AddedRowId is the last one's row.
+        /// </summary>
         protected override int InsertEntity(EmployeeCalendar entity)
         {
-            return Proxy.Add(entity);
+            int id = 0;
+            foreach (int employeeId in SelectedEmployees)
+                id = Proxy.Add(new EmployeeCalendar { EmployeeID = employeeId, CalendarID = entity.CalendarID, Year = entity.Year });
+            return id;
+        }
+
+        protected override ValidationResult Validate(EmployeeCalendar entity)
+        {
+            return EmployeeCalendarEditViewPresenter.ValidateCalendar(entity);
         }
     }
 }

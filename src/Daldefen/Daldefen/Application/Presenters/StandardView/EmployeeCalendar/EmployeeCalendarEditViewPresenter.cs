@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeCalendarEditViewPresenter : EditViewPresenter<IEmployeeCalendarEditView, EmployeeCalendar>, IEmployeeCalendarEditViewPresenter, IEmployeeCalendarEditViewEvents
@@ -36,20 +37,48 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
             return Proxy.GetById(id);
         }
 
+        /// <summary>
+        /// The years offered are those the calendars cover; the employee of the row is ticked.
+        /// </summary>
         protected override void FillControls(EmployeeCalendar entity)
         {
-            TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
+            IList<Calendar> calendars = Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll();
+            TypedView.FillCalendars(calendars);
+            TypedView.FillYears(calendars.SelectMany(c => Enumerable.Range(c.Year, Math.Max(c.NumberOfYears, 1))).Concat(new int[] { entity.Year }).Distinct().OrderBy(y => y).ToList());
+            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAllListItems(CurrentSessionToken, CurrentOperator.ID), new List<int> { entity.EmployeeID });
             TypedView.FillControls(entity);
         }
 
         protected override void ReadEntity(EmployeeCalendar entity)
         {
             entity.Year = TypedView.Year;
+            entity.CalendarID = TypedView.CalendarId;
         }
 
+        /// <summary>
+        /// Saves the row; the other ticked employees get the same calendar for the year.
+        /// </summary>
         protected override void UpdateEntity(EmployeeCalendar entity)
         {
             Proxy.Update(entity);
+            foreach (int employeeId in TypedView.EmployeeIds.Where(id => id != entity.EmployeeID))
+                Proxy.Add(new EmployeeCalendar { EmployeeID = employeeId, CalendarID = entity.CalendarID, Year = entity.Year });
+        }
+
+        protected override ValidationResult Validate(EmployeeCalendar entity)
+        {
+            return ValidateCalendar(entity);
+        }
+
+        /// <summary>
+        /// An employee's calendar names the calendar.
+        /// </summary>
+        public static ValidationResult ValidateCalendar(EmployeeCalendar entity)
+        {
+            ValidationResult result = new ValidationResult();
+            if (entity.CalendarID == 0)
+                result.AddError("CalendarID", StandardViewLocalization.RequiredFieldText);
+            return result;
         }
 
         public void OnTestCommand()

@@ -7,10 +7,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeCalendarListViewPresenter : StandardViewPresenter<IEmployeeCalendarListView>, IEmployeeCalendarListViewPresenter, IEmployeeCalendarListViewEvents
+    /// <summary>
+    /// The calendars assigned to an employee (the list's filter) by year.
+    /// </summary>
+    public class EmployeeCalendarListViewPresenter : ListViewPresenter<IEmployeeCalendarListView, EmployeeCalendar>, IEmployeeCalendarListViewPresenter, IEmployeeCalendarListViewEvents
     {
         protected EmployeeCalendarListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -27,37 +32,63 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        private IEmployeeCalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>();
+
+        protected override IList<EmployeeCalendar> GetEntities()
+        {
+            return WithCalendars(Proxy.GetAll().Where(e => FilterId == null || e.EmployeeID == FilterId)).ToList();
+        }
+
+        protected override EmployeeCalendar GetEntityById(int id)
+        {
+            EmployeeCalendar entity = Proxy.GetById(id);
+            return entity == null ? null : WithCalendars(new[] { entity }).Single();
+        }
+
+        /// <summary>
+        /// The grid shows each row's calendar by name.
+        /// </summary>
+        private IEnumerable<EmployeeCalendar> WithCalendars(IEnumerable<EmployeeCalendar> entities)
+        {
+            Dictionary<int, Calendar> calendars = Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll().ToDictionary(c => c.ID);
+            foreach (EmployeeCalendar entity in entities)
+            {
+                calendars.TryGetValue(entity.CalendarID, out Calendar calendar);
+                entity.Calendar = calendar;
+                yield return entity;
+            }
+        }
+
+        protected override void FillControls(EmployeeCalendar[] entities)
+        {
+            TypedView.FillControls(entities);
+        }
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCalendarAddViewPresenter>();
+        }
+
+        /// <summary>
+        /// The calendar is added to the listed employee.
+        /// </summary>
+        protected override object GetAddViewParameters()
+        {
+            return new EmployeeCalendarAddViewParameters { SelectedEmployees = FilterId == null ? new int[0] : new[] { FilterId.Value } };
+        }
+
+        protected override IEditViewPresenter CreateEditViewPresenter(int id)
+        {
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCalendarEditViewPresenter>(id.ToString());
+        }
+
+        protected override bool DeleteEntity(EmployeeCalendar entity)
+        {
+            Proxy.Delete(entity, false, false);
+            return true;
+        }
+
         public void OnTestCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnAddCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnEditCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnDeleteCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnSelectAllCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnReportCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnSelectedRowChanged()
         {
             OnRefreshCommand();
         }

@@ -41,6 +41,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
         {
             return new EmployeeWorkNorm
             {
+                EmployeeID = Parameters as int? ?? 0,
                 StartDate = TypedView.StartDate,
                 EndDate = TypedView.EndDate,
                 TimeNorm = TypedView.TimeNorm,

@@ -52,6 +52,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeWorkNormAddViewPresenter>();
         }
 
+        /// <summary>
+        /// The norm is added to the listed employee.
+        /// </summary>
+        protected override object GetAddViewParameters()
+        {
+            return FilterId;
+        }
+
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeWorkNormEditViewPresenter>(id.ToString());
