@@ -207,6 +207,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 if (!DeleteEntity(entity))
                     return;
+                OperatorActivityLogWriter.Write(Services, 5, SystemObjectCode, entity);
 
                 _entities = _entities.Where(e => e.ID != id.Value).ToArray();
                 TypedView.RemoveSelectedRow();
@@ -237,6 +238,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
         public virtual void OnReportCommand()
         {
             RefreshView();
+            TypedView.ShowReport(View.Caption, null, CurrentOperator?.Name, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
         public virtual void OnSelectedRowChanged()

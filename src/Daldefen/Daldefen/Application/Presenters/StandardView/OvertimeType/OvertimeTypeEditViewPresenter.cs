@@ -49,6 +49,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
             entity.Code = TypedView.Code;
             entity.StartEventTypeID = TypedView.StartEventTypeID;
             entity.Color = TypedView.Color;
+            entity.IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours;
             entity.Description = TypedView.Description;
         }
 
@@ -59,7 +60,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(OvertimeType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }

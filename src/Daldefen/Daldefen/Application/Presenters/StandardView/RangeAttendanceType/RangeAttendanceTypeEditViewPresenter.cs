@@ -48,6 +48,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
             entity.Code = TypedView.Code;
             entity.StartEventTypeID = TypedView.StartEventTypeID;
             entity.Color = TypedView.Color;
+            entity.IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours;
+            entity.Role = TypedView.IsBrake ? AttendanceTypeRole.Brake : AttendanceTypeRole.None;
             entity.Description = TypedView.Description;
         }
 
@@ -58,7 +60,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(RangeAttendanceType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()
