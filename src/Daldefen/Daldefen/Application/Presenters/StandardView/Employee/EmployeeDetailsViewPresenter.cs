@@ -47,6 +47,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
             _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), entity?.ID);
+            StandardView.EmployeeWorkNorm.EmployeeWorkListParts.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
         public void OnTestCommand()

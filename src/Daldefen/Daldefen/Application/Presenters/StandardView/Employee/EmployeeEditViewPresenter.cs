@@ -53,6 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.FillControls(entity);
             _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), entity.ID);
+            StandardView.EmployeeWorkNorm.EmployeeWorkListParts.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
         protected override void ReadEntity(Employee entity)
