@@ -57,6 +57,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IEmployeeAbsenceProxyService>(new EmployeeAbsenceProxyService(connectionString));
             proxy.AddService<IEmployeeAbsenceRequestProxyService>(new EmployeeAbsenceRequestProxyService(connectionString));
             proxy.AddService<IEmployeeAbsenceHourProxyService>(new EmployeeAbsenceHourProxyService(connectionString));
+            proxy.AddService<IEmployeeCalendarDayRevisionProxyService>(new EmployeeCalendarDayRevisionProxyService(connectionString));
             proxy.AddService<IEmployeeCalendarProxyService>(new EmployeeCalendarProxyService(connectionString));
             proxy.AddService<IEmployeeCardProxyService>(new EmployeeCardProxyService(connectionString));
             proxy.AddService<IEmployeeLeaveProxyService>(new EmployeeLeaveProxyService(connectionString));

@@ -36,7 +36,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
             TypedView.FillEventTypes(Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll());
             TypedView.FillTerminals(Services.GetService<IServerProxy>().GetService<ITerminalProxyService>().GetAll());
-            TypedView.SetDefaultValues(new EventLogEntry());
+            TypedView.SetDefaultValues(Parameters as EventLogEntry ?? new EventLogEntry());
         }
 
         protected override EventLogEntry ReadEntity()

@@ -7,10 +7,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Enumerations;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeAbsenceDayDetailsViewPresenter : DetailsViewPresenter<IEmployeeAbsenceDayDetailsView, Calendar>, IEmployeeAbsenceDayDetailsViewPresenter, IEmployeeAbsenceDayDetailsViewEvents
@@ -42,108 +44,281 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             return link == null ? null : Proxy.GetById(link.CalendarID);
         }
 
+        private IServerProxy ServerProxy => Services.GetService<IServerProxy>();
+
+        /// <summary>The range shown: the one chosen in the view, the current month until one is chosen.</summary>
+        private DateTime _from, _to;
+
+        private bool _hideCalendarDays, _hideAbsenceDays;
+
+        /// <summary>The work history last calculated for the range.</summary>
+        private TaWorkHistoryWrapper _history;
+
         protected override void FillControls(Calendar entity)
         {
-            TypedView.FillEventsLog(Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>().GetAll());
             TypedView.FillCalendar(entity);
-            DateTime from = TypedView.DateTimeRangeFrom != default(DateTime) ? TypedView.DateTimeRangeFrom : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
-            DateTime to = TypedView.DateTimeRangeTo >= from ? TypedView.DateTimeRangeTo : from.AddMonths(1).AddDays(-1);
-            TypedView.FillCalculationResults(new TaWorkHistoryService().Calculate(Services.GetService<IServerProxy>(), EntityId.Value, from, to));
+            TypedView.FillCalendarName(entity?.UserFriendlyName);
+            Recalculate();
+        }
+
+        /// <summary>
+        /// Calculates the employee's work history over the range again and shows it: the
+        /// navigator's days, the event log, the day lists and the sums.
+        /// </summary>
+        private void Recalculate()
+        {
+            if (EntityId == null)
+                return;
+            if (TypedView.SetDateTimeRange && TypedView.DateTimeRangeTo >= TypedView.DateTimeRangeFrom)
+            {
+                _from = TypedView.DateTimeRangeFrom.Date;
+                _to = TypedView.DateTimeRangeTo.Date;
+            }
+            else if (_from == default(DateTime))
+            {
+                _from = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                _to = _from.AddMonths(1).AddDays(-1);
+                TypedView.SetLastSelectedDateRange(_from, _to, EmployeeWorkHistoryDateRangeType.Month);
+            }
+
+            _history = new TaWorkHistoryService().Calculate(ServerProxy, EntityId.Value, _from, _to);
+            TypedView.FillDateRangeText(string.Format("{0:dd.MM.yyyy} - {1:dd.MM.yyyy}", _from, _to));
+            TypedView.FillAbsenceCalendarDateRange(_from, _to);
+            FillNavigatorDays();
+            TypedView.FillEventsLog(EmployeeEvents());
+            TypedView.FillCalculationResults(_history);
+        }
+
+        /// <summary>The navigator shows the calendar days and the absence days the toolbar leaves shown.</summary>
+        private void FillNavigatorDays()
+        {
+            IList<DayBase> days = _history.InputEmployeeCalendarDaysWithAbsences
+                .Where(d => d is EmployeeAbsenceDay ? !_hideAbsenceDays : !_hideCalendarDays).ToList();
+            if (_hideAbsenceDays && !_hideCalendarDays)
+                days = _history.InputEmployeeCalendarDays.Cast<DayBase>().ToList();
+            TypedView.FillAbsenceDays(days, _history);
+        }
+
+        private IList<EventLogEntry> EmployeeEvents()
+        {
+            return ServerProxy.GetService<IEventLogEntryProxyService>().GetAll()
+                .Where(e => e.EmployeeID == EntityId && e.LoggedOn >= _from && e.LoggedOn < _to.AddDays(1)).OrderBy(e => e.LoggedOn).ToList();
+        }
+
+        /// <summary>The day chosen in the shown list of the work history, else in the navigator.</summary>
+        private DateTime SelectedDay()
+        {
+            DateTime day;
+            switch (TypedView.GetSelectedAttendanceTabIndex)
+            {
+                case 0:
+                    day = TypedView.SelectedRowFromHistoryListOfDays?.WorkDayDate ?? default(DateTime);
+                    break;
+                case 2:
+                    day = TypedView.SelectedRowFromAttTypeSums?.WorkDayDate ?? default(DateTime);
+                    break;
+                case 3:
+                    day = TypedView.SelectedRowFromDiscrepancies?.WorkDayDate ?? default(DateTime);
+                    break;
+                default:
+                    day = TypedView.SelectedRowFromHistoryDaysDetails?.WorkDayDate ?? default(DateTime);
+                    break;
+            }
+
+            return day != default(DateTime) ? day.Date : (TypedView.NavigatorSelectedDate ?? _from).Date;
+        }
+
+        /// <summary>The event chosen in the day details, or in the event log tab.</summary>
+        private EventLogEntry SelectedEvent()
+        {
+            int id = TypedView.GetSelectedEmployeeAbsenceDayDetailsTabName == 1 && TypedView.EventLogEntryListView != null
+                ? TypedView.EventLogEntryListView.SelectedId
+                : TypedView.GetEventIdFromSelectedItemFromWorkHistoryCalendarDayDetails();
+            return id > 0 ? ServerProxy.GetService<IEventLogEntryProxyService>().GetById(id) : null;
+        }
+
+        /// <summary>Opens a dialog; the days are calculated again when it saved (or, with always, in any case).</summary>
+        private void ShowDialog<T>(object parameters, bool always = false) where T : class
+        {
+            object result = null;
+            ((IDialogPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<T>()).ShowDialog(r => result = r, parameters, View);
+            if (always || Equals(result, AddViewDialogResult.Success) || Equals(result, EditViewDialogResult.Success))
+                Recalculate();
         }
 
         public void OnTestCommand()
         {
-            OnRefreshCommand();
+            OnAttendancesListSelectedCommand();
         }
 
         public void OnChangeDateRangeCommand()
         {
-            OnRefreshCommand();
+            Recalculate();
         }
 
         public void OnShowEmployeeCalendarDaysCommand()
         {
-            OnRefreshCommand();
+            _hideCalendarDays = false;
+            FillNavigatorDays();
         }
 
         public void OnShowEmployeeAbsenceDaysCommand()
         {
-            OnRefreshCommand();
+            _hideAbsenceDays = false;
+            FillNavigatorDays();
         }
 
         public void OnHideEmployeeCalendarDaysCommand()
         {
-            OnRefreshCommand();
+            _hideCalendarDays = true;
+            FillNavigatorDays();
         }
 
         public void OnHideEmployeeAbsenceDaysCommand()
         {
-            OnRefreshCommand();
+            _hideAbsenceDays = true;
+            FillNavigatorDays();
         }
 
+        /// <summary>Adds an event of the employee on the selected day; the days are calculated again.</summary>
         public void OnAddEventLogEntryCommand()
         {
-            OnRefreshCommand();
+            DateTime proposed = TypedView.GetSelectedAttendanceTabIndex == 1 ? TypedView.ProposeDateTimeFromHistoryDaysDetails : SelectedDay().AddHours(DateTime.Now.Hour).AddMinutes(DateTime.Now.Minute);
+            ShowDialog<IEventLogEntryAddViewPresenter>(new EventLogEntry { EmployeeID = EntityId, LoggedOn = proposed });
         }
 
         public void OnUpdateEventLogEntryCommand()
         {
-            OnRefreshCommand();
+            EventLogEntry entry = SelectedEvent();
+            if (entry != null)
+                ShowDialog<IEventLogEntryEditViewPresenter>(new EditViewParameters { Id = entry.ID });
         }
 
+        /// <summary>Deletes the selected event after confirmation; it no longer counts.</summary>
         public void OnDeleteEventLogEntryCommand()
         {
-            OnDeleteCommand();
+            EventLogEntry entry = SelectedEvent();
+            if (entry == null || !Services.GetService<IViewLoader>().QueryConfirmation(string.Format("Usunąć zdarzenie {0} z {1:g}?", entry.EventTypeName, entry.LoggedOn), "Usuwanie"))
+                return;
+            ServerProxy.GetService<IEventLogEntryProxyService>().Delete(entry, false, false);
+            Recalculate();
         }
 
         public void OnAcceptCommand()
         {
-            OnRefreshCommand();
+            DecideEvent(AcceptanceStatusType.Accepted);
         }
 
+        /// <summary>A rejected event no longer counts in the work history.</summary>
         public void OnRejectCommand()
         {
-            OnRefreshCommand();
+            DecideEvent(AcceptanceStatusType.Rejected);
         }
 
+        private void DecideEvent(AcceptanceStatusType status)
+        {
+            EventLogEntry entry = SelectedEvent();
+            if (entry == null)
+                return;
+            entry.AcceptanceStatus = (int)status;
+            entry.AcceptanceStatusDisplayName = status.DisplayName();
+            ServerProxy.GetService<IEventLogEntryProxyService>().Update(entry);
+            Recalculate();
+        }
+
+        /// <summary>Transforms the selected day's overtime in the transform dialog.</summary>
         public void OnTransformCommand()
         {
-            OnRefreshCommand();
+            int[] ids = DayOvertimes().Select(o => o.ID).ToArray();
+            if (ids.Length > 0)
+                ShowDialog<IOvertimeTransformViewPresenter>(ids);
         }
 
+        /// <summary>Puts the selected day's overtime back to waiting for acceptance, untransformed.</summary>
         public void OnRestoreCommand()
         {
-            OnRefreshCommand();
+            foreach (EmployeeOvertime overtime in DayOvertimes())
+            {
+                overtime.CurrentAttendanceTypeID = null;
+                overtime.CurrentAttendanceTypeDisplayName = null;
+                Overtime.OvertimeListViewPresenter.SetStatus(overtime, AcceptanceStatusType.Pending, CurrentOperator?.UserFriendlyName);
+                ServerProxy.GetService<IEmployeeOvertimeProxyService>().Update(overtime);
+            }
+            Recalculate();
         }
 
+        /// <summary>The stored overtime of the employee on the selected day (taken from the work history when not stored yet).</summary>
+        private IList<EmployeeOvertime> DayOvertimes()
+        {
+            DateTime day = SelectedDay();
+            IEmployeeOvertimeProxyService proxy = ServerProxy.GetService<IEmployeeOvertimeProxyService>();
+            List<EmployeeOvertime> stored = proxy.GetAll().Where(o => o.EmployeeID == EntityId && o.DayDate.Date == day).ToList();
+            if (stored.Count > 0)
+                return stored;
+            Domain.Entities.Employee employee = ServerProxy.GetService<IEmployeeProxyService>().GetById(EntityId.Value);
+            foreach (EmployeeOvertime overtime in new TaWorkHistoryService().CalculateOvertimes(ServerProxy, EntityId.Value, day, day))
+            {
+                overtime.EmployeeDisplayName = employee?.UserFriendlyName;
+                overtime.EmployeeDisplayGroupName = employee?.GroupDisplay;
+                Overtime.OvertimeListViewPresenter.SetStatus(overtime, AcceptanceStatusType.Pending, null);
+                overtime.StatusUpdatedDate = null;
+                proxy.Add(overtime);
+                stored.Add(overtime);
+            }
+            return stored;
+        }
+
+        /// <summary>Opens the absence days dialog on the range, with the selected day marked.</summary>
         public void OnAddEmployeeAbsenceCommand()
         {
-            OnRefreshCommand();
+            OpenAbsenceDays();
+        }
+
+        public override void OnEditCommand()
+        {
+            OpenAbsenceDays();
+        }
+
+        private void OpenAbsenceDays()
+        {
+            if (EntityId == null)
+                return;
+            ShowDialog<IEmployeeAbsenceDayEditViewPresenter>(new EmployeeAbsenceDayEditViewParameters { EmployeeID = EntityId.Value, From = _from, To = _to, SelectedDay = SelectedDay() }, true);
         }
 
         public void OnEditEmployeeAbsenceCommand()
         {
-            OnEditCommand();
+            OpenAbsenceDays();
         }
 
+        /// <summary>Removes the absence from the selected day after confirmation.</summary>
         public void OnDeleteEmployeeAbsenceCommand()
         {
-            OnDeleteCommand();
+            DateTime day = SelectedDay();
+            if (EntityId == null || !Services.GetService<IViewLoader>().QueryConfirmation(string.Format("Usunąć nieobecność z dnia {0:dd.MM.yyyy}?", day), "Usuwanie"))
+                return;
+            EmployeeAbsenceDayEditViewPresenter.Unassign(ServerProxy.GetService<IEmployeeAbsenceProxyService>(), EntityId.Value, new[] { day });
+            Recalculate();
         }
 
         public void OnSelectedEventLogEntryChangedCommand()
         {
-            OnRefreshCommand();
+            EventLogEntry entry = SelectedEvent();
+            if (entry != null && TypedView.EventLogEntryDetailsView != null)
+                TypedView.EventLogEntryDetailsView.FillControls(entry);
         }
 
+        /// <summary>The event log tab shows the employee's events of the range.</summary>
         public void OnEventLogListSelectedCommand()
         {
-            OnRefreshCommand();
+            if (TypedView.EventLogEntryListView != null && _from != default(DateTime))
+                TypedView.EventLogEntryListView.FillControls(EmployeeEvents());
         }
 
         public void OnAttendancesListSelectedCommand()
         {
-            OnRefreshCommand();
+            if (_history != null)
+                TypedView.FillCalculationResults(_history);
         }
 
         public void OnReportButtonClickCommand()
@@ -151,9 +326,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             OnRefreshCommand();
         }
 
+        /// <summary>Opens the revise dialog for the selected day's definition.</summary>
         public void OnReviseCurrentDefinitionCommand()
         {
-            OnRefreshCommand();
+            DateTime day = SelectedDay();
+            EmployeeCalendarDay calendarDay = _history?.InputEmployeeCalendarDays.FirstOrDefault(d => d.Date.Date == day);
+            if (calendarDay != null)
+                ShowDialog<IReviseWorkHistoryDayViewPresenter>(calendarDay);
         }
 
         public void OnMakeSnapshotCommand()
@@ -163,27 +342,45 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
 
         public void OnShowSelectedDayCommand()
         {
-            OnRefreshCommand();
+            ShowDay(SelectedDay());
         }
 
+        /// <summary>The day clicked in the navigator is shown in the work history lists.</summary>
         public void OnNavigatorCalendatDataClikCommand()
         {
-            OnRefreshCommand();
+            if (TypedView.NavigatorSelectedDate != null)
+                ShowDay(TypedView.NavigatorSelectedDate.Value);
         }
 
+        private void ShowDay(DateTime day)
+        {
+            TypedView.DateToView = day;
+            TypedView.SetRowsToSelectedDate(day);
+            TypedView.SelectSummaryRowByDate(day);
+        }
+
+        /// <summary>The day details show or hide the events outside the day's definition.</summary>
         public void OnShowHideEventsUnderDefinitionClikCommand()
         {
-            OnRefreshCommand();
+            if (_history != null)
+                TypedView.FillCalculationResults(_history);
         }
 
+        /// <summary>The range the view chose becomes the shown one.</summary>
         public void OnSaveSelectedDate()
         {
-            OnRefreshCommand();
+            if (TypedView.SetDateTimeRange && TypedView.DateTimeRangeTo >= TypedView.DateTimeRangeFrom)
+            {
+                _from = TypedView.DateTimeRangeFrom.Date;
+                _to = TypedView.DateTimeRangeTo.Date;
+            }
         }
 
         public void OnEventLogEntryListViewFocusedRowChanged()
         {
-            OnRefreshCommand();
+            EventLogEntry entry = TypedView.EventLogEntryListView?.GetSelectedRow();
+            if (entry != null && TypedView.EventLogEntryDetailsView != null)
+                TypedView.EventLogEntryDetailsView.FillControls(entry);
         }
     }
 }

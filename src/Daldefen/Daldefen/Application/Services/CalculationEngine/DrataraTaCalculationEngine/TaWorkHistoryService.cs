@@ -7,6 +7,7 @@ using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResul
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults.ReportCenterTypes.Common;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Infrastructure.TimeAndAttendance.WorkHistory;
 
 namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine
@@ -42,6 +43,14 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 .SelectMany(c => c.CalendarDays).Where(d => d.Date.Date >= from.Date && d.Date.Date <= to.Date)
                 .Select(d => new EmployeeCalendarDay { EmployeeID = employeeId, ID = d.ID, Date = d.Date, Color = d.Color, IsHoliday = d.IsHoliday, CalendarDayTypeID = d.CalendarDayTypeID,
                     CalendarDayType = d.CalendarDayType ?? dayTypes.FirstOrDefault(t => t.ID == d.CalendarDayTypeID) }).ToList();
+            var revisions = proxy.GetService<IEmployeeCalendarDayRevisionProxyService>().GetAll().Where(r => r.EmployeeID == employeeId).ToList();
+            foreach (var day in days)
+            {
+                var revision = revisions.FirstOrDefault(r => r.Date.Date == day.Date.Date);
+                day.CorrectedDayDefBegin = revision?.CorrectedDayDefBegin;
+                day.CorrectedDayDefEnd = revision?.CorrectedDayDefEnd;
+                day.CorrectedComment = revision?.CorrectedComment;
+            }
             var absenceDays = proxy.GetService<IEmployeeAbsenceProxyService>().GetAll().Where(a => a.EmployeeID == employeeId)
                 .SelectMany(a => Enumerable.Range(0, Math.Max(0, (a.DateTo.Date - a.DateFrom.Date).Days + 1)).Select(i => new EmployeeAbsenceDay
                     { EmployeeID = employeeId, Date = a.DateFrom.Date.AddDays(i), AbsenceTypeID = a.AbsenceTypeID, AbsenceType = a.AbsenceType ?? types.OfType<AbsenceType>().FirstOrDefault(t => t.ID == a.AbsenceTypeID) }))
@@ -94,7 +103,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 Holidays = calendarDays.Where(d => d.IsHoliday || d.CalendarDayType?.IsHoliday() == true).Select(d => new TaHoliday { HolidayDate = d.Date.Date }).ToList(),
                 EventsList = events.Where(e => e.LoggedOn != null).Select(e => new TaEvent
                 {
-                    EventID = e.ID, AnEmployee = taEmployee, EventDate = e.LoggedOn.Value, IsDeleted = e.IsDeleted,
+                    EventID = e.ID, AnEmployee = taEmployee, EventDate = e.LoggedOn.Value, IsDeleted = e.IsDeleted || e.AcceptanceStatus == (int)AcceptanceStatusType.Rejected,
                     TaType = new TaEventType { EventTypeId = e.EventTypeID ?? 0, EventCode = e.EventTypeCode, EventName = e.EventTypeName }
                 }).ToList(),
                 Absences = absenceDays.Select(a => new TaAbsence { AbsenceDate = a.Date.Date, AttendanceType = TypeOf(a.AbsenceTypeID) ?? ToPeriod(a.AbsenceType), Name = a.AbsenceType?.Name }).Where(a => a.AttendanceType != null).ToList(),
@@ -190,7 +199,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 WorkDayDate = date, DayDefinitionId = t.ID, Code = t.Code, Name = t.Name, ColorCode = t.Color,
                 WorkDayType = day.IsHoliday || kind == CalendarDayType.CalendarDayTypeEnum.Holiday ? TaWorkDayType.Holiday : kind == CalendarDayType.CalendarDayTypeEnum.Work ? TaWorkDayType.WorkDay : TaWorkDayType.DayOff,
                 WorkingTimeType = new[] { TaWorkingTimeType.Fixed, TaWorkingTimeType.NonStandard, TaWorkingTimeType.Flexible, TaWorkingTimeType.Shift }[Math.Min(work.Type, (byte)3)],
-                DayDefBegin = At(date.AddDays(t.DayDefBeginOffset), t.DayDefBegin), DayDefEnd = At(date.AddDays(t.DayDefEndOffset), t.DayDefEnd),
+                DayDefBegin = day.CorrectedDayDefBegin ?? At(date.AddDays(t.DayDefBeginOffset), t.DayDefBegin), DayDefEnd = day.CorrectedDayDefEnd ?? At(date.AddDays(t.DayDefEndOffset), t.DayDefEnd),
                 StartWork = At(DummyDate, work.From), EndWork = At(DummyDate, work.To),
                 WorkHoursNorm = work.DailyHoursLimit?.ToTimeSpan() ?? (work.From != null && work.To != null ? TimeSpan.FromMinutes(((work.To.TotalMinutes - work.From.TotalMinutes) % 1440 + 1440) % 1440) : TimeSpan.Zero),
                 NumberOfShifts = work.Type == (byte)WorkTimeType.Shifts ? work.ShiftNumber : 0, BegFirstShiftDate = At(date, work.FirstShiftStartTime),

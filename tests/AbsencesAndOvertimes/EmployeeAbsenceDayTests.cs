@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDay;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReviseWorkHistoryDay;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+using static Daldefen.Tests.AbsencesAndOvertimes.WorkDaySeed;
+
+namespace Daldefen.Tests.AbsencesAndOvertimes;
+
+/// <summary>The employee's work-history screen and its absence-days and revise-day dialogs, with their real views.</summary>
+public class EmployeeAbsenceDayTests
+{
+    [Test]
+    public void AbsenceDaysAreAssignedAndTakenOffAndTheDayDefinitionRevised()
+    {
+        var ld = new Loader();
+        var px = AbsenceRequestTests.Start(ld, "daldefen_i11_absenceday", out var pm);
+        int employee = Add(px);
+        ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
+        pm.AddPresenterCreator<IEmployeeAbsenceDayDetailsViewPresenter>(EmployeeAbsenceDayDetailsViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback);
+        var details = (EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>();
+        var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
+        details.View = view;
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        details.ShowEntity(employee);
+        (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
+        details.OnChangeDateRangeCommand();
+        Assert.That(view.SelectedRowFromHistoryListOfDays.WorkDayDate, Is.EqualTo(Day));
+
+        details.OnAddEmployeeAbsenceCommand();
+        Assert.That(px.GetService<IEmployeeAbsenceProxyService>().GetAll().Select(a => (a.DateFrom.Day, a.DateTo.Day, a.AbsenceTypeID, a.Description)),
+            Is.EquivalentTo(new[] { (2, 2, ld.TypeId, ""), (4, 4, ld.TypeId, "") }), "2-4 March assigned, then the 3rd taken off");
+
+        details.OnReviseCurrentDefinitionCommand();
+        Assert.That(ld.ReviseErrors, Is.EqualTo(1), "the end before the begin is refused");
+        var revision = px.GetService<IEmployeeCalendarDayRevisionProxyService>().GetAll().Single();
+        Assert.That((revision.EmployeeID, revision.Date, revision.CorrectedDayDefBegin, revision.CorrectedDayDefEnd, revision.CorrectedComment),
+            Is.EqualTo((employee, Day, Day.AddHours(6), Day.AddHours(17), "wyjazd")));
+    }
+
+    class Loader : TestViewLoader
+    {
+        public int TypeId, ReviseErrors;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            DialogResultCallback = callback;
+            dynamic view = Activator.CreateInstance(p is EmployeeAbsenceDayEditViewPresenter ? typeof(EmployeeAbsenceDayEditView) : typeof(ReviseWorkHistoryDayView));
+            p.View = view;
+            var events = (IEditViewEvents)p;
+            if (p is EmployeeAbsenceDayEditViewPresenter)
+            {
+                ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+                view.SelectDays(new List<DateTime> { Day, Day.AddDays(1), Day.AddDays(2) });
+                var types = view.Controls.Find("EmployeeAbsenceDayEditControl", true)[0].GridViewAbsenceTypes;
+                types.FocusedRowHandle = types.LocateByValue("ID", TypeId);
+                AnswerNextDialog();
+                view.Controls.Find("btnAssignToSelectedDates", true)[0].PerformClick();
+                view.Controls.Find("DateNavigator", true)[0].Selection.Clear();
+                view.SelectDays(new List<DateTime> { Day.AddDays(1) });
+                view.Controls.Find("btnDeleteAssigned", true)[0].PerformClick();
+            }
+            else
+            {
+                events.OnLoaded();
+                view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(18);
+                view.Controls.Find("dateEditDefTo", true)[0].EditValue = Day.AddHours(17);
+                events.OnOkCommand();
+                ReviseErrors = ((dynamic)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DataEntryView).GetField("errorProvider", (System.Reflection.BindingFlags)36).GetValue(view)).GetControlsWithError().Length;
+                view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(6);
+                view.Controls.Find("memoDescription", true)[0].Text = "wyjazd";
+            }
+            events.OnOkCommand();
+        }
+
+        DialogResultCallback DialogResultCallback;
+
+        public override void CloseViewDialog(object result) => DialogResultCallback(result);
+
+        /// <summary>Confirms the modal dialog that opens next (the absence comment) with OK.</summary>
+        static void AnswerNextDialog()
+        {
+            const string winForms = ", System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
+            dynamic timer = Activator.CreateInstance(Type.GetType("System.Windows.Forms.Timer" + winForms));
+            timer.Interval = 300;
+            timer.Tick += new EventHandler((s, e) =>
+            {
+                foreach (dynamic form in (System.Collections.IEnumerable)Type.GetType("System.Windows.Forms.Application" + winForms).GetProperty("OpenForms").GetValue(null))
+                    if (form.Modal)
+                    {
+                        timer.Stop();
+                        form.DialogResult = (dynamic)Enum.ToObject(Type.GetType("System.Windows.Forms.DialogResult" + winForms), 1);
+                        return;
+                    }
+            });
+            timer.Start();
+        }
+    }
+}
