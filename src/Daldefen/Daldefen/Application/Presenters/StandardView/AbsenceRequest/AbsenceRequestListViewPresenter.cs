@@ -11,6 +11,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using global::Utils.ResourceManager;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AbsenceRequestListViewPresenter : ListViewPresenter<IAbsenceRequestListView, CheckableEmployeeAbsenceRequest>, IAbsenceRequestListViewPresenter, IAbsenceRequestListViewEvents
@@ -59,6 +60,29 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         {
             Proxy.Delete(entity, false, false);
             return true;
+        }
+
+        public override void LocalizeView()
+        {
+            TypedView.GridColumnWhoCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeWhoGridColumnCaption;
+            TypedView.GridColumnGroupCaption = ApplicationControls.CommonColumns_DepartmentGridColumnCaption;
+            TypedView.GridColumnAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_AbsenceTypeGridColumnCaption;
+            TypedView.GridColumnEmployeeAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeAbsenceTypeGridColumnCaption;
+            TypedView.GridColumnStartDateCaption = ApplicationControls.CommonColumns_StartDateGridColumnCaption;
+            TypedView.GridColumnEndDateCaption = ApplicationControls.CommonColumns_EndDateGridColumnCaption;
+            TypedView.GridColumnStatusCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusGridColumnCaption;
+            TypedView.GridColumnStatusUpdatedByOperatorDisplayNameCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusUpdatedByOperatorGridColumnCaption;
+            TypedView.GridColumnStatusUpdatedDateCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusUpdatedDateGridColumnCaption;
+            TypedView.GridColumnCheckedCaption = ApplicationControls.Votes_ListView_CheckedGridColumnCaption;
+            TypedView.GridColumnCommentCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_CommentGridColumnCaption;
+            TypedView.ButtonAcceptText = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.ButtonRejectText = ApplicationControls.Votes_ListView_ToolbarReject;
+            TypedView.ButtonCheckUncheckAllText = ApplicationControls.Votes_ListView_ToolbarCheckAll;
+            TypedView.ButtonDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_NotSpecified;
+            TypedView.ToolbarButtonSelectDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_SelectCustomRange;
+            TypedView.DateRangeSelectTitle = ApplicationControls.EmployeeAbsenceDayReset_DateRange_Caption;
+            TypedView.DateRangeSelectButtonOKText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonOKText;
+            TypedView.DateRangeSelectButtonCancelText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonCancelText;
         }
 
         /// <summary>

@@ -36,5 +36,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         {
             return CreatePresenter<IAbsenceRequestDetailsViewPresenter>();
         }
+
+        private IAbsenceRequestCalendarDetailsViewPresenter _calendarPresenter;
+
+        /// <summary>
+        /// Beside the details, the calendar shows the selected request's employee's days.
+        /// </summary>
+        protected override void ShowSelectedDetails()
+        {
+            base.ShowSelectedDetails();
+            if (_calendarPresenter == null && TypedView.CalendarDetailsView != null)
+            {
+                _calendarPresenter = CreatePresenter<IAbsenceRequestCalendarDetailsViewPresenter>();
+                _calendarPresenter.View = TypedView.CalendarDetailsView;
+            }
+
+            _calendarPresenter?.ShowRequest(ListPresenter?.SelectedRowId);
+        }
+
+        public override void Dispose()
+        {
+            _calendarPresenter?.Dispose();
+            base.Dispose();
+        }
     }
 }

@@ -38,6 +38,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
         private IEmployeeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeOvertimeProxyService>();
 
+        public override void LocalizeView()
+        {
+            TypedView.LabelWho = "Pracownik";
+            TypedView.LabelGroup = "Dział";
+            TypedView.LabelCurrentAttendanceType = "Przekształć na";
+            TypedView.LabelDayDate = "Dzień";
+            TypedView.LabelStartDate = "Od";
+            TypedView.LabelEndDate = "Do";
+            TypedView.LabelComment = "Komentarz";
+        }
+
         public override void FillView()
         {
             TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IAttendanceTypeBaseProxyService>().GetAll());
