@@ -5,5 +5,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     public interface IResearchTerminalListViewPresenter : IViewPresenter, IDialogPresenter
     {
+        Dratara.Daldefen.Domain.Entities.CheckableTerminal SelectedTerminal { get; }
     }
 }

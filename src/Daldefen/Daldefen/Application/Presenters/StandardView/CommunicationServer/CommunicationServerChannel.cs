@@ -79,6 +79,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         }
 
         /// <summary>
+        /// Sends the command to the registered communication servers in turn (the terminals are
+        /// theirs); the first acknowledgement, or null when no server answered.
+        /// </summary>
+        public static string SendToAnyServer(IServiceProvider services, string command)
+        {
+            foreach (CommunicationServer server in services.GetService<IServerProxy>().GetService<Dratara.Daldefen.Application.Services.Data.ICommunicationServerProxyService>().GetAll())
+            {
+                try
+                {
+                    string reply = Task.Run(() => Manager(services).SendCommand(Info(server.ServiceAddress, server.ServicePort, server.SecurityMode), command)).Result;
+                    if (reply.StartsWith("OK", StringComparison.Ordinal))
+                        return reply;
+                }
+                catch (AggregateException)
+                {
+                    // This server doesn't answer: the next one is asked.
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Finds the servers on the network and lets the user pick one; returns its address and
         /// port, or null when none answered (the view says so) or none was picked.
         /// </summary>

@@ -41,6 +41,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         {
             return new Terminal
             {
+                TerminalType = (int)Common.TerminalTypes.DaldefenPointAccessMATRIXSmall,
                 Name = TypedView.FullName,
                 TerminalTAID = TypedView.TerminalTAID,
                 IsActive = TypedView.IsActive,

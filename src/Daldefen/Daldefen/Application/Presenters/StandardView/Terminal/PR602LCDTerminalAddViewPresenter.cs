@@ -33,7 +33,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public override void FillView()
         {
-            TypedView.SetDefaultValues(new Terminal());
+            TypedView.FillDictionaries(new List<LineFunction>(), new List<LineFunction>(), new System.Data.DataTable(), new System.Data.DataTable(),
+                Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll(), TerminalDictionaries.CommunicationTypes());
+            TypedView.SetDefaultValues(new Terminal { CommunicationType = TerminalDictionaries.TcpIp });
         }
 
         protected override Terminal ReadEntity()
@@ -51,6 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
                 CommunicationSerialPortNumber = TypedView.CommunicationSerialPortNumber,
                 CommunicationType = TypedView.CommunicationType,
                 WinterSummerTime = TypedView.WinterSummerTime,
+                TerminalType = (int)Common.TerminalTypes.PR602LCD,
             };
         }
 
@@ -71,12 +74,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public void OnConnectionTest()
         {
-            View.HideInfo();
+            TerminalNetwork.ShowTest(View, TypedView.CommunicationIPAddress, TypedView.CommunicationIPPortNumber);
         }
 
+        /// <summary>
+        /// The terminal picked from those found gives its TAID, address and port; what else was
+        /// typed stays.
+        /// </summary>
         public void OnFindTerminals()
         {
-            View.HideInfo();
+            CheckableTerminal found = TerminalNetwork.FindAndChoose(Services, View);
+            if (found == null)
+                return;
+
+            Terminal terminal = ReadEntity();
+            terminal.TerminalTAID = found.TerminalTAID;
+            terminal.CommunicationType = found.CommunicationType;
+            terminal.CommunicationIPAddress = found.CommunicationIPAddress;
+            terminal.CommunicationIPPortNumber = found.CommunicationIPPortNumber;
+            TypedView.SetDefaultValues(terminal);
         }
     }
 }

@@ -73,12 +73,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public void OnConnectionTest()
         {
-            View.HideInfo();
+            TerminalNetwork.ShowTest(View, TypedView.CommunicationIPAddress, TypedView.CommunicationIPPortNumber);
         }
 
+        /// <summary>
+        /// The terminal picked from those found gives its TAID, address and port; what else was
+        /// edited stays.
+        /// </summary>
         public void OnFindTerminals()
         {
-            View.HideInfo();
+            CheckableTerminal found = TerminalNetwork.FindAndChoose(Services, View);
+            if (found == null || Entity == null)
+                return;
+
+            ReadEntity(Entity);
+            Entity.TerminalTAID = found.TerminalTAID;
+            Entity.CommunicationType = found.CommunicationType;
+            Entity.CommunicationIPAddress = found.CommunicationIPAddress;
+            Entity.CommunicationIPPortNumber = found.CommunicationIPPortNumber;
+            TypedView.FillControls(Entity);
         }
     }
 }

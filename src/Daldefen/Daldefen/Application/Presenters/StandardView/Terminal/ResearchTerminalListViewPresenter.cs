@@ -8,6 +8,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ResearchTerminalListViewPresenter : DialogViewPresenter<IResearchTerminalListView>, IResearchTerminalListViewPresenter, IGroupAssignEmployeeViewEvents
@@ -29,8 +30,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         protected IResearchTerminalListView TypedView => (IResearchTerminalListView)(object)View;
 
+        /// <summary>
+        /// The terminal chosen: the first one checked, otherwise the focused one.
+        /// </summary>
+        public CheckableTerminal SelectedTerminal { get; private set; }
+
+        public override void FillView()
+        {
+            TypedView.FillControls(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes(), (Parameters as List<CheckableTerminal>) ?? new List<CheckableTerminal>());
+            TypedView.InitColumns();
+        }
+
         public virtual void OnOkCommand()
         {
+            SelectedTerminal = ((Parameters as List<CheckableTerminal>) ?? new List<CheckableTerminal>()).FirstOrDefault(t => t.Selected) ?? TypedView.GetSelectedRow();
+            if (SelectedTerminal == null)
+            {
+                View.ShowWarning(StandardViewLocalization.NothingSelectedText);
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 

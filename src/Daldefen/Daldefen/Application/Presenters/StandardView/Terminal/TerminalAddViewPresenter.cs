@@ -41,6 +41,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         {
             return new Terminal
             {
+                TerminalType = (int)Common.TerminalTypes.PR602_PR602D_PR602L,
                 Name = TypedView.FullName,
                 TerminalTAID = TypedView.TerminalTAID,
                 IsActive = TypedView.IsActive,

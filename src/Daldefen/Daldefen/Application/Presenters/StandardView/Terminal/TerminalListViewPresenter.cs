@@ -10,6 +10,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Application.Views.Core;
+    using Dratara.Daldefen.Application.Presenters.StandardView.Common;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class TerminalListViewPresenter : ListViewPresenter<ITerminalListView, Terminal>, ITerminalListViewPresenter, ITerminalListViewEvents
@@ -46,14 +49,58 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
             TypedView.FillControls(entities);
         }
 
-        protected override IAddViewPresenter CreateAddViewPresenter()
+        /// <summary>
+        /// The list shows the work mode's columns and commands, and the names of the types.
+        /// </summary>
+        protected override void SetView(IBaseView view)
         {
-            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ITerminalAddViewPresenter>();
+            base.SetView(view);
+            if (view == null)
+                return;
+
+            TypedView.FillWorkMode(Services.GetService<IServerProxy>().GetService<ISystemParametersService>().GetWorkModeByName(SystemParameters.RCPMASTER_APP_WORK_MODE));
+            TypedView.FillDictionaries(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes());
         }
 
+        /// <summary>
+        /// The user chooses the kind of terminal first (as the terminals' tree asks): a PR602LCD,
+        /// a DALDEFEN Point or another terminal, each with its own add dialog.
+        /// </summary>
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            ITeminalTypeSelectorViewPresenter selector = presenterManager.CreatePresenterInstance<ITeminalTypeSelectorViewPresenter>();
+            object result = null;
+            selector.ShowDialog(r => result = r, null, View);
+            if (!(result is EditViewDialogResult) || (EditViewDialogResult)result != EditViewDialogResult.Success)
+                return null;
+
+            switch (selector.View.SelectedWorkMode)
+            {
+                case 0:
+                    return presenterManager.CreatePresenterInstance<IPR602LCDTerminalAddViewPresenter>();
+                case 1:
+                    return presenterManager.CreatePresenterInstance<IRCPPointTerminalAddViewPresenter>();
+                default:
+                    return presenterManager.CreatePresenterInstance<ITerminalAddViewPresenter>();
+            }
+        }
+
+        /// <summary>
+        /// Each kind of terminal is edited in its own dialog.
+        /// </summary>
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ITerminalEditViewPresenter>(id.ToString());
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            switch ((TerminalTypes?)Proxy.GetById(id)?.TerminalType)
+            {
+                case TerminalTypes.PR602LCD:
+                    return presenterManager.CreatePresenterInstance<IPR602LCDTerminalEditViewPresenter>(id.ToString());
+                case TerminalTypes.DaldefenPointAccessMATRIXSmall:
+                    return presenterManager.CreatePresenterInstance<IRCPPointTerminalEditViewPresenter>(id.ToString());
+                default:
+                    return presenterManager.CreatePresenterInstance<ITerminalEditViewPresenter>(id.ToString());
+            }
         }
 
         protected override bool DeleteEntity(Terminal entity)
@@ -69,27 +116,57 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public void OnSendConfigurationToAllCommand()
         {
-            OnRefreshCommand();
+            Communicate(Proxy.GetAll(), OperationType.Send);
         }
 
         public void OnReadEventsFromAllTerminalsCommand()
         {
-            OnRefreshCommand();
+            Communicate(Proxy.GetAll(), OperationType.Read);
         }
 
+        /// <summary>
+        /// Asks for the date range, then the communication server reads those events again.
+        /// </summary>
         public void OnRecoverRemovedEventsFromSelectedTerminalCommand()
         {
-            OnDeleteCommand();
+            Terminal terminal = SelectedTerminal();
+            if (terminal == null)
+                return;
+
+            IRecoveryEventsViewPresenter presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRecoveryEventsViewPresenter>();
+            object result = null;
+            presenter.ShowDialog(r => result = r, terminal, View);
+            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+                View.ShowInfo(string.Format(TerminalLocalization.RecoveryRequestedText, terminal.Name));
         }
 
         public void OnSendConfigurationToSelectedTerminalCommand()
         {
-            OnRefreshCommand();
+            Terminal terminal = SelectedTerminal();
+            if (terminal != null)
+                Communicate(new[] { terminal }, OperationType.Send);
         }
 
         public void OnReadEventsFromSelectedTerminalCommand()
         {
-            OnRefreshCommand();
+            Terminal terminal = SelectedTerminal();
+            if (terminal != null)
+                Communicate(new[] { terminal }, OperationType.Read);
+        }
+
+        private Terminal SelectedTerminal()
+        {
+            return SelectedRowId == null ? null : Proxy.GetById(SelectedRowId.Value);
+        }
+
+        /// <summary>
+        /// The communication dialog sends the configuration to, or reads the events of, the
+        /// terminals that take commands (main terminals, not additional ones).
+        /// </summary>
+        private void Communicate(IEnumerable<Terminal> terminals, OperationType operation)
+        {
+            ITerminalCommunicationChannelViewPresenter presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ITerminalCommunicationChannelViewPresenter>();
+            presenter.ShowDialog(r => { }, new TerminalCommunicationChannelViewParameters { Terminals = terminals.Where(t => !t.IsAdditional).ToList(), OperationType = operation }, View);
         }
     }
 }

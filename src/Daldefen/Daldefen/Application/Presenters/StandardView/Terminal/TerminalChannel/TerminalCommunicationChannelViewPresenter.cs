@@ -2,7 +2,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal.Terminal
 {
     using System;
     using System.Collections.Generic;
+    using System.Drawing;
     using System.Linq;
+    using System.Threading.Tasks;
+    using Dratara.Daldefen.Application.Presenters.StandardView.Common;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer;
+    using Dratara.Daldefen.Domain.Enumerations;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
@@ -28,6 +33,46 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal.Terminal
         public override short SystemObjectCode => 0;
 
         protected ITerminalCommunicationChannelView TypedView => (ITerminalCommunicationChannelView)(object)View;
+
+        private TerminalCommunicationChannelViewParameters TypedParameters => (TerminalCommunicationChannelViewParameters)Parameters;
+
+        public override void FillView()
+        {
+            TypedView.FillControls(TypedParameters.Terminals, TerminalDictionaries.CommunicationTypes());
+        }
+
+        /// <summary>
+        /// Once the dialog shows, each terminal's command goes to the communication server, and
+        /// the dialog shows how it went.
+        /// </summary>
+        public override void OnLoaded()
+        {
+            base.OnLoaded();
+            Task.Run(() => Process());
+        }
+
+        /// <summary>
+        /// Sends the configuration to, or reads the events of, each terminal through the
+        /// communication server; then the dialog may be closed.
+        /// </summary>
+        public void Process()
+        {
+            bool send = TypedParameters.OperationType == OperationType.Send;
+            foreach (Domain.Entities.Terminal terminal in TypedParameters.Terminals)
+            {
+                if (TypedView.CanceledProcessing)
+                    break;
+
+                string reply = CommunicationServerChannel.SendToAnyServer(Services, (send ? "SEND_CONFIGURATION " : "READ_EVENTS ") + terminal.ID);
+                TypedView.UpdateConnectionStatus(terminal.ID, reply != null);
+                TypedView.UpdateTerminalProgress(terminal.ID, 100);
+                if (reply == null)
+                    TypedView.UpdateTerminalConnectionLogInfo(terminal.ID, TerminalLocalization.NoServerAnsweringText, Color.Red);
+                else
+                    TypedView.UpdateTerminalConnectionLogInfo(terminal.ID, send ? TerminalLocalization.ConfigurationSentText : string.Format(TerminalLocalization.EventsReadText, reply.Split(' ').Last()), Color.Green);
+            }
+            TypedView.SetCloseButtonAsActive();
+        }
 
         public void OnCloseCommand()
         {

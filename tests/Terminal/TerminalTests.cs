@@ -1,0 +1,127 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Terminal;
+using Dratara.Daldefen.Application.Presenters.StandardView.Terminal.TerminalChannel;
+using Dratara.Daldefen.Application.Services.Data;
+using TerminalEntity = Dratara.Daldefen.Domain.Entities.Terminal;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Terminals;
+
+/// <summary>
+/// A PR602LCD terminal found on the network (stubs/Terminal), tested and added through its real
+/// dialog; its events read through the communication server (stubs/CommunicationServer).
+/// </summary>
+[TestFixture]
+public class TerminalTests
+{
+    Process _terminal, _server;
+
+    static int FreePort()
+    {
+        var l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    static Process Stub(string exe, string args)
+    {
+        var p = Process.Start(new ProcessStartInfo("mono", Path.Combine(TestContext.CurrentContext.TestDirectory, exe) + " " + args) { UseShellExecute = false, RedirectStandardOutput = true });
+        p.StandardOutput.ReadLine();
+        return p;
+    }
+
+    [TearDown]
+    public void Stop()
+    {
+        _terminal?.Kill();
+        _server?.Kill();
+    }
+
+    [Test]
+    public void FoundTerminal_AnswersTheTest_IsAddedAsPR602LCD_ItsEventsAreRead()
+    {
+        int terminalPort = FreePort(), serverPort = FreePort();
+        _terminal = Stub("Terminal.exe", terminalPort + " T0042 Portiernia");
+        _server = Stub("CommunicationServer.exe", serverPort + " daldefen_i12_term");
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService = new Dratara.Daldefen.Application.Services.Images.DaldefenImageService(new Dratara.Application.Services.LookAndFeel.LookAndFeelService());
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i12_term")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var proxy = sc.GetService<IServerProxy>();
+        proxy.GetService<ICommunicationServerProxyService>().Add(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "S", ServiceAddress = "127.0.0.1", ServicePort = serverPort });
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IPR602LCDTerminalAddViewPresenter>(PR602LCDTerminalAddViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IResearchTerminalListViewPresenter>(ResearchTerminalListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<ITerminalCommunicationChannelViewPresenter>(TerminalCommunicationChannelViewPresenter.PresenterCreatorCallback);
+
+        var add = (PR602LCDTerminalAddViewPresenter)pm.CreatePresenterInstance<IPR602LCDTerminalAddViewPresenter>();
+        dynamic view = Show(add, new PR602LCDTerminalAddView());
+        add.FillView();
+        view.Controls.Find("txtName", true)[0].EditValue = "Wejście główne";
+        add.OnFindTerminals();
+        Assert.That(view.Controls.Find("textTaid", true)[0].Text, Is.EqualTo("T0042"));
+        add.OnConnectionTest();
+        Assert.That(view.Controls.Find("lblError", true)[0].Text, Is.EqualTo($"Terminal T0042 (127.0.0.1:{terminalPort}) odpowiada."));
+        add.OnOkCommand();
+        TerminalEntity saved = proxy.GetService<ITerminalProxyService>().GetById(add.AddedRowId);
+        Assert.That((saved.Name, saved.TerminalTAID, saved.TerminalType, saved.CommunicationIPPortNumber), Is.EqualTo(("Wejście główne", "T0042", 2, terminalPort)));
+
+        _terminal.Kill();
+        _terminal = null;
+        add.OnConnectionTest();
+        Assert.That(view.Controls.Find("lblError", true)[0].Text, Does.Contain("nie odpowiada"));
+
+        var channel = (TerminalCommunicationChannelViewPresenter)pm.CreatePresenterInstance<ITerminalCommunicationChannelViewPresenter>();
+        channel.ShowDialog(r => { }, new Dratara.Daldefen.Application.Presenters.StandardView.Common.TerminalCommunicationChannelViewParameters { Terminals = new() { saved }, OperationType = Dratara.Daldefen.Domain.Enumerations.OperationType.Read });
+        Assert.That(saved.CommunicationLogMessage.Single().Item1, Is.EqualTo("Odczytano zdarzeń: 0."));
+    }
+
+    static object Show(IViewPresenter p, object view)
+    {
+        p.View = (IView)view;
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        return view;
+    }
+
+    class Loader : TestViewLoader
+    {
+        DialogResultCallback _callback;
+
+        public override void CloseViewDialog(object result) => _callback(result);
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            _callback = callback;
+            if (p is ResearchTerminalListViewPresenter research)
+            {
+                Show(research, new ResearchTerminalListView());
+                research.FillView();
+                ((dynamic)research).Parameters[0].Selected = true;
+                research.OnOkCommand();
+            }
+            else if (p is TerminalCommunicationChannelViewPresenter channel)
+            {
+                Show(channel, new Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.SpecificForms.TerminalCommunicationChannelView());
+                channel.FillView();
+                channel.Process();
+            }
+        }
+    }
+}
