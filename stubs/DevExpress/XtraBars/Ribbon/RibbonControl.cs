@@ -221,12 +221,13 @@ namespace DevExpress.XtraBars.Ribbon
                 foreach (var page in Pages.Where(p => p.Visible))
                 {
                     var tab = new TabPage(page.Text) { Tag = page, BackColor = SystemColors.Control };
-                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = false, Padding = new System.Windows.Forms.Padding(2) };
+                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Padding = new System.Windows.Forms.Padding(2) };
                     flow.Resize += (s, e) =>
                     {
                         foreach (Control box in flow.Controls)
                         {
-                            box.Height = Math.Max(40, flow.ClientSize.Height - 6);
+                            // Room is kept for the scroll bar that shows the groups beyond the right edge.
+                            box.Height = Math.Max(40, flow.Height - flow.Padding.Vertical - SystemInformation.HorizontalScrollBarHeight - 2);
                         }
                     };
                     foreach (var group in page.Groups.Where(g => g.Visible))
@@ -326,7 +327,8 @@ namespace DevExpress.XtraBars.Ribbon
             var form = FindForm();
             if (form != null)
             {
-                form.Text = string.IsNullOrEmpty(_applicationDocumentCaption) ? _applicationCaption : _applicationDocumentCaption + " - " + _applicationCaption;
+                form.Text = string.IsNullOrEmpty(_applicationDocumentCaption) ? _applicationCaption
+                    : string.IsNullOrEmpty(_applicationCaption) ? _applicationDocumentCaption : _applicationDocumentCaption + " - " + _applicationCaption;
             }
         }
 

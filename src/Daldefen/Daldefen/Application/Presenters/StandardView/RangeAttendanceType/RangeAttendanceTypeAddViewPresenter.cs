@@ -45,6 +45,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
                 Code = TypedView.Code,
                 StartEventTypeID = TypedView.StartEventTypeID,
                 Color = TypedView.Color,
+                IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours,
+                Role = TypedView.IsBrake ? AttendanceTypeRole.Brake : AttendanceTypeRole.None,
                 Description = TypedView.Description,
             };
         }
@@ -56,7 +58,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(RangeAttendanceType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()
