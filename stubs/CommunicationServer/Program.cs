@@ -16,7 +16,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 
-namespace CommunicationServer
+namespace CommunicationServerStandIn
 {
     internal static class Program
     {

@@ -11,7 +11,7 @@ using System.Text;
 using System.Threading;
 using Dratara.Infrastructure.Communication.DaldefenPoint;
 
-namespace Terminal
+namespace TerminalStandIn
 {
     internal static class Program
     {
