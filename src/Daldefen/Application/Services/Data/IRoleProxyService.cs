@@ -21,6 +21,13 @@ namespace Dratara.Application.Services.Data
 
         void Update(Role role);
 
+        /// <summary>The roles given to the operator.</summary>
+        IList<Role> GetByOperatorId(int operatorId);
+
+        void AssignToOperator(int operatorId, int[] roleIds);
+
+        void RemoveFromOperator(int operatorId, int[] roleIds);
+
         void Delete(Role role, bool deleteWithAutoUnlink);
 
         void Delete(Role role, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);

@@ -16,6 +16,11 @@ namespace Dratara.Presentation.WindowsForms.Common
             AddColumnToGrid(GridControlHelper.CreateColumn("Description", 3).Caption(GridColumnDescriptionCaption).Width(350));
         }
 
+        public void FillControls(System.Collections.Generic.IList<Dratara.Domain.Security.Entities.CheckableRole> roles)
+        {
+            DataSource = new System.Collections.Generic.List<Dratara.Domain.Security.Entities.CheckableRole>(roles);
+        }
+
         public string GridColumnNameCaption { get; set; } = "Nazwa";
 
         public string GridColumnDescriptionCaption { get; set; } = "Opis";

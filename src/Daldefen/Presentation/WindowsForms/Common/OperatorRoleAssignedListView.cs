@@ -8,11 +8,16 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// The roles assigned to an operator: assign picks more roles, remove assignment takes the
     /// selected ones away.
     /// </summary>
-    public class OperatorRoleAssignedListView : AssignedListView
+    public class OperatorRoleAssignedListView : AssignedListView, Dratara.Application.Views.StandardView.Common.IOperatorRoleAssignedListView
     {
         public OperatorRoleAssignedListView()
         {
             AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        }
+
+        public void FillControls(Dratara.Domain.Security.Entities.Role[] roles)
+        {
+            DataSource = new System.Collections.Generic.List<Dratara.Domain.Security.Entities.Role>(roles ?? new Dratara.Domain.Security.Entities.Role[0]);
         }
 
         protected override void InitGridColumns()

@@ -33,7 +33,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
 
         protected override IList<Role> GetEntities()
         {
-            return Proxy.GetAll();
+            return FilterId == null ? new List<Role>() : Proxy.GetByOperatorId(FilterId.Value);
         }
 
         protected override Role GetEntityById(int id)
@@ -44,6 +44,14 @@ namespace Dratara.Application.Presenters.StandardView.Common
         protected override void FillControls(Role[] entities)
         {
             TypedView.FillControls(entities.ToArray());
+        }
+
+        protected override bool RemoveAssign(int? ownerId, int[] ids)
+        {
+            if (ownerId == null)
+                return false;
+            Proxy.RemoveFromOperator(ownerId.Value, ids);
+            return true;
         }
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()

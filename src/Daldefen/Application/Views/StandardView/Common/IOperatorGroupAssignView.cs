@@ -5,6 +5,7 @@ namespace Dratara.Application.Views.StandardView.Common
     public interface IOperatorGroupAssignView : IAssignView
     {
         new IOperatorGroupAssignViewEvents EventsHandler { get; set; }
+        void FillControls(System.Collections.Generic.IList<Dratara.Daldefen.Domain.Entities.CheckableGroup> groups);
 
         string GridColumnComment1Caption { get; set; }
 

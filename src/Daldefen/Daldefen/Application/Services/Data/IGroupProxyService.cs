@@ -15,6 +15,13 @@ namespace Dratara.Daldefen.Application.Services.Data
 
         IList<Group> GetAllAssignedToSpecifiedOperatorWithAdditionals(int operatorId);
 
+        /// <summary>The groups assigned to the operator (whatever its scope).</summary>
+        IList<Group> GetAssignedToOperator(int operatorId);
+
+        void AssignToOperator(int operatorId, int[] groupIds);
+
+        void RemoveFromOperator(int operatorId, int[] groupIds);
+
         void Delete(Group group, bool autoUnlink, bool ignoreConcurrency = false);
 
         /// <summary>Saves a new group and returns its ID.</summary>

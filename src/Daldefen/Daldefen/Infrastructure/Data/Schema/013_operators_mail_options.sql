@@ -10,3 +10,10 @@ ALTER TABLE "smtpsetting" ADD COLUMN password text;
 ALTER TABLE "operator" ADD COLUMN domainssl boolean NOT NULL DEFAULT false;
 ALTER TABLE "operator" ADD COLUMN employeeid integer REFERENCES "employee" (id) ON DELETE SET NULL;
 ALTER TABLE "operator" ADD COLUMN emailnotifications boolean NOT NULL DEFAULT false;
+
+-- The groups an operator limited to groups works on.
+CREATE TABLE "operatorgroup" (
+    operatorid integer NOT NULL REFERENCES "operator" (id) ON DELETE CASCADE,
+    groupid integer NOT NULL REFERENCES "group" (id) ON DELETE CASCADE,
+    PRIMARY KEY (operatorid, groupid)
+);

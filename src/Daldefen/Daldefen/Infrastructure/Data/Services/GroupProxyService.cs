@@ -9,8 +9,8 @@ using Dratara.Domain.Security.Entities;
 namespace Dratara.Daldefen.Infrastructure.Data.Services
 {
     /// <summary>
-    /// Groups; "with additionals" means with their employees. An operator whose scope is one group
-    /// (Scope Groups, ScopeIdentity the group) sees only that group.
+    /// Groups; "with additionals" means with their employees. An operator whose scope is Groups
+    /// sees only the groups assigned to it.
     /// </summary>
     public class GroupProxyService : DapperProxyService<Group>, IGroupProxyService
     {
@@ -46,8 +46,26 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
         {
             Operator systemOperator = _operators.GetById(operatorId);
             if (systemOperator != null && systemOperator.Scope == DaldefenOperationsScopeTypes.Groups)
-                return Query("q.id = @id", new { id = systemOperator.ScopeIdentity });
+                return Query("q.id IN (SELECT groupid FROM \"operatorgroup\" WHERE operatorid = @operatorId)", new { operatorId }, "q.name");
             return Query(null, null, "q.name");
+        }
+
+        /// <summary>
+        /// The groups assigned to the operator (whatever its scope).
+        /// </summary>
+        public IList<Group> GetAssignedToOperator(int operatorId)
+        {
+            return Query("q.id IN (SELECT groupid FROM \"operatorgroup\" WHERE operatorid = @operatorId)", new { operatorId }, "q.name");
+        }
+
+        public void AssignToOperator(int operatorId, int[] groupIds)
+        {
+            OperatorLinks.Add(ConnectionString, "operatorgroup", "groupid", operatorId, groupIds);
+        }
+
+        public void RemoveFromOperator(int operatorId, int[] groupIds)
+        {
+            OperatorLinks.Remove(ConnectionString, "operatorgroup", "groupid", operatorId, groupIds);
         }
 
         public IList<Group> GetAllAssignedToSpecifiedOperatorWithAdditionals(int operatorId)

@@ -28,6 +28,16 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
             return Query("q.id IN (SELECT roleid FROM \"operatorrole\" WHERE operatorid = @operatorId)", new { operatorId }, "q.name");
         }
 
+        public void AssignToOperator(int operatorId, int[] roleIds)
+        {
+            OperatorLinks.Add(ConnectionString, "operatorrole", "roleid", operatorId, roleIds);
+        }
+
+        public void RemoveFromOperator(int operatorId, int[] roleIds)
+        {
+            OperatorLinks.Remove(ConnectionString, "operatorrole", "roleid", operatorId, roleIds);
+        }
+
         public void Delete(Role role, bool deleteWithAutoUnlink)
         {
             Delete(role, deleteWithAutoUnlink, false);

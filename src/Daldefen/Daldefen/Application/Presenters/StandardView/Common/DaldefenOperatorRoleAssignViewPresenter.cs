@@ -7,7 +7,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Common;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Domain.Security.Entities;
     using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -30,8 +33,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
         protected IOperatorRoleAssignView TypedView => (IOperatorRoleAssignView)(object)View;
 
+        private IRoleProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRoleProxyService>();
+
+        /// <summary>
+        /// The roles the operator doesn't have yet.
+        /// </summary>
+        public override void FillView()
+        {
+            int operatorId = ((AssignViewParameters)Parameters).Id;
+            var assigned = new HashSet<int>(Proxy.GetByOperatorId(operatorId).Select(r => r.ID));
+            TypedView.FillControls(Proxy.GetAll().Where(r => !assigned.Contains(r.ID))
+                .Select(r => new CheckableRole { ID = r.ID, Name = r.Name, Description = r.Description }).ToList());
+        }
+
         public virtual void OnOkCommand()
         {
+            try
+            {
+                if (!OperatorAssignDialog.Assign(TypedView, Parameters, Proxy.AssignToOperator))
+                    return;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, StandardErrorMessages.AssigningErrorText);
+                View.ShowError(StandardErrorMessages.AssigningErrorText + ": " + ex.Message);
+                return;
+            }
             CloseDialog(AssignViewDialogResult.Success);
         }
 
@@ -40,6 +67,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
             CloseDialog(AssignViewDialogResult.Canceled);
         }
 
+        /// <summary>
+        /// Another role is focused or checked: an earlier message no longer applies.
+        /// </summary>
         public void OnSelectedRowChanged()
         {
             View.HideInfo();

@@ -6,7 +6,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Domain.Entities;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -34,8 +37,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
             View.HideInfo();
         }
 
+        private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
+
+        /// <summary>
+        /// The groups not yet assigned to the operator.
+        /// </summary>
+        public override void FillView()
+        {
+            int operatorId = ((AssignViewParameters)Parameters).Id;
+            var assigned = new HashSet<int>(Proxy.GetAssignedToOperator(operatorId).Select(g => g.ID));
+            TypedView.FillControls(Proxy.GetAllAssignedToSpecifiedOperator(CurrentOperator.ID).Where(g => !assigned.Contains(g.ID))
+                .Select(g => new CheckableGroup { ID = g.ID, Name = g.Name, DisplayName = g.DisplayName, IsInBuild = g.IsInBuild, Comment1 = g.Comment1, Comment2 = g.Comment2 }).ToList());
+        }
+
         public virtual void OnOkCommand()
         {
+            try
+            {
+                if (!OperatorAssignDialog.Assign(TypedView, Parameters, Proxy.AssignToOperator))
+                    return;
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, StandardErrorMessages.AssigningErrorText);
+                View.ShowError(StandardErrorMessages.AssigningErrorText + ": " + ex.Message);
+                return;
+            }
             CloseDialog(AssignViewDialogResult.Success);
         }
 
@@ -44,6 +71,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
             CloseDialog(AssignViewDialogResult.Canceled);
         }
 
+        /// <summary>
+        /// Another group is focused or checked: an earlier message no longer applies.
+        /// </summary>
         public void OnSelectedRowChanged()
         {
             View.HideInfo();

@@ -33,7 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
 
         protected override IList<Group> GetEntities()
         {
-            return Proxy.GetAllAssignedToSpecifiedOperator(CurrentOperator.ID);
+            return FilterId == null ? new List<Group>() : Proxy.GetAssignedToOperator(FilterId.Value);
         }
 
         protected override Group GetEntityById(int id)
@@ -49,6 +49,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorGroupAssignViewPresenter>();
+        }
+
+        protected override bool RemoveAssign(int? ownerId, int[] ids)
+        {
+            if (ownerId == null)
+                return false;
+            Proxy.RemoveFromOperator(ownerId.Value, ids);
+            return true;
         }
 
         public void OnTestCommand()

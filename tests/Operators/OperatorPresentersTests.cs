@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Common;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Operators;
+
+/// <summary>The operators' screen as Program.Main registers its presenters, with its real views.</summary>
+[TestFixture]
+public class OperatorPresentersTests
+{
+    [Test]
+    public void AdminShowsWithItsRoleAndAnAddedOperatorIsLogged()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i13_operators")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IDaldefenOperatorListViewPresenter>(DaldefenOperatorListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IOperatorDetailsViewPresenter>(DaldefenOperatorDetailsViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IDaldefenOperatorAddViewPresenter>(DaldefenOperatorAddViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IOperatorRoleAssignedListViewPresenter>(OperatorRoleAssignedListViewPresenter.PresenterCreatorCallback);
+
+        var md = (DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null);
+        dynamic view = Activator.CreateInstance(typeof(DaldefenOperatorMasterDetailsView));
+        md.View = view;
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        md.RefreshView();
+        Assert.That(view.Controls.Find("txtLogin", true)[0].Text, Is.EqualTo("admin"));
+        view.tabbedControlGroup.SelectedTabPageIndex = 1;
+        Assert.That(((IEnumerable<object>)view.operatorRoleAssignedListView.DataSource).Select(r => ((dynamic)r).Name), Is.EqualTo(new[] { "Administrators" }));
+
+        var list = (DaldefenOperatorListViewPresenter)typeof(DaldefenOperatorMasterDetailsViewPresenter).GetProperty("ListPresenter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(md);
+        list.OnAddCommand();
+        Assert.That(ld.Results, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
+        var added = sc.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems().Single(o => o.Login == "jnowak");
+        Assert.That(sc.GetService<ISessionService>().LogIn("jnowak", "Tajne1"), Is.True);
+        var log = sc.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll().Single();
+        Assert.That((log.OperatorID, log.CommandCode, log.ObjectID, log.Operator.Login), Is.EqualTo((1, (short)2, (int?)added.ID, "admin")));
+    }
+
+    class Loader : TestViewLoader
+    {
+        DialogResultCallback _callback;
+        public List<object> Results = new();
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            _callback = callback;
+            dynamic view = Activator.CreateInstance(typeof(DaldefenOperatorAddView));
+            p.View = view;
+            dynamic events = p;
+            events.OnLoaded();
+            foreach (var field in new Dictionary<string, string> { ["txtName"] = "Jan Nowak", ["txtLogin"] = "admin", ["txtPassword"] = "Tajne1", ["txtPasswordConfirmation"] = "Tajne2" })
+                view.Controls.Find(field.Key, true)[0].Text = field.Value;
+            events.OnOkCommand();
+            view.Controls.Find("txtLogin", true)[0].Text = "jnowak";
+            view.Controls.Find("txtPasswordConfirmation", true)[0].Text = "Tajne1";
+            events.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
+    }
+}
