@@ -8,6 +8,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroupReport;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterIndividualReport;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report;
@@ -95,6 +96,19 @@ public class ReportsTests
         var rows = Show(presenter, view).ToList();
         Assert.That(rows.Select(r => (r.Date.Day, r.EntryTime, r.ExitTime, r.WorkTime)), Is.EqualTo(new[] { (2, "07:55", "16:10", "08:00"), (3, "08:00", null, "00:00") }));
         StringAssert.EndsWith("(błąd)", rows[1].Description);
+    }
+
+    [Test]
+    public void GroupReportShowsTheChosenGroupsTotals()
+    {
+        var presenter = (ReportCenterGroupReportViewPresenter)ReportCenterGroupReportViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(ReportCenterGroupReportView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 2), new DateTime(2026, 3, 3), 1, new[] { _px.GetService<IEmployeeProxyService>().GetById(_employeeId).GroupID.Value });
+        presenter.OnGenerateResultCommand();
+        var row = ((System.Collections.IEnumerable)((dynamic)presenter.View).ReportCenterGroupReportGridControl.DataSource).Cast<ReportTotalsRow>().Single();
+        Assert.That((row.EmployeeDisplayName, row.CalendarWorkHours, row.CalculatedTime, row.DaysWithErrors), Is.EqualTo(("Nowak Jan", "16:00", "08:00", 1)));
     }
 
     [Test]

@@ -2,12 +2,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.ObjectModel;
     using System.Linq;
+    using DevExpress.XtraPrinting;
+    using DevExpress.XtraPrintingLinks;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
+    using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Helpers;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ReportCenterGroupReportViewPresenter : StandardViewPresenter<IReportCenterGroupReportView>, IReportCenterGroupReportViewPresenter, IReportCenterGroupReportViewEvents
@@ -27,44 +34,105 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        public void OnReportCommand()
+        private IServerProxy Proxy => Services.GetService<IServerProxy>();
+
+        private static readonly string[][] Columns =
         {
-            OnRefreshCommand();
+            new[] { "DaldefenID", "Identyfikator" }, new[] { "EmployeeDisplayName", "Pracownik" }, new[] { "GroupName", "Grupa" },
+            new[] { "CalendarWorkHours", "Norma" }, new[] { "CalculatedTime", "Czas przepracowany" }, new[] { "Balance", "Saldo" },
+            new[] { "LateEntries", "Spóźnienia" }, new[] { "EarlyDepartures", "Wcześniejsze wyjścia" }, new[] { "Overtimes", "Nadgodziny" },
+            new[] { "NightHours", "Godziny nocne" }, new[] { "SundaysAndHolidays", "Niedziele i święta" }, new[] { "DaysWithErrors", "Dni z błędami" }
+        };
+
+        /// <summary>The groups and employees to choose from, the saved layouts and filters, and the report's columns.</summary>
+        public override void FillView()
+        {
+            TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
+                Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
+            TypedView.FillReportTemplates(Proxy.GetService<IReportGroupTemplateProxyService>().GetAll().ToList(), 0);
+            TypedView.FillReportFilters(Proxy.GetService<IOperatorViewFilterProxyService>().GetAll().ToList());
+            TypedView.InitGridReportDetailsColumns(Columns.Select(c => new DaldefenColumnInfo { FieldName = c[0], Caption = c[1], Visible = true }).ToList());
         }
 
+        /// <summary>Shows the chosen employees' totals over the chosen period, from their calculated work history.</summary>
         public void OnGenerateResultCommand()
         {
-            OnRefreshCommand();
+            try
+            {
+                var data = new ReportDataService(Proxy);
+                var rows = data.Totals(data.Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId), TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod);
+                TypedView.FillReportData(new ObservableCollection<object>(rows));
+                if (rows.Count == 0)
+                    View.ShowInfo("Brak pracowników do raportu: wybierz grupy lub pracowników.");
+                else
+                    View.HideInfo();
+            }
+            catch (Exception ex)
+            {
+                ShowException("Raport nie został wygenerowany", ex);
+            }
+        }
+
+        /// <summary>Shows the report's grid in the print preview, from where it prints.</summary>
+        public void OnReportCommand()
+        {
+            new PrintableComponentLink(new PrintingSystem()) { Component = TypedView.ReportCenterGroupReportGridControl }.ShowPreviewDialog();
         }
 
         public void OnChangeReportTemplateCommand()
         {
-            OnRefreshCommand();
+            var template = Proxy.GetService<IReportGroupTemplateProxyService>().GetById(TypedView.LastSelectedTemplateId);
+            if (template != null)
+                TypedView.RestoreTemplate(template);
         }
 
+        /// <summary>The grid's layout changed: the ordinal numbers follow the rows the view numbers itself.</summary>
         public void OnLayoutUpdateCommand()
         {
-            OnRefreshCommand();
+            View.HideInfo();
         }
 
         public void OnSaveLayoutCommand()
         {
-            OnRefreshCommand();
+            var templates = Proxy.GetService<IReportGroupTemplateProxyService>();
+            var template = templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template == null)
+            {
+                OnSaveAsNewLayoutCommand();
+                return;
+            }
+
+            template.Layout = TypedView.GetCurrentLayout();
+            templates.Update(template);
+            FillTemplates(template.ID);
         }
 
         public void OnSaveAsNewLayoutCommand()
         {
-            OnRefreshCommand();
+            if (!TypedView.ShowTextBoxDialog(string.Empty, false))
+                return;
+            FillTemplates(Proxy.GetService<IReportGroupTemplateProxyService>().Add(new ReportGroupTemplate { Name = TypedView.LastTextBoxOutput, Layout = TypedView.GetCurrentLayout() }));
         }
 
         public void OnRemoveLayoutCommand()
         {
-            OnRefreshCommand();
+            var templates = Proxy.GetService<IReportGroupTemplateProxyService>();
+            var template = templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template == null || !Services.GetService<IViewLoader>().QueryConfirmation(string.Format("Usunąć układ \"{0}\"?", template.Name), "Układ raportu"))
+                return;
+            templates.Delete(template, false, true);
+            FillTemplates(0);
         }
 
         public void OnEditLayoutNameCommand()
         {
-            OnRefreshCommand();
+            var templates = Proxy.GetService<IReportGroupTemplateProxyService>();
+            var template = templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template == null || !TypedView.ShowTextBoxDialog(template.Name, false))
+                return;
+            template.Name = TypedView.LastTextBoxOutput;
+            templates.Update(template);
+            FillTemplates(template.ID);
         }
 
         public void OnEditHeaderCommand()
@@ -74,22 +142,60 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
 
         public void OnEditFilterNameCommand()
         {
-            OnRefreshCommand();
+            var filters = Proxy.GetService<IOperatorViewFilterProxyService>();
+            var filter = filters.GetById(TypedView.LastSelectedFilterId);
+            if (filter == null || !TypedView.ShowTextBoxDialog(filter.Name, false))
+                return;
+            filter.Name = TypedView.LastTextBoxOutput;
+            filters.Update(filter);
+            FillFilters(filter.ID);
         }
 
         public void OnSaveAsNewFilterCommand()
         {
-            OnRefreshCommand();
+            if (!TypedView.ShowTextBoxDialog(string.Empty, false))
+                return;
+            var filter = TypedView.GetCurrentFilter;
+            filter.Name = TypedView.LastTextBoxOutput;
+            FillFilters(Proxy.GetService<IOperatorViewFilterProxyService>().Add(filter));
         }
 
         public void OnSaveFilterCommand()
         {
-            OnRefreshCommand();
+            var filters = Proxy.GetService<IOperatorViewFilterProxyService>();
+            var stored = filters.GetById(TypedView.LastSelectedFilterId);
+            if (stored == null)
+            {
+                OnSaveAsNewFilterCommand();
+                return;
+            }
+
+            var current = TypedView.GetCurrentFilter;
+            stored.Filter = current.Filter;
+            stored.SortColumnName = current.SortColumnName;
+            stored.SortColumnOrder = current.SortColumnOrder;
+            filters.Update(stored);
+            FillFilters(stored.ID);
         }
 
         public void OnRemoveFilterCommand()
         {
-            OnRefreshCommand();
+            var filters = Proxy.GetService<IOperatorViewFilterProxyService>();
+            var filter = filters.GetById(TypedView.LastSelectedFilterId);
+            if (filter == null || !Services.GetService<IViewLoader>().QueryConfirmation(string.Format("Usunąć filtr \"{0}\"?", filter.Name), "Filtr raportu"))
+                return;
+            filters.Delete(filter, false, true);
+            FillFilters(0);
+        }
+
+        private void FillTemplates(int selectedId)
+        {
+            TypedView.FillReportTemplates(Proxy.GetService<IReportGroupTemplateProxyService>().GetAll().ToList(), selectedId);
+        }
+
+        private void FillFilters(int selectedId)
+        {
+            TypedView.FillReportFilters(Proxy.GetService<IOperatorViewFilterProxyService>().GetAll().ToList(), selectedId);
         }
     }
 }
