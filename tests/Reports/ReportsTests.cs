@@ -9,6 +9,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroupReport;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterIndividualReport;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report;
@@ -109,6 +110,24 @@ public class ReportsTests
         presenter.OnGenerateResultCommand();
         var row = ((System.Collections.IEnumerable)((dynamic)presenter.View).ReportCenterGroupReportGridControl.DataSource).Cast<ReportTotalsRow>().Single();
         Assert.That((row.EmployeeDisplayName, row.CalendarWorkHours, row.CalculatedTime, row.DaysWithErrors), Is.EqualTo(("Nowak Jan", "16:00", "08:00", 1)));
+    }
+
+    [Test]
+    public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
+    {
+        var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(ReportsCreatorView));
+        presenter.View = view;
+        presenter.RefreshView();
+        presenter.OnGenerateReportToFile();
+        StringAssert.Contains("folder", view.Controls.Find("lblError", true)[0].Text);
+        view.CheckTypesOfReports(new System.Collections.Generic.List<int> { 4 });
+        view.CheckGroups(new System.Collections.Generic.List<int> { _px.GetService<IEmployeeProxyService>().GetById(_employeeId).GroupID.Value });
+        view.SetDateRange(false, new DateTime(2026, 3, 2), new DateTime(2026, 3, 3));
+        presenter.OnGenerateReport();
+        dynamic grid = view.Controls.Find("reportPreviewCtrl", true)[0].documentViewer1.Controls[0];
+        var cells = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
+        Assert.That(cells, Has.Some.Contains("Nowak Jan [101]").And.Some.Contains("(2026-03-02 - 2026-03-03)"));
     }
 
     [Test]
