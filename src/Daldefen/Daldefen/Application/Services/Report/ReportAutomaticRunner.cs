@@ -1,21 +1,20 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Net.Mail;
 using System.Text;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Infrastructure.Mail;
 
 namespace Dratara.Daldefen.Application.Services.Report
 {
     /// <summary>
     /// Runs an automatic report: works out its period, writes its rows to a file and hands the file
-    /// on as its transfer type says (into its folder, or by e-mail through the SMTP server that
-    /// the settings SmtpServerHost and SmtpServerPort name); each run leaves an entry in the log.
+    /// on as its transfer type says (into its folder, or by e-mail through its SMTP account); each
+    /// run leaves an entry in the log.
     /// </summary>
     public class ReportAutomaticRunner
     {
@@ -127,17 +126,10 @@ namespace Dratara.Daldefen.Application.Services.Report
                 .Select(e => e.Email).Where(e => !string.IsNullOrWhiteSpace(e)).Distinct().ToList();
             if (addresses.Count == 0)
                 throw new InvalidOperationException("Odbiorcy raportu nie mają adresów e-mail.");
-            var account = _proxy.GetService<Dratara.Application.Services.Data.ISmtpSettingProxyService>().GetById(report.SmtpAccountID);
-            using (var message = new MailMessage { From = new MailAddress(ConfigurationManager.AppSettings["SmtpSenderAddress"], account?.Name) })
-            using (var client = new SmtpClient(ConfigurationManager.AppSettings["SmtpServerHost"], int.Parse(ConfigurationManager.AppSettings["SmtpServerPort"])))
-            {
-                addresses.ForEach(a => message.To.Add(a));
-                message.Subject = string.Format("{0} {1:dd.MM.yyyy} - {2:dd.MM.yyyy}", report.Name, period.Item1, period.Item2);
-                message.Body = report.Description ?? string.Empty;
-                message.Attachments.Add(new Attachment(file));
-                client.Send(message);
-            }
-
+            var account = _proxy.GetService<Dratara.Application.Services.Data.ISmtpSettingProxyService>().GetById(report.SmtpAccountID)
+                ?? throw new InvalidOperationException("Konto SMTP raportu nie istnieje.");
+            new SmtpMailSender().Send(account, string.Join(",", addresses), string.Format("{0} {1:dd.MM.yyyy} - {2:dd.MM.yyyy}", report.Name, period.Item1, period.Item2),
+                report.Description ?? string.Empty, new[] { file });
             return string.Join(", ", addresses);
         }
 
