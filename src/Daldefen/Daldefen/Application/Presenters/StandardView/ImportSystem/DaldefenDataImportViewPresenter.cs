@@ -141,6 +141,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportEmployees(source);
                 else if (type.ID == ImportObjectTypes.Terminal.ID)
                     ImportTerminals(source);
+                else if (type.ID == ImportObjectTypes.EventLog.ID)
+                    ImportEventLog(source);
                 else if (type.ID == ImportObjectTypes.EmployeeAbsences.ID)
                     ImportEmployeeAbsences(source);
                 else
@@ -211,6 +213,42 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 count++;
             }
             TypedView?.AddLogMessage(ImportObjectTypes.Terminal.Name + ": " + count);
+        }
+
+        /// <summary>
+        /// Adds the source's events of known employees and event types (the terminal found by its
+        /// TA identifier or name); an event the log already holds (same employee, time and type)
+        /// is not added twice. Events of an unknown employee or type are reported as skipped.
+        /// </summary>
+        public int ImportEventLog(IImportSource source)
+        {
+            var log = Proxy.GetService<IEventLogEntryProxyService>();
+            var existing = log.GetAll();
+            var types = Proxy.GetService<IEventTypeProxyService>().GetAll();
+            var terminals = Proxy.GetService<ITerminalProxyService>().GetAll();
+            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            int count = 0;
+            foreach (var data in source.GetEventLog() ?? new List<EventLogEntryData>())
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.EmployeeDaldefenId);
+                var type = types.FirstOrDefault(t => t.Code == data.EventTypeCode);
+                if (employee == null || type == null)
+                {
+                    TypedView?.AddLogMessage(string.Format("{0} {1:g} {2}: pominięto", data.EmployeeDaldefenId, data.EventDate, data.EventTypeCode));
+                    continue;
+                }
+                if (existing.Any(l => l.EmployeeID == employee.ID && l.LoggedOn == data.EventDate && l.EventTypeID == type.ID))
+                    continue;
+                var terminal = terminals.FirstOrDefault(t => !string.IsNullOrEmpty(data.TerminalTaid) && t.TerminalTAID == data.TerminalTaid)
+                    ?? terminals.FirstOrDefault(t => t.Name == data.TerminalName);
+                log.Add(new EventLogEntry
+                {
+                    EmployeeID = employee.ID, EventTypeID = type.ID, TerminalID = terminal?.ID, LoggedOn = data.EventDate, IsDeleted = data.IsDeleted
+                });
+                count++;
+            }
+            TypedView?.AddLogMessage(ImportObjectTypes.EventLog.Name + ": " + count);
+            return count;
         }
 
         private void ImportEmployeeAbsences(IImportSource source)
