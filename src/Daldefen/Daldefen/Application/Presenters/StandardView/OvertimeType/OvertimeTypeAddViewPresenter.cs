@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
                 Code = TypedView.Code,
                 StartEventTypeID = TypedView.StartEventTypeID,
                 Color = TypedView.Color,
+                IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours,
                 Description = TypedView.Description,
             };
         }
@@ -56,7 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(OvertimeType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()
