@@ -35,6 +35,23 @@ public class ImportRulesTests
     }
 
     [Test]
+    public void SoCsvHourlyAbsenceIsImported()
+    {
+        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_hours")).ApplyPendingScripts(null);
+        var proxy = sc.GetService<IServerProxy>();
+        int id = proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "101" });
+        string file = Path.GetTempFileName();
+        File.WriteAllLines(file, new[] { "101;;;;04.03.2026;04.03.2026;UW;10:00;12:30" });
+        var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
+        presenter.Import(new SOImportSource(new SOImportSourceParameters(file, false, ";", false)), new[] { ImportObjectTypes.EmployeeAbsenceHours });
+        File.Delete(file);
+
+        var hour = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Single();
+        Assert.That((hour.EmployeeID, hour.Date.Day, hour.From.ToString(), hour.To.ToString()), Is.EqualTo((id, 4, "10:00", "12:30")));
+    }
+
+    [Test]
     public void SoCsvRowsWithoutAValidAbsenceAreReported()
     {
         var rows = new[] { "nagłówek", "101;;;;02.03.2026;03.03.2026;UW", "102;;;;31.02.2026;31.02.2026;UW", "103;;;;05.03.2026;04.03.2026;UW", "104;;;;05.03.2026" };

@@ -145,6 +145,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportEventLog(source);
                 else if (type.ID == ImportObjectTypes.EmployeeAbsences.ID)
                     ImportEmployeeAbsences(source);
+                else if (type.ID == ImportObjectTypes.EmployeeAbsenceHours.ID)
+                    ImportEmployeeAbsenceHours(source);
                 else
                     TypedView?.AddLogMessage(type.Name + ": pominięto");
                 TypedView?.SetProgress((i + 1) * 100 / types.Count);
@@ -249,6 +251,42 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             }
             TypedView?.AddLogMessage(ImportObjectTypes.EventLog.Name + ": " + count);
             return count;
+        }
+
+        /// <summary>
+        /// Adds the hourly absences of known employees and absence types; one that starts at the
+        /// same time on the same day is replaced only when the source overwrites data.
+        /// </summary>
+        private void ImportEmployeeAbsenceHours(IImportSource source)
+        {
+            var hours = Proxy.GetService<IEmployeeAbsenceHourProxyService>();
+            var existing = hours.GetAll();
+            var types = Proxy.GetService<IAbsenceTypeProxyService>().GetAll();
+            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            int count = 0;
+            foreach (var data in source.GetEmployeeAbsenceHours() ?? new List<EmployeeAbsenceHourData>())
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.DaldefenID);
+                var type = types.FirstOrDefault(t => t.Code == data.AttendanceCode);
+                if (employee == null || type == null)
+                {
+                    TypedView?.AddLogMessage(string.Format("{0} {1:g} {2}: pominięto", data.DaldefenID, data.StartDate, data.AttendanceCode));
+                    continue;
+                }
+                var from = TimeValue.FromTimeSpan(data.StartDate.TimeOfDay);
+                var old = existing.FirstOrDefault(a => a.EmployeeID == employee.ID && a.Date == data.AbsenceDate.Date && Equals(a.From, from));
+                if (old != null && !source.OverWriteData())
+                    continue;
+                if (old != null)
+                    hours.Delete(old, false, true);
+                hours.Add(new EmployeeAbsenceHour
+                {
+                    EmployeeID = employee.ID, AbsenceTypeID = type.ID, Date = data.AbsenceDate.Date, From = from,
+                    To = TimeValue.FromTimeSpan(data.EndDate.TimeOfDay)
+                });
+                count++;
+            }
+            TypedView?.AddLogMessage(ImportObjectTypes.EmployeeAbsenceHours.Name + ": " + count);
         }
 
         private void ImportEmployeeAbsences(IImportSource source)
