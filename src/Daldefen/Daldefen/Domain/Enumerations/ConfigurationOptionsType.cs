@@ -5,6 +5,8 @@ namespace Dratara.Daldefen.Domain.Enumerations
     {
         AutomaticImportOfDaldefenEvents,
         ScheduleAutomaticImportOfDaldefenEvents,
+        AutomaticImportDaldefenEventsFilePath,
+        AutomaticImportDaldefenEventsUpdateDuplicates,
         SimpleBackUpWereAnalyzed,
         ReportToExternalSystemsByExternalId
     }

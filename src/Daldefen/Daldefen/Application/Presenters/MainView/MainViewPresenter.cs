@@ -161,6 +161,9 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
                 // The automatic import's timer ticks on this (the view's) thread.
                 AutomaticImportOfDaldefenEventNotifier.Init((IServerProxy)Services);
                 AutomaticImportOfDaldefenEventNotifier.Instance.RegisterObserver(this);
+                var autoImport = new AutomaticImportOfDaldefenEventRunner(Services);
+                AutomaticImportOfDaldefenEventNotifier.Instance.RegisterObserver(autoImport);
+                _notifierStops.Add(() => AutomaticImportOfDaldefenEventNotifier.Instance.UnRegisterObserver(autoImport));
                 AutomaticImportOfDaldefenEventNotifier.Start();
                 _notifierStops.Add(() => { DaldefenCommunicationServerStatusNotifier.Instance.UnRegisterObserver(this); DaldefenCommunicationServerStatusNotifier.Instance.Stop(); });
                 _notifierStops.Add(() => { AutomaticImportOfDaldefenEventNotifier.Instance.UnRegisterObserver(this); AutomaticImportOfDaldefenEventNotifier.Stop(); });

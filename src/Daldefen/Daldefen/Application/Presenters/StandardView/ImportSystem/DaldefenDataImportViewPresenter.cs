@@ -220,9 +220,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
         /// <summary>
         /// Adds the source's events of known employees and event types (the terminal found by its
         /// TA identifier or name); an event the log already holds (same employee, time and type)
-        /// is not added twice. Events of an unknown employee or type are reported as skipped.
+        /// is not added twice. Events of an unknown employee or type are reported as skipped (in
+        /// the view and in <paramref name="log"/>).
         /// </summary>
-        public int ImportEventLog(IImportSource source)
+        public int ImportEventLog(IImportSource source, IList<string> messages = null)
         {
             var log = Proxy.GetService<IEventLogEntryProxyService>();
             var existing = log.GetAll();
@@ -236,7 +237,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 var type = types.FirstOrDefault(t => t.Code == data.EventTypeCode);
                 if (employee == null || type == null)
                 {
-                    TypedView?.AddLogMessage(string.Format("{0} {1:g} {2}: pominięto", data.EmployeeDaldefenId, data.EventDate, data.EventTypeCode));
+                    Report(messages, string.Format("{0} {1:g} {2}: pominięto", data.EmployeeDaldefenId, data.EventDate, data.EventTypeCode));
                     continue;
                 }
                 if (existing.Any(l => l.EmployeeID == employee.ID && l.LoggedOn == data.EventDate && l.EventTypeID == type.ID))
@@ -249,8 +250,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 });
                 count++;
             }
-            TypedView?.AddLogMessage(ImportObjectTypes.EventLog.Name + ": " + count);
+            Report(messages, ImportObjectTypes.EventLog.Name + ": " + count);
             return count;
+        }
+
+        private void Report(IList<string> log, string message)
+        {
+            TypedView?.AddLogMessage(message);
+            log?.Add(message);
         }
 
         /// <summary>
