@@ -70,6 +70,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         protected override ValidationResult Validate(EmployeeCard entity)
         {
+            return ValidateCard(entity);
+        }
+
+        /// <summary>
+        /// A card needs its number (when added and edited).
+        /// </summary>
+        internal static ValidationResult ValidateCard(EmployeeCard entity)
+        {
             ValidationResult result = new ValidationResult();
             if (string.IsNullOrWhiteSpace(entity.CardNumber))
                 result.AddError("CardNumber", StandardViewLocalization.RequiredFieldText);

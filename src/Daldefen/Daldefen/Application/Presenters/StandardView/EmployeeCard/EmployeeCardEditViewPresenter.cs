@@ -10,6 +10,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Infrastructure.Readers;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeCardEditViewPresenter : EditViewPresenter<IEmployeeCardEditView, EmployeeCard>, IEmployeeCardEditViewPresenter, IEmployeeCardEditViewEvents
@@ -57,9 +59,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
             View.HideInfo();
         }
 
+        protected override ValidationResult Validate(EmployeeCard entity)
+        {
+            return EmployeeCardAddViewPresenter.ValidateCard(entity);
+        }
+
+        /// <summary>
+        /// Puts in the number of the card laid on the desktop reader.
+        /// </summary>
         public void OnReadCardNumberCommand()
         {
-            View.HideInfo();
+            try
+            {
+                TypedView.FillCardNumber(Rud3CardReader.ReadCardNumber());
+                View.HideInfo();
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                View.ShowWarning(ex.Message);
+            }
         }
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.Reflection;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Common;
+using EvdeZa;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.EmployeeCards;
+
+/// <summary>The start page's find-user dialog with its real view and the RUD-3 reader stand-in.</summary>
+public class EmployeeCardFindTests
+{
+    [Test]
+    public void TheCardReadFromTheReaderShowsItsEmployeeAnUnknownNumberIsMarked()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_cardfind")).ApplyPendingScripts(null);
+        var px = sc.GetService<IServerProxy>();
+        int g = px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
+        int e = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Jan", LastName = "Nowak", GroupID = g });
+        px.GetService<IEmployeeCardProxyService>().Add(new EmployeeCard { EmployeeID = e, CardNumber = "12345" });
+        var reader = new UsbReader();
+        reader.Connect("RUD3-0001");
+        reader.Write("12345");
+        reader.Disconnect();
+
+        EmployeeCardFindViewPresenter.PresenterCreatorCallback(sc, null).ShowDialog(r => { });
+
+        Assert.That(ld.Info, Is.EqualTo("Karta należy do: Nowak Jan (7), grupa Produkcja."));
+        Assert.That(ld.Error, Is.EqualTo("Nie znaleziono karty o tym numerze."));
+    }
+
+    static object Field(Type type, string name, object owner) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+    class Loader : TestViewLoader
+    {
+        public string Info, Error;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        {
+            dynamic view = Activator.CreateInstance(typeof(EmployeeCardFindView)), presenter = p;
+            p.View = view;
+            presenter.OnLoaded();
+            presenter.OnReadFromReaderCommand();
+            presenter.OnOkCommand();
+            Info = ((dynamic)Field(typeof(Dratara.Presentation.WindowsForms.Core.View), "lblError", view)).Text;
+            view.FillValue("99");
+            presenter.OnOkCommand();
+            object edit = Field(typeof(EmployeeCardFindView), "_numberFactorValueEditControl", view);
+            dynamic errors = Field(typeof(NumberFactorValueEditControl), "errorProvider", edit);
+            Error = errors.GetError(view.Controls.Find("txtValue", true)[0]);
+        }
+    }
+}
