@@ -3,7 +3,9 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    public interface IEmployeeSelectorViewPresenter : IViewPresenter, IDialogPresenter
+    public interface IEmployeeSelectorViewPresenter : IAssignViewPresenter
     {
+        /// <summary>The employees checked when OK closed the dialog.</summary>
+        int[] AssignedIds { get; }
     }
 }

@@ -29,5 +29,16 @@ namespace Dratara.Daldefen.Application.Services.Data
         int Add(Employee employee);
 
         void Update(Employee employee);
+
+        /// <summary>The managers of the employee (those not deleted).</summary>
+        IList<Employee> GetManagers(int employeeId);
+
+        /// <summary>The employees the employee manages (those not deleted).</summary>
+        IList<Employee> GetSubordinates(int employeeId);
+
+        /// <summary>Makes managerId a manager of employeeId (once).</summary>
+        void AddManager(int employeeId, int managerId);
+
+        void RemoveManager(int employeeId, int managerId);
     }
 }

@@ -67,6 +67,28 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
             employee.Deleted = true;
         }
 
+        public IList<Employee> GetManagers(int employeeId)
+        {
+            return Query("q.id IN (SELECT managerid FROM \"employeemanager\" WHERE employeeid = @employeeId) AND NOT q.deleted", new { employeeId }, "q.lastname, q.firstname");
+        }
+
+        public IList<Employee> GetSubordinates(int employeeId)
+        {
+            return Query("q.id IN (SELECT employeeid FROM \"employeemanager\" WHERE managerid = @employeeId) AND NOT q.deleted", new { employeeId }, "q.lastname, q.firstname");
+        }
+
+        public void AddManager(int employeeId, int managerId)
+        {
+            using (NpgsqlConnection connection = OpenConnection())
+                connection.Execute("INSERT INTO \"employeemanager\" (employeeid, managerid) VALUES (@employeeId, @managerId) ON CONFLICT DO NOTHING", new { employeeId, managerId });
+        }
+
+        public void RemoveManager(int employeeId, int managerId)
+        {
+            using (NpgsqlConnection connection = OpenConnection())
+                connection.Execute("DELETE FROM \"employeemanager\" WHERE employeeid = @employeeId AND managerid = @managerId", new { employeeId, managerId });
+        }
+
         private int CountWhere(string condition, object parameters)
         {
             using (NpgsqlConnection connection = OpenConnection())

@@ -8,7 +8,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Daldefen.Application.Presenters.StandardView;
-    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -41,9 +40,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         private Employee _silentlySaved;
 
         /// <summary>
-        /// The presenter of the view's embedded card list.
+        /// The presenters of the view's embedded lists (cards, managers, subordinates).
         /// </summary>
-        private EmployeeCardListViewPresenter _cards;
+        private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
 
         public override void FillView()
         {
@@ -51,7 +50,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.SetDefaultValues(parameters == null ? new Employee() : new Employee { GroupID = parameters.GroupID });
-            _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), null);
+            _childLists.Show(Services, TypedView.GetChildView, null);
         }
 
         protected override Employee ReadEntity()
@@ -161,7 +160,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public override void Dispose()
         {
-            _cards?.Dispose();
+            _childLists.Dispose();
             base.Dispose();
         }
     }

@@ -7,7 +7,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
-    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -33,9 +32,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
         /// <summary>
-        /// The presenter of the view's embedded card list.
+        /// The presenters of the view's embedded lists (cards, managers, subordinates).
         /// </summary>
-        private EmployeeCardListViewPresenter _cards;
+        private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
 
         protected override Employee GetEntityById(int id)
         {
@@ -46,7 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         {
             TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
-            _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), entity?.ID);
+            _childLists.Show(Services, TypedView.GetChildView, entity?.ID);
         }
 
         public void OnTestCommand()
@@ -61,7 +60,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public override void Dispose()
         {
-            _cards?.Dispose();
+            _childLists.Dispose();
             base.Dispose();
         }
     }

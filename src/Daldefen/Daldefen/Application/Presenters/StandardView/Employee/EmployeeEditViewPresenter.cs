@@ -8,7 +8,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
     using Dratara.Daldefen.Application.Presenters.StandardView;
-    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -36,9 +35,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
         /// <summary>
-        /// The presenter of the view's embedded card list.
+        /// The presenters of the view's embedded lists (cards, managers, subordinates).
         /// </summary>
-        private EmployeeCardListViewPresenter _cards;
+        private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
 
         protected override Employee GetEntityById(int id)
         {
@@ -52,7 +51,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.FillControls(entity);
-            _cards = EmployeeCardListViewPresenter.ShowCards(Services, _cards, TypedView.GetChildView(typeof(IEmployeeCardListView)), entity.ID);
+            _childLists.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
         protected override void ReadEntity(Employee entity)
@@ -100,7 +99,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         public override void Dispose()
         {
-            _cards?.Dispose();
+            _childLists.Dispose();
             base.Dispose();
         }
     }

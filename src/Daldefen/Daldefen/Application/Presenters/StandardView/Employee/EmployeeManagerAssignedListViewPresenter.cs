@@ -29,17 +29,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        private ICheckableEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeProxyService>();
+        private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
         protected override IList<CheckableEmployee> GetEntities()
         {
-            IList<CheckableEmployee> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.GroupID == FilterId).ToList();
+            return FilterId == null ? new List<CheckableEmployee>() : Proxy.GetManagers(FilterId.Value).Select(EmployeeSelectorViewPresenter.ToCheckable).ToList();
         }
 
         protected override CheckableEmployee GetEntityById(int id)
         {
-            return Proxy.GetById(id);
+            return EmployeeSelectorViewPresenter.ToCheckable(Proxy.GetById(id));
         }
 
         protected override void FillControls(CheckableEmployee[] entities)
@@ -49,7 +48,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
-            return null;
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeSelectorViewPresenter>(FilterId.ToString());
+        }
+
+        /// <summary>
+        /// The employees chosen in the employee selector become the employee's managers; in the
+        /// add dialog the view saves the employee first (the early save).
+        /// </summary>
+        public override void OnAssignCommand()
+        {
+            TypedView.AddButtonClickEventHandlerExecute();
+            if (TypedView.MasterEmployeeId > 0)
+                Filter = new MasterDetailsViewParameters { Id = TypedView.MasterEmployeeId, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
+            if (FilterId == null)
+                return;
+
+            foreach (int managerId in EmployeeSelectorViewPresenter.SelectEmployees(Services, FilterId.Value, View))
+                Proxy.AddManager(FilterId.Value, managerId);
+            RefreshView();
+        }
+
+        protected override bool RemoveAssign(int? ownerId, int[] ids)
+        {
+            if (ownerId == null)
+                return false;
+
+            foreach (int managerId in ids)
+                Proxy.RemoveManager(ownerId.Value, managerId);
+            return true;
         }
 
         public void OnTestCommand()

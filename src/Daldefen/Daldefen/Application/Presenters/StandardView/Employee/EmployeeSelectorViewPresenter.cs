@@ -12,7 +12,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeSelectorViewPresenter : DialogViewPresenter<IEmployeeSelectorView>, IEmployeeSelectorViewPresenter, IGroupAssignEmployeeViewEvents
+    /// <summary>
+    /// Chooses employees for the employee of its AssignViewParameters (its managers or
+    /// subordinates): lists the other employees; OK keeps the checked ones in AssignedIds, which
+    /// the caller stores.
+    /// </summary>
+    public class EmployeeSelectorViewPresenter : AssignViewPresenter<IEmployeeSelectorView, CheckableEmployee>, IEmployeeSelectorViewPresenter, IGroupAssignEmployeeViewEvents
     {
         protected EmployeeSelectorViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -29,31 +34,49 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IEmployeeSelectorView TypedView => (IEmployeeSelectorView)(object)View;
-
-        public override void FillView()
+        /// <summary>
+        /// Opens the selector for the employee; the ids checked, none when it is canceled.
+        /// </summary>
+        internal static int[] SelectEmployees(IServiceProvider services, int employeeId, object parentView)
         {
-            TypedView.FillControls(Services.GetService<IServerProxy>().GetService<ICheckableEmployeeProxyService>().GetAll());
+            IEmployeeSelectorViewPresenter selector = services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeSelectorViewPresenter>(employeeId.ToString());
+            object result = AssignViewDialogResult.Canceled;
+            selector.ShowDialog(r => result = r, new AssignViewParameters { Id = employeeId }, parentView);
+            return result is AssignViewDialogResult && (AssignViewDialogResult)result == AssignViewDialogResult.Success ? selector.AssignedIds : new int[0];
         }
 
-        public virtual void OnOkCommand()
+        internal static CheckableEmployee ToCheckable(Domain.Entities.Employee employee)
         {
-            CloseDialog(EditViewDialogResult.Success);
+            return employee == null ? null : new CheckableEmployee
+            {
+                ID = employee.ID,
+                DaldefenID = employee.DaldefenID,
+                FirstName = employee.FirstName,
+                LastName = employee.LastName,
+                GroupID = employee.GroupID,
+                GroupName = employee.GroupName,
+                Email = employee.Email,
+                Phone = employee.Phone,
+            };
         }
 
-        public virtual void OnCancelCommand()
+        protected override IList<CheckableEmployee> GetEntities(int? ownerId)
         {
-            CloseDialog(EditViewDialogResult.Canceled);
+            return Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID)
+                .Where(e => e.ID != ownerId).Select(ToCheckable).ToList();
         }
 
-        public void OnSelectedRowChanged()
+        protected override void FillControls(CheckableEmployee[] entities)
         {
-            View.HideInfo();
+            TypedView.InitColumns();
+            TypedView.FillControls(entities.ToList());
         }
 
-        public void OnSelectionChangedCommand()
+        /// <summary>
+        /// The selector stores nothing itself: its caller stores the AssignedIds.
+        /// </summary>
+        protected override void Assign(int? ownerId, int[] ids)
         {
-            View.HideInfo();
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         protected override IList<Employee> GetEntities()
         {
-            return FilterId == null ? Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID) : Proxy.GetByGroupId(FilterId.Value);
+            return FilterId == null ? new List<Employee>() : Proxy.GetSubordinates(FilterId.Value);
         }
 
         protected override Employee GetEntityById(int id)
@@ -48,7 +48,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
-            return null;
+            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeSelectorViewPresenter>(FilterId.ToString());
+        }
+
+        /// <summary>
+        /// The employees chosen in the employee selector become the employee's subordinates; in
+        /// the add dialog the view saves the employee first (the early save).
+        /// </summary>
+        public override void OnAssignCommand()
+        {
+            TypedView.AddButtonClickEventHandlerExecute();
+            if (TypedView.MasterEmployeeId > 0)
+                Filter = new MasterDetailsViewParameters { Id = TypedView.MasterEmployeeId, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
+            if (FilterId == null)
+                return;
+
+            foreach (int subordinateId in EmployeeSelectorViewPresenter.SelectEmployees(Services, FilterId.Value, View))
+                Proxy.AddManager(subordinateId, FilterId.Value);
+            RefreshView();
+        }
+
+        protected override bool RemoveAssign(int? ownerId, int[] ids)
+        {
+            if (ownerId == null)
+                return false;
+
+            foreach (int subordinateId in ids)
+                Proxy.RemoveManager(subordinateId, ownerId.Value);
+            return true;
         }
 
         public void OnTestCommand()

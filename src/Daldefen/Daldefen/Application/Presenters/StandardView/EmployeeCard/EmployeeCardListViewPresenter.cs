@@ -6,7 +6,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
-    using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -37,27 +36,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
         /// (MasterEmployeeId), otherwise the filter's; null before the employee is saved.
         /// </summary>
         private int? EmployeeId => View != null && TypedView.MasterEmployeeId > 0 ? TypedView.MasterEmployeeId : FilterId;
-
-        /// <summary>
-        /// Gives the card list embedded in an employee dialog or details tab its presenter (once)
-        /// and shows the cards of the employee.
-        /// </summary>
-        internal static EmployeeCardListViewPresenter ShowCards(IServiceProvider services, EmployeeCardListViewPresenter presenter, IView view, int? employeeId)
-        {
-            MasterDetailsViewParameters filter = new MasterDetailsViewParameters { Id = employeeId ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
-            if (presenter != null)
-            {
-                presenter.Filter = filter;
-                presenter.RefreshView();
-                return presenter;
-            }
-
-            presenter = (EmployeeCardListViewPresenter)services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardListViewPresenter>(Guid.NewGuid().ToString());
-            presenter.View = view;
-            presenter.Filter = filter;
-            presenter.OnLoaded();
-            return presenter;
-        }
 
         protected override IList<EmployeeCard> GetEntities()
         {

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Employee;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.EmployeeManagers;
+
+/// <summary>Managers and subordinates assigned in the employee edit dialog through the employee selector, with the real views.</summary>
+public class EmployeeManagersTests
+{
+    [Test]
+    public void TheSelectedEmployeesBecomeManagerAndSubordinate()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_managers")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var px = sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
+        int[] ids = new[] { "Adam", "Beata", "Celina" }.Select(n => px.Add(new Employee { DaldefenID = n, FirstName = n, LastName = "K" })).ToArray();
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IEmployeeManagerAssignedListViewPresenter>(EmployeeManagerAssignedListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEmployeeSubordinateAssignedListViewPresenter>(EmployeeSubordinateAssignedListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEmployeeSelectorViewPresenter>(EmployeeSelectorViewPresenter.PresenterCreatorCallback);
+
+        EmployeeEditViewPresenter.PresenterCreatorCallback(sc, ids[0].ToString()).ShowDialog(r => { }, new EditViewParameters { Id = ids[0] });
+
+        Assert.That(ld.Offered, Is.EqualTo(new[] { "Beata", "Celina" }));
+        Assert.That(px.GetManagers(ids[0]).Select(e => e.ID), Is.EqualTo(new[] { ids[1] }));
+        Assert.That(px.GetSubordinates(ids[0]).Select(e => e.ID), Is.EqualTo(new[] { ids[2] }));
+        Assert.That(ld.Managers, Is.EqualTo(new[] { "Beata" }));
+    }
+
+    class Loader : TestViewLoader
+    {
+        public string Pick;
+        public IEnumerable<string> Offered, Managers;
+        readonly Stack<DialogResultCallback> _callbacks = new();
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        {
+            _callbacks.Push(c);
+            dynamic presenter = p;
+            if (p is IEmployeeSelectorViewPresenter)
+            {
+                dynamic selector = Activator.CreateInstance(typeof(EmployeeSelectorView));
+                p.View = selector;
+                presenter.OnLoaded();
+                var rows = ((IEnumerable<CheckableEmployee>)selector.DataSource).ToList();
+                Offered = rows.Select(e => e.DaldefenID).ToList();
+                rows.Single(e => e.DaldefenID == Pick).Selected = true;
+                presenter.OnOkCommand();
+                return;
+            }
+
+            dynamic view = Activator.CreateInstance(typeof(EmployeeEditView));
+            p.View = view;
+            presenter.OnLoaded();
+            Pick = "Beata";
+            ((dynamic)view.GetChildView(typeof(IEmployeeManagerAssignedListView)).EventsHandler).OnAssignCommand();
+            Pick = "Celina";
+            ((dynamic)view.GetChildView(typeof(IEmployeeSubordinateAssignedListView)).EventsHandler).OnAssignCommand();
+            Managers = ((IEnumerable<CheckableEmployee>)view.GetChildView(typeof(IEmployeeManagerAssignedListView)).DataSource).Select(e => e.DaldefenID).ToList();
+        }
+
+        public override void CloseViewDialog(object result) => _callbacks.Pop()(result);
+    }
+}
