@@ -56,7 +56,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
                 return;
             }
             _errors[control] = errorText;
-            _provider.SetIconAlignment(control, ErrorIconAlignment.MiddleRight);
+            // Beside the editor on its right; on its left where it reaches its container's edge
+            // (the icon would be clipped there).
+            var clipped = control.Parent != null && control.Right + _provider.Icon.Width + 4 > control.Parent.ClientSize.Width;
+            _provider.SetIconAlignment(control, clipped ? ErrorIconAlignment.MiddleLeft : ErrorIconAlignment.MiddleRight);
             _provider.SetError(control, errorText ?? string.Empty);
         }
 

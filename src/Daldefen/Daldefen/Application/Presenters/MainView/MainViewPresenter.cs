@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using NLog;
 using Npgsql;
@@ -476,11 +477,28 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnAddNewConnectionCommand() { ShowDialog<IMsSqlServerConnectionViewPresenter>(); }
 
-        public void OnAvailableConnectionsSubMenuPopup() { ShowDialog<IDataSourceListViewPresenter>(); }
+        /// <summary>
+        /// The connections submenus list the known data sources; the current one is marked.
+        /// </summary>
+        public void OnAvailableConnectionsSubMenuPopup()
+        {
+            IDataSourceService dataSources = Services.GetService<IDataSourceService>();
+            string[] names = dataSources.GetDataSources().Cast<DataSource>().Select(dataSource => dataSource.Name).ToArray();
+            _view.FillAvailableConnections(names, dataSources.CurrentDataSource?.Name ?? string.Empty);
+        }
 
         public void OnConnectionItemClick() { ShowDialog<IDataSourceListViewPresenter>(); }
 
-        public void OnRemoveConnectionItemClick() { ShowDialog<IDataSourceListViewPresenter>(); }
+        /// <summary>
+        /// Removes the chosen data source (the current one can't be chosen).
+        /// </summary>
+        public void OnRemoveConnectionItemClick()
+        {
+            IDataSourceService dataSources = Services.GetService<IDataSourceService>();
+            DataSource dataSource = dataSources.GetDataSources().Cast<DataSource>().FirstOrDefault(d => d.Name == _view.SelectedConnectionName);
+            if (dataSource != null && dataSource != dataSources.CurrentDataSource)
+                dataSources.RemoveDataSource(dataSource);
+        }
 
         public void OnCloseCurrentDocumentCommand()
         {

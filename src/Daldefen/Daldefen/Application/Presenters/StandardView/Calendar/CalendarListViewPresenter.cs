@@ -29,6 +29,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The texts of the list's own toolbar buttons and columns.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ButtonCopyText = ListToolbarLocalization.CopyText;
+            TypedView.ButtonEditDaysText = ListToolbarLocalization.EditDaysText;
+            TypedView.GridColumnYearCaption = ListToolbarLocalization.YearCaption;
+            TypedView.GridColumnNumberOfYearsCaption = ListToolbarLocalization.NumberOfYearsCaption;
+        }
+
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         protected override IList<Calendar> GetEntities()
