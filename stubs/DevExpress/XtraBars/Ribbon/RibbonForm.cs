@@ -25,5 +25,15 @@ namespace DevExpress.XtraBars.Ribbon
             Bounds = Screen.FromControl(this).WorkingArea;
             base.OnLoad(e);
         }
+
+        /// <summary>
+        /// A maximized document window adds its menu strip above the ribbon: the ribbon, the
+        /// panels and the status bar are laid out again in the smaller client area.
+        /// </summary>
+        protected override void OnMdiChildActivate(EventArgs e)
+        {
+            base.OnMdiChildActivate(e);
+            PerformLayout();
+        }
     }
 }
