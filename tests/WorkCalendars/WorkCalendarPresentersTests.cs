@@ -13,6 +13,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Calendar;
 using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
+using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
@@ -134,6 +135,29 @@ public class WorkCalendarPresentersTests
     }
 
     [Test]
+    public void SerialLimitsAndTheLeaveTabCarryTheUnusedDaysIntoTheNextYearsLimit()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = group });
+        int leave = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "U1" });
+        px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employee, AbsenceTypeID = leave, DateFrom = new DateTime(2026, 3, 2), DateTo = new DateTime(2026, 3, 8) });
+        var employees = Open<IEmployeeListViewPresenter>(typeof(EmployeeListView)) as IListPartPresenter;
+        employees.Filter = new MasterDetailsViewParameters { Id = group };
+        employees.RefreshView();
+        ld.Dialogs.Enqueue(v => { Find(v, "lookUpEditAbsenceTypes").EditValue = "U1"; Find(v, "spinYear").EditValue = 2026m; Find(v, "spinCountOfDays").EditValue = 20m; });
+        ((IEmployeeListViewEvents)employees).ShowModalAddSerialAbsenceLimitView();
+
+        dynamic view = Activator.CreateInstance(typeof(EmployeeLeaveListView));
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        ((IBaseViewPresenter)tab).View = view;
+        tab.Filter = new MasterDetailsViewParameters { Id = employee };
+        view.LastSelectedYear = 2027;
+        ((IEmployeeLeaveListViewEvents)tab).OnAddLimitLeavesFromPreviousYear();
+        var rows = (IEnumerable<AnnualLeaveHistory>)view.DataSource;
+        Assert.That(rows.Select(r => (r.Year, r.DaysLeavePerYear, r.DaysFromPreviousYears, r.UsedLeaveDays, r.RemainingLeaveDays)), Is.EqualTo(new[] { (2027, 20m, 15m, 0m, 35m) }));
+    }
+
+    [Test]
     public void AnEmptyNameIsRefusedBesideItsEditor()
     {
         ld.Dialogs.Enqueue(v =>
@@ -158,8 +182,8 @@ public class WorkCalendarPresentersTests
         /// <summary>Opens the presenter's real view, lets the test fill it, then presses OK unless the test closed it.</summary>
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
-            var type = p.ViewType == typeof(IEmployeeCalendarDayEditView) ? typeof(CalendarDayEditView)
-                : typeof(CalendarListView).Assembly.GetType("Dratara.Daldefen.Presentation.WindowsForms.Views." + p.ViewType.Name.Substring(1));
+            var types = typeof(CalendarListView).Assembly.GetTypes().Where(t => p.ViewType.IsAssignableFrom(t) && !t.IsAbstract);
+            var type = types.FirstOrDefault(t => "I" + t.Name == p.ViewType.Name) ?? types.First();
             dynamic view = Activator.CreateInstance(type), form = Activator.CreateInstance(typeof(BaseControlContainer), view, false);
             form.Show();
             _open.Push((p, callback));

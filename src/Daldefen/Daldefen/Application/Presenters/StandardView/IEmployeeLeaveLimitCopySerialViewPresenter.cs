@@ -3,7 +3,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    public interface IEmployeeLeaveLimitCopySerialViewPresenter : IViewPresenter
+    public interface IEmployeeLeaveLimitCopySerialViewPresenter : IViewPresenter, IDialogPresenter
     {
     }
 }

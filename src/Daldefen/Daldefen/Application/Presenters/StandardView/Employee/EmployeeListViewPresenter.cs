@@ -68,19 +68,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// The serial absences dialog gives the listed employees a leave limit.
+        /// </summary>
         public void ShowModalAddSerialAbsenceView()
         {
-            OnAddCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeLeaveAddSerialAbcencesViewPresenter>().ShowDialog(r => { }, Entities.Select(e => e.ID).ToArray(), View);
         }
 
         public void ShowModalAddSerialAbsenceLimitView()
         {
-            OnAddCommand();
+            ShowModalAddSerialAbsenceView();
         }
 
+        /// <summary>
+        /// Copies the listed employees' leave limits from one year into another.
+        /// </summary>
         public void ShowModalCopySerialLeavesView()
         {
-            OnRefreshCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeLeaveLimitCopySerialViewPresenter>().ShowDialog(r => { }, Entities.Select(e => e.ID).ToArray(), View);
         }
 
         public void ShowModalAddSerialEventView()

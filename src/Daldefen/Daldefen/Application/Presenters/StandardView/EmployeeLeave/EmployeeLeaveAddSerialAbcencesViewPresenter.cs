@@ -10,6 +10,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeLeaveAddSerialAbcencesViewPresenter : DialogViewPresenter<IEmployeeLeaveAddSerialAbcencesView>, IEmployeeLeaveAddSerialAbcencesViewPresenter, IEmployeeLeaveAddSerialAbcencesViewEvents
@@ -36,8 +38,41 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
             TypedView.FillControls(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll().ToList());
         }
 
+        /// <summary>
+        /// Each employee of the dialog's parameters gets the limit entered (a limit of the same
+        /// type and year is updated).
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            TypedView.ClearValidatingErrors();
+            EmployeeLeave limit = new EmployeeLeave
+            {
+                AbsenceTypeID = TypedView.AbsenceType?.ID,
+                Year = (short)TypedView.Year,
+                DayCount = TypedView.CountOfDays,
+                HourCount = TypedView.CountOfHours,
+                UseConverter = TypedView.UseConverter,
+                ConverterNumberOfHoursPerDay = TypedView.ConverterNumberOfHoursPerDay,
+            };
+            ValidationResult validationResult = EmployeeLeaveLimits.Validate(limit);
+            if (!validationResult.IsValid)
+            {
+                TypedView.ShowValidatingErrors(validationResult);
+                return;
+            }
+
+            try
+            {
+                EmployeeLeaveLimits.SetLimit(Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>(), Parameters as int[] ?? new int[0], limit);
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.AddingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.AddingErrorText, ex.Message));
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 

@@ -38,10 +38,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
 
         protected override EmployeeLeave ReadEntity()
         {
+            EmployeeLeave parent = Parameters as EmployeeLeave ?? new EmployeeLeave { Year = (short)DateTime.Today.Year };
             return new EmployeeLeave
             {
+                EmployeeID = parent.EmployeeID,
+                Year = parent.Year,
+                AbsenceTypeID = TypedView.AbsenceTypeId,
+                LeaveTypeID = TypedView.AbsenceTypeId,
+                DayCount = TypedView.DayCount,
+                HourCount = TypedView.HourCount,
                 UseConverter = TypedView.UseConverter,
+                ConverterNumberOfHoursPerDay = TypedView.ConverterNumberOfHoursPerDay,
             };
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EmployeeLeave entity)
+        {
+            return EmployeeLeaveLimits.Validate(entity);
         }
 
         protected override int InsertEntity(EmployeeLeave entity)

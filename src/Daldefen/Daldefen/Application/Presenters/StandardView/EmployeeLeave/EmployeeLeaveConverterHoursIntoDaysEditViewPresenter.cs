@@ -12,7 +12,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeLeaveConverterHoursIntoDaysEditViewPresenter : DialogViewPresenter<IEmployeeLeaveConverterHoursIntoDaysEditView>, IEmployeeLeaveConverterHoursIntoDaysEditViewPresenter, IEmployeeLeaveConverterHoursIntoDaysEditViewEvents
+    /// <summary>
+    /// The hours-into-days converter of a leave limit: shows the hourly leave used in the limit's
+    /// year and stores whether and at how many hours a day it counts as days.
+    /// </summary>
+    public class EmployeeLeaveConverterHoursIntoDaysEditViewPresenter : EditViewPresenter<IEmployeeLeaveConverterHoursIntoDaysEditView, EmployeeLeave>, IEmployeeLeaveConverterHoursIntoDaysEditViewPresenter, IEmployeeLeaveConverterHoursIntoDaysEditViewEvents
     {
         protected EmployeeLeaveConverterHoursIntoDaysEditViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -29,29 +33,36 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        protected IEmployeeLeaveConverterHoursIntoDaysEditView TypedView => (IEmployeeLeaveConverterHoursIntoDaysEditView)(object)View;
+        private IEmployeeLeaveProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>();
 
-        public override void FillView()
+        protected override EmployeeLeave GetEntityById(int id)
+        {
+            EmployeeLeave entity = Proxy.GetById(id);
+            if (entity != null)
+                entity.LeaveTypeID = EmployeeLeaveLimits.AbsenceTypeOf(entity);
+            return entity;
+        }
+
+        protected override void FillControls(EmployeeLeave entity)
         {
             TypedView.FillAbsenceTypes(Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>().GetAll());
+            int usedMinutes = EmployeeLeaveLimits.Histories(Services.GetService<IServerProxy>(), entity.EmployeeID)
+                .Where(h => h.Year == entity.Year && h.AbsenceType.ID == entity.LeaveTypeID).Select(h => h.UsedLeaveHours.TotalMinutes).FirstOrDefault();
+            TypedView.FillControls(entity, usedMinutes / 60);
+        }
+
+        protected override void ReadEntity(EmployeeLeave entity)
+        {
+            entity.UseConverter = TypedView.UseConverter;
+            entity.ConverterNumberOfHoursPerDay = TypedView.ConverterNumberOfHoursPerDay;
+        }
+
+        protected override void UpdateEntity(EmployeeLeave entity)
+        {
+            Proxy.Update(entity);
         }
 
         public void OnTestCommand()
-        {
-            View.HideInfo();
-        }
-
-        public virtual void OnOkCommand()
-        {
-            CloseDialog(EditViewDialogResult.Success);
-        }
-
-        public virtual void OnCancelCommand()
-        {
-            CloseDialog(EditViewDialogResult.Canceled);
-        }
-
-        public void OnEditCommand()
         {
             View.HideInfo();
         }

@@ -31,9 +31,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
 
         private IEmployeeLeaveProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>();
 
+        /// <summary>
+        /// The view shows the limit's absence type as its LeaveTypeID.
+        /// </summary>
         protected override EmployeeLeave GetEntityById(int id)
         {
-            return Proxy.GetById(id);
+            EmployeeLeave entity = Proxy.GetById(id);
+            if (entity != null)
+                entity.LeaveTypeID = EmployeeLeaveLimits.AbsenceTypeOf(entity);
+            return entity;
         }
 
         protected override void FillControls(EmployeeLeave entity)
@@ -44,7 +50,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
 
         protected override void ReadEntity(EmployeeLeave entity)
         {
+            entity.AbsenceTypeID = entity.LeaveTypeID = TypedView.AbsenceTypeId;
+            entity.DayCount = TypedView.DayCount;
+            entity.HourCount = TypedView.HourCount;
             entity.UseConverter = TypedView.UseConverter;
+            entity.ConverterNumberOfHoursPerDay = TypedView.ConverterNumberOfHoursPerDay;
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EmployeeLeave entity)
+        {
+            return EmployeeLeaveLimits.Validate(entity);
         }
 
         protected override void UpdateEntity(EmployeeLeave entity)

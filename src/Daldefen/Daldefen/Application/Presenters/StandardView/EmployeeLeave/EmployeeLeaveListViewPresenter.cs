@@ -7,11 +7,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
+    using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EmployeeLeaveListViewPresenter : StandardViewPresenter<IEmployeeLeaveListView>, IEmployeeLeaveListViewPresenter, IEmployeeLeaveListViewEvents
+    /// <summary>
+    /// The leave tab of an employee (the list's filter): the years with leave limits and, for the
+    /// year chosen, each absence type's limit, carry-over, use and remainder. Add, edit and delete
+    /// work on the limits; the previous year's limits can be taken over; the used hours open the
+    /// hours-into-days converter of the limit.
+    /// </summary>
+    public class EmployeeLeaveListViewPresenter : StandardViewPresenter<IEmployeeLeaveListView>, IEmployeeLeaveListViewPresenter, IEmployeeLeaveListViewEvents, IListPartPresenter
     {
+        private IList<AnnualLeaveHistory> _histories = new List<AnnualLeaveHistory>();
+        private bool _filling;
+
         protected EmployeeLeaveListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -22,14 +34,91 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
             return new EmployeeLeaveListViewPresenter(services, viewRunParameters);
         }
 
+        public event EventHandler SelectedRowChanged;
+
         /// <summary>
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public object Filter { get; set; }
+
+        private int? EmployeeId
+        {
+            get
+            {
+                MasterDetailsViewParameters parameters = (Filter ?? Parameters) as MasterDetailsViewParameters;
+                if (parameters != null)
+                    return parameters.Id == 0 ? (int?)null : parameters.Id;
+
+                int id;
+                return int.TryParse(ViewRunParameters, out id) ? id : (int?)null;
+            }
+        }
+
+        private short Year => (short)(TypedView.GetSelectedYear() > 0 ? TypedView.GetSelectedYear() : DateTime.Today.Year);
+
+        private IEmployeeLeaveProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>();
+
+        /// <summary>
+        /// The stored limit of the selected row, or null.
+        /// </summary>
+        private EmployeeLeave SelectedLimit
+        {
+            get
+            {
+                AnnualLeaveHistory row = View == null ? null : TypedView.SelectedLeave();
+                return row == null ? null : Proxy.GetAll().FirstOrDefault(l => l.EmployeeID == EmployeeId && l.Year == row.Year && EmployeeLeaveLimits.AbsenceTypeOf(l) == row.AbsenceType.ID);
+            }
+        }
+
+        public int? SelectedRowId => SelectedLimit?.ID;
+
+        public override GetDataFromDatasourceResult GetDataFromDatasource()
+        {
+            try
+            {
+                _histories = EmployeeId == null ? new List<AnnualLeaveHistory>() : EmployeeLeaveLimits.Histories(Services.GetService<IServerProxy>(), EmployeeId.Value);
+                return GetDataFromDatasourceResult.Success;
+            }
+            catch (Exception ex)
+            {
+                ShowException(StandardErrorMessages.FillingErrorText, ex);
+                return GetDataFromDatasourceResult.Error;
+            }
+        }
+
+        /// <summary>
+        /// The year stays the one chosen (this year at first); the years offered are those with
+        /// limits and this year.
+        /// </summary>
+        public override void FillView()
+        {
+            short year = Year;
+            _filling = true;
+            try
+            {
+                TypedView.CreateTabYearControl(true);
+                TypedView.FillYears(_histories.Select(h => h.Year).Concat(new int[] { DateTime.Today.Year, year }).Distinct().OrderByDescending(y => y).ToArray());
+                TypedView.FillYear(year);
+            }
+            finally
+            {
+                _filling = false;
+            }
+
+            FillRows();
+        }
+
+        private void FillRows()
+        {
+            TypedView.FillControls(_histories.Where(h => h.Year == Year).ToList());
+        }
+
         public void OnSelectedYearChanged()
         {
-            OnRefreshCommand();
+            if (!_filling)
+                FillRows();
         }
 
         public void OnTestCommand()
@@ -37,49 +126,93 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// The rows of all years of the selected absence type.
+        /// </summary>
         public void OnShowHistoricalDetailsForLeave()
         {
-            OnRefreshCommand();
+            AnnualLeaveHistory row = TypedView.SelectedLeave();
+            if (row != null)
+                TypedView.ShowHistoricalDetailsView(_histories.Where(h => h.AbsenceType.ID == row.AbsenceType.ID).ToList());
         }
 
+        /// <summary>
+        /// The limits of the year before the chosen one are added to it (types it has keep theirs).
+        /// </summary>
         public void OnAddLimitLeavesFromPreviousYear()
         {
-            OnRefreshCommand();
+            if (EmployeeId == null)
+                return;
+
+            EmployeeLeaveLimits.CopyYear(Proxy, new[] { EmployeeId.Value }, (short)(Year - 1), Year);
+            RefreshView();
         }
 
         public void OnRowCellUsedHoursDoubleClick()
         {
-            OnRefreshCommand();
+            EmployeeLeave limit = SelectedLimit;
+            if (limit != null)
+                ShowDialog(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeLeaveConverterHoursIntoDaysEditViewPresenter>(limit.ID.ToString()), new EditViewParameters { Id = limit.ID });
         }
 
+        /// <summary>
+        /// A limit of the chosen year for the employee.
+        /// </summary>
         public void OnAddCommand()
         {
-            OnRefreshCommand();
+            if (EmployeeId != null)
+                ShowDialog(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeLeaveAddViewPresenter>(), new EmployeeLeave { EmployeeID = EmployeeId.Value, Year = Year });
         }
 
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            EmployeeLeave limit = SelectedLimit;
+            if (limit != null)
+                ShowDialog(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeLeaveEditViewPresenter>(limit.ID.ToString()), new EditViewParameters { Id = limit.ID });
         }
 
         public void OnDeleteCommand()
         {
-            OnRefreshCommand();
+            EmployeeLeave limit = SelectedLimit;
+            if (limit == null || !Services.GetService<IViewLoader>().QueryConfirmation(StandardViewLocalization.DeleteQuestionText, StandardMessageBoxTitles.Confirmation))
+                return;
+
+            try
+            {
+                Proxy.Delete(limit, false, true);
+            }
+            catch (Exception ex)
+            {
+                ShowException(StandardErrorMessages.DeletingErrorText, ex);
+            }
+
+            RefreshView();
         }
 
         public void OnSelectAllCommand()
         {
-            OnRefreshCommand();
+            SelectedRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public void OnReportCommand()
         {
-            OnRefreshCommand();
+            RefreshView();
         }
 
         public void OnSelectedRowChanged()
         {
-            OnRefreshCommand();
+            SelectedRowChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Shows the dialog; the rows are read again when it saved.
+        /// </summary>
+        private void ShowDialog(IDialogPresenter presenter, object parameters)
+        {
+            object result = null;
+            presenter.ShowDialog(r => result = r, parameters, View);
+            if (Equals(result, AddViewDialogResult.Success) || Equals(result, EditViewDialogResult.Success))
+                RefreshView();
         }
     }
 }
