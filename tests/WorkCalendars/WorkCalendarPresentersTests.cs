@@ -17,6 +17,7 @@ using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Resul
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Services;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
@@ -155,6 +156,40 @@ public class WorkCalendarPresentersTests
         ((IEmployeeLeaveListViewEvents)tab).OnAddLimitLeavesFromPreviousYear();
         var rows = (IEnumerable<AnnualLeaveHistory>)view.DataSource;
         Assert.That(rows.Select(r => (r.Year, r.DaysLeavePerYear, r.DaysFromPreviousYears, r.UsedLeaveDays, r.RemainingLeaveDays)), Is.EqualTo(new[] { (2027, 20m, 15m, 0m, 35m) }));
+    }
+
+    [Test]
+    public void TheWorkCalendarTabMarksHolidaysSetsSelectedDaysAndClearsTheEmployeesDays()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Magazyn" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "103", FirstName = "Adam", LastName = "Kos", GroupID = group });
+        px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "Święto", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday });
+        int work = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "7-15" });
+        int calendar = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Magazyn", Year = 2027, NumberOfYears = 1 });
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = calendar, Year = 2027 });
+        var tab = Open<IEmployeeCalendarDayDetailsViewPresenter>(typeof(EmployeeCalendarDayDetailsView)) as IDetailsPartPresenter;
+        tab.ShowEntity(employee);
+        var days = px.GetService<IEmployeeCalendarDayProxyService>();
+
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnInsertPolishHolidaysCommand();
+        Assert.That(days.GetByEmployeeId(employee).Where(d => d.IsHoliday).Select(d => d.Date), Is.EqualTo(PublicHolidays.Polish(2027)));
+        ld.Dialogs.Enqueue(v =>
+        {
+            ((CalendarDayEditControl)Find(v, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            Find(v, "lueCalendarDayType").EditValue = work;
+        });
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnAssignEmployeeCalendarDayCommand();
+        Assert.That(days.GetByEmployeeId(employee).GroupBy(d => d.IsHoliday).Select(g => (g.Key, g.Count())), Is.EquivalentTo(new[] { (false, 261), (true, 6) }));
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnUnassignEmployeeCalendarDayCommand();
+        Assert.That(days.GetByEmployeeId(employee), Is.Empty);
+    }
+
+    [Test]
+    public void HolidaysFollowEasterAndEnglishOnesOnAWeekendMoveToTheNextWorkingDays()
+    {
+        Assert.That(new[] { 2024, 2026, 2027 }.Select(y => PublicHolidays.EasterSunday(y).ToString("MM-dd")), Is.EqualTo(new[] { "03-31", "04-05", "03-28" }));
+        Assert.That(PublicHolidays.Polish(2024), Has.Count.EqualTo(13));
+        Assert.That(PublicHolidays.English(2027).Select(d => d.ToString("MM-dd")), Is.EqualTo(new[] { "01-01", "03-26", "03-29", "05-03", "05-31", "08-30", "12-27", "12-28" }));
     }
 
     [Test]

@@ -59,6 +59,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IEmployeeAbsenceRequestProxyService>(new EmployeeAbsenceRequestProxyService(connectionString));
             proxy.AddService<IEmployeeAbsenceHourProxyService>(new EmployeeAbsenceHourProxyService(connectionString));
             proxy.AddService<IEmployeeCalendarProxyService>(new EmployeeCalendarProxyService(connectionString));
+            proxy.AddService<IEmployeeCalendarDayProxyService>(new EmployeeCalendarDayProxyService(connectionString));
             proxy.AddService<IEmployeeCardProxyService>(new EmployeeCardProxyService(connectionString));
             proxy.AddService<IEmployeeLeaveProxyService>(new EmployeeLeaveProxyService(connectionString));
             proxy.AddService<IEmployeeOvertimeProxyService>(new EmployeeOvertimeProxyService(connectionString));

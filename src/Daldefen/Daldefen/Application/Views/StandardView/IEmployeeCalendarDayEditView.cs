@@ -3,9 +3,9 @@ using Dratara.Application.Views.StandardView.Core;
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// Its view comes later, with its presenter; the view loader already looks views up by this type.
+    /// Gives the days selected in an employee's calendar months one day type (the view loader shows the calendar days dialog).
     /// </summary>
-    public interface IEmployeeCalendarDayEditView : IEditView
+    public interface IEmployeeCalendarDayEditView : ICalendarDayEditView
     {
     }
 }

@@ -15,7 +15,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
     /// Gives the days selected in the months of a calendar one day type: the toolbar selects
     /// all days, Monday to Friday, weekends or none.
     /// </summary>
-    public class CalendarDayEditView : EditView, ICalendarDayEditView
+    public class CalendarDayEditView : EditView, ICalendarDayEditView, IEmployeeCalendarDayEditView
     {
         private CalendarDayEditControl calendarDayEditControl;
         private LayoutControl layoutControl;

@@ -9,6 +9,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeCalendarDayEditViewPresenter : DialogViewPresenter<IEmployeeCalendarDayEditView>, IEmployeeCalendarDayEditViewPresenter, IEditViewEvents
@@ -30,8 +32,39 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
 
         protected IEmployeeCalendarDayEditView TypedView => (IEmployeeCalendarDayEditView)(object)View;
 
+        /// <summary>
+        /// The dialog is keyed by the employee's ID.
+        /// </summary>
+        private int EmployeeId => int.Parse(ViewRunParameters);
+
+        /// <summary>
+        /// The months shown are the years of the employee's calendars (this year without any).
+        /// </summary>
+        public override void FillView()
+        {
+            TypedView.FillCalendarDayTypes(Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetAll());
+            var years = EmployeeCalendarDays.Calendars(Services.GetService<IServerProxy>(), EmployeeId).Select(c => (int)c.Year).DefaultIfEmpty(DateTime.Today.Year).ToList();
+            TypedView.SetDateRange(years.Min(), years.Max());
+        }
+
+        /// <summary>
+        /// The selected days become the employee's own days of the chosen day type.
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            try
+            {
+                CalendarDayType type = TypedView.CalendarDayTypeID == null ? null : Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetById(TypedView.CalendarDayTypeID.Value);
+                EmployeeCalendarDays.SetDays(Services.GetService<IServerProxy>(), EmployeeId, TypedView.SelectedDates, TypedView.CalendarDayTypeID, type != null && type.IsHoliday());
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+                return;
+            }
+
             CloseDialog(EditViewDialogResult.Success);
         }
 
