@@ -141,8 +141,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportEmployees(source);
                 else if (type.ID == ImportObjectTypes.Terminal.ID)
                     ImportTerminals(source);
+                else if (type.ID == ImportObjectTypes.EventLog.ID)
+                    ImportEventLog(source);
                 else if (type.ID == ImportObjectTypes.EmployeeAbsences.ID)
                     ImportEmployeeAbsences(source);
+                else if (type.ID == ImportObjectTypes.EmployeeAbsenceHours.ID)
+                    ImportEmployeeAbsenceHours(source);
                 else
                     TypedView?.AddLogMessage(type.Name + ": pominięto");
                 TypedView?.SetProgress((i + 1) * 100 / types.Count);
@@ -211,6 +215,85 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 count++;
             }
             TypedView?.AddLogMessage(ImportObjectTypes.Terminal.Name + ": " + count);
+        }
+
+        /// <summary>
+        /// Adds the source's events of known employees and event types (the terminal found by its
+        /// TA identifier or name); an event the log already holds (same employee, time and type)
+        /// is not added twice. Events of an unknown employee or type are reported as skipped (in
+        /// the view and in <paramref name="log"/>).
+        /// </summary>
+        public int ImportEventLog(IImportSource source, IList<string> messages = null)
+        {
+            var log = Proxy.GetService<IEventLogEntryProxyService>();
+            var existing = log.GetAll();
+            var types = Proxy.GetService<IEventTypeProxyService>().GetAll();
+            var terminals = Proxy.GetService<ITerminalProxyService>().GetAll();
+            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            int count = 0;
+            foreach (var data in source.GetEventLog() ?? new List<EventLogEntryData>())
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.EmployeeDaldefenId);
+                var type = types.FirstOrDefault(t => t.Code == data.EventTypeCode);
+                if (employee == null || type == null)
+                {
+                    Report(messages, string.Format("{0} {1:g} {2}: pominięto", data.EmployeeDaldefenId, data.EventDate, data.EventTypeCode));
+                    continue;
+                }
+                if (existing.Any(l => l.EmployeeID == employee.ID && l.LoggedOn == data.EventDate && l.EventTypeID == type.ID))
+                    continue;
+                var terminal = terminals.FirstOrDefault(t => !string.IsNullOrEmpty(data.TerminalTaid) && t.TerminalTAID == data.TerminalTaid)
+                    ?? terminals.FirstOrDefault(t => t.Name == data.TerminalName);
+                log.Add(new EventLogEntry
+                {
+                    EmployeeID = employee.ID, EventTypeID = type.ID, TerminalID = terminal?.ID, LoggedOn = data.EventDate, IsDeleted = data.IsDeleted
+                });
+                count++;
+            }
+            Report(messages, ImportObjectTypes.EventLog.Name + ": " + count);
+            return count;
+        }
+
+        private void Report(IList<string> log, string message)
+        {
+            TypedView?.AddLogMessage(message);
+            log?.Add(message);
+        }
+
+        /// <summary>
+        /// Adds the hourly absences of known employees and absence types; one that starts at the
+        /// same time on the same day is replaced only when the source overwrites data.
+        /// </summary>
+        private void ImportEmployeeAbsenceHours(IImportSource source)
+        {
+            var hours = Proxy.GetService<IEmployeeAbsenceHourProxyService>();
+            var existing = hours.GetAll();
+            var types = Proxy.GetService<IAbsenceTypeProxyService>().GetAll();
+            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            int count = 0;
+            foreach (var data in source.GetEmployeeAbsenceHours() ?? new List<EmployeeAbsenceHourData>())
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.DaldefenID);
+                var type = types.FirstOrDefault(t => t.Code == data.AttendanceCode);
+                if (employee == null || type == null)
+                {
+                    TypedView?.AddLogMessage(string.Format("{0} {1:g} {2}: pominięto", data.DaldefenID, data.StartDate, data.AttendanceCode));
+                    continue;
+                }
+                var from = TimeValue.FromTimeSpan(data.StartDate.TimeOfDay);
+                var old = existing.FirstOrDefault(a => a.EmployeeID == employee.ID && a.Date == data.AbsenceDate.Date && Equals(a.From, from));
+                if (old != null && !source.OverWriteData())
+                    continue;
+                if (old != null)
+                    hours.Delete(old, false, true);
+                hours.Add(new EmployeeAbsenceHour
+                {
+                    EmployeeID = employee.ID, AbsenceTypeID = type.ID, Date = data.AbsenceDate.Date, From = from,
+                    To = TimeValue.FromTimeSpan(data.EndDate.TimeOfDay)
+                });
+                count++;
+            }
+            TypedView?.AddLogMessage(ImportObjectTypes.EmployeeAbsenceHours.Name + ": " + count);
         }
 
         private void ImportEmployeeAbsences(IImportSource source)
