@@ -13,9 +13,11 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Calendar;
 using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
+using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Services;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
@@ -134,6 +136,63 @@ public class WorkCalendarPresentersTests
     }
 
     [Test]
+    public void SerialLimitsAndTheLeaveTabCarryTheUnusedDaysIntoTheNextYearsLimit()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = group });
+        int leave = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "U1" });
+        px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employee, AbsenceTypeID = leave, DateFrom = new DateTime(2026, 3, 2), DateTo = new DateTime(2026, 3, 8) });
+        var employees = Open<IEmployeeListViewPresenter>(typeof(EmployeeListView)) as IListPartPresenter;
+        employees.Filter = new MasterDetailsViewParameters { Id = group };
+        employees.RefreshView();
+        ld.Dialogs.Enqueue(v => { Find(v, "lookUpEditAbsenceTypes").EditValue = "U1"; Find(v, "spinYear").EditValue = 2026m; Find(v, "spinCountOfDays").EditValue = 20m; });
+        ((IEmployeeListViewEvents)employees).ShowModalAddSerialAbsenceLimitView();
+
+        dynamic view = Activator.CreateInstance(typeof(EmployeeLeaveListView));
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        ((IBaseViewPresenter)tab).View = view;
+        tab.Filter = new MasterDetailsViewParameters { Id = employee };
+        view.LastSelectedYear = 2027;
+        ((IEmployeeLeaveListViewEvents)tab).OnAddLimitLeavesFromPreviousYear();
+        var rows = (IEnumerable<AnnualLeaveHistory>)view.DataSource;
+        Assert.That(rows.Select(r => (r.Year, r.DaysLeavePerYear, r.DaysFromPreviousYears, r.UsedLeaveDays, r.RemainingLeaveDays)), Is.EqualTo(new[] { (2027, 20m, 15m, 0m, 35m) }));
+    }
+
+    [Test]
+    public void TheWorkCalendarTabMarksHolidaysSetsSelectedDaysAndClearsTheEmployeesDays()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Magazyn" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "103", FirstName = "Adam", LastName = "Kos", GroupID = group });
+        px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "Święto", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday });
+        int work = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "7-15" });
+        int calendar = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Magazyn", Year = 2027, NumberOfYears = 1 });
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = calendar, Year = 2027 });
+        var tab = Open<IEmployeeCalendarDayDetailsViewPresenter>(typeof(EmployeeCalendarDayDetailsView)) as IDetailsPartPresenter;
+        tab.ShowEntity(employee);
+        var days = px.GetService<IEmployeeCalendarDayProxyService>();
+
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnInsertPolishHolidaysCommand();
+        Assert.That(days.GetByEmployeeId(employee).Where(d => d.IsHoliday).Select(d => d.Date), Is.EqualTo(PublicHolidays.Polish(2027)));
+        ld.Dialogs.Enqueue(v =>
+        {
+            ((CalendarDayEditControl)Find(v, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            Find(v, "lueCalendarDayType").EditValue = work;
+        });
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnAssignEmployeeCalendarDayCommand();
+        Assert.That(days.GetByEmployeeId(employee).GroupBy(d => d.IsHoliday).Select(g => (g.Key, g.Count())), Is.EquivalentTo(new[] { (false, 261), (true, 6) }));
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnUnassignEmployeeCalendarDayCommand();
+        Assert.That(days.GetByEmployeeId(employee), Is.Empty);
+    }
+
+    [Test]
+    public void HolidaysFollowEasterAndEnglishOnesOnAWeekendMoveToTheNextWorkingDays()
+    {
+        Assert.That(new[] { 2024, 2026, 2027 }.Select(y => PublicHolidays.EasterSunday(y).ToString("MM-dd")), Is.EqualTo(new[] { "03-31", "04-05", "03-28" }));
+        Assert.That(PublicHolidays.Polish(2024), Has.Count.EqualTo(13));
+        Assert.That(PublicHolidays.English(2027).Select(d => d.ToString("MM-dd")), Is.EqualTo(new[] { "01-01", "03-26", "03-29", "05-03", "05-31", "08-30", "12-27", "12-28" }));
+    }
+
+    [Test]
     public void AnEmptyNameIsRefusedBesideItsEditor()
     {
         ld.Dialogs.Enqueue(v =>
@@ -158,8 +217,8 @@ public class WorkCalendarPresentersTests
         /// <summary>Opens the presenter's real view, lets the test fill it, then presses OK unless the test closed it.</summary>
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
-            var type = p.ViewType == typeof(IEmployeeCalendarDayEditView) ? typeof(CalendarDayEditView)
-                : typeof(CalendarListView).Assembly.GetType("Dratara.Daldefen.Presentation.WindowsForms.Views." + p.ViewType.Name.Substring(1));
+            var types = typeof(CalendarListView).Assembly.GetTypes().Where(t => p.ViewType.IsAssignableFrom(t) && !t.IsAbstract);
+            var type = types.FirstOrDefault(t => "I" + t.Name == p.ViewType.Name) ?? types.First();
             dynamic view = Activator.CreateInstance(type), form = Activator.CreateInstance(typeof(BaseControlContainer), view, false);
             form.Show();
             _open.Push((p, callback));
