@@ -118,6 +118,17 @@ namespace Dratara.Application.Presenters.StandardView.Core
             FillControls(_entities);
         }
 
+        /// <summary>
+        /// Reads the entities again and fills the grid, also when the list is a part of a
+        /// master-details view (whose list's own state machine is not started, so the refresh
+        /// command leaves it as it was).
+        /// </summary>
+        protected void ReloadList()
+        {
+            if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                FillView();
+        }
+
         public virtual void OnAddCommand()
         {
             IAddViewPresenter presenter = CreateAddViewPresenter();

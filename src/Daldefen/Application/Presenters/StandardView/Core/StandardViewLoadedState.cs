@@ -19,15 +19,6 @@ namespace Dratara.Application.Presenters.StandardView.Core
             PresenterFSM.CurrentState = PresenterFSM.StateFillingView;
         }
 
-        /// <summary>
-        /// A part of a master-details view is filled by its owner and stays loaded; refreshing it
-        /// reads and fills it again.
-        /// </summary>
-        public override void OnRefreshCommand()
-        {
-            PresenterFSM.CurrentState = PresenterFSM.StateFillingView;
-        }
-
         public override bool OnClosing()
         {
             Actions.NotifyViewClosing();

@@ -109,7 +109,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
 
         public void OnChangeDateRangeCommand()
         {
-            OnRefreshCommand();
+            ReloadList();
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             try
             {
                 int done = ids.Count(decide);
-                OnRefreshCommand();
+                ReloadList();
                 if (done < ids.Length)
                     View.ShowInfo(string.Format("Pominięto wnioski już rozpatrzone: {0}", ids.Length - done));
             }

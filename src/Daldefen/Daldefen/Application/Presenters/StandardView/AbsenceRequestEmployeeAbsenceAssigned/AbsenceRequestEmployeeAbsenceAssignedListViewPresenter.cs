@@ -85,7 +85,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
             {
                 if (!decide(FilterId.Value))
                     View.ShowInfo("Wniosek został już rozpatrzony");
-                OnRefreshCommand();
+                ReloadList();
             }
             catch (Exception ex)
             {

@@ -127,7 +127,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             if (ids.Length == 0)
                 return;
             IOvertimeTransformViewPresenter transform = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOvertimeTransformViewPresenter>();
-            transform.ShowDialog(result => OnRefreshCommand(), ids);
+            transform.ShowDialog(result => ReloadList(), ids);
         }
 
         /// <summary>Puts the overtimes back to waiting for acceptance, in their calculated form.</summary>
@@ -144,7 +144,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnChangeDateRangeCommand()
         {
             _calculated = false;
-            OnRefreshCommand();
+            ReloadList();
         }
 
         public void OnChangeCheckedRowCommand()
@@ -155,7 +155,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnCalculateCommand()
         {
             int added = Calculate();
-            OnRefreshCommand();
+            ReloadList();
             View.ShowInfo(string.Format("Dodane nadgodziny: {0}", added));
         }
 
@@ -212,7 +212,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
                     }
                     OvertimeProxy.Update(overtime);
                 }
-                OnRefreshCommand();
+                ReloadList();
             }
             catch (Exception ex)
             {
