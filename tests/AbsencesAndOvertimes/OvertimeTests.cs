@@ -25,7 +25,7 @@ public class OvertimeTests
         var ld = new Loader();
         var px = AbsenceRequestTests.Start(ld, "daldefen_i11_overtimes", out var pm);
         WorkDaySeed.Add(px);
-        ld.TypeId = px.GetService<IAttendanceTypeBaseProxyService>().Add(new Dratara.Daldefen.Domain.Entities.AttendanceTypeBase { Code = "WN", Name = "Wolne za nadgodziny" });
+        ld.TypeId = px.GetService<IRangeAttendanceTypeProxyService>().Add(new Dratara.Daldefen.Domain.Entities.RangeAttendanceType { Code = "WN", Name = "Wolne za nadgodziny" });
         pm.AddPresenterCreator<IOvertimeListViewPresenter>(OvertimeListViewPresenter.PresenterCreatorCallback);
         pm.AddPresenterCreator<IOvertimeTransformViewPresenter>(OvertimeTransformViewPresenter.PresenterCreatorCallback);
         var list = (OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>();

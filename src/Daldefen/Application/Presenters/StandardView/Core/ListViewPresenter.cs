@@ -121,12 +121,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
         /// <summary>
         /// Reads the entities again and fills the grid, also when the list is a part of a
         /// master-details view (whose list's own state machine is not started, so the refresh
-        /// command leaves it as it was).
+        /// command leaves it as it was); the selected row's details follow.
         /// </summary>
         protected void ReloadList()
         {
-            if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
-                FillView();
+            if (GetDataFromDatasource() != GetDataFromDatasourceResult.Success)
+                return;
+            FillView();
+            SelectedRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void OnAddCommand()

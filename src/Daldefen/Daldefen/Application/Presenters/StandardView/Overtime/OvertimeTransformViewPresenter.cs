@@ -51,7 +51,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
         public override void FillView()
         {
-            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IAttendanceTypeBaseProxyService>().GetAll());
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll().Cast<AttendanceTypeBase>().ToList());
             if (Ids.Length == 1)
                 TypedView.FillControls(Proxy.GetById(Ids[0]) ?? new EmployeeOvertime());
             else
@@ -75,7 +75,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
             try
             {
-                AttendanceTypeBase type = Services.GetService<IServerProxy>().GetService<IAttendanceTypeBaseProxyService>().GetById(TypedView.CurrentAttendanceTypeID);
+                AttendanceTypeBase type = Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetById(TypedView.CurrentAttendanceTypeID);
                 foreach (int id in Ids)
                 {
                     EmployeeOvertime overtime = Proxy.GetById(id);
