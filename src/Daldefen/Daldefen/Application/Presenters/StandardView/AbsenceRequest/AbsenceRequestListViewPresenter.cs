@@ -136,7 +136,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
 
         public void OnChangeDateRangeCommand()
         {
-            OnRefreshCommand();
+            ReloadList();
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             try
             {
                 int done = ids.Count(decide);
-                OnRefreshCommand();
+                ReloadList();
                 if (done < ids.Length)
                     View.ShowInfo(string.Format("Pominięto wnioski już rozpatrzone: {0}", ids.Length - done));
             }

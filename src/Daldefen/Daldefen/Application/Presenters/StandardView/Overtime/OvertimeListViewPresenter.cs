@@ -156,7 +156,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             if (ids.Length == 0)
                 return;
             IOvertimeTransformViewPresenter transform = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOvertimeTransformViewPresenter>();
-            transform.ShowDialog(result => OnRefreshCommand(), ids);
+            transform.ShowDialog(result => ReloadList(), ids);
         }
 
         /// <summary>Puts the overtimes back to waiting for acceptance, in their calculated form.</summary>
@@ -173,7 +173,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnChangeDateRangeCommand()
         {
             _calculated = false;
-            OnRefreshCommand();
+            ReloadList();
         }
 
         public void OnChangeCheckedRowCommand()
@@ -184,7 +184,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnCalculateCommand()
         {
             int added = Calculate();
-            OnRefreshCommand();
+            ReloadList();
             View.ShowInfo(string.Format("Dodane nadgodziny: {0}", added));
         }
 
@@ -241,7 +241,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
                     }
                     OvertimeProxy.Update(overtime);
                 }
-                OnRefreshCommand();
+                ReloadList();
             }
             catch (Exception ex)
             {
