@@ -30,8 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         protected IEventLogEntryAddSerialView TypedView => (IEventLogEntryAddSerialView)(object)View;
 
+        /// <summary>
+        /// The employees to choose from; those whose ids the caller passed are checked.
+        /// </summary>
         public override void FillView()
         {
+            TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID), Parameters as int[]);
             TypedView.FillEventTypes(Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll());
             TypedView.FillTerminals(Services.GetService<IServerProxy>().GetService<ITerminalProxyService>().GetAll());
         }
@@ -41,8 +45,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             View.HideInfo();
         }
 
+        /// <summary>
+        /// One added entry for each checked employee, with the event type, terminal and time.
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            TypedView.ClearValidatingErrors();
+            List<int> employees = TypedView.SelectedEmployeeIds ?? new List<int>();
+            EventLogEntry entry = new EventLogEntry { EmployeeID = employees.Count > 0 ? employees[0] : (int?)null, EventTypeID = TypedView.EventTypeId, TerminalID = TypedView.TerminalId, LoggedOn = TypedView.LoggedOn, IsAdded = true };
+            global::Dratara.Infrastructure.Data.Validation.ValidationResult validation = EventLogFiltering.Validate(entry);
+            if (!validation.IsValid)
+            {
+                TypedView.ShowValidatingErrors(validation);
+                return;
+            }
+
+            IEventLogEntryProxyService proxy = Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
+            foreach (int employee in employees)
+            {
+                entry.EmployeeID = employee;
+                proxy.Add(entry);
+            }
             CloseDialog(EditViewDialogResult.Success);
         }
 

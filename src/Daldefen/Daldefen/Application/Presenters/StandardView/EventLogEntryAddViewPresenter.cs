@@ -47,7 +47,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                 EventTypeID = TypedView.EventTypeID,
                 TerminalID = TypedView.TerminalID,
                 LoggedOn = TypedView.LoggedOn,
+                IsAdded = true,
             };
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EventLogEntry entity)
+        {
+            return EventLogFiltering.Validate(entity);
         }
 
         protected override int InsertEntity(EventLogEntry entity)

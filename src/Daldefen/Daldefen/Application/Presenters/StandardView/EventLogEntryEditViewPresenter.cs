@@ -52,6 +52,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             entity.LoggedOn = TypedView.LoggedOn;
         }
 
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EventLogEntry entity)
+        {
+            return EventLogFiltering.Validate(entity);
+        }
+
         protected override void UpdateEntity(EventLogEntry entity)
         {
             Proxy.Update(entity);

@@ -8,7 +8,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Enumerations;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EventLogEntryListViewPresenter : ListViewPresenter<IEventLogEntryListView, EventLogEntry>, IEventLogEntryListViewPresenter, IEventLogEntryListViewEvents
@@ -30,16 +32,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
 
+        private EmployeeWorkHistoryDateRange _dateRange;
+
+        private EventLogFilter _filter;
+
+        /// <summary>
+        /// The entries of the master-details parameters (an employee, or a month or range of the
+        /// navigation tree), or of the month or date range chosen in the list, kept by the filter
+        /// chosen in the filter selector.
+        /// </summary>
         protected override IList<EventLogEntry> GetEntities()
         {
             IList<EventLogEntry> entities = Proxy.GetAll();
-            EventLogEntryMasterDetailsViewParameters parameters = Filter as EventLogEntryMasterDetailsViewParameters;
-            if (parameters == null)
-                return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            foreach (EventLogEntry entry in entities)
+                EventLogFiltering.WithStatusName(entry);
 
-            DateTime? from = parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
-            DateTime? to = parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
-            return entities.Where(e => (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
+            EventLogEntryMasterDetailsViewParameters parameters = Filter as EventLogEntryMasterDetailsViewParameters;
+            if (_dateRange != null)
+                entities = entities.Where(e => e.LoggedOn >= _dateRange.Start.Date && e.LoggedOn < _dateRange.End.Date.AddDays(1)).ToList();
+            else if (parameters != null)
+            {
+                DateTime? from = parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
+                DateTime? to = parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
+                entities = entities.Where(e => (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
+            }
+            else if (FilterId != null)
+                entities = entities.Where(e => e.EmployeeID == FilterId).ToList();
+
+            return _filter == null ? entities : EventLogFiltering.Apply(entities, _filter, DateTime.Today);
         }
 
         protected override EventLogEntry GetEntityById(int id)
@@ -63,10 +83,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryEditViewPresenter>(id.ToString());
         }
 
+        /// <summary>
+        /// An entry is not removed but marked deleted (undelete restores it); the list shows it so.
+        /// </summary>
         protected override bool DeleteEntity(EventLogEntry entity)
         {
-            Proxy.Delete(entity, false, false);
-            return true;
+            Mark(new[] { entity }, e => e.IsDeleted = true);
+            return false;
         }
 
         public void OnTestCommand()
@@ -76,17 +99,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnUndelEventLogCommand()
         {
-            OnRefreshCommand();
+            Mark(SelectedEntries().Where(e => e.IsDeleted), e => e.IsDeleted = false);
         }
 
+        /// <summary>
+        /// The filter selector, opened with the filter in use; OK shows the entries it keeps.
+        /// </summary>
         public void OnEditEventLogFilterCommand()
         {
-            OnEditCommand();
+            IEventLogFilterSelectViewPresenter presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogFilterSelectViewPresenter>();
+            object result = null;
+            presenter.ShowDialog(r => result = r, _filter, View);
+            if (!(result is AddViewDialogResult) || (AddViewDialogResult)result != AddViewDialogResult.Success)
+                return;
+
+            _filter = presenter.Filter;
+            RefreshView();
         }
 
         public void OnSelectedEventLogEntryChanged()
         {
-            OnRefreshCommand();
+            OnSelectedRowChanged();
         }
 
         public void OnExportCommand()
@@ -96,17 +129,41 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnAcceptCommand()
         {
-            OnRefreshCommand();
+            Mark(SelectedEntries(), e => e.AcceptanceStatus = (int)AcceptanceStatusType.Accepted);
         }
 
         public void OnRejectCommand()
         {
-            OnRefreshCommand();
+            Mark(SelectedEntries(), e => e.AcceptanceStatus = (int)AcceptanceStatusType.Rejected);
         }
 
+        /// <summary>
+        /// The month or date range the view's date-range menu chose.
+        /// </summary>
         public void OnChangeDateRangeCommand()
         {
-            OnRefreshCommand();
+            _dateRange = TypedView.LastSelectedDateRange;
+            RefreshView();
+        }
+
+        /// <summary>
+        /// The selected rows, or the focused one.
+        /// </summary>
+        private IList<EventLogEntry> SelectedEntries()
+        {
+            List<EventLogEntry> selected = TypedView.GetSelectedRows().Where(e => e != null).ToList();
+            if (selected.Count == 0 && TypedView.GetSelectedRow() != null)
+                selected.Add(TypedView.GetSelectedRow());
+            return selected;
+        }
+
+        /// <summary>
+        /// Changes the entries as they are stored and shows them again.
+        /// </summary>
+        private void Mark(IEnumerable<EventLogEntry> entries, Action<EventLogEntry> change)
+        {
+            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, entries, change));
+            OnSelectedRowChanged();
         }
     }
 }

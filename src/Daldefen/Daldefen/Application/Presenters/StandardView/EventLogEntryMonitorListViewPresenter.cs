@@ -30,9 +30,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
 
+        /// <summary>
+        /// The last entry shown when the monitor was cleared: it shows only the entries after it.
+        /// </summary>
+        private int _clearedUpToId;
+
         protected override IList<EventLogEntry> GetEntities()
         {
-            IList<EventLogEntry> entities = Proxy.GetAll();
+            IList<EventLogEntry> entities = Proxy.TakeEntriesStartingFromWithoutCheckingPermissions(_clearedUpToId);
+            foreach (EventLogEntry entry in entities)
+                EventLogFiltering.WithStatusName(entry);
             return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
         }
 
@@ -47,15 +54,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             TypedView.FillControls(entities);
         }
 
+        /// <summary>
+        /// An entry is not removed but marked deleted (undelete restores it).
+        /// </summary>
         protected override bool DeleteEntity(EventLogEntry entity)
         {
-            Proxy.Delete(entity, false, false);
-            return true;
+            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, new[] { entity }, e => e.IsDeleted = true));
+            return false;
         }
 
+        /// <summary>
+        /// Empties the monitor: from now on it shows only the entries logged after this.
+        /// </summary>
         public void OnClearEventLogCommand()
         {
-            OnRefreshCommand();
+            _clearedUpToId = Proxy.GetLastEntry()?.ID ?? 0;
+            TypedView.ClearEntries();
+            OnSelectedRowChanged();
         }
 
         public void OnTestCommand()
@@ -65,12 +80,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnUndelEventLogCommand()
         {
-            OnRefreshCommand();
+            List<EventLogEntry> selected = TypedView.GetSelectedRows().Where(e => e != null).ToList();
+            if (selected.Count == 0 && TypedView.GetSelectedRow() != null)
+                selected.Add(TypedView.GetSelectedRow());
+            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, selected.Where(e => e.IsDeleted), e => e.IsDeleted = false));
+            OnSelectedRowChanged();
         }
 
         public void OnSelectedEventLogEntryMonitorChanged()
         {
-            OnRefreshCommand();
+            OnSelectedRowChanged();
         }
 
         public void OnExportCommand()

@@ -56,10 +56,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public override void FillView()
         {
             IServerProxy serverProxy = Services.GetService<IServerProxy>();
+            if (Parameters is EventLogFilter current)
+                TypedView.SaveFilterBeforeFilling(current);
             TypedView.FillEmployees(serverProxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
             TypedView.FillGroups(serverProxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
             TypedView.FillTerminals(serverProxy.GetService<ITerminalProxyService>().GetAll());
             TypedView.FillEventTypes(serverProxy.GetService<IEventTypeProxyService>().GetAll());
+            TypedView.FillTimeRangeTypes(EventLogFiltering.TimeRangeTypes());
+            TypedView.FillIsAdded(EventLogFiltering.YesNo());
+            TypedView.FillIsDeleted(EventLogFiltering.YesNo());
+            TypedView.FillStatuses(EventLogFiltering.Statuses());
+            TypedView.FillResultLimits(EventLogFiltering.ResultLimits());
             TypedView.EnableTimeRangeTypes(_timeRangeTypesEnabled);
             TypedView.FinishSettingViewAfterFilling();
         }

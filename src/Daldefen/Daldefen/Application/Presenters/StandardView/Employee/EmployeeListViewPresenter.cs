@@ -83,9 +83,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// Adds the same event to several employees; the selected one is checked.
+        /// </summary>
         public void ShowModalAddSerialEventView()
         {
-            OnAddCommand();
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryAddSerialViewPresenter>()
+                .ShowDialog(r => { }, SelectedRowId == null ? new int[0] : new[] { SelectedRowId.Value }, View);
         }
     }
 }
