@@ -47,14 +47,13 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
 
         /// <summary>
-        /// Right-to-left only aligns the number to the right: Mono's NumericUpDown drew no text
-        /// when right-to-left (the event types' code box stayed blank).
+        /// The number stays left to right and left-aligned: Mono's NumericUpDown draws no text
+        /// when right-to-left or right-aligned (the event types' code box stayed blank).
         /// </summary>
         protected override void OnRightToLeftChanged(EventArgs e)
         {
             base.OnRightToLeftChanged(e);
             _spin.RightToLeft = RightToLeft.No;
-            _spin.TextAlign = RightToLeft == RightToLeft.Yes ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         protected override void ShowValue()
