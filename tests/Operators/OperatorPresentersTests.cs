@@ -48,6 +48,10 @@ public class OperatorPresentersTests
         Assert.That(ld.Results, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
         var added = sc.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems().Single(o => o.Login == "jnowak");
         Assert.That(sc.GetService<ISessionService>().LogIn("jnowak", "Tajne1"), Is.True);
+        var sessions = (DaldefenOperatorSessionListViewPresenter)DaldefenOperatorSessionListViewPresenter.PresenterCreatorCallback(sc, null);
+        sessions.View = (IView)Activator.CreateInstance(typeof(Dratara.Presentation.WindowsForms.Common.OperatorSessionListView));
+        sessions.RefreshView();
+        Assert.That(sessions.Entities.Select(e => e.OperatorName), Is.EqualTo(new[] { "Jan Nowak", "Administrator" }));
         var log = sc.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll().Single();
         Assert.That((log.OperatorID, log.CommandCode, log.ObjectID, log.Operator.Login), Is.EqualTo((1, (short)2, (int?)added.ID, "admin")));
     }

@@ -22,6 +22,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IRoleProxyService>(new RoleProxyService(connectionString));
             proxy.AddService<ICommandProxyService>(new CommandProxyService(connectionString));
             proxy.AddService<IOperatorActivityLogProxyService>(new OperatorActivityLogProxyService(connectionString));
+            proxy.AddService<IOperatorSessionProxyService>(new OperatorSessionProxyService(connectionString));
             proxy.AddService<ISystemObjectProxyService>(new SystemObjectProxyService(connectionString));
             proxy.AddService<ISmtpSettingProxyService>(new SmtpSettingProxyService(connectionString));
             proxy.AddService<ICommunicationServerProcessProxyService>(new CommunicationServerProcessProxyService(connectionString));
@@ -72,7 +73,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
 
             DatabaseSchemaMigrationService migration = new DatabaseSchemaMigrationService(connectionString);
             services.AddService<IDatabaseSchemaMigrationService>(migration);
-            services.AddService<ISessionService>(new SessionService(operators));
+            services.AddService<ISessionService>(new SessionService(operators, new OperatorSessionProxyService(connectionString)));
             return migration;
         }
     }

@@ -8,11 +8,16 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// The sessions of the operators: who worked where and when. Sessions are only viewed, so
     /// the list offers refresh and report.
     /// </summary>
-    public class OperatorSessionListView : ListView
+    public class OperatorSessionListView : ListView, Dratara.Application.Views.StandardView.Common.IOperatorSessionListView
     {
         public OperatorSessionListView()
         {
             AddButtonVisibility = EditButtonVisibility = DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        }
+
+        public void FillControls(Dratara.Domain.Security.Entities.OperatorSession[] sessions)
+        {
+            DataSource = new System.Collections.Generic.List<Dratara.Domain.Security.Entities.OperatorSession>(sessions ?? new Dratara.Domain.Security.Entities.OperatorSession[0]);
         }
 
         protected override void InitGridColumns()

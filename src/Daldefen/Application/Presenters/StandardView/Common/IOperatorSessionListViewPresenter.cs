@@ -3,7 +3,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Application.Presenters.StandardView.Common
 {
-    public interface IOperatorSessionListViewPresenter : IViewPresenter
+    public interface IOperatorSessionListViewPresenter : IListPartPresenter
     {
     }
 }

@@ -3,9 +3,10 @@ using Dratara.Application.Views.StandardView.Core;
 namespace Dratara.Application.Views.StandardView.Common
 {
     /// <summary>
-    /// Its view comes later, with its presenter.
+    /// The operators' sessions.
     /// </summary>
     public interface IOperatorSessionListView : IListView
     {
+        void FillControls(Dratara.Domain.Security.Entities.OperatorSession[] sessions);
     }
 }

@@ -17,3 +17,12 @@ CREATE TABLE "operatorgroup" (
     groupid integer NOT NULL REFERENCES "group" (id) ON DELETE CASCADE,
     PRIMARY KEY (operatorid, groupid)
 );
+
+-- The operators' sessions, one for each login.
+CREATE TABLE "operatorsession" (
+    id serial PRIMARY KEY,
+    operatorid integer NOT NULL REFERENCES "operator" (id) ON DELETE CASCADE,
+    workstation text,
+    startdate timestamp NOT NULL,
+    enddate timestamp
+);

@@ -11,15 +11,17 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
     /// <summary>
     /// Logs an operator in against the operators' table: the login must be known, the operator not
     /// blocked, and the password must match the stored hash. A login fills the command permission
-    /// cache with what the operator's roles grant.
+    /// cache with what the operator's roles grant, and opens the operator's session.
     /// </summary>
     public class SessionService : ISessionService
     {
         private readonly OperatorProxyService _operators;
+        private readonly OperatorSessionProxyService _sessions;
 
-        public SessionService(OperatorProxyService operators)
+        public SessionService(OperatorProxyService operators, OperatorSessionProxyService sessions)
         {
             _operators = operators;
+            _sessions = sessions;
         }
 
         public Operator CurrentOperator { get; private set; }
@@ -36,6 +38,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
 
             CurrentOperator = systemOperator;
             SessionToken = Guid.NewGuid().ToString("N");
+            _sessions.Add(new OperatorSession { OperatorID = systemOperator.ID, Workstation = Environment.MachineName, StartDate = DateTime.Now });
             CommandPermissionCache.Instance.Clear();
             foreach ((short commandCode, short accessOperation) in _operators.GetPermissions(systemOperator.ID))
                 CommandPermissionCache.Instance.SetPermission(commandCode, accessOperation, CommandState.Normal);

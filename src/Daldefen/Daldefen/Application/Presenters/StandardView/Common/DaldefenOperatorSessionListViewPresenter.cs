@@ -7,11 +7,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Common;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
+    using Dratara.Domain.Security.Entities;
     using Dratara.Application.Views.StandardView.Core;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class DaldefenOperatorSessionListViewPresenter : StandardViewPresenter<IOperatorSessionListView>, IOperatorSessionListViewPresenter, IListViewEvents
+    /// <summary>
+    /// The operators' sessions, only viewed: the list is read from the sessions the logins opened.
+    /// </summary>
+    public class DaldefenOperatorSessionListViewPresenter : ListViewPresenter<IOperatorSessionListView, OperatorSession>, IOperatorSessionListViewPresenter, IListViewEvents
     {
         protected DaldefenOperatorSessionListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -28,34 +33,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        public void OnAddCommand()
+        private IOperatorSessionProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorSessionProxyService>();
+
+        protected override IList<OperatorSession> GetEntities()
         {
-            OnRefreshCommand();
+            return Proxy.GetAll();
         }
 
-        public void OnEditCommand()
+        protected override OperatorSession GetEntityById(int id)
         {
-            OnRefreshCommand();
+            return Proxy.GetById(id);
         }
 
-        public void OnDeleteCommand()
+        protected override void FillControls(OperatorSession[] entities)
         {
-            OnRefreshCommand();
-        }
-
-        public void OnSelectAllCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnReportCommand()
-        {
-            OnRefreshCommand();
-        }
-
-        public void OnSelectedRowChanged()
-        {
-            OnRefreshCommand();
+            TypedView.FillControls(entities);
         }
     }
 }
