@@ -28,6 +28,12 @@ namespace Dratara.Application.Services.Data
 
         void RemoveFromOperator(int operatorId, int[] roleIds);
 
+        /// <summary>Every command's permission, marked as the role has it or not.</summary>
+        IList<RolePermission> GetPermissions(int roleId);
+
+        /// <summary>Grants (assigned) or takes away the permissions of these ids.</summary>
+        void SetPermissions(int roleId, int[] permissionIds, bool assigned);
+
         void Delete(Role role, bool deleteWithAutoUnlink);
 
         void Delete(Role role, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);

@@ -16,6 +16,11 @@ namespace Dratara.Presentation.WindowsForms.Common
             AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
         }
 
+        public void FillControls(Dratara.Domain.Security.Entities.RolePermission[] permissions)
+        {
+            DataSource = new System.Collections.Generic.List<Dratara.Domain.Security.Entities.RolePermission>(permissions ?? new Dratara.Domain.Security.Entities.RolePermission[0]);
+        }
+
         protected override void InitGridColumns()
         {
             AddColumnToGrid(GridControlHelper.CreateColumn("Name", 1).Caption(GridColumnNameCaption).Width(250));

@@ -4,5 +4,6 @@ namespace Dratara.Application.Views.StandardView.Common
 {
     public interface ICommandPermissionAssignedListView : IAssignedListView
     {
+        void FillControls(Dratara.Domain.Security.Entities.RolePermission[] permissions);
     }
 }

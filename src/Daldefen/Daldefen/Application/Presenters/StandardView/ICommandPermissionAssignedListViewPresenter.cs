@@ -3,7 +3,7 @@ using Dratara.Application.Presenters.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
-    public interface ICommandPermissionAssignedListViewPresenter : IViewPresenter
+    public interface ICommandPermissionAssignedListViewPresenter : Dratara.Application.Presenters.StandardView.Core.IListPartPresenter
     {
     }
 }

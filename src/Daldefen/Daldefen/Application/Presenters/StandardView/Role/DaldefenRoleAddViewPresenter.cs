@@ -53,7 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(Role entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
     }
 }
