@@ -7,5 +7,9 @@ namespace Dratara.Daldefen.Domain.Entities
         public string NameDisplay { get; set; }
         public string SubjectDisplay { get; set; }
         public string BodyDisplay { get; set; }
+        /// <summary>The subject the template is restored to.</summary>
+        public string DefaultSubject { get; set; }
+        /// <summary>The body the template is restored to.</summary>
+        public string DefaultBody { get; set; }
     }
 }

@@ -26,3 +26,12 @@ CREATE TABLE "operatorsession" (
     startdate timestamp NOT NULL,
     enddate timestamp
 );
+
+-- The e-mail templates' default texts, which restore gives back, and the templates the program
+-- sends with.
+ALTER TABLE "emailtemplate" ADD COLUMN defaultsubject text;
+ALTER TABLE "emailtemplate" ADD COLUMN defaultbody text;
+INSERT INTO "emailtemplate" (name, namedisplay, subjectdisplay, bodydisplay, defaultsubject, defaultbody, createddate) VALUES
+    ('OperatorPassword', 'Hasło operatora', 'Konto w programie DALDEFEN', E'Login: {Login}\nHasło: {Password}', 'Konto w programie DALDEFEN', E'Login: {Login}\nHasło: {Password}', now()),
+    ('ReportAutomatic', 'Raport automatyczny', 'Raport {ReportName}', E'W załączniku raport {ReportName}.', 'Raport {ReportName}', E'W załączniku raport {ReportName}.', now()),
+    ('AutoImportResult', 'Wynik automatycznego importu', 'Automatyczny import zdarzeń', E'{Result}', 'Automatyczny import zdarzeń', E'{Result}', now());

@@ -44,7 +44,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
 
         protected override void ReadEntity(EmailTemplate entity)
         {
-            entity.ConcurrencyState = entity.ConcurrencyState;
+            entity.SubjectDisplay = TypedView.Subject;
+            entity.BodyDisplay = TypedView.Body;
+        }
+
+        /// <summary>
+        /// A template's subject is required.
+        /// </summary>
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EmailTemplate entity)
+        {
+            return ValidateName("SubjectDisplay", entity.SubjectDisplay);
         }
 
         protected override void UpdateEntity(EmailTemplate entity)

@@ -43,7 +43,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
 
         protected override void FillControls(EmailTemplate[] entities)
         {
-            TypedView.FillControls(entities);
+            // A list the view can change in place (an edited row replaces its old one).
+            TypedView.FillControls(entities.ToList());
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
@@ -62,9 +63,40 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
             OnRefreshCommand();
         }
 
+        public override void LocalizeView()
+        {
+            TypedView.ButtonRestoreText = "Przywróć domyślny";
+        }
+
+        /// <summary>
+        /// Gives the selected template back its default subject and body, after a question.
+        /// </summary>
         public void OnRestoreCommand()
         {
-            OnRefreshCommand();
+            int? id = SelectedRowId;
+            if (id == null)
+                return;
+            if (!Services.GetService<IViewLoader>().QueryConfirmation("Czy przywrócić domyślną treść szablonu?", StandardMessageBoxTitles.Confirmation))
+                return;
+            try
+            {
+                EmailTemplate template = Proxy.GetById(id.Value);
+                if (template == null)
+                {
+                    TypedView.ShowSelectedRowInfoDeletedByAnotherUser();
+                    return;
+                }
+                template.SubjectDisplay = template.DefaultSubject;
+                template.BodyDisplay = template.DefaultBody;
+                Proxy.Update(template);
+                OperatorActivityLogWriter.Write(Services, 4, SystemObjectCode, template, "Przywrócenie domyślnego szablonu");
+            }
+            catch (Exception ex)
+            {
+                ShowException(StandardErrorMessages.EditingErrorText, ex);
+                return;
+            }
+            UpdateSelectedRow(id.Value);
         }
     }
 }

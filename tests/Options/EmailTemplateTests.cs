@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Options;
+
+/// <summary>E-mail templates: edited through the real dialog, then restored to their default.</summary>
+[TestFixture]
+public class EmailTemplateTests
+{
+    [Test]
+    public void EditedTemplateIsSavedAndRestoredToItsDefault()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i13_templates")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        sc.GetService<IViewPresenterManager>().AddPresenterCreator<IEmailTemplateEditViewPresenter>(EmailTemplateEditViewPresenter.PresenterCreatorCallback);
+        var list = (EmailTemplateListViewPresenter)EmailTemplateListViewPresenter.PresenterCreatorCallback(sc, null);
+        list.View = (IView)Activator.CreateInstance(typeof(EmailTemplateListView));
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        list.RefreshView();
+
+        list.OnEditCommand();
+        Assert.That(ld.Results, Is.EqualTo(new object[] { EditViewDialogResult.Success }));
+        var edited = list.Entities.Single(t => t.ID == list.SelectedRowId);
+        Assert.That((edited.SubjectDisplay, edited.BodyDisplay), Is.EqualTo(("Twoje konto", "Login: {Login}")));
+        list.OnRestoreCommand();
+        var restored = list.Entities.Single(t => t.ID == list.SelectedRowId);
+        Assert.That((restored.SubjectDisplay, restored.BodyDisplay), Is.EqualTo((restored.DefaultSubject, restored.DefaultBody)));
+        Assert.That(restored.SubjectDisplay, Is.EqualTo("Konto w programie DALDEFEN"));
+    }
+
+    class Loader : TestViewLoader
+    {
+        DialogResultCallback _callback;
+        public List<object> Results = new();
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            _callback = callback;
+            dynamic view = Activator.CreateInstance(typeof(EmailTemplateEditView)), events = p;
+            p.View = view;
+            events.OnLoaded();
+            view.Controls.Find("txtSubject", true)[0].Text = "";
+            events.OnOkCommand();
+            view.Controls.Find("txtSubject", true)[0].Text = "Twoje konto";
+            view.Controls.Find("memoBody", true)[0].Text = "Login: {Login}";
+            events.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
+    }
+}
