@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
                 Code = TypedView.Code,
                 StartEventTypeID = TypedView.StartEventTypeID,
                 Color = TypedView.Color,
+                IncludeIntoWorkingHours = TypedView.IncludeInWorkingHours,
                 IsLeave = TypedView.IsLeave,
                 ShowInWebApp = TypedView.ShowInWebApp,
                 LimitEnabled = TypedView.LimitEnabled,
@@ -59,7 +60,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
 
         protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(AbsenceType entity)
         {
-            return ValidateName("FullName", entity.Name);
+            return ValidateName("Name", entity.Name);
         }
 
         public void OnTestCommand()
