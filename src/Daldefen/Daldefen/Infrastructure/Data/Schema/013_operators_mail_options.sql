@@ -17,3 +17,21 @@ CREATE TABLE "operatorgroup" (
     groupid integer NOT NULL REFERENCES "group" (id) ON DELETE CASCADE,
     PRIMARY KEY (operatorid, groupid)
 );
+
+-- The operators' sessions, one for each login.
+CREATE TABLE "operatorsession" (
+    id serial PRIMARY KEY,
+    operatorid integer NOT NULL REFERENCES "operator" (id) ON DELETE CASCADE,
+    workstation text,
+    startdate timestamp NOT NULL,
+    enddate timestamp
+);
+
+-- The e-mail templates' default texts, which restore gives back, and the templates the program
+-- sends with.
+ALTER TABLE "emailtemplate" ADD COLUMN defaultsubject text;
+ALTER TABLE "emailtemplate" ADD COLUMN defaultbody text;
+INSERT INTO "emailtemplate" (name, namedisplay, subjectdisplay, bodydisplay, defaultsubject, defaultbody, createddate) VALUES
+    ('OperatorPassword', 'Hasło operatora', 'Konto w programie DALDEFEN', E'Login: {Login}\nHasło: {Password}', 'Konto w programie DALDEFEN', E'Login: {Login}\nHasło: {Password}', now()),
+    ('ReportAutomatic', 'Raport automatyczny', 'Raport {ReportName}', E'W załączniku raport {ReportName}.', 'Raport {ReportName}', E'W załączniku raport {ReportName}.', now()),
+    ('AutoImportResult', 'Wynik automatycznego importu', 'Automatyczny import zdarzeń', E'{Result}', 'Automatyczny import zdarzeń', E'{Result}', now());
