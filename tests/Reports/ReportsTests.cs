@@ -113,6 +113,20 @@ public class ReportsTests
     }
 
     [Test]
+    public void AnnualWorkCardShowsEachMonthsDailyWorkTime()
+    {
+        var presenter = (AnnualWorkCardViewPresenter)AnnualWorkCardViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(AnnualWorkCardView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), 2, new[] { _employeeId });
+        presenter.OnGenerateResultCommand();
+        var row = ((System.Collections.IEnumerable)view.Controls.Find("gridControlReporDetails", true)[0].DataSource).Cast<AnnualWorkCardRow>().Single();
+        Assert.That((row.EmployeeName, row.Month, row.SumCalculatedTime2, row.SumCalculatedTime3, row.SumCalculatedTime4, row.SumCalculatedTime),
+            Is.EqualTo(("Nowak Jan", "III", TimeSpan.FromHours(8), TimeSpan.Zero, (TimeSpan?)null, TimeSpan.FromHours(8))));
+    }
+
+    [Test]
     public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
     {
         var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);

@@ -78,6 +78,21 @@ namespace Dratara.Daldefen.Application.Services.Report
             }).ToList();
         }
 
+        /// <summary>Each employee's months in the period with the counted work time of each day, from the calculated work history.</summary>
+        public IList<AnnualWorkCardRow> AnnualWorkCard(IList<Employee> employees, DateTime from, DateTime to)
+        {
+            string[] months = { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X", "XI", "XII" };
+            return employees.SelectMany(employee => new TaWorkHistoryService().Calculate(_proxy, employee.ID, from, to).DaysListViewItems.Where(r => r.IsSummary)
+                .GroupBy(r => new DateTime(r.WorkDayDate.Year, r.WorkDayDate.Month, 1)).OrderBy(month => month.Key).Select(month =>
+                {
+                    var row = new AnnualWorkCardRow { DaldefenId = employee.DaldefenID, EmployeeName = employee.UserFriendlyName, GroupName = employee.GroupDisplay, Month = months[month.Key.Month - 1] };
+                    foreach (var day in month)
+                        typeof(AnnualWorkCardRow).GetProperty("SumCalculatedTime" + day.WorkDayDate.Day).SetValue(row, TimeSpan.Parse(day.CalculatedTimeDisplay));
+                    row.SumCalculatedTime = TimeSpan.FromMinutes(month.Sum(day => TimeSpan.Parse(day.CalculatedTimeDisplay).TotalMinutes));
+                    return row;
+                })).ToList();
+        }
+
         /// <summary>The rows as text: a header of the property names, then one line a row.</summary>
         public static string ToText(IEnumerable rows, Type rowType, string separator)
         {
