@@ -13,6 +13,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterIndividualReport;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report;
+using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
@@ -124,6 +125,20 @@ public class ReportsTests
         var row = ((System.Collections.IEnumerable)view.Controls.Find("gridControlReporDetails", true)[0].DataSource).Cast<AnnualWorkCardRow>().Single();
         Assert.That((row.EmployeeName, row.Month, row.SumCalculatedTime2, row.SumCalculatedTime3, row.SumCalculatedTime4, row.SumCalculatedTime),
             Is.EqualTo(("Nowak Jan", "III", TimeSpan.FromHours(8), TimeSpan.Zero, (TimeSpan?)null, TimeSpan.FromHours(8))));
+    }
+
+    [Test]
+    public void AttendanceMonitorCountsWhoIsInNow()
+    {
+        var entry = _px.GetService<IEventTypeProxyService>().GetAll().Single(t => t.Code == 0).ID;
+        _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = _employeeId, LoggedOn = DateTime.Now.AddMinutes(-10), EventTypeID = entry });
+        var presenter = (AttendanceMonitorListPresenter)AttendanceMonitorListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(AttendanceMonitorView));
+        presenter.View = view;
+        presenter.RefreshView();
+        presenter.OnGenerateResults();
+        var state = ((System.Collections.IEnumerable)((dynamic)view.ReportGridControl).DataSource).Cast<AttendanceMonitorState>().Single();
+        Assert.That((state.EmployeeLastName, state.Status, state.EventTypeName), Is.EqualTo(("Nowak", ReportDataService.StatusPresent, "Wejście")));
     }
 
     [Test]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Infrastructure.Mail;
@@ -114,7 +115,7 @@ namespace Dratara.Daldefen.Application.Services.Report
                 case ReportAutomaticTypes.Individual:
                     return ReportDataService.ToText(employees.SelectMany(e => data.WorkDays(e, from, to)).ToList(), typeof(ReportDayRow), separator);
                 case ReportAutomaticTypes.AttendanceMonitor:
-                    return ReportDataService.ToText(data.Attendance(employees, from, to), typeof(ReportDayRow), separator);
+                    return ReportDataService.ToText(data.AttendanceStates(employees, to, (int)(to - from).TotalHours), typeof(AttendanceMonitorState), separator);
                 default:
                     throw new NotSupportedException(string.Format("Typ raportu {0} nie jest generowany automatycznie.", report.Type));
             }

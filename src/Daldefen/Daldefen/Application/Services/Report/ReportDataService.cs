@@ -6,6 +6,7 @@ using System.Text;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Services.Report
@@ -21,6 +22,11 @@ namespace Dratara.Daldefen.Application.Services.Report
         public const int WhoEmployees = 2;
         private const int EntryCode = 0;
         private const int ExitCode = 16;
+        private static readonly int[] BusinessExitCodes = { 17, 150 };
+
+        public const int StatusAbsent = 0;
+        public const int StatusPresent = 1;
+        public const int StatusExitOnDuty = 2;
 
         private readonly IServerProxy _proxy;
 
@@ -91,6 +97,25 @@ namespace Dratara.Daldefen.Application.Services.Report
                     row.SumCalculatedTime = TimeSpan.FromMinutes(month.Sum(day => TimeSpan.Parse(day.CalculatedTimeDisplay).TotalMinutes));
                     return row;
                 })).ToList();
+        }
+
+        /// <summary>
+        /// Each employee's state at the moment: present after an entry, on a business exit after one,
+        /// absent after an exit or with no event in the hours back; with the last event.
+        /// </summary>
+        public IList<AttendanceMonitorState> AttendanceStates(IList<Employee> employees, DateTime now, int hoursBack)
+        {
+            var events = Events(employees, now.AddHours(-hoursBack), now).Where(e => e.LoggedOn >= now.AddHours(-hoursBack) && e.LoggedOn <= now).ToList();
+            return employees.Select((employee, i) =>
+            {
+                var last = events.LastOrDefault(e => e.EmployeeID == employee.ID);
+                return new AttendanceMonitorState
+                {
+                    OrdinalNumber = i + 1, EmployeeId = employee.ID, EmployeeLastName = employee.LastName, EmployeeFirstName = employee.FirstName, GroupName = employee.GroupDisplay,
+                    Status = last == null ? StatusAbsent : last.EventTypeCode == EntryCode ? StatusPresent : BusinessExitCodes.Contains(last.EventTypeCode) ? StatusExitOnDuty : StatusAbsent,
+                    LoggedDate = last?.LoggedOn?.Date, LoggedTime = last?.LoggedOn?.TimeOfDay, EventTypeName = last?.EventTypeName, TerminalName = last?.TerminalName
+                };
+            }).ToList();
         }
 
         /// <summary>The rows as text: a header of the property names, then one line a row.</summary>
