@@ -142,6 +142,20 @@ public class ReportsTests
     }
 
     [Test]
+    public void WorkScheduleShowsTheChosenEmployeesDays()
+    {
+        var presenter = (WorkScheduleListPresenter)WorkScheduleListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(WorkScheduleListView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 2, new[] { _employeeId });
+        presenter.OnGenerateResults();
+        var table = (System.Data.DataTable)view.Controls.Find("gridControlSource", true)[0].DataSource;
+        Assert.That(table.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]),
+            Is.EqualTo(new[] { "|Produkcja", "01.03.2026|", "02.03.2026|8-16", "03.03.2026|8-16", "04.03.2026|", "|16:00" }));
+    }
+
+    [Test]
     public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
     {
         var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);

@@ -6,6 +6,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
+    using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -26,19 +29,46 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        private IServerProxy Proxy => Services.GetService<IServerProxy>();
+
+        public override void FillView()
+        {
+            TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
+                Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
+        }
+
         public void OnGenerateReport()
         {
-            OnRefreshCommand();
+            TypedView.ShowReport(string.Format("Harmonogram pracy {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod), string.Empty,
+                CurrentOperator?.Login, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
+        /// <summary>The chosen employees' calendar days, absences and hourly absences over the chosen period.</summary>
         public void OnGenerateResults()
         {
-            OnRefreshCommand();
+            try
+            {
+                var employees = new ReportDataService(Proxy).Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId).ToList();
+                var histories = employees.Select(e => new TaWorkHistoryService().Calculate(Proxy, e.ID, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod)).ToList();
+                var days = Enumerable.Range(0, (TypedView.DateEndOfPeriod.Date - TypedView.DateStartOfPeriod.Date).Days + 1).Select(i => TypedView.DateStartOfPeriod.Date.AddDays(i)).ToList();
+                TypedView.FillResult(employees, histories.SelectMany(h => h.InputEmployeeCalendarDays).ToList(), histories.SelectMany(h => h.InputEmployeeAbsenceDays).ToList(),
+                    histories.SelectMany(h => h.InputEmployeeAbsenceHours).ToList(), days);
+                TypedView.RefreshResult();
+                if (employees.Count == 0)
+                    View.ShowInfo("Brak pracowników do harmonogramu: wybierz grupy lub pracowników.");
+                else
+                    View.HideInfo();
+            }
+            catch (Exception ex)
+            {
+                ShowException("Harmonogram nie został wygenerowany", ex);
+            }
         }
 
+        /// <summary>The shown options changed: the grid is built again from the results.</summary>
         public void OnRefreshResults()
         {
-            OnRefreshCommand();
+            TypedView.RefreshResult();
         }
 
         public void OnCorrectEmployeeCalendarDayCommand()
@@ -51,9 +81,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             OnRefreshCommand();
         }
 
+        /// <summary>Employees and days changed places: the grid is built again from the results.</summary>
         public void OnChangeView()
         {
-            OnRefreshCommand();
+            TypedView.RefreshResult();
         }
     }
 }
