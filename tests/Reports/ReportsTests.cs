@@ -13,6 +13,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterIndividualReport;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report;
+using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
@@ -110,6 +111,48 @@ public class ReportsTests
         presenter.OnGenerateResultCommand();
         var row = ((System.Collections.IEnumerable)((dynamic)presenter.View).ReportCenterGroupReportGridControl.DataSource).Cast<ReportTotalsRow>().Single();
         Assert.That((row.EmployeeDisplayName, row.CalendarWorkHours, row.CalculatedTime, row.DaysWithErrors), Is.EqualTo(("Nowak Jan", "16:00", "08:00", 1)));
+    }
+
+    [Test]
+    public void AnnualWorkCardShowsEachMonthsDailyWorkTime()
+    {
+        var presenter = (AnnualWorkCardViewPresenter)AnnualWorkCardViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(AnnualWorkCardView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), 2, new[] { _employeeId });
+        presenter.OnGenerateResultCommand();
+        var row = ((System.Collections.IEnumerable)view.Controls.Find("gridControlReporDetails", true)[0].DataSource).Cast<AnnualWorkCardRow>().Single();
+        Assert.That((row.EmployeeName, row.Month, row.SumCalculatedTime2, row.SumCalculatedTime3, row.SumCalculatedTime4, row.SumCalculatedTime),
+            Is.EqualTo(("Nowak Jan", "III", TimeSpan.FromHours(8), TimeSpan.Zero, (TimeSpan?)null, TimeSpan.FromHours(8))));
+    }
+
+    [Test]
+    public void AttendanceMonitorCountsWhoIsInNow()
+    {
+        var entry = _px.GetService<IEventTypeProxyService>().GetAll().Single(t => t.Code == 0).ID;
+        _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = _employeeId, LoggedOn = DateTime.Now.AddMinutes(-10), EventTypeID = entry });
+        var presenter = (AttendanceMonitorListPresenter)AttendanceMonitorListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(AttendanceMonitorView));
+        presenter.View = view;
+        presenter.RefreshView();
+        presenter.OnGenerateResults();
+        var state = ((System.Collections.IEnumerable)((dynamic)view.ReportGridControl).DataSource).Cast<AttendanceMonitorState>().Single();
+        Assert.That((state.EmployeeLastName, state.Status, state.EventTypeName), Is.EqualTo(("Nowak", ReportDataService.StatusPresent, "Wejście")));
+    }
+
+    [Test]
+    public void WorkScheduleShowsTheChosenEmployeesDays()
+    {
+        var presenter = (WorkScheduleListPresenter)WorkScheduleListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(WorkScheduleListView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 2, new[] { _employeeId });
+        presenter.OnGenerateResults();
+        var table = (System.Data.DataTable)view.Controls.Find("gridControlSource", true)[0].DataSource;
+        Assert.That(table.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]),
+            Is.EqualTo(new[] { "|Produkcja", "01.03.2026|", "02.03.2026|8-16", "03.03.2026|8-16", "04.03.2026|", "|16:00" }));
     }
 
     [Test]
