@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 {
     public partial class ExportEntryFormatAddView : AddView, IExportEntryFormatAddView
     {
-        private ExportSampleGenerator _sampleGenerator;
+        private ExportSampleGenerator _sampleGenerator = new ExportSampleGenerator();
         public ExportEntryFormatAddView()
         {
             InitializeComponent();
@@ -26,11 +26,6 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // The data source combo is not part of the refresh set. Its change is forwarded to the
             // events handler, which decides what to reload, such as the field lists.
             exportEntryFormatDetailsControl.cmbDataSourceTypes.EditValueChanged += CmbDataSourceTypesEditValueChanged;
-            // _sampleGenerator is created only here, after AssignRefreshEvents and
-            // SetDefaultDateFormat. Any event those steps raise would call RefreshExampleTextValue
-            // while the field is still null, so keep this assignment ahead of the handler wiring
-            // if the order changes.
-            _sampleGenerator = new ExportSampleGenerator();
         }
 
         private void CmbDataSourceTypesEditValueChanged(object sender, System.EventArgs e)

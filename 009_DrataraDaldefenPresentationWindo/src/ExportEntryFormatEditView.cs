@@ -23,7 +23,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
     public class ExportEntryFormatEditView : EditView, IExportEntryFormatEditView
     {
         #region Fields
-        private ExportSampleGenerator _sampleGenerator;
+        private ExportSampleGenerator _sampleGenerator = new ExportSampleGenerator();
         private LayoutControl layoutControl2;
         private LayoutControlGroup layoutControlGroup1;
         private ExportEntryFormatDetailsControl exportEntryFormatDetailsControl;
@@ -49,7 +49,6 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // A data source type change goes to the events handler rather than straight to the
             // sample refresh, so the handler can react first, for example by refilling the lists.
             this.exportEntryFormatDetailsControl.cmbDataSourceTypes.EditValueChanged += CmbDataSourceTypesEditValueChanged;
-            _sampleGenerator = new ExportSampleGenerator();
         }
         #endregion Constructor
 

@@ -2581,6 +2581,28 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
                 LastLoadedView = form;
                 form.ShowDialog();
             }
+            else if (viewPresenter.ViewType == typeof(IExportEntryFormatAddView))
+            {
+                ResultCallbacks.Push(resultCallback);
+
+                var view = new ExportEntryFormatAddView();
+                viewPresenter.View = view;
+
+                var form = new BaseControlContainer(view, false);
+                LastLoadedView = form;
+                form.ShowDialog();
+            }
+            else if (viewPresenter.ViewType == typeof(IExportEntryFormatEditView))
+            {
+                ResultCallbacks.Push(resultCallback);
+
+                var view = new ExportEntryFormatEditView();
+                viewPresenter.View = view;
+
+                var form = new BaseControlContainer(view, false);
+                LastLoadedView = form;
+                form.ShowDialog();
+            }
             else if (viewPresenter.ViewType == typeof(IAutoImportEventResultsView))
             {
                 ResultCallbacks.Push(resultCallback);

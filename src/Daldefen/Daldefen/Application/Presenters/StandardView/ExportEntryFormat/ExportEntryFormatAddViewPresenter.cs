@@ -10,6 +10,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.ImportAndExport;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ExportEntryFormatAddViewPresenter : AddViewPresenter<IExportEntryFormatAddView, ExportEntryFormat>, IExportEntryFormatAddViewPresenter, IExportEntryFormatAddViewEvents
@@ -31,18 +33,35 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         private IExportEntryFormatProxyService Proxy => Services.GetService<IServerProxy>().GetService<IExportEntryFormatProxyService>();
 
+        /// <summary>
+        /// The data sources and paddings, the first data source's fields and the items any row may
+        /// hold; a new format starts from the events with a semicolon between its fields.
+        /// </summary>
         public override void FillView()
         {
-            TypedView.FillSecondaryList(Services.GetService<IServerProxy>().GetService<IExportEntryFormatItemProxyService>().GetAll());
-            TypedView.FillPrimaryList(Services.GetService<IServerProxy>().GetService<IExportEntryFormatItemProxyService>().GetAll());
-            TypedView.FillSelectedList(Services.GetService<IServerProxy>().GetService<IExportEntryFormatItemProxyService>().GetAll());
-            TypedView.SetDefaultValues(new ExportEntryFormat());
+            TypedView.FillLists(ExportEntryFormatCatalog.DataSourceTypes.ToList(), ExportEntryFormatCatalog.PaddingModes.ToList());
+            TypedView.SetDefaultValues(new ExportEntryFormat { DataSourceType = ExportEntryFormatCatalog.EventsDataSource, Delimiter = ";", RowCounterStart = 1 });
+            FillItemLists();
+        }
+
+        private void FillItemLists()
+        {
+            TypedView.FillSecondaryList(ExportEntryFormatCatalog.SecondaryItems);
+            TypedView.FillPrimaryList(ExportEntryFormatCatalog.GetPrimaryItems(TypedView.DataSourceType));
+            TypedView.FillSelectedList(new List<ExportEntryFormatItem>());
+        }
+
+        protected override ValidationResult Validate(ExportEntryFormat entity)
+        {
+            return ValidateName("Name", entity.Name);
         }
 
         protected override ExportEntryFormat ReadEntity()
         {
             return new ExportEntryFormat
             {
+                Name = TypedView.ObjectName,
+                ExportEntryFormatItems = TypedView.FormatItems.ToList(),
                 Description = TypedView.Description,
                 Delimiter = TypedView.Delimiter,
                 DataSourceType = TypedView.DataSourceType,
@@ -67,9 +86,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             View.HideInfo();
         }
 
+        /// <summary>
+        /// Another data source offers other fields: the lists start again from its fields.
+        /// </summary>
         public void OnSelectedDataSourceTypeChanged()
         {
             View.HideInfo();
+            FillItemLists();
         }
     }
 }

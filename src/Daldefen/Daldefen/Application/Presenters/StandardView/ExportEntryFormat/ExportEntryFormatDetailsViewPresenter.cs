@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.ImportAndExport;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ExportEntryFormatDetailsViewPresenter : DetailsViewPresenter<IExportEntryFormatDetailsView, ExportEntryFormat>, IExportEntryFormatDetailsViewPresenter, IExportEntryFormatDetailsViewEvents
@@ -38,6 +39,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         protected override void FillControls(ExportEntryFormat entity)
         {
+            TypedView.FillLists(ExportEntryFormatCatalog.DataSourceTypes.ToList(), ExportEntryFormatCatalog.PaddingModes.ToList());
             TypedView.FillControls(entity);
         }
 

@@ -10,6 +10,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.ImportAndExport;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ExportEntryFormatEditViewPresenter : EditViewPresenter<IExportEntryFormatEditView, ExportEntryFormat>, IExportEntryFormatEditViewPresenter, IExportEntryFormatEditViewEvents
@@ -36,16 +38,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             return Proxy.GetById(id);
         }
 
+        /// <summary>
+        /// The format with its items chosen, the rest of its data source's fields offered.
+        /// </summary>
         protected override void FillControls(ExportEntryFormat entity)
         {
-            TypedView.FillSecondaryList(Services.GetService<IServerProxy>().GetService<IExportEntryFormatItemProxyService>().GetAll());
-            TypedView.FillPrimaryList(Services.GetService<IServerProxy>().GetService<IExportEntryFormatItemProxyService>().GetAll());
-            TypedView.FillSelectedList(Services.GetService<IServerProxy>().GetService<IExportEntryFormatItemProxyService>().GetAll());
+            TypedView.FillLists(ExportEntryFormatCatalog.DataSourceTypes.ToList(), ExportEntryFormatCatalog.PaddingModes.ToList());
             TypedView.FillControls(entity);
+            TypedView.FillSecondaryList(ExportEntryFormatCatalog.SecondaryItems);
+            TypedView.FillPrimaryList(ExportEntryFormatCatalog.GetUnusedPrimaryItems(entity.DataSourceType, entity.ExportEntryFormatItems));
+            TypedView.FillSelectedList(entity.ExportEntryFormatItems);
+        }
+
+        protected override ValidationResult Validate(ExportEntryFormat entity)
+        {
+            return ValidateName("Name", entity.Name);
         }
 
         protected override void ReadEntity(ExportEntryFormat entity)
         {
+            entity.Name = TypedView.ObjectName;
+            entity.ExportEntryFormatItems = TypedView.FormatItems.ToList();
             entity.Description = TypedView.Description;
             entity.Delimiter = TypedView.Delimiter;
             entity.DataSourceType = TypedView.DataSourceType;
@@ -64,9 +77,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             Proxy.Update(entity);
         }
 
+        /// <summary>
+        /// Another data source offers other fields: the lists start again from its fields.
+        /// </summary>
         public void OnSelectedDataSourceTypeChanged()
         {
             View.HideInfo();
+            TypedView.FillPrimaryList(ExportEntryFormatCatalog.GetPrimaryItems(TypedView.DataSourceType));
+            TypedView.FillSelectedList(new List<ExportEntryFormatItem>());
         }
 
         public void OnTestCommand()

@@ -67,9 +67,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// The details show the newly selected format.
+        /// </summary>
         public void OnSelectionChanged()
         {
-            OnRefreshCommand();
+            OnSelectedRowChanged();
         }
     }
 }

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.ExportImport;
+
+/// <summary>An export format added through the list and its real add dialog: name required, data source chosen, fields picked.</summary>
+[TestFixture]
+public class ExportEntryFormatTests
+{
+    [Test]
+    public void AddedFormatKeepsItsDataSourceAndFields()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_formats")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IExportEntryFormatListViewPresenter>(ExportEntryFormatListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IExportEntryFormatAddViewPresenter>(ExportEntryFormatAddViewPresenter.PresenterCreatorCallback);
+
+        var list = (ExportEntryFormatListViewPresenter)pm.CreatePresenterInstance<IExportEntryFormatListViewPresenter>();
+        list.View = (IView)Activator.CreateInstance(typeof(ExportEntryFormatListView));
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        list.RefreshView();
+        list.OnAddCommand();
+
+        Assert.That(ld.Closed, Is.EqualTo(1), "without a name the dialog stays");
+        Assert.That(ld.FieldsOfAbsences, Does.Contain("Kod nieobecności"));
+        var stored = sc.GetService<IServerProxy>().GetService<IExportEntryFormatProxyService>().GetById((int)list.SelectedRowId);
+        Assert.That((stored.Name, stored.DataSourceType), Is.EqualTo(("Płace", (byte)1)));
+        Assert.That(stored.ExportEntryFormatItems.Select(i => i.Type + i.OrderIndex), Is.EqualTo(new[] { "DaldefenNumber0", "AbsenceDate1" }));
+    }
+
+    class Loader : TestViewLoader
+    {
+        DialogResultCallback _callback;
+        public List<string> FieldsOfAbsences;
+        public int Closed;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            _callback = callback;
+            dynamic view = Activator.CreateInstance(typeof(ExportEntryFormatAddView));
+            p.View = view;
+            var events = (IExportEntryFormatAddViewEvents)p;
+            events.OnLoaded();
+            events.OnOkCommand();
+            view.Controls.Find("txtName", true)[0].EditValue = "Płace";
+            view.Controls.Find("cmbDataSourceTypes", true)[0].EditValue = "1";
+            dynamic primary = view.Controls.Find("primaryList", true)[0], result = view.Controls.Find("resultList", true)[0];
+            FieldsOfAbsences = ((IEnumerable<object>)Enumerable.Cast<object>(primary.Items)).Select(i => i.ToString()).ToList();
+            foreach (int index in new[] { 0, 3 })
+                result.Items.Add(primary.Items[index]);
+            events.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) { Closed++; _callback(result); }
+    }
+}
