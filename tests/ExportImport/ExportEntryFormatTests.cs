@@ -60,7 +60,7 @@ public class ExportEntryFormatTests
             events.OnLoaded();
             events.OnOkCommand();
             view.Controls.Find("txtName", true)[0].EditValue = "Płace";
-            view.Controls.Find("cmbDataSourceTypes", true)[0].EditValue = "1";
+            view.Controls.Find("cmbDataSourceTypes", true)[0].EditValue = (byte)1;
             dynamic primary = view.Controls.Find("primaryList", true)[0], result = view.Controls.Find("resultList", true)[0];
             FieldsOfAbsences = ((IEnumerable<object>)Enumerable.Cast<object>(primary.Items)).Select(i => i.ToString()).ToList();
             foreach (int index in new[] { 0, 3 })

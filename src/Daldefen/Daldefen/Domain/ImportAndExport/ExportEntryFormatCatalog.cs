@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Domain.ImportAndExport
 {
@@ -15,17 +14,19 @@ namespace Dratara.Daldefen.Domain.ImportAndExport
         public const byte EventsDataSource = 0;
         public const byte AbsencesDataSource = 1;
 
-        public static IList<ListItem> DataSourceTypes => new List<ListItem>
+        /// <summary>The lookup rows (Name, Value) of the data sources.</summary>
+        public static IList<object> DataSourceTypes => new List<object>
         {
-            new ListItem { Value = EventsDataSource.ToString(), Name = "Rejestr zdarzeń" },
-            new ListItem { Value = AbsencesDataSource.ToString(), Name = "Nieobecności pracowników" }
+            new { Name = "Rejestr zdarzeń", Value = EventsDataSource },
+            new { Name = "Nieobecności pracowników", Value = AbsencesDataSource }
         };
 
-        public static IList<ListItem> PaddingModes => new List<ListItem>
+        /// <summary>The lookup rows (Name, Value) of the DALDEFEN number's padding.</summary>
+        public static IList<object> PaddingModes => new List<object>
         {
-            new ListItem { Value = "0", Name = "Bez dopełniania" },
-            new ListItem { Value = "1", Name = "Zera z lewej" },
-            new ListItem { Value = "2", Name = "Spacje z lewej" }
+            new { Name = "Bez dopełniania", Value = (byte)0 },
+            new { Name = "Zera z lewej", Value = (byte)1 },
+            new { Name = "Spacje z lewej", Value = (byte)2 }
         };
 
         public static IList<ExportEntryFormatItem> GetPrimaryItems(byte dataSourceType)
