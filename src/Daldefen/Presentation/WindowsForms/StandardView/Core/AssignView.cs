@@ -122,7 +122,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             item.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
 
-        /// <summary>The grid's rows; the columns are set up before the first rows are shown.</summary>
+        /// <summary>The grid's rows; the columns are set up before the first rows are shown (unless the view's InitColumns already did).</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object DataSource
@@ -130,7 +130,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             get { return gridControl.DataSource; }
             set
             {
-                if (!_columnsInitialized)
+                if (!_columnsInitialized && gridView.Columns.Cast<GridColumn>().All(c => c == notificationColumn || c == selectedColumn))
                 {
                     _columnsInitialized = true;
                     InitGridColumns();

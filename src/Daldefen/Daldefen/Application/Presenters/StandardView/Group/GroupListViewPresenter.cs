@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.Localization;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -30,6 +31,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         public override short SystemObjectCode => 0;
 
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
+
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ToolbarItemAssignEmployeeItemCaption = ConfigurationTreeViewLocalization.PopupMenuItemAssignEmployeesText;
+        }
 
         protected override IList<Group> GetEntities()
         {

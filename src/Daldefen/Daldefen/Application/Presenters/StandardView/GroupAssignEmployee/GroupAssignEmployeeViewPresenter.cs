@@ -5,6 +5,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmploy
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.Employee;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -40,9 +41,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmploy
         /// </summary>
         protected override IList<CheckableEmployee> GetEntities(int? ownerId)
         {
-            return Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID)
-                .Select(e => new CheckableEmployee { ID = e.ID, DaldefenID = e.DaldefenID, FirstName = e.FirstName, LastName = e.LastName, GroupID = e.GroupID, Selected = ownerId != null && e.GroupID == ownerId })
-                .ToList();
+            List<CheckableEmployee> employees = Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID).Select(EmployeeSelectorViewPresenter.ToCheckable).ToList();
+            employees.ForEach(e => e.Selected = ownerId != null && e.GroupID == ownerId);
+            return employees;
         }
 
         protected override void FillControls(CheckableEmployee[] entities)
