@@ -14,6 +14,7 @@ using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor;
 using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
@@ -23,7 +24,7 @@ namespace Daldefen.Tests.EmployeeCards;
 public class EmployeeCardsTests
 {
     [Test]
-    public void ACardAddedInTheAddDialogBelongsToTheEarlySavedEmployee()
+    public void ACardAndAPinAddedInTheAddDialogBelongToTheEarlySavedEmployee()
     {
         var ld = new Loader();
         var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
@@ -34,20 +35,24 @@ public class EmployeeCardsTests
         var pm = sc.GetService<IViewPresenterManager>();
         pm.AddPresenterCreator<IEmployeeCardListViewPresenter>(EmployeeCardListViewPresenter.PresenterCreatorCallback);
         pm.AddPresenterCreator<IEmployeeCardAddViewPresenter>(EmployeeCardAddViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>(EmployeeAlphaNumericAuthenticationFactorAddViewPresenter.PresenterCreatorCallback);
 
         var add = EmployeeAddViewPresenter.PresenterCreatorCallback(sc, null);
         add.ShowDialog(r => { });
 
         var employee = px.GetService<IEmployeeProxyService>().GetAll(null, 1).Single();
-        var card = px.GetService<IEmployeeCardProxyService>().GetAll().Single();
-        Assert.That((card.EmployeeID, card.EmployeeTAID, card.CardNumber), Is.EqualTo((employee.ID, "7", "12345")));
-        Assert.That(ld.Shown, Is.EqualTo(new[] { "12345" }));
+        var cards = px.GetService<IEmployeeCardProxyService>().GetAll();
+        Assert.That(cards.Select(c => (c.EmployeeID, c.EmployeeTAID, c.CardNumber, c.FactorTypeID)),
+            Is.EqualTo(new[] { (employee.ID, "7", "12345", (int?)1), (employee.ID, "7", "4321", 2) }));
+        Assert.That(ld.Shown, Is.EqualTo(new[] { "12345", "4321" }));
+        Assert.That(ld.PinRefused, Is.True);
     }
 
     class Loader : TestViewLoader
     {
         public int GroupId;
         public List<string> Shown = new();
+        public bool PinRefused;
         readonly Stack<DialogResultCallback> _callbacks = new();
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
@@ -64,6 +69,20 @@ public class EmployeeCardsTests
                 return;
             }
 
+            if (p is IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter)
+            {
+                dynamic pinView = Activator.CreateInstance(typeof(AlphaNumericAuthenticationFactorAddView));
+                p.View = pinView;
+                presenter.OnLoaded();
+                pinView.Controls.Find("txtPinValue", true)[0].Text = "4321";
+                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4312";
+                presenter.OnOkCommand();
+                PinRefused = _callbacks.Count == 2;
+                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4321";
+                presenter.OnOkCommand();
+                return;
+            }
+
             dynamic view = Activator.CreateInstance(typeof(EmployeeAddView));
             ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
             p.View = view;
@@ -72,6 +91,7 @@ public class EmployeeCardsTests
                 view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
             IListView cards = view.GetChildView(typeof(IEmployeeCardListView));
             ((dynamic)cards.EventsHandler).OnAddCommand();
+            ((dynamic)cards.EventsHandler).OnShowAddPinViewCommand();
             foreach (EmployeeCard card in ((dynamic)cards).DataSource)
                 Shown.Add(card.CardNumber);
             presenter.OnOkCommand();

@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Infrastructure.Data.Validation;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeAlphaNumericAuthenticationFactorEditViewPresenter : EditViewPresenter<IEmployeeAlphaNumericAuthenticationFactorEditView, EmployeeCard>, IEmployeeAlphaNumericAuthenticationFactorEditViewPresenter, IEmployeeAlphaNumericAuthenticationFactorEditViewEvents
@@ -43,7 +44,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         protected override void ReadEntity(EmployeeCard entity)
         {
-            entity.ConcurrencyState = entity.ConcurrencyState;
+            entity.CardNumber = TypedView.PinNumber;
+        }
+
+        protected override ValidationResult Validate(EmployeeCard entity)
+        {
+            return EmployeeAlphaNumericAuthenticationFactorAddViewPresenter.ValidatePin(entity.CardNumber, TypedView.RetypePinNumber);
         }
 
         protected override void UpdateEntity(EmployeeCard entity)

@@ -57,14 +57,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
         /// </summary>
         protected override EmployeeCard ReadEntity()
         {
-            Employee employee = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetById((Parameters as MasterDetailsViewParameters)?.Id ?? 0);
+            return NewFactor(Services, Parameters, UserAuthenticationFactorType.DaldefenTransponderCard, TypedView.CardNumber, TypedView.Description);
+        }
+
+        /// <summary>
+        /// A new authentication factor of the employee of the dialog's parameters (the card list's
+        /// employee).
+        /// </summary>
+        internal static EmployeeCard NewFactor(IServiceProvider services, object parameters, UserAuthenticationFactorType type, string number, string description)
+        {
+            Employee employee = services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetById((parameters as MasterDetailsViewParameters)?.Id ?? 0);
             return new EmployeeCard
             {
                 EmployeeID = employee?.ID ?? 0,
                 EmployeeTAID = employee?.DaldefenID,
-                FactorTypeID = (int)UserAuthenticationFactorType.DaldefenTransponderCard,
-                CardNumber = TypedView.CardNumber,
-                Description = TypedView.Description,
+                FactorTypeID = (int)type,
+                CardNumber = number,
+                Description = description,
             };
         }
 

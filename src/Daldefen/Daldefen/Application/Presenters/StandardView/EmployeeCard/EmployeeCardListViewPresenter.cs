@@ -70,14 +70,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
             return new MasterDetailsViewParameters { Id = EmployeeId ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
         }
 
+        /// <summary>
+        /// Whether Add adds a PIN code instead of a card.
+        /// </summary>
+        private bool _addingPin;
+
         protected override IAddViewPresenter CreateAddViewPresenter()
         {
-            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardAddViewPresenter>();
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            return _addingPin
+                ? (IAddViewPresenter)presenterManager.CreatePresenterInstance<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>()
+                : presenterManager.CreatePresenterInstance<IEmployeeCardAddViewPresenter>();
         }
 
+        /// <summary>
+        /// A PIN code is edited in its own dialog, a card in the card dialog.
+        /// </summary>
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardEditViewPresenter>(id.ToString());
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            return Proxy.GetById(id)?.FactorTypeID == (int)UserAuthenticationFactorType.KeyboardCode
+                ? (IEditViewPresenter)presenterManager.CreatePresenterInstance<IEmployeeAlphaNumericAuthenticationFactorEditViewPresenter>(id.ToString())
+                : presenterManager.CreatePresenterInstance<IEmployeeCardEditViewPresenter>(id.ToString());
         }
 
         protected override bool DeleteEntity(EmployeeCard entity)
@@ -93,7 +107,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public void OnShowAddPinViewCommand()
         {
-            OnAddCommand();
+            _addingPin = true;
+            try
+            {
+                OnAddCommand();
+            }
+            finally
+            {
+                _addingPin = false;
+            }
         }
     }
 }
