@@ -165,7 +165,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         return;
       this.View.ChangeFocusedNodeToSpecified(viewType, nodeIdentity);
       this.SetSelectedNodeViewPresenter();
-      this._selectedNodePresenter.GetNodeData();
+      this._selectedNodePresenter?.GetNodeData();
     }
 
     public void RemoveVisibleNode(Type viewType, object nodeIdentity)
@@ -194,6 +194,31 @@ namespace Dratara.Application.Presenters.TreeView.Core
     {
       this.View.AddChildToExpandedNode(nodeData);
     }
+    /// <summary>
+    /// The tree's own kinds of entity nodes: none in the generic tree.
+    /// </summary>
+    public virtual void RefreshNodesOfEntity(Type entityType)
+    {
+    }
+
+    /// <summary>
+    /// A shown node reads its child nodes again: an expanded node is collapsed and expanded, a
+    /// collapsed one gets its expand button.
+    /// </summary>
+    protected void RefreshChildNodesOfVisibleNode(Type viewType, object nodeIdentity)
+    {
+      if (this.View.FindNodeData(viewType, nodeIdentity) == null)
+        return;
+      this.View.ChangeFocusedNodeToSpecified(viewType, nodeIdentity);
+      if (this.View.IsFocusedNodeExpanded())
+      {
+        this.View.CollapseFocusedNode();
+        this.View.ExpandFocusedNode();
+      }
+      else
+        this.View.SetFocusedNodeHasChildren();
+    }
+
     public void OnRefreshCommand()
     {
       CurrentState.OnRefreshCommand();
@@ -220,6 +245,10 @@ namespace Dratara.Application.Presenters.TreeView.Core
     /// </summary>
     public void SetSelectedNodeViewPresenter()
     {      
+      // While the tree refills, no node is selected: no node presenter is either.
+      this._selectedNodePresenter = null;
+      if (this.View.SelectedNode == null)
+        return;
       if (this._nodePresenters != null)
       {
         foreach (IBaseTreeNodeViewPresenter controller in this._nodePresenters)
@@ -238,7 +267,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
     public void SelectedNodeOnSelect()
     {
-      _selectedNodePresenter.OnSelect();
+      _selectedNodePresenter?.OnSelect();
     }
 
     public void ShowContextMenu()

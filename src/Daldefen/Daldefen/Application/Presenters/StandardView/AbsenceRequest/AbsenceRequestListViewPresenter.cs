@@ -7,9 +7,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using global::Utils.ResourceManager;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AbsenceRequestListViewPresenter : ListViewPresenter<IAbsenceRequestListView, CheckableEmployeeAbsenceRequest>, IAbsenceRequestListViewPresenter, IAbsenceRequestListViewEvents
@@ -34,7 +36,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         protected override IList<CheckableEmployeeAbsenceRequest> GetEntities()
         {
             IList<CheckableEmployeeAbsenceRequest> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            EmployeeWorkHistoryDateRange range = View == null ? null : TypedView.LastSelectedDateRange;
+            return entities.Where(e => (FilterId == null || e.EmployeeID == FilterId)
+                && (range == null || (e.StartDate.Date <= range.End.Date && e.EndDate.Date >= range.Start.Date))).ToList();
         }
 
         protected override CheckableEmployeeAbsenceRequest GetEntityById(int id)
@@ -58,19 +62,49 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             return true;
         }
 
-        public void OnAcceptCommand()
+        public override void LocalizeView()
         {
-            OnRefreshCommand();
+            TypedView.GridColumnWhoCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeWhoGridColumnCaption;
+            TypedView.GridColumnGroupCaption = ApplicationControls.CommonColumns_DepartmentGridColumnCaption;
+            TypedView.GridColumnAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_AbsenceTypeGridColumnCaption;
+            TypedView.GridColumnEmployeeAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeAbsenceTypeGridColumnCaption;
+            TypedView.GridColumnStartDateCaption = ApplicationControls.CommonColumns_StartDateGridColumnCaption;
+            TypedView.GridColumnEndDateCaption = ApplicationControls.CommonColumns_EndDateGridColumnCaption;
+            TypedView.GridColumnStatusCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusGridColumnCaption;
+            TypedView.GridColumnStatusUpdatedByOperatorDisplayNameCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusUpdatedByOperatorGridColumnCaption;
+            TypedView.GridColumnStatusUpdatedDateCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusUpdatedDateGridColumnCaption;
+            TypedView.GridColumnCheckedCaption = ApplicationControls.Votes_ListView_CheckedGridColumnCaption;
+            TypedView.GridColumnCommentCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_CommentGridColumnCaption;
+            TypedView.ButtonAcceptText = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.ButtonRejectText = ApplicationControls.Votes_ListView_ToolbarReject;
+            TypedView.ButtonCheckUncheckAllText = ApplicationControls.Votes_ListView_ToolbarCheckAll;
+            TypedView.ButtonDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_NotSpecified;
+            TypedView.ToolbarButtonSelectDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_SelectCustomRange;
+            TypedView.DateRangeSelectTitle = ApplicationControls.EmployeeAbsenceDayReset_DateRange_Caption;
+            TypedView.DateRangeSelectButtonOKText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonOKText;
+            TypedView.DateRangeSelectButtonCancelText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonCancelText;
         }
 
+        /// <summary>
+        /// Accepts the checked requests (or the selected one when none is checked): each employee
+        /// gets the absence the request asks for.
+        /// </summary>
+        public void OnAcceptCommand()
+        {
+            Decide(id => RequestProxy.Accept(id, CurrentOperator?.UserFriendlyName));
+        }
+
+        /// <summary>
+        /// Rejects the checked requests (or the selected one): the refusal is recorded.
+        /// </summary>
         public void OnRejectCommand()
         {
-            OnRefreshCommand();
+            Decide(id => RequestProxy.Reject(id, CurrentOperator?.UserFriendlyName));
         }
 
         public void OnCheckUncheckAllCommand()
         {
-            OnRefreshCommand();
+            TypedView.SwitchCheckUncheck();
         }
 
         public void OnChangeDateRangeCommand()
@@ -78,9 +112,35 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// A ticked row is kept by the view until accept or reject reads the checked rows; the
+        /// info bar tells how many are ticked.
+        /// </summary>
         public void OnChangeCheckedRowCommand()
         {
-            OnRefreshCommand();
+            View.ShowInfo(string.Format("Zaznaczone wnioski: {0}", TypedView.GetCheckedRowIds().Length));
+        }
+
+        private IEmployeeAbsenceRequestProxyService RequestProxy => Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceRequestProxyService>();
+
+        private void Decide(Func<int, bool> decide)
+        {
+            int[] ids = TypedView.GetCheckedRowIds();
+            if (ids.Length == 0 && SelectedRowId != null)
+                ids = new[] { SelectedRowId.Value };
+            try
+            {
+                int done = ids.Count(decide);
+                OnRefreshCommand();
+                if (done < ids.Length)
+                    View.ShowInfo(string.Format("Pominięto wnioski już rozpatrzone: {0}", ids.Length - done));
+            }
+            catch (Exception ex)
+            {
+                LastException = ex;
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(string.Format("{0}: {1}", StandardErrorMessages.EditingErrorText, ex.Message));
+            }
         }
     }
 }

@@ -11,12 +11,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
     /// <summary>
     /// The lists embedded in the employee add and edit dialogs and the details tab (cards,
-    /// managers, subordinates): each gets the presenter registered for its view (IXxxView →
-    /// IXxxViewPresenter) once, and shows the rows of the employee (none before it is saved).
+    /// managers, subordinates, work norms, calendars): each gets the presenter registered for its
+    /// view (IXxxView → IXxxViewPresenter) once, and shows the rows of the employee (none before it is saved).
     /// </summary>
     internal class EmployeeChildLists : IDisposable
     {
-        private static readonly Type[] ViewTypes = { typeof(IEmployeeCardListView), typeof(IEmployeeManagerAssignedListView), typeof(IEmployeeSubordinateAssignedListView) };
+        private static readonly Type[] ViewTypes = { typeof(IEmployeeCardListView), typeof(IEmployeeManagerAssignedListView), typeof(IEmployeeSubordinateAssignedListView), typeof(IEmployeeWorkNormListView), typeof(IEmployeeCalendarListView) };
 
         private readonly Dictionary<Type, IListPartPresenter> _presenters = new Dictionary<Type, IListPartPresenter>();
 
