@@ -46,17 +46,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string GroupCaption => "Grupa";
 
-        public static string AbsenceTypeCaption => "Typ nieobecności";
-
         public static string StartDateCaption => "Od";
 
         public static string EndDateCaption => "Do";
 
         public static string StatusCaption => "Status";
-
-        public static string StatusUpdatedByCaption => "Zmienił";
-
-        public static string StatusUpdatedDateCaption => "Data zmiany";
 
         public static string CheckedCaption => "Zaznaczone";
 

@@ -73,11 +73,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
             OnRefreshCommand();
         }
 
-        public override void LocalizeView()
-        {
-            TypedView.ButtonRestoreText = "Przywróć domyślny";
-        }
-
         /// <summary>
         /// Gives the selected template back its default subject and body, after a question.
         /// </summary>

@@ -43,12 +43,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
 
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
 
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            TypedView.ToolbarItemAssignEmployeeItemCaption = ConfigurationTreeViewLocalization.PopupMenuItemAssignEmployeesText;
-        }
-
         protected override IList<Group> GetEntities()
         {
             return Proxy.GetAllAssignedToSpecifiedOperator(CurrentOperator.ID);

@@ -87,30 +87,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             return true;
         }
 
-        public override void LocalizeView()
-        {
-            TypedView.GridColumnWhoCaption = "Pracownik";
-            TypedView.GridColumnGroupCaption = "Dział";
-            TypedView.GridColumnCurrentAttendanceTypeCaption = "Przekształcono na";
-            TypedView.GridColumnDayDateCaption = "Dzień";
-            TypedView.GridColumnStartDateCaption = "Od";
-            TypedView.GridColumnEndDateCaption = "Do";
-            TypedView.GridColumnDurationCaption = "Czas";
-            TypedView.GridColumnStatusCaption = "Status";
-            TypedView.GridColumnCommentCaption = "Komentarz";
-            TypedView.GridColumnCheckedCaption = "Zaznaczony";
-            TypedView.ButtonAcceptText = "Akceptuj";
-            TypedView.ButtonRejectText = "Odrzuć";
-            TypedView.ButtonTransformText = "Przekształć";
-            TypedView.ButtonRestoreToAcceptText = "Przywróć do akceptacji";
-            TypedView.ButtonCheckUncheckAllText = "Zaznacz wszystko";
-            TypedView.ButtonDateRangeText = "Zakres dat";
-            TypedView.ToolbarButtonSelectDateRangeText = "Wybierz zakres...";
-            TypedView.DateRangeSelectTitle = "Zakres dat";
-            TypedView.DateRangeSelectButtonOKText = "OK";
-            TypedView.DateRangeSelectButtonCancelText = "Anuluj";
-        }
-
         /// <summary>Whether the overtimes of the range were calculated since the list opened or the range changed.</summary>
         private bool _calculated;
 
