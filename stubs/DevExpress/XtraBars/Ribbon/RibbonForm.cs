@@ -16,24 +16,14 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonVisibility RibbonVisibility { get; set; }
 
         /// <summary>
-        /// The window opens over the screen's working area, so its status bar shows also where
-        /// no window manager maximizes it.
+        /// The window opens over the screen's working area (also where no window manager
+        /// maximizes it).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             StartPosition = FormStartPosition.Manual;
             Bounds = Screen.FromControl(this).WorkingArea;
             base.OnLoad(e);
-        }
-
-        /// <summary>
-        /// A maximized document window adds its menu strip above the ribbon: the ribbon, the
-        /// panels and the status bar are laid out again in the smaller client area.
-        /// </summary>
-        protected override void OnMdiChildActivate(EventArgs e)
-        {
-            base.OnMdiChildActivate(e);
-            PerformLayout();
         }
     }
 }
