@@ -13,9 +13,11 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Calendar;
 using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
+using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Services;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
@@ -113,49 +115,128 @@ public class WorkCalendarPresentersTests
     }
 
     [Test]
+    public void TheEmployeeDialogListsAndAddsTheEmployeesWorkNormsAndCalendars()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "101", FirstName = "Jan", LastName = "Nowak", GroupID = group });
+        int calendar = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Zmianowy", Year = 2027, NumberOfYears = 1 });
+        int? listed = null;
+        ld.Dialogs.Enqueue(v =>
+        {
+            ld.Dialogs.Enqueue(n => { Find(n, "dateStartDate").EditValue = new DateTime(2027, 1, 1); Find(n, "timeTimeNorm").EditValue = TimeSpan.FromHours(7); });
+            ((IListViewEvents)v.GetChildView(typeof(IEmployeeWorkNormListView)).EventsHandler).OnAddCommand();
+            ld.Dialogs.Enqueue(c => { Find(c, "spinYear").EditValue = 2027m; Find(c, "lueCalendarID").EditValue = calendar; });
+            ((IListViewEvents)v.GetChildView(typeof(IEmployeeCalendarListView)).EventsHandler).OnAddCommand();
+            listed = ((EmployeeCalendar[])((dynamic)v.GetChildView(typeof(IEmployeeCalendarListView)).EventsHandler).Entities).Single().ID;
+        });
+        pm.CreatePresenterInstance<IEmployeeEditViewPresenter>(employee.ToString()).ShowDialog(r => { });
+
+        Assert.That(px.GetService<IEmployeeWorkNormProxyService>().GetAll().Select(n => (n.EmployeeID, n.TimeNorm.TotalMinutes)), Is.EqualTo(new[] { (employee, 420) }));
+        Assert.That(px.GetService<IEmployeeCalendarProxyService>().GetAll().Select(c => (c.ID, c.EmployeeID, c.CalendarID, c.Year)), Is.EqualTo(new[] { (listed.Value, employee, calendar, (short)2027) }));
+    }
+
+    [Test]
+    public void SerialLimitsAndTheLeaveTabCarryTheUnusedDaysIntoTheNextYearsLimit()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = group });
+        int leave = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "U1" });
+        px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employee, AbsenceTypeID = leave, DateFrom = new DateTime(2026, 3, 2), DateTo = new DateTime(2026, 3, 8) });
+        var employees = Open<IEmployeeListViewPresenter>(typeof(EmployeeListView)) as IListPartPresenter;
+        employees.Filter = new MasterDetailsViewParameters { Id = group };
+        employees.RefreshView();
+        ld.Dialogs.Enqueue(v => { Find(v, "lookUpEditAbsenceTypes").EditValue = "U1"; Find(v, "spinYear").EditValue = 2026m; Find(v, "spinCountOfDays").EditValue = 20m; });
+        ((IEmployeeListViewEvents)employees).ShowModalAddSerialAbsenceLimitView();
+
+        dynamic view = Activator.CreateInstance(typeof(EmployeeLeaveListView));
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        ((IBaseViewPresenter)tab).View = view;
+        tab.Filter = new MasterDetailsViewParameters { Id = employee };
+        view.LastSelectedYear = 2027;
+        ((IEmployeeLeaveListViewEvents)tab).OnAddLimitLeavesFromPreviousYear();
+        var rows = (IEnumerable<AnnualLeaveHistory>)view.DataSource;
+        Assert.That(rows.Select(r => (r.Year, r.DaysLeavePerYear, r.DaysFromPreviousYears, r.UsedLeaveDays, r.RemainingLeaveDays)), Is.EqualTo(new[] { (2027, 20m, 15m, 0m, 35m) }));
+    }
+
+    [Test]
+    public void TheWorkCalendarTabMarksHolidaysSetsSelectedDaysAndClearsTheEmployeesDays()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Magazyn" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "103", FirstName = "Adam", LastName = "Kos", GroupID = group });
+        px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "Święto", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday });
+        int work = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "7-15" });
+        int calendar = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Magazyn", Year = 2027, NumberOfYears = 1 });
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = calendar, Year = 2027 });
+        var tab = Open<IEmployeeCalendarDayDetailsViewPresenter>(typeof(EmployeeCalendarDayDetailsView)) as IDetailsPartPresenter;
+        tab.ShowEntity(employee);
+        var days = px.GetService<IEmployeeCalendarDayProxyService>();
+
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnInsertPolishHolidaysCommand();
+        Assert.That(days.GetByEmployeeId(employee).Where(d => d.IsHoliday).Select(d => d.Date), Is.EqualTo(PublicHolidays.Polish(2027)));
+        ld.Dialogs.Enqueue(v =>
+        {
+            ((CalendarDayEditControl)Find(v, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            Find(v, "lueCalendarDayType").EditValue = work;
+        });
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnAssignEmployeeCalendarDayCommand();
+        Assert.That(days.GetByEmployeeId(employee).GroupBy(d => d.IsHoliday).Select(g => (g.Key, g.Count())), Is.EquivalentTo(new[] { (false, 261), (true, 6) }));
+        ((IEmployeeCalendarDayDetailsViewEvents)tab).OnUnassignEmployeeCalendarDayCommand();
+        Assert.That(days.GetByEmployeeId(employee), Is.Empty);
+    }
+
+    [Test]
+    public void HolidaysFollowEasterAndEnglishOnesOnAWeekendMoveToTheNextWorkingDays()
+    {
+        Assert.That(new[] { 2024, 2026, 2027 }.Select(y => PublicHolidays.EasterSunday(y).ToString("MM-dd")), Is.EqualTo(new[] { "03-31", "04-05", "03-28" }));
+        Assert.That(PublicHolidays.Polish(2024), Has.Count.EqualTo(13));
+        Assert.That(PublicHolidays.English(2027).Select(d => d.ToString("MM-dd")), Is.EqualTo(new[] { "01-01", "03-26", "03-29", "05-03", "05-31", "08-30", "12-27", "12-28" }));
+    }
+
+    [Test]
     public void AnEmptyNameIsRefusedBesideItsEditor()
     {
         ld.Dialogs.Enqueue(v =>
         {
             Find(v, "txtName").Text = "";
             ld.Ok();
-            Assert.That(ErrorOf(v, "txtName"), Is.Not.Empty);
-            ld.Result = "refused";
+            ld.Result = ErrorOf(v, "txtName");
         });
         pm.CreatePresenterInstance<ICalendarAddViewPresenter>().ShowDialog(r => { });
-        Assert.That(ld.Result, Is.EqualTo("refused"));
+        Assert.That(ld.Result, Is.EqualTo("Pole jest wymagane"));
     }
 
     class Loader : TestViewLoader
     {
-        readonly Stack<DialogResultCallback> _callbacks = new();
-        IBaseViewPresenter _presenter;
+        readonly Stack<(IBaseViewPresenter Presenter, DialogResultCallback Callback)> _open = new();
         public Queue<Action<dynamic>> Dialogs = new();
         public object Result;
 
-        public void Ok() => ((dynamic)_presenter).OnOkCommand();
+        /// <summary>Presses OK in the top dialog.</summary>
+        public void Ok() => ((dynamic)_open.Peek().Presenter).OnOkCommand();
 
+        /// <summary>Opens the presenter's real view, lets the test fill it, then presses OK unless the test closed it.</summary>
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
-            var type = p.ViewType == typeof(IEmployeeCalendarDayEditView) ? typeof(CalendarDayEditView)
-                : typeof(CalendarListView).Assembly.GetType("Dratara.Daldefen.Presentation.WindowsForms.Views." + p.ViewType.Name.Substring(1));
+            var types = typeof(CalendarListView).Assembly.GetTypes().Where(t => p.ViewType.IsAssignableFrom(t) && !t.IsAbstract);
+            var type = types.FirstOrDefault(t => "I" + t.Name == p.ViewType.Name) ?? types.First();
             dynamic view = Activator.CreateInstance(type), form = Activator.CreateInstance(typeof(BaseControlContainer), view, false);
             form.Show();
-            _callbacks.Push(callback);
-            _presenter = p;
+            _open.Push((p, callback));
+            int depth = _open.Count;
             p.View = (IBaseView)view;
             ((IBaseViewEvents)p).OnLoaded();
-            Result = null;
             Dialogs.Dequeue()((object)view);
-            if (Result == null)
+            if (_open.Count == depth)
                 Ok();
+            if (_open.Count == depth)
+                _open.Pop();
             form.Close();
         }
 
         public override void CloseViewDialog(object result)
         {
             Result = result;
-            _callbacks.Pop()?.Invoke(result);
+            _open.Pop().Callback?.Invoke(result);
         }
     }
 }
