@@ -31,33 +31,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The texts of the list's own toolbar buttons and columns.
-        /// </summary>
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            TypedView.ButtonAcceptText = ListToolbarLocalization.AcceptText;
-            TypedView.ButtonRejectText = ListToolbarLocalization.RejectText;
-            TypedView.ButtonCheckUncheckAllText = ListToolbarLocalization.CheckUncheckAllText;
-            TypedView.ButtonDateRangeText = ListToolbarLocalization.DateRangeText;
-            TypedView.ToolbarButtonSelectDateRangeText = ListToolbarLocalization.DateRangeText;
-            TypedView.DateRangeSelectTitle = ListToolbarLocalization.DateRangeSelectTitle;
-            TypedView.DateRangeSelectButtonOKText = ListToolbarLocalization.OkText;
-            TypedView.DateRangeSelectButtonCancelText = ListToolbarLocalization.CancelText;
-            TypedView.GridColumnWhoCaption = ListToolbarLocalization.WhoCaption;
-            TypedView.GridColumnGroupCaption = ListToolbarLocalization.GroupCaption;
-            TypedView.GridColumnAbsenceTypeCaption = ListToolbarLocalization.AbsenceTypeCaption;
-            TypedView.GridColumnEmployeeAbsenceTypeCaption = ListToolbarLocalization.AbsenceTypeCaption;
-            TypedView.GridColumnStartDateCaption = ListToolbarLocalization.StartDateCaption;
-            TypedView.GridColumnEndDateCaption = ListToolbarLocalization.EndDateCaption;
-            TypedView.GridColumnStatusCaption = ListToolbarLocalization.StatusCaption;
-            TypedView.GridColumnStatusUpdatedByOperatorDisplayNameCaption = ListToolbarLocalization.StatusUpdatedByCaption;
-            TypedView.GridColumnStatusUpdatedDateCaption = ListToolbarLocalization.StatusUpdatedDateCaption;
-            TypedView.GridColumnCheckedCaption = ListToolbarLocalization.CheckedCaption;
-            TypedView.GridColumnCommentCaption = ListToolbarLocalization.CommentCaption;
-        }
-
         private ICheckableEmployeeAbsenceRequestProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeAbsenceRequestProxyService>();
 
         protected override IList<CheckableEmployeeAbsenceRequest> GetEntities()

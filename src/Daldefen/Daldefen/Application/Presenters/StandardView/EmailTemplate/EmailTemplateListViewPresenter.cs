@@ -29,16 +29,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The texts of the list's own toolbar buttons and columns.
-        /// </summary>
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            TypedView.ButtonRestoreText = ListToolbarLocalization.RestoreText;
-            TypedView.GridColumnSubjectCaption = ListToolbarLocalization.SubjectCaption;
-        }
-
         private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
 
         protected override IList<EmailTemplate> GetEntities()

@@ -30,17 +30,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The texts of the list's own toolbar buttons and columns.
-        /// </summary>
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            TypedView.ToolbarItemAssignEmployeeItemCaption = ListToolbarLocalization.AssignEmployeesText;
-            TypedView.GridColumnComment1Caption = ListToolbarLocalization.Comment1Caption;
-            TypedView.GridColumnComment2Caption = ListToolbarLocalization.Comment2Caption;
-        }
-
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
 
         public override void LocalizeView()

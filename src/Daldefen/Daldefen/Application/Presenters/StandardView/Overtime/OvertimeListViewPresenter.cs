@@ -32,35 +32,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The texts of the list's own toolbar buttons and columns.
-        /// </summary>
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            TypedView.ButtonAcceptText = ListToolbarLocalization.AcceptText;
-            TypedView.ButtonRejectText = ListToolbarLocalization.RejectText;
-            TypedView.ButtonTransformText = ListToolbarLocalization.TransformText;
-            TypedView.ButtonRestoreToAcceptText = ListToolbarLocalization.RestoreToAcceptText;
-            TypedView.ButtonCheckUncheckAllText = ListToolbarLocalization.CheckUncheckAllText;
-            TypedView.ButtonDateRangeText = ListToolbarLocalization.DateRangeText;
-            TypedView.ToolbarButtonSelectDateRangeText = ListToolbarLocalization.DateRangeText;
-            TypedView.DateRangeSelectTitle = ListToolbarLocalization.DateRangeSelectTitle;
-            TypedView.DateRangeSelectButtonOKText = ListToolbarLocalization.OkText;
-            TypedView.DateRangeSelectButtonCancelText = ListToolbarLocalization.CancelText;
-            TypedView.GridColumnWhoCaption = ListToolbarLocalization.WhoCaption;
-            TypedView.GridColumnGroupCaption = ListToolbarLocalization.GroupCaption;
-            TypedView.GridColumnDurationCaption = ListToolbarLocalization.DurationCaption;
-            TypedView.GridColumnCurrentAttendanceTypeCaption = ListToolbarLocalization.CurrentAttendanceTypeCaption;
-            TypedView.GridColumnAttendanceTypeCaption = ListToolbarLocalization.AttendanceTypeCaption;
-            TypedView.GridColumnDayDateCaption = ListToolbarLocalization.DayDateCaption;
-            TypedView.GridColumnStartDateCaption = ListToolbarLocalization.StartDateCaption;
-            TypedView.GridColumnEndDateCaption = ListToolbarLocalization.EndDateCaption;
-            TypedView.GridColumnStatusCaption = ListToolbarLocalization.StatusCaption;
-            TypedView.GridColumnCommentCaption = ListToolbarLocalization.CommentCaption;
-            TypedView.GridColumnCheckedCaption = ListToolbarLocalization.CheckedCaption;
-        }
-
         private ICheckableEmployeeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeOvertimeProxyService>();
 
         protected override IList<CheckableEmployeeOvertime> GetEntities()
