@@ -30,15 +30,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The texts of the list's own toolbar buttons and columns.
-        /// </summary>
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.ToolbarItemAssignEmployeeItemCaption = ListToolbarLocalization.AssignEmployeesText;
-            TypedView.GridColumnComment1Caption = ListToolbarLocalization.Comment1Caption;
-            TypedView.GridColumnComment2Caption = ListToolbarLocalization.Comment2Caption;
+            TypedView.ToolbarItemAssignEmployeeItemCaption = ConfigurationTreeViewLocalization.PopupMenuItemAssignEmployeesText;
         }
 
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
