@@ -1,5 +1,5 @@
 -- The employees' own calendar days: a day type (or a holiday) an employee has on a date instead
--- of the day of his calendar, with an optional correction of the day's definition.
+-- of the day of his calendar.
 
 CREATE TABLE "employeecalendarday" (
     id serial PRIMARY KEY,
@@ -7,8 +7,5 @@ CREATE TABLE "employeecalendarday" (
     date timestamp,
     color integer,
     calendardaytypeid integer,
-    isholiday boolean NOT NULL DEFAULT false,
-    correcteddaydefbegin timestamp,
-    correcteddaydefend timestamp,
-    correctedcomment text
+    isholiday boolean NOT NULL DEFAULT false
 );

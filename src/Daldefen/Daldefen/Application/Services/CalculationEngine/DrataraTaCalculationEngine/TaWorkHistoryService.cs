@@ -43,6 +43,8 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 .SelectMany(c => c.CalendarDays).Where(d => d.Date.Date >= from.Date && d.Date.Date <= to.Date)
                 .Select(d => new EmployeeCalendarDay { EmployeeID = employeeId, ID = d.ID, Date = d.Date, Color = d.Color, IsHoliday = d.IsHoliday, CalendarDayTypeID = d.CalendarDayTypeID,
                     CalendarDayType = d.CalendarDayType ?? dayTypes.FirstOrDefault(t => t.ID == d.CalendarDayTypeID) }).ToList();
+            var own = proxy.GetService<IEmployeeCalendarDayProxyService>().GetByEmployeeId(employeeId).Where(d => d.Date.Date >= from.Date && d.Date.Date <= to.Date && d.CalendarDayType != null).ToList();
+            days = days.Where(d => own.All(o => o.Date.Date != d.Date.Date)).Concat(own).OrderBy(d => d.Date).ToList();
             var revisions = proxy.GetService<IEmployeeCalendarDayRevisionProxyService>().GetAll().Where(r => r.EmployeeID == employeeId).ToList();
             foreach (var day in days)
             {
