@@ -62,6 +62,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
             return true;
         }
 
+        /// <summary>
+        /// The buttons the view adds to the list's toolbar get their texts.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ButtonCopyText = "Kopiuj";
+        }
+
         public void OnTestCommand()
         {
             OnRefreshCommand();
