@@ -65,12 +65,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
             }
 
             if (_listPresenter != null && TypedView.ListView != null)
-            {
                 _listPresenter.View = TypedView.ListView;
-                // Like a tab's list, the list part is never loaded by the view loader: told here,
-                // its state machine leaves the unloaded state and its refresh reads the rows again.
-                (_listPresenter as IBaseViewEvents)?.OnLoaded();
-            }
             if (_detailsPresenter != null && TypedView.DetailsView != null)
                 _detailsPresenter.View = TypedView.DetailsView;
         }

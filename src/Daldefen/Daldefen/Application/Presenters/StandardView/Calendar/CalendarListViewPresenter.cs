@@ -94,7 +94,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         }
 
         /// <summary>
-        /// Copies the selected calendar with its days (as the tree's copy does); the list is read again after it.
+        /// Copies the selected calendar with its days (as the tree's copy does); the list is read and filled again after it (a list inside a master-details view has no state machine of its own).
         /// </summary>
         public void OnCopyCommand()
         {
@@ -104,8 +104,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
             object result = AddViewDialogResult.Canceled;
             Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarCopyViewPresenter>().ShowDialog(r => result = r, new CalendarCopyViewParameters(calendar.Year, calendar.ID), View);
-            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success)
-                RefreshView();
+            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success && GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                FillView();
         }
     }
 }

@@ -78,7 +78,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         /// <summary>
         /// Copies the selected day type, with its breaks, overtime periods and hours-at-work
-        /// limits, through the copy dialog; the list is read again after it.
+        /// limits, through the copy dialog; the list is read and filled again after it (a list inside a master-details view has no state machine of its own).
         /// </summary>
         public void OnCopyCommand()
         {
@@ -88,8 +88,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
             object result = AddViewDialogResult.Canceled;
             Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayTypeCopyViewPresenter>().ShowDialog(r => result = r, new EditViewParameters { Id = id.Value }, View);
-            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success)
-                RefreshView();
+            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success && GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                FillView();
         }
     }
 }
