@@ -74,6 +74,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
             return true;
         }
 
+        /// <summary>
+        /// The buttons the view adds to the list's toolbar get their texts.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ButtonCopyText = "Kopiuj";
+            TypedView.ButtonEditDaysText = "Dni kalendarza";
+        }
+
         public void OnTestCommand()
         {
             OnRefreshCommand();
@@ -96,7 +106,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         }
 
         /// <summary>
-        /// Copies the selected calendar with its days (as the tree's copy does); the list is read again after it.
+        /// Copies the selected calendar with its days (as the tree's copy does); the list is read and filled again after it (a list inside a master-details view has no state machine of its own).
         /// </summary>
         public void OnCopyCommand()
         {
@@ -106,8 +116,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
             object result = AddViewDialogResult.Canceled;
             Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarCopyViewPresenter>().ShowDialog(r => result = r, new CalendarCopyViewParameters(calendar.Year, calendar.ID), View);
-            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success)
-                RefreshView();
+            if (result is AddViewDialogResult && (AddViewDialogResult)result == AddViewDialogResult.Success && GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                FillView();
         }
     }
 }
