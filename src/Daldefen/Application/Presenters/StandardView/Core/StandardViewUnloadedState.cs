@@ -28,6 +28,16 @@ namespace Dratara.Application.Presenters.StandardView.Core
         }
 
         /// <summary>
+        /// A part of another view (a master-details list or tab) is not loaded on its own;
+        /// refreshing it reads and fills it in place.
+        /// </summary>
+        public override void OnRefreshCommand()
+        {
+            if (Actions.GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                Actions.FillView();
+        }
+
+        /// <summary>
         /// The view could not be loaded; a null current state stops the machine.
         /// </summary>
         public override void Error()

@@ -21,7 +21,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
 
         private const string AddAbsenceSql =
             "INSERT INTO \"employeeabsence\" (employeeid, absencetypeid, datefrom, dateto, description, date, employeeabsencetypedisplayname, statusdisplayname) " +
-            "VALUES (@employeeid, @absencetypeid, @startdate, @enddate, @comment, @now, @absencetypedisplayname, @statusName)";
+            "VALUES (@employeeid, @absencetypeid, @startdate, @enddate, @comment, @startdate, @absencetypedisplayname, @statusName)";
 
         public EmployeeAbsenceRequestProxyService(string connectionString)
             : base(connectionString, "employeeabsencerequest")
@@ -54,7 +54,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
                     connection.Execute(AddAbsenceSql, new
                     {
                         employeeid = (int?)request.employeeid, absencetypeid = (int?)request.absencetypeid, startdate = (DateTime?)request.startdate,
-                        enddate = (DateTime?)request.enddate, comment = (string)request.comment, now, absencetypedisplayname = (string)request.absencetypedisplayname, statusName
+                        enddate = (DateTime?)request.enddate, comment = (string)request.comment, absencetypedisplayname = (string)request.absencetypedisplayname, statusName
                     }, transaction);
                 transaction.Commit();
                 return true;

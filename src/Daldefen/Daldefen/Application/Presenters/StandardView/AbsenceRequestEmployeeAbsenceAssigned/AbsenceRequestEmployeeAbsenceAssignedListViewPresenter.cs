@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using global::Utils.ResourceManager;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AbsenceRequestEmployeeAbsenceAssignedListViewPresenter : AssignedListViewPresenter<IAbsenceRequestEmployeeAbsenceAssignedListView, EmployeeAbsence>, IAbsenceRequestEmployeeAbsenceAssignedListViewPresenter, IAbsenceRequestEmployeeAbsenceAssignedListViewEvents
@@ -55,6 +56,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
         protected override IAssignViewPresenter CreateAssignViewPresenter()
         {
             return null;
+        }
+
+        public override void LocalizeView()
+        {
+            TypedView.GridColumnDayCaption = "Od dnia";
+            TypedView.GridColumnAbsenceTypeNameCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_AbsenceTypeGridColumnCaption;
+            TypedView.GridColumnEmployeeAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeAbsenceTypeGridColumnCaption;
+            TypedView.GridColumnStatusCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusGridColumnCaption;
+            TypedView.ButtonAcceptText = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.ButtonRejectText = ApplicationControls.Votes_ListView_ToolbarReject;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 Proxy.Add(new EmployeeAbsence
                 {
                     EmployeeID = DayParameters.EmployeeID, AbsenceTypeID = type.ID, DateFrom = run.Item1, DateTo = run.Item2, Description = comment,
-                    Date = DateTime.Now, EmployeeAbsenceTypeDisplayName = type.Name
+                    Date = run.Item1, EmployeeAbsenceTypeDisplayName = type.Name
                 });
             FillDays();
         }
