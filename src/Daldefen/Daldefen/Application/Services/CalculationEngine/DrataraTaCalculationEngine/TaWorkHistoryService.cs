@@ -88,6 +88,8 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
             var types = (attendanceTypes ?? new List<AttendanceTypeBase>()).Select(ToPeriod).ToList();
             types.AddRange(BasicTypes.Where(b => types.All(t => t.BeginEventCode != b.BeginEventCode)));
             TaAttendancePeriod TypeOf(int? id) => types.FirstOrDefault(t => id != null && t.AttendanceTypeId == id);
+            // Absence types are numbered apart from the range types: an absence's type is looked up among the absences.
+            TaAttendancePeriod AbsenceOf(int id) => types.FirstOrDefault(t => t.AttendanceTypeId == id && t.PeriodType == TaAttendancePeriodType.Absence);
             absenceDays = absenceDays ?? new List<EmployeeAbsenceDay>();
             absenceHours = absenceHours ?? new List<EmployeeAbsenceHour>();
             var taEmployee = new TaEmployee
@@ -106,8 +108,8 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                     EventID = e.ID, AnEmployee = taEmployee, EventDate = e.LoggedOn.Value, IsDeleted = e.IsDeleted || e.AcceptanceStatus == (int)AcceptanceStatusType.Rejected,
                     TaType = new TaEventType { EventTypeId = e.EventTypeID ?? 0, EventCode = e.EventTypeCode, EventName = e.EventTypeName }
                 }).ToList(),
-                Absences = absenceDays.Select(a => new TaAbsence { AbsenceDate = a.Date.Date, AttendanceType = TypeOf(a.AbsenceTypeID) ?? ToPeriod(a.AbsenceType), Name = a.AbsenceType?.Name }).Where(a => a.AttendanceType != null).ToList(),
-                HourlyAbsences = absenceHours.Select(a => new TaAbsenceHourly { Day = a.Date.Date, StartDate = a.Date.Date + a.From.ToTimeSpan(), EndDate = a.Date.Date + a.To.ToTimeSpan(), AttendanceType = TypeOf(a.AbsenceTypeID) ?? ToPeriod(a.AbsenceType) })
+                Absences = absenceDays.Select(a => new TaAbsence { AbsenceDate = a.Date.Date, AttendanceType = AbsenceOf(a.AbsenceTypeID) ?? ToPeriod(a.AbsenceType), Name = a.AbsenceType?.Name }).Where(a => a.AttendanceType != null).ToList(),
+                HourlyAbsences = absenceHours.Select(a => new TaAbsenceHourly { Day = a.Date.Date, StartDate = a.Date.Date + a.From.ToTimeSpan(), EndDate = a.Date.Date + a.To.ToTimeSpan(), AttendanceType = AbsenceOf(a.AbsenceTypeID) ?? ToPeriod(a.AbsenceType) })
                     .Where(a => a.AttendanceType != null).ToList()
             };
             var history = (TaWorkHistory)new TaCalculationEngine().CalculateWorkResults(period);
