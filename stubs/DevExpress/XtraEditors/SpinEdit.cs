@@ -46,6 +46,16 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
 
+        /// <summary>
+        /// The number stays left to right and left-aligned: Mono's NumericUpDown draws no text
+        /// when right-to-left or right-aligned (the event types' code box stayed blank).
+        /// </summary>
+        protected override void OnRightToLeftChanged(EventArgs e)
+        {
+            base.OnRightToLeftChanged(e);
+            _spin.RightToLeft = RightToLeft.No;
+        }
+
         protected override void ShowValue()
         {
             if (_spin == null)

@@ -22,11 +22,13 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IRoleProxyService>(new RoleProxyService(connectionString));
             proxy.AddService<ICommandProxyService>(new CommandProxyService(connectionString));
             proxy.AddService<IOperatorActivityLogProxyService>(new OperatorActivityLogProxyService(connectionString));
+            proxy.AddService<IOperatorSessionProxyService>(new OperatorSessionProxyService(connectionString));
             proxy.AddService<ISystemObjectProxyService>(new SystemObjectProxyService(connectionString));
             proxy.AddService<ISmtpSettingProxyService>(new SmtpSettingProxyService(connectionString));
             proxy.AddService<ICommunicationServerProcessProxyService>(new CommunicationServerProcessProxyService(connectionString));
             proxy.AddService<ICommunicationServerProcessLogProxyService>(new CommunicationServerProcessLogProxyService(connectionString));
             proxy.AddService<ICommunicationServerProxyService>(new CommunicationServerProxyService(connectionString));
+            proxy.AddService<Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter.ICommunicationServiceChannelManger>(new Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter.TcpCommunicationServiceChannelManager());
             proxy.AddService<IApplicationSettingProxyService>(new ApplicationSettingProxyService(connectionString));
             proxy.AddService<ISystemParametersService>(new SystemParametersService(connectionString));
             EmployeeProxyService employees = new EmployeeProxyService(connectionString);
@@ -59,6 +61,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IEmployeeAbsenceHourProxyService>(new EmployeeAbsenceHourProxyService(connectionString));
             proxy.AddService<IEmployeeCalendarDayRevisionProxyService>(new EmployeeCalendarDayRevisionProxyService(connectionString));
             proxy.AddService<IEmployeeCalendarProxyService>(new EmployeeCalendarProxyService(connectionString));
+            proxy.AddService<IEmployeeCalendarDayProxyService>(new EmployeeCalendarDayProxyService(connectionString));
             proxy.AddService<IEmployeeCardProxyService>(new EmployeeCardProxyService(connectionString));
             proxy.AddService<IEmployeeLeaveProxyService>(new EmployeeLeaveProxyService(connectionString));
             proxy.AddService<IEmployeeOvertimeProxyService>(new EmployeeOvertimeProxyService(connectionString));
@@ -74,7 +77,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
 
             DatabaseSchemaMigrationService migration = new DatabaseSchemaMigrationService(connectionString);
             services.AddService<IDatabaseSchemaMigrationService>(migration);
-            services.AddService<ISessionService>(new SessionService(operators));
+            services.AddService<ISessionService>(new SessionService(operators, new OperatorSessionProxyService(connectionString)));
             return migration;
         }
     }

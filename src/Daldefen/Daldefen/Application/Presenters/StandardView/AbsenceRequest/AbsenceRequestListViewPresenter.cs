@@ -31,6 +31,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The texts of the list's own toolbar buttons and columns.
+        /// </summary>
         private ICheckableEmployeeAbsenceRequestProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeAbsenceRequestProxyService>();
 
         protected override IList<CheckableEmployeeAbsenceRequest> GetEntities()
@@ -64,6 +67,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
 
         public override void LocalizeView()
         {
+            base.LocalizeView();
             TypedView.GridColumnWhoCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeWhoGridColumnCaption;
             TypedView.GridColumnGroupCaption = ApplicationControls.CommonColumns_DepartmentGridColumnCaption;
             TypedView.GridColumnAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_AbsenceTypeGridColumnCaption;

@@ -39,12 +39,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         private Employee _silentlySaved;
 
+        /// <summary>
+        /// The presenters of the view's embedded lists (cards, managers, subordinates).
+        /// </summary>
+        private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
+
         public override void FillView()
         {
             EmployeeAddViewParameters parameters = Parameters as EmployeeAddViewParameters;
             TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.SetDefaultValues(parameters == null ? new Employee() : new Employee { GroupID = parameters.GroupID });
+            _childLists.Show(Services, TypedView.GetChildView, null);
         }
 
         protected override Employee ReadEntity()
@@ -150,6 +156,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public void OnCurrentDetailsTabChanged()
         {
             View.HideInfo();
+        }
+
+        public override void Dispose()
+        {
+            _childLists.Dispose();
+            base.Dispose();
         }
     }
 }

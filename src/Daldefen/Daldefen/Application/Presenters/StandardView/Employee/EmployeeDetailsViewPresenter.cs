@@ -31,6 +31,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
+        /// <summary>
+        /// The presenters of the view's embedded lists (cards, managers, subordinates).
+        /// </summary>
+        private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
+
         protected override Employee GetEntityById(int id)
         {
             return Proxy.GetById(id);
@@ -40,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         {
             TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
+            _childLists.Show(Services, TypedView.GetChildView, entity?.ID);
         }
 
         public void OnTestCommand()
@@ -50,6 +56,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public void OnCurrentDetailsTabChanged()
         {
             OnRefreshCommand();
+        }
+
+        public override void Dispose()
+        {
+            _childLists.Dispose();
+            base.Dispose();
         }
     }
 }

@@ -34,6 +34,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
+        /// <summary>
+        /// The presenters of the view's embedded lists (cards, managers, subordinates).
+        /// </summary>
+        private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
+
         protected override Employee GetEntityById(int id)
         {
             return Proxy.GetById(id);
@@ -46,6 +51,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.FillControls(entity);
+            _childLists.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
         protected override void ReadEntity(Employee entity)
@@ -89,6 +95,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public void OnCurrentDetailsTabChanged()
         {
             View.HideInfo();
+        }
+
+        public override void Dispose()
+        {
+            _childLists.Dispose();
+            base.Dispose();
         }
     }
 }

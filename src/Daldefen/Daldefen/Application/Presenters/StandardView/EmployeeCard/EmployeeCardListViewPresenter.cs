@@ -31,10 +31,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         private IEmployeeCardProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCardProxyService>();
 
+        /// <summary>
+        /// The employee whose cards the list shows: the one the add dialog saved early
+        /// (MasterEmployeeId), otherwise the filter's; null before the employee is saved.
+        /// </summary>
+        private int? EmployeeId => View != null && TypedView.MasterEmployeeId > 0 ? TypedView.MasterEmployeeId : FilterId;
+
         protected override IList<EmployeeCard> GetEntities()
         {
-            IList<EmployeeCard> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            int? employeeId = EmployeeId;
+            return employeeId == null ? new List<EmployeeCard>() : Proxy.GetAll().Where(e => e.EmployeeID == employeeId).ToList();
         }
 
         protected override EmployeeCard GetEntityById(int id)
@@ -44,17 +50,48 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         protected override void FillControls(EmployeeCard[] entities)
         {
+            TypedView.SetEmployeeAuthenticationFactorTypeRepository(EmployeeCardAddViewPresenter.FactorTypes());
             TypedView.FillControls(entities);
         }
 
-        protected override IAddViewPresenter CreateAddViewPresenter()
+        /// <summary>
+        /// In the add dialog the view saves its employee first (the early save); a card is added
+        /// only to a saved employee.
+        /// </summary>
+        public override void OnAddCommand()
         {
-            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardAddViewPresenter>();
+            TypedView.AddButtonClickEventHandlerExecute();
+            if (EmployeeId != null)
+                base.OnAddCommand();
         }
 
+        protected override object GetAddViewParameters()
+        {
+            return new MasterDetailsViewParameters { Id = EmployeeId ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
+        }
+
+        /// <summary>
+        /// Whether Add adds a PIN code instead of a card.
+        /// </summary>
+        private bool _addingPin;
+
+        protected override IAddViewPresenter CreateAddViewPresenter()
+        {
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            return _addingPin
+                ? (IAddViewPresenter)presenterManager.CreatePresenterInstance<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>()
+                : presenterManager.CreatePresenterInstance<IEmployeeCardAddViewPresenter>();
+        }
+
+        /// <summary>
+        /// A PIN code is edited in its own dialog, a card in the card dialog.
+        /// </summary>
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
         {
-            return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCardEditViewPresenter>(id.ToString());
+            IViewPresenterManager presenterManager = Services.GetService<IViewPresenterManager>();
+            return Proxy.GetById(id)?.FactorTypeID == (int)UserAuthenticationFactorType.KeyboardCode
+                ? (IEditViewPresenter)presenterManager.CreatePresenterInstance<IEmployeeAlphaNumericAuthenticationFactorEditViewPresenter>(id.ToString())
+                : presenterManager.CreatePresenterInstance<IEmployeeCardEditViewPresenter>(id.ToString());
         }
 
         protected override bool DeleteEntity(EmployeeCard entity)
@@ -70,7 +107,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
 
         public void OnShowAddPinViewCommand()
         {
-            OnAddCommand();
+            _addingPin = true;
+            try
+            {
+                OnAddCommand();
+            }
+            finally
+            {
+                _addingPin = false;
+            }
         }
     }
 }

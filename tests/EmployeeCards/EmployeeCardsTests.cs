@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Employee;
+using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.EmployeeCards;
+
+/// <summary>Cards of an employee through the employee dialogs' embedded card list, with the real views.</summary>
+public class EmployeeCardsTests
+{
+    [Test]
+    public void ACardAndAPinAddedInTheAddDialogBelongToTheEarlySavedEmployee()
+    {
+        var ld = new Loader();
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_cards")).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var px = sc.GetService<IServerProxy>();
+        ld.GroupId = px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IEmployeeCardListViewPresenter>(EmployeeCardListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEmployeeCardAddViewPresenter>(EmployeeCardAddViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>(EmployeeAlphaNumericAuthenticationFactorAddViewPresenter.PresenterCreatorCallback);
+
+        var add = EmployeeAddViewPresenter.PresenterCreatorCallback(sc, null);
+        add.ShowDialog(r => { });
+
+        var employee = px.GetService<IEmployeeProxyService>().GetAll(null, 1).Single();
+        var cards = px.GetService<IEmployeeCardProxyService>().GetAll();
+        Assert.That(cards.Select(c => (c.EmployeeID, c.EmployeeTAID, c.CardNumber, c.FactorTypeID)),
+            Is.EqualTo(new[] { (employee.ID, "7", "12345", (int?)1), (employee.ID, "7", "4321", 2) }));
+        Assert.That(ld.Shown, Is.EqualTo(new[] { "12345", "4321" }));
+        Assert.That(ld.PinRefused, Is.True);
+    }
+
+    class Loader : TestViewLoader
+    {
+        public int GroupId;
+        public List<string> Shown = new();
+        public bool PinRefused;
+        readonly Stack<DialogResultCallback> _callbacks = new();
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        {
+            _callbacks.Push(c);
+            dynamic presenter = p;
+            if (p is IEmployeeCardAddViewPresenter)
+            {
+                dynamic cardView = Activator.CreateInstance(typeof(EmployeeCardAddView));
+                p.View = cardView;
+                presenter.OnLoaded();
+                cardView.Controls.Find("txtCardNumber", true)[0].Text = "12345";
+                presenter.OnOkCommand();
+                return;
+            }
+
+            if (p is IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter)
+            {
+                dynamic pinView = Activator.CreateInstance(typeof(AlphaNumericAuthenticationFactorAddView));
+                p.View = pinView;
+                presenter.OnLoaded();
+                pinView.Controls.Find("txtPinValue", true)[0].Text = "4321";
+                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4312";
+                presenter.OnOkCommand();
+                PinRefused = _callbacks.Count == 2;
+                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4321";
+                presenter.OnOkCommand();
+                return;
+            }
+
+            dynamic view = Activator.CreateInstance(typeof(EmployeeAddView));
+            ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+            p.View = view;
+            presenter.OnLoaded();
+            foreach (var field in new Dictionary<string, object> { ["txtDaldefenID"] = "7", ["txtFirstName"] = "Jan", ["txtLastName"] = "Nowak", ["lueGroup"] = GroupId })
+                view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
+            IListView cards = view.GetChildView(typeof(IEmployeeCardListView));
+            ((dynamic)cards.EventsHandler).OnAddCommand();
+            ((dynamic)cards.EventsHandler).OnShowAddPinViewCommand();
+            foreach (EmployeeCard card in ((dynamic)cards).DataSource)
+                Shown.Add(card.CardNumber);
+            presenter.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) => _callbacks.Pop()(result);
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Infrastructure.Data.Import;
+using Dratara.Daldefen.Infrastructure.Data.Import.Daldefen;
+using Dratara.Daldefen.Infrastructure.Data.Import.SO;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.ExportImport;
+
+[TestFixture]
+public class ImportRulesTests
+{
+    [Test]
+    public void JsonTerminalsAreAddedOnceByTheirIdentifier()
+    {
+        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_json")).ApplyPendingScripts(null);
+        var terminals = sc.GetService<IServerProxy>().GetService<ITerminalProxyService>();
+        terminals.Add(new Terminal { Name = "Stary", TerminalTAID = "1" });
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "{Terminals:[{TerminalName:'Brama',TerminalTaid:'1'},{TerminalName:'Hala',TerminalTaid:'2',IsActive:true,IsTerminal:true}]}");
+
+        var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
+        presenter.Import(new DaldefenJsonImportSource(new DaldefenJsonImportSourceParameters(file, false), sc), new[] { ImportObjectTypes.Terminal });
+        File.Delete(file);
+
+        Assert.That(terminals.GetAll().OrderBy(t => t.TerminalTAID).Select(t => t.Name + t.IsActive), Is.EqualTo(new[] { "StaryFalse", "HalaTrue" }));
+    }
+
+    [Test]
+    public void SoCsvHourlyAbsenceIsImported()
+    {
+        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_hours")).ApplyPendingScripts(null);
+        var proxy = sc.GetService<IServerProxy>();
+        int id = proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "101" });
+        string file = Path.GetTempFileName();
+        File.WriteAllLines(file, new[] { "101;;;;04.03.2026;04.03.2026;UW;10:00;12:30" });
+        var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
+        presenter.Import(new SOImportSource(new SOImportSourceParameters(file, false, ";", false)), new[] { ImportObjectTypes.EmployeeAbsenceHours });
+        File.Delete(file);
+
+        var hour = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Single();
+        Assert.That((hour.EmployeeID, hour.Date.Day, hour.From.ToString(), hour.To.ToString()), Is.EqualTo((id, 4, "10:00", "12:30")));
+    }
+
+    [Test]
+    public void SoCsvRowsWithoutAValidAbsenceAreReported()
+    {
+        var rows = new[] { "nagłówek", "101;;;;02.03.2026;03.03.2026;UW", "102;;;;31.02.2026;31.02.2026;UW", "103;;;;05.03.2026;04.03.2026;UW", "104;;;;05.03.2026" };
+        var errors = new SOCsvValidator(rows.Select(r => r.Split(';')).ToList()).GetParsingErrorsForEmployeeAbsences();
+        Assert.That(errors.Select(e => e.LineNumber), Is.EqualTo(new[] { 3, 4, 5 }));
+    }
+}

@@ -1,0 +1,238 @@
+using System;
+using System.IO;
+using System.Linq;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroupReport;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterIndividualReport;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report;
+using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
+using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Reports;
+
+/// <summary>
+/// The report screens with their real views over employee 101 (Nowak Jan): an 8-16 calendar on
+/// 2 and 3 March 2026, in 7:55 and out 16:10 on the 2nd, in 8:00 and no exit on the 3rd.
+/// </summary>
+[TestFixture]
+public class ReportsTests
+{
+    Loader _ld;
+    ServiceContainer _sc;
+    IServerProxy _px;
+    int _employeeId;
+
+    [OneTimeSetUp]
+    public void CreateEmployeeWithCalendarAndEvents()
+    {
+        _ld = new Loader();
+        _sc = ((App)App.CreateNewApp(s => _ld)).ServiceContainer;
+        DataServices.Register(_sc, TestDatabase.Create("daldefen_i14_reports")).ApplyPendingScripts(null);
+        _sc.GetService<ISessionService>().LogIn("admin", "admin");
+        _px = _sc.GetService<IServerProxy>();
+        int groupId = _px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
+        _employeeId = _px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "101", FirstName = "Jan", LastName = "Nowak", GroupID = groupId, Email = "jan@example.com" });
+        int typeId = _px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType
+            { Name = "8-16", DayDefBegin = TimeValue.FromTime(5, 0), DayDefEnd = TimeValue.FromTime(20, 0), WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } });
+        var calendar = new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 };
+        calendar.CalendarDays.AddRange(new[] { 2, 3 }.Select(d => new CalendarDay { Date = new DateTime(2026, 3, d), CalendarDayTypeID = typeId }));
+        int calendarId = _px.GetService<ICalendarProxyService>().Add(calendar);
+        _px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = _employeeId, CalendarID = calendarId, Year = 2026 });
+        var types = _px.GetService<IEventTypeProxyService>().GetAll();
+        foreach (var (time, code) in new[] { (new DateTime(2026, 3, 2, 7, 55, 0), 0), (new DateTime(2026, 3, 2, 16, 10, 0), 16), (new DateTime(2026, 3, 3, 8, 0, 0), 0) })
+            _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = _employeeId, LoggedOn = time, EventTypeID = types.Single(t => t.Code == code).ID });
+    }
+
+    [Test]
+    public void AddedAutomaticReportIsValidatedStoredAndRunAtItsTimeIntoItsFolder()
+    {
+        var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "i14_reports")).FullName;
+        _ld.Folder = folder;
+        ReportAutomaticAddViewPresenter.PresenterCreatorCallback(_sc, null).ShowDialog(r => _ld.Result = r);
+
+        Assert.That(_ld.FirstErrors, Does.Contain("Pole jest wymagane"));
+        Assert.That(_ld.Result, Is.EqualTo(AddViewDialogResult.Success));
+        var report = _px.GetService<IReportAutomaticProxyService>().GetAll().Single();
+        Assert.That((report.Name, report.Type, report.ExecutionTime.TimeOfDay, report.TimeRangeType, report.DataTransferType, report.NetworkPath, report.Who),
+            Is.EqualTo(("Miesiąc", (byte)1, new TimeSpan(6, 0, 0), (byte)5, (byte)2, folder, (byte)0)));
+
+        new ReportAutomaticScheduler(_px).Check(new DateTime(2026, 3, 4, 5, 59, 30), new DateTime(2026, 3, 4, 6, 0, 0));
+        var lines = File.ReadAllLines(Directory.GetFiles(folder, "Miesiąc_20260304_0600.csv").Single());
+        StringAssert.StartsWith("EmployeeID;DaldefenID;EmployeeDisplayName;GroupName;CalendarWorkHours;CalculatedTime", lines[0]);
+        StringAssert.StartsWith(_employeeId + ";101;Nowak Jan;Produkcja;16:00;08:00;", lines[1]);
+        Assert.That(_px.GetService<ILongRunningTaskLogProxyService>().GetAll().Single().Message, Does.Contain("Miesiąc"));
+    }
+
+    [Test]
+    public void AttendanceListShowsEachDaysFirstEntryAndLastExit()
+    {
+        var presenter = (AttendanceListPresenter)AttendanceListPresenter.PresenterCreatorCallback(_sc, null);
+        var view = (IAttendanceListView)Activator.CreateInstance(typeof(AttendanceListView));
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+        var rows = Show(presenter, view).Select(r => (r.EmployeeDisplayName, r.Date.Day, r.EntryTime, r.ExitTime));
+        Assert.That(rows, Is.EqualTo(new[] { ("Nowak Jan", 2, "07:55", "16:10"), ("Nowak Jan", 3, "08:00", (string)null) }));
+    }
+
+    [Test]
+    public void IndividualReportShowsTheChosenEmployeesCalculatedDays()
+    {
+        var presenter = (ReportCenterIndividualReportViewPresenter)ReportCenterIndividualReportViewPresenter.PresenterCreatorCallback(_sc, null);
+        var view = (IReportCenterIndividualReportView)Activator.CreateInstance(typeof(ReportCenterIndividualReportView));
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 2), new DateTime(2026, 3, 3));
+        Assert.That(Show(presenter, view), Is.Empty);
+        ((dynamic)view).Controls.Find("lueEmployee", true)[0].EditValue = _employeeId;
+        var rows = Show(presenter, view).ToList();
+        Assert.That(rows.Select(r => (r.Date.Day, r.EntryTime, r.ExitTime, r.WorkTime)), Is.EqualTo(new[] { (2, "07:55", "16:10", "08:00"), (3, "08:00", null, "00:00") }));
+        StringAssert.EndsWith("(błąd)", rows[1].Description);
+    }
+
+    [Test]
+    public void GroupReportShowsTheChosenGroupsTotals()
+    {
+        var presenter = (ReportCenterGroupReportViewPresenter)ReportCenterGroupReportViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(ReportCenterGroupReportView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 2), new DateTime(2026, 3, 3), 1, new[] { _px.GetService<IEmployeeProxyService>().GetById(_employeeId).GroupID.Value });
+        presenter.OnGenerateResultCommand();
+        var row = ((System.Collections.IEnumerable)((dynamic)presenter.View).ReportCenterGroupReportGridControl.DataSource).Cast<ReportTotalsRow>().Single();
+        Assert.That((row.EmployeeDisplayName, row.CalendarWorkHours, row.CalculatedTime, row.DaysWithErrors), Is.EqualTo(("Nowak Jan", "16:00", "08:00", 1)));
+    }
+
+    [Test]
+    public void AnnualWorkCardShowsEachMonthsDailyWorkTime()
+    {
+        var presenter = (AnnualWorkCardViewPresenter)AnnualWorkCardViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(AnnualWorkCardView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), 2, new[] { _employeeId });
+        presenter.OnGenerateResultCommand();
+        var row = ((System.Collections.IEnumerable)view.Controls.Find("gridControlReporDetails", true)[0].DataSource).Cast<AnnualWorkCardRow>().Single();
+        Assert.That((row.EmployeeName, row.Month, row.SumCalculatedTime2, row.SumCalculatedTime3, row.SumCalculatedTime4, row.SumCalculatedTime),
+            Is.EqualTo(("Nowak Jan", "III", TimeSpan.FromHours(8), TimeSpan.Zero, (TimeSpan?)null, TimeSpan.FromHours(8))));
+    }
+
+    [Test]
+    public void AttendanceMonitorCountsWhoIsInNow()
+    {
+        var entry = _px.GetService<IEventTypeProxyService>().GetAll().Single(t => t.Code == 0).ID;
+        _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = _employeeId, LoggedOn = DateTime.Now.AddMinutes(-10), EventTypeID = entry });
+        var presenter = (AttendanceMonitorListPresenter)AttendanceMonitorListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(AttendanceMonitorView));
+        presenter.View = view;
+        presenter.RefreshView();
+        presenter.OnGenerateResults();
+        var state = ((System.Collections.IEnumerable)((dynamic)view.ReportGridControl).DataSource).Cast<AttendanceMonitorState>().Single();
+        Assert.That((state.EmployeeLastName, state.Status, state.EventTypeName), Is.EqualTo(("Nowak", ReportDataService.StatusPresent, "Wejście")));
+    }
+
+    [Test]
+    public void WorkScheduleShowsTheChosenEmployeesDays()
+    {
+        var presenter = (WorkScheduleListPresenter)WorkScheduleListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(WorkScheduleListView));
+        presenter.View = view;
+        presenter.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 2, new[] { _employeeId });
+        presenter.OnGenerateResults();
+        var table = (System.Data.DataTable)view.Controls.Find("gridControlSource", true)[0].DataSource;
+        Assert.That(table.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]),
+            Is.EqualTo(new[] { "|Produkcja", "01.03.2026|", "02.03.2026|8-16", "03.03.2026|8-16", "04.03.2026|", "|16:00" }));
+    }
+
+    [Test]
+    public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
+    {
+        var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(ReportsCreatorView));
+        presenter.View = view;
+        presenter.RefreshView();
+        presenter.OnGenerateReportToFile();
+        StringAssert.Contains("folder", view.Controls.Find("lblError", true)[0].Text);
+        view.CheckTypesOfReports(new System.Collections.Generic.List<int> { 4 });
+        view.CheckGroups(new System.Collections.Generic.List<int> { _px.GetService<IEmployeeProxyService>().GetById(_employeeId).GroupID.Value });
+        view.SetDateRange(false, new DateTime(2026, 3, 2), new DateTime(2026, 3, 3));
+        presenter.OnGenerateReport();
+        dynamic grid = view.Controls.Find("reportPreviewCtrl", true)[0].documentViewer1.Controls[0];
+        var cells = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
+        Assert.That(cells, Has.Some.Contains("Nowak Jan [101]").And.Some.Contains("(2026-03-02 - 2026-03-03)"));
+    }
+
+    [Test]
+    public void ReportRunsOnItsDaysAtItsTimeOverItsPeriod()
+    {
+        var monday = new ReportAutomatic { ExecutionDateType = 2, ExecutionTime = new DateTime(2026, 1, 1, 6, 0, 0), TimeRangeType = 3 };
+        Assert.That(ReportAutomaticRunner.IsDue(monday, new DateTime(2026, 3, 9, 5, 59, 0), new DateTime(2026, 3, 9, 6, 0, 0)), Is.True);
+        Assert.That(ReportAutomaticRunner.IsDue(monday, new DateTime(2026, 3, 9, 6, 0, 0), new DateTime(2026, 3, 9, 6, 1, 0)), Is.False);
+        Assert.That(ReportAutomaticRunner.IsDue(monday, new DateTime(2026, 3, 10, 5, 0, 0), new DateTime(2026, 3, 10, 7, 0, 0)), Is.False);
+        Assert.That(ReportAutomaticRunner.Period(monday, new DateTime(2026, 3, 11, 6, 0, 0)), Is.EqualTo(Tuple.Create(new DateTime(2026, 3, 2), new DateTime(2026, 3, 8))));
+        var hours = new ReportAutomatic { TimeRangeType = 1, HoursBack = 8 };
+        Assert.That(ReportAutomaticRunner.Period(hours, new DateTime(2026, 3, 11, 6, 0, 0)).Item1, Is.EqualTo(new DateTime(2026, 3, 10, 22, 0, 0)));
+        var month = new ReportAutomatic { TimeRangeType = 4 };
+        Assert.That(ReportAutomaticRunner.Period(month, new DateTime(2026, 3, 1, 6, 0, 0)), Is.EqualTo(Tuple.Create(new DateTime(2026, 2, 1), new DateTime(2026, 2, 28))));
+    }
+
+    [Test]
+    public void ReportToDiskNeedsAnExistingFolderAndByEmailAnAccount()
+    {
+        var report = new ReportAutomatic { Name = "R", Type = 1, ExecutionDateType = 1, TimeRangeType = 2, FileFormat = 1, DataTransferType = 2, NetworkPath = "/nie/ma/takiego" };
+        Assert.That(ReportAutomaticEntry.Validate(report).Errors.Select(e => (e.PropertyName, e.Message)), Is.EqualTo(new[] { ("DataTransferWriteToDiskNetworkPath", "Folder nie istnieje") }));
+        report.DataTransferType = 1;
+        report.Who = 1;
+        Assert.That(ReportAutomaticEntry.Validate(report).Errors.Select(e => e.PropertyName), Is.EqualTo(new[] { "Groups", "DataTransferSendByEmailSmtpAccount" }));
+    }
+
+    static System.Collections.Generic.IEnumerable<ReportDayRow> Show(IBaseViewPresenter presenter, IView view)
+    {
+        if (presenter.View == null)
+        {
+            presenter.View = view;
+            ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        }
+
+        ((dynamic)presenter).RefreshView();
+        return ((System.Collections.IEnumerable)((dynamic)view).DataSource).Cast<ReportDayRow>();
+    }
+
+    class Loader : TestViewLoader
+    {
+        public string Folder, FirstErrors;
+        public object Result;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            dynamic view = new ReportAutomaticAddView(), presenter = p;
+            p.View = view;
+            presenter.OnLoaded();
+            presenter.OnOkCommand();
+            FirstErrors = view.Controls.Find("lblError", true)[0].Text;
+            void Set(string name, object value) => view.Controls.Find(name, true)[0].EditValue = value;
+            Set("txtName", "Miesiąc");
+            Set("cmbReportType", (short)1);
+            Set("cmbExecutionDateType", (byte)1);
+            Set("timeEditExecutionTime", new DateTime(2026, 1, 1, 6, 0, 0));
+            Set("cmbTimeRangeType", (byte)5);
+            Set("cmbReportFormat", (byte)1);
+            Set("cmbDataTransferType", (byte)2);
+            Set("txtNetworkPath", Folder);
+            presenter.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) => Result = result;
+    }
+}
