@@ -51,6 +51,9 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
         pm.AddPresenterCreator<ICommunicationServerListViewPresenter>(CommunicationServerListViewPresenter.PresenterCreatorCallback);
         pm.AddPresenterCreator<ICommunicationServerAddViewPresenter>(CommunicationServerAddViewPresenter.PresenterCreatorCallback);
         pm.AddPresenterCreator<ICommunicationServerProcessListViewPresenter>(CommunicationServerProcessListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<ICommunicationServerProcessLogListViewPresenter>(CommunicationServerProcessLogListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<ICommunicationServerMasterDetailsViewPresenter>(CommunicationServerMasterDetailsViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<ICommunicationServerDetailsViewPresenter>(CommunicationServerDetailsViewPresenter.PresenterCreatorCallback);
         _port = FreePort();
         string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "CommunicationServer.exe");
         _stub = Process.Start(new ProcessStartInfo("mono", $"{exe} {_port} daldefen_i12_comm") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -118,7 +121,9 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
         DaldefenCommunicationServerStatusNotifier.Instance.StartAsync();
         try
         {
-            var seen = new[] { _states.Take(), _states.Take() }.Where(s => s.CommunicationServerData.ID == good || s.CommunicationServerData.ID == bad).ToDictionary(s => s.CommunicationServerData.ID);
+            var seen = new System.Collections.Generic.Dictionary<int, CommunicationServerStatus>();
+            while (!(seen.ContainsKey(good) && seen.ContainsKey(bad)) && _states.TryTake(out var state, 7000))
+                seen[state.CommunicationServerData.ID] = state;
             Assert.That(seen[good].ConnectionStatus.IsAvailable && seen[good].CommunicationServerData.WorkingState == 1, Is.True);
             Assert.That(seen[bad].ConnectionStatus.IsAvailable, Is.False);
         }
@@ -130,18 +135,24 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
     }
 
     [Test]
-    public void ProcessStarted_ServerAcknowledges_ProcessRunsAndItsLogSaysSo()
+    public void ProcessesTab_ShowsTheServersProcesses_StartedOneRunsAndTheLogTabSaysSo()
     {
-        int server = _proxy.GetService<ICommunicationServerProxyService>().Add(new Server { Name = "C", ServiceAddress = "127.0.0.1", ServicePort = _port });
+        _proxy.GetService<ICommunicationServerProxyService>().Add(new Server { Name = "C", ServiceAddress = "127.0.0.1", ServicePort = _port });
+        var pm = _sc.GetService<IViewPresenterManager>();
+        var master = pm.CreatePresenterInstance<ICommunicationServerMasterDetailsViewPresenter>();
+        dynamic view = Show<CommunicationServerMasterDetailsView>(master);
+        ((dynamic)master).RefreshView();
         var processes = _proxy.GetService<ICommunicationServerProcessProxyService>();
-        int id = processes.Add(new CommunicationServerProcess { CommunicationServerID = server, Name = "Odczyt", DisplayName = "Odczyt", Enable = true });
-        var list = (CommunicationServerProcessListViewPresenter)_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<ICommunicationServerProcessListViewPresenter>();
-        list.Filter = new Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParameters { Id = server };
-        Show<CommunicationServerProcessListView>(list);
-        list.RefreshView();
-        list.OnStartProcessCommand();
+        int id = processes.Add(new CommunicationServerProcess { CommunicationServerID = (int)view.ListView.GetSelectedRowId(), Name = "Odczyt", DisplayName = "Odczyt", Enable = true });
+        view.GetTabbedControlGroup().SelectedTabPageIndex = 1;
+        dynamic tab = view.CurrentTabDetailsView;
+        Assert.That(((System.Collections.IEnumerable)tab.DataSource).Cast<CommunicationServerProcess>().Select(p => p.ID), Is.EqualTo(new[] { id }));
+
+        tab.OnStartProcessCommand();
         Assert.That(processes.GetById(id).IsActive, Is.True);
-        Assert.That(_proxy.GetService<ICommunicationServerProcessLogProxyService>().GetAll().Single(l => l.CommunicationServerProcessID == id).Message, Is.EqualTo("Uruchomiono proces Odczyt."));
+        view.GetTabbedControlGroup().SelectedTabPageIndex = 2;
+        tab = view.CurrentTabDetailsView;
+        Assert.That(((System.Collections.IEnumerable)tab.DataSource).Cast<CommunicationServerProcessLog>().Single().Message, Is.EqualTo("Uruchomiono proces Odczyt."));
     }
 
     class Loader : TestViewLoader

@@ -135,6 +135,9 @@ namespace Dratara.Application.Presenters.StandardView.Core
                     continue;
 
                 presenter.View = tab;
+                // A view inside another view is never loaded by the view loader: its presenter is
+                // told here, so its state machine leaves the unloaded state and refreshes.
+                (presenter as IBaseViewEvents)?.OnLoaded();
                 break;
             }
 

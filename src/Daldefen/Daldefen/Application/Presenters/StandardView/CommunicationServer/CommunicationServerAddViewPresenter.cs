@@ -42,6 +42,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             return new CommunicationServer
             {
                 Name = TypedView.ServerName,
+                // A server the user adds is in use: the status monitor shows it active.
+                IsActive = true,
                 Description = TypedView.Description,
                 ServiceAddress = TypedView.ServiceAddress,
                 ServicePort = TypedView.ServicePort,

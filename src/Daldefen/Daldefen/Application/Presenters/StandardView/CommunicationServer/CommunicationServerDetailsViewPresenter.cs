@@ -36,6 +36,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             return Proxy.GetById(id);
         }
 
+        /// <summary>
+        /// The security modes' names, once (the view adds them to its list).
+        /// </summary>
+        protected override void SetView(global::Dratara.Application.Views.Core.IBaseView view)
+        {
+            base.SetView(view);
+            if (view != null)
+                TypedView.FillSecurityModes(CommunicationServerChannel.SecurityModes());
+        }
+
         protected override void FillControls(CommunicationServer entity)
         {
             TypedView.FillControls(entity);

@@ -43,6 +43,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         protected override void FillControls(CommunicationServer[] entities)
         {
+            TypedView.FillSecurityModes(CommunicationServerChannel.SecurityModes().ToList());
             TypedView.FillControls(entities.ToArray());
         }
 

@@ -18,6 +18,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// <summary>The security modes of the channel, by their codes.</summary>
         public static string[] SecurityModeNames => new[] { "Brak", "Transport", "Wiadomość" };
 
+        public static string StartProcessText => "Uruchom proces";
+
+        public static string StopProcessText => "Zatrzymaj proces";
+
         public static string ProcessStartedText => "Uruchomiono proces {0}.";
 
         public static string ProcessStoppedText => "Zatrzymano proces {0}.";

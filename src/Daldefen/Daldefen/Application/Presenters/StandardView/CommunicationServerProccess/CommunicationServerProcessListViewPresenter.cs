@@ -65,6 +65,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// The view's own buttons take their captions when it loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ButtonStartProcessText = CommunicationServerLocalization.StartProcessText;
+            TypedView.ButtonStopProcessText = CommunicationServerLocalization.StopProcessText;
+        }
+
         public void OnStartProcessCommand()
         {
             SwitchSelectedProcess(true);
