@@ -38,6 +38,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         protected override void FillControls(Terminal entity)
         {
+            TypedView.FillDictionaries(new List<LineFunction>(), new List<LineFunction>(), new System.Data.DataTable(), new System.Data.DataTable(),
+                Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll(), TerminalDictionaries.CommunicationTypes());
             TypedView.FillControls(entity);
         }
 

@@ -37,8 +37,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public override void FillView()
         {
-            TypedView.FillControls(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes(), (Parameters as List<CheckableTerminal>) ?? new List<CheckableTerminal>());
+            // The columns are built again over the look-up tables just given, which empties the
+            // grid: the rows are given once more.
+            List<CheckableTerminal> found = (Parameters as List<CheckableTerminal>) ?? new List<CheckableTerminal>();
+            TypedView.FillControls(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes(), found);
             TypedView.InitColumns();
+            TypedView.FillControls(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes(), found);
         }
 
         public virtual void OnOkCommand()

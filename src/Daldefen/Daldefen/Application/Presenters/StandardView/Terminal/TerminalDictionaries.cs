@@ -6,33 +6,39 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
     /// <summary>
     /// The look-up tables of the terminal screens: the terminal types and the communication
-    /// interfaces (0 a serial port, 1 TCP/IP, as the terminal dialogs enable their fields).
+    /// interfaces (0 a serial port, 2 Ethernet, as the PR602LCD dialog enables their fields).
     /// </summary>
     public static class TerminalDictionaries
     {
-        public const int TcpIp = 1;
+        public const int SerialPort = 0;
+
+        public const int TcpIp = 2;
 
         public static DataTable CommunicationTypes()
         {
-            return Table(new[] { "RS-232/RS-485 (port COM)", "TCP/IP" });
+            DataTable table = Table();
+            table.Rows.Add(SerialPort, "Port szeregowy (COM)");
+            table.Rows.Add(TcpIp, "TCP/IP (Ethernet)");
+            return table;
         }
 
         public static DataTable TerminalTypes()
         {
-            return Table(Enum.GetNames(typeof(TerminalTypes)));
+            DataTable table = Table();
+            foreach (TerminalTypes type in Enum.GetValues(typeof(TerminalTypes)))
+                table.Rows.Add((int)type, type.ToString());
+            return table;
         }
 
         /// <summary>
-        /// Rows of id and name, the id being the position (the lookups bind "id"/"ID" and
-        /// "name"/"Name": a DataTable's column names match either).
+        /// Rows of id and name (the lookups bind "id"/"ID" and "name"/"Name": a DataTable's column
+        /// names match either).
         /// </summary>
-        private static DataTable Table(string[] names)
+        private static DataTable Table()
         {
             DataTable table = new DataTable();
             table.Columns.Add("id", typeof(int));
             table.Columns.Add("name", typeof(string));
-            for (int i = 0; i < names.Length; i++)
-                table.Rows.Add(i, names[i]);
             return table;
         }
     }
