@@ -14,6 +14,10 @@ using Dratara.Application.Services.ObservableManagerService;
 using Dratara.Infrastructure.Licensing;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Data.Schema;
+using Dratara.Daldefen.Application.Presenters.WorkModeSelection;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Enumerations;
+using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Application
@@ -59,6 +63,7 @@ namespace Dratara.Application
             ServiceContainer services = app.ServiceContainer;
 
             services.AddService<IServiceProvider>(services);
+            services.AddService<IApp>(app);
             services.AddService<ICommandManager>(new DefaultCommandManager());
             services.AddService<IObservableManagerService>(new ObservableManager());
             services.AddService<IServerProxy>(new InProcessServerProxy());
@@ -121,7 +126,18 @@ namespace Dratara.Application
             IDatabaseSchemaMigrationService migration = DataServices.Register(ServiceContainer, connectionString);
 
             return (migration.GetPendingScripts().Count == 0 || ShowDialog(PresenterManager.CreatePresenterInstance<IDatabaseSchemaMigrationViewPresenter>()))
-                && ShowDialog(PresenterManager.CreatePresenterInstance<ILoginViewPresenter>());
+                && ShowDialog(PresenterManager.CreatePresenterInstance<ILoginViewPresenter>())
+                && (HasWorkMode() || ShowDialog(PresenterManager.CreatePresenterInstance<IWorkModeSelectionViewPresenter>(), ServiceContainer.GetService<IDataSourceService>().CurrentDataSource.Name));
+        }
+
+        /// <summary>
+        /// Whether the database has its work mode; a database without one has it chosen after the
+        /// login.
+        /// </summary>
+        private bool HasWorkMode()
+        {
+            return ServiceContainer.GetService<IServerProxy>().GetService<ISystemParametersService>()
+                .GetWorkModeByName(SystemParameters.RCPMASTER_APP_WORK_MODE) != DaldefenMasterWorkModeTypes.None;
         }
 
         /// <summary>
@@ -187,10 +203,10 @@ namespace Dratara.Application
         /// <summary>
         /// Shows the presenter's dialog and returns whether it ended with success.
         /// </summary>
-        private static bool ShowDialog(IDialogPresenter presenter)
+        private static bool ShowDialog(IDialogPresenter presenter, object parameters = null)
         {
             object dialogResult = null;
-            presenter.ShowDialog(result => dialogResult = result);
+            presenter.ShowDialog(result => dialogResult = result, parameters);
             return dialogResult is EditViewDialogResult && (EditViewDialogResult)dialogResult == EditViewDialogResult.Success;
         }
     }

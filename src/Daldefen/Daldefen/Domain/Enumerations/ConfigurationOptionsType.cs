@@ -8,6 +8,13 @@ namespace Dratara.Daldefen.Domain.Enumerations
         AutomaticImportDaldefenEventsFilePath,
         AutomaticImportDaldefenEventsUpdateDuplicates,
         SimpleBackUpWereAnalyzed,
-        ReportToExternalSystemsByExternalId
+        ReportToExternalSystemsByExternalId,
+        AutomaticImportDaldefenEventsFromExternalSource,
+        DefaultSmtpSettingsId,
+        CheckUpdatesBeforeStart,
+        WinterSummerTime,
+        CheckAbsenceLimit,
+        CheckRemoteWorkStatements,
+        CompanyCode
     }
 }

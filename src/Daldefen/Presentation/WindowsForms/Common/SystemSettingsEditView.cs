@@ -6,7 +6,7 @@ namespace Dratara.Presentation.WindowsForms.Common
     /// <summary>
     /// Edits the system settings object in a property grid, with OK and Cancel.
     /// </summary>
-    public class SystemSettingsEditView : EditView
+    public class SystemSettingsEditView : EditView, Dratara.Application.Views.StandardView.ISystemSettingsEditView
     {
         protected DrataraPropertyGrid drataraPropertyGridSettings;
 

@@ -40,7 +40,7 @@ namespace Dratara.Daldefen.Application.Presenters.WorkModeSelection
         {
             try
             {
-                Services.GetService<IServerProxy>().GetService<ISystemParametersService>().SetParameter(SystemParameters.RCPMASTER_APP_WORK_MODE, TypedView.Value);
+                Services.GetService<IServerProxy>().GetService<ISystemParametersService>().SetParameter(SystemParameters.RCPMASTER_APP_WORK_MODE, ((Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes)TypedView.SelectedWorkMode).ToString());
             }
             catch (System.Exception ex)
             {

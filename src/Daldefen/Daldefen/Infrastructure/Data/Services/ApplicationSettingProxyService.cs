@@ -19,5 +19,14 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
         {
             return Query("q.name = @name", new { name }).FirstOrDefault();
         }
+
+        public void SetValue(string name, string value)
+        {
+            using (Npgsql.NpgsqlConnection connection = OpenConnection())
+            {
+                if (Dapper.SqlMapper.Execute(connection, "UPDATE \"applicationsetting\" SET value = @value WHERE name = @name", new { name, value }) == 0)
+                    Dapper.SqlMapper.Execute(connection, "INSERT INTO \"applicationsetting\" (name, value) VALUES (@name, @value)", new { name, value });
+            }
+        }
     }
 }

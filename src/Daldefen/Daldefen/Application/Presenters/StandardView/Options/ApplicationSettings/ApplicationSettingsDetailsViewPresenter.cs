@@ -1,6 +1,8 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.ApplicationSettings
 {
     using System;
+    using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Daldefen.Application.Services.Data;
     using System.Collections.Generic;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
@@ -32,9 +34,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.Applicati
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// Shows the program's settings, read only.
+        /// </summary>
+        public override void FillView()
+        {
+            OptionSettings settings = new OptionSettings(Services.GetService<IServerProxy>().GetService<IApplicationSettingProxyService>());
+            TypedView.FillControls(ApplicationSettingsForm.SmtpAccounts(Services), (int)settings.Number(ConfigurationOptionsType.DefaultSmtpSettingsId, 0),
+                settings.Flag(ConfigurationOptionsType.CheckUpdatesBeforeStart), settings.Flag(ConfigurationOptionsType.WinterSummerTime),
+                settings.Flag(ConfigurationOptionsType.CheckAbsenceLimit), settings.Flag(ConfigurationOptionsType.CheckRemoteWorkStatements),
+                settings.Flag(ConfigurationOptionsType.ReportToExternalSystemsByExternalId), settings.Text(ConfigurationOptionsType.CompanyCode));
+            TypedView.SetControlsDisabled();
+        }
+
+        /// <summary>
+        /// Edits the settings in their dialog, then shows them again.
+        /// </summary>
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            object result = null;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IApplicationSettingsEditPresenter>().ShowDialog(r => result = r, null, View);
+            if (Equals(result, EditViewDialogResult.Success))
+                RefreshView();
         }
 
         public void OnDeleteCommand()

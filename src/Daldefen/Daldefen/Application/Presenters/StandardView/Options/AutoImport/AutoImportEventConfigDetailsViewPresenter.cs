@@ -1,6 +1,8 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImport
 {
     using System;
+    using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Daldefen.Application.Services.Data;
     using System.Collections.Generic;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
@@ -32,9 +34,31 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImpor
             OnRefreshCommand();
         }
 
+        private OptionSettings Settings => new OptionSettings(Services.GetService<IServerProxy>().GetService<IApplicationSettingProxyService>());
+
+        /// <summary>
+        /// Shows the automatic import's settings, read only.
+        /// </summary>
+        public override void FillView()
+        {
+            OptionSettings settings = Settings;
+            TypedView.FillControls(settings.Flag(ConfigurationOptionsType.AutomaticImportOfDaldefenEvents),
+                settings.Text(ConfigurationOptionsType.AutomaticImportDaldefenEventsFilePath),
+                settings.Flag(ConfigurationOptionsType.AutomaticImportDaldefenEventsUpdateDuplicates),
+                settings.Number(ConfigurationOptionsType.ScheduleAutomaticImportOfDaldefenEvents, 0.5m),
+                settings.Flag(ConfigurationOptionsType.AutomaticImportDaldefenEventsFromExternalSource));
+            TypedView.SetControlsDisabled();
+        }
+
+        /// <summary>
+        /// Edits the settings in their dialog, then shows them again.
+        /// </summary>
         public void OnEditCommand()
         {
-            OnRefreshCommand();
+            object result = null;
+            Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IAutoImportEventConfigEditPresenter>().ShowDialog(r => result = r, null, View);
+            if (Equals(result, EditViewDialogResult.Success))
+                RefreshView();
         }
 
         public void OnDeleteCommand()

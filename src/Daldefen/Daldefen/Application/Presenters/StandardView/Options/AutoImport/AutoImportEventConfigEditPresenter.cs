@@ -1,6 +1,8 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImport
 {
     using System;
+    using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Daldefen.Application.Services.Data;
     using System.Collections.Generic;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
@@ -34,8 +36,47 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImpor
             View.HideInfo();
         }
 
+        private OptionSettings Settings => new OptionSettings(Services.GetService<IServerProxy>().GetService<IApplicationSettingProxyService>());
+
+        public override void FillView()
+        {
+            OptionSettings settings = Settings;
+            TypedView.FillControls(settings.Flag(ConfigurationOptionsType.AutomaticImportOfDaldefenEvents),
+                settings.Flag(ConfigurationOptionsType.AutomaticImportDaldefenEventsUpdateDuplicates),
+                settings.Text(ConfigurationOptionsType.AutomaticImportDaldefenEventsFilePath),
+                settings.Number(ConfigurationOptionsType.ScheduleAutomaticImportOfDaldefenEvents, 0.5m),
+                settings.Flag(ConfigurationOptionsType.AutomaticImportDaldefenEventsFromExternalSource));
+        }
+
+        /// <summary>
+        /// Stores the settings; switching the import on needs the file or folder it reads.
+        /// </summary>
         public virtual void OnOkCommand()
         {
+            TypedView.ClearValidatingErrors();
+            if (TypedView.AutomaticUpdateMode && string.IsNullOrWhiteSpace(TypedView.ImportFilePath))
+            {
+                var result = new global::Dratara.Infrastructure.Data.Validation.ValidationResult();
+                result.AddError("ImportFile", Dratara.Application.Presenters.StandardView.Core.StandardViewLocalization.RequiredFieldText);
+                TypedView.ShowValidatingErrors(result);
+                View.ShowWarning("Podaj plik do importu.");
+                return;
+            }
+            try
+            {
+                OptionSettings settings = Settings;
+                settings.Set(ConfigurationOptionsType.AutomaticImportOfDaldefenEvents, TypedView.AutomaticUpdateMode);
+                settings.Set(ConfigurationOptionsType.AutomaticImportDaldefenEventsFilePath, TypedView.ImportFilePath);
+                settings.Set(ConfigurationOptionsType.AutomaticImportDaldefenEventsUpdateDuplicates, TypedView.UpdateDuplicates);
+                settings.Set(ConfigurationOptionsType.ScheduleAutomaticImportOfDaldefenEvents, TypedView.RunEvery);
+                settings.Set(ConfigurationOptionsType.AutomaticImportDaldefenEventsFromExternalSource, TypedView.AutomaticUpdateEventsMode);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, StandardErrorMessages.EditingErrorText);
+                View.ShowError(StandardErrorMessages.EditingErrorText + ": " + ex.Message);
+                return;
+            }
             CloseDialog(EditViewDialogResult.Success);
         }
 

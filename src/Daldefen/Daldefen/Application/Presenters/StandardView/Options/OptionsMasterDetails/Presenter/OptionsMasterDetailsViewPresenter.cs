@@ -50,6 +50,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.OptionsMa
                 _autoImportPresenter.View = TypedView.AutoImportDetailsView;
             if (TypedView.ApplicationSettingsDetailsView != null)
                 _applicationSettingsPresenter.View = TypedView.ApplicationSettingsDetailsView;
+
+            // The tabs' views live inside this view, which the view loader loads: their
+            // presenters are told they are loaded, so they fill and refresh.
+            (_autoImportPresenter as IBaseViewEvents)?.OnLoaded();
+            (_applicationSettingsPresenter as IBaseViewEvents)?.OnLoaded();
         }
 
         public override void FillView()

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Options.ApplicationSettings;
+using Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImport;
+using Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenSystemSettings;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Enumerations.WorkMode;
+using Dratara.Daldefen.Domain.MainModule.Entities;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Options;
+
+/// <summary>The options' tabs and the system settings with their real views and edit dialogs.</summary>
+[TestFixture]
+public class OptionsTests
+{
+    [Test]
+    public void SettingsTypedInTheEditDialogsAreStoredAndShown()
+    {
+        var ld = new Loader();
+        var sc = Start(ld, "daldefen_i13_options");
+        var pm = sc.GetService<IViewPresenterManager>();
+        pm.AddPresenterCreator<IApplicationSettingsEditPresenter>(ApplicationSettingsEditPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IAutoImportEventConfigEditPresenter>(AutoImportEventConfigEditPresenter.PresenterCreatorCallback);
+        var settings = sc.GetService<IServerProxy>().GetService<IApplicationSettingProxyService>();
+
+        dynamic app = ApplicationSettingsDetailsViewPresenter.PresenterCreatorCallback(sc, null);
+        dynamic appView = Activator.CreateInstance(typeof(ApplicationSettingsDetailsView));
+        app.View = appView;
+        app.OnEditCommand();
+        Assert.That((settings.GetByName("CompanyCode").Value, settings.GetByName("CheckAbsenceLimit").Value), Is.EqualTo(("FIRMA1", "True")));
+        Assert.That(appView.Controls.Find("txtCompanyName", true)[0].Text, Is.EqualTo("FIRMA1"));
+
+        dynamic import = AutoImportEventConfigDetailsViewPresenter.PresenterCreatorCallback(sc, null);
+        import.View = (IView)Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.AutoImportEventConfig.AutoImportEventConfigDetailsView));
+        import.OnEditCommand();
+        Assert.That(ld.Results, Is.EqualTo(new object[] { EditViewDialogResult.Success, EditViewDialogResult.Success }));
+        Assert.That((settings.GetByName("AutomaticImportOfDaldefenEvents").Value, settings.GetByName("AutomaticImportDaldefenEventsFilePath").Value), Is.EqualTo(("True", "/tmp/zdarzenia")));
+    }
+
+    [Test]
+    public void ChangedWorkModeIsStoredAndRestartsTheProgram()
+    {
+        var sc = Start(new Loader(), "daldefen_i13_workmode");
+        bool restarted = false;
+        ((App)sc.GetService<IApp>()).AppRestart += (s, e) => restarted = true;
+        var presenter = (DaldefenSystemSettingsEditViewPresenter)DaldefenSystemSettingsEditViewPresenter.PresenterCreatorCallback(sc, null);
+        dynamic view = Activator.CreateInstance(typeof(DaldefenSystemSettingsEditView));
+        presenter.View = view;
+        presenter.GetDataFromDatasource();
+        presenter.FillView();
+        Assert.That(((DaldefenSystemSettings)view.SystemSettings).WorkMode, Is.EqualTo(DaldefenMasterWorkModeTypes.Standard));
+        ((DaldefenSystemSettings)view.SystemSettings).WorkMode = DaldefenMasterWorkModeTypes.Prmaster;
+        presenter.OnOkCommand();
+        Assert.That(sc.GetService<IServerProxy>().GetService<ISystemParametersService>().GetByName("RCPMASTER_APP_WORK_MODE").Value, Is.EqualTo("Prmaster"));
+        Assert.That(restarted, Is.True);
+    }
+
+    static ServiceContainer Start(Loader ld, string database)
+    {
+        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        DataServices.Register(sc, TestDatabase.Create(database)).ApplyPendingScripts(null);
+        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        return sc;
+    }
+
+    class Loader : TestViewLoader
+    {
+        public List<object> Results = new();
+        DialogResultCallback _callback;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            _callback = callback;
+            dynamic events = p, view;
+            if (p is ApplicationSettingsEditPresenter)
+            {
+                p.View = view = Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings.ApplicationSettingsEditView));
+                events.OnLoaded();
+                view.Controls.Find("txtCompanyName", true)[0].Text = "FIRMA1";
+                view.Controls.Find("chxCheckAbsenceLimit", true)[0].Checked = true;
+            }
+            else
+            {
+                p.View = view = Activator.CreateInstance(typeof(AutoImportEventConfigEditView));
+                events.OnLoaded();
+                view.Controls.Find("chxAutomaticImportAfterLogin", true)[0].Checked = true;
+                events.OnOkCommand();
+                view.Controls.Find("txtFileToImport", true)[0].Text = "/tmp/zdarzenia";
+            }
+            events.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) { Results.Add(result); _callback?.Invoke(result); }
+    }
+}
