@@ -1,6 +1,7 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 {
     using System;
+    using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Application.Presenters.StandardView.Common;
     using System.Collections.Generic;
     using System.Linq;
@@ -44,7 +45,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         protected override void SetView(Dratara.Application.Views.Core.IBaseView view)
         {
             base.SetView(view);
-            TypedView?.ShowAddigionalDetailsView();
+            if (TypedView == null)
+                return;
+            // The tabs take their headers from their views' captions.
+            SetCaption(typeof(IOperatorGroupAssignedListView), "Grupy");
+            SetCaption(typeof(IEmployeeManagerAssignedListView), "Przełożeni");
+            SetCaption(typeof(IEmployeeSubordinateAssignedListView), "Podwładni");
+            TypedView.ShowAddigionalDetailsView();
+        }
+
+        private void SetCaption(Type viewType, string caption)
+        {
+            Dratara.Application.Views.Core.IView child = TypedView.GetChildView(viewType);
+            if (child != null)
+                child.Caption = caption;
         }
 
         public void OnTestCommand()
