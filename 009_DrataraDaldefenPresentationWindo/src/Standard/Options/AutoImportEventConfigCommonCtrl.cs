@@ -42,10 +42,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options
 
         public decimal RunEvery
         {
-            // Null reads as 0.5 h. The dot becomes a comma before Convert.ToDecimal, which parses
-            // with the current culture, so this expects a comma decimal separator. For example,
-            // the designer default "0.5" turns into "0,5" and reads as 0.5.
-            get { return this.lueRunEvery.EditValue == null ? 0.5m : Convert.ToDecimal(this.lueRunEvery.EditValue.ToString().Replace(".", ",")); }
+            // Null reads as 0.5 h. The dot becomes a comma, read with the Polish comma decimal
+            // separator whatever the current culture: the designer default "0.5" reads as 0.5.
+            get { return this.lueRunEvery.EditValue == null ? 0.5m : Convert.ToDecimal(this.lueRunEvery.EditValue.ToString().Replace(".", ","), new System.Globalization.CultureInfo("pl-PL")); }
             // A value that matches no code in the FillHours table selects no row.
             set { this.lueRunEvery.EditValue = value; }
         }
