@@ -44,5 +44,27 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void ClearValidatingErrors();
         void ShowInfo(string message);
         void ShowError(string message);
+        string LabelGroupGeneralText { set; }
+        string LabelGroupParametersText { set; }
+        string LabelGroupWhoText { set; }
+        string LabelGroupExecutionSettingsText { set; }
+        string LabelGroupDataTransferSettingsText { set; }
+        string LabelGroupToWhomText { set; }
+        string LabelNameText { set; }
+        string LabelDescriptionText { set; }
+        string LabelTypeText { set; }
+        string LabelFileFormatText { set; }
+        string LabelLanguageText { set; }
+        string LabelCommunicationServerText { set; }
+        string LabelExecutionDateTypeText { set; }
+        string LabelExecutionTimeText { set; }
+        string LabelTimeRangeTypeText { set; }
+        string LabelHoursBackText { set; }
+        string LabelDataTransferTypeText { set; }
+        string LabelSmtpAccountText { set; }
+        string LabelNetworkPathText { set; }
+        string LabelGroupExportToText { set; }
+        string LabelTemplateText { set; }
+        string LabelFilterText { set; }
     }
 }

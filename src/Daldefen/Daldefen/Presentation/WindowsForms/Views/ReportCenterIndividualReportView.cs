@@ -23,6 +23,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             lueEmployee.Properties.ValueMember = "ID";
             lueEmployee.Properties.NullText = string.Empty;
             parametersLayoutControl.Root.AddItem("Pracownik:", lueEmployee);
+            parametersLayoutControl.Height = 84;
         }
 
         public int? EmployeeID => lueEmployee.EditValue as int?;

@@ -33,6 +33,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            ReportAutomaticEntry.Localize(TypedView);
+        }
+
         private IReportAutomaticProxyService Proxy => Services.GetService<IServerProxy>().GetService<IReportAutomaticProxyService>();
 
         protected override ReportAutomatic GetEntityById(int id)

@@ -39,6 +39,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             view.FillReportIndividualFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
         }
 
+        public static void Localize(IReportAutomaticEntryView view)
+        {
+            view.LabelGroupGeneralText = "Ogólne";
+            view.LabelGroupParametersText = "Parametry";
+            view.LabelGroupWhoText = "Kogo dotyczy";
+            view.LabelGroupExecutionSettingsText = "Wykonanie";
+            view.LabelGroupDataTransferSettingsText = "Przekazanie";
+            view.LabelGroupToWhomText = "Do kogo";
+            view.LabelNameText = "Nazwa:";
+            view.LabelDescriptionText = "Opis:";
+            view.LabelTypeText = "Rodzaj raportu:";
+            view.LabelFileFormatText = "Format pliku:";
+            view.LabelLanguageText = "Język:";
+            view.LabelCommunicationServerText = "Serwer komunikacji:";
+            view.LabelExecutionDateTypeText = "Dni wykonania:";
+            view.LabelExecutionTimeText = "Godzina wykonania:";
+            view.LabelTimeRangeTypeText = "Okres raportu:";
+            view.LabelHoursBackText = "Godzin wstecz:";
+            view.LabelDataTransferTypeText = "Sposób przekazania:";
+            view.LabelSmtpAccountText = "Konto SMTP:";
+            view.LabelNetworkPathText = "Folder:";
+            view.LabelGroupExportToText = "Eksport do";
+            view.LabelTemplateText = "Układ:";
+            view.LabelFilterText = "Filtr:";
+        }
+
         /// <summary>Shows the parameters of the chosen report type.</summary>
         public static void ShowTypeParameters(IReportAutomaticEntryView view)
         {
