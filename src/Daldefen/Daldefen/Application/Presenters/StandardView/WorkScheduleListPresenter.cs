@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine.DALDEFEN3Adapter;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -71,14 +72,37 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             TypedView.RefreshResult();
         }
 
+        /// <summary>Opens the selected employee's own calendar days; the schedule is built again after a save.</summary>
         public void OnCorrectEmployeeCalendarDayCommand()
         {
-            OnRefreshCommand();
+            var cell = SelectedCell();
+            if (cell != null)
+                Correct(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCalendarDayEditViewPresenter>(cell.EmployeeID), null);
         }
 
+        /// <summary>Opens the selected employee's absence days over the schedule's period, with the selected day marked.</summary>
         public void OnCorrectEmployeeAbsenceCommand()
         {
-            OnRefreshCommand();
+            var cell = SelectedCell();
+            if (cell != null)
+                Correct(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeAbsenceDayEditViewPresenter>(), new EmployeeAbsenceDayEditViewParameters
+                    { EmployeeID = int.Parse(cell.EmployeeID), From = TypedView.DateStartOfPeriod, To = TypedView.DateEndOfPeriod, SelectedDay = cell.DayDate });
+        }
+
+        private RowCellEmployeeWorkSchedule SelectedCell()
+        {
+            var cell = TypedView.SelectedCells.FirstOrDefault(c => !string.IsNullOrEmpty(c.EmployeeID));
+            if (cell == null)
+                View.ShowError("Zaznacz dzień pracownika w harmonogramie.");
+            return cell;
+        }
+
+        private void Correct(IDialogPresenter dialog, object parameters)
+        {
+            object result = null;
+            dialog.ShowDialog(r => result = r, parameters, View);
+            if (Equals(result, AddViewDialogResult.Success) || Equals(result, EditViewDialogResult.Success))
+                OnGenerateResults();
         }
 
         /// <summary>Employees and days changed places: the grid is built again from the results.</summary>
