@@ -50,7 +50,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
             TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
                 Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
             TypedView.FillReportTemplates(Proxy.GetService<IReportGroupTemplateProxyService>().GetAll().ToList(), 0);
-            TypedView.FillReportFilters(Proxy.GetService<IOperatorViewFilterProxyService>().GetAll().ToList());
+            FilterCommands.Fill(0);
             TypedView.InitGridReportDetailsColumns(Columns.Select(c => new DaldefenColumnInfo { FieldName = c[0], Caption = c[1], Visible = true }).ToList());
         }
 
@@ -142,60 +142,31 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
 
         public void OnEditFilterNameCommand()
         {
-            var filters = Proxy.GetService<IOperatorViewFilterProxyService>();
-            var filter = filters.GetById(TypedView.LastSelectedFilterId);
-            if (filter == null || !TypedView.ShowTextBoxDialog(filter.Name, false))
-                return;
-            filter.Name = TypedView.LastTextBoxOutput;
-            filters.Update(filter);
-            FillFilters(filter.ID);
+            FilterCommands.Rename();
         }
 
         public void OnSaveAsNewFilterCommand()
         {
-            if (!TypedView.ShowTextBoxDialog(string.Empty, false))
-                return;
-            var filter = TypedView.GetCurrentFilter;
-            filter.Name = TypedView.LastTextBoxOutput;
-            FillFilters(Proxy.GetService<IOperatorViewFilterProxyService>().Add(filter));
+            FilterCommands.SaveAsNew();
         }
 
         public void OnSaveFilterCommand()
         {
-            var filters = Proxy.GetService<IOperatorViewFilterProxyService>();
-            var stored = filters.GetById(TypedView.LastSelectedFilterId);
-            if (stored == null)
-            {
-                OnSaveAsNewFilterCommand();
-                return;
-            }
-
-            var current = TypedView.GetCurrentFilter;
-            stored.Filter = current.Filter;
-            stored.SortColumnName = current.SortColumnName;
-            stored.SortColumnOrder = current.SortColumnOrder;
-            filters.Update(stored);
-            FillFilters(stored.ID);
+            FilterCommands.Save();
         }
 
         public void OnRemoveFilterCommand()
         {
-            var filters = Proxy.GetService<IOperatorViewFilterProxyService>();
-            var filter = filters.GetById(TypedView.LastSelectedFilterId);
-            if (filter == null || !Services.GetService<IViewLoader>().QueryConfirmation(string.Format("Usunąć filtr \"{0}\"?", filter.Name), "Filtr raportu"))
-                return;
-            filters.Delete(filter, false, true);
-            FillFilters(0);
+            FilterCommands.Remove();
         }
+
+        private ReportFilterCommands FilterCommands => new ReportFilterCommands(Proxy, Services.GetService<IViewLoader>(), () => TypedView.GetCurrentFilter, () => TypedView.LastSelectedFilterId,
+            name => TypedView.ShowTextBoxDialog(name, false) ? TypedView.LastTextBoxOutput : null, (filters, id) => TypedView.FillReportFilters(filters, id));
 
         private void FillTemplates(int selectedId)
         {
             TypedView.FillReportTemplates(Proxy.GetService<IReportGroupTemplateProxyService>().GetAll().ToList(), selectedId);
         }
 
-        private void FillFilters(int selectedId)
-        {
-            TypedView.FillReportFilters(Proxy.GetService<IOperatorViewFilterProxyService>().GetAll().ToList(), selectedId);
-        }
     }
 }

@@ -33,12 +33,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
 
         private IServerProxy Proxy => Services.GetService<IServerProxy>();
 
+        private ReportFilterCommands FilterCommands => new ReportFilterCommands(Proxy, Services.GetService<IViewLoader>(), () => TypedView.GetCurrentFilter, () => TypedView.LastSelectedFilterId,
+            name => TypedView.ShowTextBoxDialog(name, false) ? TypedView.LastTextBoxOutput : null, (filters, id) => TypedView.FillFilters(filters, id));
+
         /// <summary>The groups and employees to choose from, the saved filters and the card's columns: a month a row, a day a column.</summary>
         public override void FillView()
         {
             TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
                 Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
-            TypedView.FillFilters(Proxy.GetService<IOperatorViewFilterProxyService>().GetAll().ToList());
+            FilterCommands.Fill(0);
             var columns = new List<DaldefenColumnInfo>
             {
                 new DaldefenColumnInfo { FieldName = "DaldefenId", Caption = "Identyfikator", Type = typeof(string) },
@@ -112,22 +115,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
 
         public void OnEditFilterNameCommand()
         {
-            OnRefreshCommand();
+            FilterCommands.Rename();
         }
 
         public void OnSaveAsNewFilterCommand()
         {
-            OnRefreshCommand();
+            FilterCommands.SaveAsNew();
         }
 
         public void OnSaveFilterCommand()
         {
-            OnRefreshCommand();
+            FilterCommands.Save();
         }
 
         public void OnRemoveFilterCommand()
         {
-            OnRefreshCommand();
+            FilterCommands.Remove();
         }
 
         public void OnPrintReportForSelectedEmployeesCommand()
