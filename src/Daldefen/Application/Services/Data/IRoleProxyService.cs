@@ -21,6 +21,19 @@ namespace Dratara.Application.Services.Data
 
         void Update(Role role);
 
+        /// <summary>The roles given to the operator.</summary>
+        IList<Role> GetByOperatorId(int operatorId);
+
+        void AssignToOperator(int operatorId, int[] roleIds);
+
+        void RemoveFromOperator(int operatorId, int[] roleIds);
+
+        /// <summary>Every command's permission, marked as the role has it or not.</summary>
+        IList<RolePermission> GetPermissions(int roleId);
+
+        /// <summary>Grants (assigned) or takes away the permissions of these ids.</summary>
+        void SetPermissions(int roleId, int[] permissionIds, bool assigned);
+
         void Delete(Role role, bool deleteWithAutoUnlink);
 
         void Delete(Role role, bool deleteWithAutoUnlink, bool withoutConcurrencyCheck);

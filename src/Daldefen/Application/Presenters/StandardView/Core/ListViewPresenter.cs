@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Concurrency;
@@ -118,6 +119,19 @@ namespace Dratara.Application.Presenters.StandardView.Core
             FillControls(_entities);
         }
 
+        /// <summary>
+        /// Reads the entities again and fills the grid, also when the list is a part of a
+        /// master-details view (whose list's own state machine is not started, so the refresh
+        /// command leaves it as it was); the selected row's details follow.
+        /// </summary>
+        protected void ReloadList()
+        {
+            if (GetDataFromDatasource() != GetDataFromDatasourceResult.Success)
+                return;
+            FillView();
+            SelectedRowChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public virtual void OnAddCommand()
         {
             IAddViewPresenter presenter = CreateAddViewPresenter();
@@ -137,11 +151,20 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Concat(new[] { entity }).ToArray();
                 TypedView.AddRowAndSelectIt(entity);
+                RefreshTree();
             }
             catch (Exception ex)
             {
                 ShowException(StandardErrorMessages.AddingErrorText, ex);
             }
+        }
+
+        /// <summary>
+        /// The navigation tree shows the entities of some lists: it reads them again.
+        /// </summary>
+        protected void RefreshTree()
+        {
+            Services.GetService<ITreeViewPresenter>()?.RefreshNodesOfEntity(typeof(TEntity));
         }
 
         public virtual void OnEditCommand()
@@ -178,6 +201,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Select(e => e.ID == id ? entity : e).ToArray();
                 TypedView.UpdateSelectedRow(entity);
+                RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
@@ -211,6 +235,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Where(e => e.ID != id.Value).ToArray();
                 TypedView.RemoveSelectedRow();
+                RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }
             catch (OptimisticConcurrencyException)

@@ -11,6 +11,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using global::Utils.ResourceManager;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AbsenceRequestListViewPresenter : ListViewPresenter<IAbsenceRequestListView, CheckableEmployeeAbsenceRequest>, IAbsenceRequestListViewPresenter, IAbsenceRequestListViewEvents
@@ -30,6 +31,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The texts of the list's own toolbar buttons and columns.
+        /// </summary>
         private ICheckableEmployeeAbsenceRequestProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeAbsenceRequestProxyService>();
 
         protected override IList<CheckableEmployeeAbsenceRequest> GetEntities()
@@ -61,6 +65,30 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             return true;
         }
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnWhoCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeWhoGridColumnCaption;
+            TypedView.GridColumnGroupCaption = ApplicationControls.CommonColumns_DepartmentGridColumnCaption;
+            TypedView.GridColumnAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_AbsenceTypeGridColumnCaption;
+            TypedView.GridColumnEmployeeAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeAbsenceTypeGridColumnCaption;
+            TypedView.GridColumnStartDateCaption = ApplicationControls.CommonColumns_StartDateGridColumnCaption;
+            TypedView.GridColumnEndDateCaption = ApplicationControls.CommonColumns_EndDateGridColumnCaption;
+            TypedView.GridColumnStatusCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusGridColumnCaption;
+            TypedView.GridColumnStatusUpdatedByOperatorDisplayNameCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusUpdatedByOperatorGridColumnCaption;
+            TypedView.GridColumnStatusUpdatedDateCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusUpdatedDateGridColumnCaption;
+            TypedView.GridColumnCheckedCaption = ApplicationControls.Votes_ListView_CheckedGridColumnCaption;
+            TypedView.GridColumnCommentCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_CommentGridColumnCaption;
+            TypedView.ButtonAcceptText = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.ButtonRejectText = ApplicationControls.Votes_ListView_ToolbarReject;
+            TypedView.ButtonCheckUncheckAllText = ApplicationControls.Votes_ListView_ToolbarCheckAll;
+            TypedView.ButtonDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_NotSpecified;
+            TypedView.ToolbarButtonSelectDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_SelectCustomRange;
+            TypedView.DateRangeSelectTitle = ApplicationControls.EmployeeAbsenceDayReset_DateRange_Caption;
+            TypedView.DateRangeSelectButtonOKText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonOKText;
+            TypedView.DateRangeSelectButtonCancelText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonCancelText;
+        }
+
         /// <summary>
         /// Accepts the checked requests (or the selected one when none is checked): each employee
         /// gets the absence the request asks for.
@@ -85,7 +113,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
 
         public void OnChangeDateRangeCommand()
         {
-            OnRefreshCommand();
+            ReloadList();
         }
 
         /// <summary>
@@ -107,7 +135,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             try
             {
                 int done = ids.Count(decide);
-                OnRefreshCommand();
+                ReloadList();
                 if (done < ids.Length)
                     View.ShowInfo(string.Format("Pominięto wnioski już rozpatrzone: {0}", ids.Length - done));
             }

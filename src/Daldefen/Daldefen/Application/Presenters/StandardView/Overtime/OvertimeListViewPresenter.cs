@@ -32,6 +32,35 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The texts of the list's own toolbar buttons and columns.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ButtonAcceptText = ListToolbarLocalization.AcceptText;
+            TypedView.ButtonRejectText = ListToolbarLocalization.RejectText;
+            TypedView.ButtonTransformText = ListToolbarLocalization.TransformText;
+            TypedView.ButtonRestoreToAcceptText = ListToolbarLocalization.RestoreToAcceptText;
+            TypedView.ButtonCheckUncheckAllText = ListToolbarLocalization.CheckUncheckAllText;
+            TypedView.ButtonDateRangeText = ListToolbarLocalization.DateRangeText;
+            TypedView.ToolbarButtonSelectDateRangeText = ListToolbarLocalization.DateRangeText;
+            TypedView.DateRangeSelectTitle = ListToolbarLocalization.DateRangeSelectTitle;
+            TypedView.DateRangeSelectButtonOKText = ListToolbarLocalization.OkText;
+            TypedView.DateRangeSelectButtonCancelText = ListToolbarLocalization.CancelText;
+            TypedView.GridColumnWhoCaption = ListToolbarLocalization.WhoCaption;
+            TypedView.GridColumnGroupCaption = ListToolbarLocalization.GroupCaption;
+            TypedView.GridColumnDurationCaption = ListToolbarLocalization.DurationCaption;
+            TypedView.GridColumnCurrentAttendanceTypeCaption = ListToolbarLocalization.CurrentAttendanceTypeCaption;
+            TypedView.GridColumnAttendanceTypeCaption = ListToolbarLocalization.AttendanceTypeCaption;
+            TypedView.GridColumnDayDateCaption = ListToolbarLocalization.DayDateCaption;
+            TypedView.GridColumnStartDateCaption = ListToolbarLocalization.StartDateCaption;
+            TypedView.GridColumnEndDateCaption = ListToolbarLocalization.EndDateCaption;
+            TypedView.GridColumnStatusCaption = ListToolbarLocalization.StatusCaption;
+            TypedView.GridColumnCommentCaption = ListToolbarLocalization.CommentCaption;
+            TypedView.GridColumnCheckedCaption = ListToolbarLocalization.CheckedCaption;
+        }
+
         private ICheckableEmployeeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeOvertimeProxyService>();
 
         protected override IList<CheckableEmployeeOvertime> GetEntities()
@@ -103,7 +132,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             if (ids.Length == 0)
                 return;
             IOvertimeTransformViewPresenter transform = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOvertimeTransformViewPresenter>();
-            transform.ShowDialog(result => OnRefreshCommand(), ids);
+            transform.ShowDialog(result => ReloadList(), ids);
         }
 
         /// <summary>Puts the overtimes back to waiting for acceptance, in their calculated form.</summary>
@@ -120,7 +149,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnChangeDateRangeCommand()
         {
             _calculated = false;
-            OnRefreshCommand();
+            ReloadList();
         }
 
         public void OnChangeCheckedRowCommand()
@@ -131,7 +160,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnCalculateCommand()
         {
             int added = Calculate();
-            OnRefreshCommand();
+            ReloadList();
             View.ShowInfo(string.Format("Dodane nadgodziny: {0}", added));
         }
 
@@ -188,7 +217,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
                     }
                     OvertimeProxy.Update(overtime);
                 }
-                OnRefreshCommand();
+                ReloadList();
             }
             catch (Exception ex)
             {
