@@ -125,6 +125,13 @@ public class ReportsTests
         var row = ((System.Collections.IEnumerable)view.Controls.Find("gridControlReporDetails", true)[0].DataSource).Cast<AnnualWorkCardRow>().Single();
         Assert.That((row.EmployeeName, row.Month, row.SumCalculatedTime2, row.SumCalculatedTime3, row.SumCalculatedTime4, row.SumCalculatedTime),
             Is.EqualTo(("Nowak Jan", "III", TimeSpan.FromHours(8), TimeSpan.Zero, (TimeSpan?)null, TimeSpan.FromHours(8))));
+
+        var templates = _px.GetService<IOperatorViewTemplateProxyService>();
+        int id = templates.Add(new OperatorViewTemplate { Name = "Układ" });
+        view.FillTemplates(templates.GetAll().ToList(), id);
+        presenter.OnSaveLayoutCommand();
+        Assert.That((templates.GetById(id).Columns, templates.GetById(id).SortAndGroup), Is.EqualTo(("[]", "{}")));
+        presenter.OnChangeReportTemplateCommand();
     }
 
     [Test]

@@ -70,6 +70,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IExportEntryFormatItemProxyService>(new ExportEntryFormatItemProxyService(connectionString));
             proxy.AddService<ILongRunningTaskLogProxyService>(new LongRunningTaskLogProxyService(connectionString));
             proxy.AddService<IOperatorViewFilterProxyService>(new OperatorViewFilterProxyService(connectionString));
+            proxy.AddService<IOperatorViewTemplateProxyService>(new OperatorViewTemplateProxyService(connectionString));
             proxy.AddService<IOrganizationProxyService>(new OrganizationProxyService(connectionString));
             proxy.AddService<IReportAutomaticProxyService>(new ReportAutomaticProxyService(connectionString));
             proxy.AddService<IReportGroupTemplateProxyService>(new ReportGroupTemplateProxyService(connectionString));

@@ -11,7 +11,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Daldefen.Domain.Entities;
     using Dratara.Daldefen.Domain.Helpers;
+    using Newtonsoft.Json;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AnnualWorkCardViewPresenter : StandardViewPresenter<IAnnualWorkCardView>, IAnnualWorkCardViewPresenter, IAnnualWorkCardViewEvents
@@ -42,6 +44,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
                 Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
             FilterCommands.Fill(0);
+            FillTemplates(0);
             var columns = new List<DaldefenColumnInfo>
             {
                 new DaldefenColumnInfo { FieldName = "DaldefenId", Caption = "Identyfikator", Type = typeof(string) },
@@ -51,6 +54,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             columns.AddRange(Enumerable.Range(1, 31).Select(day => new DaldefenColumnInfo { FieldName = "SumCalculatedTime" + day, Caption = day.ToString(), Type = typeof(TimeSpan?) }));
             columns.Add(new DaldefenColumnInfo { FieldName = "SumCalculatedTime", Caption = "Razem", Type = typeof(TimeSpan?), IsSummaryColumn = true });
             TypedView.InitGridReportDetailsColumns(columns);
+        }
+
+        private IOperatorViewTemplateProxyService Templates => Proxy.GetService<IOperatorViewTemplateProxyService>();
+
+        /// <summary>The shown grouping and the columns' summaries become the layout's.</summary>
+        private OperatorViewTemplate ReadLayout(OperatorViewTemplate template)
+        {
+            template.Columns = JsonConvert.SerializeObject(TypedView.GetCurrentColumnsInfo());
+            template.SortAndGroup = JsonConvert.SerializeObject(TypedView.GetCurrentLayoutSortInfo());
+            return template;
+        }
+
+        private void FillTemplates(int selectedId)
+        {
+            TypedView.FillTemplates(Templates.GetAll().ToList(), selectedId);
         }
 
         public void OnReportCommand()
@@ -80,7 +98,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
 
         public void OnChangeReportTemplateCommand()
         {
-            OnRefreshCommand();
+            var template = Templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template != null)
+                TypedView.RestoreTemplate(null, JsonConvert.DeserializeObject<Dictionary<string, Tuple<int, int>>>(template.SortAndGroup ?? "{}"),
+                    JsonConvert.DeserializeObject<List<DaldefenColumnInfo>>(template.Columns ?? "[]"));
         }
 
         public void OnLayoutUpdateCommand()
@@ -90,22 +111,40 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
 
         public void OnSaveLayoutCommand()
         {
-            OnRefreshCommand();
+            var template = Templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template == null)
+            {
+                OnSaveAsNewLayoutCommand();
+                return;
+            }
+
+            Templates.Update(ReadLayout(template));
+            FillTemplates(template.ID);
         }
 
         public void OnSaveAsNewLayoutCommand()
         {
-            OnRefreshCommand();
+            if (TypedView.ShowTextBoxDialog(string.Empty, false))
+                FillTemplates(Templates.Add(ReadLayout(new OperatorViewTemplate { Name = TypedView.LastTextBoxOutput })));
         }
 
         public void OnRemoveLayoutCommand()
         {
-            OnRefreshCommand();
+            var template = Templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template == null || !Services.GetService<IViewLoader>().QueryConfirmation(string.Format("Usunąć układ \"{0}\"?", template.Name), "Układ karty pracy"))
+                return;
+            Templates.Delete(template, false, true);
+            FillTemplates(0);
         }
 
         public void OnEditLayoutNameCommand()
         {
-            OnRefreshCommand();
+            var template = Templates.GetById(TypedView.LastSelectedTemplateId);
+            if (template == null || !TypedView.ShowTextBoxDialog(template.Name, false))
+                return;
+            template.Name = TypedView.LastTextBoxOutput;
+            Templates.Update(template);
+            FillTemplates(template.ID);
         }
 
         public void OnEditHeaderCommand()
