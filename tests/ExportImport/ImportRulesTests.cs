@@ -9,6 +9,7 @@ using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Daldefen.Infrastructure.Data.Import.Daldefen;
+using Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2;
 using Dratara.Daldefen.Infrastructure.Data.Import.SO;
 using NUnit.Framework;
 
@@ -49,6 +50,19 @@ public class ImportRulesTests
 
         var hour = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Single();
         Assert.That((hour.EmployeeID, hour.Date.Day, hour.From.ToString(), hour.To.ToString()), Is.EqualTo((id, 4, "10:00", "12:30")));
+    }
+
+    [Test]
+    public void AccessSourceRefusesAFileThatIsNoAccessFileAndTheProgramLivesOn()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "to nie jest baza Access");
+        var source = new DaldefenMaster2ImportSourceFactory().Create(new DaldefenMaster2ImportSourceParameters(file, "haslo", false), null);
+        var error = Assert.Catch(() => source.GetGroups());
+        File.Delete(file);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        StringAssert.StartsWith("mdb-", error.Message);
     }
 
     [Test]
