@@ -19,19 +19,20 @@ namespace Daldefen.Tests.ExportImport;
 public class ImportRulesTests
 {
     [Test]
-    public void JsonTerminalsAreAddedOnceByTheirIdentifier()
+    public void JsonEmployeeWithoutDatesAndTerminalsByTheirIdentifier()
     {
         var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
         DataServices.Register(sc, TestDatabase.Create("daldefen_i15_json")).ApplyPendingScripts(null);
         var terminals = sc.GetService<IServerProxy>().GetService<ITerminalProxyService>();
         terminals.Add(new Terminal { Name = "Stary", TerminalTAID = "1" });
         string file = Path.GetTempFileName();
-        File.WriteAllText(file, "{Terminals:[{TerminalName:'Brama',TerminalTaid:'1'},{TerminalName:'Hala',TerminalTaid:'2',IsActive:true,IsTerminal:true}]}");
+        File.WriteAllText(file, "{Employees:[{DaldefenID:'7',LastName:'Nowak'}],Terminals:[{TerminalName:'Brama',TerminalTaid:'1'},{TerminalName:'Hala',TerminalTaid:'2',IsActive:true,IsTerminal:true}]}");
 
         var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
-        presenter.Import(new DaldefenJsonImportSource(new DaldefenJsonImportSourceParameters(file, false), sc), new[] { ImportObjectTypes.Terminal });
+        presenter.Import(new DaldefenJsonImportSource(new DaldefenJsonImportSourceParameters(file, false), sc), new[] { ImportObjectTypes.Employee, ImportObjectTypes.Terminal });
         File.Delete(file);
 
+        Assert.That(sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(null, 0).Single().ReleaseDate, Is.Null, "no date in the file: none");
         Assert.That(terminals.GetAll().OrderBy(t => t.TerminalTAID).Select(t => t.Name + t.IsActive), Is.EqualTo(new[] { "StaryFalse", "HalaTrue" }));
     }
 

@@ -177,8 +177,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 employee.FirstName = data.FirstName;
                 employee.LastName = data.LastName;
                 employee.Description = data.Description;
-                employee.EmploymentDate = data.EmploymentDate;
-                employee.ReleaseDate = data.ReleaseDate;
+                // The importers give DateTime.MinValue for a date the source does not hold.
+                employee.EmploymentDate = data.EmploymentDate == DateTime.MinValue ? (DateTime?)null : data.EmploymentDate;
+                employee.ReleaseDate = data.ReleaseDate == DateTime.MinValue ? (DateTime?)null : data.ReleaseDate;
                 employee.GroupID = groups.FirstOrDefault(g => g.Name == data.GroupName)?.ID ?? employee.GroupID;
                 if (employee.ID == 0)
                     employees.Add(employee);
