@@ -5,7 +5,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IExportEntryFormatAddView : IAddView
+    public interface IExportEntryFormatAddView : IAddView, IExportEntryFormatLabels
     {
         new IExportEntryFormatAddViewEvents EventsHandler { get; set; }
         void SetDefaultValues(ExportEntryFormat exportEntryFormat);
@@ -26,23 +26,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int TerminalNameLength { get; }
         int RowCounterStart { get; }
         ICollection<ExportEntryFormatItem> FormatItems { get; }
-        string GroupGeneralText { set; }
-        string TabCaptionDateFormat { set; }
-        string TabCaptionEventTypeCode { set; }
-        string TabCaptionDaldefenNumber { set; }
-        string TabCaptionOthers { set; }
-        string LabelName { set; }
-        string LabelDescription { set; }
-        string LabelDataSourceType { set; }
-        string LabelDelimiter { set; }
-        string LabelDateTimeFormat { set; }
-        string LabelEventTypeCodeEntry { set; }
-        string LabelEventTypeCodeExit { set; }
-        string LabelDaldefenNumberPaddingMode { set; }
-        string LabelDaldefenNumberLength { set; }
-        string LabelCustomText { set; }
-        string LabelTerminalNameLength { set; }
-        string LabelRowCounterStart { set; }
         string ShowDesignerBarButtonText { set; }
         string LabelExampleRow { set; }
         string LabelListParameters { set; }

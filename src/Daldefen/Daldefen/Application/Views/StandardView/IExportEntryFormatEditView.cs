@@ -5,7 +5,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IExportEntryFormatEditView : IEditView
+    public interface IExportEntryFormatEditView : IEditView, IExportEntryFormatLabels
     {
         new IExportEntryFormatEditViewEvents EventsHandler { get; set; }
         void FillControls(ExportEntryFormat exportEntryFormat);
@@ -27,23 +27,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int TerminalNameLength { get; }
         int RowCounterStart { get; }
         ICollection<ExportEntryFormatItem> FormatItems { get; }
-        string GroupGeneralText { set; }
-        string TabCaptionDateFormat { set; }
-        string TabCaptionEventTypeCode { set; }
-        string TabCaptionDaldefenNumber { set; }
-        string TabCaptionOthers { set; }
-        string LabelName { set; }
-        string LabelDescription { set; }
-        string LabelDataSourceType { set; }
-        string LabelDelimiter { set; }
-        string LabelDateTimeFormat { set; }
-        string LabelEventTypeCodeEntry { set; }
-        string LabelEventTypeCodeExit { set; }
-        string LabelDaldefenNumberPaddingMode { set; }
-        string LabelDaldefenNumberLength { set; }
-        string LabelCustomText { set; }
-        string LabelTerminalNameLength { set; }
-        string LabelRowCounterStart { set; }
         string LabelExampleRow { set; }
         string LabelListParameters { set; }
         string LabelListSelectedParameters { set; }

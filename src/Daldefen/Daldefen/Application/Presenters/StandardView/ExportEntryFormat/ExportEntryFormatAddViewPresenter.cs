@@ -33,6 +33,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         private IExportEntryFormatProxyService Proxy => Services.GetService<IServerProxy>().GetService<IExportEntryFormatProxyService>();
 
+        public override void LocalizeView()
+        {
+            ExportEntryFormatLocalization.Localize(TypedView);
+            TypedView.LabelExampleRow = ExportEntryFormatLocalization.ExampleRow;
+            TypedView.LabelListParameters = ExportEntryFormatLocalization.ListParameters;
+            TypedView.LabelListSelectedParameters = ExportEntryFormatLocalization.ListSelectedParameters;
+        }
+
         /// <summary>
         /// The data sources and paddings, the first data source's fields and the items any row may
         /// hold; a new format starts from the events with a semicolon between its fields.

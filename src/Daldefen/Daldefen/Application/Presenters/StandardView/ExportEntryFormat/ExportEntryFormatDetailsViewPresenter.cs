@@ -37,6 +37,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             return Proxy.GetById(id);
         }
 
+        public override void LocalizeView()
+        {
+            ExportEntryFormatLocalization.Localize(TypedView);
+        }
+
         protected override void FillControls(ExportEntryFormat entity)
         {
             TypedView.FillLists(ExportEntryFormatCatalog.DataSourceTypes.ToList(), ExportEntryFormatCatalog.PaddingModes.ToList());

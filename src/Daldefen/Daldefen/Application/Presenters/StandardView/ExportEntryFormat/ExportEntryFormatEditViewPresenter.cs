@@ -38,6 +38,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             return Proxy.GetById(id);
         }
 
+        public override void LocalizeView()
+        {
+            ExportEntryFormatLocalization.Localize(TypedView);
+            TypedView.LabelExampleRow = ExportEntryFormatLocalization.ExampleRow;
+            TypedView.LabelListParameters = ExportEntryFormatLocalization.ListParameters;
+            TypedView.LabelListSelectedParameters = ExportEntryFormatLocalization.ListSelectedParameters;
+        }
+
         /// <summary>
         /// The format with its items chosen, the rest of its data source's fields offered.
         /// </summary>

@@ -31,6 +31,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         private IExportEntryFormatProxyService Proxy => Services.GetService<IServerProxy>().GetService<IExportEntryFormatProxyService>();
 
+        public override void LocalizeView()
+        {
+            TypedView.GridColumnNameCaption = ExportEntryFormatLocalization.Name;
+        }
+
         protected override IList<ExportEntryFormat> GetEntities()
         {
             return Proxy.GetAll();
