@@ -36,7 +36,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             TypedView.FillEmployees(Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator.ID));
             TypedView.FillEventTypes(Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll());
             TypedView.FillTerminals(Services.GetService<IServerProxy>().GetService<ITerminalProxyService>().GetAll());
-            TypedView.SetDefaultValues(new EventLogEntry());
+            TypedView.SetDefaultValues(Parameters as EventLogEntry ?? new EventLogEntry());
         }
 
         protected override EventLogEntry ReadEntity()
@@ -47,7 +47,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                 EventTypeID = TypedView.EventTypeID,
                 TerminalID = TypedView.TerminalID,
                 LoggedOn = TypedView.LoggedOn,
+                IsAdded = true,
             };
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(EventLogEntry entity)
+        {
+            return EventLogFiltering.Validate(entity);
         }
 
         protected override int InsertEntity(EventLogEntry entity)
