@@ -9,6 +9,7 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Infrastructure.Data.Import.PRMaster4;
 using Dratara.Daldefen.Infrastructure.Mail;
+using Dratara.Domain.Common.Entities;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Daldefen.Application.Services.Synchronization
@@ -17,7 +18,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
     /// Runs the automatic import of events when the notifier says its time has come (status 7):
     /// the events files (DALDEFEN Master text or XML events) of the configured folder, or the
     /// configured file, go into the event log; the last run's result is kept for the results view
-    /// and mailed through the first SMTP account to its own address.
+    /// and mailed through the default SMTP account (else the first) to its own address.
     /// </summary>
     public class AutomaticImportOfDaldefenEventRunner : IAutomaticImportOfDaldefenEventsObserver
     {
@@ -75,7 +76,10 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
 
         private static void SendMail(IServerProxy proxy, IList<string> log)
         {
-            var account = proxy.GetService<ISmtpSettingProxyService>()?.GetAll().FirstOrDefault();
+            // The default SMTP account of the application settings, else the first one.
+            int.TryParse(proxy.GetService<IApplicationSettingProxyService>().GetByName("DefaultSmtpSettingsId")?.Value, out int defaultId);
+            var accounts = proxy.GetService<ISmtpSettingProxyService>()?.GetAll() ?? new List<SmtpSetting>();
+            var account = accounts.FirstOrDefault(a => a.ID == defaultId) ?? accounts.FirstOrDefault();
             if (account == null)
                 return;
             try
