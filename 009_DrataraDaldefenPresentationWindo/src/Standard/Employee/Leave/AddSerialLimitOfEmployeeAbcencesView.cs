@@ -70,6 +70,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.Lea
             lookUpEditAbsenceTypes.Properties.DisplayMember = "CodeAndName";
             lookUpEditAbsenceTypes.Properties.ValueMember = "Code";
             lookUpEditAbsenceTypes.Properties.Columns.Add(new LookUpColumnInfo("CodeAndName", ""));
+            // The required absence type is marked under the name the leave dialogs use.
+            lookUpEditAbsenceTypes.Tag = "LeaveType";
         }
 
         /// <summary>
