@@ -16,8 +16,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonVisibility RibbonVisibility { get; set; }
 
         /// <summary>
-        /// The window opens over the screen's working area, so its status bar shows also where
-        /// no window manager maximizes it.
+        /// The window opens over the screen's working area (also where no window manager
+        /// maximizes it).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {

@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using global::Utils.ResourceManager;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class AbsenceRequestEmployeeAbsenceAssignedListViewPresenter : AssignedListViewPresenter<IAbsenceRequestEmployeeAbsenceAssignedListView, EmployeeAbsence>, IAbsenceRequestEmployeeAbsenceAssignedListViewPresenter, IAbsenceRequestEmployeeAbsenceAssignedListViewEvents
@@ -57,6 +58,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
             return null;
         }
 
+        public override void LocalizeView()
+        {
+            TypedView.GridColumnDayCaption = "Od dnia";
+            TypedView.GridColumnAbsenceTypeNameCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_AbsenceTypeGridColumnCaption;
+            TypedView.GridColumnEmployeeAbsenceTypeCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_EmployeeAbsenceTypeGridColumnCaption;
+            TypedView.GridColumnStatusCaption = ApplicationControls.AbsenceAbsenceRequest_ListView_StatusGridColumnCaption;
+            TypedView.ButtonAcceptText = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.ButtonRejectText = ApplicationControls.Votes_ListView_ToolbarReject;
+        }
+
         /// <summary>
         /// The request whose absences the list shows (the master list's selected request).
         /// </summary>
@@ -85,7 +96,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
             {
                 if (!decide(FilterId.Value))
                     View.ShowInfo("Wniosek został już rozpatrzony");
-                OnRefreshCommand();
+                ReloadList();
             }
             catch (Exception ex)
             {

@@ -31,6 +31,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
 
         private IExportEntryFormatProxyService Proxy => Services.GetService<IServerProxy>().GetService<IExportEntryFormatProxyService>();
 
+        public override void LocalizeView()
+        {
+            TypedView.GridColumnNameCaption = ExportEntryFormatLocalization.Name;
+        }
+
         protected override IList<ExportEntryFormat> GetEntities()
         {
             return Proxy.GetAll();
@@ -67,9 +72,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
             OnRefreshCommand();
         }
 
+        /// <summary>
+        /// The details show the newly selected format.
+        /// </summary>
         public void OnSelectionChanged()
         {
-            OnRefreshCommand();
+            OnSelectedRowChanged();
         }
     }
 }

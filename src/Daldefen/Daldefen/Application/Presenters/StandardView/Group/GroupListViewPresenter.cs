@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Presenters.Localization;
     using Dratara.Daldefen.Application.Presenters.StandardView;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -28,6 +29,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ToolbarItemAssignEmployeeItemCaption = ConfigurationTreeViewLocalization.PopupMenuItemAssignEmployeesText;
+        }
 
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
 

@@ -32,6 +32,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnWhoCaption = "Pracownik";
+            TypedView.GridColumnGroupCaption = "Dział";
+            TypedView.GridColumnCurrentAttendanceTypeCaption = "Przekształcono na";
+            TypedView.GridColumnAttendanceTypeCaption = "Typ obecności";
+            TypedView.GridColumnDayDateCaption = "Dzień";
+            TypedView.GridColumnStartDateCaption = "Od";
+            TypedView.GridColumnEndDateCaption = "Do";
+            TypedView.GridColumnDurationCaption = "Czas";
+            TypedView.GridColumnStatusCaption = "Status";
+            TypedView.GridColumnCommentCaption = "Komentarz";
+            TypedView.GridColumnCheckedCaption = "Zaznaczony";
+            TypedView.ButtonAcceptText = "Akceptuj";
+            TypedView.ButtonRejectText = "Odrzuć";
+            TypedView.ButtonTransformText = "Przekształć";
+            TypedView.ButtonRestoreToAcceptText = "Przywróć do akceptacji";
+            TypedView.ButtonCheckUncheckAllText = "Zaznacz wszystko";
+            TypedView.ButtonDateRangeText = "Zakres dat";
+            TypedView.ToolbarButtonSelectDateRangeText = "Wybierz zakres...";
+            TypedView.DateRangeSelectTitle = "Zakres dat";
+            TypedView.DateRangeSelectButtonOKText = "OK";
+            TypedView.DateRangeSelectButtonCancelText = "Anuluj";
+        }
+
         private ICheckableEmployeeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICheckableEmployeeOvertimeProxyService>();
 
         protected override IList<CheckableEmployeeOvertime> GetEntities()
@@ -56,30 +82,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         {
             Proxy.Delete(entity, false, false);
             return true;
-        }
-
-        public override void LocalizeView()
-        {
-            TypedView.GridColumnWhoCaption = "Pracownik";
-            TypedView.GridColumnGroupCaption = "Dział";
-            TypedView.GridColumnCurrentAttendanceTypeCaption = "Przekształcono na";
-            TypedView.GridColumnDayDateCaption = "Dzień";
-            TypedView.GridColumnStartDateCaption = "Od";
-            TypedView.GridColumnEndDateCaption = "Do";
-            TypedView.GridColumnDurationCaption = "Czas";
-            TypedView.GridColumnStatusCaption = "Status";
-            TypedView.GridColumnCommentCaption = "Komentarz";
-            TypedView.GridColumnCheckedCaption = "Zaznaczony";
-            TypedView.ButtonAcceptText = "Akceptuj";
-            TypedView.ButtonRejectText = "Odrzuć";
-            TypedView.ButtonTransformText = "Przekształć";
-            TypedView.ButtonRestoreToAcceptText = "Przywróć do akceptacji";
-            TypedView.ButtonCheckUncheckAllText = "Zaznacz wszystko";
-            TypedView.ButtonDateRangeText = "Zakres dat";
-            TypedView.ToolbarButtonSelectDateRangeText = "Wybierz zakres...";
-            TypedView.DateRangeSelectTitle = "Zakres dat";
-            TypedView.DateRangeSelectButtonOKText = "OK";
-            TypedView.DateRangeSelectButtonCancelText = "Anuluj";
         }
 
         /// <summary>Whether the overtimes of the range were calculated since the list opened or the range changed.</summary>
@@ -127,7 +129,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             if (ids.Length == 0)
                 return;
             IOvertimeTransformViewPresenter transform = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOvertimeTransformViewPresenter>();
-            transform.ShowDialog(result => OnRefreshCommand(), ids);
+            transform.ShowDialog(result => ReloadList(), ids);
         }
 
         /// <summary>Puts the overtimes back to waiting for acceptance, in their calculated form.</summary>
@@ -144,7 +146,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnChangeDateRangeCommand()
         {
             _calculated = false;
-            OnRefreshCommand();
+            ReloadList();
         }
 
         public void OnChangeCheckedRowCommand()
@@ -155,7 +157,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         public void OnCalculateCommand()
         {
             int added = Calculate();
-            OnRefreshCommand();
+            ReloadList();
             View.ShowInfo(string.Format("Dodane nadgodziny: {0}", added));
         }
 
@@ -212,7 +214,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
                     }
                     OvertimeProxy.Update(overtime);
                 }
-                OnRefreshCommand();
+                ReloadList();
             }
             catch (Exception ex)
             {
