@@ -44,13 +44,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
             return Proxy.GetById(id);
         }
 
+        /// <summary>
+        /// The rows, with the names of their types (the columns exist once the view is loaded).
+        /// </summary>
         protected override void FillControls(Terminal[] entities)
         {
+            TypedView.FillDictionaries(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes());
             TypedView.FillControls(entities);
         }
 
         /// <summary>
-        /// The list shows the work mode's columns and commands, and the names of the types.
+        /// The list shows the work mode's columns and commands.
         /// </summary>
         protected override void SetView(IBaseView view)
         {
@@ -59,7 +63,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
                 return;
 
             TypedView.FillWorkMode(Services.GetService<IServerProxy>().GetService<ISystemParametersService>().GetWorkModeByName(SystemParameters.RCPMASTER_APP_WORK_MODE));
-            TypedView.FillDictionaries(TerminalDictionaries.TerminalTypes(), TerminalDictionaries.CommunicationTypes());
         }
 
         /// <summary>
