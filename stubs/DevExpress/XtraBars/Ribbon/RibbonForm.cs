@@ -25,5 +25,15 @@ namespace DevExpress.XtraBars.Ribbon
             Bounds = Screen.FromControl(this).WorkingArea;
             base.OnLoad(e);
         }
+
+        /// <summary>
+        /// A maximized document adds its menu above the client area, which Mono does not report
+        /// as a resize: the client size is read again, so the status bar is laid out on screen.
+        /// </summary>
+        protected override void OnMdiChildActivate(EventArgs e)
+        {
+            base.OnMdiChildActivate(e);
+            UpdateBounds();
+        }
     }
 }
