@@ -65,16 +65,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 // The bulk recolour runs first, and the heading and version labels are overridden
                 // after it. Reversing the order would repaint the headings in the generic body
                 // colour.
-                Dratara.Presentation.Utils.Helpers.ControlPropertiesHelper.SetChildrenForeColor(this, Color.FromArgb(0, 52, 52, 54), typeof(System.Windows.Forms.Label));
-                Dratara.Presentation.Utils.Helpers.ControlPropertiesHelper.SetChildrenForeColor(this, Color.FromArgb(0, 52, 52, 54), typeof(System.Windows.Forms.LinkLabel));
+                Dratara.Presentation.Utils.Helpers.ControlPropertiesHelper.SetChildrenForeColor(this, Color.FromArgb(52, 52, 54), typeof(System.Windows.Forms.Label));
+                Dratara.Presentation.Utils.Helpers.ControlPropertiesHelper.SetChildrenForeColor(this, Color.FromArgb(52, 52, 54), typeof(System.Windows.Forms.LinkLabel));
 
-                // These colours are built with alpha 0, so the value depends on how the label
-                // paints a fully transparent ForeColor. Keep the ARGB order in mind when adjusting
-                // them.
-                lblProduct.ForeColor = Color.FromArgb(0, 0, 148, 223);
-                lblCommonTasks.ForeColor = Color.FromArgb(0, 0, 148, 223);
-                lblConnectWithServer.ForeColor = Color.FromArgb(0, 0, 148, 223);
-                lblHelp.ForeColor = Color.FromArgb(0, 0, 148, 223);
+                lblProduct.ForeColor = Color.FromArgb(0, 148, 223);
+                lblCommonTasks.ForeColor = Color.FromArgb(0, 148, 223);
+                lblConnectWithServer.ForeColor = Color.FromArgb(0, 148, 223);
+                lblHelp.ForeColor = Color.FromArgb(0, 148, 223);
                 lbllVersion.ForeColor = Color.DarkGray;
             }
             else
@@ -84,10 +81,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
                 // The heading colour is identical in both branches. Only the body text and the
                 // version label change with the theme.
-                lblProduct.ForeColor = Color.FromArgb(0, 0, 148, 223);
-                lblCommonTasks.ForeColor = Color.FromArgb(0, 0, 148, 223);
-                lblConnectWithServer.ForeColor = Color.FromArgb(0, 0, 148, 223);
-                lblHelp.ForeColor = Color.FromArgb(0, 0, 148, 223);
+                lblProduct.ForeColor = Color.FromArgb(0, 148, 223);
+                lblCommonTasks.ForeColor = Color.FromArgb(0, 148, 223);
+                lblConnectWithServer.ForeColor = Color.FromArgb(0, 148, 223);
+                lblHelp.ForeColor = Color.FromArgb(0, 148, 223);
                 lbllVersion.ForeColor = Color.FromArgb(214, 203, 196);
             }
 

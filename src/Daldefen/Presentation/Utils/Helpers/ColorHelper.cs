@@ -20,12 +20,12 @@ namespace Dratara.Presentation.Utils.Helpers
         }
 
         /// <summary>
-        /// The brightness of a colour from 0 (black) to 1 (white), weighted as the eye sees the
-        /// red, green and blue parts.
+        /// The darkness of a colour from 0 (white) to 1 (black), weighted as the eye sees the
+        /// red, green and blue parts: a light background scores low and takes dark text.
         /// </summary>
         public static double GetContrast(Color color)
         {
-            return (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
+            return 1 - (0.299 * color.R + 0.587 * color.G + 0.114 * color.B) / 255;
         }
     }
 }

@@ -25,13 +25,16 @@ namespace Dratara.Presentation.Utils.Helpers
             }
         }
 
-        /// <summary>Sets the text colour of every control of <paramref name="controlType"/> inside <paramref name="parent"/>.</summary>
+        /// <summary>Sets the text colour of every control of <paramref name="controlType"/> inside <paramref name="parent"/> (a link label's links included).</summary>
         public static void SetChildrenForeColor(this Control parent, Color color, Type controlType)
         {
             foreach (Control child in parent.Controls)
             {
                 if (controlType.IsInstanceOfType(child))
                     child.ForeColor = color;
+                var link = child as LinkLabel;
+                if (link != null && controlType.IsInstanceOfType(child))
+                    link.LinkColor = link.VisitedLinkColor = color;
                 SetChildrenForeColor(child, color, controlType);
             }
         }

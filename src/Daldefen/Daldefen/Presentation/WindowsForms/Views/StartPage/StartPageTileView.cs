@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace Dratara.Daldefen.Presentation.WindowsForms.Views.StartPage
 {
     /// <summary>
@@ -7,5 +11,21 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.StartPage
     /// </summary>
     public class StartPageTileView : StartPageView
     {
+        /// <summary>
+        /// Mono's link label clips the start of its text by its left padding: there the links
+        /// move right by their padding instead, so the texts stand where the designer put them.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                foreach (var link in Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Control>()).SelectMany(c => c.Controls.OfType<LinkLabel>()))
+                {
+                    link.SetBounds(link.Left + link.Padding.Left, link.Top, link.Width - link.Padding.Left, link.Height);
+                    link.Padding = Padding.Empty;
+                }
+            }
+            base.OnLoad(e);
+        }
     }
 }
