@@ -32,5 +32,25 @@ namespace Daldefen.Tests.MainWindow
             Assert.That(ribbon.SelectedPage, Is.SameAs(ribbon.Pages[0]));
             ((IDisposable)view).Dispose();
         }
+
+        [Test]
+        public void StatusBarFitsTheClientAreaOnceADocumentIsMaximized()
+        {
+            dynamic view = new MainView();
+            var form = typeof(MainView).BaseType.Assembly.GetType("DevExpress.XtraEditors.XtraForm").BaseType;
+            var doEvents = form.Assembly.GetType("System.Windows.Forms.Application").GetMethod("DoEvents");
+            dynamic tabbedView = typeof(MainView).GetField("tabbedView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            view.Shown += new EventHandler((s, e) => tabbedView.AddDocument((dynamic)Activator.CreateInstance(form)));
+            view.InitMenu();
+            view.Show();
+            doEvents.Invoke(null, null);
+            dynamic statusBar = typeof(MainView).GetField("ribbonStatusBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            int bottom = statusBar.Bottom;
+
+            form.BaseType.BaseType.BaseType.GetMethod("UpdateBounds", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(view, null);
+
+            Assert.That(bottom, Is.EqualTo(view.ClientSize.Height));
+            view.Dispose();
+        }
     }
 }

@@ -28,12 +28,14 @@ namespace DevExpress.XtraBars.Ribbon
 
         /// <summary>
         /// A maximized document adds its menu above the client area, which Mono does not report
-        /// as a resize: the client size is read again, so the status bar is laid out on screen.
+        /// as a resize: the client size is read again and the window laid out in it, so the
+        /// status bar stays on screen.
         /// </summary>
         protected override void OnMdiChildActivate(EventArgs e)
         {
             base.OnMdiChildActivate(e);
             UpdateBounds();
+            PerformLayout();
         }
     }
 }
