@@ -52,6 +52,10 @@ namespace DevExpress.XtraEditors
                 return;
             }
             var pattern = Properties.Mask.UseMaskAsDisplayFormat && !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString;
+            if (pattern?.Length == 1 && "dDfFgGtT".IndexOf(pattern[0]) >= 0)
+            {
+                pattern = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(pattern[0])[0];
+            }
             if (!string.IsNullOrEmpty(pattern) && pattern.Length > 1)
             {
                 _picker.Format = DateTimePickerFormat.Custom;

@@ -67,7 +67,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryA
             workHistoryDaysDetailsControl1 = new WorkHistoryDaysDetailsControl { Name = "workHistoryDaysDetailsControl1", Dock = DockStyle.Fill };
             workHistoryAttTypeSumsControl1 = new WorkHistoryAttTypeSumsControl { Name = "workHistoryAttTypeSumsControl1", Dock = DockStyle.Fill };
             workHistoryDiscrepanciesControl1 = new WorkHistoryDiscrepanciesControl { Name = "workHistoryDiscrepanciesControl1", Dock = DockStyle.Fill };
-            totalSumsBottomContainer = new TotalSumsBottomContainer { Name = "totalSumsBottomContainer", Dock = DockStyle.Bottom, Height = 170 };
+            totalSumsBottomContainer = new TotalSumsBottomContainer { Name = "totalSumsBottomContainer", Dock = DockStyle.Bottom, Height = 100 };
             tabWholeDaysList = CreatePage("tabWholeDaysList", "Lista dni", workHistoryDaysListControl1);
             tabDaysDetails = CreatePage("tabDaysDetails", "Szczegóły dni", workHistoryDaysDetailsControl1);
             tabTotalTime = CreatePage("tabTotalTime", "Sumy czasu", workHistoryAttTypeSumsControl1);
@@ -75,6 +75,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkHistoryA
             SuspendLayout();
             tabControl.TabPages.AddRange(new[] { tabWholeDaysList, tabDaysDetails, tabTotalTime, tabDiscrepancies });
             Controls.Add(tabControl);
+            Controls.Add(new Splitter { Dock = DockStyle.Bottom });
             Controls.Add(totalSumsBottomContainer);
             Name = "WorkHistoryAttendancesContainer";
             Size = new System.Drawing.Size(800, 500);
