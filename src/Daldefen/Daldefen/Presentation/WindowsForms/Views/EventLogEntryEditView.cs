@@ -71,7 +71,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private void InitializeComponent()
         {
             lueEmployeeID = new LookUpEdit { Name = "lueEmployeeID", Tag = "EmployeeID" };
-            lueEmployeeID.Properties.DisplayMember = "Name";
+            lueEmployeeID.Properties.DisplayMember = "UserFriendlyName";
             lueEmployeeID.Properties.ValueMember = "ID";
             lueEmployeeID.Properties.NullText = string.Empty;
             lueEventTypeID = new LookUpEdit { Name = "lueEventTypeID", Tag = "EventTypeID" };
