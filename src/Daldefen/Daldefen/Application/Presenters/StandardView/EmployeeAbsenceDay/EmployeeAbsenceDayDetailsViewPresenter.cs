@@ -3,6 +3,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using DevExpress.XtraPrinting;
+    using DevExpress.XtraPrintingLinks;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
@@ -13,6 +15,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using Dratara.Daldefen.Domain.Enumerations;
+    using Dratara.Daldefen.Presentation.Utils.Helpers;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EmployeeAbsenceDayDetailsViewPresenter : DetailsViewPresenter<IEmployeeAbsenceDayDetailsView, Calendar>, IEmployeeAbsenceDayDetailsViewPresenter, IEmployeeAbsenceDayDetailsViewEvents
@@ -321,9 +324,47 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 TypedView.FillCalculationResults(_history);
         }
 
+        /// <summary>
+        /// Prints the shown list of the work history with the period totals below it, under a header
+        /// naming the employee and the range; the totals control built for it is removed afterwards.
+        /// </summary>
         public void OnReportButtonClickCommand()
         {
-            OnRefreshCommand();
+            if (_history == null)
+                return;
+            IPrintable list;
+            switch (TypedView.GetSelectedAttendanceTabIndex)
+            {
+                case 1:
+                    list = TypedView.WorkHistoryCalendarDayDetailsGridControl;
+                    break;
+                case 2:
+                    list = TypedView.WorkHistoryTotalTimeGridControl;
+                    break;
+                case 3:
+                    list = TypedView.WorkHistoryDiscrepanciesGridControl;
+                    break;
+                default:
+                    list = TypedView.WorkHistoryDaysListGridControl;
+                    break;
+            }
+
+            var printingSystem = new PrintingSystem();
+            var link = new CompositeLink(printingSystem) { Landscape = true };
+            link.Links.Add(new PrintableComponentLink(printingSystem) { Component = list });
+            link.Links.Add(new PrintableComponentLink(printingSystem) { Component = TypedView.GeneratePrintableWorkPeriodTotalSumsControlReport(_history) });
+            string header = string.Format("Historia pracy: {0}, {1:dd.MM.yyyy} - {2:dd.MM.yyyy}", ServerProxy.GetService<IEmployeeProxyService>().GetById(EntityId.Value)?.UserFriendlyName, _from, _to);
+            link.CreateMarginalHeaderArea += (s, e) => ReportHelper.LinkCreateMarginalHeaderArea(s, e.Graph, header, null);
+            link.CreateMarginalFooterArea += (s, e) => ReportHelper.LinkCreateMarginalBasicFooterArea(s, e.Graph, CurrentOperator?.Name, DateTime.Now.ToString("dd.MM.yyyy HH:mm"), null);
+            try
+            {
+                link.CreateDocument();
+                link.ShowPreviewDialog();
+            }
+            finally
+            {
+                TypedView.RemoveAllControlsFromTab();
+            }
         }
 
         /// <summary>Opens the revise dialog for the selected day's definition.</summary>
