@@ -135,6 +135,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
                     continue;
 
                 presenter.View = tab;
+                OnTabPresenterCreated(presenter);
                 // A view inside another view is never loaded by the view loader: its presenter is
                 // told here, so its state machine leaves the unloaded state and refreshes.
                 (presenter as IBaseViewEvents)?.OnLoaded();
@@ -143,6 +144,11 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
             _tabPresenters[tab] = presenter;
             return presenter;
+        }
+
+        /// <summary>Runs once for each tab's presenter when it is made; a hook for derived presenters.</summary>
+        protected virtual void OnTabPresenterCreated(IViewPresenter presenter)
+        {
         }
 
         public virtual void OnCurrentDetailsTabChanged()

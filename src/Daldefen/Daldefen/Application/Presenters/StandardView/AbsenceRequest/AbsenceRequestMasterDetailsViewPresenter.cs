@@ -54,6 +54,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
             _calendarPresenter?.ShowRequest(ListPresenter?.SelectedRowId);
         }
 
+        /// <summary>A request decided in the assigned-absences tab shows its new status in the list.</summary>
+        protected override void OnTabPresenterCreated(IViewPresenter presenter)
+        {
+            if (presenter is IAbsenceRequestEmployeeAbsenceAssignedListViewPresenter assigned)
+                assigned.RequestDecided += (sender, e) => ListPresenter?.RefreshView();
+        }
+
         public override void Dispose()
         {
             _calendarPresenter?.Dispose();

@@ -88,6 +88,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
             Decide(id => RequestProxy.Reject(id, CurrentOperator?.UserFriendlyName));
         }
 
+        public event EventHandler RequestDecided;
+
         private void Decide(Func<int, bool> decide)
         {
             if (FilterId == null)
@@ -97,6 +99,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmp
                 if (!decide(FilterId.Value))
                     View.ShowInfo("Wniosek został już rozpatrzony");
                 ReloadList();
+                RequestDecided?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {
