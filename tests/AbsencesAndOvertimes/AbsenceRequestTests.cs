@@ -65,6 +65,30 @@ public class AbsenceRequestTests
         Assert.That(px.GetService<IEmployeeAbsenceProxyService>().GetAll(), Is.Empty);
     }
 
+    [Test]
+    public void AcceptInTheAssignedTabShowsTheNewStatusInTheRequestList()
+    {
+        var px = Start(new Loader(), "daldefen_i11_tabaccept", out var pm);
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak" });
+        px.GetService<IEmployeeAbsenceRequestProxyService>().Add(new EmployeeAbsenceRequest { EmployeeID = employee, AbsenceTypeID = 1, StartDate = DateTime.Today, EndDate = DateTime.Today, Status = (int)AcceptanceStatusType.Pending });
+        pm.AddPresenterCreator<IAbsenceRequestMasterDetailsViewPresenter>(AbsenceRequestMasterDetailsViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IAbsenceRequestListViewPresenter>(AbsenceRequestListViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IAbsenceRequestDetailsViewPresenter>(AbsenceRequestDetailsViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IAbsenceRequestCalendarDetailsViewPresenter>(AbsenceRequestCalendarDetailsViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IAbsenceRequestEmployeeAbsenceAssignedListViewPresenter>(Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmployeeAbsenceAssigned.AbsenceRequestEmployeeAbsenceAssignedListViewPresenter.PresenterCreatorCallback);
+        var md = (AbsenceRequestMasterDetailsViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestMasterDetailsViewPresenter>();
+        dynamic view = Activator.CreateInstance(typeof(AbsenceRequestMasterDetailsView));
+        md.View = view;
+        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        md.RefreshView();
+        const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        ((dynamic)typeof(AbsenceRequestMasterDetailsView).GetField("tabbedControlGroup", hidden).GetValue(view)).SelectedTabPageIndex = 1;
+
+        ((IAbsenceRequestEmployeeAbsenceAssignedListViewEvents)((IView)view.Controls.Find("AbsenceRequestEmployeeAbsenceAssignedListControl", true)[0]).EventsHandler).OnAcceptCommand();
+        var list = (AbsenceRequestListViewPresenter)typeof(AbsenceRequestMasterDetailsViewPresenter).GetProperty("ListPresenter", hidden).GetValue(md);
+        Assert.That(list.Entities.Single().StatusDisplayName, Is.EqualTo("Zaakceptowany"));
+    }
+
     internal static IServerProxy Start(TestViewLoader ld, string database, out IViewPresenterManager pm)
     {
         var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
