@@ -5,6 +5,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
     using System.Linq;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrintingLinks;
+    using global::Utils.ResourceManager;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
@@ -48,6 +49,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         }
 
         private IServerProxy ServerProxy => Services.GetService<IServerProxy>();
+
+        /// <summary>
+        /// The day details' menu names its accept and reject items after the row clicked (event,
+        /// absence or overtime): each gets its caption, else the items show empty.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.PopupMenuItemButtonAcceptEventCaption = TypedView.PopupMenuItemButtonAcceptAbsenceCaption = TypedView.PopupMenuItemButtonAcceptOvertimeCaption = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.PopupMenuItemButtonRejectEventCaption = TypedView.PopupMenuItemButtonRejectAbsenceCaption = TypedView.PopupMenuItemButtonRejectOvertimeCaption = ApplicationControls.Votes_ListView_ToolbarReject;
+        }
 
         /// <summary>The range shown: the one chosen in the view, the current month until one is chosen.</summary>
         private DateTime _from, _to;
