@@ -114,7 +114,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                 return;
 
             _filter = presenter.Filter;
-            RefreshView();
+            Reload();
         }
 
         public void OnSelectedEventLogEntryChanged()
@@ -143,7 +143,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public void OnChangeDateRangeCommand()
         {
             _dateRange = TypedView.LastSelectedDateRange;
-            RefreshView();
+            Reload();
+        }
+
+        /// <summary>
+        /// Odśwież reads the entries again, also when the list is a part of the event log's
+        /// master-details view (whose list's state machine leaves a refresh as it was).
+        /// </summary>
+        public override void OnRefreshCommand()
+        {
+            Reload();
+        }
+
+        private void Reload()
+        {
+            if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                FillView();
+            OnSelectedRowChanged();
         }
 
         /// <summary>

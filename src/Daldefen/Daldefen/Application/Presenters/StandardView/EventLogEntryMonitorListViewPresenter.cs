@@ -73,6 +73,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             OnSelectedRowChanged();
         }
 
+        /// <summary>
+        /// Odśwież reads the entries again, also inside the monitor's master-details view.
+        /// </summary>
+        public override void OnRefreshCommand()
+        {
+            if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+                FillView();
+            OnSelectedRowChanged();
+        }
+
         public void OnTestCommand()
         {
             OnRefreshCommand();
