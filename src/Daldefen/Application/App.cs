@@ -206,7 +206,10 @@ namespace Dratara.Application
         private static bool ShowDialog(IDialogPresenter presenter, object parameters = null)
         {
             object dialogResult = null;
-            presenter.ShowDialog(result => dialogResult = result, parameters);
+            if (parameters == null)
+                presenter.ShowDialog(result => dialogResult = result);
+            else
+                presenter.ShowDialog(result => dialogResult = result, parameters);
             return dialogResult is EditViewDialogResult && (EditViewDialogResult)dialogResult == EditViewDialogResult.Success;
         }
     }
