@@ -765,7 +765,19 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 grid.Grid.RowCount = 0;
-                grid.Grid.RowCount = _order.Count;
+                try
+                {
+                    grid.Grid.RowCount = _order.Count;
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    // Mono's DataGridView fails to add several rows at once to some virtual grids
+                    // (the annual work card's); one at a time it adds them.
+                    while (grid.Grid.RowCount < _order.Count)
+                    {
+                        grid.Grid.RowCount++;
+                    }
+                }
                 grid.Grid.Invalidate();
                 grid.FindPanel.Visible = OptionsFind.AlwaysVisible;
             }
