@@ -1132,6 +1132,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 PaintImageComboCell(e, column);
                 return;
             }
+            if (column == null)
+            {
+                // A grid column of the stand-in's own (no GridColumn behind it) draws as it is.
+                return;
+            }
             var handle = _order[e.RowIndex];
             var value = GetRowCellValue(handle, column);
             var appearance = new AppearanceObject();

@@ -35,6 +35,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
 
         private IServerProxy Proxy => Services.GetService<IServerProxy>();
 
+        /// <summary>The card's columns, all shown in their order.</summary>
+        private List<DaldefenColumnInfo> _columns = new List<DaldefenColumnInfo>();
+
         private ReportFilterCommands FilterCommands => new ReportFilterCommands(Proxy, Services.GetService<IViewLoader>(), () => TypedView.GetCurrentFilter, () => TypedView.LastSelectedFilterId,
             name => TypedView.ShowTextBoxDialog(name, false) ? TypedView.LastTextBoxOutput : null, (filters, id) => TypedView.FillFilters(filters, id));
 
@@ -53,7 +56,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             };
             columns.AddRange(Enumerable.Range(1, 31).Select(day => new DaldefenColumnInfo { FieldName = "SumCalculatedTime" + day, Caption = day.ToString(), Type = typeof(TimeSpan?) }));
             columns.Add(new DaldefenColumnInfo { FieldName = "SumCalculatedTime", Caption = "Razem", Type = typeof(TimeSpan?), IsSummaryColumn = true });
+            columns.ForEach(c => (c.Visible, c.VisibleIndex) = (true, columns.IndexOf(c)));
+            _columns = columns;
             TypedView.InitGridReportDetailsColumns(columns);
+            TypedView.RestoreTemplate(columns, null, new List<DaldefenColumnInfo>());
         }
 
         private IOperatorViewTemplateProxyService Templates => Proxy.GetService<IOperatorViewTemplateProxyService>();
@@ -100,7 +106,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
         {
             var template = Templates.GetById(TypedView.LastSelectedTemplateId);
             if (template != null)
-                TypedView.RestoreTemplate(null, JsonConvert.DeserializeObject<Dictionary<string, Tuple<int, int>>>(template.SortAndGroup ?? "{}"),
+                TypedView.RestoreTemplate(_columns, JsonConvert.DeserializeObject<Dictionary<string, Tuple<int, int>>>(template.SortAndGroup ?? "{}"),
                     JsonConvert.DeserializeObject<List<DaldefenColumnInfo>>(template.Columns ?? "[]"));
         }
 
