@@ -9,6 +9,7 @@ using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Daldefen.Infrastructure.Data.Import.Daldefen;
+using Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2;
 using Dratara.Daldefen.Infrastructure.Data.Import.SO;
 using NUnit.Framework;
 
@@ -18,19 +19,20 @@ namespace Daldefen.Tests.ExportImport;
 public class ImportRulesTests
 {
     [Test]
-    public void JsonTerminalsAreAddedOnceByTheirIdentifier()
+    public void JsonEmployeeWithoutDatesAndTerminalsByTheirIdentifier()
     {
         var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
         DataServices.Register(sc, TestDatabase.Create("daldefen_i15_json")).ApplyPendingScripts(null);
         var terminals = sc.GetService<IServerProxy>().GetService<ITerminalProxyService>();
         terminals.Add(new Terminal { Name = "Stary", TerminalTAID = "1" });
         string file = Path.GetTempFileName();
-        File.WriteAllText(file, "{Terminals:[{TerminalName:'Brama',TerminalTaid:'1'},{TerminalName:'Hala',TerminalTaid:'2',IsActive:true,IsTerminal:true}]}");
+        File.WriteAllText(file, "{Employees:[{DaldefenID:'7',LastName:'Nowak'}],Terminals:[{TerminalName:'Brama',TerminalTaid:'1'},{TerminalName:'Hala',TerminalTaid:'2',IsActive:true,IsTerminal:true}]}");
 
         var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
-        presenter.Import(new DaldefenJsonImportSource(new DaldefenJsonImportSourceParameters(file, false), sc), new[] { ImportObjectTypes.Terminal });
+        presenter.Import(new DaldefenJsonImportSource(new DaldefenJsonImportSourceParameters(file, false), sc), new[] { ImportObjectTypes.Employee, ImportObjectTypes.Terminal });
         File.Delete(file);
 
+        Assert.That(sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(null, 0).Single().ReleaseDate, Is.Null, "no date in the file: none");
         Assert.That(terminals.GetAll().OrderBy(t => t.TerminalTAID).Select(t => t.Name + t.IsActive), Is.EqualTo(new[] { "StaryFalse", "HalaTrue" }));
     }
 
@@ -49,6 +51,19 @@ public class ImportRulesTests
 
         var hour = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Single();
         Assert.That((hour.EmployeeID, hour.Date.Day, hour.From.ToString(), hour.To.ToString()), Is.EqualTo((id, 4, "10:00", "12:30")));
+    }
+
+    [Test]
+    public void AccessSourceRefusesAFileThatIsNoAccessFileAndTheProgramLivesOn()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "to nie jest baza Access");
+        var source = new DaldefenMaster2ImportSourceFactory().Create(new DaldefenMaster2ImportSourceParameters(file, "haslo", false), null);
+        var error = Assert.Catch(() => source.GetGroups());
+        File.Delete(file);
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        StringAssert.StartsWith("mdb-", error.Message);
     }
 
     [Test]
