@@ -74,16 +74,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
             return true;
         }
 
-        /// <summary>
-        /// The buttons the view adds to the list's toolbar get their texts.
-        /// </summary>
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            TypedView.ButtonCopyText = "Kopiuj";
-            TypedView.ButtonEditDaysText = "Dni kalendarza";
-        }
-
         public void OnTestCommand()
         {
             OnRefreshCommand();

@@ -68,7 +68,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.ButtonCopyText = "Kopiuj";
+            TypedView.ButtonCopyText = ListToolbarLocalization.CopyText;
         }
 
         public void OnTestCommand()
