@@ -20,6 +20,9 @@ namespace DevExpress.XtraPrinting
                 var grid = CreateGrid();
                 Fill(grid, Components(printingSystem, link));
                 form.Controls.Add(grid);
+                var close = new Button { Text = "Zamknij", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+                form.Controls.Add(close);
+                form.CancelButton = close;
                 form.ShowDialog();
             }
         }
