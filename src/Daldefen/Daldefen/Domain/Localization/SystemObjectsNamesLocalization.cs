@@ -9,5 +9,6 @@ namespace Dratara.Daldefen.Domain.Localization
         public static string CalendarPlural => "Kalendarze";
         public static string EventLogEntryPlural => "Zdarzenia";
         public static string GroupPlural => "Grupy";
+        public static string EmployeePlural => "Pracownicy";
     }
 }

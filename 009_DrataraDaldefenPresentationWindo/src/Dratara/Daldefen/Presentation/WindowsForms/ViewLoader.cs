@@ -132,7 +132,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEmployeeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Employee", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.EmployeePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("Employee", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("EmployeeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.employee_16x16) as EmployeeMasterDetailsView;
 

@@ -29,6 +29,30 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnDaldefenIDCaption = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            TypedView.GridColumnFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            TypedView.GridColumnLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            TypedView.GridColumnGroupCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
+            TypedView.GridColumnCalendarNameCaption = EmployeeListViewLocalization.GridColumnCalendarNameCaption;
+            TypedView.GridColumnCalendarYearCaption = EmployeeListViewLocalization.GridColumnCalendarYearCaption;
+            TypedView.GridColumnEmploymentDateCaption = EmployeeListViewLocalization.GridColumnEmploymentDateCaption;
+            TypedView.GridColumnReleaseDateCaption = EmployeeListViewLocalization.GridColumnReleaseDateCaption;
+            TypedView.GridColumnEmailCaption = EmployeeListViewLocalization.GridColumnEmailCaption;
+            TypedView.GridColumnOperatorCaption = EmployeeListViewLocalization.GridColumnOperatorCaption;
+            TypedView.GridColumnPersonalIdentityNumberCaption = EmployeeListViewLocalization.GridColumnPersonalIdentityNumberCaption;
+            TypedView.GridColumnExternalSystemIDCaption = EmployeeListViewLocalization.GridColumnExternalSystemIDCaption;
+            TypedView.GridColumnManagerCaption = EmployeeListViewLocalization.GridColumnManagerCaption;
+            TypedView.GridColumnGroupNullText = EmployeeListViewLocalization.GridColumnGroupNullText;
+            TypedView.GridColumnGroupRepositoryColumnNameCaption = EmployeeListViewLocalization.GridColumnGroupRepositoryColumnNameCaption;
+            TypedView.ButtonSerialAbsenceCaption = EmployeeListViewLocalization.ButtonSerialAbsenceCaption;
+            TypedView.ButtonAddSerialAbsenceLimitCaption = EmployeeListViewLocalization.ButtonAddSerialAbsenceLimitCaption;
+            TypedView.ButtonCopySerialAbsenceLimitCaption = EmployeeListViewLocalization.ButtonCopySerialAbsenceLimitCaption;
+            TypedView.ButtonAddSerialEventCaption = EmployeeListViewLocalization.ButtonAddSerialEventCaption;
+        }
+
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
         protected override IList<Employee> GetEntities()

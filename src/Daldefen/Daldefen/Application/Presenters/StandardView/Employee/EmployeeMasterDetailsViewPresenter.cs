@@ -28,6 +28,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ListGroupHeaderText = EmployeeListViewLocalization.ListGroupHeaderText;
+            TypedView.DetailsGroupHeaderText = EmployeeListViewLocalization.DetailsGroupHeaderText;
+            TypedView.TabDetailsText = EmployeeListViewLocalization.TabDetailsText;
+            TypedView.TabCardsText = EmployeeListViewLocalization.TabCardsText;
+            TypedView.TabWorkHistoryText = EmployeeListViewLocalization.TabWorkHistoryText;
+            TypedView.TabLeaveEntitlementsText = EmployeeListViewLocalization.TabLeaveEntitlementsText;
+            TypedView.TabWorkCalendarText = EmployeeListViewLocalization.TabWorkCalendarText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IEmployeeListViewPresenter>();

@@ -1,0 +1,60 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Texts of the employee's details, add and edit views.
+    /// </summary>
+    public static class EmployeeDetailsViewLocalization
+    {
+        public static string LabelCalendar => "Kalendarz";
+
+        public static string LabelOperator => "Operator";
+
+        public static string LabelBirthday => "Data urodzenia";
+
+        public static string LabelPhone => "Telefon";
+
+        public static string LabelCityCode => "Kod pocztowy";
+
+        public static string LabelCity => "Miejscowość";
+
+        public static string LabelAddress => "Adres";
+
+        public static string LabelAcceptationOfProcessingPersonalData => "Zgoda na przetwarzanie danych osobowych";
+
+        public static string LabelAccessToPersonalDataFor => "Dostęp do danych osobowych dla";
+
+        public static string GroupAccessToPersonalDataText => "Dane osobowe";
+
+        public static string GroupRemoteWorkOptionsText => "Praca zdalna";
+
+        public static string RemoteWorkConsentText => "Zgoda na pracę zdalną";
+
+        public static string RemoteWorkStatementDateFromText => "Oświadczenie od";
+
+        public static string RemoteWorkTypeText => "Rodzaj pracy zdalnej";
+
+        public static string RemoteWorkAddressText => "Adres pracy zdalnej";
+
+        public static string GroupAuthenticationFactor => "Identyfikatory";
+
+        public static string GroupGeneralText => "Ogólne";
+
+        public static string GroupContactInfoText => "Kontakt";
+
+        public static string GroupEmploymentHistoryText => "Historia zatrudnienia";
+
+        public static string GroupEmployeeWorkNormsText => "Normy pracy";
+
+        public static string GroupRemoteManagementText => "Zdalne zarządzanie";
+
+        public static string GroupDescriptionText => "Opis";
+
+        public static string GroupEmployeeCalendarsText => "Kalendarze";
+
+        public static string GroupManagersText => "Przełożeni";
+
+        public static string GroupSubordinatesText => "Podwładni";
+
+        public static string DateNullText => "(brak)";
+    }
+}
