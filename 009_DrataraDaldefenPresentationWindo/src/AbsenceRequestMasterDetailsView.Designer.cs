@@ -98,10 +98,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // AbsenceRequestEmployeeAbsenceAssignedListControl
             // 
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.AddButtonCaption = "Add";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.AddButtonCaption = "Dodaj";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.AddButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.AssignButtonCaption = "Assign";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.AssignButtonCaption = "Przypisz";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.AssignButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.AssignButtonGlyph = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.AssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -111,7 +111,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.EventsHandler = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.GridColumnDescriptionCaption = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.GridColumnNameCaption = null;
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.HelpButtonCaption = "Help";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.HelpButtonCaption = "Pomoc";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.HelpButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.HelpButtonGlyph = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -120,20 +120,20 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.Location = new System.Drawing.Point(8, 369);
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.Name = "AbsenceRequestEmployeeAbsenceAssignedListControl";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.ObjectCode = ((short)(0));
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.RefreshButtonCaption = "Refresh";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.RefreshButtonCaption = "Odśwież";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.RefreshButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.RefreshButtonGlyph = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.RemoveAssignButtonCaption = "Remove";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.RemoveAssignButtonCaption = "Usuń przypisanie";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.RemoveAssignButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.RemoveAssignButtonGlyph = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.RemoveAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.ReportButtonCaption = "Report";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.ReportButtonCaption = "Raport";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.ReportButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.ReportButtonGlyph = null;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.SelecedObjectName = null;
-            this.AbsenceRequestEmployeeAbsenceAssignedListControl.SelectAllAssignButtonCaption = "Select All";
+            this.AbsenceRequestEmployeeAbsenceAssignedListControl.SelectAllAssignButtonCaption = "Zaznacz wszystko";
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.SelectAllAssignButtonEnabled = true;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.SelectAllAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestEmployeeAbsenceAssignedListControl.SelectedObjectId = 0;
@@ -149,24 +149,24 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestCalendarDetailsControl.ButtonShowHideEmployeeCalendarDaysText = null;
             this.AbsenceRequestCalendarDetailsControl.Caption = null;
             this.controlIdExtender.SetControlId(this.AbsenceRequestCalendarDetailsControl, null);
-            this.AbsenceRequestCalendarDetailsControl.DeleteButtonCaption = "Delete";
+            this.AbsenceRequestCalendarDetailsControl.DeleteButtonCaption = "Usuń";
             this.AbsenceRequestCalendarDetailsControl.DeleteButtonGlyph = null;
             this.AbsenceRequestCalendarDetailsControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.AbsenceRequestCalendarDetailsControl.EditButtonCaption = "Edit";
+            this.AbsenceRequestCalendarDetailsControl.EditButtonCaption = "Edytuj";
             this.AbsenceRequestCalendarDetailsControl.EditButtonGlyph = null;
             this.AbsenceRequestCalendarDetailsControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.AbsenceRequestCalendarDetailsControl.EventsHandler = null;
-            this.AbsenceRequestCalendarDetailsControl.HelpButtonCaption = "Report";
+            this.AbsenceRequestCalendarDetailsControl.HelpButtonCaption = "Pomoc";
             this.AbsenceRequestCalendarDetailsControl.HelpButtonGlyph = null;
             this.AbsenceRequestCalendarDetailsControl.Identifier = null;
             this.AbsenceRequestCalendarDetailsControl.Image = null;
             this.AbsenceRequestCalendarDetailsControl.Location = new System.Drawing.Point(1006, 59);
             this.AbsenceRequestCalendarDetailsControl.Margin = new System.Windows.Forms.Padding(0);
             this.AbsenceRequestCalendarDetailsControl.Name = "AbsenceRequestCalendarDetailsControl";
-            this.AbsenceRequestCalendarDetailsControl.PrintButtonCaption = "Report";
+            this.AbsenceRequestCalendarDetailsControl.PrintButtonCaption = "Raport";
             this.AbsenceRequestCalendarDetailsControl.PrintButtonGlyph = null;
             this.AbsenceRequestCalendarDetailsControl.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.AbsenceRequestCalendarDetailsControl.RefreshButtonCaption = "Refresh";
+            this.AbsenceRequestCalendarDetailsControl.RefreshButtonCaption = "Odśwież";
             this.AbsenceRequestCalendarDetailsControl.RefreshButtonGlyph = null;
             this.AbsenceRequestCalendarDetailsControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.AbsenceRequestCalendarDetailsControl.Size = new System.Drawing.Size(257, 231);
@@ -177,14 +177,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestDetailControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.AbsenceRequestDetailControl.Caption = null;
             this.controlIdExtender.SetControlId(this.AbsenceRequestDetailControl, null);
-            this.AbsenceRequestDetailControl.DeleteButtonCaption = "Delete";
+            this.AbsenceRequestDetailControl.DeleteButtonCaption = "Usuń";
             this.AbsenceRequestDetailControl.DeleteButtonGlyph = null;
             this.AbsenceRequestDetailControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.AbsenceRequestDetailControl.EditButtonCaption = "Edit";
+            this.AbsenceRequestDetailControl.EditButtonCaption = "Edytuj";
             this.AbsenceRequestDetailControl.EditButtonGlyph = null;
             this.AbsenceRequestDetailControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestDetailControl.EventsHandler = null;
-            this.AbsenceRequestDetailControl.HelpButtonCaption = "Report";
+            this.AbsenceRequestDetailControl.HelpButtonCaption = "Pomoc";
             this.AbsenceRequestDetailControl.HelpButtonGlyph = null;
             this.AbsenceRequestDetailControl.Identifier = null;
             this.AbsenceRequestDetailControl.Image = null;
@@ -192,10 +192,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestDetailControl.Margin = new System.Windows.Forms.Padding(0);
             this.AbsenceRequestDetailControl.Name = "AbsenceRequestDetailControl";
             this.AbsenceRequestDetailControl.Padding = new System.Windows.Forms.Padding(2);
-            this.AbsenceRequestDetailControl.PrintButtonCaption = "Report";
+            this.AbsenceRequestDetailControl.PrintButtonCaption = "Raport";
             this.AbsenceRequestDetailControl.PrintButtonGlyph = null;
             this.AbsenceRequestDetailControl.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.AbsenceRequestDetailControl.RefreshButtonCaption = "Refresh";
+            this.AbsenceRequestDetailControl.RefreshButtonCaption = "Odśwież";
             this.AbsenceRequestDetailControl.RefreshButtonGlyph = null;
             this.AbsenceRequestDetailControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestDetailControl.Size = new System.Drawing.Size(1264, 323);
@@ -203,14 +203,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // AbsenceRequestListControl
             // 
-            this.AbsenceRequestListControl.AddButtonCaption = "Add";
+            this.AbsenceRequestListControl.AddButtonCaption = "Dodaj";
             this.AbsenceRequestListControl.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestListControl.Caption = null;
             this.controlIdExtender.SetControlId(this.AbsenceRequestListControl, null);
             this.AbsenceRequestListControl.CustomizeColumnsText = null;
-            this.AbsenceRequestListControl.DeleteButtonCaption = "Delete";
+            this.AbsenceRequestListControl.DeleteButtonCaption = "Usuń";
             this.AbsenceRequestListControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.AbsenceRequestListControl.EditButtonCaption = "Edit";
+            this.AbsenceRequestListControl.EditButtonCaption = "Edytuj";
             this.AbsenceRequestListControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestListControl.EventsHandler = null;
             this.AbsenceRequestListControl.GridColumnCommentCaption = null;
@@ -218,7 +218,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestListControl.GridColumnNameCaption = null;
             this.AbsenceRequestListControl.GridColumnStatusCaption = null;
             this.AbsenceRequestListControl.GridColumnWhoCaption = null;
-            this.AbsenceRequestListControl.HelpButtonCaption = "Help";
+            this.AbsenceRequestListControl.HelpButtonCaption = "Pomoc";
             this.AbsenceRequestListControl.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestListControl.Identifier = null;
             this.AbsenceRequestListControl.Image = null;
@@ -226,13 +226,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.AbsenceRequestListControl.Name = "AbsenceRequestListControl";
             this.AbsenceRequestListControl.ObjectCode = ((short)(0));
             this.AbsenceRequestListControl.Padding = new System.Windows.Forms.Padding(2);
-            this.AbsenceRequestListControl.RefreshButtonCaption = "Refresh";
+            this.AbsenceRequestListControl.RefreshButtonCaption = "Odśwież";
             this.AbsenceRequestListControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.AbsenceRequestListControl.ReportButtonCaption = "Report";
+            this.AbsenceRequestListControl.ReportButtonCaption = "Raport";
             this.AbsenceRequestListControl.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestListControl.SearchText = null;
             this.AbsenceRequestListControl.SelecedObjectName = null;
-            this.AbsenceRequestListControl.SelectAllButtonCaption = "Select All";
+            this.AbsenceRequestListControl.SelectAllButtonCaption = "Zaznacz wszystko";
             this.AbsenceRequestListControl.SelectAllButtonEnabled = true;
             this.AbsenceRequestListControl.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.AbsenceRequestListControl.SelectedObjectChildViewType = null;

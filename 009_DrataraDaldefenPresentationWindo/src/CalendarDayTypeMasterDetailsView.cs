@@ -249,13 +249,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // calendarDayTypeHoursAtWorkListView
             // 
-            this.calendarDayTypeHoursAtWorkListView.AddButtonCaption = "Add";
+            this.calendarDayTypeHoursAtWorkListView.AddButtonCaption = "Dodaj";
             this.calendarDayTypeHoursAtWorkListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeHoursAtWorkListView.Caption = null;
             this.controlIdExtender.SetControlId(this.calendarDayTypeHoursAtWorkListView, null);
-            this.calendarDayTypeHoursAtWorkListView.DeleteButtonCaption = "Delete";
+            this.calendarDayTypeHoursAtWorkListView.DeleteButtonCaption = "Usuń";
             this.calendarDayTypeHoursAtWorkListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.calendarDayTypeHoursAtWorkListView.EditButtonCaption = "Edit";
+            this.calendarDayTypeHoursAtWorkListView.EditButtonCaption = "Edytuj";
             this.calendarDayTypeHoursAtWorkListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeHoursAtWorkListView.EventsHandler = null;
             this.calendarDayTypeHoursAtWorkListView.GridColumnAttendanceTypeCaption = null;
@@ -264,7 +264,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.calendarDayTypeHoursAtWorkListView.GridColumnMinCaption = null;
             this.calendarDayTypeHoursAtWorkListView.GridColumnNameCaption = null;
             this.calendarDayTypeHoursAtWorkListView.GridColumnNotCountWhenAboveMaxCaption = null;
-            this.calendarDayTypeHoursAtWorkListView.HelpButtonCaption = "Help";
+            this.calendarDayTypeHoursAtWorkListView.HelpButtonCaption = "Pomoc";
             this.calendarDayTypeHoursAtWorkListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeHoursAtWorkListView.Identifier = null;
             this.calendarDayTypeHoursAtWorkListView.Image = null;
@@ -272,9 +272,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.calendarDayTypeHoursAtWorkListView.Name = "calendarDayTypeHoursAtWorkListView";
             this.calendarDayTypeHoursAtWorkListView.ObjectCode = ((short)(0));
             this.calendarDayTypeHoursAtWorkListView.Padding = new System.Windows.Forms.Padding(2);
-            this.calendarDayTypeHoursAtWorkListView.RefreshButtonCaption = "Refresh";
+            this.calendarDayTypeHoursAtWorkListView.RefreshButtonCaption = "Odśwież";
             this.calendarDayTypeHoursAtWorkListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.calendarDayTypeHoursAtWorkListView.ReportButtonCaption = "Report";
+            this.calendarDayTypeHoursAtWorkListView.ReportButtonCaption = "Raport";
             this.calendarDayTypeHoursAtWorkListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeHoursAtWorkListView.SearchText = null;
             this.calendarDayTypeHoursAtWorkListView.SelecedObjectName = null;
@@ -289,13 +289,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // calendarDayTypeOvertimeListView
             // 
-            this.calendarDayTypeOvertimeListView.AddButtonCaption = "Add";
+            this.calendarDayTypeOvertimeListView.AddButtonCaption = "Dodaj";
             this.calendarDayTypeOvertimeListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeOvertimeListView.Caption = null;
             this.controlIdExtender.SetControlId(this.calendarDayTypeOvertimeListView, null);
-            this.calendarDayTypeOvertimeListView.DeleteButtonCaption = "Delete";
+            this.calendarDayTypeOvertimeListView.DeleteButtonCaption = "Usuń";
             this.calendarDayTypeOvertimeListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.calendarDayTypeOvertimeListView.EditButtonCaption = "Edit";
+            this.calendarDayTypeOvertimeListView.EditButtonCaption = "Edytuj";
             this.calendarDayTypeOvertimeListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeOvertimeListView.EventsHandler = null;
             this.calendarDayTypeOvertimeListView.GridColumnAttendanceTypeCaption = null;
@@ -304,7 +304,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.calendarDayTypeOvertimeListView.GridColumnNameCaption = null;
             this.calendarDayTypeOvertimeListView.GridColumnOvertimeCountTypeCaption = null;
             this.calendarDayTypeOvertimeListView.GridColumnToCaption = null;
-            this.calendarDayTypeOvertimeListView.HelpButtonCaption = "Help";
+            this.calendarDayTypeOvertimeListView.HelpButtonCaption = "Pomoc";
             this.calendarDayTypeOvertimeListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeOvertimeListView.Identifier = null;
             this.calendarDayTypeOvertimeListView.Image = null;
@@ -313,9 +313,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.calendarDayTypeOvertimeListView.NullValueText = null;
             this.calendarDayTypeOvertimeListView.ObjectCode = ((short)(0));
             this.calendarDayTypeOvertimeListView.Padding = new System.Windows.Forms.Padding(2);
-            this.calendarDayTypeOvertimeListView.RefreshButtonCaption = "Refresh";
+            this.calendarDayTypeOvertimeListView.RefreshButtonCaption = "Odśwież";
             this.calendarDayTypeOvertimeListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.calendarDayTypeOvertimeListView.ReportButtonCaption = "Report";
+            this.calendarDayTypeOvertimeListView.ReportButtonCaption = "Raport";
             this.calendarDayTypeOvertimeListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeOvertimeListView.SearchText = null;
             this.calendarDayTypeOvertimeListView.SelecedObjectName = null;
@@ -330,13 +330,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // calendarDayTypeBreakListView
             // 
-            this.calendarDayTypeBreakListView.AddButtonCaption = "Add";
+            this.calendarDayTypeBreakListView.AddButtonCaption = "Dodaj";
             this.calendarDayTypeBreakListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeBreakListView.Caption = null;
             this.controlIdExtender.SetControlId(this.calendarDayTypeBreakListView, null);
-            this.calendarDayTypeBreakListView.DeleteButtonCaption = "Delete";
+            this.calendarDayTypeBreakListView.DeleteButtonCaption = "Usuń";
             this.calendarDayTypeBreakListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.calendarDayTypeBreakListView.EditButtonCaption = "Edit";
+            this.calendarDayTypeBreakListView.EditButtonCaption = "Edytuj";
             this.calendarDayTypeBreakListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeBreakListView.EventsHandler = null;
             this.calendarDayTypeBreakListView.GridColumnAttendanceTypeCaption = null;
@@ -344,7 +344,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.calendarDayTypeBreakListView.GridColumnFromCaption = null;
             this.calendarDayTypeBreakListView.GridColumnNameCaption = null;
             this.calendarDayTypeBreakListView.GridColumnToCaption = null;
-            this.calendarDayTypeBreakListView.HelpButtonCaption = "Help";
+            this.calendarDayTypeBreakListView.HelpButtonCaption = "Pomoc";
             this.calendarDayTypeBreakListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeBreakListView.Identifier = null;
             this.calendarDayTypeBreakListView.Image = null;
@@ -352,9 +352,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.calendarDayTypeBreakListView.Name = "calendarDayTypeBreakListView";
             this.calendarDayTypeBreakListView.ObjectCode = ((short)(0));
             this.calendarDayTypeBreakListView.Padding = new System.Windows.Forms.Padding(2);
-            this.calendarDayTypeBreakListView.RefreshButtonCaption = "Refresh";
+            this.calendarDayTypeBreakListView.RefreshButtonCaption = "Odśwież";
             this.calendarDayTypeBreakListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.calendarDayTypeBreakListView.ReportButtonCaption = "Report";
+            this.calendarDayTypeBreakListView.ReportButtonCaption = "Raport";
             this.calendarDayTypeBreakListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.calendarDayTypeBreakListView.SearchText = null;
             this.calendarDayTypeBreakListView.SelecedObjectName = null;
@@ -372,24 +372,24 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.CalendarDayTypeDetailControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.CalendarDayTypeDetailControl.Caption = null;
             this.controlIdExtender.SetControlId(this.CalendarDayTypeDetailControl, null);
-            this.CalendarDayTypeDetailControl.DeleteButtonCaption = "Delete";
+            this.CalendarDayTypeDetailControl.DeleteButtonCaption = "Usuń";
             this.CalendarDayTypeDetailControl.DeleteButtonGlyph = ((System.Drawing.Image)(resources.GetObject("CalendarDayTypeDetailControl.DeleteButtonGlyph")));
             this.CalendarDayTypeDetailControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.CalendarDayTypeDetailControl.EditButtonCaption = "Edit";
+            this.CalendarDayTypeDetailControl.EditButtonCaption = "Edytuj";
             this.CalendarDayTypeDetailControl.EditButtonGlyph = ((System.Drawing.Image)(resources.GetObject("CalendarDayTypeDetailControl.EditButtonGlyph")));
             this.CalendarDayTypeDetailControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarDayTypeDetailControl.EventsHandler = null;
-            this.CalendarDayTypeDetailControl.HelpButtonCaption = "Report";
+            this.CalendarDayTypeDetailControl.HelpButtonCaption = "Pomoc";
             this.CalendarDayTypeDetailControl.HelpButtonGlyph = ((System.Drawing.Image)(resources.GetObject("CalendarDayTypeDetailControl.HelpButtonGlyph")));
             this.CalendarDayTypeDetailControl.Identifier = null;
             this.CalendarDayTypeDetailControl.Image = null;
             this.CalendarDayTypeDetailControl.Location = new System.Drawing.Point(8, 411);
             this.CalendarDayTypeDetailControl.Name = "CalendarDayTypeDetailControl";
             this.CalendarDayTypeDetailControl.Padding = new System.Windows.Forms.Padding(2);
-            this.CalendarDayTypeDetailControl.PrintButtonCaption = "Report";
+            this.CalendarDayTypeDetailControl.PrintButtonCaption = "Raport";
             this.CalendarDayTypeDetailControl.PrintButtonGlyph = ((System.Drawing.Image)(resources.GetObject("CalendarDayTypeDetailControl.PrintButtonGlyph")));
             this.CalendarDayTypeDetailControl.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.CalendarDayTypeDetailControl.RefreshButtonCaption = "Refresh";
+            this.CalendarDayTypeDetailControl.RefreshButtonCaption = "Odśwież";
             this.CalendarDayTypeDetailControl.RefreshButtonGlyph = ((System.Drawing.Image)(resources.GetObject("CalendarDayTypeDetailControl.RefreshButtonGlyph")));
             this.CalendarDayTypeDetailControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarDayTypeDetailControl.Size = new System.Drawing.Size(1264, 281);
@@ -397,13 +397,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // CalendarDayTypeListControl
             // 
-            this.CalendarDayTypeListControl.AddButtonCaption = "Add";
+            this.CalendarDayTypeListControl.AddButtonCaption = "Dodaj";
             this.CalendarDayTypeListControl.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarDayTypeListControl.Caption = null;
             this.controlIdExtender.SetControlId(this.CalendarDayTypeListControl, null);
-            this.CalendarDayTypeListControl.DeleteButtonCaption = "Delete";
+            this.CalendarDayTypeListControl.DeleteButtonCaption = "Usuń";
             this.CalendarDayTypeListControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.CalendarDayTypeListControl.EditButtonCaption = "Edit";
+            this.CalendarDayTypeListControl.EditButtonCaption = "Edytuj";
             this.CalendarDayTypeListControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarDayTypeListControl.EventsHandler = null;
             this.CalendarDayTypeListControl.GridColumnCodeCaption = null;
@@ -415,7 +415,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.CalendarDayTypeListControl.GridColumnOvertimeCalcTypeCaption = null;
             this.CalendarDayTypeListControl.GridColumnTypeCaption = null;
             this.CalendarDayTypeListControl.GridColumnWorkTimeTypeCaption = null;
-            this.CalendarDayTypeListControl.HelpButtonCaption = "Help";
+            this.CalendarDayTypeListControl.HelpButtonCaption = "Pomoc";
             this.CalendarDayTypeListControl.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarDayTypeListControl.Identifier = null;
             this.CalendarDayTypeListControl.Image = null;
@@ -424,9 +424,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.CalendarDayTypeListControl.NullValueText = null;
             this.CalendarDayTypeListControl.ObjectCode = ((short)(0));
             this.CalendarDayTypeListControl.Padding = new System.Windows.Forms.Padding(2);
-            this.CalendarDayTypeListControl.RefreshButtonCaption = "Refresh";
+            this.CalendarDayTypeListControl.RefreshButtonCaption = "Odśwież";
             this.CalendarDayTypeListControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.CalendarDayTypeListControl.ReportButtonCaption = "Report";
+            this.CalendarDayTypeListControl.ReportButtonCaption = "Raport";
             this.CalendarDayTypeListControl.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarDayTypeListControl.SearchText = null;
             this.CalendarDayTypeListControl.SelecedObjectName = null;

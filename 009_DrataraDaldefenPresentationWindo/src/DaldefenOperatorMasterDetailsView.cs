@@ -315,10 +315,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // operatorRoleAssignedListView
             // 
-            operatorRoleAssignedListView.AddButtonCaption = "Add";
+            operatorRoleAssignedListView.AddButtonCaption = "Dodaj";
             operatorRoleAssignedListView.AddButtonEnabled = true;
             operatorRoleAssignedListView.AddButtonVisibility = BarItemVisibility.Never;
-            operatorRoleAssignedListView.AssignButtonCaption = "Assign";
+            operatorRoleAssignedListView.AssignButtonCaption = "Przypisz";
             operatorRoleAssignedListView.AssignButtonEnabled = true;
             operatorRoleAssignedListView.AssignButtonGlyph = null;
             operatorRoleAssignedListView.AssignButtonVisibility = BarItemVisibility.Always;
@@ -328,7 +328,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             operatorRoleAssignedListView.EventsHandler = null;
             operatorRoleAssignedListView.GridColumnDescriptionCaption = null;
             operatorRoleAssignedListView.GridColumnNameCaption = null;
-            operatorRoleAssignedListView.HelpButtonCaption = "Help";
+            operatorRoleAssignedListView.HelpButtonCaption = "Pomoc";
             operatorRoleAssignedListView.HelpButtonEnabled = true;
             operatorRoleAssignedListView.HelpButtonGlyph = null;
             operatorRoleAssignedListView.HelpButtonVisibility = BarItemVisibility.Always;
@@ -338,20 +338,20 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             operatorRoleAssignedListView.Name = "operatorRoleAssignedListView";
             operatorRoleAssignedListView.ObjectCode = 0;
             operatorRoleAssignedListView.Padding = new System.Windows.Forms.Padding(2);
-            operatorRoleAssignedListView.RefreshButtonCaption = "Refresh";
+            operatorRoleAssignedListView.RefreshButtonCaption = "Odśwież";
             operatorRoleAssignedListView.RefreshButtonEnabled = true;
             operatorRoleAssignedListView.RefreshButtonGlyph = null;
             operatorRoleAssignedListView.RefreshButtonVisibility = BarItemVisibility.Always;
-            operatorRoleAssignedListView.RemoveAssignButtonCaption = "Remove";
+            operatorRoleAssignedListView.RemoveAssignButtonCaption = "Usuń przypisanie";
             operatorRoleAssignedListView.RemoveAssignButtonEnabled = true;
             operatorRoleAssignedListView.RemoveAssignButtonGlyph = null;
             operatorRoleAssignedListView.RemoveAssignButtonVisibility = BarItemVisibility.Always;
-            operatorRoleAssignedListView.ReportButtonCaption = "Report";
+            operatorRoleAssignedListView.ReportButtonCaption = "Raport";
             operatorRoleAssignedListView.ReportButtonEnabled = true;
             operatorRoleAssignedListView.ReportButtonGlyph = null;
             operatorRoleAssignedListView.ReportButtonVisibility = BarItemVisibility.Always;
             operatorRoleAssignedListView.SelecedObjectName = null;
-            operatorRoleAssignedListView.SelectAllAssignButtonCaption = "Remove All";
+            operatorRoleAssignedListView.SelectAllAssignButtonCaption = "Usuń wszystkie przypisania";
             operatorRoleAssignedListView.SelectAllAssignButtonEnabled = true;
             operatorRoleAssignedListView.SelectAllAssignButtonVisibility = BarItemVisibility.Always;
             operatorRoleAssignedListView.SelectedObjectId = 0;
@@ -465,7 +465,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             operatorListView._organizationsRepositoryItem = repositoryItemLookUpEdit1;
             operatorListView._scopesRepositoryItem = repositoryItemImageComboBox1;
-            operatorListView.AddButtonCaption = "Add";
+            operatorListView.AddButtonCaption = "Dodaj";
             operatorListView.AddButtonVisibility = BarItemVisibility.Always;
             operatorListView.ButtonAddSerialText = null;
             operatorListView.ButtonBlockOrUnblockText = null;
@@ -474,9 +474,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             operatorListView.Caption = null;
             controlIdExtender.SetControlId(operatorListView, null);
             operatorListView.CustomizeColumnsText = null;
-            operatorListView.DeleteButtonCaption = "Delete";
+            operatorListView.DeleteButtonCaption = "Usuń";
             operatorListView.DeleteButtonVisibility = BarItemVisibility.Always;
-            operatorListView.EditButtonCaption = "Edit";
+            operatorListView.EditButtonCaption = "Edytuj";
             operatorListView.EditButtonVisibility = BarItemVisibility.Always;
             operatorListView.EventsHandler = null;
             operatorListView.GridColumnBlockedCaption = null;
@@ -488,7 +488,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             operatorListView.GridColumnOrganizationCaption = null;
             operatorListView.GridColumnPhoneCaption = null;
             operatorListView.GridColumnScopeCaption = null;
-            operatorListView.HelpButtonCaption = "Help";
+            operatorListView.HelpButtonCaption = "Pomoc";
             operatorListView.HelpButtonVisibility = BarItemVisibility.Always;
             operatorListView.Identifier = null;
             operatorListView.Image = null;
@@ -496,13 +496,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             operatorListView.Name = "operatorListView";
             operatorListView.ObjectCode = 0;
             operatorListView.Padding = new System.Windows.Forms.Padding(2);
-            operatorListView.RefreshButtonCaption = "Refresh";
+            operatorListView.RefreshButtonCaption = "Odśwież";
             operatorListView.RefreshButtonVisibility = BarItemVisibility.Always;
-            operatorListView.ReportButtonCaption = "Report";
+            operatorListView.ReportButtonCaption = "Raport";
             operatorListView.ReportButtonVisibility = BarItemVisibility.Always;
             operatorListView.SearchText = null;
             operatorListView.SelecedObjectName = null;
-            operatorListView.SelectAllButtonCaption = "Delete All";
+            operatorListView.SelectAllButtonCaption = "Usuń wszystko";
             operatorListView.SelectAllButtonEnabled = true;
             operatorListView.SelectAllButtonVisibility = BarItemVisibility.Always;
             operatorListView.SelectedObjectChildViewType = null;
@@ -519,14 +519,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             operatorDetailsView.Caption = null;
             controlIdExtender.SetControlId(operatorDetailsView, null);
-            operatorDetailsView.DeleteButtonCaption = "Delete";
+            operatorDetailsView.DeleteButtonCaption = "Usuń";
             operatorDetailsView.DeleteButtonGlyph = null;
             operatorDetailsView.DeleteButtonVisibility = BarItemVisibility.Always;
-            operatorDetailsView.EditButtonCaption = "Edit";
+            operatorDetailsView.EditButtonCaption = "Edytuj";
             operatorDetailsView.EditButtonGlyph = null;
             operatorDetailsView.EditButtonVisibility = BarItemVisibility.Always;
             operatorDetailsView.EventsHandler = null;
-            operatorDetailsView.HelpButtonCaption = "Report";
+            operatorDetailsView.HelpButtonCaption = "Pomoc";
             operatorDetailsView.HelpButtonGlyph = null;
             operatorDetailsView.Identifier = null;
             operatorDetailsView.Image = null;
@@ -534,10 +534,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             operatorDetailsView.Margin = new System.Windows.Forms.Padding(0);
             operatorDetailsView.Name = "operatorDetailsView";
             operatorDetailsView.Padding = new System.Windows.Forms.Padding(2);
-            operatorDetailsView.PrintButtonCaption = "Report";
+            operatorDetailsView.PrintButtonCaption = "Raport";
             operatorDetailsView.PrintButtonGlyph = null;
             operatorDetailsView.PrintButtonVisibility = BarItemVisibility.Always;
-            operatorDetailsView.RefreshButtonCaption = "Refresh";
+            operatorDetailsView.RefreshButtonCaption = "Odśwież";
             operatorDetailsView.RefreshButtonGlyph = null;
             operatorDetailsView.RefreshButtonVisibility = BarItemVisibility.Always;
             operatorDetailsView.Size = new System.Drawing.Size(1264, 294);

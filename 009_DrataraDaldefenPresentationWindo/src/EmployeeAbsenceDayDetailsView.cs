@@ -2288,13 +2288,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // EventLogEntryListControl
             // 
-            this.EventLogEntryListControl.AddButtonCaption = "Add";
+            this.EventLogEntryListControl.AddButtonCaption = "Dodaj";
             this.EventLogEntryListControl.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.EventLogEntryListControl.Caption = null;
             this.controlIdExtender.SetControlId(this.EventLogEntryListControl, null);
-            this.EventLogEntryListControl.DeleteButtonCaption = "Delete";
+            this.EventLogEntryListControl.DeleteButtonCaption = "Usuń";
             this.EventLogEntryListControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.EventLogEntryListControl.EditButtonCaption = "Edit";
+            this.EventLogEntryListControl.EditButtonCaption = "Edytuj";
             this.EventLogEntryListControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.EventLogEntryListControl.EventsHandler = null;
             this.EventLogEntryListControl.GridColumnDescriptionCaption = null;
@@ -2311,7 +2311,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.EventLogEntryListControl.GridColumnLoggedOnCaption = null;
             this.EventLogEntryListControl.GridColumnNameCaption = null;
             this.EventLogEntryListControl.GridColumnTerminalCaption = null;
-            this.EventLogEntryListControl.HelpButtonCaption = "Help";
+            this.EventLogEntryListControl.HelpButtonCaption = "Pomoc";
             this.EventLogEntryListControl.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.EventLogEntryListControl.Identifier = null;
             this.EventLogEntryListControl.Image = null;
@@ -2319,9 +2319,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.EventLogEntryListControl.Name = "EventLogEntryListControl";
             this.EventLogEntryListControl.ObjectCode = ((short)(0));
             this.EventLogEntryListControl.Padding = new System.Windows.Forms.Padding(2);
-            this.EventLogEntryListControl.RefreshButtonCaption = "Refresh";
+            this.EventLogEntryListControl.RefreshButtonCaption = "Odśwież";
             this.EventLogEntryListControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.EventLogEntryListControl.ReportButtonCaption = "Report";
+            this.EventLogEntryListControl.ReportButtonCaption = "Raport";
             this.EventLogEntryListControl.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.EventLogEntryListControl.SearchText = null;
             this.EventLogEntryListControl.SelecedObjectName = null;
@@ -2366,23 +2366,23 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.eventLogEntryDetailsView1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.eventLogEntryDetailsView1.Caption = null;
             this.controlIdExtender.SetControlId(this.eventLogEntryDetailsView1, null);
-            this.eventLogEntryDetailsView1.DeleteButtonCaption = "Delete";
+            this.eventLogEntryDetailsView1.DeleteButtonCaption = "Usuń";
             this.eventLogEntryDetailsView1.DeleteButtonGlyph = null;
             this.eventLogEntryDetailsView1.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.eventLogEntryDetailsView1.EditButtonCaption = "Edit";
+            this.eventLogEntryDetailsView1.EditButtonCaption = "Edytuj";
             this.eventLogEntryDetailsView1.EditButtonGlyph = null;
             this.eventLogEntryDetailsView1.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.eventLogEntryDetailsView1.EventsHandler = null;
-            this.eventLogEntryDetailsView1.HelpButtonCaption = "Report";
+            this.eventLogEntryDetailsView1.HelpButtonCaption = "Pomoc";
             this.eventLogEntryDetailsView1.HelpButtonGlyph = null;
             this.eventLogEntryDetailsView1.Identifier = null;
             this.eventLogEntryDetailsView1.Image = null;
             this.eventLogEntryDetailsView1.Location = new System.Drawing.Point(12, 451);
             this.eventLogEntryDetailsView1.Name = "eventLogEntryDetailsView1";
-            this.eventLogEntryDetailsView1.PrintButtonCaption = "Report";
+            this.eventLogEntryDetailsView1.PrintButtonCaption = "Raport";
             this.eventLogEntryDetailsView1.PrintButtonGlyph = null;
             this.eventLogEntryDetailsView1.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.eventLogEntryDetailsView1.RefreshButtonCaption = "Refresh";
+            this.eventLogEntryDetailsView1.RefreshButtonCaption = "Odśwież";
             this.eventLogEntryDetailsView1.RefreshButtonGlyph = null;
             this.eventLogEntryDetailsView1.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.eventLogEntryDetailsView1.Size = new System.Drawing.Size(1012, 337);

@@ -296,10 +296,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeSubordinateAssignedListView
             // 
-            this.employeeSubordinateAssignedListView.AddButtonCaption = "Add";
+            this.employeeSubordinateAssignedListView.AddButtonCaption = "Dodaj";
             this.employeeSubordinateAssignedListView.AddButtonEnabled = true;
             this.employeeSubordinateAssignedListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.employeeSubordinateAssignedListView.AssignButtonCaption = "Assign";
+            this.employeeSubordinateAssignedListView.AssignButtonCaption = "Przypisz";
             this.employeeSubordinateAssignedListView.AssignButtonEnabled = true;
             this.employeeSubordinateAssignedListView.AssignButtonGlyph = null;
             this.employeeSubordinateAssignedListView.AssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -313,7 +313,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeSubordinateAssignedListView.GridColumnGroupNameCaption = null;
             this.employeeSubordinateAssignedListView.GridColumnLastNameCaption = null;
             this.employeeSubordinateAssignedListView.GridColumnNameCaption = null;
-            this.employeeSubordinateAssignedListView.HelpButtonCaption = "Help";
+            this.employeeSubordinateAssignedListView.HelpButtonCaption = "Pomoc";
             this.employeeSubordinateAssignedListView.HelpButtonEnabled = true;
             this.employeeSubordinateAssignedListView.HelpButtonGlyph = null;
             this.employeeSubordinateAssignedListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -324,20 +324,20 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeSubordinateAssignedListView.MasterEmployeeId = 0;
             this.employeeSubordinateAssignedListView.Name = "employeeSubordinateAssignedListView";
             this.employeeSubordinateAssignedListView.ObjectCode = 0;
-            this.employeeSubordinateAssignedListView.RefreshButtonCaption = "Refresh";
+            this.employeeSubordinateAssignedListView.RefreshButtonCaption = "Odśwież";
             this.employeeSubordinateAssignedListView.RefreshButtonEnabled = true;
             this.employeeSubordinateAssignedListView.RefreshButtonGlyph = null;
             this.employeeSubordinateAssignedListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeSubordinateAssignedListView.RemoveAssignButtonCaption = "Remove";
+            this.employeeSubordinateAssignedListView.RemoveAssignButtonCaption = "Usuń przypisanie";
             this.employeeSubordinateAssignedListView.RemoveAssignButtonEnabled = true;
             this.employeeSubordinateAssignedListView.RemoveAssignButtonGlyph = null;
             this.employeeSubordinateAssignedListView.RemoveAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeSubordinateAssignedListView.ReportButtonCaption = "Report";
+            this.employeeSubordinateAssignedListView.ReportButtonCaption = "Raport";
             this.employeeSubordinateAssignedListView.ReportButtonEnabled = true;
             this.employeeSubordinateAssignedListView.ReportButtonGlyph = null;
             this.employeeSubordinateAssignedListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeSubordinateAssignedListView.SelecedObjectName = null;
-            this.employeeSubordinateAssignedListView.SelectAllAssignButtonCaption = "Select All";
+            this.employeeSubordinateAssignedListView.SelectAllAssignButtonCaption = "Zaznacz wszystko";
             this.employeeSubordinateAssignedListView.SelectAllAssignButtonEnabled = true;
             this.employeeSubordinateAssignedListView.SelectAllAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeSubordinateAssignedListView.SelectedObjectId = 0;
@@ -351,10 +351,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeManagerAssignedListView
             // 
-            this.employeeManagerAssignedListView.AddButtonCaption = "Add";
+            this.employeeManagerAssignedListView.AddButtonCaption = "Dodaj";
             this.employeeManagerAssignedListView.AddButtonEnabled = true;
             this.employeeManagerAssignedListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            this.employeeManagerAssignedListView.AssignButtonCaption = "Assign";
+            this.employeeManagerAssignedListView.AssignButtonCaption = "Przypisz";
             this.employeeManagerAssignedListView.AssignButtonEnabled = true;
             this.employeeManagerAssignedListView.AssignButtonGlyph = null;
             this.employeeManagerAssignedListView.AssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -368,7 +368,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeManagerAssignedListView.GridColumnGroupNameCaption = null;
             this.employeeManagerAssignedListView.GridColumnLastNameCaption = null;
             this.employeeManagerAssignedListView.GridColumnNameCaption = null;
-            this.employeeManagerAssignedListView.HelpButtonCaption = "Help";
+            this.employeeManagerAssignedListView.HelpButtonCaption = "Pomoc";
             this.employeeManagerAssignedListView.HelpButtonEnabled = true;
             this.employeeManagerAssignedListView.HelpButtonGlyph = null;
             this.employeeManagerAssignedListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -379,20 +379,20 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeManagerAssignedListView.MasterEmployeeId = 0;
             this.employeeManagerAssignedListView.Name = "employeeManagerAssignedListView";
             this.employeeManagerAssignedListView.ObjectCode = 0;
-            this.employeeManagerAssignedListView.RefreshButtonCaption = "Refresh";
+            this.employeeManagerAssignedListView.RefreshButtonCaption = "Odśwież";
             this.employeeManagerAssignedListView.RefreshButtonEnabled = true;
             this.employeeManagerAssignedListView.RefreshButtonGlyph = null;
             this.employeeManagerAssignedListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeManagerAssignedListView.RemoveAssignButtonCaption = "Remove";
+            this.employeeManagerAssignedListView.RemoveAssignButtonCaption = "Usuń przypisanie";
             this.employeeManagerAssignedListView.RemoveAssignButtonEnabled = true;
             this.employeeManagerAssignedListView.RemoveAssignButtonGlyph = null;
             this.employeeManagerAssignedListView.RemoveAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeManagerAssignedListView.ReportButtonCaption = "Report";
+            this.employeeManagerAssignedListView.ReportButtonCaption = "Raport";
             this.employeeManagerAssignedListView.ReportButtonEnabled = true;
             this.employeeManagerAssignedListView.ReportButtonGlyph = null;
             this.employeeManagerAssignedListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeManagerAssignedListView.SelecedObjectName = null;
-            this.employeeManagerAssignedListView.SelectAllAssignButtonCaption = "Select All";
+            this.employeeManagerAssignedListView.SelectAllAssignButtonCaption = "Zaznacz wszystko";
             this.employeeManagerAssignedListView.SelectAllAssignButtonEnabled = true;
             this.employeeManagerAssignedListView.SelectAllAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeManagerAssignedListView.SelectedObjectId = 0;
@@ -436,16 +436,16 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeCardListView1
             // 
-            this.employeeCardListView1.AddButtonCaption = "Add";
+            this.employeeCardListView1.AddButtonCaption = "Dodaj";
             this.employeeCardListView1.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCardListView1.ButtonAddPinViewToolbarItem = "";
             this.employeeCardListView1.CanAdd = false;
             this.employeeCardListView1.Caption = null;
             this.controlIdExtender.SetControlId(this.employeeCardListView1, null);
             this.employeeCardListView1.CustomizeColumnsText = null;
-            this.employeeCardListView1.DeleteButtonCaption = "Delete";
+            this.employeeCardListView1.DeleteButtonCaption = "Usuń";
             this.employeeCardListView1.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeCardListView1.EditButtonCaption = "Edit";
+            this.employeeCardListView1.EditButtonCaption = "Edytuj";
             this.employeeCardListView1.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCardListView1.EventsHandler = null;
             this.employeeCardListView1.GridColumnCardPinNumberCaption = null;
@@ -453,7 +453,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeCardListView1.GridColumnFactorTypeCaption = null;
             this.employeeCardListView1.GridColumnGroupNullText = null;
             this.employeeCardListView1.GridColumnNameCaption = null;
-            this.employeeCardListView1.HelpButtonCaption = "Help";
+            this.employeeCardListView1.HelpButtonCaption = "Pomoc";
             this.employeeCardListView1.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCardListView1.Identifier = null;
             this.employeeCardListView1.Image = null;
@@ -462,13 +462,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeCardListView1.MasterEmployeeId = 0;
             this.employeeCardListView1.Name = "employeeCardListView1";
             this.employeeCardListView1.ObjectCode = 0;
-            this.employeeCardListView1.RefreshButtonCaption = "Refresh";
+            this.employeeCardListView1.RefreshButtonCaption = "Odśwież";
             this.employeeCardListView1.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeCardListView1.ReportButtonCaption = "Report";
+            this.employeeCardListView1.ReportButtonCaption = "Raport";
             this.employeeCardListView1.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCardListView1.SearchText = null;
             this.employeeCardListView1.SelecedObjectName = null;
-            this.employeeCardListView1.SelectAllButtonCaption = "Select All";
+            this.employeeCardListView1.SelectAllButtonCaption = "Zaznacz wszystko";
             this.employeeCardListView1.SelectAllButtonEnabled = true;
             this.employeeCardListView1.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCardListView1.SelectedObjectChildViewType = null;
@@ -483,22 +483,22 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeCalendarListView
             // 
-            this.employeeCalendarListView.AddButtonCaption = "Add";
+            this.employeeCalendarListView.AddButtonCaption = "Dodaj";
             this.employeeCalendarListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCalendarListView.CanAdd = false;
             this.employeeCalendarListView.Caption = null;
             this.controlIdExtender.SetControlId(this.employeeCalendarListView, null);
             this.employeeCalendarListView.CustomizeColumnsText = null;
-            this.employeeCalendarListView.DeleteButtonCaption = "Delete";
+            this.employeeCalendarListView.DeleteButtonCaption = "Usuń";
             this.employeeCalendarListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeCalendarListView.EditButtonCaption = "Edit";
+            this.employeeCalendarListView.EditButtonCaption = "Edytuj";
             this.employeeCalendarListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCalendarListView.EventsHandler = null;
             this.employeeCalendarListView.GridColumnCalendarCaption = null;
             this.employeeCalendarListView.GridColumnDescriptionCaption = null;
             this.employeeCalendarListView.GridColumnNameCaption = null;
             this.employeeCalendarListView.GridColumnYearCaption = null;
-            this.employeeCalendarListView.HelpButtonCaption = "Help";
+            this.employeeCalendarListView.HelpButtonCaption = "Pomoc";
             this.employeeCalendarListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCalendarListView.Identifier = null;
             this.employeeCalendarListView.Image = null;
@@ -507,13 +507,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeCalendarListView.MasterEmployeeId = 0;
             this.employeeCalendarListView.Name = "employeeCalendarListView";
             this.employeeCalendarListView.ObjectCode = 0;
-            this.employeeCalendarListView.RefreshButtonCaption = "Refresh";
+            this.employeeCalendarListView.RefreshButtonCaption = "Odśwież";
             this.employeeCalendarListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeCalendarListView.ReportButtonCaption = "Report";
+            this.employeeCalendarListView.ReportButtonCaption = "Raport";
             this.employeeCalendarListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCalendarListView.SearchText = null;
             this.employeeCalendarListView.SelecedObjectName = null;
-            this.employeeCalendarListView.SelectAllButtonCaption = "Select All";
+            this.employeeCalendarListView.SelectAllButtonCaption = "Zaznacz wszystko";
             this.employeeCalendarListView.SelectAllButtonEnabled = true;
             this.employeeCalendarListView.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCalendarListView.SelectedObjectChildViewType = null;
@@ -528,15 +528,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeWorkNormListView
             // 
-            this.employeeWorkNormListView.AddButtonCaption = "Add";
+            this.employeeWorkNormListView.AddButtonCaption = "Dodaj";
             this.employeeWorkNormListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeWorkNormListView.CanAdd = false;
             this.employeeWorkNormListView.Caption = null;
             this.controlIdExtender.SetControlId(this.employeeWorkNormListView, null);
             this.employeeWorkNormListView.CustomizeColumnsText = null;
-            this.employeeWorkNormListView.DeleteButtonCaption = "Delete";
+            this.employeeWorkNormListView.DeleteButtonCaption = "Usuń";
             this.employeeWorkNormListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeWorkNormListView.EditButtonCaption = "Edit";
+            this.employeeWorkNormListView.EditButtonCaption = "Edytuj";
             this.employeeWorkNormListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeWorkNormListView.EventsHandler = null;
             this.employeeWorkNormListView.GridColumnDescriptionCaption = null;
@@ -546,7 +546,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeWorkNormListView.GridColumnStartDateCaption = null;
             this.employeeWorkNormListView.GridColumnStartDateNullText = null;
             this.employeeWorkNormListView.GridColumnTimeNormCaption = null;
-            this.employeeWorkNormListView.HelpButtonCaption = "Help";
+            this.employeeWorkNormListView.HelpButtonCaption = "Pomoc";
             this.employeeWorkNormListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeWorkNormListView.Identifier = null;
             this.employeeWorkNormListView.Image = null;
@@ -555,13 +555,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeWorkNormListView.MasterEmployeeId = 0;
             this.employeeWorkNormListView.Name = "employeeWorkNormListView";
             this.employeeWorkNormListView.ObjectCode = 0;
-            this.employeeWorkNormListView.RefreshButtonCaption = "Refresh";
+            this.employeeWorkNormListView.RefreshButtonCaption = "Odśwież";
             this.employeeWorkNormListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            this.employeeWorkNormListView.ReportButtonCaption = "Report";
+            this.employeeWorkNormListView.ReportButtonCaption = "Raport";
             this.employeeWorkNormListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeWorkNormListView.SearchText = null;
             this.employeeWorkNormListView.SelecedObjectName = null;
-            this.employeeWorkNormListView.SelectAllButtonCaption = "Select All";
+            this.employeeWorkNormListView.SelectAllButtonCaption = "Zaznacz wszystko";
             this.employeeWorkNormListView.SelectAllButtonEnabled = true;
             this.employeeWorkNormListView.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeWorkNormListView.SelectedObjectChildViewType = null;

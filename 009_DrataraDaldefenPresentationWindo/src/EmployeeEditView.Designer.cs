@@ -310,22 +310,22 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeCalendarListView
             // 
-            employeeCalendarListView.AddButtonCaption = "Add";
+            employeeCalendarListView.AddButtonCaption = "Dodaj";
             employeeCalendarListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCalendarListView.CanAdd = false;
             employeeCalendarListView.Caption = null;
             controlIdExtender.SetControlId(employeeCalendarListView, null);
             employeeCalendarListView.CustomizeColumnsText = null;
-            employeeCalendarListView.DeleteButtonCaption = "Delete";
+            employeeCalendarListView.DeleteButtonCaption = "Usuń";
             employeeCalendarListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeCalendarListView.EditButtonCaption = "Edit";
+            employeeCalendarListView.EditButtonCaption = "Edytuj";
             employeeCalendarListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCalendarListView.EventsHandler = null;
             employeeCalendarListView.GridColumnCalendarCaption = null;
             employeeCalendarListView.GridColumnDescriptionCaption = null;
             employeeCalendarListView.GridColumnNameCaption = null;
             employeeCalendarListView.GridColumnYearCaption = null;
-            employeeCalendarListView.HelpButtonCaption = "Help";
+            employeeCalendarListView.HelpButtonCaption = "Pomoc";
             employeeCalendarListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCalendarListView.Identifier = null;
             employeeCalendarListView.Image = null;
@@ -333,13 +333,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeCalendarListView.MasterEmployeeId = 0;
             employeeCalendarListView.Name = "employeeCalendarListView";
             employeeCalendarListView.ObjectCode = ((short)(0));
-            employeeCalendarListView.RefreshButtonCaption = "Refresh";
+            employeeCalendarListView.RefreshButtonCaption = "Odśwież";
             employeeCalendarListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeCalendarListView.ReportButtonCaption = "Report";
+            employeeCalendarListView.ReportButtonCaption = "Raport";
             employeeCalendarListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCalendarListView.SearchText = null;
             employeeCalendarListView.SelecedObjectName = null;
-            employeeCalendarListView.SelectAllButtonCaption = "Select All";
+            employeeCalendarListView.SelectAllButtonCaption = "Zaznacz wszystko";
             employeeCalendarListView.SelectAllButtonEnabled = true;
             employeeCalendarListView.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCalendarListView.SelectedObjectChildViewType = null;
@@ -354,15 +354,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeWorkNormListView1
             // 
-            employeeWorkNormListView1.AddButtonCaption = "Add";
+            employeeWorkNormListView1.AddButtonCaption = "Dodaj";
             employeeWorkNormListView1.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeWorkNormListView1.CanAdd = false;
             employeeWorkNormListView1.Caption = null;
             controlIdExtender.SetControlId(employeeWorkNormListView1, null);
             employeeWorkNormListView1.CustomizeColumnsText = null;
-            employeeWorkNormListView1.DeleteButtonCaption = "Delete";
+            employeeWorkNormListView1.DeleteButtonCaption = "Usuń";
             employeeWorkNormListView1.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeWorkNormListView1.EditButtonCaption = "Edit";
+            employeeWorkNormListView1.EditButtonCaption = "Edytuj";
             employeeWorkNormListView1.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeWorkNormListView1.EventsHandler = null;
             employeeWorkNormListView1.GridColumnDescriptionCaption = null;
@@ -372,7 +372,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeWorkNormListView1.GridColumnStartDateCaption = null;
             employeeWorkNormListView1.GridColumnStartDateNullText = null;
             employeeWorkNormListView1.GridColumnTimeNormCaption = null;
-            employeeWorkNormListView1.HelpButtonCaption = "Help";
+            employeeWorkNormListView1.HelpButtonCaption = "Pomoc";
             employeeWorkNormListView1.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeWorkNormListView1.Identifier = null;
             employeeWorkNormListView1.Image = null;
@@ -380,13 +380,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeWorkNormListView1.MasterEmployeeId = 0;
             employeeWorkNormListView1.Name = "employeeWorkNormListView1";
             employeeWorkNormListView1.ObjectCode = ((short)(0));
-            employeeWorkNormListView1.RefreshButtonCaption = "Refresh";
+            employeeWorkNormListView1.RefreshButtonCaption = "Odśwież";
             employeeWorkNormListView1.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeWorkNormListView1.ReportButtonCaption = "Report";
+            employeeWorkNormListView1.ReportButtonCaption = "Raport";
             employeeWorkNormListView1.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeWorkNormListView1.SearchText = null;
             employeeWorkNormListView1.SelecedObjectName = null;
-            employeeWorkNormListView1.SelectAllButtonCaption = "Select All";
+            employeeWorkNormListView1.SelectAllButtonCaption = "Zaznacz wszystko";
             employeeWorkNormListView1.SelectAllButtonEnabled = true;
             employeeWorkNormListView1.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeWorkNormListView1.SelectedObjectChildViewType = null;
@@ -401,16 +401,16 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeCardListView1
             // 
-            employeeCardListView1.AddButtonCaption = "Add";
+            employeeCardListView1.AddButtonCaption = "Dodaj";
             employeeCardListView1.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCardListView1.ButtonAddPinViewToolbarItem = "";
             employeeCardListView1.CanAdd = false;
             employeeCardListView1.Caption = null;
             controlIdExtender.SetControlId(employeeCardListView1, null);
             employeeCardListView1.CustomizeColumnsText = null;
-            employeeCardListView1.DeleteButtonCaption = "Delete";
+            employeeCardListView1.DeleteButtonCaption = "Usuń";
             employeeCardListView1.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeCardListView1.EditButtonCaption = "Edit";
+            employeeCardListView1.EditButtonCaption = "Edytuj";
             employeeCardListView1.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCardListView1.EventsHandler = null;
             employeeCardListView1.GridColumnCardPinNumberCaption = null;
@@ -418,7 +418,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeCardListView1.GridColumnFactorTypeCaption = null;
             employeeCardListView1.GridColumnGroupNullText = null;
             employeeCardListView1.GridColumnNameCaption = null;
-            employeeCardListView1.HelpButtonCaption = "Help";
+            employeeCardListView1.HelpButtonCaption = "Pomoc";
             employeeCardListView1.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCardListView1.Identifier = null;
             employeeCardListView1.Image = null;
@@ -426,13 +426,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeCardListView1.MasterEmployeeId = 0;
             employeeCardListView1.Name = "employeeCardListView1";
             employeeCardListView1.ObjectCode = ((short)(0));
-            employeeCardListView1.RefreshButtonCaption = "Refresh";
+            employeeCardListView1.RefreshButtonCaption = "Odśwież";
             employeeCardListView1.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeCardListView1.ReportButtonCaption = "Report";
+            employeeCardListView1.ReportButtonCaption = "Raport";
             employeeCardListView1.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCardListView1.SearchText = null;
             employeeCardListView1.SelecedObjectName = null;
-            employeeCardListView1.SelectAllButtonCaption = "Select All";
+            employeeCardListView1.SelectAllButtonCaption = "Zaznacz wszystko";
             employeeCardListView1.SelectAllButtonEnabled = true;
             employeeCardListView1.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCardListView1.SelectedObjectChildViewType = null;
@@ -927,10 +927,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeManagerAssignedListView
             // 
-            employeeManagerAssignedListView.AddButtonCaption = "Add";
+            employeeManagerAssignedListView.AddButtonCaption = "Dodaj";
             employeeManagerAssignedListView.AddButtonEnabled = true;
             employeeManagerAssignedListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            employeeManagerAssignedListView.AssignButtonCaption = "Assign";
+            employeeManagerAssignedListView.AssignButtonCaption = "Przypisz";
             employeeManagerAssignedListView.AssignButtonEnabled = true;
             employeeManagerAssignedListView.AssignButtonGlyph = null;
             employeeManagerAssignedListView.AssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -944,7 +944,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeManagerAssignedListView.GridColumnGroupNameCaption = null;
             employeeManagerAssignedListView.GridColumnLastNameCaption = null;
             employeeManagerAssignedListView.GridColumnNameCaption = null;
-            employeeManagerAssignedListView.HelpButtonCaption = "Help";
+            employeeManagerAssignedListView.HelpButtonCaption = "Pomoc";
             employeeManagerAssignedListView.HelpButtonEnabled = true;
             employeeManagerAssignedListView.HelpButtonGlyph = null;
             employeeManagerAssignedListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -954,20 +954,20 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeManagerAssignedListView.MasterEmployeeId = 0;
             employeeManagerAssignedListView.Name = "employeeManagerAssignedListView";
             employeeManagerAssignedListView.ObjectCode = ((short)(0));
-            employeeManagerAssignedListView.RefreshButtonCaption = "Refresh";
+            employeeManagerAssignedListView.RefreshButtonCaption = "Odśwież";
             employeeManagerAssignedListView.RefreshButtonEnabled = true;
             employeeManagerAssignedListView.RefreshButtonGlyph = null;
             employeeManagerAssignedListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeManagerAssignedListView.RemoveAssignButtonCaption = "Remove";
+            employeeManagerAssignedListView.RemoveAssignButtonCaption = "Usuń przypisanie";
             employeeManagerAssignedListView.RemoveAssignButtonEnabled = true;
             employeeManagerAssignedListView.RemoveAssignButtonGlyph = null;
             employeeManagerAssignedListView.RemoveAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeManagerAssignedListView.ReportButtonCaption = "Report";
+            employeeManagerAssignedListView.ReportButtonCaption = "Raport";
             employeeManagerAssignedListView.ReportButtonEnabled = true;
             employeeManagerAssignedListView.ReportButtonGlyph = null;
             employeeManagerAssignedListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeManagerAssignedListView.SelecedObjectName = null;
-            employeeManagerAssignedListView.SelectAllAssignButtonCaption = "Select All";
+            employeeManagerAssignedListView.SelectAllAssignButtonCaption = "Zaznacz wszystko";
             employeeManagerAssignedListView.SelectAllAssignButtonEnabled = true;
             employeeManagerAssignedListView.SelectAllAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeManagerAssignedListView.SelectedObjectId = 0;
@@ -998,10 +998,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // employeeSubordinateAssignedListView
             // 
-            employeeSubordinateAssignedListView.AddButtonCaption = "Add";
+            employeeSubordinateAssignedListView.AddButtonCaption = "Dodaj";
             employeeSubordinateAssignedListView.AddButtonEnabled = true;
             employeeSubordinateAssignedListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            employeeSubordinateAssignedListView.AssignButtonCaption = "Assign";
+            employeeSubordinateAssignedListView.AssignButtonCaption = "Przypisz";
             employeeSubordinateAssignedListView.AssignButtonEnabled = true;
             employeeSubordinateAssignedListView.AssignButtonGlyph = null;
             employeeSubordinateAssignedListView.AssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -1015,7 +1015,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeSubordinateAssignedListView.GridColumnGroupNameCaption = null;
             employeeSubordinateAssignedListView.GridColumnLastNameCaption = null;
             employeeSubordinateAssignedListView.GridColumnNameCaption = null;
-            employeeSubordinateAssignedListView.HelpButtonCaption = "Help";
+            employeeSubordinateAssignedListView.HelpButtonCaption = "Pomoc";
             employeeSubordinateAssignedListView.HelpButtonEnabled = true;
             employeeSubordinateAssignedListView.HelpButtonGlyph = null;
             employeeSubordinateAssignedListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
@@ -1025,20 +1025,20 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeSubordinateAssignedListView.MasterEmployeeId = 0;
             employeeSubordinateAssignedListView.Name = "employeeSubordinateAssignedListView";
             employeeSubordinateAssignedListView.ObjectCode = ((short)(0));
-            employeeSubordinateAssignedListView.RefreshButtonCaption = "Refresh";
+            employeeSubordinateAssignedListView.RefreshButtonCaption = "Odśwież";
             employeeSubordinateAssignedListView.RefreshButtonEnabled = true;
             employeeSubordinateAssignedListView.RefreshButtonGlyph = null;
             employeeSubordinateAssignedListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeSubordinateAssignedListView.RemoveAssignButtonCaption = "Remove";
+            employeeSubordinateAssignedListView.RemoveAssignButtonCaption = "Usuń przypisanie";
             employeeSubordinateAssignedListView.RemoveAssignButtonEnabled = true;
             employeeSubordinateAssignedListView.RemoveAssignButtonGlyph = null;
             employeeSubordinateAssignedListView.RemoveAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            employeeSubordinateAssignedListView.ReportButtonCaption = "Report";
+            employeeSubordinateAssignedListView.ReportButtonCaption = "Raport";
             employeeSubordinateAssignedListView.ReportButtonEnabled = true;
             employeeSubordinateAssignedListView.ReportButtonGlyph = null;
             employeeSubordinateAssignedListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeSubordinateAssignedListView.SelecedObjectName = null;
-            employeeSubordinateAssignedListView.SelectAllAssignButtonCaption = "Select All";
+            employeeSubordinateAssignedListView.SelectAllAssignButtonCaption = "Zaznacz wszystko";
             employeeSubordinateAssignedListView.SelectAllAssignButtonEnabled = true;
             employeeSubordinateAssignedListView.SelectAllAssignButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeSubordinateAssignedListView.SelectedObjectId = 0;

@@ -338,14 +338,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeAbsenceDayDetailsView.DateRangeSelectTitle = null;
 			this.employeeAbsenceDayDetailsView.DateTimeRangeFrom = new System.DateTime(((long)(0)));
 			this.employeeAbsenceDayDetailsView.DateTimeRangeTo = new System.DateTime(((long)(0)));
-			this.employeeAbsenceDayDetailsView.DeleteButtonCaption = "Delete";
+			this.employeeAbsenceDayDetailsView.DeleteButtonCaption = "Usuń";
 			this.employeeAbsenceDayDetailsView.DeleteButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeAbsenceDayDetailsView.DeleteButtonGlyph")));
 			this.employeeAbsenceDayDetailsView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.employeeAbsenceDayDetailsView.EditButtonCaption = "Edit";
+			this.employeeAbsenceDayDetailsView.EditButtonCaption = "Edytuj";
 			this.employeeAbsenceDayDetailsView.EditButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeAbsenceDayDetailsView.EditButtonGlyph")));
 			this.employeeAbsenceDayDetailsView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			this.employeeAbsenceDayDetailsView.EventsHandler = null;
-			this.employeeAbsenceDayDetailsView.HelpButtonCaption = "Report";
+			this.employeeAbsenceDayDetailsView.HelpButtonCaption = "Pomoc";
 			this.employeeAbsenceDayDetailsView.HelpButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeAbsenceDayDetailsView.HelpButtonGlyph")));
 			this.employeeAbsenceDayDetailsView.Identifier = null;
 			this.employeeAbsenceDayDetailsView.Image = null;
@@ -355,11 +355,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeAbsenceDayDetailsView.Margin = new System.Windows.Forms.Padding(0);
 			this.employeeAbsenceDayDetailsView.Name = "employeeAbsenceDayDetailsView";
 			this.employeeAbsenceDayDetailsView.Padding = new System.Windows.Forms.Padding(2);
-			this.employeeAbsenceDayDetailsView.PrintButtonCaption = "Report";
+			this.employeeAbsenceDayDetailsView.PrintButtonCaption = "Raport";
 			this.employeeAbsenceDayDetailsView.PrintButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeAbsenceDayDetailsView.PrintButtonGlyph")));
 			this.employeeAbsenceDayDetailsView.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			this.employeeAbsenceDayDetailsView.QuestionDateOutOfRangeMessage = null;
-			this.employeeAbsenceDayDetailsView.RefreshButtonCaption = "Refresh";
+			this.employeeAbsenceDayDetailsView.RefreshButtonCaption = "Odśwież";
 			this.employeeAbsenceDayDetailsView.RefreshButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeAbsenceDayDetailsView.RefreshButtonGlyph")));
 			this.employeeAbsenceDayDetailsView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			this.employeeAbsenceDayDetailsView.SetDateTimeRange = false;
@@ -374,14 +374,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			// 
 			this.employeeCalendarDayDetailsView.Caption = null;
 			this.controlIdExtender.SetControlId(this.employeeCalendarDayDetailsView, null);
-			this.employeeCalendarDayDetailsView.DeleteButtonCaption = "Delete";
+			this.employeeCalendarDayDetailsView.DeleteButtonCaption = "Usuń";
 			this.employeeCalendarDayDetailsView.DeleteButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeCalendarDayDetailsView.DeleteButtonGlyph")));
 			this.employeeCalendarDayDetailsView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.employeeCalendarDayDetailsView.EditButtonCaption = "Edit";
+			this.employeeCalendarDayDetailsView.EditButtonCaption = "Edytuj";
 			this.employeeCalendarDayDetailsView.EditButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeCalendarDayDetailsView.EditButtonGlyph")));
 			this.employeeCalendarDayDetailsView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCalendarDayDetailsView.EventsHandler = null;
-			this.employeeCalendarDayDetailsView.HelpButtonCaption = "Report";
+			this.employeeCalendarDayDetailsView.HelpButtonCaption = "Pomoc";
 			this.employeeCalendarDayDetailsView.HelpButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeCalendarDayDetailsView.HelpButtonGlyph")));
 			this.employeeCalendarDayDetailsView.Identifier = null;
 			this.employeeCalendarDayDetailsView.Image = null;
@@ -390,10 +390,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeCalendarDayDetailsView.Margin = new System.Windows.Forms.Padding(0);
 			this.employeeCalendarDayDetailsView.Name = "employeeCalendarDayDetailsView";
 			this.employeeCalendarDayDetailsView.Padding = new System.Windows.Forms.Padding(2);
-			this.employeeCalendarDayDetailsView.PrintButtonCaption = "Report";
+			this.employeeCalendarDayDetailsView.PrintButtonCaption = "Raport";
 			this.employeeCalendarDayDetailsView.PrintButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeCalendarDayDetailsView.PrintButtonGlyph")));
 			this.employeeCalendarDayDetailsView.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.employeeCalendarDayDetailsView.RefreshButtonCaption = "Refresh";
+			this.employeeCalendarDayDetailsView.RefreshButtonCaption = "Odśwież";
 			this.employeeCalendarDayDetailsView.RefreshButtonGlyph = ((System.Drawing.Image)(resources.GetObject("employeeCalendarDayDetailsView.RefreshButtonGlyph")));
 			this.employeeCalendarDayDetailsView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCalendarDayDetailsView.Size = new System.Drawing.Size(1264, 421);
@@ -401,14 +401,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			// 
 			// employeeLeaveListView
 			// 
-			this.employeeLeaveListView.AddButtonCaption = "Add";
+			this.employeeLeaveListView.AddButtonCaption = "Dodaj";
 			this.employeeLeaveListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeLeaveListView.Caption = null;
 			this.controlIdExtender.SetControlId(this.employeeLeaveListView, null);
 			this.employeeLeaveListView.CustomizeColumnsText = null;
-			this.employeeLeaveListView.DeleteButtonCaption = "Delete";
+			this.employeeLeaveListView.DeleteButtonCaption = "Usuń";
 			this.employeeLeaveListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.employeeLeaveListView.EditButtonCaption = "Edit";
+			this.employeeLeaveListView.EditButtonCaption = "Edytuj";
 			this.employeeLeaveListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeLeaveListView.EventsHandler = null;
 			this.employeeLeaveListView.GridColumnAbsenceTypeCodeCaption = null;
@@ -421,7 +421,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeLeaveListView.GridColumnNameCaption = null;
 			this.employeeLeaveListView.GridColumnRemainingLeaveDaysCaption = null;
 			this.employeeLeaveListView.GridColumnUsedLeaveDaysCaption = null;
-			this.employeeLeaveListView.HelpButtonCaption = "Help";
+			this.employeeLeaveListView.HelpButtonCaption = "Pomoc";
 			this.employeeLeaveListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeLeaveListView.Identifier = null;
 			this.employeeLeaveListView.Image = null;
@@ -429,18 +429,18 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeLeaveListView.Name = "employeeLeaveListView";
 			this.employeeLeaveListView.ObjectCode = ((short)(0));
 			this.employeeLeaveListView.Padding = new System.Windows.Forms.Padding(2);
-			this.employeeLeaveListView.RefreshButtonCaption = "Refresh";
+			this.employeeLeaveListView.RefreshButtonCaption = "Odśwież";
 			this.employeeLeaveListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.employeeLeaveListView.ReportButtonCaption = "Report";
+			this.employeeLeaveListView.ReportButtonCaption = "Raport";
 			this.employeeLeaveListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeLeaveListView.SearchText = null;
 			this.employeeLeaveListView.SelecedObjectName = null;
-			this.employeeLeaveListView.SelectAllButtonCaption = "Select All";
+			this.employeeLeaveListView.SelectAllButtonCaption = "Zaznacz wszystko";
 			this.employeeLeaveListView.SelectAllButtonEnabled = true;
 			this.employeeLeaveListView.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeLeaveListView.SelectedObjectChildViewType = null;
 			this.employeeLeaveListView.SelectedObjectId = 0;
-			this.employeeLeaveListView.ShowLeaveHistoricalDetailsButtonCaption = "ShowLeaveHistoricalDetailsButtonCaption";
+			this.employeeLeaveListView.ShowLeaveHistoricalDetailsButtonCaption = "Pokaż historię limitów";
 			this.employeeLeaveListView.Size = new System.Drawing.Size(1264, 421);
 			this.employeeLeaveListView.TabIndex = 12;
 			this.employeeLeaveListView.ToolbarItemYearText = null;
@@ -451,16 +451,16 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			// 
 			// employeeCardListView
 			// 
-			this.employeeCardListView.AddButtonCaption = "Add";
+			this.employeeCardListView.AddButtonCaption = "Dodaj";
 			this.employeeCardListView.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCardListView.ButtonAddPinViewToolbarItem = "";
 			this.employeeCardListView.CanAdd = false;
 			this.employeeCardListView.Caption = null;
 			this.controlIdExtender.SetControlId(this.employeeCardListView, null);
 			this.employeeCardListView.CustomizeColumnsText = null;
-			this.employeeCardListView.DeleteButtonCaption = "Delete";
+			this.employeeCardListView.DeleteButtonCaption = "Usuń";
 			this.employeeCardListView.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.employeeCardListView.EditButtonCaption = "Edit";
+			this.employeeCardListView.EditButtonCaption = "Edytuj";
 			this.employeeCardListView.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCardListView.EventsHandler = null;
 			this.employeeCardListView.GridColumnCardPinNumberCaption = null;
@@ -468,7 +468,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeCardListView.GridColumnFactorTypeCaption = null;
 			this.employeeCardListView.GridColumnGroupNullText = null;
 			this.employeeCardListView.GridColumnNameCaption = null;
-			this.employeeCardListView.HelpButtonCaption = "Help";
+			this.employeeCardListView.HelpButtonCaption = "Pomoc";
 			this.employeeCardListView.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCardListView.Identifier = null;
 			this.employeeCardListView.Image = null;
@@ -477,13 +477,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeCardListView.Name = "employeeCardListView";
 			this.employeeCardListView.ObjectCode = ((short)(0));
 			this.employeeCardListView.Padding = new System.Windows.Forms.Padding(2);
-			this.employeeCardListView.RefreshButtonCaption = "Refresh";
+			this.employeeCardListView.RefreshButtonCaption = "Odśwież";
 			this.employeeCardListView.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.employeeCardListView.ReportButtonCaption = "Report";
+			this.employeeCardListView.ReportButtonCaption = "Raport";
 			this.employeeCardListView.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCardListView.SearchText = null;
 			this.employeeCardListView.SelecedObjectName = null;
-			this.employeeCardListView.SelectAllButtonCaption = "Select All";
+			this.employeeCardListView.SelectAllButtonCaption = "Zaznacz wszystko";
 			this.employeeCardListView.SelectAllButtonEnabled = true;
 			this.employeeCardListView.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.employeeCardListView.SelectedObjectChildViewType = null;
@@ -500,14 +500,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.EmployeeDetailControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.EmployeeDetailControl.Caption = null;
 			this.controlIdExtender.SetControlId(this.EmployeeDetailControl, null);
-			this.EmployeeDetailControl.DeleteButtonCaption = "Delete";
+			this.EmployeeDetailControl.DeleteButtonCaption = "Usuń";
 			this.EmployeeDetailControl.DeleteButtonGlyph = ((System.Drawing.Image)(resources.GetObject("EmployeeDetailControl.DeleteButtonGlyph")));
 			this.EmployeeDetailControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.EmployeeDetailControl.EditButtonCaption = "Edit";
+			this.EmployeeDetailControl.EditButtonCaption = "Edytuj";
 			this.EmployeeDetailControl.EditButtonGlyph = ((System.Drawing.Image)(resources.GetObject("EmployeeDetailControl.EditButtonGlyph")));
 			this.EmployeeDetailControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeDetailControl.EventsHandler = null;
-			this.EmployeeDetailControl.HelpButtonCaption = "Report";
+			this.EmployeeDetailControl.HelpButtonCaption = "Pomoc";
 			this.EmployeeDetailControl.HelpButtonGlyph = ((System.Drawing.Image)(resources.GetObject("EmployeeDetailControl.HelpButtonGlyph")));
 			this.EmployeeDetailControl.Identifier = null;
 			this.EmployeeDetailControl.Image = null;
@@ -515,10 +515,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.EmployeeDetailControl.Margin = new System.Windows.Forms.Padding(0);
 			this.EmployeeDetailControl.Name = "EmployeeDetailControl";
 			this.EmployeeDetailControl.Padding = new System.Windows.Forms.Padding(2);
-			this.EmployeeDetailControl.PrintButtonCaption = "Report";
+			this.EmployeeDetailControl.PrintButtonCaption = "Raport";
 			this.EmployeeDetailControl.PrintButtonGlyph = ((System.Drawing.Image)(resources.GetObject("EmployeeDetailControl.PrintButtonGlyph")));
 			this.EmployeeDetailControl.PrintButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.EmployeeDetailControl.RefreshButtonCaption = "Refresh";
+			this.EmployeeDetailControl.RefreshButtonCaption = "Odśwież";
 			this.EmployeeDetailControl.RefreshButtonGlyph = ((System.Drawing.Image)(resources.GetObject("EmployeeDetailControl.RefreshButtonGlyph")));
 			this.EmployeeDetailControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeDetailControl.Size = new System.Drawing.Size(1264, 421);
@@ -526,14 +526,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			// 
 			// EmployeeListControl
 			// 
-			this.EmployeeListControl.AddButtonCaption = "Add";
+			this.EmployeeListControl.AddButtonCaption = "Dodaj";
 			this.EmployeeListControl.AddButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeListControl.Caption = null;
 			this.controlIdExtender.SetControlId(this.EmployeeListControl, null);
 			this.EmployeeListControl.CustomizeColumnsText = null;
-			this.EmployeeListControl.DeleteButtonCaption = "Delete";
+			this.EmployeeListControl.DeleteButtonCaption = "Usuń";
 			this.EmployeeListControl.DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.EmployeeListControl.EditButtonCaption = "Edit";
+			this.EmployeeListControl.EditButtonCaption = "Edytuj";
 			this.EmployeeListControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeListControl.EventsHandler = null;
 			this.EmployeeListControl.GridColumnCalendarNameCaption = null;
@@ -549,7 +549,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.EmployeeListControl.GridColumnNameCaption = null;
 			this.EmployeeListControl.GridColumnDaldefenIDCaption = null;
 			this.EmployeeListControl.GridColumnReleaseDateCaption = null;
-			this.EmployeeListControl.HelpButtonCaption = "Help";
+			this.EmployeeListControl.HelpButtonCaption = "Pomoc";
 			this.EmployeeListControl.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeListControl.Identifier = null;
 			this.EmployeeListControl.Image = null;
@@ -557,13 +557,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.EmployeeListControl.Name = "EmployeeListControl";
 			this.EmployeeListControl.ObjectCode = ((short)(0));
 			this.EmployeeListControl.Padding = new System.Windows.Forms.Padding(2);
-			this.EmployeeListControl.RefreshButtonCaption = "Refresh";
+			this.EmployeeListControl.RefreshButtonCaption = "Odśwież";
 			this.EmployeeListControl.RefreshButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
-			this.EmployeeListControl.ReportButtonCaption = "Report";
+			this.EmployeeListControl.ReportButtonCaption = "Raport";
 			this.EmployeeListControl.ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeListControl.SearchText = null;
 			this.EmployeeListControl.SelecedObjectName = null;
-			this.EmployeeListControl.SelectAllButtonCaption = "Select All";
+			this.EmployeeListControl.SelectAllButtonCaption = "Zaznacz wszystko";
 			this.EmployeeListControl.SelectAllButtonEnabled = true;
 			this.EmployeeListControl.SelectAllButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
 			this.EmployeeListControl.SelectedObjectChildViewType = null;
