@@ -56,5 +56,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public static string GroupSubordinatesText => "Podwładni";
 
         public static string DateNullText => "(brak)";
+
+        public static string GridColumnCardPinNumberCaption => "Numer karty";
+
+        public static string GridColumnFactorTypeCaption => "Rodzaj identyfikatora";
     }
 }

@@ -29,6 +29,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnCardPinNumberCaption = EmployeeDetailsViewLocalization.GridColumnCardPinNumberCaption;
+            TypedView.GridColumnFactorTypeCaption = EmployeeDetailsViewLocalization.GridColumnFactorTypeCaption;
+        }
+
         private IEmployeeCardProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCardProxyService>();
 
         /// <summary>
