@@ -1156,7 +1156,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.groupGeneral.AppearanceGroup.ForeColor = System.Drawing.Color.White;
             this.groupGeneral.AppearanceGroup.Options.UseFont = true;
             this.groupGeneral.AppearanceGroup.Options.UseForeColor = true;
-            this.groupGeneral.CustomizationFormText = "General";
+            this.groupGeneral.CustomizationFormText = "Ogólne";
             this.groupGeneral.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem1,
             this.itemLastName,
@@ -1171,7 +1171,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.groupGeneral.OptionsItemText.TextAlignMode = DevExpress.XtraLayout.TextAlignModeGroup.AlignLocal;
             this.groupGeneral.OptionsItemText.TextToControlDistance = 10;
             this.groupGeneral.Size = new System.Drawing.Size(524, 228);
-            this.groupGeneral.Text = "General";
+            this.groupGeneral.Text = "Ogólne";
             // 
             // layoutControlItem1
             // 

@@ -57,7 +57,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.RemoteWorkTypeText = EmployeeDetailsViewLocalization.RemoteWorkTypeText;
             TypedView.RemoteWorkAddressText = EmployeeDetailsViewLocalization.RemoteWorkAddressText;
             TypedView.GroupAuthenticationFactor = EmployeeDetailsViewLocalization.GroupAuthenticationFactor;
-            TypedView.GroupGeneralText = EmployeeDetailsViewLocalization.GroupGeneralText;
             TypedView.GroupContactInfoText = EmployeeDetailsViewLocalization.GroupContactInfoText;
             TypedView.GroupEmploymentHistoryText = EmployeeDetailsViewLocalization.GroupEmploymentHistoryText;
             TypedView.GroupEmployeeWorkNormsText = EmployeeDetailsViewLocalization.GroupEmployeeWorkNormsText;
