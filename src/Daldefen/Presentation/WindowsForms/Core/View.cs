@@ -215,7 +215,7 @@ namespace Dratara.Presentation.WindowsForms.Core
             SuspendLayout();
         }
 
-        public void EndLocalization()
+        public virtual void EndLocalization()
         {
             ResumeLayout(true);
         }

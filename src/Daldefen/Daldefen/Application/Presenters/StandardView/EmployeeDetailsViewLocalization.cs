@@ -57,6 +57,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string DateNullText => "(brak)";
 
+        public static string GridColumnStartDateCaption => "Od";
+
+        public static string GridColumnEndDateCaption => "Do";
+
+        public static string GridColumnTimeNormCaption => "Norma czasu pracy";
+
         public static string GridColumnCardPinNumberCaption => "Numer karty";
 
         public static string GridColumnFactorTypeCaption => "Rodzaj identyfikatora";

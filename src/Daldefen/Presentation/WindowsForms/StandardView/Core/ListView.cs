@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -29,6 +30,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
     public class ListView : Dratara.Presentation.WindowsForms.Core.View, IListView
     {
         private bool _columnsInitialized;
+        private GridColumn[] _columnsBeforeInit;
 
         protected ListToolbarControl ListControlToolbar;
         protected SplitContainerControl splitContainerControl1;
@@ -213,6 +215,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             if (_columnsInitialized)
                 return;
             _columnsInitialized = true;
+            _columnsBeforeInit = gridView.Columns.ToArray();
             gridView.BeginUpdate();
             InitGridColumns();
             ApplyStyleFormatConditions();
@@ -309,6 +312,23 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected virtual void HidePopupMenuItems()
         {
             barSelectAll.Visibility = ListControlToolbar.btnSelectAll.Visibility;
+        }
+
+        /// <summary>
+        /// A list shown inside another view is loaded before its presenter localizes it: its
+        /// columns, built with the captions of that moment, are built again with the localized ones.
+        /// </summary>
+        public override void EndLocalization()
+        {
+            if (_columnsInitialized)
+            {
+                foreach (GridColumn column in gridView.Columns.Except(_columnsBeforeInit).ToList())
+                    gridView.Columns.Remove(column);
+                gridView.FormatConditions.Clear();
+                _columnsInitialized = false;
+                EnsureGridColumns();
+            }
+            base.EndLocalization();
         }
 
         /// <summary>Sets the grid's format conditions; runs after InitGridColumns.</summary>

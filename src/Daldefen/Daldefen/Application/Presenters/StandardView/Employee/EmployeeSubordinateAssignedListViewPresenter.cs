@@ -24,6 +24,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             return new EmployeeSubordinateAssignedListViewPresenter(services, viewRunParameters);
         }
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            TypedView.GridColumnLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            TypedView.GridColumnGroupNameCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
+        }
+
         /// <summary>
         /// The view shows no system object of its own.
         /// </summary>

@@ -27,6 +27,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
             return new EmployeeCalendarListViewPresenter(services, viewRunParameters);
         }
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnYearCaption = ListToolbarLocalization.YearCaption;
+            TypedView.GridColumnCalendarCaption = EmployeeListViewLocalization.GridColumnCalendarNameCaption;
+        }
+
         /// <summary>
         /// The view shows no system object of its own.
         /// </summary>

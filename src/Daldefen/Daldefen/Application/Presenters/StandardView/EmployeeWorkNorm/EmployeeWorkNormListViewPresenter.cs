@@ -24,6 +24,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
             return new EmployeeWorkNormListViewPresenter(services, viewRunParameters);
         }
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnStartDateCaption = EmployeeDetailsViewLocalization.GridColumnStartDateCaption;
+            TypedView.GridColumnEndDateCaption = EmployeeDetailsViewLocalization.GridColumnEndDateCaption;
+            TypedView.GridColumnTimeNormCaption = EmployeeDetailsViewLocalization.GridColumnTimeNormCaption;
+            TypedView.GridColumnStartDateNullText = EmployeeDetailsViewLocalization.DateNullText;
+            TypedView.GridColumnEndDateNullText = EmployeeDetailsViewLocalization.DateNullText;
+        }
+
         /// <summary>
         /// The view shows no system object of its own.
         /// </summary>
