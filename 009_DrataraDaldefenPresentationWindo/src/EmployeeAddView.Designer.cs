@@ -449,7 +449,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.employeeCardListView1.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.employeeCardListView1.EventsHandler = null;
             this.employeeCardListView1.GridColumnCardPinNumberCaption = null;
-            this.employeeCardListView1.GridColumnDescriptionCaption = null;
+            this.employeeCardListView1.GridColumnDescriptionCaption = "Opis";
             this.employeeCardListView1.GridColumnFactorTypeCaption = null;
             this.employeeCardListView1.GridColumnGroupNullText = null;
             this.employeeCardListView1.GridColumnNameCaption = null;

@@ -414,7 +414,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             employeeCardListView1.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             employeeCardListView1.EventsHandler = null;
             employeeCardListView1.GridColumnCardPinNumberCaption = null;
-            employeeCardListView1.GridColumnDescriptionCaption = null;
+            employeeCardListView1.GridColumnDescriptionCaption = "Opis";
             employeeCardListView1.GridColumnFactorTypeCaption = null;
             employeeCardListView1.GridColumnGroupNullText = null;
             employeeCardListView1.GridColumnNameCaption = null;
