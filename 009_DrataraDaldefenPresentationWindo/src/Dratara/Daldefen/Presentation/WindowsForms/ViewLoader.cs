@@ -116,7 +116,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ICalendarMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Calendar", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.CalendarPlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("Calendar", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("CalendarMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.calendar_16x16) as CalendarMasterDetailsView;
 
@@ -140,7 +140,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IGroupMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Group", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.GroupPlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("Group", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("GroupMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.employees_16x16) as GroupMasterDetailsView;
 
@@ -148,7 +148,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEventLogEntryMasterDetailsView))
             {
-                viewCaption = GetViewCaption("EventLogEntry", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.EventLogEntryPlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("EventLogEntry", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("EventLogEntryMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.event_log_shortcut_16x16) as EventLogEntryMasterDetailsView;
 
