@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public GroupMasterDetailsView()
         {
-            groupListView = new GroupListView { Name = "groupListView" };
+            groupListView = new GroupListView { Name = "groupListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.GroupLocalization.NameText };
             groupDetailsView = new GroupDetailsView { Name = "groupDetailsView" };
             SetList(groupListView, "Grupy");
             AddTab(groupDetailsView, "Szczegóły", "Szczegóły");

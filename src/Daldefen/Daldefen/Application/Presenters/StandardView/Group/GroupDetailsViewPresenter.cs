@@ -29,6 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = GroupLocalization.NameText;
+            TypedView.LabelComment1 = GroupLocalization.Comment1Text;
+            TypedView.LabelComment2 = GroupLocalization.Comment2Text;
+            TypedView.GroupGeneralText = GroupLocalization.GroupGeneralText;
+        }
+
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
 
         protected override Group GetEntityById(int id)

@@ -34,6 +34,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Group
         {
             base.LocalizeView();
             TypedView.ToolbarItemAssignEmployeeItemCaption = ConfigurationTreeViewLocalization.PopupMenuItemAssignEmployeesText;
+            TypedView.GridColumnComment1Caption = GroupLocalization.Comment1Text;
+            TypedView.GridColumnComment2Caption = GroupLocalization.Comment2Text;
         }
 
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
