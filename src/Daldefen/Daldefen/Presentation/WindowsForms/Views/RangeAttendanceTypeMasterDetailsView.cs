@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public RangeAttendanceTypeMasterDetailsView()
         {
-            rangeAttendanceTypeListView = new RangeAttendanceTypeListView { Name = "rangeAttendanceTypeListView" };
+            rangeAttendanceTypeListView = new RangeAttendanceTypeListView { Name = "rangeAttendanceTypeListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTypeLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTypeLocalization.DescriptionText };
             rangeAttendanceTypeDetailsView = new RangeAttendanceTypeDetailsView { Name = "rangeAttendanceTypeDetailsView" };
             SetList(rangeAttendanceTypeListView, "Zakresowe typy obecności");
             AddTab(rangeAttendanceTypeDetailsView, "Szczegóły", "Szczegóły");

@@ -29,6 +29,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = RangeAttendanceTypeLocalization.NameText;
+            TypedView.LabelCode = RangeAttendanceTypeLocalization.CodeText;
+            TypedView.LabelStartEventType = RangeAttendanceTypeLocalization.StartEventTypeText;
+            TypedView.LabelColor = RangeAttendanceTypeLocalization.ColorText;
+            TypedView.LabelIncludeInWorkingHours = RangeAttendanceTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.LabelRole = RangeAttendanceTypeLocalization.RoleText;
+            TypedView.LabelDescription = RangeAttendanceTypeLocalization.DescriptionText;
+            TypedView.LabelBrake = RangeAttendanceTypeLocalization.BrakeText;
+            TypedView.GroupGeneralText = RangeAttendanceTypeLocalization.GroupGeneralText;
+            TypedView.StartEventTypeNullText = RangeAttendanceTypeLocalization.StartEventTypeNullText;
+        }
+
         private IRangeAttendanceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>();
 
         protected override RangeAttendanceType GetEntityById(int id)

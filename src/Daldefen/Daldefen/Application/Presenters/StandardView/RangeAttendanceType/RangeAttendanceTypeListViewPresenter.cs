@@ -29,6 +29,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnCodeCaption = RangeAttendanceTypeLocalization.CodeText;
+            TypedView.GridColumnStartEventTypeCaption = RangeAttendanceTypeLocalization.StartEventTypeText;
+            TypedView.GridColumnColorCaption = RangeAttendanceTypeLocalization.ColorText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = RangeAttendanceTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.GridColumnIsBrakeCaption = RangeAttendanceTypeLocalization.BrakeText;
+        }
+
         private IRangeAttendanceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>();
 
         protected override IList<RangeAttendanceType> GetEntities()
