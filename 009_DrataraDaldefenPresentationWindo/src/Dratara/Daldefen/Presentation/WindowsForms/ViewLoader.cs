@@ -108,7 +108,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             // type with no branch is ignored.
             if (viewPresenter.ViewType == typeof(IAbsenceTypeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("AbsenceType", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.AbsenceTypePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("AbsenceType", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("AbsenceTypeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.clock_types_16x16) as AbsenceTypeMasterDetailsView;
 
@@ -124,7 +124,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ICalendarDayTypeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("CalendarDayType", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.CalendarDayTypePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("CalendarDayType", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("CalendarDayTypeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.calendar_type_16x16) as CalendarDayTypeMasterDetailsView;
 
@@ -164,7 +164,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEventTypeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("EventType", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.EventTypePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("EventType", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("EventTypeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.event_16x16) as EventTypeMasterDetailsView;
 
@@ -217,7 +217,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOvertimeTypeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("OvertimeType", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.OvertimeTypePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("OvertimeType", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("OvertimeTypeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.clock_16x16) as OvertimeTypeMasterDetailsView;
 
@@ -225,7 +225,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IRangeAttendanceTypeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("RangeAttendanceType", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.RangeAttendanceTypePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("RangeAttendanceType", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("RangeAttendanceTypeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.clock_types_16x16) as RangeAttendanceTypeMasterDetailsView;
 
@@ -348,7 +348,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IAbsenceRequestMasterDetailsView))
             {
-                viewCaption = GetViewCaption("AbsenceRequest", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.AbsenceRequestPlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("AbsenceRequest", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("AbsenceRequestMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.daldefen_calendar_16x16) as AbsenceRequestMasterDetailsView;
 
@@ -356,7 +356,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOvertimeMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Overtime", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Domain.Localization.SystemObjectsNamesLocalization.OvertimePlural, viewPresenter);
                 viewIdentifier = GetViewIdentifier("Overtime", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("OvertimeMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.daldefen_overtime_types_16x16) as OvertimeMasterDetailsView;
 
