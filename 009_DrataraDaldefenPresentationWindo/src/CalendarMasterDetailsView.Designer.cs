@@ -247,8 +247,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.CalendarListControl.EditButtonCaption = "Edytuj";
             this.CalendarListControl.EditButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.CalendarListControl.EventsHandler = null;
-            this.CalendarListControl.GridColumnDescriptionCaption = null;
-            this.CalendarListControl.GridColumnNameCaption = null;
+            this.CalendarListControl.GridColumnDescriptionCaption = "Opis";
+            this.CalendarListControl.GridColumnNameCaption = "Nazwa";
             this.CalendarListControl.GridColumnYearCaption = null;
             this.CalendarListControl.HelpButtonCaption = "Pomoc";
             this.CalendarListControl.HelpButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Always;

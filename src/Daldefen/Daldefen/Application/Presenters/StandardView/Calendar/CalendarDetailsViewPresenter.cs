@@ -29,6 +29,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = CalendarLocalization.NameText;
+            TypedView.LabelYear = ListToolbarLocalization.YearCaption;
+            TypedView.LabelNumberOfYears = ListToolbarLocalization.NumberOfYearsCaption;
+            TypedView.LabelDescription = CalendarLocalization.DescriptionText;
+            TypedView.GroupGeneralText = CalendarLocalization.GroupGeneralText;
+            TypedView.LabelIsContinuousCalendar = CalendarLocalization.IsContinuousCalendarText;
+        }
+
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         protected override Calendar GetEntityById(int id)

@@ -27,6 +27,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ListCalendarHeaderText = CalendarLocalization.ListHeaderText;
+            TypedView.DetailsCalendarHeaderText = CalendarLocalization.DetailsHeaderText;
+            TypedView.TabDetailsText = CalendarLocalization.TabDetailsText;
+            TypedView.TabDateListText = CalendarLocalization.TabDateListText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<ICalendarListViewPresenter>();
