@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     /// <summary>
@@ -5,6 +7,48 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     /// </summary>
     public static class EmployeeDetailsViewLocalization
     {
+        /// <summary>
+        /// Gives the labels and group captions that the employee's views share their texts.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeFieldTexts view)
+        {
+            view.LabelDaldefenID = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            view.LabelFirstName = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            view.LabelLastName = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            view.LabelGroup = EmployeeListViewLocalization.GridColumnGroupCaption;
+            view.LabelEmploymentDate = EmployeeListViewLocalization.GridColumnEmploymentDateCaption;
+            view.LabelReleaseDate = EmployeeListViewLocalization.GridColumnReleaseDateCaption;
+            view.LabelPersonalIdentityNumber = EmployeeListViewLocalization.GridColumnPersonalIdentityNumberCaption;
+            view.LabelExternalSystemID = EmployeeListViewLocalization.GridColumnExternalSystemIDCaption;
+            view.LabelEmail = EmployeeListViewLocalization.GridColumnEmailCaption;
+            view.LabelCalendar = LabelCalendar;
+            view.LabelOperator = LabelOperator;
+            view.LabelBirthday = LabelBirthday;
+            view.LabelPhone = LabelPhone;
+            view.LabelCityCode = LabelCityCode;
+            view.LabelCity = LabelCity;
+            view.LabelAddress = LabelAddress;
+            view.LabelAcceptationOfProcessingPersonalData = LabelAcceptationOfProcessingPersonalData;
+            view.LabelAccessToPersonalDataFor = LabelAccessToPersonalDataFor;
+            view.GroupAccessToPersonalDataText = GroupAccessToPersonalDataText;
+            view.GroupRemoteWorkOptionsText = GroupRemoteWorkOptionsText;
+            view.RemoteWorkConsentText = RemoteWorkConsentText;
+            view.RemoteWorkStatementDateFromText = RemoteWorkStatementDateFromText;
+            view.RemoteWorkTypeText = RemoteWorkTypeText;
+            view.RemoteWorkAddressText = RemoteWorkAddressText;
+            view.GroupAuthenticationFactor = GroupAuthenticationFactor;
+            view.GroupContactInfoText = GroupContactInfoText;
+            view.GroupEmploymentHistoryText = GroupEmploymentHistoryText;
+            view.GroupEmployeeWorkNormsText = GroupEmployeeWorkNormsText;
+            view.GroupRemoteManagementText = GroupRemoteManagementText;
+            view.GroupDescriptionText = GroupDescriptionText;
+            view.GroupEmployeeCalendarsText = GroupEmployeeCalendarsText;
+            view.GroupManagersText = GroupManagersText;
+            view.GroupSubordinatesText = GroupSubordinatesText;
+            view.DateEditEmploymentNullText = DateNullText;
+            view.DateEditReleaseNullText = DateNullText;
+        }
+
         public static string LabelCalendar => "Kalendarz";
 
         public static string LabelOperator => "Operator";

@@ -5,7 +5,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEmployeeAddView : IAddView
+    public interface IEmployeeAddView : IAddView, IEmployeeFieldTexts
     {
         new IEmployeeAddViewEvents EventsHandler { get; set; }
         bool IsDataValidated { get; set; }
@@ -39,51 +39,16 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string Address { get; }
         bool AcceptationOfProcessingPersonalData { get; }
         string AccessToPersonalDataFor { get; }
-        string LabelDaldefenID { set; }
-        string LabelFirstName { set; }
-        string LabelLastName { set; }
-        string LabelGroup { set; }
-        string LabelCalendar { set; }
-        string LabelOperator { set; }
-        string LabelEmploymentDate { set; }
-        string LabelReleaseDate { set; }
-        string LabelBirthday { set; }
-        string LabelExternalSystemID { set; }
-        string GroupRemoteWorkOptionsText { set; }
-        string LabelPersonalIdentityNumber { set; }
-        string LabelEmail { set; }
-        string LabelPhone { set; }
-        string LabelCityCode { set; }
-        string LabelCity { set; }
-        string LabelAddress { set; }
-        string LabelAcceptationOfProcessingPersonalData { set; }
-        string LabelAccessToPersonalDataFor { set; }
-        string GroupAccessToPersonalDataText { set; }
         string GroupGeneralText { set; }
-        string GroupContactInfoText { set; }
-        string GroupEmployeeCalendarsText { set; }
-        string GroupEmploymentHistoryText { set; }
-        string GroupEmployeeWorkNormsText { set; }
-        string GroupRemoteManagementText { set; }
-        string GroupDescriptionText { set; }
-        string GroupManagersText { set; }
-        string GroupSubordinatesText { set; }
         string ComboBoxGroupNullText { set; }
         string ComboBoxCalendarNullText { set; }
-        string DateEditEmploymentNullText { set; }
-        string DateEditReleaseNullText { set; }
         string ComboBoxOperatorNullText { set; }
         string ComboBoxOperatorClearButtonText { set; }
-        string GroupAuthenticationFactor { set; }
         void FillRemoteWorkTypes(System.Collections.Generic.IList<RemoteWorkType> remoteWorkTypes);
         void FillRemoteWorkStatement(EmployeeRemoteWorkStatement employeeRemoteWorkStatement);
         bool RemoteWorkConsent { get; }
         int? RemoteWorkTypeID { get; }
         DateTime RemoteWorkStatementDateFrom { get; }
         string RemoteWorkAddress { get; }
-        string RemoteWorkConsentText { set; }
-        string RemoteWorkStatementDateFromText { set; }
-        string RemoteWorkAddressText { set; }
-        string RemoteWorkTypeText { set; }
     }
 }

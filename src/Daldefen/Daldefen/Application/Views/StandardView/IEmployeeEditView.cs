@@ -9,7 +9,7 @@ using Group = Dratara.Daldefen.Domain.Entities.Group;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEmployeeEditView : IEditView
+    public interface IEmployeeEditView : IEditView, IEmployeeFieldTexts
     {
         new IEmployeeEditViewEvents EventsHandler { get; set; }
         void FillRemoteWorkTypes(IList<RemoteWorkType> remoteWorkTypes);
@@ -44,40 +44,9 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int TabDetailsSelectedIndex { get; }
         IView GetChildView(Type viewType);
         void HideAuthenticationFactorView();
-        string LabelDaldefenID { set; }
-        string LabelFirstName { set; }
-        string LabelLastName { set; }
-        string LabelGroup { set; }
-        string LabelCalendar { set; }
-        string LabelOperator { set; }
-        string LabelEmploymentDate { set; }
-        string LabelReleaseDate { set; }
-        string LabelBirthday { set; }
-        string LabelPersonalIdentityNumber { set; }
-        string LabelExternalSystemID { set; }
-        string LabelEmail { set; }
-        string LabelPhone { set; }
-        string LabelCityCode { set; }
-        string LabelCity { set; }
-        string LabelAddress { set; }
-        string LabelAcceptationOfProcessingPersonalData { set; }
-        string LabelAccessToPersonalDataFor { set; }
-        string GroupAccessToPersonalDataText { set; }
-        string GroupRemoteWorkOptionsText { set; }
-        string GroupAuthenticationFactor { set; }
         string GroupGeneralText { set; }
-        string GroupContactInfoText { set; }
-        string GroupEmployeeCalendarsText { set; }
-        string GroupEmploymentHistoryText { set; }
-        string GroupEmployeeWorkNormsText { set; }
-        string GroupRemoteManagementText { set; }
-        string GroupDescriptionText { set; }
-        string GroupManagersText { set; }
-        string GroupSubordinatesText { set; }
         string ComboBoxGroupNullText { set; }
         string ComboBoxCalendarNullText { set; }
-        string DateEditEmploymentNullText { set; }
-        string DateEditReleaseNullText { set; }
         string ComboBoxOperatorNullText { set; }
         string ComboBoxOperatorClearButtonText { set; }
         string ConfirmationButtonYes { get; set; }
@@ -88,9 +57,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int? RemoteWorkTypeID { get; }
         DateTime RemoteWorkStatementDateFrom { get; }
         string RemoteWorkAddress { get; }
-        string RemoteWorkConsentText { set; }
-        string RemoteWorkStatementDateFromText { set; }
-        string RemoteWorkAddressText { set; }
-        string RemoteWorkTypeText { set; }
     }
 }

@@ -32,41 +32,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelDaldefenID = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
-            TypedView.LabelFirstName = EmployeeListViewLocalization.GridColumnFirstNameCaption;
-            TypedView.LabelLastName = EmployeeListViewLocalization.GridColumnLastNameCaption;
-            TypedView.LabelGroup = EmployeeListViewLocalization.GridColumnGroupCaption;
-            TypedView.LabelEmploymentDate = EmployeeListViewLocalization.GridColumnEmploymentDateCaption;
-            TypedView.LabelReleaseDate = EmployeeListViewLocalization.GridColumnReleaseDateCaption;
-            TypedView.LabelPersonalIdentityNumber = EmployeeListViewLocalization.GridColumnPersonalIdentityNumberCaption;
-            TypedView.LabelExternalSystemID = EmployeeListViewLocalization.GridColumnExternalSystemIDCaption;
-            TypedView.LabelEmail = EmployeeListViewLocalization.GridColumnEmailCaption;
-            TypedView.LabelCalendar = EmployeeDetailsViewLocalization.LabelCalendar;
-            TypedView.LabelOperator = EmployeeDetailsViewLocalization.LabelOperator;
-            TypedView.LabelBirthday = EmployeeDetailsViewLocalization.LabelBirthday;
-            TypedView.LabelPhone = EmployeeDetailsViewLocalization.LabelPhone;
-            TypedView.LabelCityCode = EmployeeDetailsViewLocalization.LabelCityCode;
-            TypedView.LabelCity = EmployeeDetailsViewLocalization.LabelCity;
-            TypedView.LabelAddress = EmployeeDetailsViewLocalization.LabelAddress;
-            TypedView.LabelAcceptationOfProcessingPersonalData = EmployeeDetailsViewLocalization.LabelAcceptationOfProcessingPersonalData;
-            TypedView.LabelAccessToPersonalDataFor = EmployeeDetailsViewLocalization.LabelAccessToPersonalDataFor;
-            TypedView.GroupAccessToPersonalDataText = EmployeeDetailsViewLocalization.GroupAccessToPersonalDataText;
-            TypedView.GroupRemoteWorkOptionsText = EmployeeDetailsViewLocalization.GroupRemoteWorkOptionsText;
-            TypedView.RemoteWorkConsentText = EmployeeDetailsViewLocalization.RemoteWorkConsentText;
-            TypedView.RemoteWorkStatementDateFromText = EmployeeDetailsViewLocalization.RemoteWorkStatementDateFromText;
-            TypedView.RemoteWorkTypeText = EmployeeDetailsViewLocalization.RemoteWorkTypeText;
-            TypedView.RemoteWorkAddressText = EmployeeDetailsViewLocalization.RemoteWorkAddressText;
-            TypedView.GroupAuthenticationFactor = EmployeeDetailsViewLocalization.GroupAuthenticationFactor;
-            TypedView.GroupContactInfoText = EmployeeDetailsViewLocalization.GroupContactInfoText;
-            TypedView.GroupEmploymentHistoryText = EmployeeDetailsViewLocalization.GroupEmploymentHistoryText;
-            TypedView.GroupEmployeeWorkNormsText = EmployeeDetailsViewLocalization.GroupEmployeeWorkNormsText;
-            TypedView.GroupRemoteManagementText = EmployeeDetailsViewLocalization.GroupRemoteManagementText;
-            TypedView.GroupDescriptionText = EmployeeDetailsViewLocalization.GroupDescriptionText;
-            TypedView.GroupEmployeeCalendarsText = EmployeeDetailsViewLocalization.GroupEmployeeCalendarsText;
-            TypedView.GroupManagersText = EmployeeDetailsViewLocalization.GroupManagersText;
-            TypedView.GroupSubordinatesText = EmployeeDetailsViewLocalization.GroupSubordinatesText;
-            TypedView.DateEditEmploymentNullText = EmployeeDetailsViewLocalization.DateNullText;
-            TypedView.DateEditReleaseNullText = EmployeeDetailsViewLocalization.DateNullText;
+            EmployeeDetailsViewLocalization.LocalizeFields(TypedView);
         }
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
