@@ -114,7 +114,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                 return;
 
             _filter = presenter.Filter;
-            Reload();
+            ReloadList();
         }
 
         public void OnSelectedEventLogEntryChanged()
@@ -143,7 +143,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public void OnChangeDateRangeCommand()
         {
             _dateRange = TypedView.LastSelectedDateRange;
-            Reload();
+            ReloadList();
         }
 
         /// <summary>
@@ -152,14 +152,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override void OnRefreshCommand()
         {
-            Reload();
-        }
-
-        private void Reload()
-        {
-            if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
-                FillView();
-            OnSelectedRowChanged();
+            ReloadList();
         }
 
         /// <summary>

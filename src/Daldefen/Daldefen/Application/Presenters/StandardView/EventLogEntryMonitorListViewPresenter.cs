@@ -78,9 +78,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override void OnRefreshCommand()
         {
-            if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
-                FillView();
-            OnSelectedRowChanged();
+            ReloadList();
         }
 
         public void OnTestCommand()
