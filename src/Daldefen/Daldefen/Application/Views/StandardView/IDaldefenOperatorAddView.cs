@@ -1,8 +1,5 @@
-using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Common;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Core.Entities;
-using Dratara.Domain.Security.Enumerations;
 using Dratara.Infrastructure.DirectoryServices;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
@@ -12,26 +9,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         new IOperatorAddViewEvents EventsHandler { get; set; }
         void FillControls();
         void FillName(string defaultName);
-        void FillScopeTypes(IList<ListItem> scopes);
-        void FillScopeIdentities(IList<Organization> organizations);
-        void FillEmployees(IList<Employee> employees);
-        int? EmployeeId { get; }
-        bool EmailNotifications { get; }
         void HideRowLevelSecurityIntegrationFields();
-        string OperatorName { get; }
-        string Login { get; }
-        string DomainName { get; set; }
-        bool DomainSsl { get; set; }
-        string Password { get; }
-        string PasswordConfirmation { get; }
-        string Email { get; }
-        string Phone { get; }
-        string Description { get; }
-        int Scope { get; }
-        int? ScopeIdentity { get; }
-        void ClearLueScopeIdentity();
-        void CustomizeViewToCurrentAuthenticationMode(AuthenticationMode authenticationMode);
-        int AuthenticationMode { get; }
         void FillActiveDirectoryUser(DirectoryServiceUser directoryServiceUser);
         void SetRacsAuthenticationMode();
         void ShowRowLevelSecurityIntegrationFields();
