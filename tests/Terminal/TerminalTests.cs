@@ -91,6 +91,7 @@ public class TerminalTests
         var channel = (TerminalCommunicationChannelViewPresenter)pm.CreatePresenterInstance<ITerminalCommunicationChannelViewPresenter>();
         channel.ShowDialog(r => { }, new Dratara.Daldefen.Application.Presenters.StandardView.Common.TerminalCommunicationChannelViewParameters { Terminals = new() { saved }, OperationType = Dratara.Daldefen.Domain.Enumerations.OperationType.Read });
         Assert.That(saved.CommunicationLogMessage.Single().Item1, Is.EqualTo("Odczytano zdarzeń: 0."));
+        Assert.That(((dynamic)channel.View).Controls.Find("richEditControlloginfobox", true)[0].Text, Is.EqualTo("Odczytano zdarzeń: 0."));
     }
 
     static object Show(IViewPresenter p, object view)

@@ -33,22 +33,32 @@ namespace DevExpress.XtraRichEdit.API.Native
         {
             if (_control == null)
             {
+                // A document server's formatting, applied where its content is appended.
+                if (_range?.Source != null)
+                {
+                    _range.Source.Format = this;
+                }
                 return;
             }
-            var start = Math.Max(0, _range?.Start?.ToInt ?? 0);
-            var end = Math.Min(_control.TextLength, _range?.End?.ToInt ?? _control.TextLength);
-            _control.Select(start, Math.Max(0, end - start));
+            ApplyTo(_control, _range);
+        }
+
+        internal void ApplyTo(RichEditControl control, DocumentRange range)
+        {
+            var start = Math.Max(0, range?.Start?.ToInt ?? 0);
+            var end = Math.Min(control.TextLength, range?.End?.ToInt ?? control.TextLength);
+            control.Select(start, Math.Max(0, end - start));
             if (ForeColor.HasValue)
             {
-                _control.SelectionColor = ForeColor.Value;
+                control.SelectionColor = ForeColor.Value;
             }
             if (BackColor.HasValue)
             {
-                _control.SelectionBackColor = BackColor.Value;
+                control.SelectionBackColor = BackColor.Value;
             }
             if (FontName != null || FontSize.HasValue || Bold.HasValue || Italic.HasValue)
             {
-                var font = _control.SelectionFont ?? _control.Font;
+                var font = control.SelectionFont ?? control.Font;
                 var style = font.Style;
                 if (Bold.HasValue)
                 {
@@ -58,9 +68,9 @@ namespace DevExpress.XtraRichEdit.API.Native
                 {
                     style = Italic.Value ? style | FontStyle.Italic : style & ~FontStyle.Italic;
                 }
-                _control.SelectionFont = new Font(FontName ?? font.FontFamily.Name, FontSize ?? font.Size, style);
+                control.SelectionFont = new Font(FontName ?? font.FontFamily.Name, FontSize ?? font.Size, style);
             }
-            _control.Select(_control.TextLength, 0);
+            control.Select(control.TextLength, 0);
         }
     }
 }

@@ -8,10 +8,16 @@ namespace DevExpress.XtraRichEdit.API.Native
     public class Document
     {
         private readonly RichEditControl _control;
+        private readonly RichEditDocumentServer _server;
 
         internal Document(RichEditControl control)
         {
             _control = control;
+        }
+
+        internal Document(RichEditDocumentServer server)
+        {
+            _server = server;
         }
 
         public List<ParagraphStyle> ParagraphStyles { get; } = new List<ParagraphStyle> { new ParagraphStyle() };
@@ -22,7 +28,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public void EndUpdateCharacters(CharacterProperties properties) => properties?.Apply();
 
-        public DocumentRange Range => new DocumentRange { Start = new DocumentPosition(0), End = new DocumentPosition(_control?.TextLength ?? 0) };
+        public DocumentRange Range => new DocumentRange { Start = new DocumentPosition(0), End = new DocumentPosition(_control?.TextLength ?? _server?.Text?.Length ?? 0), Source = _server };
 
         public DocumentPosition CaretPosition
         {
@@ -47,7 +53,21 @@ namespace DevExpress.XtraRichEdit.API.Native
             return Range;
         }
 
-        public DocumentRange AppendDocumentContent(DocumentRange range) => Range;
+        /// <summary>Appends a document server's text as a paragraph of its own, with the formatting set over it.</summary>
+        public DocumentRange AppendDocumentContent(DocumentRange range)
+        {
+            if (_control != null && range?.Source != null)
+            {
+                if (_control.TextLength > 0)
+                {
+                    _control.AppendText("\n");
+                }
+                var start = _control.TextLength;
+                _control.AppendText(range.Source.Text ?? string.Empty);
+                range.Source.Format?.ApplyTo(_control, CreateRange(start, _control.TextLength - start));
+            }
+            return Range;
+        }
 
         public DocumentRange AppendHtmlText(string html)
         {

@@ -8,5 +8,8 @@ namespace DevExpress.XtraRichEdit.API.Native
         public DocumentPosition Start { get; set; }
 
         public DocumentPosition End { get; set; }
+
+        /// <summary>The document server whose content the range covers (none for a control's range).</summary>
+        internal RichEditDocumentServer Source { get; set; }
     }
 }
