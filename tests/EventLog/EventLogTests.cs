@@ -8,6 +8,7 @@ using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Infrastructure.Data;
@@ -96,6 +97,31 @@ public class EventLogTests
         int later = Log(DateTime.Now);
         monitor.RefreshView();
         Assert.That(monitor.Entities.Select(e => e.ID), Is.EqualTo(new[] { later }));
+    }
+
+    [Test]
+    public void OpenMonitor_ShowsAnEntryLoggedAfterItOpened_WithoutRefresh()
+    {
+        EventLogChangesNotifier.Init(_log);
+        EventLogChangesNotifier.Instance.Start();
+        try
+        {
+            var monitor = Show<EventLogEntryMonitorListViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryMonitorListViewPresenter>(), typeof(EventLogEntryMonitorListView));
+            monitor.RefreshView();
+            int read = Log(DateTime.Now);
+            var doEvents = Type.GetType("System.Windows.Forms.Application, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089").GetMethod("DoEvents");
+            Func<bool> shown = () => ((System.Collections.Generic.List<EventLogEntry>)((dynamic)monitor.View).EventLogListSource).Any(e => e.ID == read);
+            for (int i = 0; i < 50 && !shown(); i++)
+            {
+                doEvents.Invoke(null, null);
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.That(shown(), Is.True);
+        }
+        finally
+        {
+            EventLogChangesNotifier.Instance.Stop();
+        }
     }
 
     class Loader : TestViewLoader

@@ -168,6 +168,10 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
                 AutomaticImportOfDaldefenEventNotifier.Start();
                 _notifierStops.Add(() => { DaldefenCommunicationServerStatusNotifier.Instance.UnRegisterObserver(this); DaldefenCommunicationServerStatusNotifier.Instance.Stop(); });
                 _notifierStops.Add(() => { AutomaticImportOfDaldefenEventNotifier.Instance.UnRegisterObserver(this); AutomaticImportOfDaldefenEventNotifier.Stop(); });
+                // New event-log entries (read from the terminals) go to the open event monitors.
+                EventLogChangesNotifier.Init(proxy.GetService<IEventLogEntryProxyService>());
+                EventLogChangesNotifier.Instance.Start();
+                _notifierStops.Add(EventLogChangesNotifier.Instance.Stop);
                 var reportScheduler = new ReportAutomaticScheduler(proxy);
                 reportScheduler.Start();
                 _notifierStops.Add(reportScheduler.Stop);

@@ -6,12 +6,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Services.Data;
+    using Dratara.Daldefen.Application.Services.Synchronization;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class EventLogEntryMonitorListViewPresenter : ListViewPresenter<IEventLogEntryMonitorListView, EventLogEntry>, IEventLogEntryMonitorListViewPresenter, IEventLogEntryMonitorListViewEvents
+    public class EventLogEntryMonitorListViewPresenter : ListViewPresenter<IEventLogEntryMonitorListView, EventLogEntry>, IEventLogEntryMonitorListViewPresenter, IEventLogEntryMonitorListViewEvents, IEventLogObserver
     {
         protected EventLogEntryMonitorListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -41,6 +43,38 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             foreach (EventLogEntry entry in entities)
                 EventLogFiltering.WithStatusName(entry);
             return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+        }
+
+        /// <summary>
+        /// While it has a view, the monitor receives the new entries from the event log's notifier.
+        /// </summary>
+        protected override void SetView(IBaseView view)
+        {
+            base.SetView(view);
+            if (view != null)
+                EventLogChangesNotifier.Instance.RegistryObserver(this);
+        }
+
+        public override void Dispose()
+        {
+            EventLogChangesNotifier.Instance.UnRegisterObserver(this);
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// New entries from the notifier (on its own thread) are added at the end of the monitor:
+        /// those after the last cleared one, of the employee it is opened for, not yet listed.
+        /// </summary>
+        public void Update(IList<EventLogEntry> newEntries)
+        {
+            IEventLogEntryMonitorListView view = View == null ? default(IEventLogEntryMonitorListView) : TypedView;
+            if (view == null)
+                return;
+            List<EventLogEntry> entries = newEntries.Where(e => e.ID > _clearedUpToId && (FilterId == null || e.EmployeeID == FilterId) && view.GetEventLogEntryMonitorById(e.ID) == null).ToList();
+            foreach (EventLogEntry entry in entries)
+                EventLogFiltering.WithStatusName(entry);
+            if (entries.Count > 0)
+                view.AddRows(entries);
         }
 
         protected override EventLogEntry GetEntityById(int id)

@@ -32,6 +32,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             return CreatePresenter<IEventLogEntryMonitorListViewPresenter>();
         }
 
+        /// <summary>
+        /// A closed monitor's list no longer receives new entries.
+        /// </summary>
+        public override void OnClosed()
+        {
+            base.OnClosed();
+            ListPresenter?.Dispose();
+        }
+
         protected override IDetailsPartPresenter CreateDetailsPresenter()
         {
             return CreatePresenter<IEventLogEntryMonitorDetailsViewPresenter>();
