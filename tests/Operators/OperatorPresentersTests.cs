@@ -25,7 +25,8 @@ public class OperatorPresentersTests
     public void AdminShowsWithItsRoleAndAnAddedOperatorIsLogged()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
+        var app = (App)App.CreateNewApp(s => ld);
+        var sc = app.ServiceContainer;
         DataServices.Register(sc, TestDatabase.Create("daldefen_i13_operators")).ApplyPendingScripts(null);
         sc.GetService<ISessionService>().LogIn("admin", "admin");
         var pm = sc.GetService<IViewPresenterManager>();
@@ -54,6 +55,10 @@ public class OperatorPresentersTests
         Assert.That(sessions.Entities.Select(e => e.OperatorName), Is.EqualTo(new[] { "Jan Nowak", "Administrator" }));
         var log = sc.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll().Single();
         Assert.That((log.OperatorID, log.CommandCode, log.ObjectID, log.Operator.Login), Is.EqualTo((1, (short)2, (int?)added.ID, "admin")));
+        Assert.That(sessions.Entities.Select(e => e.EndDate != null), Is.EqualTo(new[] { false, true }));
+        app.Close();
+        sessions.RefreshView();
+        Assert.That(sessions.Entities.All(e => e.EndDate != null), Is.True);
     }
 
     class Loader : TestViewLoader

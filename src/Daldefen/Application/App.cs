@@ -183,10 +183,11 @@ namespace Dratara.Application
         }
 
         /// <summary>
-        /// Disposes the presenters still open.
+        /// Ends the operator's session and disposes the presenters still open.
         /// </summary>
         public void Close()
         {
+            ServiceContainer.GetService<ISessionService>()?.LogOut();
             (ServiceContainer.GetService<IViewPresenterManager>() as IDisposable)?.Dispose();
         }
 

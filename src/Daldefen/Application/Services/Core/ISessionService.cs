@@ -21,5 +21,11 @@ namespace Dratara.Application.Services.Core
         /// password.
         /// </summary>
         bool LogIn(string login, string password);
+
+        /// <summary>
+        /// Ends the operator's session: its end time is written (on logout and when the program
+        /// closes); nothing when no session is open.
+        /// </summary>
+        void LogOut();
     }
 }

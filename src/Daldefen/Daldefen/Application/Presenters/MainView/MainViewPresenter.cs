@@ -531,10 +531,11 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
         public void OnExportCommand() { ShowDialog<IDataExportViewPresenter>(); }
 
         /// <summary>
-        /// The operator logs in again; the window closes when nobody does.
+        /// The operator's session ends and an operator logs in again; the window closes when nobody does.
         /// </summary>
         public void OnOperatorLogoutCommand()
         {
+            Services.GetService<ISessionService>()?.LogOut();
             _view.CloseAllOpenDocuments();
             _view.LockApplication();
             object result = null;
