@@ -42,6 +42,7 @@ public class EventLogTests
         pm.AddPresenterCreator<IEventLogEntryListViewPresenter>(EventLogEntryListViewPresenter.PresenterCreatorCallback);
         pm.AddPresenterCreator<IEventLogEntryMonitorListViewPresenter>(EventLogEntryMonitorListViewPresenter.PresenterCreatorCallback);
         pm.AddPresenterCreator<IEventLogEntryAddViewPresenter>(EventLogEntryAddViewPresenter.PresenterCreatorCallback);
+        pm.AddPresenterCreator<IEventLogEntryAddSerialViewPresenter>(EventLogEntryAddSerialViewPresenter.PresenterCreatorCallback);
     }
 
     int Log(DateTime at) => _log.Add(new EventLogEntry { EmployeeID = _employee, EventTypeID = _eventType, LoggedOn = at });
@@ -122,6 +123,29 @@ public class EventLogTests
         {
             EventLogChangesNotifier.Instance.Stop();
         }
+    }
+
+    [Test]
+    public void SerialAdd_RefusesAnEntryWithoutTypeOrDate_AddsItToTheCheckedEmployees()
+    {
+        var employees = _sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
+        int other = employees.Add(new Employee { DaldefenID = "2", FirstName = "Anna", LastName = "Lis", GroupID = employees.GetById(_employee).GroupID });
+        var add = Show<EventLogEntryAddSerialViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryAddSerialViewPresenter>(), typeof(EventLogEntryAddSerialView));
+        add.ShowDialog(r => { }, new[] { _employee });
+        add.FillView();
+        dynamic view = add.View;
+        Assert.That(view.SelectedEmployeeIds, Is.EqualTo(new[] { _employee }));
+        int before = _log.GetAll().Count;
+        add.OnOkCommand();
+        Assert.That(_log.GetAll().Count, Is.EqualTo(before));
+
+        var at = new DateTime(2026, 5, 4, 7, 45, 0);
+        view.Controls.Find("dateEditLoggedOn", true)[0].EditValue = at.Date;
+        view.Controls.Find("timeEditLoggedOn", true)[0].Time = at;
+        view.Controls.Find("lueEventTypes", true)[0].EditValue = _eventType;
+        view.Controls.Find("lueEmployees", true)[0].CheckAll();
+        add.OnOkCommand();
+        Assert.That(_log.GetAll().Where(e => e.LoggedOn == at).Select(e => e.EmployeeID), Is.EquivalentTo(new[] { _employee, other }));
     }
 
     class Loader : TestViewLoader

@@ -14,6 +14,9 @@ namespace DevExpress.XtraEditors
     {
         private ToolStripDropDown _dropDown;
 
+        /// <summary>The value whose checks the items last showed.</summary>
+        private object _shownValue;
+
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
@@ -37,11 +40,24 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
-            var parts = (EditValue?.ToString() ?? string.Empty).Split(new[] { Properties.SeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToList();
-            foreach (CheckedListBoxItem item in Properties.Items)
+            if (Equals(EditValue, _shownValue))
             {
-                item.CheckState = parts.Contains(item.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
+                // The items changed, not the value (an item added checked): the value follows the checks.
+                var checkedItems = (string)Properties.GetCheckedItems();
+                if (checkedItems != (EditValue?.ToString() ?? string.Empty))
+                {
+                    EditValue = checkedItems.Length == 0 ? null : checkedItems;
+                }
             }
+            else
+            {
+                var parts = (EditValue?.ToString() ?? string.Empty).Split(new[] { Properties.SeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).ToList();
+                foreach (CheckedListBoxItem item in Properties.Items)
+                {
+                    item.CheckState = parts.Contains(item.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
+                }
+            }
+            _shownValue = EditValue;
             TextBox.Text = GetDisplayText();
             ApplyTextSettings();
             TextBox.ReadOnly = true;

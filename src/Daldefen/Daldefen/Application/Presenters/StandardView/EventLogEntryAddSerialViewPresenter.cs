@@ -30,6 +30,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         protected IEventLogEntryAddSerialView TypedView => (IEventLogEntryAddSerialView)(object)View;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelEmployees = EventLogEntryAddSerialViewLocalization.EmployeesText;
+            TypedView.LabelEventType = EventLogEntryAddSerialViewLocalization.EventTypeText;
+            TypedView.LabelTerminal = EventLogEntryAddSerialViewLocalization.TerminalText;
+            TypedView.LabelDate = EventLogEntryAddSerialViewLocalization.DateText;
+            TypedView.LabelTime = EventLogEntryAddSerialViewLocalization.TimeText;
+            TypedView.ComboBoxEmployeeNullText = EventLogEntryAddSerialViewLocalization.EmployeeNullText;
+            TypedView.ComboBoxEventTypeNullText = EventLogEntryAddSerialViewLocalization.EventTypeNullText;
+            TypedView.ComboBoxTerminalNullText = EventLogEntryAddSerialViewLocalization.TerminalNullText;
+            TypedView.GroupGeneralText = EventLogEntryAddSerialViewLocalization.GroupGeneralText;
+        }
+
         /// <summary>
         /// The employees to choose from; those whose ids the caller passed are checked.
         /// </summary>
@@ -46,17 +60,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// One added entry for each checked employee, with the event type, terminal and time.
+        /// One added entry for each checked employee, with the event type, terminal and time; the
+        /// errors are marked beside the view's editors (their names: EventType, LoggedOn).
         /// </summary>
         public virtual void OnOkCommand()
         {
             TypedView.ClearValidatingErrors();
             List<int> employees = TypedView.SelectedEmployeeIds ?? new List<int>();
             EventLogEntry entry = new EventLogEntry { EmployeeID = employees.Count > 0 ? employees[0] : (int?)null, EventTypeID = TypedView.EventTypeId, TerminalID = TypedView.TerminalId, LoggedOn = TypedView.LoggedOn, IsAdded = true };
-            global::Dratara.Infrastructure.Data.Validation.ValidationResult validation = EventLogFiltering.Validate(entry);
-            if (!validation.IsValid)
+            global::Dratara.Infrastructure.Data.Validation.ValidationResult validation = new global::Dratara.Infrastructure.Data.Validation.ValidationResult();
+            if (entry.EventTypeID == null)
+                validation.AddError("EventType", StandardViewLocalization.RequiredFieldText);
+            if (entry.LoggedOn == null)
+                validation.AddError("LoggedOn", StandardViewLocalization.RequiredFieldText);
+            if (!validation.IsValid || employees.Count == 0)
             {
                 TypedView.ShowValidatingErrors(validation);
+                if (employees.Count == 0)
+                    View.ShowError(EventLogEntryAddSerialViewLocalization.NoEmployeeText);
                 return;
             }
 
