@@ -16,6 +16,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
 using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Services;
 using Dratara.Daldefen.Infrastructure.Data;
@@ -156,6 +157,76 @@ public class WorkCalendarPresentersTests
         ((IEmployeeLeaveListViewEvents)tab).OnAddLimitLeavesFromPreviousYear();
         var rows = (IEnumerable<AnnualLeaveHistory>)view.DataSource;
         Assert.That(rows.Select(r => (r.Year, r.DaysLeavePerYear, r.DaysFromPreviousYears, r.UsedLeaveDays, r.RemainingLeaveDays)), Is.EqualTo(new[] { (2027, 20m, 15m, 0m, 35m) }));
+    }
+
+    /// <summary>An employee with limits of 2 days in 2024 and 5 in 2025 of the absence type code, 1 day used in 2025.</summary>
+    int EmployeeWithLimits(string code, out int group)
+    {
+        group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Kadry " + code });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = code, FirstName = "Olga", LastName = "Wrona", GroupID = group });
+        int type = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Opieka", Code = code });
+        foreach (var (year, days) in new[] { (2024, 2), (2025, 5) })
+            px.GetService<IEmployeeLeaveProxyService>().Add(new EmployeeLeave { EmployeeID = employee, Year = (short)year, AbsenceTypeID = type, LeaveTypeID = type, DayCount = days });
+        px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employee, AbsenceTypeID = type, DateFrom = new DateTime(2025, 6, 2), DateTo = new DateTime(2025, 6, 2) });
+        return employee;
+    }
+
+    /// <summary>The cells of the print preview that the action opens; the preview is closed.</summary>
+    static List<string> Preview(Action open)
+    {
+        var forms = AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "System.Windows.Forms");
+        dynamic timer = Activator.CreateInstance(forms.GetType("System.Windows.Forms.Timer"));
+        timer.Interval = 200;
+        var cells = new List<string>();
+        timer.Tick += new EventHandler((s, e) =>
+        {
+            dynamic form = ((IEnumerable<object>)((System.Collections.IEnumerable)forms.GetType("System.Windows.Forms.Application").GetProperty("OpenForms").GetValue(null)).Cast<object>())
+                .FirstOrDefault(f => ((dynamic)f).Text == "Podgląd wydruku");
+            if (form == null)
+                return;
+            timer.Stop();
+            cells.AddRange(Cells(form.Controls[0]));
+            form.Close();
+        });
+        timer.Start();
+        open();
+        timer.Stop();
+        return cells;
+    }
+
+    static List<string> Cells(dynamic grid) =>
+        ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
+
+    [Test]
+    public void TheLeaveTabsYearPickerShowsTheYearChosenAndRaportPreviewsItsLimits()
+    {
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        tab.Filter = new MasterDetailsViewParameters { Id = EmployeeWithLimits("OP1", out _) };
+        tab.RefreshView();
+        var item = typeof(EmployeeLeaveListView).GetField("_toolbarYearDynamicItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(((IBaseViewPresenter)tab).View);
+        dynamic combo = ((dynamic)item).ActiveEditor.InnerControl;
+        Assert.That((string)combo.Text, Is.EqualTo(DateTime.Today.Year.ToString()));
+
+        combo.SelectedIndex = combo.Items.IndexOf("2025");
+        var cells = Preview(() => ((IEmployeeLeaveListViewEvents)tab).OnReportCommand());
+        Assert.That((string)combo.Text, Is.EqualTo("2025"));
+        Assert.That(cells, Is.SupersetOf(new[] { "Opieka", "2", "5", "1", "6" }));
+    }
+
+    [Test]
+    public void TheReportsCreatorsLeaveReportShowsEachEmployeesLimitsOfThePeriodsYears()
+    {
+        EmployeeWithLimits("OP2", out int group);
+        var creator = Open<IReportsCreatorViewPresenter>(typeof(ReportsCreatorView));
+        dynamic view = ((IBaseViewPresenter)creator).View;
+        ((dynamic)creator).RefreshView();
+        view.CheckTypesOfReports(new List<int> { 5 });
+        view.CheckGroups(new List<int> { group });
+        view.SetDateRange(false, new DateTime(2025, 1, 1), new DateTime(2025, 12, 31));
+        ((IReportsCreatorViewEvents)creator).OnGenerateReport();
+        List<string> cells = Cells(view.Controls.Find("reportPreviewCtrl", true)[0].documentViewer1.Controls[0]);
+        Assert.That(cells[0], Does.StartWith("Wrona Olga").And.EndWith("(2025-01-01 - 2025-12-31)"));
+        Assert.That(cells, Is.SupersetOf(new[] { "OP2", "Opieka", "2", "5", "1", "6" }));
     }
 
     [Test]

@@ -72,16 +72,20 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateStripItem(bool inMenu, BarItemLink link)
         {
             var editor = _edit?.CreateEditor() ?? new TextEdit();
-            if (_edit != null)
+            var edit = _edit;
+            EventHandler follow = (s, e) => CopySettings(edit, editor.Properties);
+            if (edit != null)
             {
-                CopySettings(_edit, editor.Properties);
+                CopySettings(edit, editor.Properties);
+                // What the item's repository is given later (a look-up's rows) reaches the editor shown.
+                edit.PropertiesChanged += follow;
             }
             editor.Width = EditWidth;
             editor.EditValue = _editValue;
-            editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            editor.EditValueChanged += (s, e) => { EditValue = editor.EditValue; edit?.RaiseEditValueChanged(editor); };
             _editors.Add(editor);
             var host = new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth, Height = 22 };
-            host.Disposed += (s, e) => _editors.Remove(editor);
+            host.Disposed += (s, e) => { _editors.Remove(editor); if (edit != null) edit.PropertiesChanged -= follow; };
             Register(host, inMenu, link);
             return host;
         }

@@ -113,7 +113,7 @@ namespace DevExpress.XtraReports.UI
                     var binding = control.DataBindings["Text"];
                     if (binding != null)
                     {
-                        var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), binding.DataMember);
+                        var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), RowMember(binding.DataMember));
                         control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                     }
                     var shown = control.RaiseBeforePrint() && control.Visible;
@@ -168,7 +168,7 @@ namespace DevExpress.XtraReports.UI
                 var binding = control.DataBindings["Text"];
                 if (binding != null)
                 {
-                    var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), binding.DataMember);
+                    var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), RowMember(binding.DataMember));
                     control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                 }
                 if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow))
@@ -180,6 +180,16 @@ namespace DevExpress.XtraReports.UI
             {
                 tables.Add(Tuple.Create(texts, new List<List<string>>()));
             }
+        }
+
+        /// <summary>The data member path from the report's data source to this band's rows.</summary>
+        private string MemberPath => string.Join(".", new[] { DataSource == null ? (Parent as XtraReportBase)?.MemberPath : null, DataMember }.Where(p => !string.IsNullOrEmpty(p)));
+
+        /// <summary>A binding names its member from the report's data source: read it from this band's row.</summary>
+        private string RowMember(string member)
+        {
+            var path = MemberPath;
+            return path.Length > 0 && member != null && member.StartsWith(path + ".") ? member.Substring(path.Length + 1) : member;
         }
 
         private static string Format(object value, string format)

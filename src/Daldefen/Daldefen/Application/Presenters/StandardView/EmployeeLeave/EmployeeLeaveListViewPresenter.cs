@@ -194,9 +194,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
             SelectedRowChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The limits of the year shown, read again, in the print preview (as the other lists).
+        /// </summary>
         public void OnReportCommand()
         {
             RefreshView();
+            TypedView.ShowReport(View.Caption, null, CurrentOperator?.Name, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
         public void OnSelectedRowChanged()

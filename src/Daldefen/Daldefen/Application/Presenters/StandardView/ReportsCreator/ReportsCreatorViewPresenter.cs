@@ -8,8 +8,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave;
     using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
@@ -45,11 +47,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
 
         public void OnGenerateReport()
         {
-            var histories = Histories();
-            if (histories == null)
+            var employees = Employees();
+            if (employees == null)
                 return;
             var login = CurrentOperator?.Login;
             var pack = new Dictionary<string, string>();
+            if (TypedView.SelectedTypesOfReports.Single() == LeaveReportType)
+            {
+                TypedView.EmployeeLeaveReportShow(Leaves(employees), Period(), login, pack);
+                return;
+            }
+
+            var histories = Histories(employees);
             switch (TypedView.SelectedTypesOfReports.Single())
             {
                 case 0: TypedView.WorkHistoryDaysListReportAllInOneShow(histories, login, pack); break;
@@ -68,15 +77,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
                 return;
             }
 
-            var histories = Histories();
-            if (histories == null)
+            var employees = Employees();
+            if (employees == null)
                 return;
             var login = CurrentOperator?.Login;
             var pack = new Dictionary<string, string>();
             var file = Path.Combine(TypedView.DestinationPath, string.Format("Raport_{0:yyyyMMdd}_{1:yyyyMMdd}.{2}", TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod, TypedView.FileReportFormat));
             List<string> files;
+            var histories = TypedView.SelectedTypesOfReports.Single() == LeaveReportType ? null : Histories(employees);
             switch (TypedView.SelectedTypesOfReports.Single())
             {
+                case LeaveReportType: files = TypedView.EmployeeLeaveReportExport(Leaves(employees), Period(), login, pack, file); break;
                 case 0: files = TypedView.WorkHistoryDaysListReportAllInOneExport(histories, login, pack, file); break;
                 case 1: files = TypedView.WorkHistoryDaysListDetailsAllInOneReportExport(histories, login, pack, file); break;
                 case 2: files = TypedView.WorkHistoryAttTypeSumsReportExport(histories, login, pack, file); break;
@@ -94,10 +105,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
         }
 
         /// <summary>
-        /// The calculated work history over the chosen period of each employee of the chosen groups;
-        /// null, with the reason shown, when no report type or group is chosen.
+        /// The employees of the chosen groups; null, with the reason shown, when no report type or
+        /// group is chosen.
         /// </summary>
-        private List<TaWorkHistoryWrapper> Histories()
+        private IList<Employee> Employees()
         {
             var types = TypedView.SelectedTypesOfReports;
             if (types.Count == 0 || TypedView.SelectedGroups.Count == 0)
@@ -106,17 +117,37 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
                 return null;
             }
 
-            if (types.Single() == LeaveReportType)
-            {
-                View.ShowError("Raport wymiarów urlopów nie jest dostępny.");
-                return null;
-            }
-
             View.HideInfo();
+            return new ReportDataService(Services.GetService<IServerProxy>()).Employees(ReportDataService.WhoGroups, TypedView.SelectedGroups);
+        }
+
+        /// <summary>
+        /// The calculated work history over the chosen period of each employee.
+        /// </summary>
+        private List<TaWorkHistoryWrapper> Histories(IList<Employee> employees)
+        {
             var proxy = Services.GetService<IServerProxy>();
-            var data = new ReportDataService(proxy);
-            return data.Employees(ReportDataService.WhoGroups, TypedView.SelectedGroups)
-                .Select(e => new TaWorkHistoryService().Calculate(proxy, e.ID, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod)).ToList();
+            return employees.Select(e => new TaWorkHistoryService().Calculate(proxy, e.ID, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod)).ToList();
+        }
+
+        /// <summary>
+        /// Each employee's leave limits, carry-over, use and remainder in the years of the chosen
+        /// period (as the employee's leave tab shows them).
+        /// </summary>
+        private List<TaLeaveHistoryWrapper> Leaves(IList<Employee> employees)
+        {
+            var proxy = Services.GetService<IServerProxy>();
+            return employees.Select(e => new TaLeaveHistoryWrapper
+            {
+                Employee = e,
+                AnnualLeaveHistories = EmployeeLeaveLimits.Histories(proxy, e.ID).Where(h => h.Year >= TypedView.DateStartOfPeriod.Year && h.Year <= TypedView.DateEndOfPeriod.Year).ToList(),
+            }).ToList();
+        }
+
+        private EmployeeWorkHistoryDateRange Period()
+        {
+            return new EmployeeWorkHistoryDateRange(TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod,
+                TypedView.TimeRangeMonth ? EmployeeWorkHistoryDateRangeType.Month : EmployeeWorkHistoryDateRangeType.Custom, TypedView.Year);
         }
     }
 }
