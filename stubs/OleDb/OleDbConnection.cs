@@ -3,6 +3,8 @@
 // finalizer). Compiled into the program, it takes the place of the framework's class (warning
 // CS0436). Open hands the Access file on to Debian's mdbtools (mdb-schema, mdb-tables,
 // mdb-export), loads its tables into an in-memory SQLite database, and the commands run there.
+// The tables are made from the schema in Access's own types (SQLite takes them as declared
+// types), so the reader knows the yes/no and date/time columns.
 // The Jet database password is not needed: mdbtools reads the file without it.
 using System;
 using System.Data;
@@ -40,7 +42,7 @@ namespace System.Data.OleDb
             database.Open();
             try
             {
-                Execute(database, Run("mdb-schema", "--no-relations \"" + FilePath + "\" sqlite"));
+                Execute(database, Run("mdb-schema", "--no-relations \"" + FilePath + "\" access"));
                 foreach (string table in Run("mdb-tables", "-1 \"" + FilePath + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
                     Execute(database, Run("mdb-export", "-I sqlite -D \"%Y-%m-%d %H:%M:%S\" \"" + FilePath + "\" \"" + table + "\""));
             }
