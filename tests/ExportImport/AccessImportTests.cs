@@ -84,5 +84,17 @@ public class AccessImportTests
             Is.EqualTo(new[] { (true, "07:55", false), (false, "08:01", true), (true, "15:05", false) }));
         var absences = proxy.GetService<IEmployeeAbsenceProxyService>().GetAll().OrderBy(a => a.Date).ToList();
         Assert.That(absences.Select(a => (a.EmployeeID, a.Date.Day, a.Description)), Is.EqualTo(new[] { (employees[0].ID, 2, "wniosek 5/2026"), (employees[1].ID, 3, "") }));
+        Assert.That(proxy.GetService<IEmployeeCardProxyService>().GetAll().OrderBy(c => c.CardNumber).Select(c => (c.EmployeeID, c.Description)), Is.EqualTo(new[] { (employees[0].ID, "Karta główna"), (employees[1].ID, "Brelok") }));
+        Assert.That(proxy.GetService<IEmployeeLeaveProxyService>().GetAll().OrderBy(l => l.DayCount).Select(l => (l.EmployeeID, l.Year, l.DayCount)), Is.EqualTo(new[] { (employees[1].ID, (short)2026, 20m), (employees[0].ID, (short)2026, 26m) }));
+        var dayTypes = proxy.GetService<ICalendarDayTypeProxyService>().GetAll().ToDictionary(t => t.Name);
+        var workDay = dayTypes["Dzień pracujący"];
+        Assert.That((workDay.WorkTime.From.ToString(), workDay.WorkTime.To.ToString(), workDay.MarkAsLateArrival, workDay.MarkAsNightHours, dayTypes["Święto"].MarkAsNightHours), Is.EqualTo(("07:00", "15:00", true, true, false)));
+        var breakOf = proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll().Single();
+        Assert.That((breakOf.CalendarDayTypeID, breakOf.From.ToString(), breakOf.To.ToString()), Is.EqualTo((workDay.ID, "10:00", "10:15")));
+        var calendars = proxy.GetService<ICalendarProxyService>();
+        var main = calendars.GetById(calendars.GetAll().Single(c => c.Name == "Kalendarz główny").ID);
+        Assert.That(main.CalendarDays.OrderBy(d => d.Date).Select(d => (d.Date.ToString("yyyy-MM-dd"), d.CalendarDayTypeID, d.IsHoliday)),
+            Is.EqualTo(new[] { ("2026-01-01", (int?)dayTypes["Święto"].ID, true), ("2026-01-02", (int?)workDay.ID, false) }));
+        Assert.That(proxy.GetService<IEmployeeCalendarProxyService>().GetAll().Select(c => (c.EmployeeID, c.CalendarID)), Has.Member((employees[0].ID, main.ID)));
     }
 }

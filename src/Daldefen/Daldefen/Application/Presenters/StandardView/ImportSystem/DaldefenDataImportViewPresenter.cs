@@ -147,6 +147,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportEmployeeAbsences(source);
                 else if (type.ID == ImportObjectTypes.EmployeeAbsenceHours.ID)
                     ImportEmployeeAbsenceHours(source);
+                else if (type.ID == ImportObjectTypes.EmployeeAuthenticationFactor.ID)
+                    ImportEmployeeCards(source);
+                else if (type.ID == ImportObjectTypes.EventType.ID)
+                    ImportEventTypes(source);
+                else if (type.ID == ImportObjectTypes.RangeAttendanceType.ID)
+                    ImportRangeAttendanceTypes(source);
+                else if (type.ID == ImportObjectTypes.AbsenceType.ID)
+                    ImportAbsenceTypes(source);
+                else if (type.ID == ImportObjectTypes.CalendarDayTypes.ID)
+                    ImportCalendarDayTypes(source);
+                else if (type.ID == ImportObjectTypes.Calendar.ID)
+                    ImportCalendars(source);
+                else if (type.ID == ImportObjectTypes.EmployeeCalendars.ID)
+                    ImportEmployeeCalendars(source);
+                else if (type.ID == ImportObjectTypes.DementionsOfLeaves.ID)
+                    ImportEmployeeLeaves(source);
                 else
                     TypedView?.AddLogMessage(type.Name + ": pominięto");
                 TypedView?.SetProgress((i + 1) * 100 / types.Count);
@@ -309,10 +325,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             foreach (var data in source.GetEmployeeAbsences())
             {
                 var employee = employees.FirstOrDefault(e => e.DaldefenID == data.DaldefenID);
-                var type = types.FirstOrDefault(t => t.Code == data.AttendanceCode);
+                // The Access file names the absence type, the other sources give its code.
+                var type = types.FirstOrDefault(t => data.AttendanceCode != null ? t.Code == data.AttendanceCode : t.Name == data.AttendanceName);
                 if (employee == null || type == null)
                 {
-                    TypedView?.AddLogMessage(string.Format("{0} {1:d} {2}: pominięto", data.DaldefenID, data.AbsenceDate, data.AttendanceCode));
+                    TypedView?.AddLogMessage(string.Format("{0} {1:d} {2}: pominięto", data.DaldefenID, data.AbsenceDate, data.AttendanceCode ?? data.AttendanceName));
                     continue;
                 }
                 var old = existing.FirstOrDefault(a => a.EmployeeID == employee.ID && a.Date == data.AbsenceDate);
@@ -328,6 +345,172 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 count++;
             }
             TypedView?.AddLogMessage(ImportObjectTypes.EmployeeAbsences.Name + ": " + count);
+        }
+
+        private IList<Employee> Employees => Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+
+        private static TimeValue Time(DateTime time) => time == DateTime.MinValue ? null : TimeValue.FromTimeSpan(time.TimeOfDay);
+
+        /// <summary>Adds the cards of known employees that are not yet known by their number.</summary>
+        private void ImportEmployeeCards(IImportSource source)
+        {
+            var cards = Proxy.GetService<IEmployeeCardProxyService>();
+            var numbers = cards.GetAll().Select(c => c.CardNumber).ToList();
+            var employees = Employees;
+            int count = 0;
+            foreach (var data in (source.GetEmployeesCards(employees) ?? new List<EmployeeTransponderData>()).Where(c => !numbers.Contains(c.CardNumber)))
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.EmployeeTAID);
+                if (employee == null)
+                    continue;
+                cards.Add(new EmployeeCard
+                {
+                    EmployeeID = employee.ID, EmployeeTAID = data.EmployeeTAID, CardNumber = data.CardNumber, Description = data.Description,
+                    FactorTypeID = data.FactorTypeID > 0 ? data.FactorTypeID : (int)UserAuthenticationFactorType.DaldefenTransponderCard
+                });
+                count++;
+            }
+            Report(null, ImportObjectTypes.EmployeeAuthenticationFactor.Name + ": " + count);
+        }
+
+        /// <summary>Adds the event types whose numeric code the program does not know yet.</summary>
+        private void ImportEventTypes(IImportSource source)
+        {
+            var eventTypes = Proxy.GetService<IEventTypeProxyService>();
+            var codes = eventTypes.GetAll().Select(t => t.Code).ToList();
+            var added = (source.GetEventTypes() ?? new List<EventTypeData>()).Where(t => !codes.Contains(t.NumericCode))
+                .Select(t => eventTypes.Add(new EventType { Code = t.NumericCode, Name = t.Name, NonStandardInput = t.NonStandardInput, NonStandardOutput = t.NonStandardOutput })).Count();
+            Report(null, ImportObjectTypes.EventType.Name + ": " + added);
+        }
+
+        /// <summary>Adds the attendance (range) types not yet known by their code, started by the event type of their name.</summary>
+        private void ImportRangeAttendanceTypes(IImportSource source)
+        {
+            var rangeTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>();
+            var codes = rangeTypes.GetAll().Select(t => t.Code).ToList();
+            var eventTypes = Proxy.GetService<IEventTypeProxyService>().GetAll();
+            var added = (source.GetRangeAttendanceTypes() ?? new List<RangeAttendanceTypeData>()).Where(t => !codes.Contains(t.Code))
+                .Select(t => rangeTypes.Add(new RangeAttendanceType
+                {
+                    Code = t.Code, Name = t.Name, Color = t.ColorCode, IncludeIntoWorkingHours = t.ToWorkTime,
+                    StartEventTypeID = eventTypes.FirstOrDefault(e => e.Name == t.StartEventTypeName)?.ID
+                })).Count();
+            Report(null, ImportObjectTypes.RangeAttendanceType.Name + ": " + added);
+        }
+
+        /// <summary>Adds the absence types not yet known by their code.</summary>
+        private void ImportAbsenceTypes(IImportSource source)
+        {
+            var absenceTypes = Proxy.GetService<IAbsenceTypeProxyService>();
+            var codes = absenceTypes.GetAll().Select(t => t.Code).ToList();
+            var added = (source.GetAbsenceTypes() ?? new List<AbsenceTypeData>()).Where(t => !codes.Contains(t.Code))
+                .Select(t => absenceTypes.Add(new AbsenceType { Code = t.Code, Name = t.Name, Color = t.ColorCode, IncludeIntoWorkingHours = t.ToWorkTime, IsLeave = t.IsLeave })).Count();
+            Report(null, ImportObjectTypes.AbsenceType.Name + ": " + added);
+        }
+
+        /// <summary>Adds the calendar day types not yet known by their name, with their work time and breaks.</summary>
+        private void ImportCalendarDayTypes(IImportSource source)
+        {
+            var dayTypes = Proxy.GetService<ICalendarDayTypeProxyService>();
+            var names = dayTypes.GetAll().Select(t => t.Name).ToList();
+            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll();
+            var breaks = Proxy.GetService<ICalendarDayTypeBreakProxyService>();
+            int count = 0;
+            foreach (var data in (source.GetCalendarDayTypes() ?? new List<CalendarDayTypeData>()).Where(t => !names.Contains(t.Name)))
+            {
+                int id = dayTypes.Add(new CalendarDayType
+                {
+                    Name = data.Name, Code = data.Code, Color = data.Color, Type = data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
+                    WorkTime = new CalendarDayTypeWorkTime { Type = (byte)data.WorkingTimeType, From = Time(data.BeginWorkTime), To = Time(data.EndWorkTime) },
+                    DayDefBegin = Time(data.DayDefBegin), DayDefEnd = Time(data.DayDefEnd), DayDefEndOffset = data.DayDefEndOffset,
+                    MarkAsLateArrival = data.MarkAsLateArrival, LateArrivalAfterTime = Time(data.FinalBeginWorkTime),
+                    MarkAsEarlyDeparture = data.MarkAsEarlyDeparture, EarlyDepartureBeforeTime = Time(data.EarlyEndWorkTime),
+                    IncludeEarlyStay = data.IncludeEarlyStay, EarlyStayBeforeTime = Time(data.EarlierEntryTime),
+                    IncludeLateStay = data.IncludeLateStay, LateStayUntilTime = Time(data.LaterExitTime),
+                    MarkAsNightHours = data.MarkAsNightHours, NightHoursRange = new TimeRange { From = Time(data.NightTimeBegin), To = Time(data.NightTimeEnd) },
+                    StartWorkRounding = data.BeginWorkPrecisionEnabled, CountStartEvery = data.BeginWorkPrecision,
+                    EndWorkRounding = data.EndWorkPrecisionEnabled, CountEndEvery = data.EndWorkPrecision,
+                });
+                foreach (var item in data.Breaks ?? new List<CalendarDayTypeBreakData>())
+                {
+                    breaks.Add(new CalendarDayTypeBreak
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                count++;
+            }
+            Report(null, ImportObjectTypes.CalendarDayTypes.Name + ": " + count);
+        }
+
+        /// <summary>Adds the calendars not yet known by their name and year, with their days of known day types.</summary>
+        private void ImportCalendars(IImportSource source)
+        {
+            var calendars = Proxy.GetService<ICalendarProxyService>();
+            var existing = calendars.GetAll();
+            var dayTypes = Proxy.GetService<ICalendarDayTypeProxyService>().GetAll();
+            int count = 0;
+            foreach (var data in (source.GetCalendars() ?? new List<CalendarData>()).Where(c => !existing.Any(e => e.Name == c.Name && e.Year == c.Year)))
+            {
+                var calendar = new Calendar { Name = data.Name, Year = data.Year, NumberOfYears = Math.Max(data.NumberOfYears, 1) };
+                foreach (var day in data.CalendarDays ?? new List<CalendarDayData>())
+                {
+                    var dayType = dayTypes.FirstOrDefault(t => t.Name == day.DayDefinitionName);
+                    calendar.CalendarDays.Add(new CalendarDay { Date = new DateTime(day.Year, day.Month, day.Day), CalendarDayTypeID = dayType?.ID, Color = dayType?.Color ?? 0, IsHoliday = day.isHoliday });
+                }
+                calendars.Add(calendar);
+                count++;
+            }
+            Report(null, ImportObjectTypes.Calendar.Name + ": " + count);
+        }
+
+        /// <summary>Gives known employees the calendar of its name for its year, unless they have one for that year.</summary>
+        private void ImportEmployeeCalendars(IImportSource source)
+        {
+            var employeeCalendars = Proxy.GetService<IEmployeeCalendarProxyService>();
+            var existing = employeeCalendars.GetAll();
+            var calendars = Proxy.GetService<ICalendarProxyService>().GetAll();
+            var employees = Employees;
+            int count = 0;
+            foreach (var data in source.GetEmployeeCalendars() ?? new List<EmployeeCalendarData>())
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.DaldefenID);
+                var calendar = calendars.FirstOrDefault(c => c.Name == data.CalendarName && c.Year == data.CalendarYear);
+                if (employee == null || calendar == null || existing.Any(c => c.EmployeeID == employee.ID && c.Year == data.CalendarYear))
+                    continue;
+                employeeCalendars.Add(new EmployeeCalendar { EmployeeID = employee.ID, CalendarID = calendar.ID, Year = (short)data.CalendarYear });
+                count++;
+            }
+            Report(null, ImportObjectTypes.EmployeeCalendars.Name + ": " + count);
+        }
+
+        /// <summary>Adds the leave limits (days a year of an absence type, by its code) of known employees; an existing one is replaced only when the source overwrites data.</summary>
+        private void ImportEmployeeLeaves(IImportSource source)
+        {
+            var leaves = Proxy.GetService<IEmployeeLeaveProxyService>();
+            var existing = leaves.GetAll();
+            var types = Proxy.GetService<IAbsenceTypeProxyService>().GetAll();
+            var employees = Employees;
+            int count = 0;
+            foreach (var data in source.GetEmployeeLeaves() ?? new List<EmployeeLeavesData>())
+            {
+                var employee = employees.FirstOrDefault(e => e.DaldefenID == data.EmployeeCode);
+                var type = types.FirstOrDefault(t => t.Code == data.LeaveTypeCode);
+                if (employee == null || type == null || data.Year < 0 || data.DayCount < 0)
+                {
+                    Report(null, string.Format("{0} {1} {2}: pominięto", data.EmployeeCode, data.Year, data.LeaveTypeCode));
+                    continue;
+                }
+                var old = existing.FirstOrDefault(l => l.EmployeeID == employee.ID && l.Year == data.Year && l.AbsenceTypeID == type.ID);
+                if (old != null && !source.OverWriteData())
+                    continue;
+                if (old != null)
+                    leaves.Delete(old, false, true);
+                leaves.Add(new EmployeeLeave { EmployeeID = employee.ID, Year = (short)data.Year, AbsenceTypeID = type.ID, LeaveTypeID = type.ID, DayCount = data.DayCount });
+                count++;
+            }
+            Report(null, ImportObjectTypes.DementionsOfLeaves.Name + ": " + count);
         }
     }
 }
