@@ -28,6 +28,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = EventTypeLocalization.NameText;
+            TypedView.LabelCode = EventTypeLocalization.CodeText;
+            TypedView.LabelNonStandardInput = EventTypeLocalization.NonStandardInputText;
+            TypedView.LabelNonStandardOutput = EventTypeLocalization.NonStandardOutputText;
+            TypedView.LabelShowInWebApp = EventTypeLocalization.ShowInWebAppText;
+            TypedView.GroupGeneralText = EventTypeLocalization.GroupGeneralText;
+        }
+
         private IEventTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>();
 
         protected override EventType GetEntityById(int id)

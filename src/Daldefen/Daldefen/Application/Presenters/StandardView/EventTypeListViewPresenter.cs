@@ -28,6 +28,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnCodeCaption = EventTypeLocalization.CodeText;
+            TypedView.GridColumnNonStandardInputCaption = EventTypeLocalization.NonStandardInputText;
+            TypedView.GridColumnNonStandardOutputCaption = EventTypeLocalization.NonStandardOutputText;
+            TypedView.GridColumnShowInWebAppCaption = EventTypeLocalization.ShowInWebAppText;
+        }
+
         private IEventTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>();
 
         protected override IList<EventType> GetEntities()

@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public EventTypeMasterDetailsView()
         {
-            eventTypeListView = new EventTypeListView { Name = "eventTypeListView" };
+            eventTypeListView = new EventTypeListView { Name = "eventTypeListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.EventTypeLocalization.NameText };
             eventTypeDetailsView = new EventTypeDetailsView { Name = "eventTypeDetailsView" };
             SetList(eventTypeListView, "Typy zdarzeń");
             AddTab(eventTypeDetailsView, "Szczegóły", "Szczegóły");

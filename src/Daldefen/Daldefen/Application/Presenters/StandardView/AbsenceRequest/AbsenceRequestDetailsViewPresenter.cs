@@ -29,6 +29,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelRequestDate = AbsenceRequestLocalization.RequestDateText;
+            TypedView.LabelWho = AbsenceRequestLocalization.WhoText;
+            TypedView.LabelStatus = AbsenceRequestLocalization.StatusText;
+            TypedView.LabelStatusUpdatedDate = AbsenceRequestLocalization.StatusUpdatedDateText;
+            TypedView.LabelStatusUpdatedBy = AbsenceRequestLocalization.StatusUpdatedByText;
+            TypedView.LabelComment = AbsenceRequestLocalization.CommentText;
+            TypedView.GroupGeneralText = AbsenceRequestLocalization.GroupGeneralText;
+        }
+
         private IEmployeeAbsenceRequestProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeAbsenceRequestProxyService>();
 
         /// <summary>

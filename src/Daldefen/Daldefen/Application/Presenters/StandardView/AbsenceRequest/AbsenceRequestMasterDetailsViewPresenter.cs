@@ -27,6 +27,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequest
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.AbsenceRequestListHeaderText = AbsenceRequestLocalization.ListHeaderText;
+            TypedView.AbsenceRequestDetailsHeaderText = AbsenceRequestLocalization.DetailsHeaderText;
+            TypedView.AbsenceRequestCalendarHeaderText = AbsenceRequestLocalization.CalendarHeaderText;
+            TypedView.TabDetailsText = AbsenceRequestLocalization.TabDetailsText;
+            TypedView.TabEmployeeAbsencesText = AbsenceRequestLocalization.TabEmployeeAbsencesText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IAbsenceRequestListViewPresenter>();

@@ -29,6 +29,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = AbsenceTypeLocalization.NameText;
+            TypedView.LabelCode = AbsenceTypeLocalization.CodeText;
+            TypedView.LabelStartEventType = AbsenceTypeLocalization.StartEventTypeText;
+            TypedView.LabelColor = AbsenceTypeLocalization.ColorText;
+            TypedView.LabelIncludeInWorkingHours = AbsenceTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.LabelIsLeave = AbsenceTypeLocalization.IsLeaveText;
+            TypedView.LabelShowInWebApp = AbsenceTypeLocalization.ShowInWebAppText;
+            TypedView.LabelLimitEnabled = AbsenceTypeLocalization.LimitEnabledText;
+            TypedView.LabelDescription = AbsenceTypeLocalization.DescriptionText;
+            TypedView.GroupGeneralText = AbsenceTypeLocalization.GroupGeneralText;
+            TypedView.StartEventTypeNullText = AbsenceTypeLocalization.StartEventTypeNullText;
+        }
+
         private IAbsenceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>();
 
         protected override AbsenceType GetEntityById(int id)

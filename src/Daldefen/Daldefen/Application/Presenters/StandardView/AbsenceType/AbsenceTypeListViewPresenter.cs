@@ -29,6 +29,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnCodeCaption = AbsenceTypeLocalization.CodeText;
+            TypedView.GridColumnStartEventTypeCaption = AbsenceTypeLocalization.StartEventTypeText;
+            TypedView.GridColumnColorCaption = AbsenceTypeLocalization.ColorText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = AbsenceTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.GridColumnIsLeaveCaption = AbsenceTypeLocalization.IsLeaveText;
+            TypedView.GridColumnShowInWebAppCaption = AbsenceTypeLocalization.ShowInWebAppText;
+            TypedView.GridColumnLimitEnabledCaption = AbsenceTypeLocalization.LimitEnabledText;
+        }
+
         private IAbsenceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>();
 
         protected override IList<AbsenceType> GetEntities()

@@ -29,6 +29,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelWho = OvertimeLocalization.WhoText;
+            TypedView.LabelGroup = OvertimeLocalization.GroupText;
+            TypedView.LabelCurrentAttendanceType = OvertimeLocalization.CurrentAttendanceTypeText;
+            TypedView.LabelDayDate = OvertimeLocalization.DayDateText;
+            TypedView.LabelStartDate = OvertimeLocalization.StartDateText;
+            TypedView.LabelEndDate = OvertimeLocalization.EndDateText;
+            TypedView.LabelStatus = OvertimeLocalization.StatusText;
+            TypedView.LabelStatusUpdatedDate = OvertimeLocalization.StatusUpdatedDateText;
+            TypedView.LabelStatusUpdatedBy = OvertimeLocalization.StatusUpdatedByText;
+            TypedView.LabelComment = OvertimeLocalization.CommentText;
+            TypedView.GroupGeneralText = OvertimeLocalization.GroupGeneralText;
+        }
+
         private IEmployeeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeOvertimeProxyService>();
 
         protected override EmployeeOvertime GetEntityById(int id)

@@ -29,6 +29,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnCodeCaption = OvertimeTypeLocalization.CodeText;
+            TypedView.GridColumnStartEventTypeCaption = OvertimeTypeLocalization.StartEventTypeText;
+            TypedView.GridColumnColorCaption = OvertimeTypeLocalization.ColorText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = OvertimeTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.GridColumnStartEventTypeNullText = OvertimeTypeLocalization.StartEventTypeNullText;
+        }
+
         private IOvertimeTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>();
 
         protected override IList<OvertimeType> GetEntities()

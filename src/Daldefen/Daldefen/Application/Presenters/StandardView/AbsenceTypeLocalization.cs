@@ -1,0 +1,30 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Texts of the absence type list and details.
+    /// </summary>
+    public static class AbsenceTypeLocalization
+    {
+        public static string CodeText => "Kod";
+
+        public static string NameText => "Nazwa";
+
+        public static string StartEventTypeText => "Zdarzenie rozpoczynające";
+
+        public static string ColorText => "Kolor";
+
+        public static string IncludeInWorkingHoursText => "Wliczaj do czasu pracy";
+
+        public static string IsLeaveText => "Urlop";
+
+        public static string ShowInWebAppText => "Pokaż w aplikacji WWW";
+
+        public static string LimitEnabledText => "Z limitem";
+
+        public static string DescriptionText => "Opis";
+
+        public static string GroupGeneralText => "Ogólne";
+
+        public static string StartEventTypeNullText => "(brak)";
+    }
+}
