@@ -410,8 +410,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.CalendarDayTypeListControl.GridColumnColorCaption = null;
             this.CalendarDayTypeListControl.GridColumnDayEndTimeCaption = null;
             this.CalendarDayTypeListControl.GridColumnDayStartTimeCaption = null;
-            this.CalendarDayTypeListControl.GridColumnDescriptionCaption = null;
-            this.CalendarDayTypeListControl.GridColumnNameCaption = null;
+            this.CalendarDayTypeListControl.GridColumnDescriptionCaption = "Opis";
+            this.CalendarDayTypeListControl.GridColumnNameCaption = "Nazwa";
             this.CalendarDayTypeListControl.GridColumnOvertimeCalcTypeCaption = null;
             this.CalendarDayTypeListControl.GridColumnTypeCaption = null;
             this.CalendarDayTypeListControl.GridColumnWorkTimeTypeCaption = null;

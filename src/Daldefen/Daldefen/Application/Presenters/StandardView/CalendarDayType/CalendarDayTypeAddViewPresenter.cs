@@ -29,6 +29,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeLocalization.LocalizeFields(TypedView);
+            TypedView.ClearButtonTex = CalendarDayTypeLocalization.ClearButtonText;
+        }
+
         private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();
 
         public override void FillView()

@@ -29,6 +29,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeLocalization.LocalizeFields(TypedView);
+        }
+
         private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();
 
         protected override CalendarDayType GetEntityById(int id)

@@ -69,6 +69,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         {
             base.LocalizeView();
             TypedView.ButtonCopyText = ListToolbarLocalization.CopyText;
+            TypedView.GridColumnCodeCaption = CalendarDayTypeLocalization.CodeText;
+            TypedView.GridColumnColorCaption = CalendarDayTypeLocalization.ColorText;
+            TypedView.GridColumnTypeCaption = CalendarDayTypeLocalization.TypeText;
+            TypedView.GridColumnDayStartTimeCaption = CalendarDayTypeLocalization.DayStartTimeText;
+            TypedView.GridColumnDayEndTimeCaption = CalendarDayTypeLocalization.DayEndTimeText;
+            TypedView.GridColumnOvertimeCalcTypeCaption = CalendarDayTypeLocalization.OvertimeCalcTypeText;
+            TypedView.GridColumnWorkTimeTypeCaption = CalendarDayTypeLocalization.WorkTimeTypeText;
+            TypedView.NullValueText = CalendarDayTypeLocalization.NullValueText;
         }
 
         public void OnTestCommand()

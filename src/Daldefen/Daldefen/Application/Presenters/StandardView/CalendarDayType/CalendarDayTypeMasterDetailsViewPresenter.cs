@@ -27,6 +27,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ListCalendarDayTypeHeaderText = CalendarDayTypeLocalization.ListHeaderText;
+            TypedView.DetailsCalendarDayTypeHeaderText = CalendarDayTypeLocalization.DetailsHeaderText;
+            TypedView.TabDetailsText = CalendarDayTypeLocalization.TabDetailsText;
+            TypedView.TabBreaksText = CalendarDayTypeLocalization.TabBreaksText;
+            TypedView.TabOvertimeText = CalendarDayTypeLocalization.TabOvertimeText;
+            TypedView.TabHoursAtWorkText = CalendarDayTypeLocalization.TabHoursAtWorkText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<ICalendarDayTypeListViewPresenter>();

@@ -29,6 +29,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnFromCaption = CalendarDayTypeLocalization.FromText;
+            TypedView.GridColumnToCaption = CalendarDayTypeLocalization.ToText;
+            TypedView.GridColumnAttendanceTypeCaption = CalendarDayTypeLocalization.AttendanceTypeText;
+        }
+
         private ICalendarDayTypeBreakProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeBreakProxyService>();
 
         protected override IList<CalendarDayTypeBreak> GetEntities()

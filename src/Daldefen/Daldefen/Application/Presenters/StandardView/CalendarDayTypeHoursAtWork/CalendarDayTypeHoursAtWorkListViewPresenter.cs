@@ -32,6 +32,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnMinCaption = CalendarDayTypeLocalization.MinText;
+            TypedView.GridColumnMaxCaption = CalendarDayTypeLocalization.MaxText;
+            TypedView.GridColumnAttendanceTypeCaption = CalendarDayTypeLocalization.AttendanceTypeText;
+            TypedView.GridColumnNotCountWhenAboveMaxCaption = CalendarDayTypeLocalization.NotCountWhenAboveMaxText;
+        }
+
         private ICalendarDayTypeHoursAtWorkProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeHoursAtWorkProxyService>();
 
         protected override IList<CalendarDayTypeHoursAtWork> GetEntities()

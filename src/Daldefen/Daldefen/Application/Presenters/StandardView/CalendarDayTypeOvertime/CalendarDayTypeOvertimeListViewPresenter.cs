@@ -29,6 +29,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnFromCaption = CalendarDayTypeLocalization.FromText;
+            TypedView.GridColumnToCaption = CalendarDayTypeLocalization.ToText;
+            TypedView.GridColumnAttendanceTypeCaption = CalendarDayTypeLocalization.AttendanceTypeText;
+            TypedView.GridColumnAttendanceTypeAfterAcceptCaption = CalendarDayTypeLocalization.AttendanceTypeAfterAcceptText;
+            TypedView.GridColumnAttendanceTypeAfterRejectCaption = CalendarDayTypeLocalization.RejectedText;
+            TypedView.GridColumnOvertimeCountTypeCaption = CalendarDayTypeLocalization.OvertimeCountTypeText;
+            TypedView.GridColumnIsAcceptableCaption = CalendarDayTypeLocalization.IsAcceptableText;
+            TypedView.NullValueText = CalendarDayTypeLocalization.NullValueText;
+        }
+
         private ICalendarDayTypeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeOvertimeProxyService>();
 
         protected override IList<CalendarDayTypeOvertime> GetEntities()
