@@ -2,55 +2,96 @@ using System;
 using System.Linq;
 using System.Reflection;
 using DevExpress.XtraTreeList.Nodes;
-using Dratara.Application;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
 using Dratara.Application.Views.TreeView.Core;
 using Dratara.Daldefen.Application.Presenters.TreeView;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Presentation.WindowsForms.Common;
 using NUnit.Framework;
 
-namespace Daldefen.Tests.NavigationTree
+namespace Daldefen.Tests.NavigationTree;
+
+/// <summary>
+/// The configuration (navigation) tree with its real view over a fresh database (daldefen_navtree):
+/// its roots and groups, refresh, the node menus and the lists' changes.
+/// </summary>
+[TestFixture, Apartment(System.Threading.ApartmentState.STA)]
+public class ConfigurationTreeTests
 {
-    /// <summary>
-    /// The configuration tree with its real view over a fresh database (daldefen_navtree).
-    /// </summary>
-    [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
-    public class ConfigurationTreeTests
+    ServiceContainer _services;
+    IServerProxy _proxy;
+
+    [OneTimeSetUp]
+    public void Start()
     {
-        [Test]
-        public void TreeShowsTheRootNodesAndTheGroupsUnderTheirRoot()
-        {
-            ServiceContainer services = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-            DataServices.Register(services, TestDatabase.Create("daldefen_navtree")).ApplyPendingScripts(null);
-            Assert.That(services.GetService<ISessionService>().LogIn("admin", "admin"), Is.True);
-            IServerProxy proxy = services.GetService<IServerProxy>();
-            var groupId = proxy.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
-            proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", GroupID = groupId });
+        _services = TestApp.Start("daldefen_navtree");
+        _proxy = _services.GetService<IServerProxy>();
+    }
 
-            var presenter = (IViewEvents)ConfigurationTreeViewPresenter.PresenterCreatorCallback(services, null);
-            var tree = (IConfigurationTreeView)Activator.CreateInstance(typeof(ConfigurationTreeView));
-            ((IConfigurationTreeViewPresenter)presenter).StartStateMachine();
-            ((Dratara.Application.Presenters.Core.IBaseViewPresenter)presenter).View = tree;
-            presenter.OnLoading();
-            presenter.OnLoaded();
+    int AddGroupWithEmployee(string name)
+    {
+        int groupId = _proxy.GetService<IGroupProxyService>().Add(new Group { Name = name });
+        _proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", GroupID = groupId });
+        return groupId;
+    }
 
-            object list = typeof(ConfigurationTreeView).BaseType.GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
-            var roots = (TreeListNodes)list.GetType().GetProperty("Nodes").GetValue(list);
-            Assert.That(roots.Select(n => ((TreeNodeData)n.Tag).ViewType), Is.EqualTo(new[]
-                { typeof(IRootGroupsTreeNodeView), typeof(IRootCalendarsTreeNodeView), typeof(IRootTerminalsTreeNodeView), typeof(IRootEventLogsTreeNodeView) }));
-            Assert.That(roots.First().Nodes.Select(n => n.GetValue(0)), Is.EqualTo(new[] { "Wszyscy pracownicy (1)", "Produkcja (1)" }), "the groups root opens expanded");
+    ConfigurationTreeViewPresenter Open(out IConfigurationTreeView tree)
+    {
+        var presenter = (ConfigurationTreeViewPresenter)ConfigurationTreeViewPresenter.PresenterCreatorCallback(_services, null);
+        tree = (IConfigurationTreeView)Activator.CreateInstance(typeof(ConfigurationTreeView));
+        presenter.StartStateMachine();
+        presenter.View = tree;
+        presenter.OnLoading();
+        presenter.OnLoaded();
+        return presenter;
+    }
 
-            tree.ChangeFocusedNodeToSpecified(typeof(IGroupTreeNodeView), groupId);
-            tree.ExpandFocusedNode();
+    [Test, Order(1)]
+    public void TreeShowsTheRootNodesAndTheGroupsUnderTheirRoot()
+    {
+        int groupId = AddGroupWithEmployee("Produkcja");
+        Open(out var tree);
 
-            Assert.That(tree.GetFocusedNodeData().Caption, Is.EqualTo("Produkcja (1)"));
-            Assert.That(roots.First().Nodes.Last().Nodes.Select(n => n.GetValue(0)), Is.EqualTo(new[] { "Nowak Jan" }));
-        }
+        object list = typeof(ConfigurationTreeView).BaseType.GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
+        var roots = (TreeListNodes)list.GetType().GetProperty("Nodes").GetValue(list);
+        Assert.That(roots.Select(n => ((TreeNodeData)n.Tag).ViewType), Is.EqualTo(new[]
+            { typeof(IRootGroupsTreeNodeView), typeof(IRootCalendarsTreeNodeView), typeof(IRootTerminalsTreeNodeView), typeof(IRootEventLogsTreeNodeView) }));
+        Assert.That(roots.First().Nodes.Select(n => n.GetValue(0)), Is.EqualTo(new[] { "Wszyscy pracownicy (1)", "Produkcja (1)" }), "the groups root opens expanded");
+
+        tree.ChangeFocusedNodeToSpecified(typeof(IGroupTreeNodeView), groupId);
+        tree.ExpandFocusedNode();
+
+        Assert.That(tree.GetFocusedNodeData().Caption, Is.EqualTo("Produkcja (1)"));
+        Assert.That(roots.First().Nodes.Last().Nodes.Select(n => n.GetValue(0)), Is.EqualTo(new[] { "Nowak Jan" }));
+    }
+
+    [Test, Order(2)]
+    public void RefreshRefillsTheTreeAndEachNodeMenuReachesItsPresenter()
+    {
+        var presenter = Open(out var tree);
+        int groupId = AddGroupWithEmployee("Magazyn");
+
+        presenter.OnRefreshCommand();
+        presenter.OnCollapseAllCommand();
+        tree.ChangeFocusedNodeToSpecified(typeof(IRootGroupsTreeNodeView), null);
+        tree.ExpandFocusedNode();
+
+        Assert.That(tree.FindNodeData(typeof(IGroupTreeNodeView), groupId).Caption, Is.EqualTo("Magazyn (1)"));
+        tree.ChangeFocusedNodeToSpecified(typeof(IGroupTreeNodeView), groupId);
+        Assert.That(((IGroupTreeNodeView)tree.SelectedNode).EventsHandler, Is.InstanceOf<GroupTreeNodeViewPresenter>());
+        tree.ChangeFocusedNodeToSpecified(typeof(IRootCalendarsTreeNodeView), null);
+        Assert.That(((IRootCalendarsTreeNodeView)tree.SelectedNode).EventsHandler, Is.InstanceOf<RootCalendarsTreeNodeViewPresenter>());
+
+        int calendarId = _proxy.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Biuro", Year = 2026, NumberOfYears = 2 });
+        presenter.RefreshNodesOfEntity(typeof(Calendar));
+        tree.ExpandFocusedNode();
+        tree.ChangeFocusedNodeToSpecified(typeof(ICalendarTreeNodeView), calendarId);
+        tree.ExpandFocusedNode();
+
+        Assert.That(tree.FindNodeData(typeof(ICalendarYearTreeNodeView), 2027), Is.Not.Null, "the calendar lists its years");
+        Assert.That(((ICalendarTreeNodeView)tree.SelectedNode).EventsHandler, Is.InstanceOf<CalendarTreeNodeViewPresenter>());
     }
 }

@@ -1,0 +1,85 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Dratara.Application;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Presentation.WindowsForms.Core;
+using NUnit.Framework;
+
+namespace Daldefen.Tests
+{
+    /// <summary>
+    /// The program for one test fixture as Program.Main starts it: the application with the test's
+    /// view loader, its data services over a fresh database (TestDatabase), the admin logged in;
+    /// then the presenters and real views the fixture opens, and the stand-ins it runs.
+    /// </summary>
+    internal static class TestApp
+    {
+        /// <summary>Starts the application over a fresh database of that name and logs the admin in.</summary>
+        public static ServiceContainer Start(string database, IViewLoader loader = null)
+        {
+            ServiceContainer services = ((App)App.CreateNewApp(s => loader)).ServiceContainer;
+            Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService = new Dratara.Daldefen.Application.Services.Images.DaldefenImageService(new Dratara.Application.Services.LookAndFeel.LookAndFeelService());
+            DataServices.Register(services, TestDatabase.Create(database)).ApplyPendingScripts(null);
+            services.GetService<ISessionService>().LogIn("admin", "admin");
+            return services;
+        }
+
+        /// <summary>Registers each standard-view presenter under its interface (I and its name), as Program.Main does, and returns the manager.</summary>
+        public static IViewPresenterManager RegisterPresenters(ServiceContainer services)
+        {
+            var pm = services.GetService<IViewPresenterManager>();
+            var add = typeof(IViewPresenterManager).GetMethod("AddPresenterCreator");
+            var asm = typeof(Dratara.Daldefen.Application.Presenters.StandardView.Calendar.CalendarListViewPresenter).Assembly;
+            foreach (var t in asm.GetTypes().Where(t => t.Namespace?.StartsWith("Dratara.Daldefen.Application.Presenters.StandardView.") == true && t.GetMethod("PresenterCreatorCallback") != null))
+            {
+                var i = asm.GetType("Dratara.Daldefen.Application.Presenters.StandardView.I" + t.Name);
+                if (i != null)
+                    add.MakeGenericMethod(i).Invoke(pm, new object[] { Delegate.CreateDelegate(typeof(PresenterCreatorCallback<>).MakeGenericType(i), t.GetMethod("PresenterCreatorCallback")) });
+            }
+            return pm;
+        }
+
+        /// <summary>Gives the presenter the view and shows the view in its window; returns the presenter.</summary>
+        public static T Open<T>(T presenter, object view)
+        {
+            ((IBaseViewPresenter)presenter).View = (IBaseView)view;
+            Show(view);
+            return presenter;
+        }
+
+        /// <summary>Shows the view in the window that hosts it in the program.</summary>
+        public static void Show(object view) => ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+
+        /// <summary>The view's control of that name.</summary>
+        public static dynamic Find(dynamic view, string name) => view.Controls.Find(name, true)[0];
+
+        /// <summary>The error provider of a data-entry view.</summary>
+        public static dynamic Errors(object view) =>
+            ((dynamic)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DataEntryView).GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view));
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>Starts a stand-in (an exe of stubs/ beside the tests) and waits for its first line, which says it listens.</summary>
+        public static Process Stub(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo("mono", Path.Combine(TestContext.CurrentContext.TestDirectory, exe) + " " + args) { UseShellExecute = false, RedirectStandardOutput = true });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+    }
+}
