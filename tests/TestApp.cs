@@ -37,7 +37,7 @@ namespace Daldefen.Tests
             var pm = services.GetService<IViewPresenterManager>();
             var add = typeof(IViewPresenterManager).GetMethod("AddPresenterCreator");
             var asm = typeof(Dratara.Daldefen.Application.Presenters.StandardView.Calendar.CalendarListViewPresenter).Assembly;
-            foreach (var t in asm.GetTypes().Where(t => t.Namespace?.StartsWith("Dratara.Daldefen.Application.Presenters.StandardView.") == true && t.GetMethod("PresenterCreatorCallback") != null))
+            foreach (var t in asm.GetTypes().Where(t => t.Namespace?.StartsWith("Dratara.Daldefen.Application.Presenters.StandardView") == true && t.GetMethod("PresenterCreatorCallback") != null))
             {
                 var i = asm.GetType("Dratara.Daldefen.Application.Presenters.StandardView.I" + t.Name);
                 if (i != null)

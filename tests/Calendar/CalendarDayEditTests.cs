@@ -1,11 +1,9 @@
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -17,8 +15,7 @@ public class CalendarDayEditTests
     public void OkStoresTheSelectedDaysWithTheChosenType()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_calday")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_calday", ld);
         var px = sc.GetService<IServerProxy>();
         int id = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 });
         ld.TypeId = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "8-16" });

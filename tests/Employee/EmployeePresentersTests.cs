@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Employee;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Employees;
@@ -26,17 +21,10 @@ public class EmployeePresentersTests
     public void AddedEmployeeShowsInTheListUntilDeleted()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_emp")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_emp", ld);
         ld.GroupId = sc.GetService<IServerProxy>().GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IEmployeeListViewPresenter>(EmployeeListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeAddViewPresenter>(EmployeeAddViewPresenter.PresenterCreatorCallback);
-
-        var list = (EmployeeListViewPresenter)pm.CreatePresenterInstance<IEmployeeListViewPresenter>();
-        list.View = (IView)Activator.CreateInstance(typeof(EmployeeListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var pm = TestApp.RegisterPresenters(sc);
+        var list = TestApp.Open((EmployeeListViewPresenter)pm.CreatePresenterInstance<IEmployeeListViewPresenter>(), new EmployeeListView());
         list.RefreshView();
         list.OnAddCommand();
         Assert.That(ld.Results, Is.EqualTo(new object[] { AddViewDialogResult.Success }));

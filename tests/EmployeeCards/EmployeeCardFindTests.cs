@@ -1,12 +1,10 @@
 using System;
 using System.Reflection;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Common;
 using EvdeZa;
@@ -21,8 +19,7 @@ public class EmployeeCardFindTests
     public void TheCardReadFromTheReaderShowsItsEmployeeAnUnknownNumberIsMarked()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_cardfind")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i16_cardfind", ld);
         var px = sc.GetService<IServerProxy>();
         int g = px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
         int e = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Jan", LastName = "Nowak", GroupID = g });

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -12,10 +10,8 @@ using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.EmployeeCards;
@@ -27,16 +23,10 @@ public class EmployeeCardsTests
     public void ACardAndAPinAddedInTheAddDialogBelongToTheEarlySavedEmployee()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_cards")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i16_cards", ld);
         var px = sc.GetService<IServerProxy>();
         ld.GroupId = px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IEmployeeCardListViewPresenter>(EmployeeCardListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeCardAddViewPresenter>(EmployeeCardAddViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter>(EmployeeAlphaNumericAuthenticationFactorAddViewPresenter.PresenterCreatorCallback);
-
+        TestApp.RegisterPresenters(sc);
         var add = EmployeeAddViewPresenter.PresenterCreatorCallback(sc, null);
         add.ShowDialog(r => { });
 
@@ -84,7 +74,7 @@ public class EmployeeCardsTests
             }
 
             dynamic view = Activator.CreateInstance(typeof(EmployeeAddView));
-            ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+            TestApp.Show(view);
             p.View = view;
             presenter.OnLoaded();
             foreach (var field in new Dictionary<string, object> { ["txtDaldefenID"] = "7", ["txtFirstName"] = "Jan", ["txtLastName"] = "Nowak", ["lueGroup"] = GroupId })

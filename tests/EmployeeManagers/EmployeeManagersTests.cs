@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Employee;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -24,15 +21,10 @@ public class EmployeeManagersTests
     public void TheSelectedEmployeesBecomeManagerAndSubordinate()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_managers")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i16_managers", ld);
         var px = sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
         int[] ids = new[] { "Adam", "Beata", "Celina" }.Select(n => px.Add(new Employee { DaldefenID = n, FirstName = n, LastName = "K" })).ToArray();
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IEmployeeManagerAssignedListViewPresenter>(EmployeeManagerAssignedListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeSubordinateAssignedListViewPresenter>(EmployeeSubordinateAssignedListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeSelectorViewPresenter>(EmployeeSelectorViewPresenter.PresenterCreatorCallback);
+        TestApp.RegisterPresenters(sc);
 
         EmployeeEditViewPresenter.PresenterCreatorCallback(sc, ids[0].ToString()).ShowDialog(r => { }, new EditViewParameters { Id = ids[0] });
 

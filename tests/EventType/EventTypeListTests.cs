@@ -1,15 +1,9 @@
 using System;
 using System.Linq;
-using Dratara.Application;
-using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.EventTypes;
@@ -21,14 +15,8 @@ public class EventTypeListTests
     [Test]
     public void BuiltInTypeIsNotDeleted_TheListSaysWhy()
     {
-        var sc = ((App)App.CreateNewApp(s => new Loader())).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i12_types")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IEventTypeListViewPresenter>(EventTypeListViewPresenter.PresenterCreatorCallback);
-        var list = (EventTypeListViewPresenter)pm.CreatePresenterInstance<IEventTypeListViewPresenter>();
-        list.View = (IView)Activator.CreateInstance(typeof(EventTypeListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var sc = TestApp.Start("daldefen_i12_types", new Loader());
+        var list = TestApp.Open((EventTypeListViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IEventTypeListViewPresenter>(), new EventTypeListView());
         list.RefreshView();
         int id = list.SelectedRowId.Value;
         Assert.That(list.Entities.Single(e => e.ID == id).IsInBuild, Is.True);

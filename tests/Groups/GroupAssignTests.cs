@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Group;
 using Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmployee;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Groups;
@@ -25,20 +20,13 @@ public class GroupAssignTests
     public void AssignMovesTheCheckedEmployeeIntoTheSelectedGroup()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_groups")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i16_groups", ld);
         var px = sc.GetService<IServerProxy>();
         int a = px.GetService<IGroupProxyService>().Add(new Group { Name = "A" });
         int b = px.GetService<IGroupProxyService>().Add(new Group { Name = "B" });
         int e = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak", GroupID = b });
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IGroupListViewPresenter>(GroupListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IGroupAssignEmployeeViewPresenter>(GroupAssignEmployeeViewPresenter.PresenterCreatorCallback);
-
-        var list = (GroupListViewPresenter)pm.CreatePresenterInstance<IGroupListViewPresenter>();
-        list.View = (IView)Activator.CreateInstance(typeof(GroupListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var pm = TestApp.RegisterPresenters(sc);
+        var list = TestApp.Open((GroupListViewPresenter)pm.CreatePresenterInstance<IGroupListViewPresenter>(), new GroupListView());
         list.RefreshView();
         Assert.That(list.SelectedRowId, Is.EqualTo(a));
         list.OnAssignCommand();

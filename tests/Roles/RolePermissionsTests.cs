@@ -1,15 +1,11 @@
 using System;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView.Role;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Roles;
@@ -21,13 +17,9 @@ public class RolePermissionsTests
     [Test]
     public void RemovedPermissionIsRefusedAtTheNextLoginAndAssignedAgainPasses()
     {
-        var sc = ((App)App.CreateNewApp(s => new Loader())).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i13_roles")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        var tab = (DaldefenCommandPermissionAssignedListViewPresenter)DaldefenCommandPermissionAssignedListViewPresenter.PresenterCreatorCallback(sc, null);
-        object view = Activator.CreateInstance(typeof(DaldefenCommandPermissionAssignedListView));
-        tab.View = (IView)view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        var sc = TestApp.Start("daldefen_i13_roles", new Loader());
+        object view = new DaldefenCommandPermissionAssignedListView();
+        var tab = TestApp.Open((DaldefenCommandPermissionAssignedListViewPresenter)DaldefenCommandPermissionAssignedListViewPresenter.PresenterCreatorCallback(sc, null), view);
         tab.Filter = new MasterDetailsViewParameters { Id = 1 };
         tab.RefreshView();
         Assert.That(tab.Entities.Select(p => (p.CommandCode, p.Assigned)), Is.EqualTo(new short[] { 100, 101, 102, 103, 104 }.Select(c => (c, true))));

@@ -1,12 +1,10 @@
 using System;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceType;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -19,8 +17,7 @@ public class RangeAttendanceTypeDialogTests
     public void TheDialogsStoreIncludeInWorkingHoursAndTheBreakFlag()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_types")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i16_types", ld);
         var px = sc.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>();
 
         ld.View = typeof(RangeAttendanceTypeAddView);
