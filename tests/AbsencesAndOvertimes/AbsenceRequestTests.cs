@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -12,10 +10,7 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using NUnit.Framework;
 
@@ -31,11 +26,7 @@ public class AbsenceRequestTests
         var px = Start(ld, "daldefen_i11_requests", out var pm);
         ld.EmployeeId = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak" });
         ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW" });
-        pm.AddPresenterCreator<IAbsenceRequestAddViewPresenter>(AbsenceRequestAddViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAbsenceRequestListViewPresenter>(AbsenceRequestListViewPresenter.PresenterCreatorCallback);
-        var list = (AbsenceRequestListViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestListViewPresenter>();
-        list.View = (IView)Activator.CreateInstance(typeof(AbsenceRequestListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var list = TestApp.Open((AbsenceRequestListViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestListViewPresenter>(), new AbsenceRequestListView());
         list.RefreshView();
 
         list.OnAddCommand();
@@ -71,15 +62,8 @@ public class AbsenceRequestTests
         var px = Start(new Loader(), "daldefen_i11_tabaccept", out var pm);
         int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak" });
         px.GetService<IEmployeeAbsenceRequestProxyService>().Add(new EmployeeAbsenceRequest { EmployeeID = employee, AbsenceTypeID = 1, StartDate = DateTime.Today, EndDate = DateTime.Today, Status = (int)AcceptanceStatusType.Pending });
-        pm.AddPresenterCreator<IAbsenceRequestMasterDetailsViewPresenter>(AbsenceRequestMasterDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAbsenceRequestListViewPresenter>(AbsenceRequestListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAbsenceRequestDetailsViewPresenter>(AbsenceRequestDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAbsenceRequestCalendarDetailsViewPresenter>(AbsenceRequestCalendarDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAbsenceRequestEmployeeAbsenceAssignedListViewPresenter>(Dratara.Daldefen.Application.Presenters.StandardView.AbsenceRequestEmployeeAbsenceAssigned.AbsenceRequestEmployeeAbsenceAssignedListViewPresenter.PresenterCreatorCallback);
-        var md = (AbsenceRequestMasterDetailsViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestMasterDetailsViewPresenter>();
-        dynamic view = Activator.CreateInstance(typeof(AbsenceRequestMasterDetailsView));
-        md.View = view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        dynamic view = new AbsenceRequestMasterDetailsView();
+        var md = TestApp.Open((AbsenceRequestMasterDetailsViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestMasterDetailsViewPresenter>(), view);
         md.RefreshView();
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
         ((dynamic)typeof(AbsenceRequestMasterDetailsView).GetField("tabbedControlGroup", hidden).GetValue(view)).SelectedTabPageIndex = 1;
@@ -91,10 +75,8 @@ public class AbsenceRequestTests
 
     internal static IServerProxy Start(TestViewLoader ld, string database, out IViewPresenterManager pm)
     {
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create(database)).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        pm = sc.GetService<IViewPresenterManager>();
+        var sc = TestApp.Start(database, ld);
+        pm = TestApp.RegisterPresenters(sc);
         return sc.GetService<IServerProxy>();
     }
 
@@ -112,7 +94,7 @@ public class AbsenceRequestTests
             var events = (IAddViewEvents)p;
             events.OnLoaded();
             events.OnOkCommand();
-            EmptyOkErrors = ((dynamic)typeof(DataEntryView).GetField("errorProvider", (System.Reflection.BindingFlags)36).GetValue(view)).GetControlsWithError().Length;
+            EmptyOkErrors = TestApp.Errors(view).GetControlsWithError().Length;
             foreach (var field in new Dictionary<string, object> { ["lueEmployeeID"] = EmployeeId, ["lueAbsenceTypeID"] = TypeId, ["dateDateFrom"] = new DateTime(2026, 3, 2), ["dateDateTo"] = new DateTime(2026, 3, 4) })
             {
                 view.Controls.Find(field.Key, true)[0].EditValue = field.Value;

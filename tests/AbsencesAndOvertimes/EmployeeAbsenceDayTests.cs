@@ -11,7 +11,6 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 using static Daldefen.Tests.AbsencesAndOvertimes.WorkDaySeed;
 
@@ -27,13 +26,8 @@ public class EmployeeAbsenceDayTests
         var px = AbsenceRequestTests.Start(ld, "daldefen_i11_absenceday", out var pm);
         int employee = Add(px);
         ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
-        pm.AddPresenterCreator<IEmployeeAbsenceDayDetailsViewPresenter>(EmployeeAbsenceDayDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback);
-        var details = (EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>();
         var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
-        details.View = view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        var details = TestApp.Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
         details.ShowEntity(employee);
         (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
         details.OnChangeDateRangeCommand();
@@ -62,7 +56,7 @@ public class EmployeeAbsenceDayTests
             var events = (IEditViewEvents)p;
             if (p is EmployeeAbsenceDayEditViewPresenter)
             {
-                ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+                TestApp.Show(view);
                 view.SelectDays(new List<DateTime> { Day, Day.AddDays(1), Day.AddDays(2) });
                 var types = view.Controls.Find("EmployeeAbsenceDayEditControl", true)[0].GridViewAbsenceTypes;
                 types.FocusedRowHandle = types.LocateByValue("ID", TypeId);
@@ -78,7 +72,7 @@ public class EmployeeAbsenceDayTests
                 view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(18);
                 view.Controls.Find("dateEditDefTo", true)[0].EditValue = Day.AddHours(17);
                 events.OnOkCommand();
-                ReviseErrors = ((dynamic)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DataEntryView).GetField("errorProvider", (System.Reflection.BindingFlags)36).GetValue(view)).GetControlsWithError().Length;
+                ReviseErrors = TestApp.Errors(view).GetControlsWithError().Length;
                 view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(6);
                 view.Controls.Find("memoDescription", true)[0].Text = "wyjazd";
             }

@@ -10,8 +10,6 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.AbsencesAndOvertimes;
@@ -26,11 +24,7 @@ public class OvertimeTests
         var px = AbsenceRequestTests.Start(ld, "daldefen_i11_overtimes", out var pm);
         WorkDaySeed.Add(px);
         ld.TypeId = px.GetService<IRangeAttendanceTypeProxyService>().Add(new Dratara.Daldefen.Domain.Entities.RangeAttendanceType { Code = "WN", Name = "Wolne za nadgodziny" });
-        pm.AddPresenterCreator<IOvertimeListViewPresenter>(OvertimeListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IOvertimeTransformViewPresenter>(OvertimeTransformViewPresenter.PresenterCreatorCallback);
-        var list = (OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>();
-        list.View = (IView)Activator.CreateInstance(typeof(OvertimeListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var list = TestApp.Open((OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>(), new OvertimeListView());
         ((IOvertimeListView)list.View).LastSelectedDateRange = new EmployeeWorkHistoryDateRange(new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), EmployeeWorkHistoryDateRangeType.Month, 2026);
         list.OnChangeDateRangeCommand();
 
@@ -66,7 +60,7 @@ public class OvertimeTests
             events.OnLoaded();
             view.Controls.Find("txtComment", true)[0].Text = "odbiór";
             events.OnOkCommand();
-            ErrorsBeforeTypeChosen = ((dynamic)typeof(DataEntryView).GetField("errorProvider", (System.Reflection.BindingFlags)36).GetValue(view)).GetControlsWithError().Length;
+            ErrorsBeforeTypeChosen = TestApp.Errors(view).GetControlsWithError().Length;
             view.Controls.Find("lueCurrentAttendanceType", true)[0].EditValue = TypeId;
             _callback = callback;
             events.OnOkCommand();
