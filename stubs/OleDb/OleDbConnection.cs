@@ -44,7 +44,7 @@ namespace System.Data.OleDb
             {
                 Execute(database, Run("mdb-schema", "--no-relations \"" + FilePath + "\" access"));
                 foreach (string table in Run("mdb-tables", "-1 \"" + FilePath + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
-                    Execute(database, Run("mdb-export", "-I sqlite -D \"%Y-%m-%d %H:%M:%S\" \"" + FilePath + "\" \"" + table + "\""));
+                    Execute(database, Run("mdb-export", "-I sqlite -b hex -D \"%Y-%m-%d %H:%M:%S\" \"" + FilePath + "\" \"" + table + "\""));
             }
             catch
             {

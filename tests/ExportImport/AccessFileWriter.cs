@@ -11,7 +11,7 @@ namespace Daldefen.Tests.ExportImport;
 /// its tables back. Page 0 is the header, page 1 holds each table's usage map (row i for table i),
 /// page 2 the catalog MSysObjects; then each table has a TDEF page and its data pages. Columns are
 /// "Name:X", X one of B yes/no, Y byte, I integer, L long, D date/time (DateTime or TimeSpan),
-/// T text (UCS-2), O OLE object; a null value is NULL.
+/// T text (UCS-2), O OLE object (kept in the row); a null value is NULL.
 /// </summary>
 public class AccessFileWriter
 {
@@ -157,7 +157,7 @@ public class AccessFileWriter
                 'L' => BitConverter.GetBytes(Convert.ToInt32(value)),
                 'D' => BitConverter.GetBytes(value is TimeSpan time ? time.TotalDays : ((DateTime)value - new DateTime(1899, 12, 30)).TotalDays),
                 'T' => Encoding.Unicode.GetBytes((string)value),
-                _ => (byte[])value,
+                _ => BitConverter.GetBytes(((byte[])value).Length | 0x80 << 24).Concat(new byte[8]).Concat((byte[])value).ToArray(),
             };
             if (layout[i].Fixed)
             {

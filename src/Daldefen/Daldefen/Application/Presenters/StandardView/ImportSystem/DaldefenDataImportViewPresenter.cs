@@ -155,6 +155,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportRangeAttendanceTypes(source);
                 else if (type.ID == ImportObjectTypes.AbsenceType.ID)
                     ImportAbsenceTypes(source);
+                else if (type.ID == ImportObjectTypes.OvertimeType.ID)
+                    ImportOvertimeTypes(source);
                 else if (type.ID == ImportObjectTypes.CalendarDayTypes.ID)
                     ImportCalendarDayTypes(source);
                 else if (type.ID == ImportObjectTypes.Calendar.ID)
@@ -193,6 +195,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 employee.FirstName = data.FirstName;
                 employee.LastName = data.LastName;
                 employee.Description = data.Description;
+                employee.Photo = data.Photo ?? employee.Photo;
                 // The importers give DateTime.MinValue for a date the source does not hold.
                 employee.EmploymentDate = data.EmploymentDate == DateTime.MinValue ? (DateTime?)null : data.EmploymentDate;
                 employee.ReleaseDate = data.ReleaseDate == DateTime.MinValue ? (DateTime?)null : data.ReleaseDate;
@@ -383,19 +386,31 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             Report(null, ImportObjectTypes.EventType.Name + ": " + added);
         }
 
-        /// <summary>Adds the attendance (range) types not yet known by their code, started by the event type of their name.</summary>
+        /// <summary>Adds the attendance (range) types not yet known by their code.</summary>
         private void ImportRangeAttendanceTypes(IImportSource source)
         {
             var rangeTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>();
             var codes = rangeTypes.GetAll().Select(t => t.Code).ToList();
-            var eventTypes = Proxy.GetService<IEventTypeProxyService>().GetAll();
             var added = (source.GetRangeAttendanceTypes() ?? new List<RangeAttendanceTypeData>()).Where(t => !codes.Contains(t.Code))
-                .Select(t => rangeTypes.Add(new RangeAttendanceType
-                {
-                    Code = t.Code, Name = t.Name, Color = t.ColorCode, IncludeIntoWorkingHours = t.ToWorkTime,
-                    StartEventTypeID = eventTypes.FirstOrDefault(e => e.Name == t.StartEventTypeName)?.ID
-                })).Count();
+                .Select(t => rangeTypes.Add(AttendanceType<RangeAttendanceType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, t.StartEventTypeName))).Count();
             Report(null, ImportObjectTypes.RangeAttendanceType.Name + ": " + added);
+        }
+
+        /// <summary>Adds the overtime types not yet known by their code.</summary>
+        private void ImportOvertimeTypes(IImportSource source)
+        {
+            var overtimeTypes = Proxy.GetService<IOvertimeTypeProxyService>();
+            var codes = overtimeTypes.GetAll().Select(t => t.Code).ToList();
+            var added = (source.GetOvertimeTypes() ?? new List<OvertimeTypeData>()).Where(t => !codes.Contains(t.Code))
+                .Select(t => overtimeTypes.Add(AttendanceType<OvertimeType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, t.StartEventTypeName))).Count();
+            Report(null, ImportObjectTypes.OvertimeType.Name + ": " + added);
+        }
+
+        /// <summary>An attendance or overtime type, started by the event type of the name given.</summary>
+        private T AttendanceType<T>(string code, string name, int color, bool toWorkTime, string startEventTypeName) where T : AttendanceTypeBase, new()
+        {
+            var startType = Proxy.GetService<IEventTypeProxyService>().GetAll().FirstOrDefault(e => e.Name == startEventTypeName);
+            return new T { Code = code, Name = name, Color = color, IncludeIntoWorkingHours = toWorkTime, StartEventTypeID = startType?.ID };
         }
 
         /// <summary>Adds the absence types not yet known by their code.</summary>
@@ -420,7 +435,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             {
                 int id = dayTypes.Add(new CalendarDayType
                 {
-                    Name = data.Name, Code = data.Code, Color = data.Color, Type = data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
+                    Name = data.Name, Code = data.Code, Description = data.Custom1, Color = data.Color, Type = data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
                     WorkTime = new CalendarDayTypeWorkTime { Type = (byte)data.WorkingTimeType, From = Time(data.BeginWorkTime), To = Time(data.EndWorkTime) },
                     DayDefBegin = Time(data.DayDefBegin), DayDefEnd = Time(data.DayDefEnd), DayDefEndOffset = data.DayDefEndOffset,
                     MarkAsLateArrival = data.MarkAsLateArrival, LateArrivalAfterTime = Time(data.FinalBeginWorkTime),
@@ -453,7 +468,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             int count = 0;
             foreach (var data in (source.GetCalendars() ?? new List<CalendarData>()).Where(c => !existing.Any(e => e.Name == c.Name && e.Year == c.Year)))
             {
-                var calendar = new Calendar { Name = data.Name, Year = data.Year, NumberOfYears = Math.Max(data.NumberOfYears, 1) };
+                var calendar = new Calendar { Name = data.Name, Description = data.Custom1, Year = data.Year, NumberOfYears = Math.Max(data.NumberOfYears, 1) };
                 foreach (var day in data.CalendarDays ?? new List<CalendarDayData>())
                 {
                     var dayType = dayTypes.FirstOrDefault(t => t.Name == day.DayDefinitionName);
