@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Dratara.Application;
@@ -19,6 +21,16 @@ public class AccessImportTests
 {
     private static TimeSpan H(int hour, int minute = 0) => new TimeSpan(hour, minute, 0);
 
+    private static byte[] Photo()
+    {
+        using var image = new Bitmap(16, 16);
+        using var graphics = Graphics.FromImage(image);
+        graphics.Clear(Color.SteelBlue);
+        using var stream = new MemoryStream();
+        image.Save(stream, ImageFormat.Png);
+        return stream.ToArray();
+    }
+
     /// <summary>Two of each: groups, employees (a photo), cards, calendars with their days, day types with breaks, attendance and event types, terminals, events, absences, leave limits.</summary>
     public static void WriteFile(string path)
     {
@@ -29,7 +41,7 @@ public class AccessImportTests
             .Table("Calendars", "CalendarID:L Year:I Name:T Custom1:T Custom2:T",
                 new object[] { 1, 2026, "Kalendarz główny", N, N }, new object[] { 2, 2026, "Zmiana nocna", "noc", N })
             .Table("Employees", "EmployeeID:L FirstName:T LastName:T EmployeeGroupID:L CalendarID:L EmployeeTAID:T EmploymentDate:D DismissedDate:D Email:T Custom1:T Custom2:T Custom3:T Custom4:T Photo:O",
-                new object[] { 1, "Żaneta", "Wójcik", 1, 1, "101", new DateTime(2020, 1, 15), N, "zw@firma.pl", "magazynierka", N, N, N, new byte[] { 0x89, 0x50, 0, 0x22 } },
+                new object[] { 1, "Żaneta", "Wójcik", 1, 1, "101", new DateTime(2020, 1, 15), N, "zw@firma.pl", "magazynierka", N, N, N, Photo() },
                 new object[] { 2, "Paweł", "Łukasik", 2, 2, "102", new DateTime(2019, 5, 1), new DateTime(2026, 6, 30), N, N, N, N, N, N })
             .Table("EmployeeTransponders", "TransponderID:L UserID:L EmployeeTAID:T TransponderNo:T Comment1:T DescriptiveName:T Comment2:T",
                 new object[] { 1, 1, "101", "0012345678", N, "Karta główna", N }, new object[] { 2, 2, "102", "0087654321", N, "Brelok", N })
@@ -83,7 +95,7 @@ public class AccessImportTests
         var log = proxy.GetService<IEventLogEntryProxyService>().GetAll().OrderBy(l => l.LoggedOn).ToList();
         Assert.That(log.Select(l => (l.EmployeeID == employees[0].ID, l.LoggedOn.Value.ToString("HH:mm"), l.IsDeleted)),
             Is.EqualTo(new[] { (true, "07:55", false), (false, "08:01", true), (true, "15:05", false) }));
-        Assert.That(employees[0].Photo, Is.EqualTo(new byte[] { 0x89, 0x50, 0, 0x22 }));
+        Assert.That(employees[0].Photo, Is.EqualTo(Photo()));
         Assert.That(proxy.GetService<IOvertimeTypeProxyService>().GetAll().Select(t => t.Code), Has.Member("N50"));
         var absences = proxy.GetService<IEmployeeAbsenceProxyService>().GetAll().OrderBy(a => a.Date).ToList();
         Assert.That(absences.Select(a => (a.EmployeeID, a.Date.Day, a.Description)), Is.EqualTo(new[] { (employees[0].ID, 2, "wniosek 5/2026"), (employees[1].ID, 3, "") }));
