@@ -42,7 +42,8 @@ namespace System.Data.OleDb
             database.Open();
             try
             {
-                Execute(database, Run("mdb-schema", "--no-relations \"" + FilePath + "\" access"));
+                // Access's type "Memo/Hyperlink" is no SQLite type name: declared as text.
+                Execute(database, Run("mdb-schema", "--no-relations --no-indexes --no-default-values --no-comments \"" + FilePath + "\" access").Replace("Memo/Hyperlink", "Memo Text"));
                 foreach (string table in Run("mdb-tables", "-1 \"" + FilePath + "\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
                     Execute(database, Run("mdb-export", "-I sqlite -b hex -D \"%Y-%m-%d %H:%M:%S\" \"" + FilePath + "\" \"" + table + "\""));
             }

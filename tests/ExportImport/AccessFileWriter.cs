@@ -11,7 +11,7 @@ namespace Daldefen.Tests.ExportImport;
 /// its tables back. Page 0 is the header, page 1 holds each table's usage map (row i for table i),
 /// page 2 the catalog MSysObjects; then each table has a TDEF page and its data pages. Columns are
 /// "Name:X", X one of B yes/no, Y byte, I integer, L long, D date/time (DateTime or TimeSpan),
-/// T text (UCS-2), O OLE object (kept in the row); a null value is NULL.
+/// T text (UCS-2), M memo, O OLE object (both kept in the row); a null value is NULL.
 /// </summary>
 public class AccessFileWriter
 {
@@ -157,7 +157,8 @@ public class AccessFileWriter
                 'L' => BitConverter.GetBytes(Convert.ToInt32(value)),
                 'D' => BitConverter.GetBytes(value is TimeSpan time ? time.TotalDays : ((DateTime)value - new DateTime(1899, 12, 30)).TotalDays),
                 'T' => Encoding.Unicode.GetBytes((string)value),
-                _ => BitConverter.GetBytes(((byte[])value).Length | 0x80 << 24).Concat(new byte[8]).Concat((byte[])value).ToArray(),
+                'M' => Inline(Encoding.Unicode.GetBytes((string)value)),
+                _ => Inline((byte[])value),
             };
             if (layout[i].Fixed)
             {
@@ -198,7 +199,7 @@ public class AccessFileWriter
         int pos = 0x3F;
         for (int i = 0; i < layout.Length; i++, pos += 25)
         {
-            page[pos] = (byte)(" BYIL   D TO".IndexOf(layout[i].Type));
+            page[pos] = (byte)(" BYIL   D TOM".IndexOf(layout[i].Type));
             Put(page, pos + 5, i, 2);
             Put(page, pos + 7, layout[i].Var, 2);
             Put(page, pos + 9, i, 2);
@@ -217,6 +218,9 @@ public class AccessFileWriter
         Put(page, 8, pos - 8, 4);
         return page;
     }
+
+    /// <summary>A memo or OLE value kept in the row: its length flagged 0x80 (inline), 8 bytes, the data.</summary>
+    private static byte[] Inline(byte[] data) => BitConverter.GetBytes(data.Length | 0x80 << 24).Concat(new byte[8]).Concat(data).ToArray();
 
     private static void Put(byte[] page, int offset, int value, int size)
     {

@@ -52,7 +52,7 @@ public class AccessImportTests
                 new object[] { 2, "Opieka nad dzieckiem", N, N, "OD", false, false, 5, false, 1, N, false, N },
                 new object[] { 3, "Przerwa śniadaniowa", N, N, "PŚ", false, true, 7, false, 0, 3, false, N },
                 new object[] { 4, "Nadgodziny 50%", N, N, "N50", false, true, 9, false, 0, 2, true, "OT1" })
-            .Table("EmployeeAbsences", "EmployeeAbsenceID:L EmployeeID:L AttendanceTypeID:L AbsenceDate:D Custom1:T",
+            .Table("EmployeeAbsences", "EmployeeAbsenceID:L EmployeeID:L AttendanceTypeID:L AbsenceDate:D Custom1:M",
                 new object[] { 1, 1, 1, new DateTime(2026, 3, 2), "wniosek 5/2026" }, new object[] { 2, 2, 2, new DateTime(2026, 3, 3), N })
             .Table("EmployeeHolidays", "EmployeeID:L AttendanceTypeID:L Year:I NumDays:I",
                 new object[] { 1, 1, 2026, 26 }, new object[] { 2, 1, 2026, 20 })
