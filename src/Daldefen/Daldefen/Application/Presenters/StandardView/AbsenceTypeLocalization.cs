@@ -15,9 +15,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string IncludeInWorkingHoursText => "Wliczaj do czasu pracy";
 
+        public static string IncludeInWorkingHoursColumnText => "Do czasu pracy";
+
         public static string IsLeaveText => "Urlop";
 
         public static string ShowInWebAppText => "Pokaż w aplikacji WWW";
+
+        public static string ShowInWebAppColumnText => "Pokaż w WWW";
 
         public static string LimitEnabledText => "Z limitem";
 

@@ -200,11 +200,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string TabHoursAtWorkText => "Godziny w pracy";
 
-        public static string DayStartTimeText => "Początek dnia";
-
-        public static string DayEndTimeText => "Koniec dnia";
-
         public static string OvertimeCalcTypeText => "Sposób liczenia nadgodzin";
+
+        public static string OvertimeCalcTypeColumnText => "Nadgodziny";
 
         public static string ClearButtonText => "Wyczyść";
 

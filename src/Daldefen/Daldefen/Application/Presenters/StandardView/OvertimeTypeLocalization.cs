@@ -15,6 +15,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string IncludeInWorkingHoursText => "Wliczaj do czasu pracy";
 
+        public static string IncludeInWorkingHoursColumnText => "Do czasu pracy";
+
         public static string DescriptionText => "Opis";
 
         public static string GroupGeneralText => "Ogólne";

@@ -35,9 +35,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
             TypedView.GridColumnCodeCaption = AbsenceTypeLocalization.CodeText;
             TypedView.GridColumnStartEventTypeCaption = AbsenceTypeLocalization.StartEventTypeText;
             TypedView.GridColumnColorCaption = AbsenceTypeLocalization.ColorText;
-            TypedView.GridColumnIncludeInWorkingHoursCaption = AbsenceTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = AbsenceTypeLocalization.IncludeInWorkingHoursColumnText;
             TypedView.GridColumnIsLeaveCaption = AbsenceTypeLocalization.IsLeaveText;
-            TypedView.GridColumnShowInWebAppCaption = AbsenceTypeLocalization.ShowInWebAppText;
+            TypedView.GridColumnShowInWebAppCaption = AbsenceTypeLocalization.ShowInWebAppColumnText;
             TypedView.GridColumnLimitEnabledCaption = AbsenceTypeLocalization.LimitEnabledText;
         }
 

@@ -72,9 +72,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
             TypedView.GridColumnCodeCaption = CalendarDayTypeLocalization.CodeText;
             TypedView.GridColumnColorCaption = CalendarDayTypeLocalization.ColorText;
             TypedView.GridColumnTypeCaption = CalendarDayTypeLocalization.TypeText;
-            TypedView.GridColumnDayStartTimeCaption = CalendarDayTypeLocalization.DayStartTimeText;
-            TypedView.GridColumnDayEndTimeCaption = CalendarDayTypeLocalization.DayEndTimeText;
-            TypedView.GridColumnOvertimeCalcTypeCaption = CalendarDayTypeLocalization.OvertimeCalcTypeText;
+            TypedView.GridColumnDayStartTimeCaption = CalendarDayTypeLocalization.FromText;
+            TypedView.GridColumnDayEndTimeCaption = CalendarDayTypeLocalization.ToText;
+            TypedView.GridColumnOvertimeCalcTypeCaption = CalendarDayTypeLocalization.OvertimeCalcTypeColumnText;
             TypedView.GridColumnWorkTimeTypeCaption = CalendarDayTypeLocalization.WorkTimeTypeText;
             TypedView.NullValueText = CalendarDayTypeLocalization.NullValueText;
         }

@@ -35,7 +35,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
             TypedView.GridColumnCodeCaption = OvertimeTypeLocalization.CodeText;
             TypedView.GridColumnStartEventTypeCaption = OvertimeTypeLocalization.StartEventTypeText;
             TypedView.GridColumnColorCaption = OvertimeTypeLocalization.ColorText;
-            TypedView.GridColumnIncludeInWorkingHoursCaption = OvertimeTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = OvertimeTypeLocalization.IncludeInWorkingHoursColumnText;
             TypedView.GridColumnStartEventTypeNullText = OvertimeTypeLocalization.StartEventTypeNullText;
         }
 
