@@ -41,6 +41,36 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnAbsenceTypeColorCaption = EmployeeLeaveLocalization.AbsenceTypeColorText;
+            TypedView.GridColumnAbsenceTypeCodeCaption = EmployeeLeaveLocalization.AbsenceTypeCodeText;
+            TypedView.GridColumnAbsenceTypeNameCaption = EmployeeLeaveLocalization.AbsenceTypeNameText;
+            TypedView.GridColumnDaysLeavePerYearCaption = EmployeeLeaveLocalization.DaysLeavePerYearText;
+            TypedView.GridColumnHoursLeavePerYearCaption = EmployeeLeaveLocalization.HoursLeavePerYearText;
+            TypedView.GridColumnDaysFromPreviousYearsCaption = EmployeeLeaveLocalization.DaysFromPreviousYearsText;
+            TypedView.GridColumnHoursFromPreviousYearsCaption = EmployeeLeaveLocalization.HoursFromPreviousYearsText;
+            TypedView.GridColumnUsedLeaveDaysCaption = EmployeeLeaveLocalization.UsedLeaveDaysText;
+            TypedView.GridColumnUsedLeaveHoursCaption = EmployeeLeaveLocalization.UsedLeaveHoursText;
+            TypedView.GridColumnUsedLeaveHoursByDaysCaption = EmployeeLeaveLocalization.UsedLeaveHoursByDaysText;
+            TypedView.GridColumnRemainingLeaveDaysCaption = EmployeeLeaveLocalization.RemainingLeaveDaysText;
+            TypedView.GridColumnRemainingLeaveHoursCaption = EmployeeLeaveLocalization.RemainingLeaveHoursText;
+            TypedView.GridColumnIncludeIntoWorkingHoursCaption = EmployeeLeaveLocalization.IncludeIntoWorkingHoursText;
+            TypedView.GridColumnConvertedHoursToDaysCaption = EmployeeLeaveLocalization.ConvertedHoursToDaysText;
+            TypedView.GridColumnYearCaption = EmployeeLeaveLocalization.YearText;
+            TypedView.GridBandPreviousYearsCaption = EmployeeLeaveLocalization.BandPreviousYearsText;
+            TypedView.GridBandCurrentYearCaption = EmployeeLeaveLocalization.BandCurrentYearText;
+            TypedView.GridBandUsedDailyLeavesCaption = EmployeeLeaveLocalization.BandUsedDailyLeavesText;
+            TypedView.GridBandUsedHourlyLeavesCaption = EmployeeLeaveLocalization.BandUsedHourlyLeavesText;
+            TypedView.GridBandReamingLeaveCaption = EmployeeLeaveLocalization.BandRemainingLeaveText;
+            TypedView.ToolbarItemStaticYearText = EmployeeLeaveLocalization.YearText;
+            TypedView.ToolbarItemDynamicYearText = EmployeeLeaveLocalization.YearText;
+            TypedView.ToolbarItemYearText = EmployeeLeaveLocalization.YearText;
+            TypedView.ShowLeaveHistoricalDetailsButtonCaption = EmployeeLeaveLocalization.ShowLeaveHistoricalDetailsText;
+            TypedView.AddLimitLeavesFromPreviousYearCaption = EmployeeLeaveLocalization.AddLimitLeavesFromPreviousYearText;
+        }
+
         public object Filter { get; set; }
 
         private int? EmployeeId
