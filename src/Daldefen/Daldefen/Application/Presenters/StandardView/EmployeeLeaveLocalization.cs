@@ -5,7 +5,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     /// </summary>
     public static class EmployeeLeaveLocalization
     {
-        public static string AbsenceTypeColorText => "Kolor";
+        public static string AbsenceTypeColorText => "Kol.";
 
         public static string AbsenceTypeCodeText => "Kod";
 
@@ -17,17 +17,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string DaysFromPreviousYearsText => "Dni zaległe";
 
-        public static string HoursFromPreviousYearsText => "Godz. zaległe";
+        public static string HoursFromPreviousYearsText => "Godz. zal.";
 
-        public static string UsedLeaveDaysText => "Wykorz. dni";
+        public static string UsedLeaveDaysText => "Wyk. dni";
 
-        public static string UsedLeaveHoursByDaysText => "Wykorz. godz.";
+        public static string UsedLeaveHoursByDaysText => "Wyk. godz.";
 
         public static string UsedLeaveHoursText => "Godzinowo";
 
         public static string ConvertedHoursToDaysText => "W dniach";
 
-        public static string RemainingLeaveDaysText => "Pozostało dni";
+        public static string RemainingLeaveDaysText => "Pozost. dni";
 
         public static string RemainingLeaveHoursText => "Pozost. godz.";
 

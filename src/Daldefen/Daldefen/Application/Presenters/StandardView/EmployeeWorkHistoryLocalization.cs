@@ -57,11 +57,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string AttendanceTypeText => "Rodzaj obecności";
 
-        public static string EventText => "Zdarzenie";
+        public static string EventColumnText => "Zdarz.";
 
         public static string TerminalText => "Terminal";
 
         public static string TotalTimeText => "Czas całkowity";
+
+        public static string TotalTimeColumnText => "Łącznie";
 
         public static string CalculatedTimeText => "Czas obliczony";
 
@@ -75,13 +77,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string SundaysText => "Niedziele i święta";
 
+        public static string SundaysColumnText => "Nd. i święta";
+
         public static string NightHoursText => "Godziny nocne";
+
+        public static string NightHoursColumnText => "Noc";
 
         public static string WorkTotalsGroupText => "Sumy okresu";
 
-        public static string CalendarWorkingHoursText => "Godziny pracy wg kalendarza";
+        public static string CalendarWorkingHoursText => "Kalendarz";
 
-        public static string CalculatedWorkingHoursText => "Obliczone godziny pracy";
+        public static string CalculatedWorkingHoursText => "Obliczone";
 
         public static string BalanceText => "Bilans";
 

@@ -85,9 +85,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             TypedView.ButtonItemShowHideEventsUnderDefinitionCaption = EmployeeWorkHistoryLocalization.ShowHideEventsUnderDefinitionText;
             TypedView.GridColumnWorkDateStr = EmployeeWorkHistoryLocalization.DateText;
             TypedView.GridColumnAttendanceTypeName = EmployeeWorkHistoryLocalization.AttendanceTypeText;
-            TypedView.GridColumnEventName = EmployeeWorkHistoryLocalization.EventText;
+            TypedView.GridColumnEventName = EmployeeWorkHistoryLocalization.EventColumnText;
             TypedView.GridColumnAttendanceTerminalName = EmployeeWorkHistoryLocalization.TerminalText;
-            TypedView.GridColumnTotalTime = EmployeeWorkHistoryLocalization.TotalTimeText;
+            TypedView.GridColumnTotalTime = EmployeeWorkHistoryLocalization.TotalTimeColumnText;
             TypedView.GridColumnCalculatedTime = EmployeeWorkHistoryLocalization.CalculatedTimeText;
             TypedView.GridColumnAddedFlag = EmployeeWorkHistoryLocalization.AddedText;
             TypedView.GridColumnComment = EmployeeWorkHistoryLocalization.CommentText;
@@ -106,8 +106,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             TypedView.GridColumnAttendanceTypeCaption = EmployeeWorkHistoryLocalization.AttendanceTypeText;
             TypedView.GridColumnTotalTimeCaption = EmployeeWorkHistoryLocalization.TotalTimeText;
             TypedView.GridColumnCalculatedWorktimeCaption = EmployeeWorkHistoryLocalization.CalculatedTimeText;
-            TypedView.GridColumnSundaysCaption = EmployeeWorkHistoryLocalization.SundaysText;
-            TypedView.GridColumnNightHoursCaption = EmployeeWorkHistoryLocalization.NightHoursText;
+            TypedView.GridColumnSundaysCaption = EmployeeWorkHistoryLocalization.SundaysColumnText;
+            TypedView.GridColumnNightHoursCaption = EmployeeWorkHistoryLocalization.NightHoursColumnText;
             TypedView.WorkTotalsGroupCaption = EmployeeWorkHistoryLocalization.WorkTotalsGroupText;
             TypedView.LabelCalendarWorkingHoursCaption = EmployeeWorkHistoryLocalization.CalendarWorkingHoursText;
             TypedView.LabelCalculatedWorkingHoursCaption = EmployeeWorkHistoryLocalization.CalculatedWorkingHoursText;
