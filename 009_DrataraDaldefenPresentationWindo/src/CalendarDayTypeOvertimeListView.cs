@@ -96,12 +96,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             AddColumnToGrid(_rejectedAttendanceTypeColumn);
 
 
-            // From and To get no caption here; GridColumnFromCaption and GridColumnToCaption set
-            // it later and do nothing while these fields are still null.
-            _fromColumn = GridControlHelper.CreateColumn("From", 4).Width(100);
+            // From and To take the captions last given to GridColumnFromCaption and
+            // GridColumnToCaption, which also set them on columns already built.
+            _fromColumn = GridControlHelper.CreateColumn("From", 4).Caption(_fromCaption).Width(100);
             AddColumnToGrid(_fromColumn);
 
-            _toColumn = GridControlHelper.CreateColumn("To", 5).Width(100);
+            _toColumn = GridControlHelper.CreateColumn("To", 5).Caption(_toCaption).Width(100);
             AddColumnToGrid(_toColumn);
 
             AddColumnToGrid(GridControlHelper.CreateColumn("OvertimeCountType", 6)
@@ -288,10 +288,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 EventsHandler.OnTestCommand();
         }
 
+        private string _fromCaption;
+
+        private string _toCaption;
+
         public string GridColumnFromCaption
         {
             set
             {
+                _fromCaption = value;
                 if (_fromColumn != null)
                     _fromColumn.Caption = value;
             }
@@ -301,6 +306,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             set
             {
+                _toCaption = value;
                 if (_toColumn != null)
                     _toColumn.Caption = value;
             }

@@ -168,7 +168,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string TabAdditionalSettingsText => "Dodatkowe";
 
-        public static string BusinessExitWithAutoCloseAddsToWorkNormText => "Wyjście służbowe zamykane automatycznie wlicza się do normy";
+        public static string BusinessExitWithAutoCloseAddsToWorkNormText => "Wyjście służbowe wlicza się do normy";
 
         public static string SkipIntermediateEventsText => "Pomijaj zdarzenia pośrednie";
 
@@ -214,15 +214,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string AttendanceTypeAfterAcceptText => "po akceptacji";
 
+        public static string OvertimeAttendanceTypeText => "Typ";
+
         public static string OvertimeCountTypeText => "Sposób liczenia";
 
         public static string IsAcceptableText => "Wymaga akceptacji";
+
+        public static string AcceptanceColumnText => "Akceptacja";
 
         public static string MinText => "Minimum";
 
         public static string MaxText => "Maksimum";
 
-        public static string NotCountWhenAboveMaxText => "Nie licz powyżej maksimum";
+        public static string NotCountWhenAboveMaxText => "Tylko do maks.";
 
         public static string NullValueText => "(brak)";
     }

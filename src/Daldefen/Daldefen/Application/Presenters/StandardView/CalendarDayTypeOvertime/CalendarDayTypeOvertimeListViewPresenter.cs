@@ -34,11 +34,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
             base.LocalizeView();
             TypedView.GridColumnFromCaption = CalendarDayTypeLocalization.FromText;
             TypedView.GridColumnToCaption = CalendarDayTypeLocalization.ToText;
-            TypedView.GridColumnAttendanceTypeCaption = CalendarDayTypeLocalization.AttendanceTypeText;
+            TypedView.GridColumnAttendanceTypeCaption = CalendarDayTypeLocalization.OvertimeAttendanceTypeText;
             TypedView.GridColumnAttendanceTypeAfterAcceptCaption = CalendarDayTypeLocalization.AttendanceTypeAfterAcceptText;
             TypedView.GridColumnAttendanceTypeAfterRejectCaption = CalendarDayTypeLocalization.RejectedText;
             TypedView.GridColumnOvertimeCountTypeCaption = CalendarDayTypeLocalization.OvertimeCountTypeText;
-            TypedView.GridColumnIsAcceptableCaption = CalendarDayTypeLocalization.IsAcceptableText;
+            TypedView.GridColumnIsAcceptableCaption = CalendarDayTypeLocalization.AcceptanceColumnText;
             TypedView.NullValueText = CalendarDayTypeLocalization.NullValueText;
         }
 
