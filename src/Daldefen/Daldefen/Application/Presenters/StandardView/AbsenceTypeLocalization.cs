@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     /// <summary>
@@ -5,6 +7,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     /// </summary>
     public static class AbsenceTypeLocalization
     {
+        /// <summary>
+        /// Gives the labels and captions that the absence type's add and edit views share their texts.
+        /// </summary>
+        public static void LocalizeFields(IAbsenceTypeFieldTexts view)
+        {
+            view.LabelName = NameText;
+            view.LabelCode = CodeText;
+            view.LabelStartEventType = StartEventTypeText;
+            view.LabelColor = ColorText;
+            view.LabelIncludeInWorkingHours = IncludeInWorkingHoursText;
+            view.LabelIsLeave = IsLeaveText;
+            view.LabelShowInWebApp = ShowInWebAppText;
+            view.LabelLimitEnabled = LimitEnabledText;
+            view.LabelDescription = DescriptionText;
+            view.GroupGeneralText = GroupGeneralText;
+            view.ComboBoxStartEventTypeNullText = StartEventTypeNullText;
+            view.ComboBoxStartEventTypeColumnCodeCaption = CodeText;
+            view.ComboBoxStartEventTypeColumnNameCaption = NameText;
+        }
+
         public static string CodeText => "Kod";
 
         public static string NameText => "Nazwa";

@@ -4,7 +4,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IAbsenceTypeEditView : IEditView
+    public interface IAbsenceTypeEditView : IEditView, IAbsenceTypeFieldTexts
     {
         new IAbsenceTypeEditViewEvents EventsHandler { get; set; }
         void FillControls(AbsenceType absenceType);
@@ -18,18 +18,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         bool ShowInWebApp { get; }
         bool LimitEnabled { get; }
         string Description { get; }
-        string LabelName { set; }
-        string LabelCode { set; }
-        string LabelStartEventType { set; }
-        string LabelColor { set; }
-        string LabelIncludeInWorkingHours { set; }
-        string LabelIsLeave { set; }
-        string LabelShowInWebApp { set; }
-        string LabelLimitEnabled { set; }
-        string LabelDescription { set; }
-        string GroupGeneralText { set; }
-        string ComboBoxStartEventTypeNullText { set; }
-        string ComboBoxStartEventTypeColumnCodeCaption { set; }
-        string ComboBoxStartEventTypeColumnNameCaption { set; }
     }
 }

@@ -29,6 +29,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            AbsenceTypeLocalization.LocalizeFields(TypedView);
+        }
+
         private IAbsenceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>();
 
         public override void FillView()

@@ -29,6 +29,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = OvertimeTypeLocalization.NameText;
+            TypedView.LabelCode = OvertimeTypeLocalization.CodeText;
+            TypedView.LabelStartEventType = OvertimeTypeLocalization.StartEventTypeText;
+            TypedView.LabelColor = OvertimeTypeLocalization.ColorText;
+            TypedView.LabelIncludeInWorkingHours = OvertimeTypeLocalization.IncludeInWorkingHoursText;
+            TypedView.LabelDescription = OvertimeTypeLocalization.DescriptionText;
+            TypedView.GroupGeneralText = OvertimeTypeLocalization.GroupGeneralText;
+            TypedView.ComboBoxStartEventTypeNullText = OvertimeTypeLocalization.StartEventTypeNullText;
+            TypedView.ComboBoxStartEventTypeColumnCodeCaption = OvertimeTypeLocalization.CodeText;
+            TypedView.ComboBoxStartEventTypeColumnNameCaption = OvertimeTypeLocalization.NameText;
+        }
+
         private IOvertimeTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>();
 
         public override void FillView()
