@@ -6,5 +6,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
     public static class EmployeeCalendarDayDetailsViewLocalization
     {
         public static string NoHolidayDayTypeText => "Brak typu dnia o rodzaju „Święto” – dodaj go w typach dni kalendarza.";
+
+        public static string GroupCalendarDayTypesText => "Typy dni";
+
+        public static string ShowHideOriginalCalendarDaysText => "Pokaż/ukryj dni kalendarza";
+
+        public static string ShowHideAdjustedEmployeeCalendarDaysText => "Pokaż/ukryj dni zmienione dla pracownika";
     }
 }

@@ -38,6 +38,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GroupCalendarDayTypesText = EmployeeCalendarDayDetailsViewLocalization.GroupCalendarDayTypesText;
+            TypedView.ToolTipShowHideOriginalCalendarDaysText = EmployeeCalendarDayDetailsViewLocalization.ShowHideOriginalCalendarDaysText;
+            TypedView.ToolTipShowHideAdjustedEmployeeCalendarDaysText = EmployeeCalendarDayDetailsViewLocalization.ShowHideAdjustedEmployeeCalendarDaysText;
+        }
+
         private IServerProxy Proxy => Services.GetService<IServerProxy>();
 
         protected override Employee GetEntityById(int id)
