@@ -31,18 +31,14 @@ namespace Daldefen.Tests
             return services;
         }
 
-        /// <summary>Registers each standard-view presenter under its interface (I and its name), as Program.Main does, and returns the manager.</summary>
+        /// <summary>Registers each presenter's creator under the interface it returns, as Program.Main does, and returns the manager.</summary>
         public static IViewPresenterManager RegisterPresenters(ServiceContainer services)
         {
             var pm = services.GetService<IViewPresenterManager>();
             var add = typeof(IViewPresenterManager).GetMethod("AddPresenterCreator");
-            var asm = typeof(Dratara.Daldefen.Application.Presenters.StandardView.Calendar.CalendarListViewPresenter).Assembly;
-            foreach (var t in asm.GetTypes().Where(t => t.Namespace?.StartsWith("Dratara.Daldefen.Application.Presenters.StandardView") == true && t.GetMethod("PresenterCreatorCallback") != null))
-            {
-                var i = asm.GetType("Dratara.Daldefen.Application.Presenters.StandardView.I" + t.Name);
-                if (i != null)
-                    add.MakeGenericMethod(i).Invoke(pm, new object[] { Delegate.CreateDelegate(typeof(PresenterCreatorCallback<>).MakeGenericType(i), t.GetMethod("PresenterCreatorCallback")) });
-            }
+            foreach (var m in typeof(IViewPresenterManager).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).SelectMany(t => t.GetMethods())
+                .Where(m => m.Name == "PresenterCreatorCallback" && m.IsStatic && m.GetParameters().Length == 2 && m.ReturnType.IsInterface))
+                add.MakeGenericMethod(m.ReturnType).Invoke(pm, new object[] { Delegate.CreateDelegate(typeof(PresenterCreatorCallback<>).MakeGenericType(m.ReturnType), m) });
             return pm;
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Services.Core;
@@ -10,9 +9,7 @@ using Dratara.Application.Services.Data;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Common;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Operators;
@@ -25,19 +22,10 @@ public class OperatorPresentersTests
     public void AdminShowsWithItsRoleAndAnAddedOperatorIsLogged()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i13_operators")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IDaldefenOperatorListViewPresenter>(DaldefenOperatorListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IOperatorDetailsViewPresenter>(DaldefenOperatorDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IDaldefenOperatorAddViewPresenter>(DaldefenOperatorAddViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IOperatorRoleAssignedListViewPresenter>(OperatorRoleAssignedListViewPresenter.PresenterCreatorCallback);
-
-        var md = (DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null);
-        dynamic view = Activator.CreateInstance(typeof(DaldefenOperatorMasterDetailsView));
-        md.View = view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        var sc = TestApp.Start("daldefen_i13_operators", ld);
+        TestApp.RegisterPresenters(sc);
+        dynamic view = new DaldefenOperatorMasterDetailsView();
+        var md = TestApp.Open((DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null), view);
         md.RefreshView();
         Assert.That(view.Controls.Find("txtLogin", true)[0].Text, Is.EqualTo("admin"));
         view.tabbedControlGroup.SelectedTabPageIndex = 1;

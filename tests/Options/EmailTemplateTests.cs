@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Options;
@@ -22,13 +17,9 @@ public class EmailTemplateTests
     public void EditedTemplateIsSavedAndRestoredToItsDefault()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i13_templates")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        sc.GetService<IViewPresenterManager>().AddPresenterCreator<IEmailTemplateEditViewPresenter>(EmailTemplateEditViewPresenter.PresenterCreatorCallback);
-        var list = (EmailTemplateListViewPresenter)EmailTemplateListViewPresenter.PresenterCreatorCallback(sc, null);
-        list.View = (IView)Activator.CreateInstance(typeof(EmailTemplateListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var sc = TestApp.Start("daldefen_i13_templates", ld);
+        TestApp.RegisterPresenters(sc);
+        var list = TestApp.Open((EmailTemplateListViewPresenter)EmailTemplateListViewPresenter.PresenterCreatorCallback(sc, null), new EmailTemplateListView());
         list.RefreshView();
 
         list.OnEditCommand();

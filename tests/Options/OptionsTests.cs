@@ -28,9 +28,6 @@ public class OptionsTests
     {
         var ld = new Loader();
         var sc = Start(ld, "daldefen_i13_options");
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IApplicationSettingsEditPresenter>(ApplicationSettingsEditPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAutoImportEventConfigEditPresenter>(AutoImportEventConfigEditPresenter.PresenterCreatorCallback);
         var settings = sc.GetService<IServerProxy>().GetService<IApplicationSettingProxyService>();
 
         dynamic app = ApplicationSettingsDetailsViewPresenter.PresenterCreatorCallback(sc, null);
@@ -67,9 +64,8 @@ public class OptionsTests
 
     static ServiceContainer Start(Loader ld, string database)
     {
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create(database)).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start(database, ld);
+        TestApp.RegisterPresenters(sc);
         return sc;
     }
 

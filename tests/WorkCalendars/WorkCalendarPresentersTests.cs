@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -18,10 +15,8 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Services;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.WorkCalendars;
@@ -38,37 +33,17 @@ public class WorkCalendarPresentersTests
     public void Start()
     {
         ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i10_work")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i10_work", ld);
         px = sc.GetService<IServerProxy>();
-        pm = sc.GetService<IViewPresenterManager>();
-        var add = typeof(IViewPresenterManager).GetMethod("AddPresenterCreator");
-        var asm = typeof(CalendarListViewPresenter).Assembly;
-        foreach (var t in asm.GetTypes().Where(t => t.Namespace?.StartsWith("Dratara.Daldefen.Application.Presenters.StandardView.") == true && t.GetMethod("PresenterCreatorCallback") != null))
-        {
-            var i = asm.GetType("Dratara.Daldefen.Application.Presenters.StandardView.I" + t.Name);
-            if (i != null)
-                add.MakeGenericMethod(i).Invoke(pm, new object[] { Delegate.CreateDelegate(typeof(PresenterCreatorCallback<>).MakeGenericType(i), t.GetMethod("PresenterCreatorCallback")) });
-        }
+        pm = TestApp.RegisterPresenters(sc);
     }
 
     /// <summary>A list or details presenter of the interface with its real view, shown in a form.</summary>
-    T Open<T>(Type viewType) where T : class
-    {
-        var view = (IBaseView)Activator.CreateInstance(viewType);
-        var p = pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString());
-        ((IBaseViewPresenter)p).View = view;
-        Show(view);
-        return p;
-    }
+    T Open<T>(Type viewType) where T : class => TestApp.Open(pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString()), Activator.CreateInstance(viewType));
 
-    static void Show(object view) => ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+    static dynamic Find(dynamic view, string name) => TestApp.Find(view, name);
 
-    static dynamic Find(dynamic view, string name) => view.Controls.Find(name, true)[0];
-
-    static string ErrorOf(object view, string name) =>
-        ((dynamic)typeof(DataEntryView).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).GetError(Find(view, name));
+    static string ErrorOf(object view, string name) => TestApp.Errors(view).GetError(Find(view, name));
 
     [Test]
     public void CalendarListSetsDaysAndCopiesTheCalendarWithThemAndTheDaysTabClearsThem()
