@@ -1,27 +1,21 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer;
 using Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServerProccess;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Domain.Communication.Entities;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 using Server = Dratara.Domain.Communication.Entities.CommunicationServer;
 
 namespace Daldefen.Tests.CommunicationServers;
@@ -42,42 +36,17 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
     [OneTimeSetUp]
     public void Start()
     {
-        _sc = ((App)App.CreateNewApp(s => new Loader())).ServiceContainer;
-        Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService = new Dratara.Daldefen.Application.Services.Images.DaldefenImageService(new Dratara.Application.Services.LookAndFeel.LookAndFeelService());
-        DataServices.Register(_sc, TestDatabase.Create("daldefen_i12_comm")).ApplyPendingScripts(null);
-        _sc.GetService<ISessionService>().LogIn("admin", "admin");
+        _sc = TestApp.Start("daldefen_i12_comm", new Loader());
         _proxy = _sc.GetService<IServerProxy>();
-        var pm = _sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<ICommunicationServerListViewPresenter>(CommunicationServerListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<ICommunicationServerAddViewPresenter>(CommunicationServerAddViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<ICommunicationServerProcessListViewPresenter>(CommunicationServerProcessListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<ICommunicationServerProcessLogListViewPresenter>(CommunicationServerProcessLogListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<ICommunicationServerMasterDetailsViewPresenter>(CommunicationServerMasterDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<ICommunicationServerDetailsViewPresenter>(CommunicationServerDetailsViewPresenter.PresenterCreatorCallback);
+        TestApp.RegisterPresenters(_sc);
         _port = FreePort();
-        string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "CommunicationServer.exe");
-        _stub = Process.Start(new ProcessStartInfo("mono", $"{exe} {_port} daldefen_i12_comm") { UseShellExecute = false, RedirectStandardOutput = true });
-        _stub.StandardOutput.ReadLine();
+        _stub = Stub("CommunicationServer.exe", _port + " daldefen_i12_comm");
     }
 
     [OneTimeTearDown]
     public void Stop() => _stub.Kill();
 
-    static int FreePort()
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
-    static T Show<T>(IViewPresenter p) where T : new()
-    {
-        p.View = (IView)new T();
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), p.View, false)).Show();
-        return (T)(object)p.View;
-    }
+    static T Show<T>(IViewPresenter p) where T : new() => (T)(object)Open(p, new T()).View;
 
     static string Message(object view) => ((dynamic)view).Controls.Find("lblError", true)[0].Text;
 

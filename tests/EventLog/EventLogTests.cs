@@ -1,18 +1,14 @@
 using System;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.EventLog;
@@ -28,30 +24,18 @@ public class EventLogTests
     [OneTimeSetUp]
     public void CreateDatabase()
     {
-        _sc = ((App)App.CreateNewApp(s => new Loader())).ServiceContainer;
-        Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService = new Dratara.Daldefen.Application.Services.Images.DaldefenImageService(new Dratara.Application.Services.LookAndFeel.LookAndFeelService());
-        DataServices.Register(_sc, TestDatabase.Create("daldefen_i12_log")).ApplyPendingScripts(null);
-        _sc.GetService<ISessionService>().LogIn("admin", "admin");
+        _sc = TestApp.Start("daldefen_i12_log", new Loader());
         var proxy = _sc.GetService<IServerProxy>();
         int group = proxy.GetService<IGroupProxyService>().Add(new Group { Name = "G" });
         _employee = proxy.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak", GroupID = group });
         _eventType = proxy.GetService<IEventTypeProxyService>().GetAll().First(t => t.Code == 0).ID;
         _log = proxy.GetService<IEventLogEntryProxyService>();
-        var pm = _sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IEventLogEntryListViewPresenter>(EventLogEntryListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEventLogEntryMonitorListViewPresenter>(EventLogEntryMonitorListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEventLogEntryAddViewPresenter>(EventLogEntryAddViewPresenter.PresenterCreatorCallback);
+        TestApp.RegisterPresenters(_sc);
     }
 
     int Log(DateTime at) => _log.Add(new EventLogEntry { EmployeeID = _employee, EventTypeID = _eventType, LoggedOn = at });
 
-    static T Show<T>(IViewPresenter p, Type viewType) where T : IViewPresenter
-    {
-        var view = (IView)Activator.CreateInstance(viewType);
-        p.View = view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
-        return (T)p;
-    }
+    static T Show<T>(IViewPresenter p, Type viewType) where T : IViewPresenter => (T)TestApp.Open(p, Activator.CreateInstance(viewType));
 
     [Test]
     public void DeletedEntryStaysMarked_UndeleteAcceptAndMonthRange()

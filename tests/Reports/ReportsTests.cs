@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -16,10 +15,8 @@ using Dratara.Daldefen.Application.Services.Report;
 using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Reports;
@@ -40,9 +37,7 @@ public class ReportsTests
     public void CreateEmployeeWithCalendarAndEvents()
     {
         _ld = new Loader();
-        _sc = ((App)App.CreateNewApp(s => _ld)).ServiceContainer;
-        DataServices.Register(_sc, TestDatabase.Create("daldefen_i14_reports")).ApplyPendingScripts(null);
-        _sc.GetService<ISessionService>().LogIn("admin", "admin");
+        _sc = TestApp.Start("daldefen_i14_reports", _ld);
         _px = _sc.GetService<IServerProxy>();
         int groupId = _px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
         _employeeId = _px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "101", FirstName = "Jan", LastName = "Nowak", GroupID = groupId, Email = "jan@example.com" });
@@ -207,10 +202,7 @@ public class ReportsTests
     static System.Collections.Generic.IEnumerable<ReportDayRow> Show(IBaseViewPresenter presenter, IView view)
     {
         if (presenter.View == null)
-        {
-            presenter.View = view;
-            ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
-        }
+            TestApp.Open(presenter, view);
 
         ((dynamic)presenter).RefreshView();
         return ((System.Collections.IEnumerable)((dynamic)view).DataSource).Cast<ReportDayRow>();

@@ -1,10 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -14,10 +10,10 @@ using Dratara.Daldefen.Application.Presenters.StandardView.Terminal;
 using Dratara.Daldefen.Application.Presenters.StandardView.Terminal.TerminalChannel;
 using Dratara.Daldefen.Application.Services.Data;
 using TerminalEntity = Dratara.Daldefen.Domain.Entities.Terminal;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.Terminals;
 
@@ -29,22 +25,6 @@ namespace Daldefen.Tests.Terminals;
 public class TerminalTests
 {
     Process _terminal, _server;
-
-    static int FreePort()
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
-    static Process Stub(string exe, string args)
-    {
-        var p = Process.Start(new ProcessStartInfo("mono", Path.Combine(TestContext.CurrentContext.TestDirectory, exe) + " " + args) { UseShellExecute = false, RedirectStandardOutput = true });
-        p.StandardOutput.ReadLine();
-        return p;
-    }
 
     [TearDown]
     public void Stop()
@@ -60,16 +40,10 @@ public class TerminalTests
         _terminal = Stub("Terminal.exe", terminalPort + " T0042 Portiernia");
         _server = Stub("CommunicationServer.exe", serverPort + " daldefen_i12_term");
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        Dratara.Presentation.WindowsForms.Core.ServicesCache.ViewServicesCache.SystemImageService = new Dratara.Daldefen.Application.Services.Images.DaldefenImageService(new Dratara.Application.Services.LookAndFeel.LookAndFeelService());
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i12_term")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i12_term", ld);
         var proxy = sc.GetService<IServerProxy>();
         proxy.GetService<ICommunicationServerProxyService>().Add(new Dratara.Domain.Communication.Entities.CommunicationServer { Name = "S", ServiceAddress = "127.0.0.1", ServicePort = serverPort });
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IPR602LCDTerminalAddViewPresenter>(PR602LCDTerminalAddViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IResearchTerminalListViewPresenter>(ResearchTerminalListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<ITerminalCommunicationChannelViewPresenter>(TerminalCommunicationChannelViewPresenter.PresenterCreatorCallback);
+        var pm = TestApp.RegisterPresenters(sc);
 
         var add = (PR602LCDTerminalAddViewPresenter)pm.CreatePresenterInstance<IPR602LCDTerminalAddViewPresenter>();
         dynamic view = Show(add, new PR602LCDTerminalAddView());
