@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Dratara.Application;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -25,19 +23,14 @@ public class AutomaticImportTests
     [Test]
     public void ConfiguredFolderIsImportedAndTheResultMailed()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
+        int port = TestApp.FreePort();
         string dir = Path.Combine(Path.GetTempPath(), "daldefen_i15_auto_" + port);
         Directory.CreateDirectory(dir + "/in");
         File.WriteAllLines(dir + "/in/a.txt", new[] { "DALDEFEN Master", "2026-03-02T07:55:00;21;0;1", "2026-03-02T08:00:00;99;0;1" });
         File.WriteAllText(dir + "/in/b.txt", "<nie xml");
-        string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "SmtpServer.exe");
-        using Process server = Process.Start(new ProcessStartInfo("mono", exe + " " + port + " " + dir + "/mail") { UseShellExecute = false, RedirectStandardOutput = true });
+        using Process server = TestApp.Stub("SmtpServer.exe", port + " " + dir + "/mail");
         try
         {
-            server.StandardOutput.ReadLine();
             var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
             string db = TestDatabase.Create("daldefen_i15_auto");
             DataServices.Register(sc, db).ApplyPendingScripts(null);

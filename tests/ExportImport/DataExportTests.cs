@@ -1,15 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.ExportEntry;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Export;
 using Dratara.Daldefen.Presentation.WindowsForms.Common.Views;
 using Newtonsoft.Json;
@@ -25,17 +22,13 @@ public class DataExportTests
     public void WizardWritesGroupsEmployeesAndTerminalsToTheChosenFile()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_export")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i15_export", ld);
         var proxy = sc.GetService<IServerProxy>();
         int group = proxy.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
         proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "7", GroupID = group });
         proxy.GetService<ITerminalProxyService>().Add(new Terminal { Name = "Wejście", TerminalTAID = "3", IsActive = true });
-        sc.GetService<IViewPresenterManager>().AddPresenterCreator<IDataExportViewPresenter>(DataExportViewPresenter.PresenterCreatorCallback);
-
         ld.File = Path.GetTempFileName();
-        sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IDataExportViewPresenter>().ShowDialog(r => { });
+        TestApp.RegisterPresenters(sc).CreatePresenterInstance<IDataExportViewPresenter>().ShowDialog(r => { });
         var data = JsonConvert.DeserializeObject<ExportObject>(File.ReadAllText(ld.File));
         File.Delete(ld.File);
 

@@ -1,18 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.ExportImport;
@@ -25,16 +20,8 @@ public class ExportEntryFormatTests
     public void AddedFormatKeepsItsDataSourceAndFields()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_formats")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IExportEntryFormatListViewPresenter>(ExportEntryFormatListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IExportEntryFormatAddViewPresenter>(ExportEntryFormatAddViewPresenter.PresenterCreatorCallback);
-
-        var list = (ExportEntryFormatListViewPresenter)pm.CreatePresenterInstance<IExportEntryFormatListViewPresenter>();
-        list.View = (IView)Activator.CreateInstance(typeof(ExportEntryFormatListView));
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), list.View, false)).Show();
+        var sc = TestApp.Start("daldefen_i15_formats", ld);
+        var list = TestApp.Open((ExportEntryFormatListViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IExportEntryFormatListViewPresenter>(), new ExportEntryFormatListView());
         list.RefreshView();
         list.OnAddCommand();
 

@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Daldefen.Infrastructure.Data.Import.Daldefen;
 using Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2;
@@ -21,8 +19,7 @@ public class ImportRulesTests
     [Test]
     public void JsonEmployeeWithoutDatesAndTerminalsByTheirIdentifier()
     {
-        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_json")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i15_json");
         var terminals = sc.GetService<IServerProxy>().GetService<ITerminalProxyService>();
         terminals.Add(new Terminal { Name = "Stary", TerminalTAID = "1" });
         string file = Path.GetTempFileName();
@@ -39,8 +36,7 @@ public class ImportRulesTests
     [Test]
     public void SoCsvHourlyAbsenceIsImported()
     {
-        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_hours")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i15_hours");
         var proxy = sc.GetService<IServerProxy>();
         int id = proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "101" });
         string file = Path.GetTempFileName();

@@ -1,11 +1,9 @@
 using System.IO;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Data.Import.PRMaster4;
 using NUnit.Framework;
 
@@ -18,8 +16,7 @@ public class PRMaster4ImportTests
     [Test]
     public void ConfigurationThenEventsAreImported()
     {
-        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_prmaster")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i15_prmaster");
         var proxy = sc.GetService<IServerProxy>();
         proxy.GetService<ISystemParametersService>().SetParameter(SystemParameters.RCPMASTER_APP_WORK_MODE, "Prmaster");
         var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);

@@ -7,7 +7,6 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Data.Import.SO;
 using NUnit.Framework;
 
@@ -19,8 +18,7 @@ namespace Daldefen.Tests.Import
         [Test]
         public void SoCsvAbsencesAreImportedThroughTheWizardsPresenter()
         {
-            ServiceContainer services = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-            DataServices.Register(services, TestDatabase.Create("daldefen_import_test")).ApplyPendingScripts(null);
+            ServiceContainer services = TestApp.Start("daldefen_import_test");
             IServerProxy proxy = services.GetService<IServerProxy>();
             IEmployeeProxyService employees = proxy.GetService<IEmployeeProxyService>();
             int nowak = employees.Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "101" });
