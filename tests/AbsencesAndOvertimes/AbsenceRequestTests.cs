@@ -31,7 +31,7 @@ public class AbsenceRequestTests
 
         list.OnAddCommand();
         Assert.That(ld.EmptyOkErrors, Is.EqualTo(4), "employee, type and both days are required");
-        Assert.That(ld.Results, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
         var request = list.Entities.Single();
         Assert.That((request.EmployeeDisplayName, request.AbsenceTypeDisplayName, request.StartDate, request.Status),
             Is.EqualTo(("Nowak Jan", "Urlop", new DateTime(2026, 3, 2), (int)AcceptanceStatusType.Pending)));
@@ -82,17 +82,12 @@ public class AbsenceRequestTests
 
     class Loader : TestViewLoader
     {
-        DialogResultCallback _callback;
         public int EmployeeId, TypeId, EmptyOkErrors;
-        public List<object> Results = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = callback;
-            dynamic view = Activator.CreateInstance(typeof(AbsenceRequestAddView));
-            p.View = view;
+            dynamic view = Load(p, new AbsenceRequestAddView());
             var events = (IAddViewEvents)p;
-            events.OnLoaded();
             events.OnOkCommand();
             EmptyOkErrors = TestApp.Errors(view).GetControlsWithError().Length;
             foreach (var field in new Dictionary<string, object> { ["lueEmployeeID"] = EmployeeId, ["lueAbsenceTypeID"] = TypeId, ["dateDateFrom"] = new DateTime(2026, 3, 2), ["dateDateTo"] = new DateTime(2026, 3, 4) })
@@ -101,7 +96,5 @@ public class AbsenceRequestTests
             }
             events.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
     }
 }

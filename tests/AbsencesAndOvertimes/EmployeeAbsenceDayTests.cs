@@ -48,9 +48,8 @@ public class EmployeeAbsenceDayTests
     {
         public int TypeId, ReviseErrors;
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            DialogResultCallback = callback;
             dynamic view = Activator.CreateInstance(p is EmployeeAbsenceDayEditViewPresenter ? typeof(EmployeeAbsenceDayEditView) : typeof(ReviseWorkHistoryDayView));
             p.View = view;
             var events = (IEditViewEvents)p;
@@ -78,10 +77,6 @@ public class EmployeeAbsenceDayTests
             }
             events.OnOkCommand();
         }
-
-        DialogResultCallback DialogResultCallback;
-
-        public override void CloseViewDialog(object result) => DialogResultCallback(result);
 
         /// <summary>Confirms the modal dialog that opens next (the absence comment) with OK.</summary>
         static void AnswerNextDialog()

@@ -37,7 +37,7 @@ public class OvertimeTests
 
         list.OnTransformCommand();
         Assert.That(ld.ErrorsBeforeTypeChosen, Is.EqualTo(1));
-        Assert.That(ld.Result, Is.EqualTo(EditViewDialogResult.Success));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { EditViewDialogResult.Success }));
         overtime = list.Entities.Single();
         Assert.That((overtime.Status, overtime.CurrentAttendanceTypeDisplayName, overtime.Comment), Is.EqualTo(((int)AcceptanceStatusType.PartialAccepted, "WN - Wolne za nadgodziny", "odbiór")));
 
@@ -50,24 +50,16 @@ public class OvertimeTests
     class Loader : TestViewLoader
     {
         public int TypeId, ErrorsBeforeTypeChosen;
-        public object Result;
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            dynamic view = Activator.CreateInstance(typeof(OvertimeTransformView));
-            p.View = view;
+            dynamic view = Load(p, new OvertimeTransformView());
             var events = (IEditViewEvents)p;
-            events.OnLoaded();
             view.Controls.Find("txtComment", true)[0].Text = "odbiór";
             events.OnOkCommand();
             ErrorsBeforeTypeChosen = TestApp.Errors(view).GetControlsWithError().Length;
             view.Controls.Find("lueCurrentAttendanceType", true)[0].EditValue = TypeId;
-            _callback = callback;
             events.OnOkCommand();
         }
-
-        DialogResultCallback _callback;
-
-        public override void CloseViewDialog(object result) => _callback(Result = result);
     }
 }

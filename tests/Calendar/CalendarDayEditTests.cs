@@ -33,9 +33,7 @@ public class CalendarDayEditTests
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
-            dynamic view = new CalendarDayEditView(), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, new CalendarDayEditView()), presenter = p;
             ((CalendarDayEditControl)view.Controls.Find("calendarDayEditControl", true)[0]).btnSelectFromMondayToFriday.PerformClick();
             view.Controls.Find("lueCalendarDayType", true)[0].EditValue = TypeId;
             presenter.OnOkCommand();

@@ -41,11 +41,9 @@ public class EmployeeCardFindTests
     {
         public string Info, Error;
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            dynamic view = Activator.CreateInstance(typeof(EmployeeCardFindView)), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, new EmployeeCardFindView()), presenter = p;
             presenter.OnReadFromReaderCommand();
             presenter.OnOkCommand();
             Info = ((dynamic)Field(typeof(Dratara.Presentation.WindowsForms.Core.View), "lblError", view)).Text;

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -43,17 +42,13 @@ public class EmployeeCardsTests
         public int GroupId;
         public List<string> Shown = new();
         public bool PinRefused;
-        readonly Stack<DialogResultCallback> _callbacks = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callbacks.Push(c);
             dynamic presenter = p;
             if (p is IEmployeeCardAddViewPresenter)
             {
-                dynamic cardView = Activator.CreateInstance(typeof(EmployeeCardAddView));
-                p.View = cardView;
-                presenter.OnLoaded();
+                dynamic cardView = Load(p, new EmployeeCardAddView());
                 cardView.Controls.Find("txtCardNumber", true)[0].Text = "12345";
                 presenter.OnOkCommand();
                 return;
@@ -61,22 +56,19 @@ public class EmployeeCardsTests
 
             if (p is IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter)
             {
-                dynamic pinView = Activator.CreateInstance(typeof(AlphaNumericAuthenticationFactorAddView));
-                p.View = pinView;
-                presenter.OnLoaded();
+                dynamic pinView = Load(p, new AlphaNumericAuthenticationFactorAddView());
                 pinView.Controls.Find("txtPinValue", true)[0].Text = "4321";
                 pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4312";
                 presenter.OnOkCommand();
-                PinRefused = _callbacks.Count == 2;
+                PinRefused = OpenDialogs == 2;
                 pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4321";
                 presenter.OnOkCommand();
                 return;
             }
 
-            dynamic view = Activator.CreateInstance(typeof(EmployeeAddView));
+            dynamic view = new EmployeeAddView();
             TestApp.Show(view);
-            p.View = view;
-            presenter.OnLoaded();
+            Load(p, view);
             foreach (var field in new Dictionary<string, object> { ["txtDaldefenID"] = "7", ["txtFirstName"] = "Jan", ["txtLastName"] = "Nowak", ["lueGroup"] = GroupId })
                 view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
             IListView cards = view.GetChildView(typeof(IEmployeeCardListView));
@@ -86,7 +78,5 @@ public class EmployeeCardsTests
                 Shown.Add(card.CardNumber);
             presenter.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) => _callbacks.Pop()(result);
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -38,17 +37,13 @@ public class EmployeeManagersTests
     {
         public string Pick;
         public IEnumerable<string> Offered, Managers;
-        readonly Stack<DialogResultCallback> _callbacks = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callbacks.Push(c);
             dynamic presenter = p;
             if (p is IEmployeeSelectorViewPresenter)
             {
-                dynamic selector = Activator.CreateInstance(typeof(EmployeeSelectorView));
-                p.View = selector;
-                presenter.OnLoaded();
+                dynamic selector = Load(p, new EmployeeSelectorView());
                 var rows = ((IEnumerable<CheckableEmployee>)selector.DataSource).ToList();
                 Offered = rows.Select(e => e.DaldefenID).ToList();
                 rows.Single(e => e.DaldefenID == Pick).Selected = true;
@@ -56,16 +51,12 @@ public class EmployeeManagersTests
                 return;
             }
 
-            dynamic view = Activator.CreateInstance(typeof(EmployeeEditView));
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, new EmployeeEditView());
             Pick = "Beata";
             ((dynamic)view.GetChildView(typeof(IEmployeeManagerAssignedListView)).EventsHandler).OnAssignCommand();
             Pick = "Celina";
             ((dynamic)view.GetChildView(typeof(IEmployeeSubordinateAssignedListView)).EventsHandler).OnAssignCommand();
             Managers = ((IEnumerable<CheckableEmployee>)view.GetChildView(typeof(IEmployeeManagerAssignedListView)).DataSource).Select(e => e.DaldefenID).ToList();
         }
-
-        public override void CloseViewDialog(object result) => _callbacks.Pop()(result);
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -31,25 +30,17 @@ public class GroupAssignTests
         Assert.That(list.SelectedRowId, Is.EqualTo(a));
         list.OnAssignCommand();
 
-        Assert.That(ld.Result, Is.EqualTo(AssignViewDialogResult.Success));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { AssignViewDialogResult.Success }));
         Assert.That(px.GetService<IEmployeeProxyService>().GetById(e).GroupID, Is.EqualTo(a));
     }
 
     class Loader : TestViewLoader
     {
-        public object Result;
-        DialogResultCallback _callback;
-
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = c;
-            dynamic view = Activator.CreateInstance(typeof(GroupAssignEmployeeView)), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, new GroupAssignEmployeeView()), presenter = p;
             ((IEnumerable<CheckableEmployee>)view.DataSource).Single().Selected = true;
             presenter.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Result = result; _callback(result); }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -23,7 +21,7 @@ public class EmailTemplateTests
         list.RefreshView();
 
         list.OnEditCommand();
-        Assert.That(ld.Results, Is.EqualTo(new object[] { EditViewDialogResult.Success }));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { EditViewDialogResult.Success }));
         var edited = list.Entities.Single(t => t.ID == list.SelectedRowId);
         Assert.That((edited.SubjectDisplay, edited.BodyDisplay), Is.EqualTo(("Twoje konto", "Login: {Login}")));
         list.OnRestoreCommand();
@@ -34,22 +32,14 @@ public class EmailTemplateTests
 
     class Loader : TestViewLoader
     {
-        DialogResultCallback _callback;
-        public List<object> Results = new();
-
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = callback;
-            dynamic view = Activator.CreateInstance(typeof(EmailTemplateEditView)), events = p;
-            p.View = view;
-            events.OnLoaded();
+            dynamic view = Load(p, new EmailTemplateEditView()), events = p;
             view.Controls.Find("txtSubject", true)[0].Text = "";
             events.OnOkCommand();
             view.Controls.Find("txtSubject", true)[0].Text = "Twoje konto";
             view.Controls.Find("memoBody", true)[0].Text = "Login: {Login}";
             events.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
     }
 }

@@ -40,7 +40,7 @@ public class OptionsTests
         dynamic import = AutoImportEventConfigDetailsViewPresenter.PresenterCreatorCallback(sc, null);
         import.View = (IView)Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.AutoImportEventConfig.AutoImportEventConfigDetailsView));
         import.OnEditCommand();
-        Assert.That(ld.Results, Is.EqualTo(new object[] { EditViewDialogResult.Success, EditViewDialogResult.Success }));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { EditViewDialogResult.Success, EditViewDialogResult.Success }));
         Assert.That((settings.GetByName("AutomaticImportOfDaldefenEvents").Value, settings.GetByName("AutomaticImportDaldefenEventsFilePath").Value), Is.EqualTo(("True", "/tmp/zdarzenia")));
     }
 
@@ -71,31 +71,23 @@ public class OptionsTests
 
     class Loader : TestViewLoader
     {
-        public List<object> Results = new();
-        DialogResultCallback _callback;
-
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = callback;
             dynamic events = p, view;
             if (p is ApplicationSettingsEditPresenter)
             {
-                p.View = view = Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings.ApplicationSettingsEditView));
-                events.OnLoaded();
+                view = Load(p, Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings.ApplicationSettingsEditView)));
                 view.Controls.Find("txtCompanyName", true)[0].Text = "FIRMA1";
                 view.Controls.Find("chxCheckAbsenceLimit", true)[0].Checked = true;
             }
             else
             {
-                p.View = view = Activator.CreateInstance(typeof(AutoImportEventConfigEditView));
-                events.OnLoaded();
+                view = Load(p, Activator.CreateInstance(typeof(AutoImportEventConfigEditView)));
                 view.Controls.Find("chxAutomaticImportAfterLogin", true)[0].Checked = true;
                 events.OnOkCommand();
                 view.Controls.Find("txtFileToImport", true)[0].Text = "/tmp/zdarzenia";
             }
             events.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Results.Add(result); _callback?.Invoke(result); }
     }
 }

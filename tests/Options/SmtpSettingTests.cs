@@ -32,7 +32,7 @@ public class SmtpSettingTests
             var list = TestApp.Open((SmtpSettingListViewPresenter)pm.CreatePresenterInstance<ISmtpSettingListViewPresenter>(), new SmtpSettingListView());
             list.RefreshView();
             list.OnAddCommand();
-            Assert.That(ld.Results, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
+            Assert.That(ld.DialogResults, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
             Assert.That(ld.FirstErrors, Is.EquivalentTo(new[] { "txtName", "txtServerSMPT", "txtAdressEmail" }));
             var stored = sc.GetService<IServerProxy>().GetService<ISmtpSettingProxyService>().GetAll().Single();
             Assert.That((stored.Name, stored.Server, stored.Port, stored.EmailAddress), Is.EqualTo(("Biuro", "127.0.0.1", port, "biuro@firma.pl")));
@@ -54,25 +54,18 @@ public class SmtpSettingTests
 
     class Loader : TestViewLoader
     {
-        DialogResultCallback _callback;
         public int Port;
-        public List<object> Results = new();
         public List<string> FirstErrors = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = callback;
-            dynamic view = Activator.CreateInstance(typeof(SmtpSettingAddView));
-            p.View = view;
+            dynamic view = Load(p, new SmtpSettingAddView());
             var events = (IAddViewEvents)p;
-            events.OnLoaded();
             events.OnOkCommand();
             foreach (dynamic c in TestApp.Errors(view).GetControlsWithError()) FirstErrors.Add((string)c.Name);
             foreach (var field in new Dictionary<string, string> { ["txtName"] = "Biuro", ["txtServerSMPT"] = "127.0.0.1", ["txtPort"] = Port.ToString(), ["txtAdressEmail"] = "biuro@firma.pl" })
                 view.Controls.Find(field.Key, true)[0].Text = field.Value;
             events.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
     }
 }

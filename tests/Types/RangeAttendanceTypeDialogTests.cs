@@ -40,9 +40,7 @@ public class RangeAttendanceTypeDialogTests
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
-            dynamic view = Activator.CreateInstance(View), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, Activator.CreateInstance(View)), presenter = p;
             BreakShown = view.IsBrake;
             view.Controls.Find("txtName", true)[0].Text = "Przerwa";
             view.Controls.Find("checkIncludeInWorkingHours", true)[0].Checked = !view.IncludeInWorkingHours;
