@@ -57,8 +57,10 @@ namespace Daldefen.Tests
         public static dynamic Find(dynamic view, string name) => view.Controls.Find(name, true)[0];
 
         /// <summary>The error provider of a data-entry view.</summary>
-        public static dynamic Errors(object view) =>
-            ((dynamic)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DataEntryView).GetField("errorProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view));
+        public static dynamic Errors(object view) => Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DataEntryView), "errorProvider", view);
+
+        /// <summary>The value of the owner's private field that the type declares.</summary>
+        public static dynamic Field(Type type, string name, object owner) => type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
 
         /// <summary>A loopback port that nothing listens on.</summary>
         public static int FreePort()

@@ -66,7 +66,7 @@ public class AbsenceRequestTests
         var md = TestApp.Open((AbsenceRequestMasterDetailsViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestMasterDetailsViewPresenter>(), view);
         md.RefreshView();
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-        ((dynamic)typeof(AbsenceRequestMasterDetailsView).GetField("tabbedControlGroup", hidden).GetValue(view)).SelectedTabPageIndex = 1;
+        TestApp.Field(typeof(AbsenceRequestMasterDetailsView), "tabbedControlGroup", view).SelectedTabPageIndex = 1;
 
         ((IAbsenceRequestEmployeeAbsenceAssignedListViewEvents)((IView)view.Controls.Find("AbsenceRequestEmployeeAbsenceAssignedListControl", true)[0]).EventsHandler).OnAcceptCommand();
         var list = (AbsenceRequestListViewPresenter)typeof(AbsenceRequestMasterDetailsViewPresenter).GetProperty("ListPresenter", hidden).GetValue(md);

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard;
@@ -35,8 +34,6 @@ public class EmployeeCardFindTests
         Assert.That(ld.Error, Is.EqualTo("Nie znaleziono karty o tym numerze."));
     }
 
-    static object Field(Type type, string name, object owner) => type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
     class Loader : TestViewLoader
     {
         public string Info, Error;
@@ -46,11 +43,11 @@ public class EmployeeCardFindTests
             dynamic view = Load(p, new EmployeeCardFindView()), presenter = p;
             presenter.OnReadFromReaderCommand();
             presenter.OnOkCommand();
-            Info = ((dynamic)Field(typeof(Dratara.Presentation.WindowsForms.Core.View), "lblError", view)).Text;
+            Info = (TestApp.Field(typeof(Dratara.Presentation.WindowsForms.Core.View), "lblError", view)).Text;
             view.FillValue("99");
             presenter.OnOkCommand();
-            object edit = Field(typeof(EmployeeCardFindView), "_numberFactorValueEditControl", view);
-            dynamic errors = Field(typeof(NumberFactorValueEditControl), "errorProvider", edit);
+            object edit = TestApp.Field(typeof(EmployeeCardFindView), "_numberFactorValueEditControl", view);
+            dynamic errors = TestApp.Field(typeof(NumberFactorValueEditControl), "errorProvider", edit);
             Error = errors.GetError(view.Controls.Find("txtValue", true)[0]);
         }
     }

@@ -14,15 +14,6 @@ namespace Daldefen.Tests.Libraries
     {
         private static readonly byte[] Key = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16 };
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private static string Text(EventArgs e)
         {
             var args = (DaldefenPointDataReceivedEventArgs)e;
@@ -34,7 +25,7 @@ namespace Daldefen.Tests.Libraries
         public void ServerAndClient_ExchangeFrames(bool encrypted)
         {
             var encryption = new EncryptionConfiguration { Enabled = encrypted, Key = Key };
-            var port = FreePort();
+            var port = TestApp.FreePort();
             var server = new Server(IPAddress.Loopback, port, encryption);
             string serverGot = null, clientGot = null;
             var connected = new ManualResetEventSlim();
@@ -63,7 +54,7 @@ namespace Daldefen.Tests.Libraries
         [Test]
         public void Server_JoinsFrameSplitAcrossReads_AndSkipsBytesBeforeIt()
         {
-            var port = FreePort();
+            var port = TestApp.FreePort();
             var server = new Server(IPAddress.Loopback, port, new EncryptionConfiguration());
             string got = null;
             var received = new ManualResetEventSlim();
@@ -111,7 +102,7 @@ namespace Daldefen.Tests.Libraries
         [Test]
         public void BroadcastClient_HearsItsOwnLoopbackBroadcast()
         {
-            var port = FreePort();
+            var port = TestApp.FreePort();
             // 127.0.0.1 with mask 255.0.0.0 broadcasts to 127.255.255.255: this machine only.
             var broadcast = new BroadcastClient(IPAddress.Loopback, IPAddress.Parse("255.0.0.0"), port);
             string got = null;

@@ -23,7 +23,7 @@ namespace Daldefen.Tests.MainWindow
             var presenter = (IBaseViewPresenter)MainViewPresenter.PresenterCreatorCallback(services, null);
             var view = (IMainView)Activator.CreateInstance(typeof(MainView));
             presenter.View = view;
-            dynamic ribbon = typeof(MainView).GetField("ribbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            dynamic ribbon = TestApp.Field(typeof(MainView), "ribbon", view);
 
             foreach (dynamic page in ribbon.Pages)
                 Assert.DoesNotThrow(() => ribbon.SelectedPage = page, (string)page.Text);
@@ -39,12 +39,12 @@ namespace Daldefen.Tests.MainWindow
             dynamic view = new MainView();
             var form = typeof(MainView).BaseType.Assembly.GetType("DevExpress.XtraEditors.XtraForm").BaseType;
             var doEvents = form.Assembly.GetType("System.Windows.Forms.Application").GetMethod("DoEvents");
-            dynamic tabbedView = typeof(MainView).GetField("tabbedView1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            dynamic tabbedView = TestApp.Field(typeof(MainView), "tabbedView1", view);
             view.Shown += new EventHandler((s, e) => tabbedView.AddDocument((dynamic)Activator.CreateInstance(form)));
             view.InitMenu();
             view.Show();
             doEvents.Invoke(null, null);
-            dynamic statusBar = typeof(MainView).GetField("ribbonStatusBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            dynamic statusBar = TestApp.Field(typeof(MainView), "ribbonStatusBar", view);
             int bottom = statusBar.Bottom;
 
             form.BaseType.BaseType.BaseType.GetMethod("UpdateBounds", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(view, null);

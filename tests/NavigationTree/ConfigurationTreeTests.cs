@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using DevExpress.XtraTreeList.Nodes;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -55,7 +54,7 @@ public class ConfigurationTreeTests
         int groupId = AddGroupWithEmployee("Produkcja");
         Open(out var tree);
 
-        object list = typeof(ConfigurationTreeView).BaseType.GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree);
+        object list = TestApp.Field(typeof(ConfigurationTreeView).BaseType, "treeList", tree);
         var roots = (TreeListNodes)list.GetType().GetProperty("Nodes").GetValue(list);
         Assert.That(roots.Select(n => ((TreeNodeData)n.Tag).ViewType), Is.EqualTo(new[]
             { typeof(IRootGroupsTreeNodeView), typeof(IRootCalendarsTreeNodeView), typeof(IRootTerminalsTreeNodeView), typeof(IRootEventLogsTreeNodeView) }));

@@ -1,8 +1,5 @@
 using System.Collections.Concurrent;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Services.SystemMonitore;
@@ -57,13 +54,8 @@ namespace Daldefen.Tests.Notifiers
         [Test]
         public void LicensingNotifier_StandInIsAvailable_ItsClosedPortIsNot()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "LicensingServer.exe");
-            Process server = Process.Start(new ProcessStartInfo("mono", exe + " " + port) { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
+            int port = TestApp.FreePort();
+            Process server = TestApp.Stub("LicensingServer.exe", port.ToString());
             LicensingServiceAvailabilityNotifier.Init(new LicensingServiceFactory("127.0.0.1", port));
             LicensingServiceAvailabilityNotifier.Instance.RegisterObserver(this);
             LicensingServiceAvailabilityNotifier.Instance.Start();

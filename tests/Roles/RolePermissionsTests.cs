@@ -24,7 +24,7 @@ public class RolePermissionsTests
         tab.RefreshView();
         Assert.That(tab.Entities.Select(p => (p.CommandCode, p.Assigned)), Is.EqualTo(new short[] { 100, 101, 102, 103, 104 }.Select(c => (c, true))));
 
-        dynamic grid = view.GetType().BaseType.BaseType.GetField("gridView", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+        dynamic grid = TestApp.Field(view.GetType().BaseType.BaseType, "gridView", view);
         grid.FocusedRowHandle = 2;
         tab.OnRemoveAssignCommand();
         Assert.That(tab.Entities.Where(p => !p.Assigned).Select(p => p.CommandCode), Is.EqualTo(new short[] { 102 }));

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
@@ -22,16 +19,11 @@ namespace Daldefen.Tests.Startup
         [Test]
         public void CheckLicense_StandInRefuses_FalseWhenTheOperatorGivesUp()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "LicensingServer.exe");
-            using (Process server = Process.Start(new ProcessStartInfo("mono", exe + " " + port) { UseShellExecute = false, RedirectStandardOutput = true }))
+            int port = TestApp.FreePort();
+            using (Process server = TestApp.Stub("LicensingServer.exe", port.ToString()))
             {
                 try
                 {
-                    server.StandardOutput.ReadLine();
                     IAppExt app = App.CreateNewApp(ViewLoader.CreatorCallback);
                     var dialogs = new List<ServerSelectDouble>();
                     app.ServiceContainer.GetService<IViewPresenterManager>().AddPresenterCreator<ILicensingServerSelectViewPresenter>((services, parameters) =>
