@@ -10,9 +10,7 @@ using Dratara.Application.Services.Data;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Common;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.Operators;
@@ -25,20 +23,10 @@ public class OperatorPresentersTests
     public void AdminShowsWithItsRoleAndAnAddedOperatorIsLogged()
     {
         var ld = new Loader();
-        var app = (App)App.CreateNewApp(s => ld);
-        var sc = app.ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i13_operators")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IDaldefenOperatorListViewPresenter>(DaldefenOperatorListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IOperatorDetailsViewPresenter>(DaldefenOperatorDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IDaldefenOperatorAddViewPresenter>(DaldefenOperatorAddViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IOperatorRoleAssignedListViewPresenter>(OperatorRoleAssignedListViewPresenter.PresenterCreatorCallback);
-
-        var md = (DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null);
-        dynamic view = Activator.CreateInstance(typeof(DaldefenOperatorMasterDetailsView));
-        md.View = view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        var sc = TestApp.Start("daldefen_i13_operators", ld);
+        TestApp.RegisterPresenters(sc);
+        dynamic view = new DaldefenOperatorMasterDetailsView();
+        var md = TestApp.Open((DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null), view);
         md.RefreshView();
         Assert.That(view.Controls.Find("txtLogin", true)[0].Text, Is.EqualTo("admin"));
         view.tabbedControlGroup.SelectedTabPageIndex = 1;
@@ -56,7 +44,7 @@ public class OperatorPresentersTests
         var log = sc.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll().Single();
         Assert.That((log.OperatorID, log.CommandCode, log.ObjectID, log.Operator.Login), Is.EqualTo((1, (short)2, (int?)added.ID, "admin")));
         Assert.That(sessions.Entities.Select(e => e.EndDate != null), Is.EqualTo(new[] { false, true }));
-        app.Close();
+        ((App)sc.GetService<IApp>()).Close();
         sessions.RefreshView();
         Assert.That(sessions.Entities.All(e => e.EndDate != null), Is.True);
     }
