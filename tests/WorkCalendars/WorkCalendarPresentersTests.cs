@@ -178,7 +178,7 @@ public class WorkCalendarPresentersTests
         var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
         tab.Filter = new MasterDetailsViewParameters { Id = EmployeeWithLimits("OP1", out _) };
         tab.RefreshView();
-        var item = typeof(EmployeeLeaveListView).GetField("_toolbarYearDynamicItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(((IBaseViewPresenter)tab).View);
+        var item = typeof(EmployeeLeaveListView).GetField("_toolbarYearDynamicItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(((IBaseViewPresenter)tab).View);
         dynamic combo = ((dynamic)item).ActiveEditor.InnerControl;
         Assert.That((string)combo.Text, Is.EqualTo(DateTime.Today.Year.ToString()));
 
