@@ -68,7 +68,7 @@ public class AbsenceRequestTests
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
         TestApp.Field(typeof(AbsenceRequestMasterDetailsView), "tabbedControlGroup", view).SelectedTabPageIndex = 1;
 
-        ((IAbsenceRequestEmployeeAbsenceAssignedListViewEvents)((IView)view.Controls.Find("AbsenceRequestEmployeeAbsenceAssignedListControl", true)[0]).EventsHandler).OnAcceptCommand();
+        ((IAbsenceRequestEmployeeAbsenceAssignedListViewEvents)((IView)TestApp.Find(view, "AbsenceRequestEmployeeAbsenceAssignedListControl")).EventsHandler).OnAcceptCommand();
         var list = (AbsenceRequestListViewPresenter)typeof(AbsenceRequestMasterDetailsViewPresenter).GetProperty("ListPresenter", hidden).GetValue(md);
         Assert.That(list.Entities.Single().StatusDisplayName, Is.EqualTo("Zaakceptowany"));
     }
@@ -92,7 +92,7 @@ public class AbsenceRequestTests
             EmptyOkErrors = TestApp.Errors(view).GetControlsWithError().Length;
             foreach (var field in new Dictionary<string, object> { ["lueEmployeeID"] = EmployeeId, ["lueAbsenceTypeID"] = TypeId, ["dateDateFrom"] = new DateTime(2026, 3, 2), ["dateDateTo"] = new DateTime(2026, 3, 4) })
             {
-                view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
+                TestApp.Find(view, field.Key).EditValue = field.Value;
             }
             events.OnOkCommand();
         }

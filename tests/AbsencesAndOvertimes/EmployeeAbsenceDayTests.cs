@@ -12,6 +12,7 @@ using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 using static Daldefen.Tests.AbsencesAndOvertimes.WorkDaySeed;
 
 namespace Daldefen.Tests.AbsencesAndOvertimes;
@@ -27,7 +28,7 @@ public class EmployeeAbsenceDayTests
         int employee = Add(px);
         ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
         var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
-        var details = TestApp.Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
+        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
         details.ShowEntity(employee);
         (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
         details.OnChangeDateRangeCommand();
@@ -55,25 +56,25 @@ public class EmployeeAbsenceDayTests
             var events = (IEditViewEvents)p;
             if (p is EmployeeAbsenceDayEditViewPresenter)
             {
-                TestApp.Show(view);
+                Show(view);
                 view.SelectDays(new List<DateTime> { Day, Day.AddDays(1), Day.AddDays(2) });
-                var types = view.Controls.Find("EmployeeAbsenceDayEditControl", true)[0].GridViewAbsenceTypes;
+                var types = Find(view, "EmployeeAbsenceDayEditControl").GridViewAbsenceTypes;
                 types.FocusedRowHandle = types.LocateByValue("ID", TypeId);
                 AnswerNextDialog();
-                view.Controls.Find("btnAssignToSelectedDates", true)[0].PerformClick();
-                view.Controls.Find("DateNavigator", true)[0].Selection.Clear();
+                Find(view, "btnAssignToSelectedDates").PerformClick();
+                Find(view, "DateNavigator").Selection.Clear();
                 view.SelectDays(new List<DateTime> { Day.AddDays(1) });
-                view.Controls.Find("btnDeleteAssigned", true)[0].PerformClick();
+                Find(view, "btnDeleteAssigned").PerformClick();
             }
             else
             {
                 events.OnLoaded();
-                view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(18);
-                view.Controls.Find("dateEditDefTo", true)[0].EditValue = Day.AddHours(17);
+                Find(view, "dateEditDefFrom").EditValue = Day.AddHours(18);
+                Find(view, "dateEditDefTo").EditValue = Day.AddHours(17);
                 events.OnOkCommand();
-                ReviseErrors = TestApp.Errors(view).GetControlsWithError().Length;
-                view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(6);
-                view.Controls.Find("memoDescription", true)[0].Text = "wyjazd";
+                ReviseErrors = Errors(view).GetControlsWithError().Length;
+                Find(view, "dateEditDefFrom").EditValue = Day.AddHours(6);
+                Find(view, "memoDescription").Text = "wyjazd";
             }
             events.OnOkCommand();
         }

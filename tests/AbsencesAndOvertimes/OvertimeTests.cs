@@ -55,10 +55,10 @@ public class OvertimeTests
         {
             dynamic view = Load(p, new OvertimeTransformView());
             var events = (IEditViewEvents)p;
-            view.Controls.Find("txtComment", true)[0].Text = "odbiór";
+            TestApp.Find(view, "txtComment").Text = "odbiór";
             events.OnOkCommand();
             ErrorsBeforeTypeChosen = TestApp.Errors(view).GetControlsWithError().Length;
-            view.Controls.Find("lueCurrentAttendanceType", true)[0].EditValue = TypeId;
+            TestApp.Find(view, "lueCurrentAttendanceType").EditValue = TypeId;
             events.OnOkCommand();
         }
     }

@@ -34,8 +34,8 @@ public class CalendarDayEditTests
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
             dynamic view = Load(p, new CalendarDayEditView()), presenter = p;
-            ((CalendarDayEditControl)view.Controls.Find("calendarDayEditControl", true)[0]).btnSelectFromMondayToFriday.PerformClick();
-            view.Controls.Find("lueCalendarDayType", true)[0].EditValue = TypeId;
+            ((CalendarDayEditControl)TestApp.Find(view, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            TestApp.Find(view, "lueCalendarDayType").EditValue = TypeId;
             presenter.OnOkCommand();
         }
 

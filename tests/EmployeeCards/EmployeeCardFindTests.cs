@@ -48,7 +48,7 @@ public class EmployeeCardFindTests
             presenter.OnOkCommand();
             object edit = TestApp.Field(typeof(EmployeeCardFindView), "_numberFactorValueEditControl", view);
             dynamic errors = TestApp.Field(typeof(NumberFactorValueEditControl), "errorProvider", edit);
-            Error = errors.GetError(view.Controls.Find("txtValue", true)[0]);
+            Error = errors.GetError(TestApp.Find(view, "txtValue"));
         }
     }
 }

@@ -12,6 +12,7 @@ using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.EmployeeCards;
 
@@ -25,7 +26,7 @@ public class EmployeeCardsTests
         var sc = TestApp.Start("daldefen_i16_cards", ld);
         var px = sc.GetService<IServerProxy>();
         ld.GroupId = px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
-        TestApp.RegisterPresenters(sc);
+        RegisterPresenters(sc);
         var add = EmployeeAddViewPresenter.PresenterCreatorCallback(sc, null);
         add.ShowDialog(r => { });
 
@@ -49,7 +50,7 @@ public class EmployeeCardsTests
             if (p is IEmployeeCardAddViewPresenter)
             {
                 dynamic cardView = Load(p, new EmployeeCardAddView());
-                cardView.Controls.Find("txtCardNumber", true)[0].Text = "12345";
+                Find(cardView, "txtCardNumber").Text = "12345";
                 presenter.OnOkCommand();
                 return;
             }
@@ -57,20 +58,20 @@ public class EmployeeCardsTests
             if (p is IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter)
             {
                 dynamic pinView = Load(p, new AlphaNumericAuthenticationFactorAddView());
-                pinView.Controls.Find("txtPinValue", true)[0].Text = "4321";
-                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4312";
+                Find(pinView, "txtPinValue").Text = "4321";
+                Find(pinView, "txtRetypePinValue").Text = "4312";
                 presenter.OnOkCommand();
                 PinRefused = OpenDialogs == 2;
-                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4321";
+                Find(pinView, "txtRetypePinValue").Text = "4321";
                 presenter.OnOkCommand();
                 return;
             }
 
             dynamic view = new EmployeeAddView();
-            TestApp.Show(view);
+            Show(view);
             Load(p, view);
             foreach (var field in new Dictionary<string, object> { ["txtDaldefenID"] = "7", ["txtFirstName"] = "Jan", ["txtLastName"] = "Nowak", ["lueGroup"] = GroupId })
-                view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
+                Find(view, field.Key).EditValue = field.Value;
             IListView cards = view.GetChildView(typeof(IEmployeeCardListView));
             ((dynamic)cards.EventsHandler).OnAddCommand();
             ((dynamic)cards.EventsHandler).OnShowAddPinViewCommand();

@@ -4,6 +4,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.Options;
 
@@ -16,8 +17,8 @@ public class EmailTemplateTests
     {
         var ld = new Loader();
         var sc = TestApp.Start("daldefen_i13_templates", ld);
-        TestApp.RegisterPresenters(sc);
-        var list = TestApp.Open((EmailTemplateListViewPresenter)EmailTemplateListViewPresenter.PresenterCreatorCallback(sc, null), new EmailTemplateListView());
+        RegisterPresenters(sc);
+        var list = Open((EmailTemplateListViewPresenter)EmailTemplateListViewPresenter.PresenterCreatorCallback(sc, null), new EmailTemplateListView());
         list.RefreshView();
 
         list.OnEditCommand();
@@ -35,10 +36,10 @@ public class EmailTemplateTests
         protected override void Fill(IBaseViewPresenter p)
         {
             dynamic view = Load(p, new EmailTemplateEditView()), events = p;
-            view.Controls.Find("txtSubject", true)[0].Text = "";
+            Find(view, "txtSubject").Text = "";
             events.OnOkCommand();
-            view.Controls.Find("txtSubject", true)[0].Text = "Twoje konto";
-            view.Controls.Find("memoBody", true)[0].Text = "Login: {Login}";
+            Find(view, "txtSubject").Text = "Twoje konto";
+            Find(view, "memoBody").Text = "Login: {Login}";
             events.OnOkCommand();
         }
     }

@@ -16,6 +16,7 @@ using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.Options;
 
@@ -35,7 +36,7 @@ public class OptionsTests
         app.View = appView;
         app.OnEditCommand();
         Assert.That((settings.GetByName("CompanyCode").Value, settings.GetByName("CheckAbsenceLimit").Value), Is.EqualTo(("FIRMA1", "True")));
-        Assert.That(appView.Controls.Find("txtCompanyName", true)[0].Text, Is.EqualTo("FIRMA1"));
+        Assert.That(Find(appView, "txtCompanyName").Text, Is.EqualTo("FIRMA1"));
 
         dynamic import = AutoImportEventConfigDetailsViewPresenter.PresenterCreatorCallback(sc, null);
         import.View = (IView)Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.AutoImportEventConfig.AutoImportEventConfigDetailsView));
@@ -65,7 +66,7 @@ public class OptionsTests
     static ServiceContainer Start(Loader ld, string database)
     {
         var sc = TestApp.Start(database, ld);
-        TestApp.RegisterPresenters(sc);
+        RegisterPresenters(sc);
         return sc;
     }
 
@@ -77,15 +78,15 @@ public class OptionsTests
             if (p is ApplicationSettingsEditPresenter)
             {
                 view = Load(p, Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings.ApplicationSettingsEditView)));
-                view.Controls.Find("txtCompanyName", true)[0].Text = "FIRMA1";
-                view.Controls.Find("chxCheckAbsenceLimit", true)[0].Checked = true;
+                Find(view, "txtCompanyName").Text = "FIRMA1";
+                Find(view, "chxCheckAbsenceLimit").Checked = true;
             }
             else
             {
                 view = Load(p, Activator.CreateInstance(typeof(AutoImportEventConfigEditView)));
-                view.Controls.Find("chxAutomaticImportAfterLogin", true)[0].Checked = true;
+                Find(view, "chxAutomaticImportAfterLogin").Checked = true;
                 events.OnOkCommand();
-                view.Controls.Find("txtFileToImport", true)[0].Text = "/tmp/zdarzenia";
+                Find(view, "txtFileToImport").Text = "/tmp/zdarzenia";
             }
             events.OnOkCommand();
         }

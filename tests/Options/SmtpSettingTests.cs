@@ -64,7 +64,7 @@ public class SmtpSettingTests
             events.OnOkCommand();
             foreach (dynamic c in TestApp.Errors(view).GetControlsWithError()) FirstErrors.Add((string)c.Name);
             foreach (var field in new Dictionary<string, string> { ["txtName"] = "Biuro", ["txtServerSMPT"] = "127.0.0.1", ["txtPort"] = Port.ToString(), ["txtAdressEmail"] = "biuro@firma.pl" })
-                view.Controls.Find(field.Key, true)[0].Text = field.Value;
+                TestApp.Find(view, field.Key).Text = field.Value;
             events.OnOkCommand();
         }
     }

@@ -7,6 +7,7 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.Types;
 
@@ -42,9 +43,9 @@ public class RangeAttendanceTypeDialogTests
         {
             dynamic view = Load(p, Activator.CreateInstance(View)), presenter = p;
             BreakShown = view.IsBrake;
-            view.Controls.Find("txtName", true)[0].Text = "Przerwa";
-            view.Controls.Find("checkIncludeInWorkingHours", true)[0].Checked = !view.IncludeInWorkingHours;
-            view.Controls.Find("checkBrake", true)[0].Checked = true;
+            Find(view, "txtName").Text = "Przerwa";
+            Find(view, "checkIncludeInWorkingHours").Checked = !view.IncludeInWorkingHours;
+            Find(view, "checkBrake").Checked = true;
             presenter.OnOkCommand();
         }
     }

@@ -18,6 +18,7 @@ using Dratara.Daldefen.Domain.Services;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.WorkCalendars;
 
@@ -35,15 +36,13 @@ public class WorkCalendarPresentersTests
         ld = new Loader();
         var sc = TestApp.Start("daldefen_i10_work", ld);
         px = sc.GetService<IServerProxy>();
-        pm = TestApp.RegisterPresenters(sc);
+        pm = RegisterPresenters(sc);
     }
 
     /// <summary>A list or details presenter of the interface with its real view, shown in a form.</summary>
     T Open<T>(Type viewType) where T : class => TestApp.Open(pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString()), Activator.CreateInstance(viewType));
 
-    static dynamic Find(dynamic view, string name) => TestApp.Find(view, name);
-
-    static string ErrorOf(object view, string name) => TestApp.Errors(view).GetError(Find(view, name));
+    static string ErrorOf(object view, string name) => Errors(view).GetError(Find(view, name));
 
     [Test]
     public void CalendarListSetsDaysAndCopiesTheCalendarWithThemAndTheDaysTabClearsThem()
