@@ -6,6 +6,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Synchronization;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
@@ -80,6 +81,54 @@ public class EventLogTests
         int later = Log(DateTime.Now);
         monitor.RefreshView();
         Assert.That(monitor.Entities.Select(e => e.ID), Is.EqualTo(new[] { later }));
+    }
+
+    [Test]
+    public void OpenMonitor_ShowsAnEntryLoggedAfterItOpened_WithoutRefresh()
+    {
+        EventLogChangesNotifier.Init(_log);
+        EventLogChangesNotifier.Instance.Start();
+        try
+        {
+            var monitor = Show<EventLogEntryMonitorListViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryMonitorListViewPresenter>(), typeof(EventLogEntryMonitorListView));
+            monitor.RefreshView();
+            int read = Log(DateTime.Now);
+            var doEvents = Type.GetType("System.Windows.Forms.Application, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089").GetMethod("DoEvents");
+            Func<bool> shown = () => ((System.Collections.Generic.List<EventLogEntry>)((dynamic)monitor.View).EventLogListSource).Any(e => e.ID == read);
+            for (int i = 0; i < 50 && !shown(); i++)
+            {
+                doEvents.Invoke(null, null);
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.That(shown(), Is.True);
+        }
+        finally
+        {
+            EventLogChangesNotifier.Instance.Stop();
+        }
+    }
+
+    [Test]
+    public void SerialAdd_RefusesAnEntryWithoutTypeOrDate_AddsItToTheCheckedEmployees()
+    {
+        var employees = _sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
+        int other = employees.Add(new Employee { DaldefenID = "2", FirstName = "Anna", LastName = "Lis", GroupID = employees.GetById(_employee).GroupID });
+        var add = Show<EventLogEntryAddSerialViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryAddSerialViewPresenter>(), typeof(EventLogEntryAddSerialView));
+        add.ShowDialog(r => { }, new[] { _employee });
+        add.FillView();
+        dynamic view = add.View;
+        Assert.That(view.SelectedEmployeeIds, Is.EqualTo(new[] { _employee }));
+        int before = _log.GetAll().Count;
+        add.OnOkCommand();
+        Assert.That(_log.GetAll().Count, Is.EqualTo(before));
+
+        var at = new DateTime(2026, 5, 4, 7, 45, 0);
+        view.Controls.Find("dateEditLoggedOn", true)[0].EditValue = at.Date;
+        view.Controls.Find("timeEditLoggedOn", true)[0].Time = at;
+        view.Controls.Find("lueEventTypes", true)[0].EditValue = _eventType;
+        view.Controls.Find("lueEmployees", true)[0].CheckAll();
+        add.OnOkCommand();
+        Assert.That(_log.GetAll().Where(e => e.LoggedOn == at).Select(e => e.EmployeeID), Is.EquivalentTo(new[] { _employee, other }));
     }
 
     class Loader : TestViewLoader

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
 using Dratara.Application.Services.Core;
@@ -23,6 +24,7 @@ public class OperatorPresentersTests
     {
         var ld = new Loader();
         var sc = TestApp.Start("daldefen_i13_operators", ld);
+        var app = (App)sc.GetService<IApp>();
         TestApp.RegisterPresenters(sc);
         dynamic view = new DaldefenOperatorMasterDetailsView();
         var md = TestApp.Open((DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null), view);
@@ -42,6 +44,10 @@ public class OperatorPresentersTests
         Assert.That(sessions.Entities.Select(e => e.OperatorName), Is.EqualTo(new[] { "Jan Nowak", "Administrator" }));
         var log = sc.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>().GetAll().Single();
         Assert.That((log.OperatorID, log.CommandCode, log.ObjectID, log.Operator.Login), Is.EqualTo((1, (short)2, (int?)added.ID, "admin")));
+        Assert.That(sessions.Entities.Select(e => e.EndDate != null), Is.EqualTo(new[] { false, true }));
+        app.Close();
+        sessions.RefreshView();
+        Assert.That(sessions.Entities.All(e => e.EndDate != null), Is.True);
     }
 
     class Loader : TestViewLoader

@@ -69,6 +69,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         {
             base.LocalizeView();
             TypedView.ButtonCopyText = ListToolbarLocalization.CopyText;
+            TypedView.GridColumnCodeCaption = CalendarDayTypeLocalization.CodeText;
+            TypedView.GridColumnColorCaption = CalendarDayTypeLocalization.ColorText;
+            TypedView.GridColumnTypeCaption = CalendarDayTypeLocalization.TypeText;
+            TypedView.GridColumnDayStartTimeCaption = CalendarDayTypeLocalization.FromText;
+            TypedView.GridColumnDayEndTimeCaption = CalendarDayTypeLocalization.ToText;
+            TypedView.GridColumnOvertimeCalcTypeCaption = CalendarDayTypeLocalization.OvertimeCalcTypeColumnText;
+            TypedView.GridColumnWorkTimeTypeCaption = CalendarDayTypeLocalization.WorkTimeTypeText;
+            TypedView.NullValueText = CalendarDayTypeLocalization.NullValueText;
         }
 
         public void OnTestCommand()
