@@ -3,12 +3,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Enumerations;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2;
 using Dratara.Infrastructure.Data.Import;
 using NUnit.Framework;
@@ -75,8 +73,7 @@ public class AccessImportTests
     [Test]
     public void AccessFileIsImported()
     {
-        var sc = ((App)App.CreateNewApp(s => null)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i15_access")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i15_access");
         var proxy = sc.GetService<IServerProxy>();
         proxy.GetService<ISystemParametersService>().SetParameter(SystemParameters.RCPMASTER_APP_WORK_MODE, "Firma");
         var presenter = (DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null);
