@@ -24,6 +24,7 @@ public class OperatorPresentersTests
     {
         var ld = new Loader();
         var sc = TestApp.Start("daldefen_i13_operators", ld);
+        var app = (App)sc.GetService<IApp>();
         TestApp.RegisterPresenters(sc);
         dynamic view = new DaldefenOperatorMasterDetailsView();
         var md = TestApp.Open((DaldefenOperatorMasterDetailsViewPresenter)DaldefenOperatorMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null), view);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -19,6 +20,7 @@ using Dratara.Daldefen.Domain.Services;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.WorkCalendars;
 
@@ -36,15 +38,13 @@ public class WorkCalendarPresentersTests
         ld = new Loader();
         var sc = TestApp.Start("daldefen_i10_work", ld);
         px = sc.GetService<IServerProxy>();
-        pm = TestApp.RegisterPresenters(sc);
+        pm = RegisterPresenters(sc);
     }
 
     /// <summary>A list or details presenter of the interface with its real view, shown in a form.</summary>
     T Open<T>(Type viewType) where T : class => TestApp.Open(pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString()), Activator.CreateInstance(viewType));
 
-    static dynamic Find(dynamic view, string name) => TestApp.Find(view, name);
-
-    static string ErrorOf(object view, string name) => TestApp.Errors(view).GetError(Find(view, name));
+    static string ErrorOf(object view, string name) => Errors(view).GetError(Find(view, name));
 
     [Test]
     public void CalendarListSetsDaysAndCopiesTheCalendarWithThemAndTheDaysTabClearsThem()
