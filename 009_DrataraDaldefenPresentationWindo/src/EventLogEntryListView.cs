@@ -545,7 +545,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                                 // Same guard as in RemoveEventLogEntry, scoped to this single
                                 // Remove.
                                 removeFlag = true;
-                                _eventLogEntryCollection.Remove(eventLogEntry);
+                                _eventLogEntryCollection.Remove(_eventLogEntryCollection.First(x => x.ID == eventLogEntry.ID));
                                 removeFlag = false;
                             }
                             else

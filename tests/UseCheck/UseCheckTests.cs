@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.UseCheck;
+
+/// <summary>Faults found by trying the event, terminal, operator and option screens as a user.</summary>
+[TestFixture]
+public class UseCheckTests
+{
+    ServiceContainer _sc;
+    IViewPresenterManager _pm;
+
+    [OneTimeSetUp]
+    public void CreateDatabase()
+    {
+        _sc = TestApp.Start("daldefen_i19_use", new Loader());
+        _pm = TestApp.RegisterPresenters(_sc);
+    }
+
+    T Proxy<T>() where T : class => _sc.GetService<IServerProxy>().GetService<T>();
+
+    [Test]
+    public void AddedEntryDeleted_LeavesTheList()
+    {
+        var log = Proxy<IEventLogEntryProxyService>();
+        int employee = Proxy<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Jan", LastName = "Kos" });
+        log.Add(new EventLogEntry { EmployeeID = employee, EventTypeID = Proxy<IEventTypeProxyService>().GetAll().First().ID, LoggedOn = DateTime.Now, IsAdded = true });
+        var list = TestApp.Open((EventLogEntryListViewPresenter)_pm.CreatePresenterInstance<IEventLogEntryListViewPresenter>(), new EventLogEntryListView());
+        list.RefreshView();
+        list.OnDeleteCommand();
+        Assert.That(((dynamic)list.View).EventLogListSource, Is.Empty);
+    }
+
+    class Loader : TestViewLoader
+    {
+    }
+}
