@@ -64,7 +64,8 @@ namespace DevExpress.XtraEditors
             }
             var min = Properties.MinValue;
             var max = Properties.MaxValue;
-            if (min == 0 && max == 0)
+            // Limits apply unless both are 0, or a RegEx mask governs the input (the terminal port: MaxValue 99, mask \d+).
+            if ((min == 0 && max == 0) || Properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.RegEx)
             {
                 min = -1000000000m;
                 max = 1000000000m;
