@@ -8,6 +8,9 @@ using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using Dratara.Application.Presenters.StandardView.Core;
+using Dratara.Application.Services.Data;
+using Dratara.Domain.Communication.Entities;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.UseCheck;
@@ -40,7 +43,25 @@ public class UseCheckTests
         Assert.That(((dynamic)list.View).EventLogListSource, Is.Empty);
     }
 
+    [Test]
+    public void ProcessAdded_ShowsItsNameInTheList()
+    {
+        var processes = Proxy<ICommunicationServerProcessProxyService>();
+        int server = Proxy<ICommunicationServerProxyService>().Add(new CommunicationServer { Name = "S", ServiceAddress = "127.0.0.1", ServicePort = 9 });
+        int id = processes.Add(new CommunicationServerProcess { CommunicationServerID = server, Enable = true });
+        _pm.CreatePresenterInstance<ICommunicationServerProcessEditViewPresenter>(id.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = id }, null);
+        Assert.That(processes.GetById(id).DisplayName, Is.EqualTo("Odczyt"));
+    }
+
     class Loader : TestViewLoader
     {
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        {
+            if (!(p is ICommunicationServerProcessEditViewPresenter))
+                return;
+            dynamic view = Load(p, new CommunicationServerProcessEditView()), presenter = p;
+            TestApp.Find(view, "txtName").Text = "Odczyt";
+            presenter.OnOkCommand();
+        }
     }
 }

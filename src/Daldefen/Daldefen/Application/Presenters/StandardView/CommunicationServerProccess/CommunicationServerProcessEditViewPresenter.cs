@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         protected override void ReadEntity(CommunicationServerProcess entity)
         {
             entity.Name = TypedView.FullName;
+            entity.DisplayName = TypedView.FullName;
             entity.HostAddress = TypedView.HostAddress;
             entity.IsActive = TypedView.IsActive;
             entity.Enable = TypedView.Enable;
