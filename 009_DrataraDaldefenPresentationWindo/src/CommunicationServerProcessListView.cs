@@ -329,9 +329,23 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string GridColumnEnableCaption { get; set; }
 
-        public string ButtonStartProcessText { get; set; }
+        private string _buttonStartProcessText;
 
-        public string ButtonStopProcessText { get; set; }
+        // Also set when the tab's presenter comes after the view has loaded.
+        public string ButtonStartProcessText
+        {
+            get => _buttonStartProcessText;
+            set => _startCommandToolbarItem.Caption = _startCommandPopupMenuItem.Caption = _buttonStartProcessText = value;
+        }
+
+        private string _buttonStopProcessText;
+
+        // Also set when the tab's presenter comes after the view has loaded.
+        public string ButtonStopProcessText
+        {
+            get => _buttonStopProcessText;
+            set => _stopCommandToolbarItem.Caption = _stopCommandPopupMenuItem.Caption = _buttonStopProcessText = value;
+        }
 
         #endregion
 

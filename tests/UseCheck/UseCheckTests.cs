@@ -51,6 +51,11 @@ public class UseCheckTests
         int id = processes.Add(new CommunicationServerProcess { CommunicationServerID = server, Enable = true });
         _pm.CreatePresenterInstance<ICommunicationServerProcessEditViewPresenter>(id.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = id }, null);
         Assert.That(processes.GetById(id).DisplayName, Is.EqualTo("Odczyt"));
+
+        object view = new CommunicationServerProcessListView();
+        TestApp.Show(view);
+        TestApp.Open(_pm.CreatePresenterInstance<ICommunicationServerProcessListViewPresenter>(), view);
+        Assert.That(TestApp.Field(view.GetType(), "_startCommandToolbarItem", view).Caption, Is.EqualTo(Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerLocalization.StartProcessText));
     }
 
     class Loader : TestViewLoader
