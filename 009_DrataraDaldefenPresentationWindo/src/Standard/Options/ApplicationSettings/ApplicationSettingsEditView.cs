@@ -300,9 +300,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.Appl
             this.controlIdExtender.SetControlId(this, null);
             this.Controls.Add(this.applicationSettingsCommonCtr1);
             this.Name = "ApplicationSettingsEditView";
-            this.ParentHeight = 274;
+            this.ParentHeight = 365;
             this.ParentWidth = 518;
-            this.Size = new System.Drawing.Size(518, 274);
+            this.Size = new System.Drawing.Size(518, 365);
             this.Controls.SetChildIndex(this.lblError, 0);
             this.Controls.SetChildIndex(this.layoutControlBase, 0);
             this.Controls.SetChildIndex(this.applicationSettingsCommonCtr1, 0);
