@@ -32,13 +32,14 @@ public class UseCheckTests
     T Proxy<T>() where T : class => _sc.GetService<IServerProxy>().GetService<T>();
 
     [Test]
-    public void AddedEntryDeleted_LeavesTheList()
+    public void EventLog_ColumnsInPolish_AddedEntryDeletedLeavesTheList()
     {
         var log = Proxy<IEventLogEntryProxyService>();
         int employee = Proxy<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Jan", LastName = "Kos" });
         log.Add(new EventLogEntry { EmployeeID = employee, EventTypeID = Proxy<IEventTypeProxyService>().GetAll().First().ID, LoggedOn = DateTime.Now, IsAdded = true });
         var list = TestApp.Open((EventLogEntryListViewPresenter)_pm.CreatePresenterInstance<IEventLogEntryListViewPresenter>(), new EventLogEntryListView());
         list.RefreshView();
+        Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", list.View).Columns["LoggedOn"].Caption, Is.EqualTo(EventLogEntryLocalization.LoggedOnText));
         list.OnDeleteCommand();
         Assert.That(((dynamic)list.View).EventLogListSource, Is.Empty);
     }

@@ -30,6 +30,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The columns, buttons and labels take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelDaldefenID = EventLogEntryLocalization.DaldefenIdText;
+            TypedView.LabelFirstName = EventLogEntryLocalization.FirstNameText;
+            TypedView.LabelLastName = EventLogEntryLocalization.LastNameText;
+            TypedView.LabelGroup = EventLogEntryLocalization.GroupText;
+            TypedView.LabelLoggedOn = EventLogEntryLocalization.LoggedOnText;
+            TypedView.LabelEventType = EventLogEntryLocalization.EventTypeText;
+            TypedView.LabelTerminal = EventLogEntryLocalization.TerminalText;
+            TypedView.LabelAdded = EventLogEntryLocalization.AddedText;
+            TypedView.LabelDeleted = EventLogEntryLocalization.DeletedText;
+            TypedView.LabelPhoto = EventLogEntryLocalization.PhotoText;
+            TypedView.GroupGeneralText = EventLogEntryLocalization.GeneralText;
+            TypedView.LabelUpdatedDate = EventLogEntryLocalization.UpdatedDateText;
+            TypedView.LabelUpdatedBy = EventLogEntryLocalization.UpdatedByText;
+        }
+
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
 
         protected override EventLogEntry GetEntityById(int id)

@@ -11,6 +11,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Domain.Entities;
     using Dratara.Daldefen.Domain.Enumerations;
+    using global::Utils.ResourceManager;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class EventLogEntryListViewPresenter : ListViewPresenter<IEventLogEntryListView, EventLogEntry>, IEventLogEntryListViewPresenter, IEventLogEntryListViewEvents
@@ -29,6 +30,36 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        /// <summary>
+        /// The columns, buttons and labels take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnLoggedOnCaption = EventLogEntryLocalization.LoggedOnText;
+            TypedView.GridColumnEmployeeFirstNameCaption = EventLogEntryLocalization.FirstNameText;
+            TypedView.GridColumnEmployeeLastNameCaption = EventLogEntryLocalization.LastNameText;
+            TypedView.GridColumnEmployeeTAIdCaption = EventLogEntryLocalization.DaldefenIdText;
+            TypedView.GridColumnEmployeeGroupCaption = EventLogEntryLocalization.GroupText;
+            TypedView.GridColumnEmployeeGroupNullText = EventLogEntryLocalization.GroupNullText;
+            TypedView.GridColumnGroupRepositoryColumnNameCaption = EventLogEntryLocalization.NameText;
+            TypedView.GridColumnTerminalCaption = EventLogEntryLocalization.TerminalText;
+            TypedView.GridColumnEventTypeCodeCaption = EventLogEntryLocalization.EventTypeCodeText;
+            TypedView.GridColumnEventTypeNameCaption = EventLogEntryLocalization.EventTypeText;
+            TypedView.GridColumnIsAddedCaption = EventLogEntryLocalization.AddedText;
+            TypedView.GridColumnIsDeletedCaption = EventLogEntryLocalization.DeletedText;
+            TypedView.ItemUndelEventCaption = EventLogEntryLocalization.UndeleteText;
+            TypedView.GridColumnAcceptanceStatusCaption = EventLogEntryLocalization.AcceptanceStatusText;
+            TypedView.ItemEditEventLogFilterCaption = EventLogEntryLocalization.FilterText;
+            TypedView.ButtonAcceptText = ApplicationControls.Votes_ListView_ToolbarAccept;
+            TypedView.ButtonRejectText = ApplicationControls.Votes_ListView_ToolbarReject;
+            TypedView.ButtonDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_NotSpecified;
+            TypedView.ToolbarButtonSelectDateRangeText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_SelectCustomRange;
+            TypedView.DateRangeSelectTitle = ApplicationControls.EmployeeAbsenceDayReset_DateRange_Caption;
+            TypedView.DateRangeSelectButtonOkText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonOKText;
+            TypedView.DateRangeSelectButtonCancelText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonCancelText;
+        }
 
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
 
