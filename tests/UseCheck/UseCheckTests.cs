@@ -59,6 +59,15 @@ public class UseCheckTests
         Assert.That(TestApp.Field(view.GetType(), "_startCommandToolbarItem", view).Caption, Is.EqualTo(Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerLocalization.StartProcessText));
     }
 
+    [Test]
+    public void TerminalList_ColumnsAndButtonsInPolish()
+    {
+        object view = new TerminalListView();
+        TestApp.Open(_pm.CreatePresenterInstance<ITerminalListViewPresenter>(), view);
+        Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view).Columns["TerminalTAID"].Caption, Is.EqualTo("TAID"));
+        Assert.That(TestApp.Field(view.GetType(), "readEventsFromAllTerminalsBarButton", view).Caption, Is.EqualTo("Odczytaj zdarzenia ze wszystkich terminali"));
+    }
+
     class Loader : TestViewLoader
     {
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)

@@ -32,6 +32,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The columns, buttons and labels take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnTeminalIDCaption = TerminalLocalization.TaidText;
+            TypedView.GridColumnIsActiveCaption = TerminalLocalization.IsActiveText;
+            TypedView.GridColumnTeminalType = TerminalLocalization.TerminalTypeText;
+            TypedView.GridColumnCommunicationType = TerminalLocalization.CommunicationTypeText;
+            TypedView.GridColumnCommunicationIPAddress = TerminalLocalization.AddressIPText;
+            TypedView.GridColumnCommunicationSerialPortNumber = TerminalLocalization.ComPortText;
+            TypedView.GridColumnIsAdditional = TerminalLocalization.IsAdditionalText;
+            TypedView.LabelSendConfigurationToTerminalPopupMenuItem = TerminalLocalization.SendConfigurationText;
+            TypedView.CaptionCommunicationSendConfigurationToAllTerminalsToolboxButton = TerminalLocalization.SendConfigurationText;
+            TypedView.LabelReadEventsFromAllTerminalsToolboxMenuItem = TerminalLocalization.ReadEventsFromAllText;
+            TypedView.LabelReadEventsFromTerminalPopupMenuItem = TerminalLocalization.ReadEventsText;
+            TypedView.LabelRecoverEventsFromSelectedTerminalPopupMenuItem = TerminalLocalization.RecoverEventsText;
+        }
+
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
         protected override IList<Terminal> GetEntities()
