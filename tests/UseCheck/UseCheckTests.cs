@@ -68,6 +68,14 @@ public class UseCheckTests
         Assert.That(TestApp.Field(view.GetType(), "readEventsFromAllTerminalsBarButton", view).Caption, Is.EqualTo("Odczytaj zdarzenia ze wszystkich terminali"));
     }
 
+    [Test]
+    public void ApplicationSettings_LabelsInPolish()
+    {
+        object view = new Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettingsDetailsView();
+        TestApp.Open(_pm.CreatePresenterInstance<IApplicationSettingsDetailsViewPresenter>(), view);
+        Assert.That(TestApp.Find(view, "chxCheckAbsenceLimit").Text, Is.EqualTo("Sprawdzaj limity nieobecności"));
+    }
+
     class Loader : TestViewLoader
     {
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)

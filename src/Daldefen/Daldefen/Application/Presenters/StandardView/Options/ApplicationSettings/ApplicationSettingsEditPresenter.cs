@@ -29,6 +29,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.Applicati
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelLayoutControlGroupCommonSettings = ApplicationSettingsLocalization.CommonSettingsText;
+            TypedView.LabelDefaultSmtpSettings = ApplicationSettingsLocalization.DefaultSmtpSettingsText;
+            TypedView.LabelCompanyCode = ApplicationSettingsLocalization.CompanyCodeText;
+            TypedView.LabelCheckAbsenceLimit = ApplicationSettingsLocalization.CheckAbsenceLimitText;
+            TypedView.LabelCheckUpdatesBeforeStart = ApplicationSettingsLocalization.CheckUpdatesBeforeStartText;
+            TypedView.LabelWinterSummerTime = ApplicationSettingsLocalization.WinterSummerTimeText;
+            TypedView.LabelCheckRemoteWorkStatements = ApplicationSettingsLocalization.CheckRemoteWorkStatementsText;
+            TypedView.LabelReportsToExternalSystemByExternalID = ApplicationSettingsLocalization.ReportsToExternalSystemsText;
+        }
+
         protected IApplicationSettingsEditView TypedView => (IApplicationSettingsEditView)(object)View;
 
         public override void FillView()
