@@ -76,6 +76,14 @@ public class UseCheckTests
         Assert.That(TestApp.Find(view, "chxCheckAbsenceLimit").Text, Is.EqualTo("Sprawdzaj limity nieobecności"));
     }
 
+    [Test]
+    public void EmailTemplateDetails_LabelsInPolish()
+    {
+        object view = new EmailTemplateDetailsView();
+        TestApp.Open(_pm.CreatePresenterInstance<IEmailTemplateDetailsViewPresenter>(), view);
+        Assert.That(TestApp.Field(view.GetType(), "itemSubject", view).Text, Is.EqualTo("Temat"));
+    }
+
     class Loader : TestViewLoader
     {
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)

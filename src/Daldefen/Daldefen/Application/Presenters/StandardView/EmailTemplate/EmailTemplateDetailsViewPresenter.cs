@@ -29,6 +29,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = "Nazwa";
+            TypedView.LabelSubject = "Temat";
+            TypedView.GroupBodyText = "Treść";
+            TypedView.GroupGeneralText = "Szablon";
+        }
+
         private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
 
         protected override EmailTemplate GetEntityById(int id)
