@@ -56,6 +56,7 @@ public class UseCheckTests
         object view = new CommunicationServerProcessListView();
         TestApp.Show(view);
         TestApp.Open(_pm.CreatePresenterInstance<ICommunicationServerProcessListViewPresenter>(), view);
+        Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view).Columns["HostAddress"].Caption, Is.EqualTo("Adres hosta"));
         Assert.That(TestApp.Field(view.GetType(), "_startCommandToolbarItem", view).Caption, Is.EqualTo(Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerLocalization.StartProcessText));
     }
 

@@ -14,11 +14,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public CommunicationServerMasterDetailsView()
         {
-            communicationServerListView = new CommunicationServerListView { Name = "communicationServerListView" };
+            communicationServerListView = new CommunicationServerListView { Name = "communicationServerListView", GridColumnNameCaption = "Nazwa", GridColumnDescriptionCaption = "Opis" };
             communicationServerDetailsView = new CommunicationServerDetailsView { Name = "communicationServerDetailsView" };
             SetList(communicationServerListView, "Serwery komunikacji");
             AddTab(communicationServerDetailsView, "Szczegóły", "Szczegóły");
-            communicationServerProcessListView = new CommunicationServerProcessListView { Name = "communicationServerProcessListView" };
+            communicationServerProcessListView = new CommunicationServerProcessListView { Name = "communicationServerProcessListView", GridColumnNameCaption = "Nazwa" };
             AddTab(communicationServerProcessListView, "Procesy");
             communicationServerProcessLogListView = new CommunicationServerProcessLogListView { Name = "communicationServerProcessLogListView" };
             AddTab(communicationServerProcessLogListView, "Dziennik procesów");

@@ -29,6 +29,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels and buttons take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = CommunicationServerLocalization.NameText;
+            TypedView.LabelAddress = CommunicationServerLocalization.AddressText;
+            TypedView.LabelPort = CommunicationServerLocalization.PortText;
+            TypedView.LabelSecurityMode = CommunicationServerLocalization.SecurityModeText;
+            TypedView.LabelDescription = CommunicationServerLocalization.DescriptionText;
+            TypedView.LabelUniqueId = CommunicationServerLocalization.UniqueIdText;
+            TypedView.GroupGeneralText = CommunicationServerLocalization.GeneralText;
+            TypedView.MessageCommunicationServerRestartRequiredText = CommunicationServerLocalization.RestartRequiredText;
+            TypedView.ButtonRestartCommunicationServerText = CommunicationServerLocalization.RestartText;
+        }
+
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
 
         protected override CommunicationServer GetEntityById(int id)

@@ -29,6 +29,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels and buttons take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnAddressCaption = CommunicationServerLocalization.AddressColumnText;
+            TypedView.GridColumnPortCaption = CommunicationServerLocalization.PortColumnText;
+            TypedView.GridColumnSecurityModeCaption = CommunicationServerLocalization.SecurityModeColumnText;
+            TypedView.GridColumnConnectionStateDescriptionCaption = CommunicationServerLocalization.ConnectionStateText;
+            TypedView.MessageCommunicationServerRestartRequiredText = CommunicationServerLocalization.RestartRequiredText;
+            TypedView.ButtonRestartCommunicationServerText = CommunicationServerLocalization.RestartText;
+        }
+
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
 
         protected override IList<CommunicationServer> GetEntities()

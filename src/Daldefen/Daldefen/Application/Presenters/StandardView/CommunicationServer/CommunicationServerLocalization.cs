@@ -27,5 +27,37 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         public static string ProcessStoppedText => "Zatrzymano proces {0}.";
 
         public static string NoServersFoundText => "Nie znaleziono serwerów komunikacji.";
+
+        public static string NameText => "Nazwa:";
+
+        public static string AddressText => "Adres:";
+
+        public static string PortText => "Port:";
+
+        public static string SecurityModeText => "Tryb zabezpieczeń:";
+
+        public static string DescriptionText => "Opis:";
+
+        public static string UniqueIdText => "Identyfikator:";
+
+        public static string GeneralText => "Ogólne";
+
+        public static string DiscoveryText => "Wyszukaj";
+
+        public static string TestConnectionText => "Testuj połączenie";
+
+        public static string ServerText => "Serwer";
+
+        public static string RestartText => "Uruchom ponownie";
+
+        public static string RestartRequiredText => "Serwer komunikacji wymaga ponownego uruchomienia.";
+
+        public static string AddressColumnText => "Adres";
+
+        public static string PortColumnText => "Port";
+
+        public static string SecurityModeColumnText => "Tryb zabezpieczeń";
+
+        public static string ConnectionStateText => "Stan połączenia";
     }
 }

@@ -73,6 +73,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             base.LocalizeView();
             TypedView.ButtonStartProcessText = CommunicationServerLocalization.StartProcessText;
             TypedView.ButtonStopProcessText = CommunicationServerLocalization.StopProcessText;
+            TypedView.GridColumnEnableCaption = "Włączony";
+            TypedView.GridColumnHostAddressCaption = "Adres hosta";
         }
 
         public void OnStartProcessCommand()
