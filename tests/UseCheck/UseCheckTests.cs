@@ -85,6 +85,14 @@ public class UseCheckTests
         Assert.That(TestApp.Field(view.GetType(), "itemSubject", view).Text, Is.EqualTo("Temat"));
     }
 
+    [Test]
+    public void OperatorDetails_LabelsInPolish()
+    {
+        object view = new DaldefenOperatorDetailsView();
+        TestApp.Open(_pm.CreatePresenterInstance<Dratara.Application.Presenters.StandardView.Common.IOperatorDetailsViewPresenter>(), view);
+        Assert.That(TestApp.Field(view.GetType(), "itemEmail", view).Text, Is.EqualTo("E-mail"));
+    }
+
     class Loader : TestViewLoader
     {
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)

@@ -33,6 +33,33 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = "Nazwa";
+            TypedView.LabelLogin = "Login";
+            TypedView.LabelDomainName = "Domena";
+            TypedView.LabelDomainSsl = "SSL";
+            TypedView.LabelBlocked = "Zablokowany";
+            TypedView.LabelEmail = "E-mail";
+            TypedView.LabelPhone = "Telefon";
+            TypedView.LabelScope = "Zakres";
+            TypedView.LabelScopeIdentity = "Identyfikator zakresu";
+            TypedView.LabelDescriptionText = "Opis";
+            TypedView.GroupDetailsText = "Dane kontaktowe";
+            TypedView.GroupLoginText = "Logowanie";
+            TypedView.GroupAuthenticationSettingsText = "Uwierzytelnianie";
+            TypedView.GroupScopeSettingsText = "Zakres";
+            TypedView.RadioOptionActiveDirectoryAuthenticationText = "Uwierzytelnianie domenowe";
+            TypedView.RadioOptionRacsAuthenticationText = "Uwierzytelnianie programu";
+            TypedView.LabelEmployee = "Pracownik";
+            TypedView.LabelEmailNotifications = "Powiadomienia e-mail";
+            TypedView.GroupSettingsText = "Ustawienia";
+        }
+
         private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 
         protected override Operator GetEntityById(int id)

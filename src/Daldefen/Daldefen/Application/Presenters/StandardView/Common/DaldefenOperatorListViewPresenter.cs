@@ -68,6 +68,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         {
             TypedView.ButtonAddSerialText = "Dodaj seryjnie";
             TypedView.ButtonResetPasswordText = "Resetuj hasło";
+            TypedView.GridColumnNameCaption = "Nazwa";
+            TypedView.GridColumnLoginCaption = "Login";
+            TypedView.GridColumnDomainNameCaption = "Domena";
+            TypedView.GridColumnEmailCaption = "E-mail";
+            TypedView.GridColumnPhoneCaption = "Telefon";
+            TypedView.GridColumnDescriptionCaption = "Opis";
         }
 
         /// <summary>

@@ -52,6 +52,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
             SetCaption(typeof(IEmployeeManagerAssignedListView), "Przełożeni");
             SetCaption(typeof(IEmployeeSubordinateAssignedListView), "Podwładni");
             TypedView.ShowAddigionalDetailsView();
+            var texts = (IOperatorMasterDetailsViewLocalizableElements)TypedView;
+            texts.ListGroupHeaderText = "Operatorzy";
+            texts.DetailsGroupHeaderText = "Szczegóły";
+            texts.TabDetailsText = "Szczegóły";
+            texts.TabRolesText = "Role";
         }
 
         private void SetCaption(Type viewType, string caption)
