@@ -156,7 +156,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEventLogEntryMonitorMasterDetailsView))
             {
-                viewCaption = GetViewCaption("EventLogEntryMonitor", viewPresenter);
+                viewCaption = GetViewCaption("Monitor zdarzeń", viewPresenter);
                 viewIdentifier = GetViewIdentifier("EventLogEntryMonitor", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("EventLogEntryMonitorMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.event_log_shortcut_16x16) as EventLogEntryMonitorMasterDetailsView;
 
@@ -172,7 +172,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOperatorMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Operator", viewPresenter);
+                viewCaption = GetViewCaption("Operatorzy", viewPresenter);
                 viewIdentifier = GetViewIdentifier("Operator", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("DaldefenOperatorMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.operator_16x16) as DaldefenOperatorMasterDetailsView;
 
@@ -180,7 +180,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOperatorActivityLogMasterDetailsView))
             {
-                viewCaption = GetViewCaption("OperatorActivityLog", viewPresenter);
+                viewCaption = GetViewCaption("Dziennik działań operatorów", viewPresenter);
                 viewIdentifier = GetViewIdentifier("OperatorActivityLog", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("OperatorActivityLogMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.operator_16x16) as OperatorActivityLogMasterDetailsView;
 
@@ -188,7 +188,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOperatorSessionMasterDetailsView))
             {
-                viewCaption = GetViewCaption("OperatorSession", viewPresenter);
+                viewCaption = GetViewCaption("Sesje operatorów", viewPresenter);
                 viewIdentifier = GetViewIdentifier("OperatorSession", viewPresenter);
                 viewPresenter.View =
                     _viewFactory.Make(
@@ -252,7 +252,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ITerminalMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Terminal", viewPresenter);
+                viewCaption = GetViewCaption("Terminale", viewPresenter);
                 viewIdentifier = GetViewIdentifier("Terminal", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("TerminalMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.V302_16x16) as TerminalMasterDetailsView;
 
@@ -260,7 +260,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof (Application.Views.StandardView.Options.OptionsMasterDetails.IOptionsMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Options", viewPresenter);
+                viewCaption = GetViewCaption("Opcje", viewPresenter);
                 viewIdentifier = GetViewIdentifier("Options", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("OptionsMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.V337_16x16) as Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.OptionsMasterDetailsView;
 
@@ -364,7 +364,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEmailTemplateMasterDetailsView))
             {
-                viewCaption = GetViewCaption("EmailTemplate", viewPresenter);
+                viewCaption = GetViewCaption("Szablony e-mail", viewPresenter);
                 viewIdentifier = GetViewIdentifier("EmailTemplate", viewPresenter);
                 viewPresenter.View = _viewFactory.Make(
                     "EmailTemplateMasterDetailsView",
@@ -384,7 +384,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ISmtpSettingMasterDetailsView))
             {
-                viewCaption = GetViewCaption("SmtpSetting", viewPresenter);
+                viewCaption = GetViewCaption("Konta SMTP", viewPresenter);
                 viewIdentifier = GetViewIdentifier("SmtpSetting", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("SmtpSettingMasterDetailsView", viewCaption, viewIdentifier, GetSvgImageForObject(DaldefenSystemObjectCodes.Smtp)) as SmtpSettingMasterDetailsView;
 
@@ -412,7 +412,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ICommunicationServerMasterDetailsView))
             {
-                viewCaption = GetViewCaption("CommunicationServer", viewPresenter);
+                viewCaption = GetViewCaption("Serwery komunikacji", viewPresenter);
                 viewIdentifier = GetViewIdentifier("CommunicationServer", viewPresenter);
                 // This view is used as built by the factory, without a cast to a concrete type.
                 var view = _viewFactory.Make(
