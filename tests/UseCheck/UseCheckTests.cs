@@ -61,12 +61,16 @@ public class UseCheckTests
     }
 
     [Test]
-    public void TerminalList_ColumnsAndButtonsInPolish()
+    public void TerminalListAndDialog_TextsInPolish()
     {
         object view = new TerminalListView();
         TestApp.Open(_pm.CreatePresenterInstance<ITerminalListViewPresenter>(), view);
         Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view).Columns["TerminalTAID"].Caption, Is.EqualTo("TAID"));
         Assert.That(TestApp.Field(view.GetType(), "readEventsFromAllTerminalsBarButton", view).Caption, Is.EqualTo("Odczytaj zdarzenia ze wszystkich terminali"));
+
+        object dialog = new PR602LCDTerminalAddView();
+        TestApp.Open(_pm.CreatePresenterInstance<IPR602LCDTerminalAddViewPresenter>(), dialog);
+        Assert.That(TestApp.Find(dialog, "btnFindTerminals").Text, Is.EqualTo("Znajdź terminale"));
     }
 
     [Test]

@@ -29,6 +29,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels and buttons take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = TerminalLocalization.NameText;
+            TypedView.LabelTaid = TerminalLocalization.TaidText;
+            TypedView.LabelIsActive = TerminalLocalization.IsActiveText;
+            TypedView.LabelDescription = TerminalLocalization.DescriptionText;
+            TypedView.ButtonLabelFindTerminals = TerminalLocalization.FindTerminalsText;
+            TypedView.CaptionCommunicationConnectionTestButton = TerminalLocalization.ConnectionTestText;
+            TypedView.LabelCommunicationType = TerminalLocalization.CommunicationTypeText;
+            TypedView.LabelCommunicationAddressIP = TerminalLocalization.AddressIPText;
+            TypedView.LabelCommunicationAddressIPPort = TerminalLocalization.PortText;
+            TypedView.LabelCommunicationComPort = TerminalLocalization.ComPortText;
+            TypedView.LabelDefaultDALDEFENMode = TerminalLocalization.DaldefenModeText;
+            TypedView.MainTerminalTabName = TerminalLocalization.MainTerminalText;
+            TypedView.AdditionalTerminalTabName = TerminalLocalization.AdditionalTerminalText;
+        }
+
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
         public override void FillView()

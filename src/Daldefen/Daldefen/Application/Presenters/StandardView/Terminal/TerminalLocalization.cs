@@ -52,5 +52,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         public static string RecoverEventsText => "Odzyskaj usunięte zdarzenia";
 
         public static string SendConfigurationText => "Wyślij konfigurację";
+
+        public static string FindTerminalsText => "Znajdź terminale";
+
+        public static string ConnectionTestText => "Test połączenia";
+
+        public static string MainTerminalText => "Terminal główny";
+
+        public static string AdditionalTerminalText => "Terminal dodatkowy";
     }
 }
