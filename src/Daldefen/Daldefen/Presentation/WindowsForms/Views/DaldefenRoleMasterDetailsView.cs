@@ -16,7 +16,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             roleListView = new RoleListView { Name = "roleListView" };
             roleDetailsView = new RoleDetailsView { Name = "roleDetailsView" };
-            commandPermissionAssignedListView = new DaldefenCommandPermissionAssignedListView { Name = "commandPermissionAssignedListView" };
+            commandPermissionAssignedListView = new DaldefenCommandPermissionAssignedListView { Name = "commandPermissionAssignedListView", GridColumnNameCaption = "Uprawnienie", GridColumnDescriptionCaption = "Stan" };
             SetList(roleListView, "Role");
             AddTab(roleDetailsView, "Szczegóły", "Szczegóły");
             AddTab(commandPermissionAssignedListView, "Uprawnienia");

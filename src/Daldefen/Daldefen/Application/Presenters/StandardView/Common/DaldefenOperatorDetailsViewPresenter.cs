@@ -58,6 +58,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
             TypedView.LabelEmployee = "Pracownik";
             TypedView.LabelEmailNotifications = "Powiadomienia e-mail";
             TypedView.GroupSettingsText = "Ustawienia";
+            TypedView.ButtonChangePasswordText = "Zmień hasło";
         }
 
         private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
