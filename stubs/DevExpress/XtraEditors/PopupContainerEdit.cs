@@ -35,7 +35,8 @@ namespace DevExpress.XtraEditors
         protected override void ShowValue()
         {
             base.ShowValue();
-            TextBox.ReadOnly = true;
+            // Typed only where a RegEx edit mask says what may be typed (the terminal's IP address).
+            TextBox.ReadOnly = Properties.ReadOnly || Properties.Mask.MaskType != Mask.MaskType.RegEx;
         }
 
         protected override void DoShowPopup()
