@@ -35,6 +35,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.CaptionButtonSelectUnselectAllGroups = ReportsCreatorLocalization.SelectUnselectAllGroupsText;
+        }
+
         public override void FillView()
         {
             TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID).ToList());
@@ -51,7 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             if (employees == null)
                 return;
             var login = CurrentOperator?.Login;
-            var pack = new Dictionary<string, string>();
+            var pack = ReportsCreatorLocalization.LanguagePack();
             if (TypedView.SelectedTypesOfReports.Single() == LeaveReportType)
             {
                 TypedView.EmployeeLeaveReportShow(Leaves(employees), Period(), login, pack);
@@ -81,7 +87,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             if (employees == null)
                 return;
             var login = CurrentOperator?.Login;
-            var pack = new Dictionary<string, string>();
+            var pack = ReportsCreatorLocalization.LanguagePack();
             var file = Path.Combine(TypedView.DestinationPath, string.Format("Raport_{0:yyyyMMdd}_{1:yyyyMMdd}.{2}", TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod, TypedView.FileReportFormat));
             List<string> files;
             var histories = TypedView.SelectedTypesOfReports.Single() == LeaveReportType ? null : Histories(employees);
