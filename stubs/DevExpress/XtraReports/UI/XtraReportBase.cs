@@ -98,7 +98,8 @@ namespace DevExpress.XtraReports.UI
             }
             var detail = Detail;
             var controls = detail == null ? new List<XRControl>() : detail.Descendants().Where(c => !(c is XRTable) && !(c is XRTableRow) && (c.DataBindings.Count > 0 || !(c is XRSubreport))).ToList();
-            var header = controls.Select(c => c.DataBindings.FirstOrDefault()?.DataMember ?? c.Name ?? string.Empty).ToList();
+            // The report's own header bands name the columns; the rows' table gets a blank header.
+            var header = controls.Select(c => string.Empty).ToList();
             var rows = new List<List<string>>();
             for (_currentRow = 0; _currentRow < Rows.Count; _currentRow++)
             {
