@@ -8,7 +8,7 @@ using Dratara.Daldefen.Domain.Helpers;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IAnnualWorkCardView : IView
+    public interface IAnnualWorkCardView : IView, IReportCenterLayoutTexts
     {
         new IAnnualWorkCardViewEvents EventsHandler { get; set; }
         void FillTemplates(List<OperatorViewTemplate> templates, int currentTemplateId);
@@ -40,43 +40,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void SetDefaultValues(bool timeRangeMonth, DateTime dateStartOfPeriod, DateTime dateEndOfPeriod, int who, int[] selectedIds);
         void ShowReport(string header, string footer, string reportCreatedBy, string reportDateText);
         string FormCaption { set; }
-        string LabelBarBtnItemTemplate { set; }
-        string LabelBarBtnItemFilter { set; }
-        string LabelBarSubItemTemplatesList { set; }
-        string LabelSaveLayoutBarButtonItem { set; }
-        string LabelSaveAsNewLayoutBarButtonItem { set; }
-        string LabelEditLayoutBarButtonItem { set; }
-        string LabelRemoveLayoutBarButtonItem { set; }
-        string LabelSaveFilterBarButtonItem { set; }
-        string LabelAddFilterBarButtonItem { set; }
-        string LabelEditFilterBarButtonItem { set; }
-        string LabelRemoveFilterBarButtonItem { set; }
-        string LabelNoFilter { set; }
-        string LabelBarBtnItemHeader { set; }
-        string LabelEditHeaderBarButtonItem { set; }
-        string LabelReportPrintButtonClick { set; }
-        string LabelDockPanelWorkers { set; }
-        string LabelDockPanelSettings { set; }
-        string LabelDockPanelAvailableColumns { set; }
-        string LabelBtnShowAllColumns { set; }
-        string LabelBtnHideAllColumns { set; }
-        string LabelBtnGenerateResult { set; }
         string LabelPrintForSelectedEmployees { set; }
-        string LabelFullExpand { set; }
-        string LabelFullCollapse { set; }
-        string ButtonAddTemplateCaption { set; }
-        string ButtonSaveTemplateCaption { set; }
-        string ButtonEditTemplateCaption { set; }
-        string ButtonDeleteTemplateCaption { set; }
-        string CaptionBarButtonItemEditColumnName { set; }
-        string CaptionBarButtonItemTextToCenter { set; }
-        string CaptionBarButtonItemTextToLeft { set; }
-        string CaptionBarButtonItemTextToRight { set; }
-        string CaptionBarButtonItemHideColumn { set; }
-        string CaptionBarButtonItemCanColumnMove { set; }
-        string CaptionBarButtonItemAddSummary { set; }
-        string CaptionBarButtonItemRemoveSummary { set; }
-        string CaptionTextDialogBoxInputNewValue { set; }
         string CaptionGridColumnEmployeeName { set; }
         string CaptionGridColumnEmployeeGroup { set; }
         string CaptionGridColumnEmployeeDaldefenId { set; }

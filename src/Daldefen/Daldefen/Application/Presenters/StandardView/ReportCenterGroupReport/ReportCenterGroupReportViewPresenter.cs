@@ -34,6 +34,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            ReportCenterLocalization.LocalizeLayoutTexts(TypedView);
+        }
+
         private IServerProxy Proxy => Services.GetService<IServerProxy>();
 
         private static readonly string[][] Columns =

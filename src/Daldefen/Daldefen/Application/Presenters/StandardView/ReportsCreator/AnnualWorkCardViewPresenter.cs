@@ -33,6 +33,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            ReportCenterLocalization.LocalizeLayoutTexts(TypedView);
+            TypedView.LabelPrintForSelectedEmployees = ReportCenterLocalization.PrintForSelectedEmployeesText;
+        }
+
         private IServerProxy Proxy => Services.GetService<IServerProxy>();
 
         /// <summary>The card's columns, all shown in their order.</summary>
