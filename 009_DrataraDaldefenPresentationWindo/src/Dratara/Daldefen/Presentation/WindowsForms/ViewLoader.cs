@@ -268,7 +268,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IReportCenterIndividualReportView))
             {
-                viewCaption = GetViewCaption("ReportCenterIndividualReport", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonIndividualReports, viewPresenter);
                 viewIdentifier = GetViewIdentifier("ReportCenterIndividualReport", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("ReportCenterIndividualReportView", viewCaption, viewIdentifier, Properties.Resources.daldefen_reports_individual_16x16) as ReportCenterIndividualReportView;
 
@@ -276,7 +276,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IAnnualWorkCardView))
             {
-                viewCaption = GetViewCaption("AnnualWorkCard", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonAnnualWorkCard, viewPresenter);
                 viewIdentifier = GetViewIdentifier("AnnualWorkCard", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("AnnualWorkCardView", viewCaption, viewIdentifier, Properties.Resources.daldefen_reports_individual_16x16) as AnnualWorkCardView;
 
@@ -284,7 +284,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IReportCenterGroupReportView))
             {
-                viewCaption = GetViewCaption("ReportCenterGroupReport", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonGroupReports, viewPresenter);
                 viewIdentifier = GetViewIdentifier("ReportCenterGroupReport", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("ReportCenterGroupReportView", viewCaption, viewIdentifier, Properties.Resources.daldefen_reports_group_16x16) as ReportCenterGroupReportView;
 
@@ -292,7 +292,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IReportsCreatorView))
             {
-                viewCaption = GetViewCaption("ReportsCreator", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonReportGenerator, viewPresenter);
                 viewIdentifier = GetViewIdentifier("ReportsCreator", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("ReportsCreatorView", viewCaption, viewIdentifier, Properties.Resources.daldefen_report_generator_16x16) as ReportsCreatorView;
 
