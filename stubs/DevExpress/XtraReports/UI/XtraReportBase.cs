@@ -118,7 +118,7 @@ namespace DevExpress.XtraReports.UI
                         control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                     }
                     var shown = control.RaiseBeforePrint() && control.Visible;
-                    cells.Add(shown ? control.Text : string.Empty);
+                    cells.Add(shown && !HoldsControls(control) ? control.Text : string.Empty);
                     control.RaiseAfterPrint();
                 }
                 if (controls.Count > 0)
@@ -149,6 +149,9 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
+        /// <summary>A table cell that holds controls prints them, not its own text.</summary>
+        private static bool HoldsControls(XRControl control) => control is XRTableCell && control.Controls.Count > 0;
+
         private void CollectStatic(Band band, List<Tuple<List<string>, List<List<string>>>> tables)
         {
             if (!band.RaiseBeforePrint())
@@ -172,7 +175,7 @@ namespace DevExpress.XtraReports.UI
                     var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), RowMember(binding.DataMember));
                     control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                 }
-                if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow))
+                if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow) && !HoldsControls(control))
                 {
                     texts.Add(control.Text);
                 }
