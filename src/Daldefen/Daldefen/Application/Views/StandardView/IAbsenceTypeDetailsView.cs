@@ -3,20 +3,13 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IAbsenceTypeDetailsView : IDetailsView
+    public interface IAbsenceTypeDetailsView : IDetailsView, IAttendanceTypeFieldTexts
     {
         new IAbsenceTypeDetailsViewEvents EventsHandler { get; set; }
         void FillControls(AbsenceType absenceType);
-        string LabelName { set; }
-        string LabelCode { set; }
-        string LabelStartEventType { set; }
-        string LabelColor { set; }
-        string LabelIncludeInWorkingHours { set; }
         string LabelIsLeave { set; }
         string LabelShowInWebApp { set; }
         string LabelLimitEnabled { set; }
-        string LabelDescription { set; }
-        string GroupGeneralText { set; }
         string StartEventTypeNullText { set; }
     }
 }

@@ -4,7 +4,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IOvertimeTypeAddView : IAddView
+    public interface IOvertimeTypeAddView : IAddView, IAttendanceTypeFieldTexts
     {
         new IOvertimeTypeAddViewEvents EventsHandler { get; set; }
         void SetDefaultValues(OvertimeType OvertimeType);
@@ -15,13 +15,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int? Color { get; }
         bool IncludeInWorkingHours { get; }
         string Description { get; }
-        string LabelName { set; }
-        string LabelCode { set; }
-        string LabelStartEventType { set; }
-        string LabelColor { set; }
-        string LabelIncludeInWorkingHours { set; }
-        string LabelDescription { set; }
-        string GroupGeneralText { set; }
         string ComboBoxStartEventTypeNullText { set; }
         string ComboBoxStartEventTypeColumnCodeCaption { set; }
         string ComboBoxStartEventTypeColumnNameCaption { set; }

@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public AbsenceTypeMasterDetailsView()
         {
-            absenceTypeListView = new AbsenceTypeListView { Name = "absenceTypeListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.AbsenceTypeLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.AbsenceTypeLocalization.DescriptionText };
+            absenceTypeListView = new AbsenceTypeListView { Name = "absenceTypeListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.AttendanceTypeLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.AttendanceTypeLocalization.DescriptionText };
             absenceTypeDetailsView = new AbsenceTypeDetailsView { Name = "absenceTypeDetailsView" };
             SetList(absenceTypeListView, "Typy nieobecności");
             AddTab(absenceTypeDetailsView, "Szczegóły", "Szczegóły");

@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public OvertimeTypeMasterDetailsView()
         {
-            overtimeTypeListView = new OvertimeTypeListView { Name = "overtimeTypeListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.OvertimeTypeLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.OvertimeTypeLocalization.DescriptionText };
+            overtimeTypeListView = new OvertimeTypeListView { Name = "overtimeTypeListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.AttendanceTypeLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.AttendanceTypeLocalization.DescriptionText };
             overtimeTypeDetailsView = new OvertimeTypeDetailsView { Name = "overtimeTypeDetailsView" };
             SetList(overtimeTypeListView, "Typy nadgodzin");
             AddTab(overtimeTypeDetailsView, "Szczegóły", "Szczegóły");

@@ -32,7 +32,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            AbsenceTypeLocalization.LocalizeFields(TypedView);
+            AttendanceTypeLocalization.LocalizeFields(TypedView);
         }
 
         private IAbsenceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>();

@@ -32,17 +32,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = AbsenceTypeLocalization.NameText;
-            TypedView.LabelCode = AbsenceTypeLocalization.CodeText;
-            TypedView.LabelStartEventType = AbsenceTypeLocalization.StartEventTypeText;
-            TypedView.LabelColor = AbsenceTypeLocalization.ColorText;
-            TypedView.LabelIncludeInWorkingHours = AbsenceTypeLocalization.IncludeInWorkingHoursText;
-            TypedView.LabelIsLeave = AbsenceTypeLocalization.IsLeaveText;
-            TypedView.LabelShowInWebApp = AbsenceTypeLocalization.ShowInWebAppText;
-            TypedView.LabelLimitEnabled = AbsenceTypeLocalization.LimitEnabledText;
-            TypedView.LabelDescription = AbsenceTypeLocalization.DescriptionText;
-            TypedView.GroupGeneralText = AbsenceTypeLocalization.GroupGeneralText;
-            TypedView.StartEventTypeNullText = AbsenceTypeLocalization.StartEventTypeNullText;
+            AttendanceTypeLocalization.LocalizeFields(TypedView);
+            TypedView.LabelIsLeave = AttendanceTypeLocalization.IsLeaveText;
+            TypedView.LabelShowInWebApp = AttendanceTypeLocalization.ShowInWebAppText;
+            TypedView.LabelLimitEnabled = AttendanceTypeLocalization.LimitEnabledText;
+            TypedView.StartEventTypeNullText = AttendanceTypeLocalization.StartEventTypeNullText;
         }
 
         private IAbsenceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>();

@@ -32,13 +32,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.AbsenceType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.GridColumnCodeCaption = AbsenceTypeLocalization.CodeText;
-            TypedView.GridColumnStartEventTypeCaption = AbsenceTypeLocalization.StartEventTypeText;
-            TypedView.GridColumnColorCaption = AbsenceTypeLocalization.ColorText;
-            TypedView.GridColumnIncludeInWorkingHoursCaption = AbsenceTypeLocalization.IncludeInWorkingHoursColumnText;
-            TypedView.GridColumnIsLeaveCaption = AbsenceTypeLocalization.IsLeaveText;
-            TypedView.GridColumnShowInWebAppCaption = AbsenceTypeLocalization.ShowInWebAppColumnText;
-            TypedView.GridColumnLimitEnabledCaption = AbsenceTypeLocalization.LimitEnabledText;
+            TypedView.GridColumnCodeCaption = AttendanceTypeLocalization.CodeText;
+            TypedView.GridColumnStartEventTypeCaption = AttendanceTypeLocalization.StartEventTypeText;
+            TypedView.GridColumnColorCaption = AttendanceTypeLocalization.ColorText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = AttendanceTypeLocalization.IncludeInWorkingHoursColumnText;
+            TypedView.GridColumnIsLeaveCaption = AttendanceTypeLocalization.IsLeaveText;
+            TypedView.GridColumnShowInWebAppCaption = AttendanceTypeLocalization.ShowInWebAppColumnText;
+            TypedView.GridColumnLimitEnabledCaption = AttendanceTypeLocalization.LimitEnabledText;
         }
 
         private IAbsenceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IAbsenceTypeProxyService>();

@@ -32,16 +32,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = OvertimeTypeLocalization.NameText;
-            TypedView.LabelCode = OvertimeTypeLocalization.CodeText;
-            TypedView.LabelStartEventType = OvertimeTypeLocalization.StartEventTypeText;
-            TypedView.LabelColor = OvertimeTypeLocalization.ColorText;
-            TypedView.LabelIncludeInWorkingHours = OvertimeTypeLocalization.IncludeInWorkingHoursText;
-            TypedView.LabelDescription = OvertimeTypeLocalization.DescriptionText;
-            TypedView.GroupGeneralText = OvertimeTypeLocalization.GroupGeneralText;
-            TypedView.ComboBoxStartEventTypeNullText = OvertimeTypeLocalization.StartEventTypeNullText;
-            TypedView.ComboBoxStartEventTypeColumnCodeCaption = OvertimeTypeLocalization.CodeText;
-            TypedView.ComboBoxStartEventTypeColumnNameCaption = OvertimeTypeLocalization.NameText;
+            AttendanceTypeLocalization.LocalizeFields(TypedView);
+            TypedView.ComboBoxStartEventTypeNullText = AttendanceTypeLocalization.StartEventTypeNullText;
+            TypedView.ComboBoxStartEventTypeColumnCodeCaption = AttendanceTypeLocalization.CodeText;
+            TypedView.ComboBoxStartEventTypeColumnNameCaption = AttendanceTypeLocalization.NameText;
         }
 
         private IOvertimeTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>();

@@ -32,14 +32,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = OvertimeTypeLocalization.NameText;
-            TypedView.LabelCode = OvertimeTypeLocalization.CodeText;
-            TypedView.LabelStartEventType = OvertimeTypeLocalization.StartEventTypeText;
-            TypedView.LabelColor = OvertimeTypeLocalization.ColorText;
-            TypedView.LabelIncludeInWorkingHours = OvertimeTypeLocalization.IncludeInWorkingHoursText;
-            TypedView.LabelDescription = OvertimeTypeLocalization.DescriptionText;
-            TypedView.GroupGeneralText = OvertimeTypeLocalization.GroupGeneralText;
-            TypedView.StartEventTypeNullText = OvertimeTypeLocalization.StartEventTypeNullText;
+            AttendanceTypeLocalization.LocalizeFields(TypedView);
+            TypedView.StartEventTypeNullText = AttendanceTypeLocalization.StartEventTypeNullText;
         }
 
         private IOvertimeTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>();

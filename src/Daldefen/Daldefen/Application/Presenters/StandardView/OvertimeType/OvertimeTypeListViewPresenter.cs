@@ -32,11 +32,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.GridColumnCodeCaption = OvertimeTypeLocalization.CodeText;
-            TypedView.GridColumnStartEventTypeCaption = OvertimeTypeLocalization.StartEventTypeText;
-            TypedView.GridColumnColorCaption = OvertimeTypeLocalization.ColorText;
-            TypedView.GridColumnIncludeInWorkingHoursCaption = OvertimeTypeLocalization.IncludeInWorkingHoursColumnText;
-            TypedView.GridColumnStartEventTypeNullText = OvertimeTypeLocalization.StartEventTypeNullText;
+            TypedView.GridColumnCodeCaption = AttendanceTypeLocalization.CodeText;
+            TypedView.GridColumnStartEventTypeCaption = AttendanceTypeLocalization.StartEventTypeText;
+            TypedView.GridColumnColorCaption = AttendanceTypeLocalization.ColorText;
+            TypedView.GridColumnIncludeInWorkingHoursCaption = AttendanceTypeLocalization.IncludeInWorkingHoursColumnText;
+            TypedView.GridColumnStartEventTypeNullText = AttendanceTypeLocalization.StartEventTypeNullText;
         }
 
         private IOvertimeTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>();

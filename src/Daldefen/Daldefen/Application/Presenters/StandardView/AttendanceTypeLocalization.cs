@@ -3,25 +3,33 @@ using Dratara.Daldefen.Application.Views.StandardView;
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Texts of the absence type list and details.
+    /// Texts of the absence and overtime type lists, details and dialogs.
     /// </summary>
-    public static class AbsenceTypeLocalization
+    public static class AttendanceTypeLocalization
     {
         /// <summary>
-        /// Gives the labels and captions that the absence type's add and edit views share their texts.
+        /// Gives the labels that every absence and overtime type view shows their texts.
         /// </summary>
-        public static void LocalizeFields(IAbsenceTypeFieldTexts view)
+        public static void LocalizeFields(IAttendanceTypeFieldTexts view)
         {
             view.LabelName = NameText;
             view.LabelCode = CodeText;
             view.LabelStartEventType = StartEventTypeText;
             view.LabelColor = ColorText;
             view.LabelIncludeInWorkingHours = IncludeInWorkingHoursText;
+            view.LabelDescription = DescriptionText;
+            view.GroupGeneralText = GroupGeneralText;
+        }
+
+        /// <summary>
+        /// Gives the labels and captions of the absence type's add and edit views their texts.
+        /// </summary>
+        public static void LocalizeFields(IAbsenceTypeFieldTexts view)
+        {
+            LocalizeFields((IAttendanceTypeFieldTexts)view);
             view.LabelIsLeave = IsLeaveText;
             view.LabelShowInWebApp = ShowInWebAppText;
             view.LabelLimitEnabled = LimitEnabledText;
-            view.LabelDescription = DescriptionText;
-            view.GroupGeneralText = GroupGeneralText;
             view.ComboBoxStartEventTypeNullText = StartEventTypeNullText;
             view.ComboBoxStartEventTypeColumnCodeCaption = CodeText;
             view.ComboBoxStartEventTypeColumnNameCaption = NameText;
