@@ -11,8 +11,8 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
-using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 using static Daldefen.Tests.AbsencesAndOvertimes.WorkDaySeed;
 
 namespace Daldefen.Tests.AbsencesAndOvertimes;
@@ -27,13 +27,8 @@ public class EmployeeAbsenceDayTests
         var px = AbsenceRequestTests.Start(ld, "daldefen_i11_absenceday", out var pm);
         int employee = Add(px);
         ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
-        pm.AddPresenterCreator<IEmployeeAbsenceDayDetailsViewPresenter>(EmployeeAbsenceDayDetailsViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeAbsenceDayEditViewPresenter>(EmployeeAbsenceDayEditViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IReviseWorkHistoryDayViewPresenter>(ReviseWorkHistoryDayViewPresenter.PresenterCreatorCallback);
-        var details = (EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>();
         var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
-        details.View = view;
-        ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
         details.ShowEntity(employee);
         (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
         details.OnChangeDateRangeCommand();
@@ -54,40 +49,35 @@ public class EmployeeAbsenceDayTests
     {
         public int TypeId, ReviseErrors;
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            DialogResultCallback = callback;
             dynamic view = Activator.CreateInstance(p is EmployeeAbsenceDayEditViewPresenter ? typeof(EmployeeAbsenceDayEditView) : typeof(ReviseWorkHistoryDayView));
             p.View = view;
             var events = (IEditViewEvents)p;
             if (p is EmployeeAbsenceDayEditViewPresenter)
             {
-                ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
+                Show(view);
                 view.SelectDays(new List<DateTime> { Day, Day.AddDays(1), Day.AddDays(2) });
-                var types = view.Controls.Find("EmployeeAbsenceDayEditControl", true)[0].GridViewAbsenceTypes;
+                var types = Find(view, "EmployeeAbsenceDayEditControl").GridViewAbsenceTypes;
                 types.FocusedRowHandle = types.LocateByValue("ID", TypeId);
                 AnswerNextDialog();
-                view.Controls.Find("btnAssignToSelectedDates", true)[0].PerformClick();
-                view.Controls.Find("DateNavigator", true)[0].Selection.Clear();
+                Find(view, "btnAssignToSelectedDates").PerformClick();
+                Find(view, "DateNavigator").Selection.Clear();
                 view.SelectDays(new List<DateTime> { Day.AddDays(1) });
-                view.Controls.Find("btnDeleteAssigned", true)[0].PerformClick();
+                Find(view, "btnDeleteAssigned").PerformClick();
             }
             else
             {
                 events.OnLoaded();
-                view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(18);
-                view.Controls.Find("dateEditDefTo", true)[0].EditValue = Day.AddHours(17);
+                Find(view, "dateEditDefFrom").EditValue = Day.AddHours(18);
+                Find(view, "dateEditDefTo").EditValue = Day.AddHours(17);
                 events.OnOkCommand();
-                ReviseErrors = ((dynamic)typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DataEntryView).GetField("errorProvider", (System.Reflection.BindingFlags)36).GetValue(view)).GetControlsWithError().Length;
-                view.Controls.Find("dateEditDefFrom", true)[0].EditValue = Day.AddHours(6);
-                view.Controls.Find("memoDescription", true)[0].Text = "wyjazd";
+                ReviseErrors = Errors(view).GetControlsWithError().Length;
+                Find(view, "dateEditDefFrom").EditValue = Day.AddHours(6);
+                Find(view, "memoDescription").Text = "wyjazd";
             }
             events.OnOkCommand();
         }
-
-        DialogResultCallback DialogResultCallback;
-
-        public override void CloseViewDialog(object result) => DialogResultCallback(result);
 
         /// <summary>Confirms the modal dialog that opens next (the absence comment) with OK.</summary>
         static void AnswerNextDialog()

@@ -1,11 +1,9 @@
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -17,8 +15,7 @@ public class CalendarDayEditTests
     public void OkStoresTheSelectedDaysWithTheChosenType()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_calday")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_calday", ld);
         var px = sc.GetService<IServerProxy>();
         int id = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 });
         ld.TypeId = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "8-16" });
@@ -36,11 +33,9 @@ public class CalendarDayEditTests
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
-            dynamic view = new CalendarDayEditView(), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
-            ((CalendarDayEditControl)view.Controls.Find("calendarDayEditControl", true)[0]).btnSelectFromMondayToFriday.PerformClick();
-            view.Controls.Find("lueCalendarDayType", true)[0].EditValue = TypeId;
+            dynamic view = Load(p, new CalendarDayEditView()), presenter = p;
+            ((CalendarDayEditControl)TestApp.Find(view, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            TestApp.Find(view, "lueCalendarDayType").EditValue = TypeId;
             presenter.OnOkCommand();
         }
 

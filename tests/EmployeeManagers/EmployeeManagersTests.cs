@@ -1,17 +1,13 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Employee;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -24,15 +20,10 @@ public class EmployeeManagersTests
     public void TheSelectedEmployeesBecomeManagerAndSubordinate()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_managers")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i16_managers", ld);
         var px = sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
         int[] ids = new[] { "Adam", "Beata", "Celina" }.Select(n => px.Add(new Employee { DaldefenID = n, FirstName = n, LastName = "K" })).ToArray();
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IEmployeeManagerAssignedListViewPresenter>(EmployeeManagerAssignedListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeSubordinateAssignedListViewPresenter>(EmployeeSubordinateAssignedListViewPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IEmployeeSelectorViewPresenter>(EmployeeSelectorViewPresenter.PresenterCreatorCallback);
+        TestApp.RegisterPresenters(sc);
 
         EmployeeEditViewPresenter.PresenterCreatorCallback(sc, ids[0].ToString()).ShowDialog(r => { }, new EditViewParameters { Id = ids[0] });
 
@@ -46,17 +37,13 @@ public class EmployeeManagersTests
     {
         public string Pick;
         public IEnumerable<string> Offered, Managers;
-        readonly Stack<DialogResultCallback> _callbacks = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callbacks.Push(c);
             dynamic presenter = p;
             if (p is IEmployeeSelectorViewPresenter)
             {
-                dynamic selector = Activator.CreateInstance(typeof(EmployeeSelectorView));
-                p.View = selector;
-                presenter.OnLoaded();
+                dynamic selector = Load(p, new EmployeeSelectorView());
                 var rows = ((IEnumerable<CheckableEmployee>)selector.DataSource).ToList();
                 Offered = rows.Select(e => e.DaldefenID).ToList();
                 rows.Single(e => e.DaldefenID == Pick).Selected = true;
@@ -64,16 +51,12 @@ public class EmployeeManagersTests
                 return;
             }
 
-            dynamic view = Activator.CreateInstance(typeof(EmployeeEditView));
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, new EmployeeEditView());
             Pick = "Beata";
             ((dynamic)view.GetChildView(typeof(IEmployeeManagerAssignedListView)).EventsHandler).OnAssignCommand();
             Pick = "Celina";
             ((dynamic)view.GetChildView(typeof(IEmployeeSubordinateAssignedListView)).EventsHandler).OnAssignCommand();
             Managers = ((IEnumerable<CheckableEmployee>)view.GetChildView(typeof(IEmployeeManagerAssignedListView)).DataSource).Select(e => e.DaldefenID).ToList();
         }
-
-        public override void CloseViewDialog(object result) => _callbacks.Pop()(result);
     }
 }

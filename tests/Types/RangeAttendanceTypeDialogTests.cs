@@ -1,14 +1,13 @@
 using System;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceType;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.Types;
 
@@ -19,8 +18,7 @@ public class RangeAttendanceTypeDialogTests
     public void TheDialogsStoreIncludeInWorkingHoursAndTheBreakFlag()
     {
         var ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i16_types")).ApplyPendingScripts(null);
+        var sc = TestApp.Start("daldefen_i16_types", ld);
         var px = sc.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>();
 
         ld.View = typeof(RangeAttendanceTypeAddView);
@@ -43,13 +41,11 @@ public class RangeAttendanceTypeDialogTests
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
-            dynamic view = Activator.CreateInstance(View), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = Load(p, Activator.CreateInstance(View)), presenter = p;
             BreakShown = view.IsBrake;
-            view.Controls.Find("txtName", true)[0].Text = "Przerwa";
-            view.Controls.Find("checkIncludeInWorkingHours", true)[0].Checked = !view.IncludeInWorkingHours;
-            view.Controls.Find("checkBrake", true)[0].Checked = true;
+            Find(view, "txtName").Text = "Przerwa";
+            Find(view, "checkIncludeInWorkingHours").Checked = !view.IncludeInWorkingHours;
+            Find(view, "checkBrake").Checked = true;
             presenter.OnOkCommand();
         }
     }

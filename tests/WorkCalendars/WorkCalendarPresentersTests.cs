@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Core;
-using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -16,13 +14,13 @@ using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
 using Dratara.Daldefen.Application.Services.CalculationEngine.LeaveHistory.Results;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
+using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Services;
-using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Presentation.WindowsForms.Core;
-using Dratara.Presentation.WindowsForms.StandardView.Core;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.WorkCalendars;
 
@@ -38,37 +36,15 @@ public class WorkCalendarPresentersTests
     public void Start()
     {
         ld = new Loader();
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create("daldefen_i10_work")).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start("daldefen_i10_work", ld);
         px = sc.GetService<IServerProxy>();
-        pm = sc.GetService<IViewPresenterManager>();
-        var add = typeof(IViewPresenterManager).GetMethod("AddPresenterCreator");
-        var asm = typeof(CalendarListViewPresenter).Assembly;
-        foreach (var t in asm.GetTypes().Where(t => t.Namespace?.StartsWith("Dratara.Daldefen.Application.Presenters.StandardView.") == true && t.GetMethod("PresenterCreatorCallback") != null))
-        {
-            var i = asm.GetType("Dratara.Daldefen.Application.Presenters.StandardView.I" + t.Name);
-            if (i != null)
-                add.MakeGenericMethod(i).Invoke(pm, new object[] { Delegate.CreateDelegate(typeof(PresenterCreatorCallback<>).MakeGenericType(i), t.GetMethod("PresenterCreatorCallback")) });
-        }
+        pm = RegisterPresenters(sc);
     }
 
     /// <summary>A list or details presenter of the interface with its real view, shown in a form.</summary>
-    T Open<T>(Type viewType) where T : class
-    {
-        var view = (IBaseView)Activator.CreateInstance(viewType);
-        var p = pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString());
-        ((IBaseViewPresenter)p).View = view;
-        Show(view);
-        return p;
-    }
+    T Open<T>(Type viewType) where T : class => TestApp.Open(pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString()), Activator.CreateInstance(viewType));
 
-    static void Show(object view) => ((dynamic)Activator.CreateInstance(typeof(BaseControlContainer), view, false)).Show();
-
-    static dynamic Find(dynamic view, string name) => view.Controls.Find(name, true)[0];
-
-    static string ErrorOf(object view, string name) =>
-        ((dynamic)typeof(DataEntryView).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).GetError(Find(view, name));
+    static string ErrorOf(object view, string name) => Errors(view).GetError(Find(view, name));
 
     [Test]
     public void CalendarListSetsDaysAndCopiesTheCalendarWithThemAndTheDaysTabClearsThem()
@@ -156,6 +132,76 @@ public class WorkCalendarPresentersTests
         ((IEmployeeLeaveListViewEvents)tab).OnAddLimitLeavesFromPreviousYear();
         var rows = (IEnumerable<AnnualLeaveHistory>)view.DataSource;
         Assert.That(rows.Select(r => (r.Year, r.DaysLeavePerYear, r.DaysFromPreviousYears, r.UsedLeaveDays, r.RemainingLeaveDays)), Is.EqualTo(new[] { (2027, 20m, 15m, 0m, 35m) }));
+    }
+
+    /// <summary>An employee with limits of 2 days in 2024 and 5 in 2025 of the absence type code, 1 day used in 2025.</summary>
+    int EmployeeWithLimits(string code, out int group)
+    {
+        group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Kadry " + code });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = code, FirstName = "Olga", LastName = "Wrona", GroupID = group });
+        int type = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Opieka", Code = code });
+        foreach (var (year, days) in new[] { (2024, 2), (2025, 5) })
+            px.GetService<IEmployeeLeaveProxyService>().Add(new EmployeeLeave { EmployeeID = employee, Year = (short)year, AbsenceTypeID = type, LeaveTypeID = type, DayCount = days });
+        px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employee, AbsenceTypeID = type, DateFrom = new DateTime(2025, 6, 2), DateTo = new DateTime(2025, 6, 2) });
+        return employee;
+    }
+
+    /// <summary>The cells of the print preview that the action opens; the preview is closed.</summary>
+    static List<string> Preview(Action open)
+    {
+        var forms = AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "System.Windows.Forms");
+        dynamic timer = Activator.CreateInstance(forms.GetType("System.Windows.Forms.Timer"));
+        timer.Interval = 200;
+        var cells = new List<string>();
+        timer.Tick += new EventHandler((s, e) =>
+        {
+            dynamic form = ((IEnumerable<object>)((System.Collections.IEnumerable)forms.GetType("System.Windows.Forms.Application").GetProperty("OpenForms").GetValue(null)).Cast<object>())
+                .FirstOrDefault(f => ((dynamic)f).Text == "Podgląd wydruku");
+            if (form == null)
+                return;
+            timer.Stop();
+            cells.AddRange(Cells(form.Controls[0]));
+            form.Close();
+        });
+        timer.Start();
+        open();
+        timer.Stop();
+        return cells;
+    }
+
+    static List<string> Cells(dynamic grid) =>
+        ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
+
+    [Test]
+    public void TheLeaveTabsYearPickerShowsTheYearChosenAndRaportPreviewsItsLimits()
+    {
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        tab.Filter = new MasterDetailsViewParameters { Id = EmployeeWithLimits("OP1", out _) };
+        tab.RefreshView();
+        var item = typeof(EmployeeLeaveListView).GetField("_toolbarYearDynamicItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(((IBaseViewPresenter)tab).View);
+        dynamic combo = ((dynamic)item).ActiveEditor.InnerControl;
+        Assert.That((string)combo.Text, Is.EqualTo(DateTime.Today.Year.ToString()));
+
+        combo.SelectedIndex = combo.Items.IndexOf("2025");
+        var cells = Preview(() => ((IEmployeeLeaveListViewEvents)tab).OnReportCommand());
+        Assert.That((string)combo.Text, Is.EqualTo("2025"));
+        Assert.That(cells, Is.SupersetOf(new[] { "Opieka", "2", "5", "1", "6" }));
+    }
+
+    [Test]
+    public void TheReportsCreatorsLeaveReportShowsEachEmployeesLimitsOfThePeriodsYears()
+    {
+        EmployeeWithLimits("OP2", out int group);
+        var creator = Open<IReportsCreatorViewPresenter>(typeof(ReportsCreatorView));
+        dynamic view = ((IBaseViewPresenter)creator).View;
+        ((dynamic)creator).RefreshView();
+        view.CheckTypesOfReports(new List<int> { 5 });
+        view.CheckGroups(new List<int> { group });
+        view.SetDateRange(false, new DateTime(2025, 1, 1), new DateTime(2025, 12, 31));
+        ((IReportsCreatorViewEvents)creator).OnGenerateReport();
+        List<string> cells = Cells(view.Controls.Find("reportPreviewCtrl", true)[0].documentViewer1.Controls[0]);
+        Assert.That(cells[0], Does.StartWith("Wrona Olga").And.EndWith("(2025-01-01 - 2025-12-31)"));
+        Assert.That(cells, Is.SupersetOf(new[] { "OP2", "Opieka", "2", "5", "1", "6" }));
     }
 
     [Test]
