@@ -31,7 +31,7 @@ public class AccessImportTests
         return stream.ToArray();
     }
 
-    /// <summary>Two of each: groups, employees (a photo), cards, calendars with their days, day types with breaks, attendance and event types, terminals, events, absences, leave limits.</summary>
+    /// <summary>Two of each: groups, employees (a photo), cards, calendars with their days, day types with breaks, overtimes and hours at work, attendance and event types, terminals, events, absences, leave limits.</summary>
     public static void WriteFile(string path)
     {
         object N = null;
@@ -60,7 +60,7 @@ public class AccessImportTests
                 new object[] { 1, "Dzień pracujący", N, N, 1, "DP", 12, 0, H(7), H(7, 15), N, H(15), H(14, 45), N, H(22), H(6), 1, false, N, true, 15, false, 0, 5, 5, N, H(23), H(5), 0, 0, H(6), false },
                 new object[] { 2, "Święto", "wolne", N, 2, "ŚW", 4, 0, N, N, N, N, N, N, H(22), H(6), 1, true, N, false, 0, false, 0, 0, 0, N, N, N, N, 0, H(6), true })
             .Table("DayDefinitionPeriods", "DayDefinitionID:L Type:Y AttendanceTypeId:L BeginPeriod:D EndPeriod:D Trim:B",
-                new object[] { 1, 0, 3, H(10), H(10, 15), false }, new object[] { 1, 2, 3, H(6), H(10), true })
+                new object[] { 1, 0, 3, H(10), H(10, 15), false }, new object[] { 1, 1, 4, H(15), H(18), false }, new object[] { 1, 2, 3, H(6), H(10), true })
             .Table("CalendarDays", "CalendarID:L Month:Y Day:Y DayDefinitionID:L",
                 new object[] { 1, 1, 1, 2 }, new object[] { 1, 1, 2, 1 }, new object[] { 2, 1, 2, 1 })
             .Table("ControlPoints", "ControlPointID:L ControlPointTAID:T Address:T Name:T Custom1:T Custom2:T IsActive:B ATTypeID:L IPAddress:T IPPort:L",
@@ -106,6 +106,10 @@ public class AccessImportTests
         Assert.That((workDay.WorkTime.From.ToString(), workDay.WorkTime.To.ToString(), workDay.MarkAsLateArrival, workDay.MarkAsNightHours, dayTypes["Święto"].MarkAsNightHours), Is.EqualTo(("07:00", "15:00", true, true, false)));
         var breakOf = proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll().Single();
         Assert.That((breakOf.CalendarDayTypeID, breakOf.From.ToString(), breakOf.To.ToString()), Is.EqualTo((workDay.ID, "10:00", "10:15")));
+        var overtime = proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll().Single();
+        var hours = proxy.GetService<ICalendarDayTypeHoursAtWorkProxyService>().GetAll().Single();
+        Assert.That((overtime.AttendanceTypeID, overtime.From.ToString(), hours.Max.ToString(), hours.NotCountWhenAboveMax),
+            Is.EqualTo((proxy.GetService<IOvertimeTypeProxyService>().GetAll().Single(t => t.Code == "N50").ID, "15:00", "10:00", true)));
         var calendars = proxy.GetService<ICalendarProxyService>();
         var main = calendars.GetById(calendars.GetAll().Single(c => c.Name == "Kalendarz główny").ID);
         Assert.That(main.CalendarDays.OrderBy(d => d.Date).Select(d => (d.Date.ToString("yyyy-MM-dd"), d.CalendarDayTypeID, d.IsHoliday)),

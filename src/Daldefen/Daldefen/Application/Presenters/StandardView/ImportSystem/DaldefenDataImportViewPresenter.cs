@@ -423,13 +423,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             Report(null, ImportObjectTypes.AbsenceType.Name + ": " + added);
         }
 
-        /// <summary>Adds the calendar day types not yet known by their name, with their work time and breaks.</summary>
+        /// <summary>Adds the calendar day types not yet known by their name, with their work time, breaks, overtimes and hours at work.</summary>
         private void ImportCalendarDayTypes(IImportSource source)
         {
             var dayTypes = Proxy.GetService<ICalendarDayTypeProxyService>();
             var names = dayTypes.GetAll().Select(t => t.Name).ToList();
-            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll();
+            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll().Cast<AttendanceTypeBase>()
+                .Concat(Proxy.GetService<IOvertimeTypeProxyService>().GetAll()).ToList();
             var breaks = Proxy.GetService<ICalendarDayTypeBreakProxyService>();
+            var overtimes = Proxy.GetService<ICalendarDayTypeOvertimeProxyService>();
+            var hoursAtWork = Proxy.GetService<ICalendarDayTypeHoursAtWorkProxyService>();
             int count = 0;
             foreach (var data in (source.GetCalendarDayTypes() ?? new List<CalendarDayTypeData>()).Where(t => !names.Contains(t.Name)))
             {
@@ -452,6 +455,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     {
                         CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
                         From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                foreach (var item in data.Overtimes ?? new List<CalendarDayTypeOvertimeData>())
+                {
+                    overtimes.Add(new CalendarDayTypeOvertime
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                foreach (var item in data.HoursAtWorkConstraints ?? new List<CalendarDayTypeHoursAtWorkData>())
+                {
+                    hoursAtWork.Add(new CalendarDayTypeHoursAtWork
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        Min = Time(item.MinConstr), Max = Time(item.MaxConstr), NotCountWhenAboveMax = item.Trim
                     });
                 }
                 count++;
