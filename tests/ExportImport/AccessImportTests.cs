@@ -57,7 +57,7 @@ public class AccessImportTests
             .Table("EmployeeHolidays", "EmployeeID:L AttendanceTypeID:L Year:I NumDays:I",
                 new object[] { 1, 1, 2026, 26 }, new object[] { 2, 1, 2026, 20 })
             .Table("DayDefinitions", "DayDefinitionID:L Name:T Custom1:T Custom2:T DayType:Y Code:T Color:I WorkingTimeType:Y BeginWorkTime:D FinalBeginWorkTime:D EarlierEntryTime:D EndWorkTime:D EarlyEndWorkTime:D LaterExitTime:D NightTimeBegin:D NightTimeEnd:D OvertimeCalcType:Y Predefined:B UnlimitedWorkTimeDayNorm:D BeginWorkPrecisionEnabled:B BeginWorkPrecision:I EndWorkPrecisionEnabled:B EndWorkPrecision:I BeginWorkMargin:I EndWorkMargin:I BeginEndUnlimitedDay:D LatestEventStillInDef:D EarliestEventStillInDef:D TimeForExit:I EndUnlimitedDayOffset:I SunAndHolidayCountBegin:D NightZeroOption:B",
-                new object[] { 1, "Dzień pracujący", N, N, 1, "DP", 12, 0, H(7), H(7, 15), N, H(15), H(14, 45), N, H(22), H(6), 1, false, N, true, 15, false, 0, 5, 5, N, H(23), H(5), 0, 0, H(6), false },
+                new object[] { 1, "Dzień pracujący", N, N, 0, "DP", 12, 0, H(7), H(7, 15), N, H(15), H(14, 45), N, H(22), H(6), 1, false, N, true, 15, false, 0, 5, 5, N, H(23), H(5), 0, 0, H(6), false },
                 new object[] { 2, "Święto", "wolne", N, 2, "ŚW", 4, 0, N, N, N, N, N, N, H(22), H(6), 1, true, N, false, 0, false, 0, 0, 0, N, N, N, N, 0, H(6), true })
             .Table("DayDefinitionPeriods", "DayDefinitionID:L Type:Y AttendanceTypeId:L BeginPeriod:D EndPeriod:D Trim:B",
                 new object[] { 1, 0, 3, H(10), H(10, 15), false }, new object[] { 1, 1, 4, H(15), H(18), false }, new object[] { 1, 2, 3, H(6), H(10), true })
@@ -103,7 +103,7 @@ public class AccessImportTests
         Assert.That(proxy.GetService<IEmployeeLeaveProxyService>().GetAll().OrderBy(l => l.DayCount).Select(l => (l.EmployeeID, l.Year, l.DayCount)), Is.EqualTo(new[] { (employees[1].ID, (short)2026, 20m), (employees[0].ID, (short)2026, 26m) }));
         var dayTypes = proxy.GetService<ICalendarDayTypeProxyService>().GetAll().ToDictionary(t => t.Name);
         var workDay = dayTypes["Dzień pracujący"];
-        Assert.That((workDay.WorkTime.From.ToString(), workDay.WorkTime.To.ToString(), workDay.MarkAsLateArrival, workDay.MarkAsNightHours, dayTypes["Święto"].MarkAsNightHours), Is.EqualTo(("07:00", "15:00", true, true, false)));
+        Assert.That((workDay.WorkTime.From.ToString(), workDay.WorkTime.To.ToString(), workDay.MarkAsLateArrival, workDay.MarkAsNightHours, dayTypes["Święto"].MarkAsNightHours, dayTypes["Święto"].Type), Is.EqualTo(("07:00", "15:00", true, true, false, 3)));
         var breakOf = proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll().Single();
         Assert.That((breakOf.CalendarDayTypeID, breakOf.From.ToString(), breakOf.To.ToString()), Is.EqualTo((workDay.ID, "10:00", "10:15")));
         var overtime = proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll().Single();

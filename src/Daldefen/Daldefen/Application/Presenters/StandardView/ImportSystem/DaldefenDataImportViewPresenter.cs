@@ -436,9 +436,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             int count = 0;
             foreach (var data in (source.GetCalendarDayTypes() ?? new List<CalendarDayTypeData>()).Where(t => !names.Contains(t.Name)))
             {
+                // The source's day type 2 is a holiday (as its calendar days say), the program's is 3.
                 int id = dayTypes.Add(new CalendarDayType
                 {
-                    Name = data.Name, Code = data.Code, Description = data.Custom1, Color = data.Color, Type = data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
+                    Name = data.Name, Code = data.Code, Description = data.Custom1, Color = data.Color,
+                    Type = data.DayType == 2 ? (int)CalendarDayType.CalendarDayTypeEnum.Holiday : data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
                     WorkTime = new CalendarDayTypeWorkTime { Type = (byte)data.WorkingTimeType, From = Time(data.BeginWorkTime), To = Time(data.EndWorkTime) },
                     DayDefBegin = Time(data.DayDefBegin), DayDefEnd = Time(data.DayDefEnd), DayDefEndOffset = data.DayDefEndOffset,
                     MarkAsLateArrival = data.MarkAsLateArrival, LateArrivalAfterTime = Time(data.FinalBeginWorkTime),
