@@ -103,7 +103,8 @@ public class AccessImportTests
         Assert.That(proxy.GetService<IEmployeeLeaveProxyService>().GetAll().OrderBy(l => l.DayCount).Select(l => (l.EmployeeID, l.Year, l.DayCount)), Is.EqualTo(new[] { (employees[1].ID, (short)2026, 20m), (employees[0].ID, (short)2026, 26m) }));
         var dayTypes = proxy.GetService<ICalendarDayTypeProxyService>().GetAll().ToDictionary(t => t.Name);
         var workDay = dayTypes["Dzień pracujący"];
-        Assert.That((workDay.WorkTime.From.ToString(), workDay.WorkTime.To.ToString(), workDay.MarkAsLateArrival, workDay.MarkAsNightHours, dayTypes["Święto"].MarkAsNightHours, dayTypes["Święto"].Type), Is.EqualTo(("07:00", "15:00", true, true, false, 3)));
+        Assert.That((workDay.WorkTime.From.ToString(), workDay.WorkTime.To.ToString(), workDay.MarkAsLateArrival, workDay.MarkAsNightHours, dayTypes["Święto"].MarkAsNightHours, dayTypes["Święto"].Type, workDay.SundayAndHolidayRange.From.ToString()),
+            Is.EqualTo(("07:00", "15:00", true, true, false, 3, "06:00")));
         var breakOf = proxy.GetService<ICalendarDayTypeBreakProxyService>().GetAll().Single();
         Assert.That((breakOf.CalendarDayTypeID, breakOf.From.ToString(), breakOf.To.ToString()), Is.EqualTo((workDay.ID, "10:00", "10:15")));
         var overtime = proxy.GetService<ICalendarDayTypeOvertimeProxyService>().GetAll().Single();

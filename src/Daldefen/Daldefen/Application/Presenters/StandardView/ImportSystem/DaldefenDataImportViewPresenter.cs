@@ -448,6 +448,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     IncludeEarlyStay = data.IncludeEarlyStay, EarlyStayBeforeTime = Time(data.EarlierEntryTime),
                     IncludeLateStay = data.IncludeLateStay, LateStayUntilTime = Time(data.LaterExitTime),
                     MarkAsNightHours = data.MarkAsNightHours, NightHoursRange = new TimeRange { From = Time(data.NightTimeBegin), To = Time(data.NightTimeEnd) },
+                    MarkAsSundayAndHoliday = data.MarkAsSundayHoliday,
+                    SundayAndHolidayRange = new TimeRange { From = Time(data.SunandHolidayBeginTime) ?? TimeValue.Zero, To = Time(data.SundayAndHolidayEndTime) ?? TimeValue.Zero },
                     StartWorkRounding = data.BeginWorkPrecisionEnabled, CountStartEvery = data.BeginWorkPrecision,
                     EndWorkRounding = data.EndWorkPrecisionEnabled, CountEndEvery = data.EndWorkPrecision,
                 });
