@@ -31,7 +31,7 @@ public class AbsenceRequestTests
 
         list.OnAddCommand();
         Assert.That(ld.EmptyOkErrors, Is.EqualTo(4), "employee, type and both days are required");
-        Assert.That(ld.Results, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { AddViewDialogResult.Success }));
         var request = list.Entities.Single();
         Assert.That((request.EmployeeDisplayName, request.AbsenceTypeDisplayName, request.StartDate, request.Status),
             Is.EqualTo(("Nowak Jan", "Urlop", new DateTime(2026, 3, 2), (int)AcceptanceStatusType.Pending)));
@@ -66,9 +66,9 @@ public class AbsenceRequestTests
         var md = TestApp.Open((AbsenceRequestMasterDetailsViewPresenter)pm.CreatePresenterInstance<IAbsenceRequestMasterDetailsViewPresenter>(), view);
         md.RefreshView();
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-        ((dynamic)typeof(AbsenceRequestMasterDetailsView).GetField("tabbedControlGroup", hidden).GetValue(view)).SelectedTabPageIndex = 1;
+        TestApp.Field(typeof(AbsenceRequestMasterDetailsView), "tabbedControlGroup", view).SelectedTabPageIndex = 1;
 
-        ((IAbsenceRequestEmployeeAbsenceAssignedListViewEvents)((IView)view.Controls.Find("AbsenceRequestEmployeeAbsenceAssignedListControl", true)[0]).EventsHandler).OnAcceptCommand();
+        ((IAbsenceRequestEmployeeAbsenceAssignedListViewEvents)((IView)TestApp.Find(view, "AbsenceRequestEmployeeAbsenceAssignedListControl")).EventsHandler).OnAcceptCommand();
         var list = (AbsenceRequestListViewPresenter)typeof(AbsenceRequestMasterDetailsViewPresenter).GetProperty("ListPresenter", hidden).GetValue(md);
         Assert.That(list.Entities.Single().StatusDisplayName, Is.EqualTo("Zaakceptowany"));
     }
@@ -82,26 +82,19 @@ public class AbsenceRequestTests
 
     class Loader : TestViewLoader
     {
-        DialogResultCallback _callback;
         public int EmployeeId, TypeId, EmptyOkErrors;
-        public List<object> Results = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = callback;
-            dynamic view = Activator.CreateInstance(typeof(AbsenceRequestAddView));
-            p.View = view;
+            dynamic view = Load(p, new AbsenceRequestAddView());
             var events = (IAddViewEvents)p;
-            events.OnLoaded();
             events.OnOkCommand();
             EmptyOkErrors = TestApp.Errors(view).GetControlsWithError().Length;
             foreach (var field in new Dictionary<string, object> { ["lueEmployeeID"] = EmployeeId, ["lueAbsenceTypeID"] = TypeId, ["dateDateFrom"] = new DateTime(2026, 3, 2), ["dateDateTo"] = new DateTime(2026, 3, 4) })
             {
-                view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
+                TestApp.Find(view, field.Key).EditValue = field.Value;
             }
             events.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Results.Add(result); _callback(result); }
     }
 }

@@ -33,11 +33,9 @@ public class CalendarDayEditTests
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
-            dynamic view = new CalendarDayEditView(), presenter = p;
-            p.View = view;
-            presenter.OnLoaded();
-            ((CalendarDayEditControl)view.Controls.Find("calendarDayEditControl", true)[0]).btnSelectFromMondayToFriday.PerformClick();
-            view.Controls.Find("lueCalendarDayType", true)[0].EditValue = TypeId;
+            dynamic view = Load(p, new CalendarDayEditView()), presenter = p;
+            ((CalendarDayEditControl)TestApp.Find(view, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            TestApp.Find(view, "lueCalendarDayType").EditValue = TypeId;
             presenter.OnOkCommand();
         }
 

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
@@ -13,6 +12,7 @@ using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.AlphaNumericAuthenticationFactor;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.EmployeeCards;
 
@@ -26,7 +26,7 @@ public class EmployeeCardsTests
         var sc = TestApp.Start("daldefen_i16_cards", ld);
         var px = sc.GetService<IServerProxy>();
         ld.GroupId = px.GetService<IGroupProxyService>().Add(new Group { Name = "Produkcja" });
-        TestApp.RegisterPresenters(sc);
+        RegisterPresenters(sc);
         var add = EmployeeAddViewPresenter.PresenterCreatorCallback(sc, null);
         add.ShowDialog(r => { });
 
@@ -43,42 +43,35 @@ public class EmployeeCardsTests
         public int GroupId;
         public List<string> Shown = new();
         public bool PinRefused;
-        readonly Stack<DialogResultCallback> _callbacks = new();
 
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callbacks.Push(c);
             dynamic presenter = p;
             if (p is IEmployeeCardAddViewPresenter)
             {
-                dynamic cardView = Activator.CreateInstance(typeof(EmployeeCardAddView));
-                p.View = cardView;
-                presenter.OnLoaded();
-                cardView.Controls.Find("txtCardNumber", true)[0].Text = "12345";
+                dynamic cardView = Load(p, new EmployeeCardAddView());
+                Find(cardView, "txtCardNumber").Text = "12345";
                 presenter.OnOkCommand();
                 return;
             }
 
             if (p is IEmployeeAlphaNumericAuthenticationFactorAddViewPresenter)
             {
-                dynamic pinView = Activator.CreateInstance(typeof(AlphaNumericAuthenticationFactorAddView));
-                p.View = pinView;
-                presenter.OnLoaded();
-                pinView.Controls.Find("txtPinValue", true)[0].Text = "4321";
-                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4312";
+                dynamic pinView = Load(p, new AlphaNumericAuthenticationFactorAddView());
+                Find(pinView, "txtPinValue").Text = "4321";
+                Find(pinView, "txtRetypePinValue").Text = "4312";
                 presenter.OnOkCommand();
-                PinRefused = _callbacks.Count == 2;
-                pinView.Controls.Find("txtRetypePinValue", true)[0].Text = "4321";
+                PinRefused = OpenDialogs == 2;
+                Find(pinView, "txtRetypePinValue").Text = "4321";
                 presenter.OnOkCommand();
                 return;
             }
 
-            dynamic view = Activator.CreateInstance(typeof(EmployeeAddView));
-            TestApp.Show(view);
-            p.View = view;
-            presenter.OnLoaded();
+            dynamic view = new EmployeeAddView();
+            Show(view);
+            Load(p, view);
             foreach (var field in new Dictionary<string, object> { ["txtDaldefenID"] = "7", ["txtFirstName"] = "Jan", ["txtLastName"] = "Nowak", ["lueGroup"] = GroupId })
-                view.Controls.Find(field.Key, true)[0].EditValue = field.Value;
+                Find(view, field.Key).EditValue = field.Value;
             IListView cards = view.GetChildView(typeof(IEmployeeCardListView));
             ((dynamic)cards.EventsHandler).OnAddCommand();
             ((dynamic)cards.EventsHandler).OnShowAddPinViewCommand();
@@ -86,7 +79,5 @@ public class EmployeeCardsTests
                 Shown.Add(card.CardNumber);
             presenter.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) => _callbacks.Pop()(result);
     }
 }

@@ -16,6 +16,7 @@ using Dratara.Daldefen.Infrastructure.Data;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options;
 using NUnit.Framework;
+using static Daldefen.Tests.TestApp;
 
 namespace Daldefen.Tests.Options;
 
@@ -28,9 +29,6 @@ public class OptionsTests
     {
         var ld = new Loader();
         var sc = Start(ld, "daldefen_i13_options");
-        var pm = sc.GetService<IViewPresenterManager>();
-        pm.AddPresenterCreator<IApplicationSettingsEditPresenter>(ApplicationSettingsEditPresenter.PresenterCreatorCallback);
-        pm.AddPresenterCreator<IAutoImportEventConfigEditPresenter>(AutoImportEventConfigEditPresenter.PresenterCreatorCallback);
         var settings = sc.GetService<IServerProxy>().GetService<IApplicationSettingProxyService>();
 
         dynamic app = ApplicationSettingsDetailsViewPresenter.PresenterCreatorCallback(sc, null);
@@ -38,12 +36,12 @@ public class OptionsTests
         app.View = appView;
         app.OnEditCommand();
         Assert.That((settings.GetByName("CompanyCode").Value, settings.GetByName("CheckAbsenceLimit").Value), Is.EqualTo(("FIRMA1", "True")));
-        Assert.That(appView.Controls.Find("txtCompanyName", true)[0].Text, Is.EqualTo("FIRMA1"));
+        Assert.That(Find(appView, "txtCompanyName").Text, Is.EqualTo("FIRMA1"));
 
         dynamic import = AutoImportEventConfigDetailsViewPresenter.PresenterCreatorCallback(sc, null);
         import.View = (IView)Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.AutoImportEventConfig.AutoImportEventConfigDetailsView));
         import.OnEditCommand();
-        Assert.That(ld.Results, Is.EqualTo(new object[] { EditViewDialogResult.Success, EditViewDialogResult.Success }));
+        Assert.That(ld.DialogResults, Is.EqualTo(new object[] { EditViewDialogResult.Success, EditViewDialogResult.Success }));
         Assert.That((settings.GetByName("AutomaticImportOfDaldefenEvents").Value, settings.GetByName("AutomaticImportDaldefenEventsFilePath").Value), Is.EqualTo(("True", "/tmp/zdarzenia")));
     }
 
@@ -67,39 +65,30 @@ public class OptionsTests
 
     static ServiceContainer Start(Loader ld, string database)
     {
-        var sc = ((App)App.CreateNewApp(s => ld)).ServiceContainer;
-        DataServices.Register(sc, TestDatabase.Create(database)).ApplyPendingScripts(null);
-        sc.GetService<ISessionService>().LogIn("admin", "admin");
+        var sc = TestApp.Start(database, ld);
+        RegisterPresenters(sc);
         return sc;
     }
 
     class Loader : TestViewLoader
     {
-        public List<object> Results = new();
-        DialogResultCallback _callback;
-
-        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        protected override void Fill(IBaseViewPresenter p)
         {
-            _callback = callback;
             dynamic events = p, view;
             if (p is ApplicationSettingsEditPresenter)
             {
-                p.View = view = Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings.ApplicationSettingsEditView));
-                events.OnLoaded();
-                view.Controls.Find("txtCompanyName", true)[0].Text = "FIRMA1";
-                view.Controls.Find("chxCheckAbsenceLimit", true)[0].Checked = true;
+                view = Load(p, Activator.CreateInstance(typeof(Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettings.ApplicationSettingsEditView)));
+                Find(view, "txtCompanyName").Text = "FIRMA1";
+                Find(view, "chxCheckAbsenceLimit").Checked = true;
             }
             else
             {
-                p.View = view = Activator.CreateInstance(typeof(AutoImportEventConfigEditView));
-                events.OnLoaded();
-                view.Controls.Find("chxAutomaticImportAfterLogin", true)[0].Checked = true;
+                view = Load(p, Activator.CreateInstance(typeof(AutoImportEventConfigEditView)));
+                Find(view, "chxAutomaticImportAfterLogin").Checked = true;
                 events.OnOkCommand();
-                view.Controls.Find("txtFileToImport", true)[0].Text = "/tmp/zdarzenia";
+                Find(view, "txtFileToImport").Text = "/tmp/zdarzenia";
             }
             events.OnOkCommand();
         }
-
-        public override void CloseViewDialog(object result) { Results.Add(result); _callback?.Invoke(result); }
     }
 }

@@ -155,6 +155,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     ImportRangeAttendanceTypes(source);
                 else if (type.ID == ImportObjectTypes.AbsenceType.ID)
                     ImportAbsenceTypes(source);
+                else if (type.ID == ImportObjectTypes.OvertimeType.ID)
+                    ImportOvertimeTypes(source);
                 else if (type.ID == ImportObjectTypes.CalendarDayTypes.ID)
                     ImportCalendarDayTypes(source);
                 else if (type.ID == ImportObjectTypes.Calendar.ID)
@@ -193,6 +195,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                 employee.FirstName = data.FirstName;
                 employee.LastName = data.LastName;
                 employee.Description = data.Description;
+                employee.Photo = data.Photo ?? employee.Photo;
                 // The importers give DateTime.MinValue for a date the source does not hold.
                 employee.EmploymentDate = data.EmploymentDate == DateTime.MinValue ? (DateTime?)null : data.EmploymentDate;
                 employee.ReleaseDate = data.ReleaseDate == DateTime.MinValue ? (DateTime?)null : data.ReleaseDate;
@@ -383,19 +386,31 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             Report(null, ImportObjectTypes.EventType.Name + ": " + added);
         }
 
-        /// <summary>Adds the attendance (range) types not yet known by their code, started by the event type of their name.</summary>
+        /// <summary>Adds the attendance (range) types not yet known by their code.</summary>
         private void ImportRangeAttendanceTypes(IImportSource source)
         {
             var rangeTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>();
             var codes = rangeTypes.GetAll().Select(t => t.Code).ToList();
-            var eventTypes = Proxy.GetService<IEventTypeProxyService>().GetAll();
             var added = (source.GetRangeAttendanceTypes() ?? new List<RangeAttendanceTypeData>()).Where(t => !codes.Contains(t.Code))
-                .Select(t => rangeTypes.Add(new RangeAttendanceType
-                {
-                    Code = t.Code, Name = t.Name, Color = t.ColorCode, IncludeIntoWorkingHours = t.ToWorkTime,
-                    StartEventTypeID = eventTypes.FirstOrDefault(e => e.Name == t.StartEventTypeName)?.ID
-                })).Count();
+                .Select(t => rangeTypes.Add(AttendanceType<RangeAttendanceType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, t.StartEventTypeName))).Count();
             Report(null, ImportObjectTypes.RangeAttendanceType.Name + ": " + added);
+        }
+
+        /// <summary>Adds the overtime types not yet known by their code.</summary>
+        private void ImportOvertimeTypes(IImportSource source)
+        {
+            var overtimeTypes = Proxy.GetService<IOvertimeTypeProxyService>();
+            var codes = overtimeTypes.GetAll().Select(t => t.Code).ToList();
+            var added = (source.GetOvertimeTypes() ?? new List<OvertimeTypeData>()).Where(t => !codes.Contains(t.Code))
+                .Select(t => overtimeTypes.Add(AttendanceType<OvertimeType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, t.StartEventTypeName))).Count();
+            Report(null, ImportObjectTypes.OvertimeType.Name + ": " + added);
+        }
+
+        /// <summary>An attendance or overtime type, started by the event type of the name given.</summary>
+        private T AttendanceType<T>(string code, string name, int color, bool toWorkTime, string startEventTypeName) where T : AttendanceTypeBase, new()
+        {
+            var startType = Proxy.GetService<IEventTypeProxyService>().GetAll().FirstOrDefault(e => e.Name == startEventTypeName);
+            return new T { Code = code, Name = name, Color = color, IncludeIntoWorkingHours = toWorkTime, StartEventTypeID = startType?.ID };
         }
 
         /// <summary>Adds the absence types not yet known by their code.</summary>
@@ -408,19 +423,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             Report(null, ImportObjectTypes.AbsenceType.Name + ": " + added);
         }
 
-        /// <summary>Adds the calendar day types not yet known by their name, with their work time and breaks.</summary>
+        /// <summary>Adds the calendar day types not yet known by their name, with their work time, breaks, overtimes and hours at work.</summary>
         private void ImportCalendarDayTypes(IImportSource source)
         {
             var dayTypes = Proxy.GetService<ICalendarDayTypeProxyService>();
             var names = dayTypes.GetAll().Select(t => t.Name).ToList();
-            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll();
+            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll().Cast<AttendanceTypeBase>()
+                .Concat(Proxy.GetService<IOvertimeTypeProxyService>().GetAll()).ToList();
             var breaks = Proxy.GetService<ICalendarDayTypeBreakProxyService>();
+            var overtimes = Proxy.GetService<ICalendarDayTypeOvertimeProxyService>();
+            var hoursAtWork = Proxy.GetService<ICalendarDayTypeHoursAtWorkProxyService>();
             int count = 0;
             foreach (var data in (source.GetCalendarDayTypes() ?? new List<CalendarDayTypeData>()).Where(t => !names.Contains(t.Name)))
             {
+                // The source's day type 2 is a holiday (as its calendar days say), the program's is 3.
                 int id = dayTypes.Add(new CalendarDayType
                 {
-                    Name = data.Name, Code = data.Code, Color = data.Color, Type = data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
+                    Name = data.Name, Code = data.Code, Description = data.Custom1, Color = data.Color,
+                    Type = data.DayType == 2 ? (int)CalendarDayType.CalendarDayTypeEnum.Holiday : data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
                     WorkTime = new CalendarDayTypeWorkTime { Type = (byte)data.WorkingTimeType, From = Time(data.BeginWorkTime), To = Time(data.EndWorkTime) },
                     DayDefBegin = Time(data.DayDefBegin), DayDefEnd = Time(data.DayDefEnd), DayDefEndOffset = data.DayDefEndOffset,
                     MarkAsLateArrival = data.MarkAsLateArrival, LateArrivalAfterTime = Time(data.FinalBeginWorkTime),
@@ -428,6 +448,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     IncludeEarlyStay = data.IncludeEarlyStay, EarlyStayBeforeTime = Time(data.EarlierEntryTime),
                     IncludeLateStay = data.IncludeLateStay, LateStayUntilTime = Time(data.LaterExitTime),
                     MarkAsNightHours = data.MarkAsNightHours, NightHoursRange = new TimeRange { From = Time(data.NightTimeBegin), To = Time(data.NightTimeEnd) },
+                    MarkAsSundayAndHoliday = data.MarkAsSundayHoliday,
+                    SundayAndHolidayRange = new TimeRange { From = Time(data.SunandHolidayBeginTime) ?? TimeValue.Zero, To = Time(data.SundayAndHolidayEndTime) ?? TimeValue.Zero },
                     StartWorkRounding = data.BeginWorkPrecisionEnabled, CountStartEvery = data.BeginWorkPrecision,
                     EndWorkRounding = data.EndWorkPrecisionEnabled, CountEndEvery = data.EndWorkPrecision,
                 });
@@ -437,6 +459,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     {
                         CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
                         From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                foreach (var item in data.Overtimes ?? new List<CalendarDayTypeOvertimeData>())
+                {
+                    overtimes.Add(new CalendarDayTypeOvertime
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                foreach (var item in data.HoursAtWorkConstraints ?? new List<CalendarDayTypeHoursAtWorkData>())
+                {
+                    hoursAtWork.Add(new CalendarDayTypeHoursAtWork
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        Min = Time(item.MinConstr), Max = Time(item.MaxConstr), NotCountWhenAboveMax = item.Trim
                     });
                 }
                 count++;
@@ -453,7 +491,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             int count = 0;
             foreach (var data in (source.GetCalendars() ?? new List<CalendarData>()).Where(c => !existing.Any(e => e.Name == c.Name && e.Year == c.Year)))
             {
-                var calendar = new Calendar { Name = data.Name, Year = data.Year, NumberOfYears = Math.Max(data.NumberOfYears, 1) };
+                var calendar = new Calendar { Name = data.Name, Description = data.Custom1, Year = data.Year, NumberOfYears = Math.Max(data.NumberOfYears, 1) };
                 foreach (var day in data.CalendarDays ?? new List<CalendarDayData>())
                 {
                     var dayType = dayTypes.FirstOrDefault(t => t.Name == day.DayDefinitionName);

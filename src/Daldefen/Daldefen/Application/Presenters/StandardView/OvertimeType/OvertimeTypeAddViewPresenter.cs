@@ -29,6 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            AttendanceTypeLocalization.LocalizeFields(TypedView);
+            TypedView.ComboBoxStartEventTypeNullText = AttendanceTypeLocalization.StartEventTypeNullText;
+            TypedView.ComboBoxStartEventTypeColumnCodeCaption = AttendanceTypeLocalization.CodeText;
+            TypedView.ComboBoxStartEventTypeColumnNameCaption = AttendanceTypeLocalization.NameText;
+        }
+
         private IOvertimeTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>();
 
         public override void FillView()
