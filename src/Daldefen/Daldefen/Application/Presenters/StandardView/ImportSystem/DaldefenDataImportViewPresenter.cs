@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
     using System.Linq;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Presenters.TreeView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -120,8 +121,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             CloseDialog(EditViewDialogResult.Canceled);
         }
 
+        /// <summary>
+        /// Closes the wizard; the navigation tree lists the imported groups, employees, calendars
+        /// and terminals.
+        /// </summary>
         public void OnFinishCommand()
         {
+            foreach (Type entityType in new[] { typeof(Group), typeof(Calendar), typeof(Terminal) })
+                Services.GetService<ITreeViewPresenter>()?.RefreshNodesOfEntity(entityType);
             CloseDialog(EditViewDialogResult.Success);
         }
 
