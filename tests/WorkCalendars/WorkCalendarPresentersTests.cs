@@ -80,7 +80,7 @@ public class WorkCalendarPresentersTests
         var breaks = Open<ICalendarDayTypeBreakListViewPresenter>(typeof(CalendarDayTypeBreakListView)) as IListPartPresenter;
         breaks.Filter = new MasterDetailsViewParameters { Id = list.SelectedRowId.Value };
         breaks.RefreshView();
-        ld.Dialogs.Enqueue(v => { });
+        ld.Dialogs.Enqueue(v => Find(v, "lueAttendanceTypeID").EditValue = 1);
         ((IListViewEvents)breaks).OnAddCommand();
         ld.Dialogs.Enqueue(v => Find(v, "txtName").Text = "Kopia");
         list.OnCopyCommand();
@@ -251,7 +251,7 @@ public class WorkCalendarPresentersTests
         Assert.That(ld.Result, Is.EqualTo("Pole jest wymagane"));
     }
 
-    class Loader : TestViewLoader
+    internal class Loader : TestViewLoader
     {
         readonly Stack<(IBaseViewPresenter Presenter, DialogResultCallback Callback)> _open = new();
         public Queue<Action<dynamic>> Dialogs = new();

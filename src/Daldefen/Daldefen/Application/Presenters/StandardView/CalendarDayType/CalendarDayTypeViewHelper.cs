@@ -242,6 +242,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         }
 
         /// <summary>
+        /// A break, overtime period or hours-at-work limit names its attendance type (the view tags
+        /// its editor <paramref name="tag"/>).
+        /// </summary>
+        public static ValidationResult ValidateAttendanceType(int? attendanceTypeId, string tag)
+        {
+            ValidationResult result = new ValidationResult();
+            if (attendanceTypeId == null)
+                result.AddError(tag, StandardViewLocalization.RequiredFieldText);
+            return result;
+        }
+
+        /// <summary>
         /// How a day type counts overtime (its OvertimeCalcType; its overtime periods show it).
         /// </summary>
         public static IList<ListItem> OvertimeCalcTypes()

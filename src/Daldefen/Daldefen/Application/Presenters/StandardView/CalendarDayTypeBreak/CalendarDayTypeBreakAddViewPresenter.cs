@@ -8,6 +8,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -47,6 +48,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
                 From = TypedView.From,
                 To = TypedView.To,
             };
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayTypeBreak entity)
+        {
+            return CalendarDayTypeViewHelper.ValidateAttendanceType(entity.AttendanceTypeID, "AttendanceTypeID");
         }
 
         protected override int InsertEntity(CalendarDayTypeBreak entity)

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -47,6 +48,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
             entity.AttendanceTypeID = TypedView.AttendanceTypeID;
             entity.From = TypedView.From;
             entity.To = TypedView.To;
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayTypeBreak entity)
+        {
+            return CalendarDayTypeViewHelper.ValidateAttendanceType(entity.AttendanceTypeID, "AttendanceType");
         }
 
         protected override void UpdateEntity(CalendarDayTypeBreak entity)

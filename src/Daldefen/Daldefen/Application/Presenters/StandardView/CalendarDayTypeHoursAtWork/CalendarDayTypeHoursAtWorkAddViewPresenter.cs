@@ -8,6 +8,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.StandardView.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
@@ -50,6 +51,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeHo
                 Max = TypedView.Max,
                 NotCountWhenAboveMax = TypedView.NotCountWhenAboveMax,
             };
+        }
+
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayTypeHoursAtWork entity)
+        {
+            return CalendarDayTypeViewHelper.ValidateAttendanceType(entity.AttendanceTypeID, "AttendanceTypeID");
         }
 
         protected override int InsertEntity(CalendarDayTypeHoursAtWork entity)

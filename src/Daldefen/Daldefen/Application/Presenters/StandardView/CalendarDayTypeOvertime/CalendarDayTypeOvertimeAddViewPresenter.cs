@@ -55,6 +55,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
             };
         }
 
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayTypeOvertime entity)
+        {
+            return CalendarDayTypeViewHelper.ValidateAttendanceType(entity.AttendanceTypeID, "AttendanceType");
+        }
+
         protected override int InsertEntity(CalendarDayTypeOvertime entity)
         {
             return Proxy.Add(entity);

@@ -53,6 +53,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
             entity.To = TypedView.To;
         }
 
+        protected override global::Dratara.Infrastructure.Data.Validation.ValidationResult Validate(CalendarDayTypeOvertime entity)
+        {
+            return CalendarDayTypeViewHelper.ValidateAttendanceType(entity.AttendanceTypeID, "AttendanceType");
+        }
+
         protected override void UpdateEntity(CalendarDayTypeOvertime entity)
         {
             Proxy.Update(entity);
