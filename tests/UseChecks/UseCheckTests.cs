@@ -6,6 +6,7 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
@@ -32,6 +33,9 @@ public class UseCheckTests
 
     T Open<T>(Type viewType) where T : class => TestApp.Open(pm.CreatePresenterInstance<T>(Guid.NewGuid().ToString()), Activator.CreateInstance(viewType));
 
+    /// <summary>Brings the dialog's tab of that name to front, as the operator's click does.</summary>
+    static void Tab(object view, string page) => Field(view.GetType(), "tabbedControlGroup1", view).SelectedTabPage = Field(view.GetType(), page, view);
+
     [Test]
     public void ABreakWithoutItsAttendanceTypeIsRefusedBesideItsEditor()
     {
@@ -41,5 +45,27 @@ public class UseCheckTests
         ((IListViewEvents)breaks).OnAddCommand();
         Assert.That(ld.Result, Is.EqualTo("Pole jest wymagane"));
         Assert.That(px.GetService<ICalendarDayTypeBreakProxyService>().GetAll(), Is.Empty);
+    }
+
+    [Test]
+    public void TheAddDialogSavesTheEmployeeBeforeItsFirstWorkNormAndCalendar()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
+        int calendar = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Biuro", Year = 2027, NumberOfYears = 1 });
+        ld.Dialogs.Enqueue(v =>
+        {
+            Find(v, "txtDaldefenID").Text = "101"; Find(v, "txtFirstName").Text = "Jan"; Find(v, "txtLastName").Text = "Nowak"; Find(v, "lueGroup").EditValue = group;
+            ld.Dialogs.Enqueue(n => { Find(n, "dateStartDate").EditValue = new DateTime(2027, 1, 1); Find(n, "timeTimeNorm").EditValue = TimeSpan.FromHours(7); });
+            Tab(v, "groupWorkNorm");
+            ((IListViewEvents)v.GetChildView(typeof(IEmployeeWorkNormListView)).EventsHandler).OnAddCommand();
+            ld.Dialogs.Enqueue(c => { Find(c, "spinYear").EditValue = 2027m; Find(c, "lueCalendarID").EditValue = calendar; });
+            Tab(v, "groupCalendars");
+            ((IListViewEvents)v.GetChildView(typeof(IEmployeeCalendarListView)).EventsHandler).OnAddCommand();
+        });
+        pm.CreatePresenterInstance<IEmployeeAddViewPresenter>().ShowDialog(r => { });
+
+        int employee = px.GetService<IEmployeeProxyService>().GetByGroupId(group).Single().ID;
+        Assert.That(px.GetService<IEmployeeWorkNormProxyService>().GetAll().Select(n => (n.EmployeeID, n.TimeNorm.TotalMinutes)), Is.EqualTo(new[] { (employee, 420) }));
+        Assert.That(px.GetService<IEmployeeCalendarProxyService>().GetAll().Select(c => (c.EmployeeID, c.CalendarID)), Is.EqualTo(new[] { (employee, calendar) }));
     }
 }

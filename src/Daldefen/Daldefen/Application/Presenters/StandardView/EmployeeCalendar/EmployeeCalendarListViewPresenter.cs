@@ -41,9 +41,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
 
         private IEmployeeCalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>();
 
+        /// <summary>
+        /// The employee whose calendars the list shows: the one the add dialog saved early
+        /// (MasterEmployeeId), otherwise the filter's; null before the employee is saved.
+        /// </summary>
+        private int? EmployeeId => View != null && TypedView.MasterEmployeeId > 0 ? TypedView.MasterEmployeeId : FilterId;
+
         protected override IList<EmployeeCalendar> GetEntities()
         {
-            return WithCalendars(Proxy.GetAll().Where(e => FilterId == null || e.EmployeeID == FilterId)).ToList();
+            int? employeeId = EmployeeId;
+            return WithCalendars(Proxy.GetAll().Where(e => employeeId != null && e.EmployeeID == employeeId)).ToList();
         }
 
         protected override EmployeeCalendar GetEntityById(int id)
@@ -77,11 +84,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
         }
 
         /// <summary>
+        /// In the add dialog the view saves its employee first (the early save); a calendar is added
+        /// only to a saved employee.
+        /// </summary>
+        public override void OnAddCommand()
+        {
+            TypedView.AddButtonClickEventHandlerExecute();
+            if (EmployeeId != null)
+                base.OnAddCommand();
+        }
+
+        /// <summary>
         /// The calendar is added to the listed employee.
         /// </summary>
         protected override object GetAddViewParameters()
         {
-            return new EmployeeCalendarAddViewParameters { SelectedEmployees = FilterId == null ? new int[0] : new[] { FilterId.Value } };
+            return new EmployeeCalendarAddViewParameters { SelectedEmployees = EmployeeId == null ? new int[0] : new[] { EmployeeId.Value } };
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)

@@ -41,10 +41,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
 
         private IEmployeeWorkNormProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeWorkNormProxyService>();
 
+        /// <summary>
+        /// The employee whose norms the list shows: the one the add dialog saved early
+        /// (MasterEmployeeId), otherwise the filter's; null before the employee is saved.
+        /// </summary>
+        private int? EmployeeId => View != null && TypedView.MasterEmployeeId > 0 ? TypedView.MasterEmployeeId : FilterId;
+
         protected override IList<EmployeeWorkNorm> GetEntities()
         {
-            IList<EmployeeWorkNorm> entities = Proxy.GetAll();
-            return FilterId == null ? entities : entities.Where(e => e.EmployeeID == FilterId).ToList();
+            int? employeeId = EmployeeId;
+            return employeeId == null ? new List<EmployeeWorkNorm>() : Proxy.GetAll().Where(e => e.EmployeeID == employeeId).ToList();
         }
 
         protected override EmployeeWorkNorm GetEntityById(int id)
@@ -63,11 +69,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeWorkNorm
         }
 
         /// <summary>
+        /// In the add dialog the view saves its employee first (the early save); a norm is added
+        /// only to a saved employee.
+        /// </summary>
+        public override void OnAddCommand()
+        {
+            TypedView.AddButtonClickEventHandlerExecute();
+            if (EmployeeId != null)
+                base.OnAddCommand();
+        }
+
+        /// <summary>
         /// The norm is added to the listed employee.
         /// </summary>
         protected override object GetAddViewParameters()
         {
-            return FilterId;
+            return EmployeeId;
         }
 
         protected override IEditViewPresenter CreateEditViewPresenter(int id)
