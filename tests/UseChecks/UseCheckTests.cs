@@ -68,4 +68,12 @@ public class UseCheckTests
         Assert.That(px.GetService<IEmployeeWorkNormProxyService>().GetAll().Select(n => (n.EmployeeID, n.TimeNorm.TotalMinutes)), Is.EqualTo(new[] { (employee, 420) }));
         Assert.That(px.GetService<IEmployeeCalendarProxyService>().GetAll().Select(c => (c.EmployeeID, c.CalendarID)), Is.EqualTo(new[] { (employee, calendar) }));
     }
+
+    [Test]
+    public void TheDayTypeDetailsTabNamesTheKindOfDay()
+    {
+        var details = Open<ICalendarDayTypeDetailsViewPresenter>(typeof(CalendarDayTypeDetailsView)) as IDetailsPartPresenter;
+        details.ShowEntity(px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "Wigilia", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday, SundayAndHolidayRange = new TimeRange { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(6, 0) } }));
+        Assert.That((string)Find(((IBaseViewPresenter)details).View, "cmbCalendarDayTypes").Text, Is.EqualTo("Święto"));
+    }
 }

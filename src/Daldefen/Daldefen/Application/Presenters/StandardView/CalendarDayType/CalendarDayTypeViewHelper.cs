@@ -22,20 +22,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         public static void FillLists(IServiceProvider services, ICalendarDayTypeDataView view)
         {
             IServerProxy proxy = services.GetService<IServerProxy>();
-            view.FillCalendarDayTypes(new List<ListItem>
-            {
-                Item((int)CalendarDayType.CalendarDayTypeEnum.Work, "Pracujący"),
-                Item((int)CalendarDayType.CalendarDayTypeEnum.DayOff, "Wolny"),
-                Item((int)CalendarDayType.CalendarDayTypeEnum.NonWork, "Niepracujący"),
-                Item((int)CalendarDayType.CalendarDayTypeEnum.Holiday, "Święto"),
-            });
-            view.FillWorkTimeTypes(new List<ListItem>
-            {
-                Item((int)CalendarDayTypeWorkTimeType.Fixed, "Stały"),
-                Item((int)CalendarDayTypeWorkTimeType.Continuous, "Ciągły"),
-                Item((int)CalendarDayTypeWorkTimeType.Flexible, "Elastyczny"),
-                Item((int)CalendarDayTypeWorkTimeType.Shifts, "Zmianowy"),
-            });
+            view.FillCalendarDayTypes(CalendarDayTypes());
+            view.FillWorkTimeTypes(WorkTimeTypes());
             view.FillOvertimeCalcTypes(OvertimeCalcTypes());
             IList<OvertimeType> overtimeTypes = proxy.GetService<IOvertimeTypeProxyService>().GetAll();
             IList<RangeAttendanceType> rangeTypes = proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll();
@@ -259,6 +247,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         public static IList<ListItem> OvertimeCalcTypes()
         {
             return new List<ListItem> { Item(0, "Poza godzinami pracy"), Item(1, "Ponad dobową normę") };
+        }
+
+        /// <summary>
+        /// The kinds of day.
+        /// </summary>
+        public static IList<ListItem> CalendarDayTypes()
+        {
+            return new List<ListItem>
+            {
+                Item((int)CalendarDayType.CalendarDayTypeEnum.Work, "Pracujący"),
+                Item((int)CalendarDayType.CalendarDayTypeEnum.DayOff, "Wolny"),
+                Item((int)CalendarDayType.CalendarDayTypeEnum.NonWork, "Niepracujący"),
+                Item((int)CalendarDayType.CalendarDayTypeEnum.Holiday, "Święto"),
+            };
+        }
+
+        /// <summary>
+        /// The work-time types of a working day.
+        /// </summary>
+        public static IList<ListItem> WorkTimeTypes()
+        {
+            return new List<ListItem>
+            {
+                Item((int)CalendarDayTypeWorkTimeType.Fixed, "Stały"),
+                Item((int)CalendarDayTypeWorkTimeType.Continuous, "Ciągły"),
+                Item((int)CalendarDayTypeWorkTimeType.Flexible, "Elastyczny"),
+                Item((int)CalendarDayTypeWorkTimeType.Shifts, "Zmianowy"),
+            };
         }
 
         private static ListItem Item(int id, string name)
