@@ -70,10 +70,16 @@ public class UseCheckTests
     }
 
     [Test]
-    public void TheDayTypeDetailsTabNamesTheKindOfDay()
+    public void TheDayTypeDetailsTabNamesTheKindOfDayAndShowsTheWorkTimeOfAWorkingDayOnly()
     {
         var details = Open<ICalendarDayTypeDetailsViewPresenter>(typeof(CalendarDayTypeDetailsView)) as IDetailsPartPresenter;
-        details.ShowEntity(px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "Wigilia", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday, SundayAndHolidayRange = new TimeRange { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(6, 0) } }));
-        Assert.That((string)Find(((IBaseViewPresenter)details).View, "cmbCalendarDayTypes").Text, Is.EqualTo("Święto"));
+        dynamic view = ((IBaseViewPresenter)details).View, tabs = Field(typeof(CalendarDayTypeDetailsView), "itemTabPageGroup", view);
+        var range = new TimeRange { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(6, 0) };
+        var types = px.GetService<ICalendarDayTypeProxyService>();
+        details.ShowEntity(types.Add(new CalendarDayType { Name = "8-16", SundayAndHolidayRange = range, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } }));
+        Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Always"));
+        details.ShowEntity(types.Add(new CalendarDayType { Name = "Wigilia", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday, SundayAndHolidayRange = range }));
+        Assert.That((string)Find(view, "cmbCalendarDayTypes").Text, Is.EqualTo("Święto"));
+        Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Never"));
     }
 }

@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Views.StandardView;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Domain.Services;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class CalendarDayTypeDetailsViewPresenter : DetailsViewPresenter<ICalendarDayTypeDetailsView, CalendarDayType>, ICalendarDayTypeDetailsViewPresenter, ICalendarDayTypeDetailsViewEvents
@@ -54,6 +55,39 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
             TypedView.FillMoveFirstEntryAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
             TypedView.FillMoveLastExitAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
+            ShowPartsOf(entity);
+        }
+
+        /// <summary>
+        /// The tab area (hidden by the view until asked) shows for a working day, laid out for its
+        /// work-time type; other kinds of day have none.
+        /// </summary>
+        private void ShowPartsOf(CalendarDayType entity)
+        {
+            if (entity.Type != (byte)CalendarDayType.CalendarDayTypeEnum.Work)
+            {
+                TypedView.HideDetails();
+                return;
+            }
+
+            TypedView.ShowDetails();
+            switch ((CalendarDayTypeWorkTimeType)(entity.WorkTime?.Type ?? 0))
+            {
+                case CalendarDayTypeWorkTimeType.Continuous:
+                    TypedView.CustomizeToContinuousWorkTime();
+                    break;
+                case CalendarDayTypeWorkTimeType.Flexible:
+                    TypedView.CustomizeToFlexibleWorkTime();
+                    break;
+                case CalendarDayTypeWorkTimeType.Shifts:
+                    TypedView.CustomizeToShiftsWorkTime();
+                    break;
+                default:
+                    TypedView.CustomizeToFixedWorkTime();
+                    break;
+            }
+
+            TypedView.SetControlsAsReadOnly();
         }
 
         public void OnTestCommand()
