@@ -17,7 +17,7 @@ namespace DevExpress.XtraLayout
     /// closes up the rows of hidden items and shares out extra width and height; captions,
     /// group borders and tab headers are painted by the control itself.
     /// </summary>
-    public class LayoutControl : Control, ISupportInitialize, IStyleController
+    public class LayoutControl : ScrollableControl, ISupportInitialize, IStyleController
     {
         private LayoutControlGroup _root;
         private int _updateCount;
@@ -262,11 +262,20 @@ namespace DevExpress.XtraLayout
         private void DoLayout()
         {
             _layoutPending = false;
-            _painters.Clear();
-            _clickAreas.Clear();
             var placed = new HashSet<Control>();
-            var area = new Rectangle(Padding.Left, Padding.Top, Math.Max(0, ClientSize.Width - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical));
-            LayoutGroupContent(_root, area, true, placed);
+            var width = VisibleWidth;
+            var height = LayoutRoot(placed);
+            // Content taller than the control (items that don't shrink) scrolls, as the real control does.
+            if (AutoScroll != height > ClientSize.Height)
+            {
+                AutoScroll = height > ClientSize.Height;
+            }
+            AutoScrollMinSize = AutoScroll ? new Size(0, height) : Size.Empty;
+            if (VisibleWidth != width)
+            {
+                placed.Clear();
+                LayoutRoot(placed);
+            }
             foreach (var item in AllItems(_root).OfType<LayoutControlItem>())
             {
                 if (item.Control != null && !placed.Contains(item.Control) && item.Control.Parent == this)
@@ -274,6 +283,18 @@ namespace DevExpress.XtraLayout
                     item.Control.Visible = false;
                 }
             }
+        }
+
+        /// <summary>The client width left beside a shown scroll bar.</summary>
+        private int VisibleWidth => Math.Min(ClientSize.Width, DisplayRectangle.Width);
+
+        /// <returns>The height the content takes.</returns>
+        private int LayoutRoot(HashSet<Control> placed)
+        {
+            _painters.Clear();
+            _clickAreas.Clear();
+            var area = new Rectangle(Padding.Left, Padding.Top + AutoScrollPosition.Y, Math.Max(0, VisibleWidth - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical));
+            return LayoutGroupContent(_root, area, true, placed) + Padding.Vertical;
         }
 
         private static bool IsShown(BaseLayoutItem item, LayoutControl owner) =>
@@ -290,7 +311,7 @@ namespace DevExpress.XtraLayout
             {
                 case LayoutControlItem controlItem:
                     var c = controlItem.Control;
-                    if (c == null)
+                    if (c == null || c.MaximumSize.Height > 0)
                     {
                         return false;
                     }
@@ -375,12 +396,13 @@ namespace DevExpress.XtraLayout
             };
         }
 
-        private void LayoutGroupContent(LayoutGroup group, Rectangle area, bool isRoot, HashSet<Control> placed)
+        /// <returns>The height the group's items take.</returns>
+        private int LayoutGroupContent(LayoutGroup group, Rectangle area, bool isRoot, HashSet<Control> placed)
         {
             var items = group.Items.Cast<BaseLayoutItem>().Where(i => IsShown(i, this)).ToList();
             if (items.Count == 0)
             {
-                return;
+                return 0;
             }
             var originX = items.Min(i => i.Location.X);
             var originY = items.Min(i => i.Location.Y);
@@ -398,6 +420,7 @@ namespace DevExpress.XtraLayout
                 var bounds = new Rectangle(area.X + x1, area.Y + y1, Math.Max(0, x2 - x1), Math.Max(0, y2 - y1));
                 PlaceItem(item, bounds, captionWidth, placed);
             }
+            return mapY(designHeight);
         }
 
         private int MeasureCaption(LayoutControlItem item)
@@ -591,6 +614,12 @@ namespace DevExpress.XtraLayout
             {
                 painter(e.Graphics);
             }
+        }
+
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            base.OnScroll(se);
+            RequestLayout();
         }
 
         protected override void OnMouseClick(MouseEventArgs e)

@@ -149,8 +149,8 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        /// <summary>A table cell that holds controls prints them, not its own text.</summary>
-        private static bool HoldsControls(XRControl control) => control is XRTableCell && control.Controls.Count > 0;
+        /// <summary>A table cell that holds controls prints them, not its own text, unless its text is bound.</summary>
+        private static bool HoldsControls(XRControl control) => control is XRTableCell && control.Controls.Count > 0 && control.DataBindings["Text"] == null;
 
         private void CollectStatic(Band band, List<Tuple<List<string>, List<List<string>>>> tables)
         {

@@ -88,7 +88,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
                 return;
             var login = CurrentOperator?.Login;
             var pack = ReportsCreatorLocalization.LanguagePack();
-            var file = Path.Combine(TypedView.DestinationPath, string.Format("Raport_{0:yyyyMMdd}_{1:yyyyMMdd}.{2}", TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod, TypedView.FileReportFormat));
+            var file = Path.Combine(TypedView.DestinationPath, string.Format("Raport_{0:yyyyMMdd}_{1:yyyyMMdd}.{2}", Period().Start, Period().End, TypedView.FileReportFormat));
             List<string> files;
             var histories = TypedView.SelectedTypesOfReports.Single() == LeaveReportType ? null : Histories(employees);
             switch (TypedView.SelectedTypesOfReports.Single())
@@ -133,7 +133,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
         private List<TaWorkHistoryWrapper> Histories(IList<Employee> employees)
         {
             var proxy = Services.GetService<IServerProxy>();
-            return employees.Select(e => new TaWorkHistoryService().Calculate(proxy, e.ID, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod)).ToList();
+            var period = Period();
+            return employees.Select(e => new TaWorkHistoryService().Calculate(proxy, e.ID, period.Start, period.End)).ToList();
         }
 
         /// <summary>
@@ -143,17 +144,26 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
         private List<TaLeaveHistoryWrapper> Leaves(IList<Employee> employees)
         {
             var proxy = Services.GetService<IServerProxy>();
+            var period = Period();
             return employees.Select(e => new TaLeaveHistoryWrapper
             {
                 Employee = e,
-                AnnualLeaveHistories = EmployeeLeaveLimits.Histories(proxy, e.ID).Where(h => h.Year >= TypedView.DateStartOfPeriod.Year && h.Year <= TypedView.DateEndOfPeriod.Year).ToList(),
+                AnnualLeaveHistories = EmployeeLeaveLimits.Histories(proxy, e.ID).Where(h => h.Year >= period.Start.Year && h.Year <= period.End.Year).ToList(),
             }).ToList();
         }
 
+        /// <summary>
+        /// The chosen period: with "Miesiąc" checked the whole chosen month of the chosen year (the
+        /// selector keeps the month apart from its Od/Do dates), otherwise the Od/Do dates.
+        /// </summary>
         private EmployeeWorkHistoryDateRange Period()
         {
-            return new EmployeeWorkHistoryDateRange(TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod,
-                TypedView.TimeRangeMonth ? EmployeeWorkHistoryDateRangeType.Month : EmployeeWorkHistoryDateRangeType.Custom, TypedView.Year);
+            if (TypedView.TimeRangeMonth)
+            {
+                var first = new DateTime(TypedView.Year, TypedView.Month, 1);
+                return new EmployeeWorkHistoryDateRange(first, first.AddMonths(1).AddDays(-1), EmployeeWorkHistoryDateRangeType.Month, TypedView.Year);
+            }
+            return new EmployeeWorkHistoryDateRange(TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod, EmployeeWorkHistoryDateRangeType.Custom, TypedView.Year);
         }
     }
 }
