@@ -36,6 +36,30 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelLoggedOn = EventLogEntryLocalization.LoggedOnText;
+            TypedView.LabelEmployees = EventLogEntryLocalization.EmployeesText;
+            TypedView.LabelGroups = EventLogEntryLocalization.GroupsText;
+            TypedView.LabelTerminals = EventLogEntryLocalization.TerminalsText;
+            TypedView.LabelEventTypes = EventLogEntryLocalization.EventTypesText;
+            TypedView.LabelIsAdded = EventLogEntryLocalization.IsAddedText;
+            TypedView.LabelIsDeleted = EventLogEntryLocalization.IsDeletedText;
+            TypedView.LabelStatus = EventLogEntryLocalization.AcceptanceStatusText;
+            TypedView.LabelResultLimit = EventLogEntryLocalization.ResultLimitText;
+            TypedView.TimeRangeFormaterAllToText = EventLogEntryLocalization.AllToText;
+            TypedView.TimeRangeFormaterAnyTimeText = EventLogEntryLocalization.AnyTimeText;
+            TypedView.TimeRangeFormaterFromToLastText = EventLogEntryLocalization.FromToLastText;
+            TypedView.TimeRangeFormaterFromToText = EventLogEntryLocalization.FromToText;
+            TypedView.AnyText = EventLogEntryLocalization.AnyText;
+            TypedView.SearchText = EventLogEntryLocalization.SearchText;
+            TypedView.ButtonSelectAllText = BaseSelectorLocalization.ButtonSelectAllText;
+            TypedView.ButtonUnselectAllText = BaseSelectorLocalization.ButtonUnselectAllText;
+            TypedView.QuestionSwitchToAnyFilterTitleText = EventLogEntryLocalization.QuestionSwitchToAnyTitleText;
+            TypedView.QuestionSwitchToAnyText = EventLogEntryLocalization.QuestionSwitchToAnyText;
+        }
+
         public int AddedRowId { get; private set; }
 
         public EventLogFilter Filter { get; private set; }

@@ -1,0 +1,78 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView
+{
+    /// <summary>
+    /// Texts of the event log list, details, monitor and filter views.
+    /// </summary>
+    public static class EventLogEntryLocalization
+    {
+        public static string LoggedOnText => "Data i godzina";
+
+        public static string TerminalText => "Terminal";
+
+        public static string EventTypeCodeText => "Kod";
+
+        public static string EventTypeText => "Typ zdarzenia";
+
+        public static string IsAddedText => "Dodane";
+
+        public static string IsDeletedText => "Usunięte";
+
+        public static string AcceptanceStatusText => "Status";
+
+        public static string GroupNullText => "(brak)";
+
+        public static string NameText => "Nazwa";
+
+        public static string AcceptText => "Akceptuj";
+
+        public static string RejectText => "Odrzuć";
+
+        public static string UndeleteText => "Przywróć";
+
+        public static string EditFilterText => "Filtr";
+
+        public static string DateRangeText => "Zakres dat";
+
+        public static string SelectDateRangeText => "Wybierz zakres dat...";
+
+        public static string OkText => "OK";
+
+        public static string CancelText => "Anuluj";
+
+        public static string ClearText => "Wyczyść";
+
+        public static string UpdatedDateText => "Data zmiany";
+
+        public static string UpdatedByText => "Zmienił";
+
+        public static string PhotoText => "Zdjęcie";
+
+        public static string GroupGeneralText => "Ogólne";
+
+        public static string EmployeesText => "Pracownicy";
+
+        public static string GroupsText => "Grupy";
+
+        public static string TerminalsText => "Terminale";
+
+        public static string EventTypesText => "Typy zdarzeń";
+
+        public static string ResultLimitText => "Limit wyników";
+
+        public static string FromToText => "Od {0} do {1}";
+
+        public static string FromToLastText => "Od {0} do ostatniego zdarzenia";
+
+        public static string AllToText => "Wszystkie zdarzenia do {0}";
+
+        public static string AnyTimeText => "Dowolny czas";
+
+        public static string AnyText => "(dowolne)";
+
+        public static string SearchText => "Szukaj";
+
+        public static string QuestionSwitchToAnyTitleText => "Filtr zdarzeń";
+
+        public static string QuestionSwitchToAnyText => "Zaznaczono wszystkie pozycje. Przełączyć na \"dowolne\"?";
+    }
+}
