@@ -460,7 +460,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 			// 
 			// gridColumnName
 			// 
-			this.gridColumnName.Caption = "Name";
+			this.gridColumnName.Caption = "Nazwa";
 			this.gridColumnName.FieldName = "Name";
 			this.gridColumnName.Name = "gridColumnName";
 			this.gridColumnName.OptionsColumn.AllowEdit = false;

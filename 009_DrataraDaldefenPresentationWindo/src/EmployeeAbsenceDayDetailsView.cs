@@ -2337,7 +2337,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // layoutControlGroup2
             // 
-            this.layoutControlGroup2.CustomizationFormText = "Details:";
+            this.layoutControlGroup2.CustomizationFormText = "Szczegóły:";
             this.layoutControlGroup2.ExpandButtonLocation = DevExpress.Utils.GroupElementLocation.AfterText;
             this.layoutControlGroup2.ExpandButtonVisible = true;
             this.layoutControlGroup2.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
@@ -2346,7 +2346,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.layoutControlGroup2.Name = "layoutControlGroup2";
             this.layoutControlGroup2.Padding = new DevExpress.XtraLayout.Utils.Padding(1, 1, 1, 1);
             this.layoutControlGroup2.Size = new System.Drawing.Size(1022, 366);
-            this.layoutControlGroup2.Text = "Details:";
+            this.layoutControlGroup2.Text = "Szczegóły:";
             // 
             // layoutControlItem4
             // 

@@ -47,7 +47,8 @@ namespace DevExpress.XtraEditors
             }
             control.OwnerEdit = this;
             control.Visible = true;
-            var size = control.Size;
+            var min = Properties.PopupFormMinSize;
+            var size = control.Size = new Size(System.Math.Max(control.Width, min.Width), System.Math.Max(control.Height, min.Height));
             _dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = Properties.CloseOnOuterMouseClick };
             _dropDown.Items.Add(new ToolStripControlHost(control) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size });
             _dropDown.Closed += (s, e) =>

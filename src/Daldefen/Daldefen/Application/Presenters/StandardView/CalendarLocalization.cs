@@ -20,5 +20,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public static string IsContinuousCalendarText => "Kalendarz ciągły";
 
         public static string GroupGeneralText => "Ogólne";
+
+        public static string GroupCalendarDayTypesText => "Typy dni";
     }
 }

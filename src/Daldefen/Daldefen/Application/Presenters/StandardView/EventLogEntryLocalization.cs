@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     /// <summary>
@@ -5,6 +7,57 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     /// </summary>
     public static class EventLogEntryLocalization
     {
+        /// <summary>
+        /// Gives an event log list its column, toolbar and date range texts (the event log screen
+        /// and the employee's work history).
+        /// </summary>
+        public static void LocalizeList(IEventLogEntryListView view)
+        {
+            view.GridColumnLoggedOnCaption = LoggedOnText;
+            view.GridColumnEmployeeLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            view.GridColumnEmployeeFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            view.GridColumnEmployeeTAIdCaption = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            view.GridColumnEmployeeGroupCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
+            view.GridColumnTerminalCaption = TerminalText;
+            view.GridColumnEventTypeCodeCaption = EventTypeCodeText;
+            view.GridColumnEventTypeNameCaption = EventTypeText;
+            view.GridColumnIsAddedCaption = IsAddedText;
+            view.GridColumnIsDeletedCaption = IsDeletedText;
+            view.GridColumnEmployeeGroupNullText = GroupNullText;
+            view.GridColumnGroupRepositoryColumnNameCaption = NameText;
+            view.ItemUndelEventCaption = UndeleteText;
+            view.GridColumnAcceptanceStatusCaption = AcceptanceStatusText;
+            view.ButtonAcceptText = AcceptText;
+            view.ButtonRejectText = RejectText;
+            view.ItemEditEventLogFilterCaption = EditFilterText;
+            view.ButtonDateRangeText = DateRangeText;
+            view.ToolbarButtonSelectDateRangeText = SelectDateRangeText;
+            view.DateRangeSelectTitle = DateRangeText;
+            view.DateRangeSelectButtonOkText = OkText;
+            view.DateRangeSelectButtonCancelText = CancelText;
+        }
+
+        /// <summary>
+        /// Gives an event log entry's details their labels (the event log screen and the
+        /// employee's work history).
+        /// </summary>
+        public static void LocalizeDetails(IEventLogEntryDetailsView view)
+        {
+            view.LabelDaldefenID = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            view.LabelFirstName = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            view.LabelLastName = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            view.LabelGroup = EmployeeListViewLocalization.GridColumnGroupCaption;
+            view.LabelLoggedOn = LoggedOnText;
+            view.LabelEventType = EventTypeText;
+            view.LabelTerminal = TerminalText;
+            view.LabelAdded = IsAddedText;
+            view.LabelDeleted = IsDeletedText;
+            view.LabelPhoto = PhotoText;
+            view.GroupGeneralText = GroupGeneralText;
+            view.LabelUpdatedDate = UpdatedDateText;
+            view.LabelUpdatedBy = UpdatedByText;
+        }
+
         public static string LoggedOnText => "Data i godzina";
 
         public static string TerminalText => "Terminal";

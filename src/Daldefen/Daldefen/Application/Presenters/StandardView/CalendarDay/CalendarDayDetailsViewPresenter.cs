@@ -33,6 +33,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDay
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GroupCalendarDayTypesText = CalendarLocalization.GroupCalendarDayTypesText;
+        }
+
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         protected override Calendar GetEntityById(int id)

@@ -120,6 +120,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             TypedView.LabelControlTotalAttendancesCaption = EmployeeWorkHistoryLocalization.ControlTotalAttendancesText;
             TypedView.WorkPeriodTotalSumsColumnCaption = EmployeeWorkHistoryLocalization.TotalSumsColumnText;
             TypedView.WorkPeriodTotalSumsColumnValue = EmployeeWorkHistoryLocalization.TotalSumsValueText;
+            // The events tab's list and details have no presenter of their own: their texts are set
+            // here, and the list builds its columns again with them.
+            TypedView.EventLogEntryListView.BeginLocalization();
+            EventLogEntryLocalization.LocalizeList(TypedView.EventLogEntryListView);
+            TypedView.EventLogEntryListView.EndLocalization();
+            EventLogEntryLocalization.LocalizeDetails(TypedView.EventLogEntryDetailsView);
         }
 
         /// <summary>The range shown: the one chosen in the view, the current month until one is chosen.</summary>
