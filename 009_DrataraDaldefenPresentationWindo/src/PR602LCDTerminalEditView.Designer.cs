@@ -1017,7 +1017,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.layoutControlGroupTabMainTerminal.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroupTabMainTerminal.Name = "layoutControlGroupTabMainTerminal";
             this.layoutControlGroupTabMainTerminal.Size = new System.Drawing.Size(678, 563);
-            this.layoutControlGroupTabMainTerminal.Text = "Main terminal:";
+            this.layoutControlGroupTabMainTerminal.Text = "Terminal główny:";
             //
             // groupGeneral
             //
@@ -1732,7 +1732,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.layoutControlGroupTabAdditionalTerminal.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroupTabAdditionalTerminal.Name = "layoutControlGroupTabAdditionalTerminal";
             this.layoutControlGroupTabAdditionalTerminal.Size = new System.Drawing.Size(678, 563);
-            this.layoutControlGroupTabAdditionalTerminal.Text = "Additional terminal";
+            this.layoutControlGroupTabAdditionalTerminal.Text = "Terminal dodatkowy:";
             //
             // groupGeneralAdditional
             //
@@ -1798,7 +1798,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.itemNameAdditional.Name = "itemNameAdditional";
             this.itemNameAdditional.Size = new System.Drawing.Size(403, 24);
             this.itemNameAdditional.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.itemNameAdditional.Text = "Additional terminal name:";
+            this.itemNameAdditional.Text = "Nazwa terminala dodatkowego:";
             this.itemNameAdditional.TextSize = new System.Drawing.Size(121, 13);
             //
             // emptySpaceItem9

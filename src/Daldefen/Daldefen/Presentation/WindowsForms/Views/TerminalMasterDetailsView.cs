@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public TerminalMasterDetailsView()
         {
-            terminalListView = new TerminalListView { Name = "terminalListView" };
+            terminalListView = new TerminalListView { Name = "terminalListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.Terminal.TerminalViewLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.Terminal.TerminalViewLocalization.DescriptionText };
             terminalDetailsView = new TerminalDetailsView { Name = "terminalDetailsView" };
             SetList(terminalListView, "Terminale");
             AddTab(terminalDetailsView, "Szczegóły", "Szczegóły");

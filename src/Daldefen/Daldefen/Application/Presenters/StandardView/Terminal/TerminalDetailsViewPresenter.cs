@@ -29,6 +29,37 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = TerminalViewLocalization.NameText;
+            TypedView.LabelDescription = TerminalViewLocalization.DescriptionText;
+            TypedView.LabelIsActive = TerminalViewLocalization.IsActiveText;
+            TypedView.LabelTaid = TerminalViewLocalization.TaidText;
+            TypedView.GroupGeneralText = TerminalViewLocalization.GroupGeneralText;
+            TypedView.LabelCommunicationType = TerminalViewLocalization.CommunicationTypeLabel;
+            TypedView.LabelCommunicationAddressIP = TerminalViewLocalization.AddressIPLabel;
+            TypedView.LabelCommunicationAddressIPPort = TerminalViewLocalization.PortLabel;
+            TypedView.LabelCommunicationPassword = TerminalViewLocalization.PasswordLabel;
+            TypedView.LabelCommunicationComPort = TerminalViewLocalization.ComPortLabel;
+            TypedView.LabelItemAddTerminal = TerminalViewLocalization.IsAdditionalText;
+            TypedView.LabelDefaultDALDEFENMode = TerminalViewLocalization.DefaultModeText;
+            TypedView.LabelTabGroupAdditionalDALDEFENModesText = TerminalViewLocalization.AdditionalModesText;
+            TypedView.LabelTimeToEntryText = TerminalViewLocalization.TimeToEntryText;
+            TypedView.LabelTimeToCloseText = TerminalViewLocalization.TimeToCloseText;
+            TypedView.GridColumnfnKeyText = TerminalViewLocalization.FunctionKeyText;
+            TypedView.GridColumnFunctionTypeText = TerminalViewLocalization.FunctionTypeText;
+            TypedView.GridColumnDaldefenTypeText = TerminalViewLocalization.DaldefenModeText;
+            TypedView.LabelItemFotoRegistryText = TerminalViewLocalization.FotoRegistryText;
+            TypedView.LabelItemEyeRecognizeText = TerminalViewLocalization.EyeRecognizeText;
+            TypedView.LabelControlGroupAdditionalConfiguration = TerminalViewLocalization.AdditionalConfigurationText;
+            TypedView.LabelControlGroupConfigurationInfo = TerminalViewLocalization.ConfigurationText;
+            TypedView.LabelControlGroupCommunicationInfo = TerminalViewLocalization.CommunicationText;
+            TypedView.LabeltControlGroupAccessControlText = TerminalViewLocalization.AccessControlText;
+            TypedView.LabelControlGroupImputLinesText = TerminalViewLocalization.InputLinesText;
+            TypedView.LabelGroupOutputLinesText = TerminalViewLocalization.OutputLinesText;
+        }
+
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
         protected override Terminal GetEntityById(int id)

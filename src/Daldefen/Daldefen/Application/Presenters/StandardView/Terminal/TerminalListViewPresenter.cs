@@ -32,6 +32,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnCodeCaption = TerminalViewLocalization.CodeText;
+            TypedView.GridColumnIsActiveCaption = TerminalViewLocalization.IsActiveText;
+            TypedView.GridColumnTeminalIDCaption = TerminalViewLocalization.TaidText;
+            TypedView.GridColumnTeminalType = TerminalViewLocalization.TerminalTypeText;
+            TypedView.GridColumnCommunicationType = TerminalViewLocalization.CommunicationTypeText;
+            TypedView.GridColumnCommunicationIPAddress = TerminalViewLocalization.AddressIPText;
+            TypedView.GridColumnCommunicationSerialPortNumber = TerminalViewLocalization.ComPortText;
+            TypedView.GridColumnIsAdditional = TerminalViewLocalization.IsAdditionalText;
+            TypedView.GridColumnGroupNullText = TerminalViewLocalization.NullText;
+            TypedView.LabelSendConfigurationToTerminalPopupMenuItem = TerminalViewLocalization.SendConfigurationText;
+            TypedView.CaptionCommunicationSendConfigurationToAllTerminalsToolboxButton = TerminalViewLocalization.SendConfigurationText;
+            TypedView.LabelReadEventsFromAllTerminalsToolboxMenuItem = TerminalViewLocalization.ReadEventsFromAllText;
+            TypedView.LabelReadEventsFromTerminalPopupMenuItem = TerminalViewLocalization.ReadEventsText;
+            TypedView.LabelRecoverEventsFromSelectedTerminalPopupMenuItem = TerminalViewLocalization.RecoverEventsText;
+        }
+
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
         protected override IList<Terminal> GetEntities()

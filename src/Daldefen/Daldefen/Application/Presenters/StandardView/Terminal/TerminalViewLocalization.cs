@@ -1,0 +1,92 @@
+namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
+{
+    /// <summary>
+    /// Texts of the terminal list and details: columns, menu items, labels and groups.
+    /// </summary>
+    public static class TerminalViewLocalization
+    {
+        public static string NameText => "Nazwa";
+
+        public static string DescriptionText => "Opis";
+
+        public static string CodeText => "Kod";
+
+        public static string IsActiveText => "Aktywny";
+
+        public static string TaidText => "Numer terminala";
+
+        public static string TerminalTypeText => "Typ terminala";
+
+        public static string CommunicationTypeText => "Typ komunikacji";
+
+        public static string AddressIPText => "Adres IP";
+
+        public static string ComPortText => "Port COM";
+
+        public static string IsAdditionalText => "Dodatkowy";
+
+        public static string CommunicationTypeLabel => "Typ komunikacji:";
+
+        public static string AddressIPLabel => "Adres IP:";
+
+        public static string PortLabel => "Port:";
+
+        public static string PasswordLabel => "Hasło:";
+
+        public static string ComPortLabel => "Port COM:";
+
+        public static string DaldefenModeLabel => "Tryb DALDEFEN:";
+
+        public static string ConnectionTestText => "Test połączenia";
+
+        public static string FindTerminalsText => "Znajdź terminale";
+
+        public static string WinterSummerTimeText => "Czas letni/zimowy";
+
+        public static string MainTerminalText => "Terminal główny:";
+
+        public static string AdditionalTerminalText => "Terminal dodatkowy:";
+
+        public static string NullText => "(brak)";
+
+        public static string SendConfigurationText => "Wyślij konfigurację";
+
+        public static string ReadEventsFromAllText => "Odczytaj zdarzenia ze wszystkich terminali";
+
+        public static string ReadEventsText => "Odczytaj zdarzenia";
+
+        public static string RecoverEventsText => "Odzyskaj usunięte zdarzenia";
+
+        public static string GroupGeneralText => "Ogólne";
+
+        public static string DefaultModeText => "Domyślny tryb DALDEFEN:";
+
+        public static string AdditionalModesText => "Dodatkowe tryby DALDEFEN:";
+
+        public static string TimeToEntryText => "Czas na wejście:";
+
+        public static string TimeToCloseText => "Czas na zamknięcie:";
+
+        public static string FunctionKeyText => "Klawisz";
+
+        public static string FunctionTypeText => "Typ funkcji";
+
+        public static string DaldefenModeText => "Tryb DALDEFEN";
+
+        public static string FotoRegistryText => "Rejestracja zdjęć";
+
+        public static string EyeRecognizeText => "Rozpoznawanie tęczówki";
+
+        public static string AdditionalConfigurationText => "Dodatkowa konfiguracja:";
+
+        public static string ConfigurationText => "Konfiguracja:";
+
+        public static string CommunicationText => "Komunikacja:";
+
+        public static string AccessControlText => "Kontrola dostępu:";
+
+        public static string InputLinesText => "Linie IN:";
+
+        public static string OutputLinesText => "Linie OUT:";
+    }
+}
