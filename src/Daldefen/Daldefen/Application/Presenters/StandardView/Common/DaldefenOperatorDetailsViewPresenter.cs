@@ -33,6 +33,31 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.ButtonChangePasswordText = OperatorLocalization.ChangePasswordText;
+            TypedView.LabelName = OperatorLocalization.NameText;
+            TypedView.LabelLogin = OperatorLocalization.LoginText;
+            TypedView.LabelDomainName = OperatorLocalization.DomainNameText;
+            TypedView.LabelDomainSsl = OperatorLocalization.DomainSslText;
+            TypedView.LabelBlocked = OperatorLocalization.BlockedText;
+            TypedView.LabelEmail = OperatorLocalization.EmailText;
+            TypedView.LabelPhone = OperatorLocalization.PhoneText;
+            TypedView.LabelScope = OperatorLocalization.ScopeText;
+            TypedView.LabelScopeIdentity = OperatorLocalization.ScopeIdentityText;
+            TypedView.LabelDescriptionText = OperatorLocalization.DescriptionText;
+            TypedView.GroupDetailsText = OperatorLocalization.GroupDetailsText;
+            TypedView.GroupLoginText = OperatorLocalization.GroupLoginText;
+            TypedView.GroupAuthenticationSettingsText = OperatorLocalization.GroupAuthenticationSettingsText;
+            TypedView.GroupScopeSettingsText = OperatorLocalization.GroupScopeSettingsText;
+            TypedView.RadioOptionActiveDirectoryAuthenticationText = OperatorLocalization.ActiveDirectoryAuthenticationText;
+            TypedView.RadioOptionRacsAuthenticationText = OperatorLocalization.RacsAuthenticationText;
+            TypedView.LabelEmployee = OperatorLocalization.EmployeeText;
+            TypedView.LabelEmailNotifications = OperatorLocalization.EmailNotificationsText;
+            TypedView.GroupSettingsText = OperatorLocalization.GroupSettingsText;
+        }
+
         private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 
         protected override Operator GetEntityById(int id)

@@ -29,6 +29,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            if (TypedView is IOperatorMasterDetailsViewLocalizableElements texts)
+            {
+                texts.ListGroupHeaderText = OperatorLocalization.ListGroupHeaderText;
+                texts.DetailsGroupHeaderText = OperatorLocalization.DetailsGroupHeaderText;
+                texts.TabDetailsText = OperatorLocalization.TabDetailsText;
+                texts.TabRolesText = OperatorLocalization.TabRolesText;
+            }
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IDaldefenOperatorListViewPresenter>();

@@ -13,7 +13,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public static string IsActiveText => "Aktywny";
 
-        public static string TaidText => "Numer terminala";
+        public static string TaidText => "Identyfikator";
 
         public static string TerminalTypeText => "Typ terminala";
 
@@ -41,7 +41,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public static string FindTerminalsText => "Znajdź terminale";
 
-        public static string WinterSummerTimeText => "Czas letni/zimowy";
+        public static string WinterSummerTimeText => "Zmiana czasu zimowego i letniego";
 
         public static string MainTerminalText => "Terminal główny:";
 
@@ -59,7 +59,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         public static string GroupGeneralText => "Ogólne";
 
-        public static string DefaultModeText => "Domyślny tryb DALDEFEN:";
+        public static string DefaultModeText => "Tryb domyślny:";
 
         public static string AdditionalModesText => "Dodatkowe tryby DALDEFEN:";
 
