@@ -29,6 +29,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelTimestamp = OperatorActivityLogLocalization.TimestampLabel;
+            TypedView.LabelOperator = OperatorActivityLogLocalization.OperatorLabel;
+            TypedView.LabelHostname = OperatorActivityLogLocalization.HostnameLabel;
+            TypedView.LabelCommandCode = OperatorActivityLogLocalization.CommandLabel;
+            TypedView.LabelObjectType = OperatorActivityLogLocalization.ObjectTypeLabel;
+            TypedView.LabelObjectID = OperatorActivityLogLocalization.ObjectIdentityLabel;
+            TypedView.LabelObjectDescription = OperatorActivityLogLocalization.ObjectDescriptionLabel;
+            TypedView.LabelDetails = OperatorActivityLogLocalization.DetailsLabel;
+        }
+
         private IOperatorActivityLogProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>();
 
         protected override OperatorActivityLog GetEntityById(int id)

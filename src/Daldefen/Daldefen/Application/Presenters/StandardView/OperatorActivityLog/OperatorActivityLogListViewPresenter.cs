@@ -29,6 +29,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnTimestamp = OperatorActivityLogLocalization.TimestampText;
+            TypedView.GridColumnOperatorCaption = OperatorActivityLogLocalization.OperatorText;
+            TypedView.GridColumnHostnameCaption = OperatorActivityLogLocalization.HostnameText;
+            TypedView.GridColumnCommandCaption = OperatorActivityLogLocalization.CommandText;
+            TypedView.GridColumnObjectTypeCaption = OperatorActivityLogLocalization.ObjectTypeText;
+            TypedView.GridColumnObjectIdentityCaption = OperatorActivityLogLocalization.ObjectIdentityText;
+            TypedView.GridColumnObjectDescriptionCaption = OperatorActivityLogLocalization.ObjectDescriptionText;
+            TypedView.GridColumnDetailsCaption = OperatorActivityLogLocalization.DetailsText;
+            TypedView.GridColumnOperatorRepositoryColumnNameCaption = OperatorActivityLogLocalization.NameText;
+        }
+
         private IOperatorActivityLogProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorActivityLogProxyService>();
 
         protected override IList<OperatorActivityLog> GetEntities()

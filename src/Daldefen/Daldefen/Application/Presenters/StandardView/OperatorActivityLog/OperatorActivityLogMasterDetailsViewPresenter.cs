@@ -28,6 +28,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = OperatorActivityLogLocalization.CaptionText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IOperatorActivityLogListViewPresenter>();
