@@ -467,7 +467,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 this.lbllVersion.Name = "lbllVersion";
                 this.lbllVersion.Size = new System.Drawing.Size(1367, 20);
                 this.lbllVersion.TabIndex = 4;
-                this.lbllVersion.Text = "Version 3.0.0.0";
+                this.lbllVersion.Text = "Wersja 3.0.0.0";
                 this.lbllVersion.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 // 
                 // panel1

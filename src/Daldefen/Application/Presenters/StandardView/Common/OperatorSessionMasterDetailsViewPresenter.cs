@@ -27,6 +27,12 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = OperatorCommonElementsLocalization.OperatorSessionsCaption;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IOperatorSessionListViewPresenter>() as IListPartPresenter;

@@ -28,6 +28,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = StartPageLocalization.CaptionText;
+            TypedView.LabelProductDescription = StartPageLocalization.ProductDescriptionText;
+            TypedView.GroupCommonTasksText = StartPageLocalization.CommonTasksText;
+            TypedView.LabelImportAndExport = StartPageLocalization.ImportAndExportText;
+            TypedView.LabelSystemDiagnostic = StartPageLocalization.SystemDiagnosticText;
+            TypedView.LabelRaportWizard = StartPageLocalization.ReportWizardText;
+            TypedView.LabelFindUser = StartPageLocalization.FindUserText;
+            TypedView.GroupConnectWithServerText = StartPageLocalization.ConnectWithServerText;
+            TypedView.LabelAddNewConnection = StartPageLocalization.AddNewConnectionText;
+            TypedView.GroupHelpText = StartPageLocalization.HelpText;
+            TypedView.LabelDescriptionOfFunctions = StartPageLocalization.DescriptionOfFunctionsText;
+            TypedView.LabelFAQ = StartPageLocalization.FaqText;
+            TypedView.LabelTroubleshooting = StartPageLocalization.TroubleshootingText;
+        }
+
         private IViewPresenterManager PresenterManager => Services.GetService<IViewPresenterManager>();
 
         private void Show<T>() where T : class
