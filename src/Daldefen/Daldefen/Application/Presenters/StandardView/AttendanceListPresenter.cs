@@ -23,6 +23,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonAttendanceListText;
+        }
+
         protected override string NoRowsText => "Brak wejść i wyjść w wybranym okresie.";
 
         /// <summary>Each employee's days with events in the range: first entry and last exit.</summary>

@@ -32,6 +32,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.MenuItemAttendanceMonitorTest;
+        }
+
         public override void FillView()
         {
             TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID).ToList());

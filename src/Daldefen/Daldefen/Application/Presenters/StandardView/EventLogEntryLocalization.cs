@@ -58,6 +58,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             view.LabelUpdatedBy = UpdatedByText;
         }
 
+        public static string MonitorCaptionText => "Monitor zdarzeń";
+
         public static string LoggedOnText => "Data i godzina";
 
         public static string TerminalText => "Terminal";

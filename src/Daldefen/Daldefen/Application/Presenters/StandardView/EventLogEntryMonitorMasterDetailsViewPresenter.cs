@@ -27,6 +27,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = EventLogEntryLocalization.MonitorCaptionText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IEventLogEntryMonitorListViewPresenter>();

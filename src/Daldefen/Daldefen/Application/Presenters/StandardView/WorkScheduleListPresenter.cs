@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonWorkScheduleText;
+        }
+
         private IServerProxy Proxy => Services.GetService<IServerProxy>();
 
         public override void FillView()

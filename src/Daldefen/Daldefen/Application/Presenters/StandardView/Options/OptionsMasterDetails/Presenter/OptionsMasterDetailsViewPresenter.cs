@@ -34,6 +34,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.OptionsMa
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonOptionsText;
+        }
+
         protected override void SetView(IBaseView view)
         {
             base.SetView(view);
