@@ -446,7 +446,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // bAbout
             // 
-            this.bAbout.Caption = "&About";
+            this.bAbout.Caption = "O programie";
             this.bAbout.Id = 12;
             this.bAbout.ImageOptions.Image = global::Dratara.Daldefen.Presentation.WindowsForms.Properties.Resources.info_24x24;
             this.bAbout.Name = "bAbout";
@@ -569,7 +569,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // bShowNavigationView
             // 
-            this.bShowNavigationView.Caption = "Navigation View";
+            this.bShowNavigationView.Caption = "Nawigacja";
             this.bShowNavigationView.Id = 63;
             this.bShowNavigationView.ImageOptions.Image = global::Dratara.Daldefen.Presentation.WindowsForms.Properties.Resources.navigation_tree_16x16;
             this.bShowNavigationView.Name = "bShowNavigationView";
@@ -580,7 +580,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // bShowStartPageView
             // 
-            this.bShowStartPageView.Caption = "Start Page";
+            this.bShowStartPageView.Caption = "Strona startowa";
             this.bShowStartPageView.Id = 64;
             this.bShowStartPageView.ImageOptions.Image = global::Dratara.Daldefen.Presentation.WindowsForms.Properties.Resources.Home_16x16;
             this.bShowStartPageView.Name = "bShowStartPageView";
