@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EventLogEntryLocalization.LocalizeList(TypedView);
+        }
+
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
 
         private EmployeeWorkHistoryDateRange _dateRange;
