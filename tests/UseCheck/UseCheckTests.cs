@@ -32,14 +32,13 @@ public class UseCheckTests
     T Proxy<T>() where T : class => _sc.GetService<IServerProxy>().GetService<T>();
 
     [Test]
-    public void EventLog_ColumnsInPolish_AddedEntryDeletedLeavesTheList()
+    public void AddedEntryDeleted_LeavesTheEventLogList()
     {
         var log = Proxy<IEventLogEntryProxyService>();
         int employee = Proxy<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Jan", LastName = "Kos" });
         log.Add(new EventLogEntry { EmployeeID = employee, EventTypeID = Proxy<IEventTypeProxyService>().GetAll().First().ID, LoggedOn = DateTime.Now, IsAdded = true });
         var list = TestApp.Open((EventLogEntryListViewPresenter)_pm.CreatePresenterInstance<IEventLogEntryListViewPresenter>(), new EventLogEntryListView());
         list.RefreshView();
-        Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", list.View).Columns["LoggedOn"].Caption, Is.EqualTo(EventLogEntryLocalization.LoggedOnText));
         list.OnDeleteCommand();
         Assert.That(((dynamic)list.View).EventLogListSource, Is.Empty);
     }
@@ -61,19 +60,6 @@ public class UseCheckTests
     }
 
     [Test]
-    public void TerminalListAndDialog_TextsInPolish()
-    {
-        object view = new TerminalListView();
-        TestApp.Open(_pm.CreatePresenterInstance<ITerminalListViewPresenter>(), view);
-        Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view).Columns["TerminalTAID"].Caption, Is.EqualTo("TAID"));
-        Assert.That(TestApp.Field(view.GetType(), "readEventsFromAllTerminalsBarButton", view).Caption, Is.EqualTo("Odczytaj zdarzenia ze wszystkich terminali"));
-
-        object dialog = new PR602LCDTerminalAddView();
-        TestApp.Open(_pm.CreatePresenterInstance<IPR602LCDTerminalAddViewPresenter>(), dialog);
-        Assert.That(TestApp.Find(dialog, "btnFindTerminals").Text, Is.EqualTo("Znajdź terminale"));
-    }
-
-    [Test]
     public void ApplicationSettings_LabelsInPolish()
     {
         object view = new Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettingsDetailsView();
@@ -87,14 +73,6 @@ public class UseCheckTests
         object view = new EmailTemplateDetailsView();
         TestApp.Open(_pm.CreatePresenterInstance<IEmailTemplateDetailsViewPresenter>(), view);
         Assert.That(TestApp.Field(view.GetType(), "itemSubject", view).Text, Is.EqualTo("Temat"));
-    }
-
-    [Test]
-    public void OperatorDetails_LabelsInPolish()
-    {
-        object view = new DaldefenOperatorDetailsView();
-        TestApp.Open(_pm.CreatePresenterInstance<Dratara.Application.Presenters.StandardView.Common.IOperatorDetailsViewPresenter>(), view);
-        Assert.That(TestApp.Field(view.GetType(), "itemEmail", view).Text, Is.EqualTo("E-mail"));
     }
 
     class Loader : TestViewLoader

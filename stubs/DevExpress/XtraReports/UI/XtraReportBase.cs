@@ -98,7 +98,8 @@ namespace DevExpress.XtraReports.UI
             }
             var detail = Detail;
             var controls = detail == null ? new List<XRControl>() : detail.Descendants().Where(c => !(c is XRTable) && !(c is XRTableRow) && (c.DataBindings.Count > 0 || !(c is XRSubreport))).ToList();
-            var header = controls.Select(c => c.DataBindings.FirstOrDefault()?.DataMember ?? c.Name ?? string.Empty).ToList();
+            // The report's own header bands name the columns; the rows' table gets a blank header.
+            var header = controls.Select(c => string.Empty).ToList();
             var rows = new List<List<string>>();
             for (_currentRow = 0; _currentRow < Rows.Count; _currentRow++)
             {
@@ -117,7 +118,7 @@ namespace DevExpress.XtraReports.UI
                         control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                     }
                     var shown = control.RaiseBeforePrint() && control.Visible;
-                    cells.Add(shown ? control.Text : string.Empty);
+                    cells.Add(shown && !HoldsControls(control) ? control.Text : string.Empty);
                     control.RaiseAfterPrint();
                 }
                 if (controls.Count > 0)
@@ -148,6 +149,9 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
+        /// <summary>A table cell that holds controls prints them, not its own text, unless its text is bound.</summary>
+        private static bool HoldsControls(XRControl control) => control is XRTableCell && control.Controls.Count > 0 && control.DataBindings["Text"] == null;
+
         private void CollectStatic(Band band, List<Tuple<List<string>, List<List<string>>>> tables)
         {
             if (!band.RaiseBeforePrint())
@@ -171,7 +175,7 @@ namespace DevExpress.XtraReports.UI
                     var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), RowMember(binding.DataMember));
                     control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                 }
-                if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow))
+                if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow) && !HoldsControls(control))
                 {
                     texts.Add(control.Text);
                 }

@@ -156,7 +156,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEventLogEntryMonitorMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Monitor zdarzeń", viewPresenter);
+                viewCaption = GetViewCaption("EventLogEntryMonitor", viewPresenter);
                 viewIdentifier = GetViewIdentifier("EventLogEntryMonitor", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("EventLogEntryMonitorMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.event_log_shortcut_16x16) as EventLogEntryMonitorMasterDetailsView;
 
@@ -180,7 +180,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOperatorActivityLogMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Dziennik działań operatorów", viewPresenter);
+                viewCaption = GetViewCaption("OperatorActivityLog", viewPresenter);
                 viewIdentifier = GetViewIdentifier("OperatorActivityLog", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("OperatorActivityLogMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.operator_16x16) as OperatorActivityLogMasterDetailsView;
 
@@ -188,7 +188,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOperatorSessionMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Sesje operatorów", viewPresenter);
+                viewCaption = GetViewCaption("OperatorSession", viewPresenter);
                 viewIdentifier = GetViewIdentifier("OperatorSession", viewPresenter);
                 viewPresenter.View =
                     _viewFactory.Make(
@@ -260,7 +260,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof (Application.Views.StandardView.Options.OptionsMasterDetails.IOptionsMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Opcje", viewPresenter);
+                viewCaption = GetViewCaption("Options", viewPresenter);
                 viewIdentifier = GetViewIdentifier("Options", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("OptionsMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.V337_16x16) as Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.OptionsMasterDetailsView;
 
@@ -268,7 +268,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IReportCenterIndividualReportView))
             {
-                viewCaption = GetViewCaption("ReportCenterIndividualReport", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonIndividualReports, viewPresenter);
                 viewIdentifier = GetViewIdentifier("ReportCenterIndividualReport", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("ReportCenterIndividualReportView", viewCaption, viewIdentifier, Properties.Resources.daldefen_reports_individual_16x16) as ReportCenterIndividualReportView;
 
@@ -276,7 +276,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IAnnualWorkCardView))
             {
-                viewCaption = GetViewCaption("AnnualWorkCard", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonAnnualWorkCard, viewPresenter);
                 viewIdentifier = GetViewIdentifier("AnnualWorkCard", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("AnnualWorkCardView", viewCaption, viewIdentifier, Properties.Resources.daldefen_reports_individual_16x16) as AnnualWorkCardView;
 
@@ -284,7 +284,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IReportCenterGroupReportView))
             {
-                viewCaption = GetViewCaption("ReportCenterGroupReport", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonGroupReports, viewPresenter);
                 viewIdentifier = GetViewIdentifier("ReportCenterGroupReport", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("ReportCenterGroupReportView", viewCaption, viewIdentifier, Properties.Resources.daldefen_reports_group_16x16) as ReportCenterGroupReportView;
 
@@ -292,7 +292,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IReportsCreatorView))
             {
-                viewCaption = GetViewCaption("ReportsCreator", viewPresenter);
+                viewCaption = GetViewCaption(Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonReportGenerator, viewPresenter);
                 viewIdentifier = GetViewIdentifier("ReportsCreator", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("ReportsCreatorView", viewCaption, viewIdentifier, Properties.Resources.daldefen_report_generator_16x16) as ReportsCreatorView;
 
@@ -364,7 +364,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IEmailTemplateMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Szablony e-mail", viewPresenter);
+                viewCaption = GetViewCaption("EmailTemplate", viewPresenter);
                 viewIdentifier = GetViewIdentifier("EmailTemplate", viewPresenter);
                 viewPresenter.View = _viewFactory.Make(
                     "EmailTemplateMasterDetailsView",
@@ -412,7 +412,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ICommunicationServerMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Serwery komunikacji", viewPresenter);
+                viewCaption = GetViewCaption("CommunicationServer", viewPresenter);
                 viewIdentifier = GetViewIdentifier("CommunicationServer", viewPresenter);
                 // This view is used as built by the factory, without a cast to a concrete type.
                 var view = _viewFactory.Make(

@@ -30,24 +30,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The columns, buttons and labels take their texts before the view loads.
-        /// </summary>
         public override void LocalizeView()
         {
             base.LocalizeView();
             TypedView.GridColumnLoggedOnCaption = EventLogEntryLocalization.LoggedOnText;
-            TypedView.GridColumnEmployeeFirstNameCaption = EventLogEntryLocalization.FirstNameText;
-            TypedView.GridColumnEmployeeLastNameCaption = EventLogEntryLocalization.LastNameText;
-            TypedView.GridColumnEmployeeTAIdCaption = EventLogEntryLocalization.DaldefenIdText;
-            TypedView.GridColumnEmployeeGroupCaption = EventLogEntryLocalization.GroupText;
-            TypedView.GridColumnEmployeeGroupNullText = EventLogEntryLocalization.GroupNullText;
-            TypedView.GridColumnGroupRepositoryColumnNameCaption = EventLogEntryLocalization.NameText;
+            TypedView.GridColumnEmployeeLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            TypedView.GridColumnEmployeeFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            TypedView.GridColumnEmployeeTAIdCaption = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            TypedView.GridColumnEmployeeGroupCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
             TypedView.GridColumnTerminalCaption = EventLogEntryLocalization.TerminalText;
             TypedView.GridColumnEventTypeCodeCaption = EventLogEntryLocalization.EventTypeCodeText;
             TypedView.GridColumnEventTypeNameCaption = EventLogEntryLocalization.EventTypeText;
-            TypedView.GridColumnIsAddedCaption = EventLogEntryLocalization.AddedText;
-            TypedView.GridColumnIsDeletedCaption = EventLogEntryLocalization.DeletedText;
+            TypedView.GridColumnIsAddedCaption = EventLogEntryLocalization.IsAddedText;
+            TypedView.GridColumnIsDeletedCaption = EventLogEntryLocalization.IsDeletedText;
+            TypedView.GridColumnEmployeeGroupNullText = EventLogEntryLocalization.GroupNullText;
+            TypedView.GridColumnGroupRepositoryColumnNameCaption = EventLogEntryLocalization.NameText;
             TypedView.ItemUndelEventCaption = EventLogEntryLocalization.UndeleteText;
             TypedView.ButtonClearText = EventLogEntryLocalization.ClearText;
         }

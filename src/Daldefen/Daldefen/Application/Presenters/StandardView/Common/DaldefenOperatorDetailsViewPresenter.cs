@@ -33,32 +33,29 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The labels take their texts before the view loads.
-        /// </summary>
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = "Nazwa";
-            TypedView.LabelLogin = "Login";
-            TypedView.LabelDomainName = "Domena";
-            TypedView.LabelDomainSsl = "SSL";
-            TypedView.LabelBlocked = "Zablokowany";
-            TypedView.LabelEmail = "E-mail";
-            TypedView.LabelPhone = "Telefon";
-            TypedView.LabelScope = "Zakres";
-            TypedView.LabelScopeIdentity = "Identyfikator zakresu";
-            TypedView.LabelDescriptionText = "Opis";
-            TypedView.GroupDetailsText = "Dane kontaktowe";
-            TypedView.GroupLoginText = "Logowanie";
-            TypedView.GroupAuthenticationSettingsText = "Uwierzytelnianie";
-            TypedView.GroupScopeSettingsText = "Zakres";
-            TypedView.RadioOptionActiveDirectoryAuthenticationText = "Uwierzytelnianie domenowe";
-            TypedView.RadioOptionRacsAuthenticationText = "Uwierzytelnianie programu";
-            TypedView.LabelEmployee = "Pracownik";
-            TypedView.LabelEmailNotifications = "Powiadomienia e-mail";
-            TypedView.GroupSettingsText = "Ustawienia";
-            TypedView.ButtonChangePasswordText = "Zmień hasło";
+            TypedView.ButtonChangePasswordText = OperatorLocalization.ChangePasswordText;
+            TypedView.LabelName = OperatorLocalization.NameText;
+            TypedView.LabelLogin = OperatorLocalization.LoginText;
+            TypedView.LabelDomainName = OperatorLocalization.DomainNameText;
+            TypedView.LabelDomainSsl = OperatorLocalization.DomainSslText;
+            TypedView.LabelBlocked = OperatorLocalization.BlockedText;
+            TypedView.LabelEmail = OperatorLocalization.EmailText;
+            TypedView.LabelPhone = OperatorLocalization.PhoneText;
+            TypedView.LabelScope = OperatorLocalization.ScopeText;
+            TypedView.LabelScopeIdentity = OperatorLocalization.ScopeIdentityText;
+            TypedView.LabelDescriptionText = OperatorLocalization.DescriptionText;
+            TypedView.GroupDetailsText = OperatorLocalization.GroupDetailsText;
+            TypedView.GroupLoginText = OperatorLocalization.GroupLoginText;
+            TypedView.GroupAuthenticationSettingsText = OperatorLocalization.GroupAuthenticationSettingsText;
+            TypedView.GroupScopeSettingsText = OperatorLocalization.GroupScopeSettingsText;
+            TypedView.RadioOptionActiveDirectoryAuthenticationText = OperatorLocalization.ActiveDirectoryAuthenticationText;
+            TypedView.RadioOptionRacsAuthenticationText = OperatorLocalization.RacsAuthenticationText;
+            TypedView.LabelEmployee = OperatorLocalization.EmployeeText;
+            TypedView.LabelEmailNotifications = OperatorLocalization.EmailNotificationsText;
+            TypedView.GroupSettingsText = OperatorLocalization.GroupSettingsText;
         }
 
         private IOperatorProxyService Proxy => Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();

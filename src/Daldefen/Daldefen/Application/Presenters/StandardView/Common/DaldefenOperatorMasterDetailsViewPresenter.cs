@@ -29,6 +29,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            if (TypedView is IOperatorMasterDetailsViewLocalizableElements texts)
+            {
+                texts.ListGroupHeaderText = OperatorLocalization.ListGroupHeaderText;
+                texts.DetailsGroupHeaderText = OperatorLocalization.DetailsGroupHeaderText;
+                texts.TabDetailsText = OperatorLocalization.TabDetailsText;
+                texts.TabRolesText = OperatorLocalization.TabRolesText;
+            }
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IDaldefenOperatorListViewPresenter>();
@@ -52,11 +64,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
             SetCaption(typeof(IEmployeeManagerAssignedListView), "Przełożeni");
             SetCaption(typeof(IEmployeeSubordinateAssignedListView), "Podwładni");
             TypedView.ShowAddigionalDetailsView();
-            var texts = (IOperatorMasterDetailsViewLocalizableElements)TypedView;
-            texts.ListGroupHeaderText = "Operatorzy";
-            texts.DetailsGroupHeaderText = "Szczegóły";
-            texts.TabDetailsText = "Szczegóły";
-            texts.TabRolesText = "Role";
         }
 
         private void SetCaption(Type viewType, string caption)

@@ -29,25 +29,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The labels and buttons take their texts before the view loads.
-        /// </summary>
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = TerminalLocalization.NameText;
-            TypedView.LabelTaid = TerminalLocalization.TaidText;
-            TypedView.LabelIsActive = TerminalLocalization.IsActiveText;
-            TypedView.LabelDescription = TerminalLocalization.DescriptionText;
-            TypedView.ButtonLabelFindTerminals = TerminalLocalization.FindTerminalsText;
-            TypedView.CaptionCommunicationConnectionTestButton = TerminalLocalization.ConnectionTestText;
-            TypedView.LabelCommunicationType = TerminalLocalization.CommunicationTypeText;
-            TypedView.LabelCommunicationAddressIP = TerminalLocalization.AddressIPText;
-            TypedView.LabelCommunicationAddressIPPort = TerminalLocalization.PortText;
-            TypedView.LabelCommunicationComPort = TerminalLocalization.ComPortText;
-            TypedView.LabelDefaultDALDEFENMode = TerminalLocalization.DaldefenModeText;
-            TypedView.MainTerminalTabName = TerminalLocalization.MainTerminalText;
-            TypedView.AdditionalTerminalTabName = TerminalLocalization.AdditionalTerminalText;
+            TypedView.LabelName = TerminalViewLocalization.NameText;
+            TypedView.LabelTaid = TerminalViewLocalization.TaidText;
+            TypedView.LabelIsActive = TerminalViewLocalization.IsActiveText;
+            TypedView.LabelDescription = TerminalViewLocalization.DescriptionText;
+            TypedView.GroupGeneralText = TerminalViewLocalization.GroupGeneralText;
+            TypedView.LabelDefaultDALDEFENMode = TerminalViewLocalization.DaldefenModeLabel;
+            TypedView.LabelCommunicationType = TerminalViewLocalization.CommunicationTypeLabel;
+            TypedView.LabelCommunicationAddressIP = TerminalViewLocalization.AddressIPLabel;
+            TypedView.LabelCommunicationAddressIPPort = TerminalViewLocalization.PortLabel;
+            TypedView.LabelCommunicationPassword = TerminalViewLocalization.PasswordLabel;
+            TypedView.LabelCommunicationComPort = TerminalViewLocalization.ComPortLabel;
+            TypedView.CaptionCommunicationConnectionTestButton = TerminalViewLocalization.ConnectionTestText;
+            TypedView.ButtonLabelFindTerminals = TerminalViewLocalization.FindTerminalsText;
+            TypedView.LabelWinterSummerTime = TerminalViewLocalization.WinterSummerTimeText;
+            TypedView.MainTerminalTabName = TerminalViewLocalization.MainTerminalText;
+            TypedView.AdditionalTerminalTabName = TerminalViewLocalization.AdditionalTerminalText;
         }
 
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
