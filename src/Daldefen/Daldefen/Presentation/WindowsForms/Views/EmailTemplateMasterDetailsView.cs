@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public EmailTemplateMasterDetailsView()
         {
-            emailTemplateListView = new EmailTemplateListView { Name = "emailTemplateListView" };
+            emailTemplateListView = new EmailTemplateListView { Name = "emailTemplateListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate.EmailTemplateLocalization.NameText };
             emailTemplateDetailsView = new EmailTemplateDetailsView { Name = "emailTemplateDetailsView" };
             SetList(emailTemplateListView, "Szablony wiadomości e-mail");
             AddTab(emailTemplateDetailsView, "Szczegóły", "Szczegóły");

@@ -29,6 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = EmailTemplateLocalization.NameText;
+            TypedView.LabelSubject = EmailTemplateLocalization.SubjectText;
+            TypedView.GroupBodyText = EmailTemplateLocalization.BodyText;
+            TypedView.GroupGeneralText = EmailTemplateLocalization.GroupGeneralText;
+        }
+
         private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
 
         protected override EmailTemplate GetEntityById(int id)

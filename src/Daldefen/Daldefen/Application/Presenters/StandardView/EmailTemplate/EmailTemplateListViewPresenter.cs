@@ -33,6 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
         {
             base.LocalizeView();
             TypedView.ButtonRestoreText = "Przywróć domyślny";
+            TypedView.GridColumnSubjectCaption = EmailTemplateLocalization.SubjectText;
         }
 
         private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
