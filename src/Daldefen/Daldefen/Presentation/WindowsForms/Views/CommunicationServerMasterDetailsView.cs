@@ -14,7 +14,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public CommunicationServerMasterDetailsView()
         {
-            communicationServerListView = new CommunicationServerListView { Name = "communicationServerListView" };
+            communicationServerListView = new CommunicationServerListView { Name = "communicationServerListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.NameText, GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.DescriptionText };
             communicationServerDetailsView = new CommunicationServerDetailsView { Name = "communicationServerDetailsView" };
             SetList(communicationServerListView, "Serwery komunikacji");
             AddTab(communicationServerDetailsView, "Szczegóły", "Szczegóły");

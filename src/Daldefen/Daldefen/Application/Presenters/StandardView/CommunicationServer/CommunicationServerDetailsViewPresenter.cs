@@ -29,6 +29,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = CommunicationServerViewLocalization.NameLabel;
+            TypedView.LabelAddress = CommunicationServerViewLocalization.AddressLabel;
+            TypedView.LabelPort = CommunicationServerViewLocalization.PortLabel;
+            TypedView.LabelSecurityMode = CommunicationServerViewLocalization.SecurityModeLabel;
+            TypedView.LabelDescription = CommunicationServerViewLocalization.DescriptionLabel;
+            TypedView.LabelUniqueId = CommunicationServerViewLocalization.UniqueIdLabel;
+            TypedView.GroupGeneralText = CommunicationServerViewLocalization.GroupGeneralText;
+            TypedView.MessageCommunicationServerRestartRequiredText = CommunicationServerViewLocalization.RestartRequiredMessageText;
+            TypedView.ButtonRestartCommunicationServerText = CommunicationServerViewLocalization.RestartText;
+        }
+
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
 
         protected override CommunicationServer GetEntityById(int id)

@@ -29,6 +29,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnAddressCaption = CommunicationServerViewLocalization.AddressText;
+            TypedView.GridColumnPortCaption = CommunicationServerViewLocalization.PortText;
+            TypedView.GridColumnSecurityModeCaption = CommunicationServerViewLocalization.SecurityModeText;
+            TypedView.GridColumnConnectionStateDescriptionCaption = CommunicationServerViewLocalization.ConnectionStateText;
+            TypedView.MessageCommunicationServerRestartRequiredText = CommunicationServerViewLocalization.RestartRequiredMessageText;
+            TypedView.ButtonRestartCommunicationServerText = CommunicationServerViewLocalization.RestartText;
+            TypedView.TooltipCommunicationServerActiveText = CommunicationServerViewLocalization.ActiveText;
+            TypedView.TooltipCommunicationServerInactiveText = CommunicationServerViewLocalization.InactiveText;
+            TypedView.TooltipCommunicationServerOtherDatabaseText = CommunicationServerViewLocalization.OtherDatabaseText;
+            TypedView.TooltipCommunicationServerMainDatabaseConnectionProblemText = CommunicationServerViewLocalization.MainDatabaseConnectionProblemText;
+            TypedView.TooltipCommunicationServerIncompatibleVersionText = CommunicationServerViewLocalization.IncompatibleVersionText;
+            TypedView.TooltipCommunicationServerRestartRequiredText = CommunicationServerViewLocalization.RestartRequiredText;
+            TypedView.TooltipCommunicationServerUnknownStateText = CommunicationServerViewLocalization.UnknownStateText;
+        }
+
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
 
         protected override IList<CommunicationServer> GetEntities()
