@@ -52,5 +52,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         public static string EmailNotificationsText => "Powiadomienia e-mail";
 
         public static string GroupSettingsText => "Ustawienia";
+
+        public static string PasswordText => "Hasło";
+
+        public static string ConfirmPasswordText => "Powtórz hasło";
+
+        public static string GroupPasswordText => "Hasło";
+
+        public static string SearchText => "Szukaj";
+
+        public static string NoneText => "(brak)";
     }
 }
