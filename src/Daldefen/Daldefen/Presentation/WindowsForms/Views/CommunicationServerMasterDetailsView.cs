@@ -18,7 +18,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             communicationServerDetailsView = new CommunicationServerDetailsView { Name = "communicationServerDetailsView" };
             SetList(communicationServerListView, "Serwery komunikacji");
             AddTab(communicationServerDetailsView, "Szczegóły", "Szczegóły");
-            communicationServerProcessListView = new CommunicationServerProcessListView { Name = "communicationServerProcessListView" };
+            communicationServerProcessListView = new CommunicationServerProcessListView { Name = "communicationServerProcessListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.NameText };
             AddTab(communicationServerProcessListView, "Procesy");
             communicationServerProcessLogListView = new CommunicationServerProcessLogListView { Name = "communicationServerProcessLogListView" };
             AddTab(communicationServerProcessLogListView, "Dziennik procesów");

@@ -39,6 +39,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
         public static string UnknownStateText => "Stan nieznany";
 
+        public static string HostAddressText => "Adres komputera";
+
+        public static string EnableText => "Włączony";
+
+        public static string TimestampText => "Czas";
+
+        public static string TypeText => "Typ";
+
+        public static string MessageText => "Komunikat";
+
         public static string NameLabel => "Nazwa:";
 
         public static string AddressLabel => "Adres:";

@@ -73,6 +73,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             base.LocalizeView();
             TypedView.ButtonStartProcessText = CommunicationServerLocalization.StartProcessText;
             TypedView.ButtonStopProcessText = CommunicationServerLocalization.StopProcessText;
+            TypedView.GridColumnHostAddressCaption = CommunicationServerViewLocalization.HostAddressText;
+            TypedView.GridColumnEnableCaption = CommunicationServerViewLocalization.EnableText;
         }
 
         public void OnStartProcessCommand()

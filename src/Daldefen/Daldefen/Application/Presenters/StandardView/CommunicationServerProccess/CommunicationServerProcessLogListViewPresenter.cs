@@ -29,6 +29,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnTimestampCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.TimestampText;
+            TypedView.GridColumnTypeCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.TypeText;
+            TypedView.GridColumnMessageCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.MessageText;
+        }
+
         private ICommunicationServerProcessLogProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProcessLogProxyService>();
 
         protected override IList<CommunicationServerProcessLog> GetEntities()
