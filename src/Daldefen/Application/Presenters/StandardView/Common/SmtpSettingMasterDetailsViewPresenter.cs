@@ -27,6 +27,12 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = SmtpSettingCommonElementsLocalization.SmtpSettingsCaption;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<ISmtpSettingListViewPresenter>();

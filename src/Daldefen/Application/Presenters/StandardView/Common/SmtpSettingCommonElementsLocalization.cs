@@ -1,0 +1,7 @@
+namespace Dratara.Application.Presenters.StandardView.Common
+{
+    public static class SmtpSettingCommonElementsLocalization
+    {
+        public static string SmtpSettingsCaption => "Konta SMTP";
+    }
+}
