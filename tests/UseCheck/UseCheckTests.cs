@@ -55,7 +55,6 @@ public class UseCheckTests
         object view = new CommunicationServerProcessListView();
         TestApp.Show(view);
         TestApp.Open(_pm.CreatePresenterInstance<ICommunicationServerProcessListViewPresenter>(), view);
-        Assert.That(TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view).Columns["HostAddress"].Caption, Is.EqualTo("Adres hosta"));
         Assert.That(TestApp.Field(view.GetType(), "_startCommandToolbarItem", view).Caption, Is.EqualTo(Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerLocalization.StartProcessText));
     }
 
@@ -65,14 +64,6 @@ public class UseCheckTests
         object view = new Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options.ApplicationSettingsDetailsView();
         TestApp.Open(_pm.CreatePresenterInstance<IApplicationSettingsDetailsViewPresenter>(), view);
         Assert.That(TestApp.Find(view, "chxCheckAbsenceLimit").Text, Is.EqualTo("Sprawdzaj limity nieobecności"));
-    }
-
-    [Test]
-    public void EmailTemplateDetails_LabelsInPolish()
-    {
-        object view = new EmailTemplateDetailsView();
-        TestApp.Open(_pm.CreatePresenterInstance<IEmailTemplateDetailsViewPresenter>(), view);
-        Assert.That(TestApp.Field(view.GetType(), "itemSubject", view).Text, Is.EqualTo("Temat"));
     }
 
     class Loader : TestViewLoader

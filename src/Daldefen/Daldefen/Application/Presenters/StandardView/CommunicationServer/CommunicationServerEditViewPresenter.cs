@@ -35,16 +35,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = CommunicationServerLocalization.NameText;
-            TypedView.LabelAddress = CommunicationServerLocalization.AddressText;
-            TypedView.LabelPort = CommunicationServerLocalization.PortText;
-            TypedView.LabelSecurityMode = CommunicationServerLocalization.SecurityModeText;
-            TypedView.LabelDescription = CommunicationServerLocalization.DescriptionText;
-            TypedView.LabelUniqueId = CommunicationServerLocalization.UniqueIdText;
-            TypedView.GroupGeneralText = CommunicationServerLocalization.GeneralText;
-            TypedView.ButtonDiscoveryText = CommunicationServerLocalization.DiscoveryText;
-            TypedView.ButtonTestConnectionText = CommunicationServerLocalization.TestConnectionText;
-            TypedView.ColumnNameCaption = CommunicationServerLocalization.ServerText;
+            TypedView.LabelName = CommunicationServerViewLocalization.NameLabel;
+            TypedView.LabelAddress = CommunicationServerViewLocalization.AddressLabel;
+            TypedView.LabelPort = CommunicationServerViewLocalization.PortLabel;
+            TypedView.LabelSecurityMode = CommunicationServerViewLocalization.SecurityModeLabel;
+            TypedView.LabelDescription = CommunicationServerViewLocalization.DescriptionLabel;
+            TypedView.LabelUniqueId = CommunicationServerViewLocalization.UniqueIdLabel;
+            TypedView.GroupGeneralText = CommunicationServerViewLocalization.GroupGeneralText;
+            TypedView.ButtonDiscoveryText = "Wyszukaj";
+            TypedView.ButtonTestConnectionText = "Testuj połączenie";
+            TypedView.ColumnNameCaption = "Serwer";
         }
 
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();

@@ -73,8 +73,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
             base.LocalizeView();
             TypedView.ButtonStartProcessText = CommunicationServerLocalization.StartProcessText;
             TypedView.ButtonStopProcessText = CommunicationServerLocalization.StopProcessText;
-            TypedView.GridColumnEnableCaption = "Włączony";
-            TypedView.GridColumnHostAddressCaption = "Adres hosta";
+            TypedView.GridColumnHostAddressCaption = CommunicationServerViewLocalization.HostAddressText;
+            TypedView.GridColumnEnableCaption = CommunicationServerViewLocalization.EnableText;
         }
 
         public void OnStartProcessCommand()

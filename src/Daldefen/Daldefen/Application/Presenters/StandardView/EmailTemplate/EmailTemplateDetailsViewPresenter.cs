@@ -29,16 +29,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        /// <summary>
-        /// The labels take their texts before the view loads.
-        /// </summary>
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = "Nazwa";
-            TypedView.LabelSubject = "Temat";
-            TypedView.GroupBodyText = "Treść";
-            TypedView.GroupGeneralText = "Szablon";
+            TypedView.LabelName = EmailTemplateLocalization.NameText;
+            TypedView.LabelSubject = EmailTemplateLocalization.SubjectText;
+            TypedView.GroupBodyText = EmailTemplateLocalization.BodyText;
+            TypedView.GroupGeneralText = EmailTemplateLocalization.GroupGeneralText;
         }
 
         private IEmailTemplateProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmailTemplateProxyService>();
