@@ -384,7 +384,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ISmtpSettingMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Konta SMTP", viewPresenter);
+                viewCaption = GetViewCaption("SmtpSetting", viewPresenter);
                 viewIdentifier = GetViewIdentifier("SmtpSetting", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("SmtpSettingMasterDetailsView", viewCaption, viewIdentifier, GetSvgImageForObject(DaldefenSystemObjectCodes.Smtp)) as SmtpSettingMasterDetailsView;
 
