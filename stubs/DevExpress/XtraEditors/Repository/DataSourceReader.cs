@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.Repository.DataSourceReader of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
 using System;
+using System.Globalization;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
@@ -161,6 +162,11 @@ namespace DevExpress.XtraEditors.Repository
             if (a == null || b == null)
             {
                 return false;
+            }
+            if (a is string && IsNumeric(b) || b is string && IsNumeric(a))
+            {
+                // A text key (a list item's Value) matches the number it spells, as the editor converts it.
+                return Convert.ToString(a, CultureInfo.InvariantCulture) == Convert.ToString(b is Enum ? Convert.ToDecimal(b) : b, CultureInfo.InvariantCulture);
             }
             if (IsNumeric(a) && IsNumeric(b))
             {

@@ -43,6 +43,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         protected override void FillControls(CalendarDayType[] entities)
         {
+            TypedView.FillCalendarDayTypes(CalendarDayTypeViewHelper.CalendarDayTypes());
+            TypedView.FillWorkTimeTypes(CalendarDayTypeViewHelper.WorkTimeTypes());
+            TypedView.FillOvertimeCountTypes(CalendarDayTypeViewHelper.OvertimeCalcTypes());
             TypedView.FillControls(entities);
         }
 

@@ -279,7 +279,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         private static ListItem Item(int id, string name)
         {
-            return new ListItem { ID = id, Name = name };
+            return new ListItem { ID = id, Value = id.ToString(), Name = name };
         }
     }
 }
