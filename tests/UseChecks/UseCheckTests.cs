@@ -70,16 +70,29 @@ public class UseCheckTests
     }
 
     [Test]
-    public void TheDayTypeDetailsTabNamesTheKindOfDayAndShowsTheWorkTimeOfAWorkingDayOnly()
+    public void TheDayTypeListAndDetailsNameTheKindOfDayAndTheDetailsShowTheWorkTimeOfAWorkingDayOnly()
     {
         var details = Open<ICalendarDayTypeDetailsViewPresenter>(typeof(CalendarDayTypeDetailsView)) as IDetailsPartPresenter;
         dynamic view = ((IBaseViewPresenter)details).View, tabs = Field(typeof(CalendarDayTypeDetailsView), "itemTabPageGroup", view);
         var range = new TimeRange { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(6, 0) };
         var types = px.GetService<ICalendarDayTypeProxyService>();
-        details.ShowEntity(types.Add(new CalendarDayType { Name = "8-16", SundayAndHolidayRange = range, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } }));
+        details.ShowEntity(types.Add(new CalendarDayType { Name = "7-15", SundayAndHolidayRange = range, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } }));
         Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Always"));
         details.ShowEntity(types.Add(new CalendarDayType { Name = "Wigilia", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday, SundayAndHolidayRange = range }));
         Assert.That((string)Find(view, "cmbCalendarDayTypes").Text, Is.EqualTo("Święto"));
         Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Never"));
+        var list = Open<ICalendarDayTypeListViewPresenter>(typeof(CalendarDayTypeListView)) as IListPartPresenter;
+        list.RefreshView();
+        dynamic grid = Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", ((IBaseViewPresenter)list).View);
+        int row = Enumerable.Range(0, (int)grid.RowCount).First(r => (string)grid.GetRowCellDisplayText(r, "Name") == "7-15");
+        Assert.That(new[] { "Type", "WorkTime.Type", "OvertimeCalcType" }.Select(c => (string)grid.GetRowCellDisplayText(row, c)), Is.EqualTo(new[] { "Pracujący", "Stały", "Poza godzinami pracy" }));
+    }
+
+    [Test]
+    public void ANewCalendarStartsInTheYearOfTheTreeNodeItIsAddedFor()
+    {
+        ld.Dialogs.Enqueue(v => Find(v, "txtName").Text = "Hala");
+        pm.CreatePresenterInstance<ICalendarAddViewPresenter>().ShowDialog(r => { }, new CalendarAddViewParameters(2028), null);
+        Assert.That(px.GetService<ICalendarProxyService>().GetAll().Where(c => c.Name == "Hala").Select(c => (c.Year, c.NumberOfYears)), Is.EqualTo(new[] { ((short)2028, 1) }));
     }
 }

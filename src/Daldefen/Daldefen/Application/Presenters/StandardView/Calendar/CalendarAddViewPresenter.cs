@@ -32,9 +32,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
+        /// <summary>
+        /// A new calendar starts in the year it is added for (the tree's year node names it),
+        /// otherwise in the current year, and spans one year.
+        /// </summary>
         public override void FillView()
         {
-            TypedView.SetDefaultValues(new Calendar());
+            short year = (Parameters as CalendarAddViewParameters)?.Year ?? (short)DateTime.Today.Year;
+            TypedView.SetDefaultValues(new Calendar { Year = year, NumberOfYears = 1 });
         }
 
         protected override Calendar ReadEntity()
