@@ -95,4 +95,15 @@ public class UseCheckTests
         pm.CreatePresenterInstance<ICalendarAddViewPresenter>().ShowDialog(r => { }, new CalendarAddViewParameters(2028), null);
         Assert.That(px.GetService<ICalendarProxyService>().GetAll().Where(c => c.Name == "Hala").Select(c => (c.Year, c.NumberOfYears)), Is.EqualTo(new[] { ((short)2028, 1) }));
     }
+
+    [Test]
+    public void TheWorkHistoryOfAnEmployeeWithoutACalendarShowsTheCurrentMonth()
+    {
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" }) });
+        var details = Open<IEmployeeAbsenceDayDetailsViewPresenter>(typeof(EmployeeAbsenceDayDetailsView)) as IDetailsPartPresenter;
+        details.ShowEntity(employee);
+        var today = DateTime.Today;
+        Assert.That((string)Field(typeof(EmployeeAbsenceDayDetailsView), "_toolbarDateRangeFilterSubItem", ((IBaseViewPresenter)details).View).Caption,
+            Is.EqualTo($"01.{today:MM.yyyy} - {DateTime.DaysInMonth(today.Year, today.Month)}.{today:MM.yyyy}"));
+    }
 }

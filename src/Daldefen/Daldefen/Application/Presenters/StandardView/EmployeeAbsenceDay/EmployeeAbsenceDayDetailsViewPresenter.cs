@@ -39,13 +39,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         /// <summary>
-        /// The id is the employee's (the view is a part of the employee's details): his latest calendar.
+        /// The id is the employee's (the view is a part of the employee's details): his latest calendar;
+        /// an employee with none still has his range, events and absences shown (an empty calendar).
         /// </summary>
         protected override Calendar GetEntityById(int id)
         {
             EmployeeCalendar link = Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>().GetAll()
                 .Where(c => c.EmployeeID == id).OrderByDescending(c => c.Year).FirstOrDefault();
-            return link == null ? null : Proxy.GetById(link.CalendarID);
+            return link == null ? new Calendar() : Proxy.GetById(link.CalendarID);
         }
 
         private IServerProxy ServerProxy => Services.GetService<IServerProxy>();
@@ -133,7 +134,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         protected override void FillControls(Calendar entity)
         {
             TypedView.FillCalendar(entity);
-            TypedView.FillCalendarName(entity?.UserFriendlyName);
+            TypedView.FillCalendarName(entity?.ID > 0 ? entity.UserFriendlyName : string.Empty);
             Recalculate();
         }
 
