@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
     using System.Linq;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Application.Presenters.TreeView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Views.Core;
     using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -120,8 +121,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             CloseDialog(EditViewDialogResult.Canceled);
         }
 
+        /// <summary>
+        /// Closes the wizard; the navigation tree lists the imported groups, employees, calendars
+        /// and terminals.
+        /// </summary>
         public void OnFinishCommand()
         {
+            foreach (Type entityType in new[] { typeof(Group), typeof(Calendar), typeof(Terminal) })
+                Services.GetService<ITreeViewPresenter>()?.RefreshNodesOfEntity(entityType);
             CloseDialog(EditViewDialogResult.Success);
         }
 
@@ -423,19 +430,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             Report(null, ImportObjectTypes.AbsenceType.Name + ": " + added);
         }
 
-        /// <summary>Adds the calendar day types not yet known by their name, with their work time and breaks.</summary>
+        /// <summary>Adds the calendar day types not yet known by their name, with their work time, breaks, overtimes and hours at work.</summary>
         private void ImportCalendarDayTypes(IImportSource source)
         {
             var dayTypes = Proxy.GetService<ICalendarDayTypeProxyService>();
             var names = dayTypes.GetAll().Select(t => t.Name).ToList();
-            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll();
+            var attendanceTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>().GetAll().Cast<AttendanceTypeBase>()
+                .Concat(Proxy.GetService<IOvertimeTypeProxyService>().GetAll()).ToList();
             var breaks = Proxy.GetService<ICalendarDayTypeBreakProxyService>();
+            var overtimes = Proxy.GetService<ICalendarDayTypeOvertimeProxyService>();
+            var hoursAtWork = Proxy.GetService<ICalendarDayTypeHoursAtWorkProxyService>();
             int count = 0;
             foreach (var data in (source.GetCalendarDayTypes() ?? new List<CalendarDayTypeData>()).Where(t => !names.Contains(t.Name)))
             {
+                // The source's day type 2 is a holiday (as its calendar days say), the program's is 3.
                 int id = dayTypes.Add(new CalendarDayType
                 {
-                    Name = data.Name, Code = data.Code, Description = data.Custom1, Color = data.Color, Type = data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
+                    Name = data.Name, Code = data.Code, Description = data.Custom1, Color = data.Color,
+                    Type = data.DayType == 2 ? (int)CalendarDayType.CalendarDayTypeEnum.Holiday : data.DayType, OvertimeCalcType = (byte)data.OvertimeCalcType,
                     WorkTime = new CalendarDayTypeWorkTime { Type = (byte)data.WorkingTimeType, From = Time(data.BeginWorkTime), To = Time(data.EndWorkTime) },
                     DayDefBegin = Time(data.DayDefBegin), DayDefEnd = Time(data.DayDefEnd), DayDefEndOffset = data.DayDefEndOffset,
                     MarkAsLateArrival = data.MarkAsLateArrival, LateArrivalAfterTime = Time(data.FinalBeginWorkTime),
@@ -443,6 +455,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     IncludeEarlyStay = data.IncludeEarlyStay, EarlyStayBeforeTime = Time(data.EarlierEntryTime),
                     IncludeLateStay = data.IncludeLateStay, LateStayUntilTime = Time(data.LaterExitTime),
                     MarkAsNightHours = data.MarkAsNightHours, NightHoursRange = new TimeRange { From = Time(data.NightTimeBegin), To = Time(data.NightTimeEnd) },
+                    MarkAsSundayAndHoliday = data.MarkAsSundayHoliday,
+                    SundayAndHolidayRange = new TimeRange { From = Time(data.SunandHolidayBeginTime) ?? TimeValue.Zero, To = Time(data.SundayAndHolidayEndTime) ?? TimeValue.Zero },
                     StartWorkRounding = data.BeginWorkPrecisionEnabled, CountStartEvery = data.BeginWorkPrecision,
                     EndWorkRounding = data.EndWorkPrecisionEnabled, CountEndEvery = data.EndWorkPrecision,
                 });
@@ -452,6 +466,22 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
                     {
                         CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
                         From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                foreach (var item in data.Overtimes ?? new List<CalendarDayTypeOvertimeData>())
+                {
+                    overtimes.Add(new CalendarDayTypeOvertime
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        From = Time(item.BeginPeriod), To = Time(item.EndPeriod)
+                    });
+                }
+                foreach (var item in data.HoursAtWorkConstraints ?? new List<CalendarDayTypeHoursAtWorkData>())
+                {
+                    hoursAtWork.Add(new CalendarDayTypeHoursAtWork
+                    {
+                        CalendarDayTypeID = id, AttendanceTypeID = attendanceTypes.FirstOrDefault(t => t.Code == item.AttendanceTypeCode)?.ID,
+                        Min = Time(item.MinConstr), Max = Time(item.MaxConstr), NotCountWhenAboveMax = item.Trim
                     });
                 }
                 count++;
