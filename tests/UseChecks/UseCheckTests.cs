@@ -8,6 +8,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 using static Daldefen.Tests.TestApp;
@@ -97,11 +98,15 @@ public class UseCheckTests
     }
 
     [Test]
-    public void TheWorkHistoryOfAnEmployeeWithoutACalendarShowsTheCurrentMonth()
+    public void TheWorkHistoryOfAnEmployeeWithoutACalendarShowsTheCurrentMonthAndItsEventsToolbarAcceptsAnEvent()
     {
         int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" }) });
         var details = Open<IEmployeeAbsenceDayDetailsViewPresenter>(typeof(EmployeeAbsenceDayDetailsView)) as IDetailsPartPresenter;
+        int entry = px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = employee, EventTypeID = 1, LoggedOn = DateTime.Today.AddHours(8) });
         details.ShowEntity(employee);
+        Tab(((IBaseViewPresenter)details).View, "tabEventLog");
+        ((IEventLogEntryListViewEvents)((IEmployeeAbsenceDayDetailsView)((IBaseViewPresenter)details).View).EventLogEntryListView.EventsHandler).OnAcceptCommand();
+        Assert.That(px.GetService<IEventLogEntryProxyService>().GetById(entry).AcceptanceStatus, Is.EqualTo((int)AcceptanceStatusType.Accepted));
         var today = DateTime.Today;
         Assert.That((string)Field(typeof(EmployeeAbsenceDayDetailsView), "_toolbarDateRangeFilterSubItem", ((IBaseViewPresenter)details).View).Caption,
             Is.EqualTo($"01.{today:MM.yyyy} - {DateTime.DaysInMonth(today.Year, today.Month)}.{today:MM.yyyy}"));

@@ -144,6 +144,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             Recalculate();
         }
 
+        /// <summary>The events tab's list, run by the event log's list presenter over the employee's entries.</summary>
+        private IListPartPresenter _events;
+
+        /// <summary>
+        /// The events tab's toolbar (add, edit, delete, undelete, accept, reject, filter, report)
+        /// goes to the event log's list presenter, which the view's list otherwise lacks; joined when
+        /// the tab shows (its grid makes its columns then).
+        /// </summary>
+        private void JoinEventList()
+        {
+            if (_events == null && TypedView.EventLogEntryListView != null)
+            {
+                _events = (IListPartPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(Guid.NewGuid().ToString());
+                _events.View = TypedView.EventLogEntryListView;
+                _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
+                _events.OnLoaded();
+            }
+            else if (_events != null)
+                _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
+        }
+
         /// <summary>
         /// Calculates the employee's work history over the range again and shows it: the
         /// navigator's days, the event log, the day lists and the sums.
@@ -394,6 +415,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         /// <summary>The event log tab shows the employee's events of the range.</summary>
         public void OnEventLogListSelectedCommand()
         {
+            if (EntityId != null)
+                JoinEventList();
             if (TypedView.EventLogEntryListView != null && _from != default(DateTime))
                 TypedView.EventLogEntryListView.FillControls(EmployeeEvents());
         }
