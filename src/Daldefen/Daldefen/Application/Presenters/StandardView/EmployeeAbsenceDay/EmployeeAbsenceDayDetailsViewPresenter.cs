@@ -39,13 +39,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         /// <summary>
-        /// The id is the employee's (the view is a part of the employee's details): his latest calendar.
+        /// The id is the employee's (the view is a part of the employee's details): his latest calendar;
+        /// an employee with none still has his range, events and absences shown (an empty calendar).
         /// </summary>
         protected override Calendar GetEntityById(int id)
         {
             EmployeeCalendar link = Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>().GetAll()
                 .Where(c => c.EmployeeID == id).OrderByDescending(c => c.Year).FirstOrDefault();
-            return link == null ? null : Proxy.GetById(link.CalendarID);
+            return link == null ? new Calendar() : Proxy.GetById(link.CalendarID);
         }
 
         private IServerProxy ServerProxy => Services.GetService<IServerProxy>();
@@ -139,8 +140,29 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         protected override void FillControls(Calendar entity)
         {
             TypedView.FillCalendar(entity);
-            TypedView.FillCalendarName(entity?.UserFriendlyName);
+            TypedView.FillCalendarName(entity?.ID > 0 ? entity.UserFriendlyName : string.Empty);
             Recalculate();
+        }
+
+        /// <summary>The events tab's list, run by the event log's list presenter over the employee's entries.</summary>
+        private IListPartPresenter _events;
+
+        /// <summary>
+        /// The events tab's toolbar (add, edit, delete, undelete, accept, reject, filter, report)
+        /// goes to the event log's list presenter, which the view's list otherwise lacks; joined when
+        /// the tab shows (its grid makes its columns then).
+        /// </summary>
+        private void JoinEventList()
+        {
+            if (_events == null && TypedView.EventLogEntryListView != null)
+            {
+                _events = (IListPartPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(Guid.NewGuid().ToString());
+                _events.View = TypedView.EventLogEntryListView;
+                _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
+                _events.OnLoaded();
+            }
+            else if (_events != null)
+                _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
         }
 
         /// <summary>
@@ -393,6 +415,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         /// <summary>The event log tab shows the employee's events of the range.</summary>
         public void OnEventLogListSelectedCommand()
         {
+            if (EntityId != null)
+                JoinEventList();
             if (TypedView.EventLogEntryListView != null && _from != default(DateTime))
                 TypedView.EventLogEntryListView.FillControls(EmployeeEvents());
         }
