@@ -13,11 +13,11 @@ using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 using static Daldefen.Tests.TestApp;
 
-namespace Daldefen.Tests.UseChecks;
+namespace Daldefen.Tests.Screens;
 
 /// <summary>What trying the calendar, day type and employee screens found, through the presenters and views Program.Main joins.</summary>
 [TestFixture]
-public class UseCheckTests
+public class EmployeeAndCalendarScreenTests
 {
     WorkCalendars.WorkCalendarPresentersTests.Loader ld;
     IServerProxy px;

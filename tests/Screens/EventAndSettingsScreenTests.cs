@@ -13,11 +13,11 @@ using Dratara.Application.Services.Data;
 using Dratara.Domain.Communication.Entities;
 using NUnit.Framework;
 
-namespace Daldefen.Tests.UseCheck;
+namespace Daldefen.Tests.Screens;
 
 /// <summary>Faults found by trying the event, terminal, operator and option screens as a user.</summary>
 [TestFixture]
-public class UseCheckTests
+public class EventAndSettingsScreenTests
 {
     ServiceContainer _sc;
     IViewPresenterManager _pm;
