@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Reports;
+
+/// <summary>The reports creator on a short screen, with "Miesiąc" picked, over a calendar day of November 2026.</summary>
+public class ReportsCreatorMonthTests
+{
+    [Test]
+    public void OnAShortScreenTheGroupCanBePickedAndTheSumsInDaysReportListsThePickedMonthsDates()
+    {
+        var sc = TestApp.Start("daldefen_i21_creator");
+        var px = sc.GetService<IServerProxy>();
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Ewa", LastName = "Lis", GroupID = group });
+        int type = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType
+            { Name = "8-16", DayDefBegin = TimeValue.FromTime(5, 0), DayDefEnd = TimeValue.FromTime(20, 0), WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } });
+        var calendar = new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 };
+        calendar.CalendarDays.Add(new CalendarDay { Date = new DateTime(2026, 11, 2), CalendarDayTypeID = type });
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = px.GetService<ICalendarProxyService>().Add(calendar), Year = 2026 });
+
+        var creator = TestApp.Open((ReportsCreatorViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IReportsCreatorViewPresenter>(), new ReportsCreatorView());
+        creator.RefreshView();
+        dynamic view = creator.View;
+        view.FindForm().SetBounds(0, 0, 1090, 600);
+        dynamic settings = TestApp.Find(view, "layoutControl2");
+        Assert.That(TestApp.Find(view, "checkedComboBoxControlGroups").Top, Is.GreaterThanOrEqualTo(TestApp.Find(view, "timeRangeSelectorLayoutControl").Bottom));
+        Assert.That(TestApp.Find(view, "btnGenerateReportsToPreview").Bottom - settings.AutoScrollPosition.Y, Is.LessThanOrEqualTo(Math.Max(settings.ClientSize.Height, settings.AutoScrollMinSize.Height)));
+
+        view.CheckGroups(new List<int> { group });
+        view.SetDateRange(true, new DateTime(2026, 12, 1), new DateTime(2026, 12, 13));
+        TestApp.Find(view, "lueDateRangeMonth").EditValue = 11;
+        view.CheckTypesOfReports(new List<int> { 2 });
+        creator.OnGenerateReport();
+        dynamic grid = TestApp.Find(view, "reportPreviewCtrl").documentViewer1.Controls[0];
+        var cells = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
+        Assert.That(cells, Has.Member("2026-11-02").And.Some.Contains("(2026-11-01 - 2026-11-30)"));
+        Assert.That(cells, Has.None.StartsWith("2026-12"));
+    }
+}
