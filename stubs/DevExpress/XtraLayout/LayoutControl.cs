@@ -336,29 +336,37 @@ namespace DevExpress.XtraLayout
         /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
         /// closes segments that no shown item covers, shrinks evenly when short of room.
         /// </summary>
-        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false)
+        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false, List<bool> empty = null)
         {
             var points = spans.SelectMany(s => new[] { s.start, s.end }).Distinct().OrderBy(p => p).ToList();
             if (points.Count < 2)
             {
                 return v => 0;
             }
-            var segments = new List<(int a, int b, bool covered, bool stretchy)>();
+            var segments = new List<(int a, int b, bool covered, bool stretchy, bool spare)>();
             for (var i = 0; i < points.Count - 1; i++)
             {
                 var a = points[i];
                 var b = points[i + 1];
-                var covering = spans.Where(s => s.start <= a && s.end >= b).ToList();
-                segments.Add((a, b, covering.Count > 0, covering.Any(s => s.stretchy)));
+                var covering = Enumerable.Range(0, spans.Count).Where(j => spans[j].start <= a && spans[j].end >= b).ToList();
+                segments.Add((a, b, covering.Count > 0, covering.Any(j => spans[j].stretchy), empty != null && covering.Count > 0 && covering.All(j => empty[j])));
             }
             var designTotal = segments.Where(s => s.covered).Sum(s => s.b - s.a);
             var stretchTotal = segments.Where(s => s.covered && s.stretchy).Sum(s => s.b - s.a);
             var extra = available - designTotal;
+            // When short of room, rows that hold only empty space give it up first.
+            var spareTotal = segments.Where(s => s.spare).Sum(s => s.b - s.a);
+            var cut = extra < 0 ? Math.Min(-extra, spareTotal) : 0;
+            extra += cut;
             var lengths = new List<double>();
             foreach (var s in segments)
             {
                 double length = s.covered ? s.b - s.a : 0;
-                if (s.covered && extra > 0 && stretchTotal > 0 && s.stretchy)
+                if (s.spare && cut > 0)
+                {
+                    length -= cut * (double)(s.b - s.a) / spareTotal;
+                }
+                else if (s.covered && extra > 0 && stretchTotal > 0 && s.stretchy)
                 {
                     length += extra * (double)(s.b - s.a) / stretchTotal;
                 }
@@ -409,7 +417,7 @@ namespace DevExpress.XtraLayout
             var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width);
             var vertical = items.Select(i => (i.Location.Y - originY, i.Location.Y - originY + Math.Max(1, i.Size.Height), IsStretchyVertically(i))).ToList();
             var designHeight = vertical.Max(v => v.Item2);
-            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : designHeight, true);
+            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : Math.Min(designHeight, Math.Max(area.Height, 0)), true, items.Select(i => i is EmptySpaceItem).ToList());
             var captionWidth = items.OfType<LayoutControlItem>().Where(i => i.TextVisible && i.TextLocation != Locations.Top && i.TextLocation != Locations.Bottom && !string.IsNullOrEmpty(i.Text)).Select(i => MeasureCaption(i)).DefaultIfEmpty(0).Max();
             foreach (var item in items)
             {
