@@ -172,7 +172,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(IOperatorMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Operator", viewPresenter);
+                viewCaption = GetViewCaption("Operatorzy", viewPresenter);
                 viewIdentifier = GetViewIdentifier("Operator", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("DaldefenOperatorMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.operator_16x16) as DaldefenOperatorMasterDetailsView;
 
@@ -252,7 +252,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
             }
             else if (viewPresenter.ViewType == typeof(ITerminalMasterDetailsView))
             {
-                viewCaption = GetViewCaption("Terminal", viewPresenter);
+                viewCaption = GetViewCaption("Terminale", viewPresenter);
                 viewIdentifier = GetViewIdentifier("Terminal", viewPresenter);
                 viewPresenter.View = _viewFactory.Make("TerminalMasterDetailsView", viewCaption, viewIdentifier, Properties.Resources.V302_16x16) as TerminalMasterDetailsView;
 

@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EventLogEntryLocalization.LocalizeDetails(TypedView);
+        }
+
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();
 
         protected override EventLogEntry GetEntityById(int id)

@@ -29,6 +29,24 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// The labels and buttons take their texts before the view loads.
+        /// </summary>
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelName = CommunicationServerViewLocalization.NameLabel;
+            TypedView.LabelAddress = CommunicationServerViewLocalization.AddressLabel;
+            TypedView.LabelPort = CommunicationServerViewLocalization.PortLabel;
+            TypedView.LabelSecurityMode = CommunicationServerViewLocalization.SecurityModeLabel;
+            TypedView.LabelDescription = CommunicationServerViewLocalization.DescriptionLabel;
+            TypedView.LabelUniqueId = CommunicationServerViewLocalization.UniqueIdLabel;
+            TypedView.GroupGeneralText = CommunicationServerViewLocalization.GroupGeneralText;
+            TypedView.ButtonDiscoveryText = "Wyszukaj";
+            TypedView.ButtonTestConnectionText = "Testuj połączenie";
+            TypedView.ColumnNameCaption = "Serwer";
+        }
+
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();
 
         protected override CommunicationServer GetEntityById(int id)
