@@ -265,10 +265,12 @@ namespace DevExpress.XtraLayout
             var placed = new HashSet<Control>();
             var width = VisibleWidth;
             var height = LayoutRoot(placed);
-            // Content taller than the control (items that don't shrink) scrolls, as the real control does.
-            if (AutoScroll != height > ClientSize.Height)
+            // Content taller than the control (items that don't shrink) scrolls, as the real control does;
+            // a few pixels over (a button bar's scaled designer height) are clipped, not given a scroll bar.
+            var scroll = height > ClientSize.Height + OverflowClipped;
+            if (AutoScroll != scroll)
             {
-                AutoScroll = height > ClientSize.Height;
+                AutoScroll = scroll;
             }
             AutoScrollMinSize = AutoScroll ? new Size(0, height) : Size.Empty;
             if (VisibleWidth != width)
@@ -284,6 +286,8 @@ namespace DevExpress.XtraLayout
                 }
             }
         }
+
+        private const int OverflowClipped = 8;
 
         /// <summary>The client width left beside a shown scroll bar.</summary>
         private int VisibleWidth => Math.Min(ClientSize.Width, DisplayRectangle.Width);
