@@ -4,20 +4,12 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IApplicationSettingsDetailsView : IDetailsView
+    public interface IApplicationSettingsDetailsView : IDetailsView, IApplicationSettingsFieldTexts
     {
         new IApplicationSettingsDetailsViewEvents EventsHandler { get; set; }
         void FillControls( IList<ListItem> smtpSettings, int defaultSmtpSettingsId, bool checkUpdatesBeforeStart, bool winterSummerTime, bool checkAbsenceLimit, bool checkRemoteWorkStatements, bool checkReportToExternalSystemsByExternalId, string companyCode );
         void SetControlsDisabled();
         void SetWinterSummerTimeControlVisible( bool visibilty );
         string LabelName { set; }
-        string LabelLayoutControlGroupCommonSettings { set; }
-        string LabelCheckUpdatesBeforeStart { set; }
-        string LabelWinterSummerTime { set; }
-        string LabelCheckAbsenceLimit { set; }
-        string LabelDefaultSmtpSettings { set; }
-        string LabelCompanyCode { set; }
-        string LabelCheckRemoteWorkStatements { set; }
-        string LabelReportsToExternalSystemByExternalID { set; }
     }
 }

@@ -4,7 +4,7 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IApplicationSettingsEditView : IEditView
+    public interface IApplicationSettingsEditView : IEditView, IApplicationSettingsFieldTexts
     {
         new IApplicationSettingsEditViewEvents EventsHandler { get; set; }
         void FillControls(IList<ListItem> smtpSettings, int defaultSmtpSettingsId, bool checkUpdatesBeforeStart, bool winterSummerTime, bool checkAbsenceLimit, bool checkRemoteWorkStatements, bool checkReportToExternalSystemsByExtId, string company_name);
@@ -18,13 +18,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         bool ReportToExternalSystemsByExtId { get; }
         void OnTestCommand();
         string LabelName { set; }
-        string LabelLayoutControlGroupCommonSettings { set; }
-        string LabelCheckRemoteWorkStatements { set; }
-        string LabelCompanyCode { set; }
-        string LabelCheckUpdatesBeforeStart { set; }
-        string LabelReportsToExternalSystemByExternalID { set; }
-        string LabelWinterSummerTime { set; }
-        string LabelCheckAbsenceLimit { set; }
-        string LabelDefaultSmtpSettings { set; }
     }
 }

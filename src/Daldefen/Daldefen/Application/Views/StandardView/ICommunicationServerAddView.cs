@@ -5,7 +5,7 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface ICommunicationServerAddView : IAddView
+    public interface ICommunicationServerAddView : IAddView, ICommunicationServerFieldTexts
     {
         new ICommunicationServerAddViewEvents EventsHandler { get; set; }
         void SetDefaultValues(CommunicationServer communicationServer);
@@ -16,15 +16,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string ServiceAddress { get; set; }
         int ServicePort { get; set; }
         byte SecurityMode { get; set; }
-        string LabelName { set; }
-        string LabelAddress { set; }
-        string LabelPort { set; }
-        string LabelSecurityMode { set; }
-        string LabelDescription { set; }
-        string LabelUniqueId { set; }
-        string GroupGeneralText { set; }
-        string ButtonDiscoveryText { set; }
-        string ButtonTestConnectionText { set; }
-        string ColumnNameCaption { set; }
     }
 }

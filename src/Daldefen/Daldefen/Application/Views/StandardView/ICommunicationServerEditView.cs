@@ -5,7 +5,7 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface ICommunicationServerEditView : IEditView
+    public interface ICommunicationServerEditView : IEditView, ICommunicationServerFieldTexts
     {
         new ICommunicationServerEditViewEvents EventsHandler { get; set; }
         void FillControls(CommunicationServer communicationServer);
@@ -16,15 +16,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string Description { get; }
         string UniqueID { get; set; }
         void FillSecurityModes(IList<ListItem> securityModes);
-        string GroupGeneralText { set; }
-        string LabelName { set; }
-        string LabelAddress { set; }
-        string LabelPort { set; }
-        string LabelSecurityMode { set; }
-        string LabelDescription { set; }
-        string LabelUniqueId { set; }
-        string ButtonDiscoveryText { set; }
-        string ButtonTestConnectionText { set; }
-        string ColumnNameCaption { set; }
     }
 }

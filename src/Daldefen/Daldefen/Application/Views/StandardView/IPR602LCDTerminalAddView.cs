@@ -5,7 +5,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IPR602LCDTerminalAddView : IAddView
+    public interface IPR602LCDTerminalAddView : IAddView, IPR602LCDTerminalFieldTexts
     {
         new IPR602LCDTerminalAddViewEvents EventsHandler { get; set; }
         void FillDictionaries(List<LineFunction> inputlinefunctions, List<LineFunction> outputlinefunctions, DataTable functionTypesList, DataTable inputOutputNoncTypes, IList<EventType> eventTypesList, DataTable communicationInterfacesTypes);
@@ -44,22 +44,10 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int? CommunicationType { get; }
         void SetTaIdValue(string inputValue);
         bool WinterSummerTime { get; }
-        string LabelName { set; }
-        string LabelTaid { set; }
-        string LabelDescription { set; }
-        string LabelIsActive { set; }
         string CollumnCaptionName { get; set; }
         string CollumnCaptionCode { get; set; }
-        string GroupGeneralText { set; }
-        string LabelDefaultDALDEFENMode { set; }
         string LabelDefaultDALDEFENModeForAdditionalTerminal { set; }
-        string LabelCommunicationType { set; }
-        string LabelCommunicationAddressIP { set; }
-        string LabelCommunicationAddressIPPort { set; }
-        string LabelCommunicationPassword { set; }
-        string LabelCommunicationComPort { set; }
         string CaptionCommunicationSendConfigurationButton { set; }
-        string CaptionCommunicationConnectionTestButton { set; }
         string LabelGroupPresenceRegistrationText { set; }
         string LabelGroupFunctionKeysText { set; }
         string LabelFunctionKeyText { set; }
@@ -74,8 +62,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string LabelFunctionLineINText { set; }
         string LabelLineOUTText { set; }
         string LabelFunctionLineOUTText { set; }
-        string ButtonLabelFindTerminals { set; }
-        string LabelWinterSummerTime { set; }
         string MainTerminalTabName { set; }
         string AdditionalTerminalTabName { set; }
         int? DefaultDaldefenModeIDForStandardTerminal { get; set; }

@@ -6,7 +6,7 @@ using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IPR602LCDTerminalEditView : IEditView
+    public interface IPR602LCDTerminalEditView : IEditView, IPR602LCDTerminalFieldTexts
     {
         new IPR602LCDTerminalEditViewEvents EventsHandler { get; set; }
         void FillWorkMode(DaldefenMasterWorkModeTypes workmode);
@@ -48,23 +48,10 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int? CommunicationIPPortNumber { get; }
         int? CommunicationSerialPortNumber { get; }
         int? CommunicationType { get; }
-        string LabelName { set; }
-        string LabelTaid { set; }
-        string LabelDescription { set; }
-        string LabelIsActive { set; }
-        string GroupGeneralText { set; }
         string CollumnCaptionName { get; set; }
         string CollumnCaptionCode { get; set; }
-        string LabelDefaultDALDEFENMode { set; }
         string LabelDefaultDALDEFENModeForAdditionalTerminal { set; }
-        string LabelCommunicationType { set; }
-        string LabelCommunicationAddressIP { set; }
-        string LabelCommunicationAddressIPPort { set; }
-        string LabelCommunicationPassword { set; }
-        string LabelCommunicationComPort { set; }
         string CaptionCommunicationSendConfigurationButton { get; set; }
-        string CaptionCommunicationConnectionTestButton { set; }
-        string ButtonLabelFindTerminals { set; }
         string LabelGroupPresenceRegistrationText { set; }
         string LabelGroupFunctionKeysText { set; }
         string LabelFunctionKeyText { set; }
@@ -80,6 +67,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string LabelLineOUTText { set; }
         string LabelFunctionLineOUTText { set; }
         string LabelEnableAdditionalTerminalText { set; }
-        string LabelWinterSummerTime { set; }
     }
 }

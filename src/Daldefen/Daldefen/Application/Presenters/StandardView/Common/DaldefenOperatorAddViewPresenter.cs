@@ -37,31 +37,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = OperatorLocalization.NameText;
-            TypedView.LabelLogin = OperatorLocalization.LoginText;
-            TypedView.LabelDomainName = OperatorLocalization.DomainNameText;
-            TypedView.LabelDomainSsl = OperatorLocalization.DomainSslText;
-            TypedView.LabelPassword = OperatorLocalization.PasswordText;
-            TypedView.LabelConfirmPassword = OperatorLocalization.ConfirmPasswordText;
-            TypedView.LabelScope = OperatorLocalization.ScopeText;
-            TypedView.LabelScopeIdentity = OperatorLocalization.ScopeIdentityText;
-            TypedView.LabelEmail = OperatorLocalization.EmailText;
-            TypedView.LabelPhone = OperatorLocalization.PhoneText;
-            TypedView.GroupDetailsText = OperatorLocalization.GroupDetailsText;
-            TypedView.GroupLoginText = OperatorLocalization.GroupLoginText;
-            TypedView.GroupAuthenticationSettingsText = OperatorLocalization.GroupAuthenticationSettingsText;
-            TypedView.GroupScopeSettingsText = OperatorLocalization.GroupScopeSettingsText;
-            TypedView.RadioOptionDirectoryServiceAuthenticationText = OperatorLocalization.ActiveDirectoryAuthenticationText;
-            TypedView.RadioOptionRacsAuthenticationText = OperatorLocalization.RacsAuthenticationText;
-            TypedView.ComboBoxScopeIdentityNullText = OperatorLocalization.NoneText;
-            TypedView.ComboBoxScopeIdentityColumnNameCaption = OperatorLocalization.NameText;
-            TypedView.LabelEmployee = OperatorLocalization.EmployeeText;
-            TypedView.LabelEmailNotifications = OperatorLocalization.EmailNotificationsText;
-            TypedView.ComboBoxEmployeeNullText = OperatorLocalization.NoneText;
-            TypedView.ComboBoxEmployeeGridFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
-            TypedView.ComboBoxEmployeeGridLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
-            TypedView.ComboBoxEmployeeGridGroupCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
-            TypedView.GroupSettingsText = OperatorLocalization.GroupSettingsText;
+            OperatorLocalization.LocalizeFields(TypedView);
             TypedView.ItemDescriptionText = OperatorLocalization.DescriptionText;
             TypedView.GroupPasswordText = OperatorLocalization.GroupPasswordText;
             TypedView.ButtonSearchText = OperatorLocalization.SearchText;

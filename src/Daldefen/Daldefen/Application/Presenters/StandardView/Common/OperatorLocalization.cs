@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 {
     /// <summary>
@@ -5,6 +7,38 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
     /// </summary>
     public static class OperatorLocalization
     {
+        /// <summary>
+        /// Gives the labels, group captions and look-up texts that the operator's add and edit views share their texts.
+        /// </summary>
+        public static void LocalizeFields(IDaldefenOperatorFieldTexts view)
+        {
+            view.LabelName = NameText;
+            view.LabelLogin = LoginText;
+            view.LabelDomainName = DomainNameText;
+            view.LabelDomainSsl = DomainSslText;
+            view.LabelPassword = PasswordText;
+            view.LabelConfirmPassword = ConfirmPasswordText;
+            view.LabelScope = ScopeText;
+            view.LabelScopeIdentity = ScopeIdentityText;
+            view.LabelEmail = EmailText;
+            view.LabelPhone = PhoneText;
+            view.GroupDetailsText = GroupDetailsText;
+            view.GroupLoginText = GroupLoginText;
+            view.GroupAuthenticationSettingsText = GroupAuthenticationSettingsText;
+            view.GroupScopeSettingsText = GroupScopeSettingsText;
+            view.RadioOptionDirectoryServiceAuthenticationText = ActiveDirectoryAuthenticationText;
+            view.RadioOptionRacsAuthenticationText = RacsAuthenticationText;
+            view.ComboBoxScopeIdentityNullText = NoneText;
+            view.ComboBoxScopeIdentityColumnNameCaption = NameText;
+            view.LabelEmployee = EmployeeText;
+            view.LabelEmailNotifications = EmailNotificationsText;
+            view.ComboBoxEmployeeNullText = NoneText;
+            view.ComboBoxEmployeeGridFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            view.ComboBoxEmployeeGridLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            view.ComboBoxEmployeeGridGroupCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
+            view.GroupSettingsText = GroupSettingsText;
+        }
+
         public static string ListGroupHeaderText => "Lista operatorów";
 
         public static string DetailsGroupHeaderText => "Szczegóły operatora";

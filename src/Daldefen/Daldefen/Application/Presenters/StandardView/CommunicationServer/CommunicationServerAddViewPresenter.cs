@@ -35,16 +35,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = CommunicationServerViewLocalization.NameLabel;
-            TypedView.LabelAddress = CommunicationServerViewLocalization.AddressLabel;
-            TypedView.LabelPort = CommunicationServerViewLocalization.PortLabel;
-            TypedView.LabelSecurityMode = CommunicationServerViewLocalization.SecurityModeLabel;
-            TypedView.LabelDescription = CommunicationServerViewLocalization.DescriptionLabel;
-            TypedView.LabelUniqueId = CommunicationServerViewLocalization.UniqueIdLabel;
-            TypedView.GroupGeneralText = CommunicationServerViewLocalization.GroupGeneralText;
-            TypedView.ButtonDiscoveryText = "Wyszukaj";
-            TypedView.ButtonTestConnectionText = "Testuj połączenie";
-            TypedView.ColumnNameCaption = "Serwer";
+            CommunicationServerViewLocalization.LocalizeFields(TypedView);
         }
 
         private ICommunicationServerProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>();

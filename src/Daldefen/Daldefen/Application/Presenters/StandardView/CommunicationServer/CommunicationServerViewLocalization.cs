@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer
 {
     /// <summary>
@@ -5,6 +7,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
     /// </summary>
     public static class CommunicationServerViewLocalization
     {
+        /// <summary>
+        /// Gives the labels and captions that the communication server's add and edit views share their texts.
+        /// </summary>
+        public static void LocalizeFields(ICommunicationServerFieldTexts view)
+        {
+            view.LabelName = NameLabel;
+            view.LabelAddress = AddressLabel;
+            view.LabelPort = PortLabel;
+            view.LabelSecurityMode = SecurityModeLabel;
+            view.LabelDescription = DescriptionLabel;
+            view.LabelUniqueId = UniqueIdLabel;
+            view.GroupGeneralText = GroupGeneralText;
+            view.ButtonDiscoveryText = "Wyszukaj";
+            view.ButtonTestConnectionText = "Testuj połączenie";
+            view.ColumnNameCaption = "Serwer";
+        }
+
         public static string NameText => "Nazwa";
 
         public static string AddressText => "Adres";

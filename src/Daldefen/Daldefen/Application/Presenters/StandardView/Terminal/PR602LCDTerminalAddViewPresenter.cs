@@ -32,20 +32,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelName = TerminalViewLocalization.NameText;
-            TypedView.LabelTaid = TerminalViewLocalization.TaidText;
-            TypedView.LabelIsActive = TerminalViewLocalization.IsActiveText;
-            TypedView.LabelDescription = TerminalViewLocalization.DescriptionText;
-            TypedView.GroupGeneralText = TerminalViewLocalization.GroupGeneralText;
-            TypedView.LabelDefaultDALDEFENMode = TerminalViewLocalization.DaldefenModeLabel;
-            TypedView.LabelCommunicationType = TerminalViewLocalization.CommunicationTypeLabel;
-            TypedView.LabelCommunicationAddressIP = TerminalViewLocalization.AddressIPLabel;
-            TypedView.LabelCommunicationAddressIPPort = TerminalViewLocalization.PortLabel;
-            TypedView.LabelCommunicationPassword = TerminalViewLocalization.PasswordLabel;
-            TypedView.LabelCommunicationComPort = TerminalViewLocalization.ComPortLabel;
-            TypedView.CaptionCommunicationConnectionTestButton = TerminalViewLocalization.ConnectionTestText;
-            TypedView.ButtonLabelFindTerminals = TerminalViewLocalization.FindTerminalsText;
-            TypedView.LabelWinterSummerTime = TerminalViewLocalization.WinterSummerTimeText;
+            TerminalViewLocalization.LocalizeFields(TypedView);
             TypedView.MainTerminalTabName = TerminalViewLocalization.MainTerminalText;
             TypedView.AdditionalTerminalTabName = TerminalViewLocalization.AdditionalTerminalText;
         }

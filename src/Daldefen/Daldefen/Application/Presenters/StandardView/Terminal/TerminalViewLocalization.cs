@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 {
     /// <summary>
@@ -5,6 +7,27 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     /// </summary>
     public static class TerminalViewLocalization
     {
+        /// <summary>
+        /// Gives the labels and captions that the PR602LCD terminal's add and edit views share their texts.
+        /// </summary>
+        public static void LocalizeFields(IPR602LCDTerminalFieldTexts view)
+        {
+            view.LabelName = NameText;
+            view.LabelTaid = TaidText;
+            view.LabelIsActive = IsActiveText;
+            view.LabelDescription = DescriptionText;
+            view.GroupGeneralText = GroupGeneralText;
+            view.LabelDefaultDALDEFENMode = DaldefenModeLabel;
+            view.LabelCommunicationType = CommunicationTypeLabel;
+            view.LabelCommunicationAddressIP = AddressIPLabel;
+            view.LabelCommunicationAddressIPPort = PortLabel;
+            view.LabelCommunicationPassword = PasswordLabel;
+            view.LabelCommunicationComPort = ComPortLabel;
+            view.CaptionCommunicationConnectionTestButton = ConnectionTestText;
+            view.ButtonLabelFindTerminals = FindTerminalsText;
+            view.LabelWinterSummerTime = WinterSummerTimeText;
+        }
+
         public static string NameText => "Nazwa";
 
         public static string DescriptionText => "Opis";

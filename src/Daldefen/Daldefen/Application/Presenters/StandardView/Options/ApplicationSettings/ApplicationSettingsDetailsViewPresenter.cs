@@ -35,14 +35,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.Applicati
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelLayoutControlGroupCommonSettings = ApplicationSettingsLocalization.CommonSettingsText;
-            TypedView.LabelDefaultSmtpSettings = ApplicationSettingsLocalization.DefaultSmtpSettingsText;
-            TypedView.LabelCompanyCode = ApplicationSettingsLocalization.CompanyCodeText;
-            TypedView.LabelCheckAbsenceLimit = ApplicationSettingsLocalization.CheckAbsenceLimitText;
-            TypedView.LabelCheckUpdatesBeforeStart = ApplicationSettingsLocalization.CheckUpdatesBeforeStartText;
-            TypedView.LabelWinterSummerTime = ApplicationSettingsLocalization.WinterSummerTimeText;
-            TypedView.LabelCheckRemoteWorkStatements = ApplicationSettingsLocalization.CheckRemoteWorkStatementsText;
-            TypedView.LabelReportsToExternalSystemByExternalID = ApplicationSettingsLocalization.ReportsToExternalSystemsText;
+            ApplicationSettingsLocalization.LocalizeFields(TypedView);
         }
 
         public void OnTestCommand()

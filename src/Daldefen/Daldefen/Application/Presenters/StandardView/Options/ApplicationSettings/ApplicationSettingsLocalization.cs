@@ -1,3 +1,5 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.ApplicationSettings
 {
     /// <summary>
@@ -5,6 +7,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.Applicati
     /// </summary>
     public static class ApplicationSettingsLocalization
     {
+        /// <summary>
+        /// Gives the labels and captions that the application settings' details and edit views share their texts.
+        /// </summary>
+        public static void LocalizeFields(IApplicationSettingsFieldTexts view)
+        {
+            view.LabelLayoutControlGroupCommonSettings = CommonSettingsText;
+            view.LabelDefaultSmtpSettings = DefaultSmtpSettingsText;
+            view.LabelCompanyCode = CompanyCodeText;
+            view.LabelCheckAbsenceLimit = CheckAbsenceLimitText;
+            view.LabelCheckUpdatesBeforeStart = CheckUpdatesBeforeStartText;
+            view.LabelWinterSummerTime = WinterSummerTimeText;
+            view.LabelCheckRemoteWorkStatements = CheckRemoteWorkStatementsText;
+            view.LabelReportsToExternalSystemByExternalID = ReportsToExternalSystemsText;
+        }
+
         public static string CommonSettingsText => "Ustawienia ogólne";
 
         public static string DefaultSmtpSettingsText => "Domyślne konto SMTP";
