@@ -256,7 +256,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             var existing = log.GetAll();
             var types = Proxy.GetService<IEventTypeProxyService>().GetAll();
             var terminals = Proxy.GetService<ITerminalProxyService>().GetAll();
-            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            var employees = Employees;
             int count = 0;
             foreach (var data in source.GetEventLog() ?? new List<EventLogEntryData>())
             {
@@ -296,7 +296,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             var hours = Proxy.GetService<IEmployeeAbsenceHourProxyService>();
             var existing = hours.GetAll();
             var types = Proxy.GetService<IAbsenceTypeProxyService>().GetAll();
-            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            var employees = Employees;
             int count = 0;
             foreach (var data in source.GetEmployeeAbsenceHours() ?? new List<EmployeeAbsenceHourData>())
             {
@@ -330,7 +330,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
             var absences = Proxy.GetService<IEmployeeAbsenceProxyService>();
             var existing = absences.GetAll();
             var types = Proxy.GetService<IAbsenceTypeProxyService>().GetAll();
-            var employees = Proxy.GetService<IEmployeeProxyService>().GetAll(CurrentSessionToken, CurrentOperator?.ID ?? 0);
+            var employees = Employees;
             int count = 0;
             foreach (var data in source.GetEmployeeAbsences())
             {
@@ -398,8 +398,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
         {
             var rangeTypes = Proxy.GetService<IRangeAttendanceTypeProxyService>();
             var codes = rangeTypes.GetAll().Select(t => t.Code).ToList();
+            var eventTypes = Proxy.GetService<IEventTypeProxyService>().GetAll();
             var added = (source.GetRangeAttendanceTypes() ?? new List<RangeAttendanceTypeData>()).Where(t => !codes.Contains(t.Code))
-                .Select(t => rangeTypes.Add(AttendanceType<RangeAttendanceType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, t.StartEventTypeName))).Count();
+                .Select(t => rangeTypes.Add(AttendanceType<RangeAttendanceType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, eventTypes.FirstOrDefault(e => e.Name == t.StartEventTypeName)))).Count();
             Report(null, ImportObjectTypes.RangeAttendanceType.Name + ": " + added);
         }
 
@@ -408,15 +409,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem
         {
             var overtimeTypes = Proxy.GetService<IOvertimeTypeProxyService>();
             var codes = overtimeTypes.GetAll().Select(t => t.Code).ToList();
+            var eventTypes = Proxy.GetService<IEventTypeProxyService>().GetAll();
             var added = (source.GetOvertimeTypes() ?? new List<OvertimeTypeData>()).Where(t => !codes.Contains(t.Code))
-                .Select(t => overtimeTypes.Add(AttendanceType<OvertimeType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, t.StartEventTypeName))).Count();
+                .Select(t => overtimeTypes.Add(AttendanceType<OvertimeType>(t.Code, t.Name, t.ColorCode, t.ToWorkTime, eventTypes.FirstOrDefault(e => e.Name == t.StartEventTypeName)))).Count();
             Report(null, ImportObjectTypes.OvertimeType.Name + ": " + added);
         }
 
-        /// <summary>An attendance or overtime type, started by the event type of the name given.</summary>
-        private T AttendanceType<T>(string code, string name, int color, bool toWorkTime, string startEventTypeName) where T : AttendanceTypeBase, new()
+        /// <summary>An attendance or overtime type, started by the event type given.</summary>
+        private static T AttendanceType<T>(string code, string name, int color, bool toWorkTime, EventType startType) where T : AttendanceTypeBase, new()
         {
-            var startType = Proxy.GetService<IEventTypeProxyService>().GetAll().FirstOrDefault(e => e.Name == startEventTypeName);
             return new T { Code = code, Name = name, Color = color, IncludeIntoWorkingHours = toWorkTime, StartEventTypeID = startType?.ID };
         }
 
