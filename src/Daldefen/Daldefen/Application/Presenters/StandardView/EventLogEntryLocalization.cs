@@ -8,10 +8,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     public static class EventLogEntryLocalization
     {
         /// <summary>
-        /// Gives an event log list its column, toolbar and date range texts (the event log screen
-        /// and the employee's work history).
+        /// Gives the column captions and menu texts that the event log list and the event monitor share their texts.
         /// </summary>
-        public static void LocalizeList(IEventLogEntryListView view)
+        public static void LocalizeGrid(IEventLogEntryGridTexts view)
         {
             view.GridColumnLoggedOnCaption = LoggedOnText;
             view.GridColumnEmployeeLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
@@ -26,6 +25,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             view.GridColumnEmployeeGroupNullText = GroupNullText;
             view.GridColumnGroupRepositoryColumnNameCaption = NameText;
             view.ItemUndelEventCaption = UndeleteText;
+        }
+
+        /// <summary>
+        /// Gives an event log list its column, toolbar and date range texts (the event log screen
+        /// and the employee's work history).
+        /// </summary>
+        public static void LocalizeList(IEventLogEntryListView view)
+        {
+            LocalizeGrid(view);
             view.GridColumnAcceptanceStatusCaption = AcceptanceStatusText;
             view.ButtonAcceptText = AcceptText;
             view.ButtonRejectText = RejectText;
@@ -38,10 +46,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// Gives an event log entry's details their labels (the event log screen and the
-        /// employee's work history).
+        /// Gives the labels that the event log details and the event monitor details share their texts.
         /// </summary>
-        public static void LocalizeDetails(IEventLogEntryDetailsView view)
+        public static void LocalizeFields(IEventLogEntryFieldTexts view)
         {
             view.LabelDaldefenID = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
             view.LabelFirstName = EmployeeListViewLocalization.GridColumnFirstNameCaption;
@@ -54,6 +61,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             view.LabelDeleted = IsDeletedText;
             view.LabelPhoto = PhotoText;
             view.GroupGeneralText = GroupGeneralText;
+        }
+
+        /// <summary>
+        /// Gives an event log entry's details their labels (the event log screen and the
+        /// employee's work history).
+        /// </summary>
+        public static void LocalizeDetails(IEventLogEntryDetailsView view)
+        {
+            LocalizeFields(view);
             view.LabelUpdatedDate = UpdatedDateText;
             view.LabelUpdatedBy = UpdatedByText;
         }

@@ -31,17 +31,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.LabelDaldefenID = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
-            TypedView.LabelFirstName = EmployeeListViewLocalization.GridColumnFirstNameCaption;
-            TypedView.LabelLastName = EmployeeListViewLocalization.GridColumnLastNameCaption;
-            TypedView.LabelGroup = EmployeeListViewLocalization.GridColumnGroupCaption;
-            TypedView.LabelLoggedOn = EventLogEntryLocalization.LoggedOnText;
-            TypedView.LabelEventType = EventLogEntryLocalization.EventTypeText;
-            TypedView.LabelTerminal = EventLogEntryLocalization.TerminalText;
-            TypedView.LabelAdded = EventLogEntryLocalization.IsAddedText;
-            TypedView.LabelDeleted = EventLogEntryLocalization.IsDeletedText;
-            TypedView.LabelPhoto = EventLogEntryLocalization.PhotoText;
-            TypedView.GroupGeneralText = EventLogEntryLocalization.GroupGeneralText;
+            EventLogEntryLocalization.LocalizeFields(TypedView);
         }
 
         private IEventLogEntryProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEventLogEntryProxyService>();

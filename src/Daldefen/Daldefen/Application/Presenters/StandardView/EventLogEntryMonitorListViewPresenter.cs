@@ -33,19 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public override void LocalizeView()
         {
             base.LocalizeView();
-            TypedView.GridColumnLoggedOnCaption = EventLogEntryLocalization.LoggedOnText;
-            TypedView.GridColumnEmployeeLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
-            TypedView.GridColumnEmployeeFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
-            TypedView.GridColumnEmployeeTAIdCaption = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
-            TypedView.GridColumnEmployeeGroupCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
-            TypedView.GridColumnTerminalCaption = EventLogEntryLocalization.TerminalText;
-            TypedView.GridColumnEventTypeCodeCaption = EventLogEntryLocalization.EventTypeCodeText;
-            TypedView.GridColumnEventTypeNameCaption = EventLogEntryLocalization.EventTypeText;
-            TypedView.GridColumnIsAddedCaption = EventLogEntryLocalization.IsAddedText;
-            TypedView.GridColumnIsDeletedCaption = EventLogEntryLocalization.IsDeletedText;
-            TypedView.GridColumnEmployeeGroupNullText = EventLogEntryLocalization.GroupNullText;
-            TypedView.GridColumnGroupRepositoryColumnNameCaption = EventLogEntryLocalization.NameText;
-            TypedView.ItemUndelEventCaption = EventLogEntryLocalization.UndeleteText;
+            EventLogEntryLocalization.LocalizeGrid(TypedView);
             TypedView.ButtonClearText = EventLogEntryLocalization.ClearText;
         }
 

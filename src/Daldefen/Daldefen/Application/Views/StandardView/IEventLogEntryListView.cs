@@ -7,7 +7,7 @@ using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEventLogEntryListView : IListView
+    public interface IEventLogEntryListView : IListView, IEventLogEntryGridTexts
     {
         new IEventLogEntryListViewEvents EventsHandler { get; set; }
         event EventHandler FocusedRowChangedEvent;
@@ -26,22 +26,9 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void VisibleEditEventLogFilter(bool visible);
         int SelectedEventId { get; }
         void FillControls(IList<EventLogEntry> eventLogEntries);
-        string GridColumnLoggedOnCaption { get; set; }
-        string GridColumnEmployeeLastNameCaption { get; set; }
-        string GridColumnEmployeeFirstNameCaption { get; set; }
-        string GridColumnEmployeeTAIdCaption { get; set; }
-        string GridColumnEmployeeGroupCaption { get; set; }
-        string GridColumnTerminalCaption { get; set; }
-        string GridColumnEventTypeCodeCaption { get; set; }
-        string GridColumnEventTypeNameCaption { get; set; }
-        string GridColumnIsAddedCaption { get; set; }
-        string GridColumnIsDeletedCaption { get; set; }
         string GridColumnAcceptanceStatusCaption { get; set; }
-        string GridColumnEmployeeGroupNullText { get; set; }
-        string GridColumnGroupRepositoryColumnNameCaption { get; set; }
         string ButtonAcceptText { set; }
         string ButtonRejectText { set; }
-        string ItemUndelEventCaption { set; }
         string ItemEditEventLogFilterCaption { set; }
         string ButtonDateRangeText { set; }
         string ToolbarButtonSelectDateRangeText { set; }

@@ -4,21 +4,10 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEventLogEntryMonitorDetailsView : IDetailsView
+    public interface IEventLogEntryMonitorDetailsView : IDetailsView, IEventLogEntryFieldTexts
     {
         new IEventLogEntryMonitorDetailsViewEvents EventsHandler { get; set; }
         void FillControls(EventLogEntry EventLogEntryMonitor);
         void FillGroups(IList<Group> groups);
-        string LabelDaldefenID { set; }
-        string LabelFirstName { set; }
-        string LabelLastName { set; }
-        string LabelGroup { set; }
-        string LabelLoggedOn { set; }
-        string LabelEventType { set; }
-        string LabelTerminal { set; }
-        string LabelAdded { set; }
-        string LabelDeleted { set; }
-        string LabelPhoto { set; }
-        string GroupGeneralText { set; }
     }
 }

@@ -1,20 +1,7 @@
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEventLogEntryMonitorListViewLocalizableElements
+    public interface IEventLogEntryMonitorListViewLocalizableElements : IEventLogEntryGridTexts
     {
-        string GridColumnLoggedOnCaption { get; set; }
-        string GridColumnEmployeeLastNameCaption { get; set; }
-        string GridColumnEmployeeFirstNameCaption { get; set; }
-        string GridColumnEmployeeTAIdCaption { get; set; }
-        string GridColumnEmployeeGroupCaption { get; set; }
-        string GridColumnTerminalCaption { get; set; }
-        string GridColumnEventTypeCodeCaption { get; set; }
-        string GridColumnEventTypeNameCaption { get; set; }
-        string GridColumnIsAddedCaption { get; set; }
-        string GridColumnIsDeletedCaption { get; set; }
-        string GridColumnEmployeeGroupNullText { get; set; }
-        string GridColumnGroupRepositoryColumnNameCaption { get; set; }
-        string ItemUndelEventCaption { set; }
         string ButtonClearText { set; }
     }
 }
