@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Domain.Core.Entities;
@@ -9,17 +8,8 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     /// What the add, edit and copy views of a calendar day type share: their drop-downs, the
     /// parts shown for the kind of day and the work-time type, and the values entered.
     /// </summary>
-    public interface ICalendarDayTypeDataView : IView
+    public interface ICalendarDayTypeDataView : IView, ICalendarDayTypeLists
     {
-        void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);
-        void FillWorkTimeTypes(IList<ListItem> workTimeTypes);
-        void FillOvertimeCalcTypes(IList<ListItem> overtimeCalcTypes);
-        void FillNightHoursAttendanceTypes(IList<OvertimeType> overtimeTypes);
-        void FillNightHoursRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
-        void FillDailyExceedanceAttendanceTypes(IList<OvertimeType> overtimeTypes);
-        void FillDailyExceedanceRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
-        void FillMoveFirstEntryAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
-        void FillMoveLastExitAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
         void ShowDetails();
         void HideDetails();
         void HideWorkTimeType();

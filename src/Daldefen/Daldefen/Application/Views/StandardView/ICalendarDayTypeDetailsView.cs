@@ -1,23 +1,12 @@
-using System.Collections.Generic;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Domain.Entities;
-using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeDetailsView : IDetailsView, ICalendarDayTypeFieldTexts
+    public interface ICalendarDayTypeDetailsView : IDetailsView, ICalendarDayTypeFieldTexts, ICalendarDayTypeLists
     {
         new ICalendarDayTypeDetailsViewEvents EventsHandler { get; set; }
         void FillControls(CalendarDayType calendarDayType);
-        void FillCalendarDayTypes(IList<ListItem> calendarDayTypes);
-        void FillWorkTimeTypes(IList<ListItem> workTimeTypes);
-        void FillOvertimeCalcTypes(IList<ListItem> overtimeCalcTypes);
-        void FillNightHoursAttendanceTypes(IList<OvertimeType> overtimeTypes);
-        void FillNightHoursRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
-        void FillDailyExceedanceAttendanceTypes(IList<OvertimeType> overtimeTypes);
-        void FillDailyExceedanceRejectedAttendanceTypes(IList<RangeAttendanceType> attendanceTypes);
-        void FillMoveFirstEntryAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
-        void FillMoveLastExitAttendanceTypes(IList<RangeAttendanceType> rangeAttendanceTypes);
         void EnableStartOfWorkRounding();
         void DisableStartOfWorkRounding();
         void EnableEndOfWorkRounding();

@@ -45,15 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
 
         protected override void FillControls(CalendarDayType entity)
         {
-            TypedView.FillCalendarDayTypes(CalendarDayTypeViewHelper.CalendarDayTypes());
-            TypedView.FillWorkTimeTypes(CalendarDayTypeViewHelper.WorkTimeTypes());
-            TypedView.FillOvertimeCalcTypes(CalendarDayTypeViewHelper.OvertimeCalcTypes());
-            TypedView.FillNightHoursAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillNightHoursRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
-            TypedView.FillDailyExceedanceRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveFirstEntryAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
-            TypedView.FillMoveLastExitAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
+            CalendarDayTypeViewHelper.FillLists(Services, TypedView);
             TypedView.FillControls(entity);
             ShowPartsOf(entity);
         }

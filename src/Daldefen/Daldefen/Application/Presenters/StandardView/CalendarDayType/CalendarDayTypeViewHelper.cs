@@ -19,7 +19,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
     /// </summary>
     public static class CalendarDayTypeViewHelper
     {
-        public static void FillLists(IServiceProvider services, ICalendarDayTypeDataView view)
+        public static void FillLists(IServiceProvider services, ICalendarDayTypeLists view)
         {
             IServerProxy proxy = services.GetService<IServerProxy>();
             view.FillCalendarDayTypes(CalendarDayTypes());
