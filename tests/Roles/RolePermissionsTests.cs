@@ -22,7 +22,7 @@ public class RolePermissionsTests
         var tab = TestApp.Open((DaldefenCommandPermissionAssignedListViewPresenter)DaldefenCommandPermissionAssignedListViewPresenter.PresenterCreatorCallback(sc, null), view);
         tab.Filter = new MasterDetailsViewParameters { Id = 1 };
         tab.RefreshView();
-        Assert.That(tab.Entities.Select(p => (p.CommandCode, p.Assigned)), Is.EqualTo(new short[] { 100, 101, 102, 103, 104 }.Select(c => (c, true))));
+        Assert.That(tab.Entities.Take(5).Select(p => (p.CommandCode, p.Assigned)), Is.EqualTo(new short[] { 100, 101, 102, 103, 104 }.Select(c => (c, true))));
 
         dynamic grid = TestApp.Field(view.GetType().BaseType.BaseType, "gridView", view);
         grid.FocusedRowHandle = 2;

@@ -3,20 +3,24 @@ using Dratara.Domain.Security.Entities;
 
 namespace Dratara.Daldefen.Domain.Enumerations
 {
-    /// <summary>Codes of the main window's commands.</summary>
+    /// <summary>
+    /// Codes of the main window's commands (the ribbon items), granted to roles as commands; the
+    /// groups, calendars, event log and terminals items share the codes of the configuration
+    /// tree's branches (CommandIds), so one permission governs both.
+    /// </summary>
     public enum DaldefenCommands : short
     {
         EventsMonitor = 1000,
         WorkSchedule = 1001,
         AttendanceList = 1002,
         AbsenceTypesConfigurationView = 1003,
-        CalendarsConfigurationView = 1004,
+        CalendarsConfigurationView = 102,
         CalendarDayTypesConfigurationView = 1005,
         EmployeesView = 1006,
-        EventsConfigurationView = 1007,
+        EventsConfigurationView = 103,
         Monitor = 1008,
         EventTypesConfigurationView = 1009,
-        GroupsView = 1010,
+        GroupsView = 101,
         OperatorsView = 1011,
         AbsenceRequestsConfigurationView = 1012,
         AddNewConfigurationView = 1013,
@@ -26,7 +30,7 @@ namespace Dratara.Daldefen.Domain.Enumerations
         CompleteDataCheckOfEventLog = 1017,
         ConfigurationViewOvertimes = 1018,
         CreateDatabaseBackup = 1019,
-        DaldefenTerminalsView = 1020,
+        DaldefenTerminalsView = 104,
         EMailTemplates = 1021,
         EditEMailTemplates = 1022,
         EditSMTPSettings = 1023,

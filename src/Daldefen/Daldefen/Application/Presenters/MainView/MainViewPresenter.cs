@@ -5,7 +5,10 @@ using System.Linq;
 using System.Threading;
 using NLog;
 using Npgsql;
+using Dratara.Application.Commands;
+using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Presenters.DatabaseConnectionView;
 using Dratara.Application.Presenters.DatabaseConnectionView.MsSqlServer;
 using Dratara.Application.Presenters.StandardView.Common;
@@ -23,6 +26,7 @@ using Dratara.Daldefen.Application.Views.MainView;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Enumerations.WorkMode;
 using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Domain.Security;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.WindowsForms.Core;
 using Dratara.Daldefen.Infrastructure.CommunicationServer.Adapter;
@@ -129,6 +133,19 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
         {
             ISessionService session = Services.GetService<ISessionService>();
             _view.FillCurrentOperatorLogin(session?.CurrentOperator?.Login ?? string.Empty);
+        }
+
+        /// <summary>
+        /// The ribbon shows only the commands the logged-in operator's roles grant: the others are
+        /// reported unsupported, which the view hides.
+        /// </summary>
+        private void SetCommandStates()
+        {
+            ICommandManager commands = Services.GetService<ICommandManager>();
+            _view.SetUnsupportedCommandDisableKind(UnsupportedCommandDisableStyle.Hide);
+            foreach (DaldefenCommands code in Enum.GetValues(typeof(DaldefenCommands)))
+                _view.SetCommandState(commands.GetCommand((short)code),
+                    CommandPermissionCache.Instance.HasPermission((short)code, (short)AccessOperations.Execute) == CommandState.Normal ? CommandState.Normal : CommandState.Unsupported);
         }
 
         private void StartNotifiers()
@@ -347,6 +364,7 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             _view.InitMenu();
             FillStatusBar();
             FillOperator();
+            SetCommandStates();
             OnShowNavigationView();
             OnShowStartPageView();
             _view.MarkAsFilled();
@@ -545,6 +563,9 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             {
                 _view.UnlockApplication();
                 FillOperator();
+                SetCommandStates();
+                // The navigation tree shows what the new operator may see.
+                Services.GetService<ITreeViewPresenter>()?.OnRefreshCommand();
             }
             else
             {
