@@ -4,7 +4,7 @@ namespace Dratara.Domain.Security.Enumerations
     public enum StandardCommands : short
     {
         CommandClose = 1,
-        CommandReports = 2,
+        CommandReports = 7,
         DetailsControlNew = 3,
         DetailsControlRefresh = 4,
         PasswordChange = 5

@@ -1,4 +1,5 @@
 using System;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
@@ -17,6 +18,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected AssignedListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindViewCommand(SharedCommands.Assign, OnAssignCommand, () => true);
+            BindViewCommand(SharedCommands.RemoveAssign, OnRemoveAssignCommand, () => Declares(nameof(RemoveAssign), nameof(OnRemoveAssignCommand)));
         }
 
         protected abstract IAssignViewPresenter CreateAssignViewPresenter();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -23,6 +24,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected ListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            BindViewCommand(ApplicationCommand.Add, OnAddCommand, () => Declares(nameof(CreateAddViewPresenter), nameof(OnAddCommand)));
+            BindViewCommand(ApplicationCommand.Copy, () => GetType().GetMethod("OnCopyCommand")?.Invoke(this, null), () => Declares("OnCopyCommand"));
+            BindViewCommand(ApplicationCommand.Edit, OnEditCommand, () => Declares(nameof(CreateEditViewPresenter), nameof(OnEditCommand)));
+            BindViewCommand(ApplicationCommand.Delete, OnDeleteCommand, () => Declares(nameof(DeleteEntity), nameof(OnDeleteCommand)));
         }
 
         /// <summary>

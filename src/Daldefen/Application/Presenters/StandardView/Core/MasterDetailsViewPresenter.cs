@@ -151,6 +151,33 @@ namespace Dratara.Application.Presenters.StandardView.Core
         {
         }
 
+        /// <summary>
+        /// The list and details inside the view run no state machine of their own: their
+        /// commands take the view's state and go to their views with the view's.
+        /// </summary>
+        private IEnumerable<IViewPresenterActions> Parts => new object[] { _listPresenter, _detailsPresenter }.OfType<IViewPresenterActions>();
+
+        public override void SetAllCommandsStateCanExecute()
+        {
+            base.SetAllCommandsStateCanExecute();
+            foreach (IViewPresenterActions part in Parts)
+                part.SetAllCommandsStateCanExecute();
+        }
+
+        public override void SetAllCommandsStateCannotExecute()
+        {
+            base.SetAllCommandsStateCannotExecute();
+            foreach (IViewPresenterActions part in Parts)
+                part.SetAllCommandsStateCannotExecute();
+        }
+
+        public override void ApplyCommandStatesToCommandSource()
+        {
+            base.ApplyCommandStatesToCommandSource();
+            foreach (IViewPresenterActions part in Parts)
+                part.ApplyCommandStatesToCommandSource();
+        }
+
         public virtual void OnCurrentDetailsTabChanged()
         {
             ShowSelectedDetails();

@@ -18,6 +18,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         protected EventLogEntryListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // The view's edit button follows the edit-event command (2017), not the list's edit.
+            BindViewCommand(2017, OnEditCommand, () => true);
         }
 
         public static IEventLogEntryListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)

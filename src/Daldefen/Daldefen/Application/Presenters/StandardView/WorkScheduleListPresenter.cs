@@ -18,6 +18,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         protected WorkScheduleListPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // The view's generate button (2039) and its report button, which it enables only by the report command's state.
+            BindViewCommand(2039, OnGenerateResults, () => true);
+            BindViewCommand(Dratara.Application.Commands.ApplicationCommand.Print, OnGenerateReport, () => true);
         }
 
         public static IWorkScheduleListPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)

@@ -4,7 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using Dratara.Application.Commands;
 using Dratara.Application.Views.StandardView.Core;
+using Dratara.Presentation.Utils.Commands;
 
 namespace Dratara.Presentation.WindowsForms.StandardView.Core
 {
@@ -65,6 +67,25 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         protected BarItem AddItemToPopUpMenu(string name, string caption, int position, Image image = null, bool beginGroup = false)
         {
             return AddBarItemToPopUpMenu(name, caption, position, image, beginGroup);
+        }
+
+        /// <summary>Maps the commands to the list's own toolbar and its assign menu items.</summary>
+        public override void SetCommandState(ICommand command, CommandState commandState)
+        {
+            BarItem button, menuItem = null;
+            switch (command.CommandCode)
+            {
+                case (short)ListControlCommands.Add: button = AssignedListControlToolbar.btnAdd; break;
+                case (short)ListControlCommands.Refresh: button = AssignedListControlToolbar.btnRefresh; break;
+                case SharedCommands.Assign: button = AssignedListControlToolbar.btnAssign; menuItem = barAssign; break;
+                case SharedCommands.RemoveAssign: button = AssignedListControlToolbar.btnRemoveAssign; menuItem = barRemoveAssign; break;
+                default: return;
+            }
+            foreach (BarItem item in new[] { button, menuItem }.Where(item => item != null))
+            {
+                item.Enabled = IsEnabled(commandState);
+                item.Visibility = IsVisible(commandState);
+            }
         }
 
         public virtual void OnAssignCommand()

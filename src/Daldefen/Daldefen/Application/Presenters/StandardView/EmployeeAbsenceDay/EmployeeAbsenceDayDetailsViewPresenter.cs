@@ -24,6 +24,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         protected EmployeeAbsenceDayDetailsViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // The day details' edit button follows the edit-event command (2017).
+            BindViewCommand(2017, OnUpdateEventLogEntryCommand, () => true);
         }
 
         public static IEmployeeAbsenceDayDetailsViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)

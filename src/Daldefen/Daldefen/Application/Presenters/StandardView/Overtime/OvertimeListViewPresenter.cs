@@ -20,6 +20,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         protected OvertimeListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // The view's select-all command (111); the view hides it, as it hides add and edit.
+            BindViewCommand(111, OnSelectAllCommand, () => true);
         }
 
         public static IOvertimeListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
