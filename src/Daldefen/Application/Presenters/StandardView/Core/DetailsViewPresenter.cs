@@ -36,7 +36,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
         protected abstract void FillControls(TEntity entity);
 
         /// <summary>
-        /// Shows the entity with this id; null clears the view.
+        /// Shows the entity with this id; null clears the view. The view's commands follow: they
+        /// can be executed only while an entity is shown.
         /// </summary>
         public void ShowEntity(int? id)
         {
@@ -45,9 +46,16 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 return;
 
             if (GetDataFromDatasource() == GetDataFromDatasourceResult.Success)
+            {
                 FillView();
+                SetAllCommandsStateCanExecute();
+            }
             else
+            {
                 View.ClearControls();
+                SetAllCommandsStateCannotExecute();
+            }
+            ApplyCommandStatesToCommandSource();
         }
 
         public override GetDataFromDatasourceResult GetDataFromDatasource()

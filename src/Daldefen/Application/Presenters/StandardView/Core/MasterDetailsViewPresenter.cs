@@ -152,30 +152,25 @@ namespace Dratara.Application.Presenters.StandardView.Core
         }
 
         /// <summary>
-        /// The list and details inside the view run no state machine of their own: their
-        /// commands take the view's state and go to their views with the view's.
+        /// The list inside the view runs no state machine of its own: its commands take the view's
+        /// state and go to its view with the view's (the details push theirs when they show a row).
         /// </summary>
-        private IEnumerable<IViewPresenterActions> Parts => new object[] { _listPresenter, _detailsPresenter }.OfType<IViewPresenterActions>();
-
         public override void SetAllCommandsStateCanExecute()
         {
             base.SetAllCommandsStateCanExecute();
-            foreach (IViewPresenterActions part in Parts)
-                part.SetAllCommandsStateCanExecute();
+            (_listPresenter as IViewPresenterActions)?.SetAllCommandsStateCanExecute();
         }
 
         public override void SetAllCommandsStateCannotExecute()
         {
             base.SetAllCommandsStateCannotExecute();
-            foreach (IViewPresenterActions part in Parts)
-                part.SetAllCommandsStateCannotExecute();
+            (_listPresenter as IViewPresenterActions)?.SetAllCommandsStateCannotExecute();
         }
 
         public override void ApplyCommandStatesToCommandSource()
         {
             base.ApplyCommandStatesToCommandSource();
-            foreach (IViewPresenterActions part in Parts)
-                part.ApplyCommandStatesToCommandSource();
+            (_listPresenter as IViewPresenterActions)?.ApplyCommandStatesToCommandSource();
         }
 
         public virtual void OnCurrentDetailsTabChanged()
