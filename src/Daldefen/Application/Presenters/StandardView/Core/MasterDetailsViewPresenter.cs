@@ -151,6 +151,28 @@ namespace Dratara.Application.Presenters.StandardView.Core
         {
         }
 
+        /// <summary>
+        /// The list inside the view runs no state machine of its own: its commands take the view's
+        /// state and go to its view with the view's (the details push theirs when they show a row).
+        /// </summary>
+        public override void SetAllCommandsStateCanExecute()
+        {
+            base.SetAllCommandsStateCanExecute();
+            (_listPresenter as IViewPresenterActions)?.SetAllCommandsStateCanExecute();
+        }
+
+        public override void SetAllCommandsStateCannotExecute()
+        {
+            base.SetAllCommandsStateCannotExecute();
+            (_listPresenter as IViewPresenterActions)?.SetAllCommandsStateCannotExecute();
+        }
+
+        public override void ApplyCommandStatesToCommandSource()
+        {
+            base.ApplyCommandStatesToCommandSource();
+            (_listPresenter as IViewPresenterActions)?.ApplyCommandStatesToCommandSource();
+        }
+
         public virtual void OnCurrentDetailsTabChanged()
         {
             ShowSelectedDetails();
