@@ -42,6 +42,16 @@ namespace Dratara.Application.Services.Core
             Save();
         }
 
+        public void UpdateDataSource(object dataSource, string connectionString)
+        {
+            DataSource stored = (DataSource)dataSource;
+            DataSource changed = CreateDataSource(connectionString);
+            stored.Name = changed.Name;
+            stored.Description = changed.Description;
+            stored.ConnectionString = connectionString;
+            Save();
+        }
+
         public void RemoveDataSource(object dataSource)
         {
             _dataSources.Remove((DataSource)dataSource);

@@ -18,6 +18,11 @@ namespace Dratara.Application.Services.Core
 
         void AddDataSource(string connectionString);
 
+        /// <summary>
+        /// The data source keeps the changed connection.
+        /// </summary>
+        void UpdateDataSource(object dataSource, string connectionString);
+
         void RemoveDataSource(object dataSource);
     }
 }

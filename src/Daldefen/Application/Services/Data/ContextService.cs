@@ -19,7 +19,7 @@ namespace Dratara.Application.Services.Data
                     return true;
                 }
             }
-            catch (Exception ex) when (ex is DbException || ex is ArgumentException || ex is InvalidOperationException || ex is TimeoutException)
+            catch (Exception ex) when (ex is DbException || ex is ArgumentException || ex is InvalidOperationException || ex is TimeoutException || ex is System.Net.Sockets.SocketException)
             {
                 return false;
             }

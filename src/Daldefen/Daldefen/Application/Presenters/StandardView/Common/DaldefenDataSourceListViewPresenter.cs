@@ -9,8 +9,8 @@ using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 {
     /// <summary>
-    /// The operator chooses the data source to work with (OK or a double click), adds one through
-    /// the connection dialog or removes one; OK ends the dialog with Success once a source is
+    /// The operator chooses the data source to work with (OK or a double click), adds or edits one
+    /// through the connection dialog or removes one; OK ends the dialog with Success once a source is
     /// chosen.
     /// </summary>
     public class DaldefenDataSourceListViewPresenter : DialogViewPresenter<IDataSourceListView>, IDataSourceListViewPresenter, IDataSourceListViewEvents
@@ -76,11 +76,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         }
 
         /// <summary>
-        /// Opening a row chooses it.
+        /// The selected data source's connection is changed in the connection dialog.
         /// </summary>
         public void OnEditCommand()
         {
-            OnOkCommand();
+            DataSource dataSource = TypedView.GetSelectedRowId() as DataSource;
+            if (dataSource == null)
+            {
+                View.ShowWarning(StandardViewLocalization.NothingSelectedText);
+                return;
+            }
+
+            MsSqlServerConnectionViewPresenter presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IMsSqlServerConnectionViewPresenter>() as MsSqlServerConnectionViewPresenter;
+            if (presenter == null)
+                return;
+
+            object result = EditViewDialogResult.Canceled;
+            presenter.ShowDialog(r => result = r, dataSource.ConnectionString, View);
+            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+            {
+                DataSources.UpdateDataSource(dataSource, presenter.ConnectionString);
+                FillView();
+            }
         }
 
         public void OnDeleteCommand()
