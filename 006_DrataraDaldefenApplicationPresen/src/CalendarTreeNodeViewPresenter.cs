@@ -562,8 +562,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         #region Данные, связанные с доменной областью
 
         /// <summary>
-        /// Adds the copy as a sibling through the parent tree view; if the server returns null,
-        /// nothing is added.
+        /// Adds the copy as a sibling through the parent tree view and refreshes the open calendar
+        /// lists; if the server returns null, nothing is added.
         /// </summary>
         public void AddNodeAndSelectIt()
         {
@@ -577,6 +577,10 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                 TreeNodeData newTreeNodeData = GetCalendarNodeData(calendar);
 
                 View.ParentTreeView.AddNodeAndSelectIt(newTreeNodeData);
+
+                // The open lists of all calendars and of the copy's year show the copy.
+                foreach (string key in new[] { null, calendar.Year.ToString() })
+                    Services.GetService<IViewPresenterManager>().GetPresenterInstance<ICalendarMasterDetailsViewPresenter>(key)?.OnRefreshCommand();
             }
         }
         #endregion Данные, связанные с доменной областью

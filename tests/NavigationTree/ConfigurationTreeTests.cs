@@ -22,12 +22,14 @@ public class ConfigurationTreeTests
 {
     ServiceContainer _services;
     IServerProxy _proxy;
+    readonly WorkCalendars.WorkCalendarPresentersTests.Loader _loader = new();
 
     [OneTimeSetUp]
     public void Start()
     {
-        _services = TestApp.Start("daldefen_navtree");
+        _services = TestApp.Start("daldefen_navtree", _loader);
         _proxy = _services.GetService<IServerProxy>();
+        TestApp.RegisterPresenters(_services);
     }
 
     int AddGroupWithEmployee(string name)
@@ -92,5 +94,25 @@ public class ConfigurationTreeTests
 
         Assert.That(tree.FindNodeData(typeof(ICalendarYearTreeNodeView), 2027), Is.Not.Null, "the calendar lists its years");
         Assert.That(((ICalendarTreeNodeView)tree.SelectedNode).EventsHandler, Is.InstanceOf<CalendarTreeNodeViewPresenter>());
+    }
+
+    [Test, Order(3)]
+    public void CopiedCalendarIsAddedAndSelectedAndTheCalendarNodesStayUsable()
+    {
+        var presenter = Open(out var tree);
+        int calendarId = _proxy.GetService<ICalendarProxyService>().Add(new Calendar { Name = "Zmiany", Year = 2026, NumberOfYears = 1 });
+        presenter.RefreshNodesOfEntity(typeof(Calendar));
+        tree.ChangeFocusedNodeToSpecified(typeof(IRootCalendarsTreeNodeView), null);
+        tree.ExpandFocusedNode();
+        tree.ChangeFocusedNodeToSpecified(typeof(ICalendarTreeNodeView), calendarId);
+
+        _loader.Dialogs.Enqueue(v => { });
+        ((CalendarTreeNodeViewPresenter)((ICalendarTreeNodeView)tree.SelectedNode).EventsHandler).OnCopyCalendarCommand();
+        var copy = tree.GetFocusedNodeData();
+        tree.ChangeFocusedNodeToSpecified(typeof(ICalendarTreeNodeView), calendarId);
+
+        Assert.That(copy.Id, Is.Not.EqualTo(calendarId));
+        Assert.That(_proxy.GetService<ICalendarProxyService>().GetById((int)copy.Id).Name, Is.EqualTo("Zmiany"));
+        Assert.That(tree.GetFocusedNodeData().Id, Is.EqualTo(calendarId), "the next click selects the node");
     }
 }

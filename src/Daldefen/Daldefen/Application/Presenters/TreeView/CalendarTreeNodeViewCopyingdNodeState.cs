@@ -35,8 +35,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override void Success()
         {
-            _actions.AddNodeAndSelectIt();
+            // Idle first: the new node is selected through this same node presenter.
             PresenterFSM.CurrentState = PresenterFSM.StateIdle;
+            _actions.AddNodeAndSelectIt();
         }
 
         public override void Canceled()
