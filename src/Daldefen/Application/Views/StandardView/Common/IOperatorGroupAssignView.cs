@@ -7,6 +7,8 @@ namespace Dratara.Application.Views.StandardView.Common
         new IOperatorGroupAssignViewEvents EventsHandler { get; set; }
         void FillControls(System.Collections.Generic.IList<Dratara.Daldefen.Domain.Entities.CheckableGroup> groups);
 
+        string GridColumnNameCaption { get; set; }
+
         string GridColumnComment1Caption { get; set; }
 
         string GridColumnComment2Caption { get; set; }

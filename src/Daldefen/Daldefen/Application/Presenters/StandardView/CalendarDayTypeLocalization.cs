@@ -86,6 +86,32 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             view.LabelShortcutMinutes = ShortcutMinutesText;
         }
 
+        /// <summary>
+        /// Gives the labels of the day type's break edit view their texts.
+        /// </summary>
+        public static void LocalizeFields(ICalendarDayTypeBreakEditView view)
+        {
+            view.LabelAttendanceType = AttendanceTypeText;
+            view.LabelFrom = FromText;
+            view.LabelTo = ToText;
+            view.ComboBoxAttendanceTypeNullText = NullValueText;
+        }
+
+        /// <summary>
+        /// Gives the labels that the day type's overtime period add and edit views share their texts.
+        /// </summary>
+        public static void LocalizeFields(ICalendarDayTypeOvertimeFieldTexts view)
+        {
+            view.LabelAttendanceType = OvertimeTypeText;
+            view.LabelAttendanceTypeAfterAccept = OvertimeTypeAfterAcceptText;
+            view.LabelAttendanceTypeAfterReject = OvertimeTypeAfterRejectText;
+            view.LabelOvertimeCountType = OvertimeCountTypeText;
+            view.LabelIsAcceptable = AcceptanceColumnText;
+            view.LabelFrom = FromText;
+            view.LabelTo = ToText;
+            view.ComboBoxAttendanceTypeNullText = NullValueText;
+        }
+
         public static string NameText => "Nazwa";
 
         public static string CodeText => "Kod";
@@ -215,6 +241,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public static string AttendanceTypeAfterAcceptText => "po akceptacji";
 
         public static string OvertimeAttendanceTypeText => "Typ";
+
+        public static string OvertimeTypeText => "Typ nadgodzin";
+
+        public static string OvertimeTypeAfterAcceptText => "Typ po akceptacji";
+
+        public static string OvertimeTypeAfterRejectText => "Typ po odrzuceniu";
 
         public static string OvertimeCountTypeText => "Sposób liczenia";
 

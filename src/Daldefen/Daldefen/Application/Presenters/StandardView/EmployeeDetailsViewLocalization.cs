@@ -49,6 +49,34 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             view.DateEditReleaseNullText = DateNullText;
         }
 
+        /// <summary>
+        /// Gives the labels of the employee's card edit view their texts.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeCardEditView view)
+        {
+            view.LabelCardNumber = GridColumnCardPinNumberCaption;
+            view.LabelDescription = GroupDescriptionText;
+            view.ButtonReadText = ReadCardText;
+        }
+
+        /// <summary>
+        /// Gives the labels of the employee's PIN add view their texts.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeAlphaNumericAuthenticationFactorAddView view)
+        {
+            view.LabelPinNumber = PinNumberText;
+            view.LabelRetypeNumber = RetypePinNumberText;
+        }
+
+        /// <summary>
+        /// Gives the labels of the employee's PIN edit view their texts.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeAlphaNumericAuthenticationFactorEditView view)
+        {
+            view.LabelPinNumber = PinNumberText;
+            view.LabelRetypeNumber = RetypePinNumberText;
+        }
+
         public static string LabelCalendar => "Kalendarz";
 
         public static string LabelOperator => "Operator";
@@ -110,5 +138,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public static string GridColumnCardPinNumberCaption => "Numer karty";
 
         public static string GridColumnFactorTypeCaption => "Rodzaj identyfikatora";
+
+        public static string ReadCardText => "Odczytaj";
+
+        public static string PinNumberText => "Kod PIN";
+
+        public static string RetypePinNumberText => "Powtórz kod PIN";
     }
 }

@@ -1,10 +1,53 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Texts of the employee's leave limits list.
+    /// Texts of the employee's leave limits list and dialogs.
     /// </summary>
     public static class EmployeeLeaveLocalization
     {
+        /// <summary>
+        /// Gives the labels that the leave limit's add, edit and converter views share their texts.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeLeaveFieldTexts view)
+        {
+            view.LabelLeaveType = AbsenceTypeNameText;
+            view.LabelColorInCalendar = ColorInCalendarText;
+            view.LabelDayCount = DayCountText;
+            view.LabelHourCount = HourCountText;
+            view.ComboBoxLeaveTypeNullText = NullValueText;
+            view.CheckUseConverterText = UseConverterText;
+            view.LabelOneDayIs = OneDayIsText;
+            view.LabelHours = HoursText;
+        }
+
+        /// <summary>
+        /// Gives the converter's labels their texts: hours are converted into days.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeLeaveConverterHoursIntoDaysEditView view)
+        {
+            LocalizeFields((IEmployeeLeaveFieldTexts)view);
+            view.LabelDays = DaysText;
+            view.LabelConvert = ConvertText;
+            view.LabelInto = IntoText;
+        }
+
+        /// <summary>
+        /// Gives the labels of the serial leave limit dialog their texts.
+        /// </summary>
+        public static void LocalizeFields(IEmployeeLeaveAddSerialAbcencesView view)
+        {
+            view.LueAbsenceTypeCaption = AbsenceTypeNameText;
+            view.LabelYear = YearText;
+            view.LabelDayCount = DayCountText;
+            view.LabelHourCount = HourCountText;
+            view.ComboBoxLeaveTypeNullText = NullValueText;
+            view.CheckUseConverterText = UseConverterText;
+            view.LabelOneDayIs = OneDayIsText;
+            view.LabelHours = HoursText;
+        }
+
         public static string AbsenceTypeColorText => "Kol.";
 
         public static string AbsenceTypeCodeText => "Kod";
@@ -48,5 +91,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public static string ShowLeaveHistoricalDetailsText => "Pokaż historię limitu";
 
         public static string AddLimitLeavesFromPreviousYearText => "Limity z poprzedniego roku";
+
+        public static string ColorInCalendarText => "Kolor w kalendarzu";
+
+        public static string DayCountText => "Liczba dni";
+
+        public static string HourCountText => "Liczba godzin";
+
+        public static string NullValueText => "(brak)";
+
+        public static string UseConverterText => "Przeliczaj godziny na dni";
+
+        public static string OneDayIsText => "Jeden dzień to";
+
+        public static string HoursText => "godz.";
+
+        public static string DaysText => "dni";
+
+        public static string ConvertText => "Przelicz";
+
+        public static string IntoText => "na";
     }
 }

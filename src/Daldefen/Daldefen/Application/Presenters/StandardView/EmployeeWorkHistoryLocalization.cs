@@ -1,10 +1,25 @@
+using Dratara.Daldefen.Application.Views.StandardView;
+
 namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     /// <summary>
-    /// Texts of the employee's work history tab.
+    /// Texts of the employee's work history tab and its dialogs.
     /// </summary>
     public static class EmployeeWorkHistoryLocalization
     {
+        /// <summary>
+        /// Gives the labels of the revise-day dialog their texts.
+        /// </summary>
+        public static void LocalizeFields(IReviseWorkHistoryDayView view)
+        {
+            view.LabelCode = CalendarDayTypeLocalization.TypeText;
+            view.LabelColor = CalendarDayTypeLocalization.ColorText;
+            view.LabelDescription = CalendarDayTypeLocalization.DescriptionText;
+            view.LabelDateOfDefinitionFrom = CalendarDayTypeLocalization.DayDefFromText;
+            view.LabelDateOfDefinitionTo = CalendarDayTypeLocalization.DayDefToText;
+            view.GroupGeneralText = CalendarDayTypeLocalization.GroupGeneralText;
+        }
+
         public static string GroupCalendarText => "Kalendarz";
 
         public static string ToolTipShowHideCalendarDaysText => "Pokaż/ukryj dni kalendarza";

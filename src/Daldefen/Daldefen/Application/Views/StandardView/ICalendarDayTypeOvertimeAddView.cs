@@ -3,7 +3,7 @@ using Dratara.Application.Views.StandardView.Core;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeAddView : IAddView
+    public interface ICalendarDayTypeOvertimeAddView : IAddView, ICalendarDayTypeOvertimeFieldTexts
     {
         new ICalendarDayTypeOvertimeAddViewEvents EventsHandler { get; set; }
         void FillAttendanceTypes(IList<Dratara.Daldefen.Domain.Entities.OvertimeType> types);
@@ -18,13 +18,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int? TypeOfOvertimeCalculation { set; }
         Dratara.Daldefen.Domain.Entities.TimeValue From { get; }
         Dratara.Daldefen.Domain.Entities.TimeValue To { get; }
-        string LabelAttendanceType { get; set; }
-        string LabelAttendanceTypeAfterAccept { get; set; }
-        string LabelAttendanceTypeAfterReject { set; }
-        string LabelOvertimeCountType { set; }
-        string LabelIsAcceptable { set; }
-        string LabelFrom { set; }
-        string LabelTo { set; }
-        string ComboBoxAttendanceTypeNullText { set; }
     }
 }

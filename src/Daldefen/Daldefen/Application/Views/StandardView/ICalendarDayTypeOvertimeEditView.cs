@@ -4,7 +4,7 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface ICalendarDayTypeOvertimeEditView : IEditView
+    public interface ICalendarDayTypeOvertimeEditView : IEditView, ICalendarDayTypeOvertimeFieldTexts
     {
         new ICalendarDayTypeOvertimeEditViewEvents EventsHandler { get; set; }
         void FillControls(CalendarDayTypeOvertime calendarDayTypeOvertime);
@@ -19,13 +19,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         bool IsAcceptable { get; }
         TimeValue From { get; }
         TimeValue To { get; }
-        string LabelAttendanceType { get; set; }
-        string LabelAttendanceTypeAfterAccept { get; set; }
-        string LabelAttendanceTypeAfterReject { set; }
-        string LabelOvertimeCountType { set; }
-        string LabelIsAcceptable { set; }
-        string LabelFrom { set; }
-        string LabelTo { set; }
-        string ComboBoxAttendanceTypeNullText { set; }
     }
 }

@@ -4,7 +4,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEmployeeLeaveAddView : IAddView
+    public interface IEmployeeLeaveAddView : IAddView, IEmployeeLeaveFieldTexts
     {
         new IEmployeeLeaveAddViewEvents EventsHandler { get; set; }
         void FillAbsenceTypes(IList<AbsenceType> absenceTypes);
@@ -13,13 +13,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int HourCount { get; }
         int ConverterNumberOfHoursPerDay { get; }
         bool UseConverter { get; }
-        string LabelLeaveType { set; }
-        string LabelColorInCalendar { set; }
-        string LabelDayCount { set; }
-        string LabelHourCount { set; }
-        string ComboBoxLeaveTypeNullText { set; }
-        string CheckUseConverterText { set; }
-        string LabelOneDayIs { set; }
-        string LabelHours { set; }
     }
 }

@@ -4,7 +4,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEmployeeLeaveConverterHoursIntoDaysEditView : IEditView
+    public interface IEmployeeLeaveConverterHoursIntoDaysEditView : IEditView, IEmployeeLeaveFieldTexts
     {
         new IEmployeeLeaveConverterHoursIntoDaysEditViewEvents EventsHandler { get; set; }
         void FillControls(EmployeeLeave employeeLeave, int hourCount);
@@ -13,14 +13,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int ConvertedHoursToDays { get; }
         int ConverterNumberOfHoursPerDay { get; }
         bool UseConverter { get; }
-        string LabelLeaveType { set; }
-        string LabelColorInCalendar { set; }
-        string LabelDayCount { set; }
-        string LabelHourCount { set; }
-        string ComboBoxLeaveTypeNullText { set; }
-        string CheckUseConverterText { set; }
-        string LabelOneDayIs { set; }
-        string LabelHours { set; }
         string LabelDays { set; }
         string LabelConvert { set; }
         string LabelInto { set; }

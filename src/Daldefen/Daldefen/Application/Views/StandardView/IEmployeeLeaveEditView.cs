@@ -4,7 +4,7 @@ using Dratara.Daldefen.Domain.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IEmployeeLeaveEditView : IEditView
+    public interface IEmployeeLeaveEditView : IEditView, IEmployeeLeaveFieldTexts
     {
         new IEmployeeLeaveEditViewEvents EventsHandler { get; set; }
         void FillControls(EmployeeLeave employeeLeave);
@@ -14,13 +14,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int HourCount { get; }
         int ConverterNumberOfHoursPerDay { get; }
         bool UseConverter { get; }
-        string LabelLeaveType { set; }
-        string LabelColorInCalendar { set; }
-        string LabelDayCount { set; }
-        string LabelHourCount { set; }
-        string ComboBoxLeaveTypeNullText { set; }
-        string CheckUseConverterText { set; }
-        string LabelOneDayIs { set; }
-        string LabelHours { set; }
     }
 }

@@ -5,7 +5,7 @@ using Dratara.Domain.Core.Entities;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
-    public interface IRangeAttendanceTypeEditView : IEditView
+    public interface IRangeAttendanceTypeEditView : IEditView, IRangeAttendanceTypeFieldTexts
     {
         new IRangeAttendanceTypeEditViewEvents EventsHandler { get; set; }
         void FillControls(RangeAttendanceType rangeAttendanceType);
@@ -19,17 +19,5 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         int Role { get; }
         string Description { get; }
         bool IsBrake { get; }
-        string LabelName { set; }
-        string LabelCode { set; }
-        string LabelStartEventType { set; }
-        string LabelColor { set; }
-        string LabelIncludeInWorkingHours { set; }
-        string LabelRole { set; }
-        string LabelDescription { set; }
-        string LabelBrake { set; }
-        string GroupGeneralText { set; }
-        string ComboBoxStartEventTypeNullText { set; }
-        string ComboBoxStartEventTypeColumnCodeCaption { set; }
-        string ComboBoxStartEventTypeColumnNameCaption { set; }
     }
 }

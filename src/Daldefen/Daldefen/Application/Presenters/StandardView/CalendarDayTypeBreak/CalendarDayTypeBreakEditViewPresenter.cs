@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeBr
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeLocalization.LocalizeFields(TypedView);
+        }
+
         private ICalendarDayTypeBreakProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeBreakProxyService>();
 
         protected override CalendarDayTypeBreak GetEntityById(int id)

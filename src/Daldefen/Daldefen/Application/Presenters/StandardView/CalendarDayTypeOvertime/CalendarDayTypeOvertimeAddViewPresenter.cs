@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeLocalization.LocalizeFields(TypedView);
+        }
+
         private ICalendarDayTypeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeOvertimeProxyService>();
 
         public override void FillView()
@@ -39,6 +45,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
             CalendarDayType dayType = Parameters is int ? Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>().GetById((int)Parameters) : null;
             TypedView.TypeOfOvertimeCalculation = dayType?.OvertimeCalcType;
             TypedView.FillOvertimeCountTypes(CalendarDayTypeViewHelper.OvertimeCalcTypes());
+            // A new period is not acceptable: the attendance type's label is the standard one.
+            TypedView.CustomizeControlsForStandardOvertimeCountTime();
         }
 
         protected override CalendarDayTypeOvertime ReadEntity()

@@ -30,6 +30,25 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            CalendarDayTypeLocalization.LocalizeFields(TypedView);
+        }
+
+        /// <summary>
+        /// The attendance type's label follows the acceptance once the period is shown (the view
+        /// switches it only when the check box changes).
+        /// </summary>
+        public override void FillView()
+        {
+            base.FillView();
+            if (TypedView.IsAcceptable)
+                TypedView.CustomizeControlsForAcceptOvertimeCountType();
+            else
+                TypedView.CustomizeControlsForStandardOvertimeCountTime();
+        }
+
         private ICalendarDayTypeOvertimeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeOvertimeProxyService>();
 
         protected override CalendarDayTypeOvertime GetEntityById(int id)

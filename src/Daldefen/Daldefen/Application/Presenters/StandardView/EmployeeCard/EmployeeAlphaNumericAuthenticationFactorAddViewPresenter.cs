@@ -39,6 +39,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EmployeeDetailsViewLocalization.LocalizeFields(TypedView);
+        }
+
         protected override EmployeeCard ReadEntity()
         {
             return EmployeeCardAddViewPresenter.NewFactor(Services, Parameters, UserAuthenticationFactorType.KeyboardCode, TypedView.PinNumber, null);

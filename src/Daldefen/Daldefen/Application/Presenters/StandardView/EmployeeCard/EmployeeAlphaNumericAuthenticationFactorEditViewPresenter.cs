@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EmployeeDetailsViewLocalization.LocalizeFields(TypedView);
+        }
+
         private IEmployeeCardProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeCardProxyService>();
 
         protected override EmployeeCard GetEntityById(int id)

@@ -31,6 +31,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EmployeeLeaveLocalization.LocalizeFields(TypedView);
+        }
+
         protected IEmployeeLeaveAddSerialAbcencesView TypedView => (IEmployeeLeaveAddSerialAbcencesView)(object)View;
 
         public override void FillView()

@@ -29,6 +29,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeLeave
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EmployeeLeaveLocalization.LocalizeFields(TypedView);
+        }
+
         private IEmployeeLeaveProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeLeaveProxyService>();
 
         /// <summary>

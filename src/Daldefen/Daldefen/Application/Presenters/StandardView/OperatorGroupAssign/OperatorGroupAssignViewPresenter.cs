@@ -32,6 +32,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
 
         protected IOperatorGroupAssignView TypedView => (IOperatorGroupAssignView)(object)View;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnNameCaption = GroupLocalization.NameText;
+            TypedView.GridColumnComment1Caption = GroupLocalization.Comment1Text;
+            TypedView.GridColumnComment2Caption = GroupLocalization.Comment2Text;
+        }
+
         public void OnTestCommand()
         {
             View.HideInfo();

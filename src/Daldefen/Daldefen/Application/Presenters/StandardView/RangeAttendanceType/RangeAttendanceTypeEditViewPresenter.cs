@@ -29,6 +29,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            RangeAttendanceTypeLocalization.LocalizeFields(TypedView);
+        }
+
         private IRangeAttendanceTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>();
 
         protected override RangeAttendanceType GetEntityById(int id)

@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReviseWorkHistory
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            EmployeeWorkHistoryLocalization.LocalizeFields(TypedView);
+        }
+
         protected IReviseWorkHistoryDayView TypedView => (IReviseWorkHistoryDayView)(object)View;
 
         /// <summary>The employee's calendar day whose definition the dialog revises (its parameters).</summary>
