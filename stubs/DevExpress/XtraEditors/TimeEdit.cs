@@ -1,38 +1,34 @@
 // Stand-in for DevExpress.XtraEditors.TimeEdit of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>A time editor built on DateTimePicker with up-down buttons.</summary>
+    /// <summary>
+    /// A time editor: the time as text with up-down buttons; typing sets it, the arrow keys, the
+    /// wheel and the buttons step the hour or, with the caret after the colon, the minute.
+    /// </summary>
     public class TimeEdit : BaseSpinEdit
     {
-        private DateTimePicker _picker;
+        private TimeBox _box;
 
         public TimeEdit()
         {
-            _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Custom, CustomFormat = "HH:mm", ShowUpDown = true };
-            _picker.ValueChanged += (s, e) =>
+            _box = new TimeBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle, Spin = Spin };
+            _box.TextChanged += (s, e) =>
             {
-                if (!Updating)
+                if (!Updating && TimeSpan.TryParse(_box.Text, out var time) && time >= TimeSpan.Zero && time.Days == 0)
                 {
-                    var time = new TimeSpan(_picker.Value.Hour, _picker.Value.Minute, _picker.Value.Second);
-                    if (EditValue is TimeSpan)
-                    {
-                        UserChanged(time);
-                    }
-                    else
-                    {
-                        var baseDate = EditValue is DateTime old ? old.Date : DateTime.MinValue.Date;
-                        UserChanged(baseDate.Add(time));
-                    }
+                    SetTime(time);
                 }
             };
-            _picker.KeyDown += (s, e) => OnKeyDown(e);
-            Controls.Add(_picker);
-            _picker.BringToFront();
+            _box.Leave += (s, e) => UpdateInner();
+            _box.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(_box);
+            _box.BringToFront();
             InnerControl.Visible = false;
             UpdateInner();
         }
@@ -59,15 +55,56 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
-            if (_picker == null)
+            if (_box == null)
             {
                 return;
             }
             var mask = Properties.Mask.EditMask;
-            _picker.CustomFormat = string.IsNullOrEmpty(mask) || mask.Length < 2 ? "HH:mm" : mask;
             var time = EditValue is DateTime date ? date.TimeOfDay : ValueTime;
-            _picker.Value = DateTime.Today.Add(new TimeSpan(time.Hours, time.Minutes, time.Seconds));
-            _picker.Enabled = Properties.Enabled && !Properties.ReadOnly;
+            _box.Text = DateTime.Today.Add(new TimeSpan(time.Hours, time.Minutes, time.Seconds)).ToString(string.IsNullOrEmpty(mask) || mask.Length < 2 ? "HH:mm" : mask);
+            _box.ReadOnly = Properties.ReadOnly;
+            _box.Enabled = Properties.Enabled;
+        }
+
+        private void SetTime(TimeSpan time)
+        {
+            if (EditValue is TimeSpan)
+            {
+                UserChanged(time);
+            }
+            else
+            {
+                var baseDate = EditValue is DateTime old ? old.Date : DateTime.MinValue.Date;
+                UserChanged(baseDate.Add(time));
+            }
+        }
+
+        private void Spin(int step)
+        {
+            if (_box.ReadOnly)
+            {
+                return;
+            }
+            var text = _box.Controls.OfType<TextBox>().First();
+            var caret = text.SelectionStart;
+            var colon = _box.Text.IndexOf(':');
+            var time = (EditValue is DateTime date ? date.TimeOfDay : ValueTime) + TimeSpan.FromMinutes(colon >= 0 && caret > colon ? step : step * 60);
+            SetTime(TimeSpan.FromTicks((time.Ticks % TimeSpan.TicksPerDay + TimeSpan.TicksPerDay) % TimeSpan.TicksPerDay));
+            UpdateInner();
+            text.Select(caret, 0);
+        }
+
+        private sealed class TimeBox : UpDownBase
+        {
+            public Action<int> Spin { get; set; }
+
+            public override void UpButton() => Spin(1);
+
+            public override void DownButton() => Spin(-1);
+
+            protected override void UpdateEditText()
+            {
+            }
         }
     }
 }
