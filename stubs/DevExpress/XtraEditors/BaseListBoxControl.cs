@@ -20,7 +20,7 @@ namespace DevExpress.XtraEditors
         public BaseListBoxControl()
         {
             IntegralHeight = false;
-            Items = new Controls.ListBoxItemCollection(base.Items);
+            Items = new Controls.ListBoxItemCollection(this);
         }
 
         public new Controls.ListBoxItemCollection Items { get; }

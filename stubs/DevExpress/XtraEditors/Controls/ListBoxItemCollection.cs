@@ -6,14 +6,19 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    /// <summary>The items of a list box.</summary>
+    /// <summary>
+    /// The items of a list box. As in the real list box, an item stays selected while the list
+    /// has items: the first once filled, the one in its place once the selected is removed.
+    /// </summary>
     public class ListBoxItemCollection : IList
     {
+        private readonly ListBox _owner;
         private readonly ListBox.ObjectCollection _items;
 
-        public ListBoxItemCollection(ListBox.ObjectCollection items)
+        public ListBoxItemCollection(ListBox owner)
         {
-            _items = items;
+            _owner = owner;
+            _items = owner.Items;
         }
 
         public int Count => _items.Count;
@@ -28,15 +33,38 @@ namespace DevExpress.XtraEditors.Controls
 
         public bool IsSynchronized => false;
 
-        public int Add(object item) => _items.Add(item);
+        public int Add(object item)
+        {
+            var index = _items.Add(item);
+            KeepSelection(0);
+            return index;
+        }
 
-        public void AddRange(object[] items) => _items.AddRange(items);
+        public void AddRange(object[] items)
+        {
+            _items.AddRange(items);
+            KeepSelection(0);
+        }
 
-        public void Insert(int index, object item) => _items.Insert(index, item);
+        public void Insert(int index, object item)
+        {
+            _items.Insert(index, item);
+            KeepSelection(0);
+        }
 
-        public void Remove(object item) => _items.Remove(item);
+        public void Remove(object item)
+        {
+            var selected = _owner.SelectedIndex;
+            _items.Remove(item);
+            KeepSelection(selected);
+        }
 
-        public void RemoveAt(int index) => _items.RemoveAt(index);
+        public void RemoveAt(int index)
+        {
+            var selected = _owner.SelectedIndex;
+            _items.RemoveAt(index);
+            KeepSelection(selected);
+        }
 
         public void Clear() => _items.Clear();
 
@@ -61,5 +89,13 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public IEnumerator GetEnumerator() => _items.GetEnumerator();
+
+        private void KeepSelection(int index)
+        {
+            if (_owner.SelectedIndex < 0 && _items.Count > 0 && _owner.SelectionMode != SelectionMode.None)
+            {
+                _owner.SelectedIndex = Math.Min(Math.Max(index, 0), _items.Count - 1);
+            }
+        }
     }
 }
