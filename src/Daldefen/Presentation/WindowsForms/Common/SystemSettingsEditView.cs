@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Dratara.Presentation.WindowsForms.StandardView.Core;
 
@@ -15,6 +16,8 @@ namespace Dratara.Presentation.WindowsForms.Common
             drataraPropertyGridSettings = new DrataraPropertyGrid { Name = "drataraPropertyGridSettings", Dock = DockStyle.Fill };
             Controls.Add(drataraPropertyGridSettings);
             drataraPropertyGridSettings.BringToFront();
+            // The size the derived view's designer lays out its grid and bottom bar in.
+            Size = new Size(817, 677);
         }
 
         /// <summary>The settings object the grid edits.</summary>
