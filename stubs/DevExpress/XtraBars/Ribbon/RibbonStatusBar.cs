@@ -2,6 +2,7 @@
 // written from this project's calls and built on System.Windows.Forms.
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Ribbon
 {
@@ -12,7 +13,8 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonStatusBar()
         {
-            _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+            // The cells take the editors' default font, as the real bar's do.
+            _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false, Font = AppearanceObject.DefaultFont };
             Controls.Add(_strip);
             ItemLinks = new BarItemLinkCollection(() => Rebuild());
             Dock = DockStyle.Bottom;
