@@ -52,16 +52,18 @@ namespace Dratara.Daldefen.Application.Services.Report
                 .OrderBy(r => r.EmployeeDisplayName).ThenBy(r => r.Date).ToList();
         }
 
-        /// <summary>The calculated days of one employee: the day's schedule and counted time, with the entry and exit.</summary>
+        /// <summary>The calculated days of one employee: the day's schedule (or absence) and counted time, with the entry and exit.</summary>
         public IList<ReportDayRow> WorkDays(Employee employee, DateTime from, DateTime to)
         {
             var events = Events(new[] { employee }, from, to);
-            return new TaWorkHistoryService().Calculate(_proxy, employee.ID, from, to).DaysListViewItems.Where(r => r.IsSummary)
+            var history = new TaWorkHistoryService().Calculate(_proxy, employee.ID, from, to);
+            return history.DaysListViewItems.Where(r => r.IsSummary)
                 .Select(r =>
                 {
                     var row = DayRow(employee, r.WorkDayDate, events.Where(e => e.LoggedOn.Value.Date == r.WorkDayDate.Date).ToList());
                     row.WorkTime = r.CalculatedTimeDisplay;
-                    row.Description = r.Name + (r.IsWarning ? " (błąd)" : string.Empty);
+                    var absence = history.InputEmployeeAbsenceDays.FirstOrDefault(a => a.Date.Date == r.WorkDayDate.Date)?.AbsenceType?.Name;
+                    row.Description = (absence ?? r.Name) + (r.IsWarning ? " (błąd)" : string.Empty);
                     return row;
                 }).ToList();
         }
