@@ -29,9 +29,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 return ((TimeSpan)editValue).Ticks !=0 ? TimeValue.FromTimeSpan((TimeSpan)editValue).ToString(_separator) : string.Empty;
             }
             if (editValue is string) return editValue.ToString();
-            // Values that are neither TimeSpan nor string render as an empty TimeSpan through the
-            // base editor.
-            return base.GetDisplayText(null, new TimeSpan());
+            // Values that are neither TimeSpan nor string (no value) show blank.
+            return string.Empty;
         }
     }
 }
