@@ -53,6 +53,11 @@ namespace DevExpress.XtraEditors.Repository
             {
                 return row;
             }
+            if (row is DataRowView table && table.Row.Table.Columns.Contains(member))
+            {
+                // A table's column name may hold dots (a date): it is read whole.
+                return table[member] == DBNull.Value ? null : table[member];
+            }
             var current = row;
             foreach (var part in member.Split('.'))
             {

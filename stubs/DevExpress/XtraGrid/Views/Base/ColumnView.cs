@@ -532,6 +532,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 {
                     var column = Columns.AddVisible(property.Name);
                     column.ColumnType = property.PropertyType;
+                    if (first is System.Data.DataRowView row)
+                    {
+                        // A table's column is headed by its caption.
+                        column.Caption = row.Row.Table.Columns[property.Name].Caption;
+                    }
                 }
             }
         }
@@ -1146,7 +1151,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var original = (appearance.BackColor, appearance.ForeColor, appearance.Font);
             var selected = (e.State & DataGridViewElementStates.Selected) != 0;
             e.PaintBackground(e.ClipBounds, selected);
-            var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, appearance, handle, column, value, GetDisplayText(handle, column, value));
+            var text = GetDisplayText(handle, column, value);
+            var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, appearance, handle, column, value, text);
             var drawn = false;
             args.DefaultDrawAction = () =>
             {
@@ -1155,7 +1161,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 drawn = true;
             };
             RaiseCustomDrawCellCore(args);
-            if (!args.Handled && !drawn)
+            if (!args.Handled && !drawn && args.DisplayText != text)
+            {
+                // A handler that only changed the display text gets the cell drawn with its text.
+                ApplyAppearance(e, appearance, original, selected);
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (e.CellStyle.Alignment.ToString().EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left));
+            }
+            else if (!args.Handled && !drawn)
             {
                 ApplyAppearance(e, appearance, original, selected);
                 DefaultPaint(e, column);
