@@ -39,6 +39,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         protected override void FillControls(ReportAutomatic entity)
         {
+            TypedView.FillReportTypes(ReportAutomaticEntry.ReportTypes());
+            TypedView.FillReportExecutionDateTypes(ReportAutomaticEntry.ExecutionDateTypes());
+            TypedView.FillReportTimeRangeTypes(ReportAutomaticEntry.TimeRangeTypes());
             TypedView.FillCommunicationServers(Services.GetService<IServerProxy>().GetService<ICommunicationServerProxyService>().GetAll());
             TypedView.FillReportGroupTemplates(Services.GetService<IServerProxy>().GetService<IReportGroupTemplateProxyService>().GetAll());
             TypedView.FillReportIndividualTemplates(Services.GetService<IServerProxy>().GetService<IReportIndividualTemplateProxyService>().GetAll());

@@ -24,12 +24,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
     {
         public static void FillLists(IReportAutomaticEntryView view, IServerProxy proxy)
         {
-            view.FillReportTypes(Items("Raport grupowy", "Raport indywidualny", "Monitor obecności"));
+            view.FillReportTypes(ReportTypes());
             view.FillReportFormats(Items("CSV", "TXT"));
             view.FillLanguages(new List<ListItem> { new SimpleListItem { ID = 1, Value = "pl-PL", Name = "Polski" } });
-            view.FillReportExecutionDateTypes(Items("Codziennie", "W każdy poniedziałek", "Pierwszego dnia miesiąca"));
-            view.FillReportTimeRangeTypes(Items("Stała liczba godzin wstecz", "Poprzedni dzień", "Poprzedni tydzień", "Poprzedni miesiąc", "Bieżący miesiąc"));
-            view.FillReportDataTransferTypes(Items("Wyślij e-mailem", "Zapisz na dysku"));
+            view.FillReportExecutionDateTypes(ExecutionDateTypes());
+            view.FillReportTimeRangeTypes(TimeRangeTypes());
+            view.FillReportDataTransferTypes(DataTransferTypes());
             view.FillGroupAndEmployeeSelector(proxy.GetService<IEmployeeProxyService>().GetAll(null, 0), proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0));
             view.FillCommunicationServers(proxy.GetService<ICommunicationServerProxyService>().GetAll());
             view.FillReportGroupTemplates(proxy.GetService<IReportGroupTemplateProxyService>().GetAll());
@@ -38,6 +38,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             view.FillReportGroupFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
             view.FillReportIndividualFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
         }
+
+        public static IList<ListItem> ReportTypes() => Items("Raport grupowy", "Raport indywidualny", "Monitor obecności");
+
+        public static IList<ListItem> ExecutionDateTypes() => Items("Codziennie", "W każdy poniedziałek", "Pierwszego dnia miesiąca");
+
+        public static IList<ListItem> TimeRangeTypes() => Items("Stała liczba godzin wstecz", "Poprzedni dzień", "Poprzedni tydzień", "Poprzedni miesiąc", "Bieżący miesiąc");
+
+        public static IList<ListItem> DataTransferTypes() => Items("Wyślij e-mailem", "Zapisz na dysku");
 
         public static void Localize(IReportAutomaticEntryView view)
         {
@@ -92,6 +100,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             entity.DataTransferType = view.DataTransferType;
             entity.FileFormat = view.FileFormat;
             entity.CultureName = view.CultureName;
+            entity.TypeDisplayName = NameOf(ReportTypes(), entity.Type);
+            entity.ExecutionDateTypeDisplayName = NameOf(ExecutionDateTypes(), entity.ExecutionDateType);
+            entity.TimeRangeTypeDisplayName = NameOf(TimeRangeTypes(), entity.TimeRangeType);
+            entity.DataTransferTypeDisplayName = NameOf(DataTransferTypes(), entity.DataTransferType);
             var parameters = view.Parameters.ToList();
             string Value(string name) => parameters.FirstOrDefault(p => p.Name == name)?.Value;
             string Values(string name) => string.Join(",", parameters.Where(p => p.Name == name).Select(p => p.Value));
@@ -163,6 +175,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
                 view.ShowError(string.Format("Raport nie został wygenerowany: {0}", ex.Message));
             }
         }
+
+        private static string NameOf(IList<ListItem> items, int id) => items.FirstOrDefault(i => i.ID == id)?.Name;
 
         /// <summary>List items numbered from 1 in the order given (0 stays "none").</summary>
         private static IList<ListItem> Items(params string[] names)
