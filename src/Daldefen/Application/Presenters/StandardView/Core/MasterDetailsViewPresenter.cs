@@ -104,13 +104,22 @@ namespace Dratara.Application.Presenters.StandardView.Core
             IDetailsPartPresenter tabDetails = tabPresenter as IDetailsPartPresenter;
             if (tabList != null)
             {
-                tabList.Filter = new MasterDetailsViewParameters { Id = id ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
+                tabList.Filter = new MasterDetailsViewParameters { Id = TabFilterId(tab, id) ?? 0, ParametersType = MasterDetailsViewParametersType.SubordinatedData };
                 tabList.RefreshView();
             }
             else if (tabDetails != null)
             {
                 tabDetails.ShowEntity(id);
             }
+        }
+
+        /// <summary>
+        /// The record whose rows a list tab shows: the selected row's; a hook for a tab that shows
+        /// those of a record the selected one points to.
+        /// </summary>
+        protected virtual int? TabFilterId(IView tab, int? selectedId)
+        {
+            return selectedId;
         }
 
         /// <summary>

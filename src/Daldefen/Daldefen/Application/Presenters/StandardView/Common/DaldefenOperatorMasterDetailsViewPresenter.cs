@@ -73,6 +73,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
                 child.Caption = caption;
         }
 
+        /// <summary>
+        /// The managers and subordinates tabs show those of the operator's employee (none when
+        /// the operator is no employee).
+        /// </summary>
+        protected override int? TabFilterId(Dratara.Application.Views.Core.IView tab, int? selectedId)
+        {
+            if (selectedId == null || !(tab is IEmployeeManagerAssignedListView || tab is IEmployeeSubordinateAssignedListView))
+                return selectedId;
+            return Services.GetService<IServerProxy>().GetService<Dratara.Application.Services.Data.IOperatorProxyService>().GetById(selectedId.Value)?.EmployeeId;
+        }
+
         public void OnTestCommand()
         {
             OnRefreshCommand();
