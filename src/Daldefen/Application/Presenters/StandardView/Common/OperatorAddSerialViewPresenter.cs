@@ -64,14 +64,18 @@ namespace Dratara.Application.Presenters.StandardView.Common
             View.HideInfo();
         }
 
+        /// <summary>
+        /// Each pattern's change shows its own preview: the view fills the name patterns (and
+        /// raises this) before it has a login pattern to read.
+        /// </summary>
         public void OnNameByPatternChangedCommand()
         {
-            ShowPreviews();
+            TypedView.SetNamePreview(OperatorNamePattern.Name(TypedView.PatternName, PreviewEmployee));
         }
 
         public void OnLoginByPatternChangedCommand()
         {
-            ShowPreviews();
+            TypedView.SetLoginPreview(OperatorNamePattern.Login(TypedView.PatternLogin, PreviewEmployee));
         }
 
         public void OnAuthenticationModeChanged()
@@ -84,10 +88,11 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         private void ShowPreviews()
         {
-            Employee first = _employees.FirstOrDefault() ?? new Employee { FirstName = "Jan", LastName = "Kowalski", DaldefenID = "1" };
-            TypedView.SetNamePreview(OperatorNamePattern.Name(TypedView.PatternName, first));
-            TypedView.SetLoginPreview(OperatorNamePattern.Login(TypedView.PatternLogin, first));
+            OnNameByPatternChangedCommand();
+            OnLoginByPatternChangedCommand();
         }
+
+        private Employee PreviewEmployee => _employees.FirstOrDefault() ?? new Employee { FirstName = "Jan", LastName = "Kowalski", DaldefenID = "1" };
 
         /// <summary>
         /// Adds an operator for each employee without one: name and login by the patterns (a login
