@@ -21,5 +21,7 @@ namespace Dratara.Domain.Security.Entities
         /// <summary>The employee the operator is, if any.</summary>
         public int? EmployeeId { get; set; }
         public bool EmailNotifications { get; set; }
+        /// <summary>What the activity log's list shows of its operator.</summary>
+        public string IdAndName => ID + " - " + Name;
     }
 }

@@ -49,10 +49,19 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
             return Proxy.GetById(id);
         }
 
+        private bool _namesFilled;
+
+        /// <summary>
+        /// The view adds the object types' and commands' names to its drop-downs: they are given once.
+        /// </summary>
         protected override void FillControls(OperatorActivityLog entity)
         {
-            TypedView.FillObjectTypes(Services.GetService<IServerProxy>().GetService<ISystemObjectProxyService>().GetAll());
-            TypedView.FillCommands(Services.GetService<IServerProxy>().GetService<ICommandProxyService>().GetAll());
+            if (!_namesFilled)
+            {
+                TypedView.FillObjectTypes(Services.GetService<IServerProxy>().GetService<ISystemObjectProxyService>().GetAll());
+                TypedView.FillCommands(OperatorActivityLogCommands.With(Services.GetService<IServerProxy>().GetService<ICommandProxyService>().GetAll()));
+                _namesFilled = true;
+            }
             TypedView.FillControls(entity);
         }
 

@@ -56,11 +56,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorActivityL
             return Proxy.GetById(id);
         }
 
+        private bool _namesFilled;
+
+        /// <summary>
+        /// The view adds the object types' and commands' names to what it has: they are given once.
+        /// </summary>
         protected override void FillControls(OperatorActivityLog[] entities)
         {
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems().ToArray());
-            TypedView.FillSystemObjects(Services.GetService<IServerProxy>().GetService<ISystemObjectProxyService>().GetAll());
-            TypedView.FillCommands(Services.GetService<IServerProxy>().GetService<ICommandProxyService>().GetAll());
+            if (!_namesFilled)
+            {
+                TypedView.FillSystemObjects(Services.GetService<IServerProxy>().GetService<ISystemObjectProxyService>().GetAll());
+                TypedView.FillCommands(OperatorActivityLogCommands.With(Services.GetService<IServerProxy>().GetService<ICommandProxyService>().GetAll()));
+                _namesFilled = true;
+            }
             TypedView.FillControls(entities.ToArray());
         }
 
