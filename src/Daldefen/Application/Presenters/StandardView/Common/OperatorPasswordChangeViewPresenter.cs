@@ -87,7 +87,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
             {
                 _operator.Password = TypedView.NewPassword;
                 Proxy.Update(_operator);
-                OperatorActivityLogWriter.Write(Services, (short)StandardCommands.PasswordChange, SystemObjectCode, _operator);
+                OperatorActivityLogWriter.Write(Services, OperatorActivityLogCommands.PasswordChange, SystemObjectCode, _operator);
             }
             catch (Exception ex)
             {

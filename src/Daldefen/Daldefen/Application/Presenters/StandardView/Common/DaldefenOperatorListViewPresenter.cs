@@ -101,7 +101,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
 
             string password = OperatorPasswordGenerator.NewPassword();
             entity.Password = password;
-            SaveSelected(entity, (short)StandardCommands.PasswordChange, "Reset hasła");
+            SaveSelected(entity, OperatorActivityLogCommands.PasswordReset, "Reset hasła");
             View.ShowInfo("Nowe hasło operatora " + entity.Login + ": " + password);
         }
 
