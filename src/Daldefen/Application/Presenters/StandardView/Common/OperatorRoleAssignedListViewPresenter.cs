@@ -51,6 +51,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
             if (ownerId == null)
                 return false;
             Proxy.RemoveFromOperator(ownerId.Value, ids);
+            OperatorActivityLogWriter.WriteOperatorAssign(Services, Dratara.Application.Commands.SharedCommands.RemoveAssign, ownerId.Value, "Role", Entities.Where(r => ids.Contains(r.ID)).Select(r => r.Name));
             return true;
         }
 

@@ -50,7 +50,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         {
             try
             {
-                if (!OperatorAssignDialog.Assign(TypedView, Parameters, Proxy.AssignToOperator))
+                if (!OperatorAssignDialog.Assign(TypedView, Parameters, AssignToOperator))
                     return;
             }
             catch (Exception ex)
@@ -60,6 +60,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
                 return;
             }
             CloseDialog(AssignViewDialogResult.Success);
+        }
+
+        private void AssignToOperator(int operatorId, int[] roleIds)
+        {
+            Proxy.AssignToOperator(operatorId, roleIds);
+            OperatorActivityLogWriter.WriteOperatorAssign(Services, Dratara.Application.Commands.SharedCommands.Assign, operatorId, "Role", roleIds.Select(id => Proxy.GetById(id).Name));
         }
 
         public virtual void OnCancelCommand()

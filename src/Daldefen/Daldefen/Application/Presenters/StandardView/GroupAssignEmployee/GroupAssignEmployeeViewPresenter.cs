@@ -57,6 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmploy
             List<int> groups = new List<int>();
             if (ownerId != null)
                 groups.Add(ownerId.Value);
+            string groupName = ownerId == null ? string.Empty : Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetById(ownerId.Value)?.Name;
 
             foreach (int id in ids)
             {
@@ -68,6 +69,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmploy
                     groups.Add(employee.GroupID.Value);
                 employee.GroupID = ownerId;
                 Proxy.Update(employee);
+                OperatorActivityLogWriter.Write(Services, Dratara.Application.Commands.SharedCommands.Assign, SystemObjectCode, employee, "Grupa: " + groupName);
             }
 
             GroupsToRefresh = groups.Distinct().ToArray();

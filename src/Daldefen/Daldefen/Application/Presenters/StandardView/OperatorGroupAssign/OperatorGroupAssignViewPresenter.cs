@@ -54,7 +54,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
         {
             try
             {
-                if (!OperatorAssignDialog.Assign(TypedView, Parameters, Proxy.AssignToOperator))
+                if (!OperatorAssignDialog.Assign(TypedView, Parameters, AssignToOperator))
                     return;
             }
             catch (Exception ex)
@@ -64,6 +64,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
                 return;
             }
             CloseDialog(AssignViewDialogResult.Success);
+        }
+
+        private void AssignToOperator(int operatorId, int[] groupIds)
+        {
+            Proxy.AssignToOperator(operatorId, groupIds);
+            OperatorActivityLogWriter.WriteOperatorAssign(Services, Dratara.Application.Commands.SharedCommands.Assign, operatorId, "Grupy", groupIds.Select(id => Proxy.GetById(id).Name));
         }
 
         public virtual void OnCancelCommand()

@@ -56,6 +56,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
             if (ownerId == null)
                 return false;
             Proxy.RemoveFromOperator(ownerId.Value, ids);
+            OperatorActivityLogWriter.WriteOperatorAssign(Services, Dratara.Application.Commands.SharedCommands.RemoveAssign, ownerId.Value, "Grupy", Entities.Where(g => ids.Contains(g.ID)).Select(g => g.Name));
             return true;
         }
 

@@ -74,6 +74,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
             if (ownerId == null)
                 return false;
             Proxy.SetPermissions(ownerId.Value, ids, false);
+            WritePermissions(Dratara.Application.Commands.SharedCommands.RemoveAssign, ownerId.Value, ids);
             return true;
         }
 
@@ -88,6 +89,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
             try
             {
                 Proxy.SetPermissions(FilterId.Value, ids, assigned);
+                WritePermissions(assigned ? Dratara.Application.Commands.SharedCommands.Assign : Dratara.Application.Commands.SharedCommands.RemoveAssign, FilterId.Value, ids);
             }
             catch (Exception ex)
             {
@@ -95,6 +97,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Role
                 return;
             }
             RefreshView();
+        }
+
+        /// <summary>
+        /// Permissions granted or taken away, written on the role.
+        /// </summary>
+        private void WritePermissions(short commandCode, int roleId, int[] ids)
+        {
+            OperatorActivityLogWriter.Write(Services, commandCode, 0, Proxy.GetById(roleId), "Uprawnienia: " + string.Join(", ", Entities.Where(p => ids.Contains(p.ID)).Select(p => p.Name)));
         }
 
         /// <summary>
