@@ -66,6 +66,33 @@ public class EventAndSettingsScreenTests
         Assert.That(TestApp.Find(view, "chxCheckAbsenceLimit").Text, Is.EqualTo("Sprawdzaj limity nieobecności"));
     }
 
+    [Test]
+    public void CommandStates_TheActivityLogHidesAddAndTheWorkScheduleReportIsEnabledAndOpens()
+    {
+        dynamic Load(object presenter, object view) { TestApp.Show(view); ((dynamic)presenter).View = (dynamic)view; ((dynamic)presenter).OnLoaded(); return view; }
+        dynamic log = Load(_pm.CreatePresenterInstance<IOperatorActivityLogListViewPresenter>(), new OperatorActivityLogListView());
+        Assert.That(new[] { log.AddButtonVisibility, log.EditButtonVisibility, log.DeleteButtonVisibility }.Select(v => v.ToString()), Is.EqualTo(new[] { "Never", "Never", "Always" }));
+
+        Proxy<IEmployeeProxyService>().Add(new Employee { DaldefenID = "8", FirstName = "Ewa", LastName = "Lis" });
+        dynamic schedule = Load(_pm.CreatePresenterInstance<IWorkScheduleListPresenter>(), new Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.WorkScheduleListView());
+        TestApp.Find(schedule, "btnGetResults").PerformClick();
+        dynamic report = TestApp.Find(schedule, "btnReportGenerator");
+        Assert.That(report.Enabled, Is.True);
+        var forms = AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "System.Windows.Forms");
+        dynamic timer = Activator.CreateInstance(forms.GetType("System.Windows.Forms.Timer"));
+        string preview = null;
+        timer.Interval = 200;
+        timer.Tick += new EventHandler((s, e) =>
+        {
+            foreach (dynamic form in (System.Collections.IEnumerable)forms.GetType("System.Windows.Forms.Application").GetProperty("OpenForms").GetValue(null))
+                if (form.Text == "Podgląd wydruku") { timer.Stop(); preview = form.Text; form.Close(); return; }
+        });
+        timer.Start();
+        report.PerformClick();
+        timer.Stop();
+        Assert.That(preview, Is.Not.Null);
+    }
+
     class Loader : TestViewLoader
     {
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
