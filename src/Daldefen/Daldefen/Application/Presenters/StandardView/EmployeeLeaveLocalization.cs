@@ -92,17 +92,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public static string AddLimitLeavesFromPreviousYearText => "Limity z poprzedniego roku";
 
-        public static string ColorInCalendarText => "Kolor w kalendarzu";
+        public static string ColorInCalendarText => "Kolor";
 
-        public static string DayCountText => "Liczba dni";
+        public static string DayCountText => "Dni";
 
-        public static string HourCountText => "Liczba godzin";
+        public static string HourCountText => "Godziny";
 
         public static string NullValueText => "(brak)";
 
         public static string UseConverterText => "Przeliczaj godziny na dni";
 
-        public static string OneDayIsText => "Jeden dzień to";
+        public static string OneDayIsText => "Dzień to";
 
         public static string HoursText => "godz.";
 

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     {
         new IOperatorGroupAssignedListViewEvents EventsHandler { get; set; }
         void FillControls(Group[] group);
+        string GridColumnNameCaption { get; set; }
         string GridColumnComment1Caption { get; set; }
         string GridColumnComment2Caption { get; set; }
     }

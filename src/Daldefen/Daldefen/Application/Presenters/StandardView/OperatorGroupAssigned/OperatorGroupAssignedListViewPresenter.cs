@@ -29,6 +29,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OperatorGroupAssi
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnNameCaption = GroupLocalization.NameText;
+            TypedView.GridColumnComment1Caption = GroupLocalization.Comment1Text;
+            TypedView.GridColumnComment2Caption = GroupLocalization.Comment2Text;
+        }
+
         private IGroupProxyService Proxy => Services.GetService<IServerProxy>().GetService<IGroupProxyService>();
 
         protected override IList<Group> GetEntities()
