@@ -91,7 +91,7 @@ namespace DevExpress.XtraReports.UI
         internal void Run(List<Tuple<List<string>, List<List<string>>>> tables)
         {
             _rows = null;
-            foreach (var band in Bands.Where(b => !(b is DetailBand) && !(b is XtraReportBase) && b.BandKind != BandKind.PageFooter && b.BandKind != BandKind.BottomMargin))
+            foreach (var band in Bands.Where(b => !(b is DetailBand) && !(b is XtraReportBase) && !(b is ReportFooterBand) && b.BandKind != BandKind.PageFooter && b.BandKind != BandKind.BottomMargin))
             {
                 _currentRow = Rows.Count > 0 ? 0 : -1;
                 CollectStatic(band, tables);
@@ -114,7 +114,7 @@ namespace DevExpress.XtraReports.UI
                     var binding = control.DataBindings["Text"];
                     if (binding != null)
                     {
-                        var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), RowMember(binding.DataMember));
+                        var value = BoundValue(binding);
                         control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                     }
                     var shown = control.RaiseBeforePrint() && control.Visible;
@@ -142,11 +142,13 @@ namespace DevExpress.XtraReports.UI
             {
                 tables.Add(Tuple.Create(header, rows));
             }
-            _currentRow = -1;
             foreach (var band in Bands.Where(b => b.BandKind == BandKind.PageFooter || b is ReportFooterBand))
             {
+                // A report footer's bound controls show the last row, as the report engine prints them.
+                _currentRow = band is ReportFooterBand ? Rows.Count - 1 : -1;
                 CollectStatic(band, tables);
             }
+            _currentRow = -1;
         }
 
         /// <summary>A table cell that holds controls prints them, not its own text, unless its text is bound.</summary>
@@ -172,7 +174,7 @@ namespace DevExpress.XtraReports.UI
                 var binding = control.DataBindings["Text"];
                 if (binding != null)
                 {
-                    var value = Reader.GetValue(binding.DataSource != null && !(binding.DataSource is IList) ? binding.DataSource : GetCurrentRow(), RowMember(binding.DataMember));
+                    var value = BoundValue(binding);
                     control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                 }
                 if (control.RaiseBeforePrint() && control.Visible && !string.IsNullOrEmpty(control.Text) && !(control is XRTable) && !(control is XRTableRow) && !HoldsControls(control))
@@ -184,6 +186,23 @@ namespace DevExpress.XtraReports.UI
             {
                 tables.Add(Tuple.Create(texts, new List<List<string>>()));
             }
+        }
+
+        /// <summary>
+        /// A bound control's value: from its own data source, from this band's row, or, for a
+        /// member outside a detail report's rows (its master's fields), from the master's row.
+        /// </summary>
+        private object BoundValue(XRBinding binding)
+        {
+            if (binding.DataSource != null && !(binding.DataSource is IList))
+            {
+                return Reader.GetValue(binding.DataSource, RowMember(binding.DataMember));
+            }
+            if (DataSource == null && !string.IsNullOrEmpty(DataMember) && Parent is XtraReportBase master && binding.DataMember != null && !binding.DataMember.StartsWith(MemberPath + "."))
+            {
+                return master.BoundValue(binding);
+            }
+            return Reader.GetValue(GetCurrentRow(), RowMember(binding.DataMember));
         }
 
         /// <summary>The data member path from the report's data source to this band's rows.</summary>
