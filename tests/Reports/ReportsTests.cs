@@ -64,6 +64,8 @@ public class ReportsTests
         var report = _px.GetService<IReportAutomaticProxyService>().GetAll().Single();
         Assert.That((report.Name, report.Type, report.ExecutionTime.TimeOfDay, report.TimeRangeType, report.DataTransferType, report.NetworkPath, report.Who),
             Is.EqualTo(("Miesiąc", (byte)1, new TimeSpan(6, 0, 0), (byte)5, (byte)2, folder, (byte)0)));
+        Assert.That((report.TypeDisplayName, report.ExecutionDateTypeDisplayName, report.TimeRangeTypeDisplayName, report.DataTransferTypeDisplayName),
+            Is.EqualTo(("Raport grupowy", "Codziennie", "Bieżący miesiąc", "Zapisz na dysku")));
 
         new ReportAutomaticScheduler(_px).Check(new DateTime(2026, 3, 4, 5, 59, 30), new DateTime(2026, 3, 4, 6, 0, 0));
         var lines = File.ReadAllLines(Directory.GetFiles(folder, "Miesiąc_20260304_0600.csv").Single());
@@ -120,6 +122,8 @@ public class ReportsTests
         var row = ((System.Collections.IEnumerable)view.Controls.Find("gridControlReporDetails", true)[0].DataSource).Cast<AnnualWorkCardRow>().Single();
         Assert.That((row.EmployeeName, row.Month, row.SumCalculatedTime2, row.SumCalculatedTime3, row.SumCalculatedTime4, row.SumCalculatedTime),
             Is.EqualTo(("Nowak Jan", "III", TimeSpan.FromHours(8), TimeSpan.Zero, (TimeSpan?)null, TimeSpan.FromHours(8))));
+        dynamic grid = typeof(AnnualWorkCardView).GetField("gridViewReportDetails", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+        Assert.That((string)grid.GetRowCellDisplayText(0, "SumCalculatedTime4"), Is.Empty, "a day without a schedule");
 
         var templates = _px.GetService<IOperatorViewTemplateProxyService>();
         int id = templates.Add(new OperatorViewTemplate { Name = "Układ" });
@@ -155,6 +159,11 @@ public class ReportsTests
         var table = (System.Data.DataTable)view.Controls.Find("gridControlSource", true)[0].DataSource;
         Assert.That(table.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]),
             Is.EqualTo(new[] { "|Produkcja", "01.03.2026|", "02.03.2026|8-16", "03.03.2026|8-16", "04.03.2026|", "|16:00" }));
+        const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        dynamic grid = typeof(WorkScheduleListView).GetField("gridViewSource", hidden).GetValue(view);
+        Assert.That((string)grid.Columns[_employeeId.ToString()].GetCaption(), Is.EqualTo("Nowak Jan"));
+        typeof(WorkScheduleListView).GetMethod("BtnChangeViewOnClick", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
+        Assert.That((string)grid.GetRowCellDisplayText(0, "02.03.2026"), Is.EqualTo("8-16"), "employees as rows");
     }
 
     [Test]
@@ -173,6 +182,7 @@ public class ReportsTests
         dynamic grid = view.Controls.Find("reportPreviewCtrl", true)[0].documentViewer1.Controls[0];
         var cells = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
         Assert.That(cells, Has.Some.Contains("Nowak Jan [101]").And.Some.Contains("(2026-03-02 - 2026-03-03)"));
+        Assert.That(cells.SkipWhile(c => c != "Godziny pracy wg kalendarza").ElementAtOrDefault(1), Is.EqualTo("16:00"), "the totals' values");
     }
 
     [Test]
