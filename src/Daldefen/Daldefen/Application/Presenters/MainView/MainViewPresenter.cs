@@ -458,9 +458,28 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
         public void OnShowAllOvertimesCommand() { Show<IOvertimeMasterDetailsViewPresenter>(); }
 
         /// <summary>
-        /// The events waiting to be accepted are those the event log monitor shows.
+        /// The event log filtered to the entries waiting for acceptance (its own tab), where they
+        /// are accepted or rejected.
         /// </summary>
-        public void OnShowAllEventsWaitingToAcceptCommand() { Show<IEventLogEntryMonitorMasterDetailsViewPresenter>(); }
+        public void OnShowAllEventsWaitingToAcceptCommand()
+        {
+            const string key = "EventsWaitingToAccept";
+            try
+            {
+                IEventLogEntryMasterDetailsViewPresenter presenter = PresenterManager.GetPresenterInstance<IEventLogEntryMasterDetailsViewPresenter>(key)
+                    ?? PresenterManager.CreatePresenterInstance<IEventLogEntryMasterDetailsViewPresenter>(key);
+                presenter.ShowView(ShowMode.Normal, new EventLogEntryMasterDetailsViewParameters
+                {
+                    ParametersType = Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParametersType.Filter,
+                    Filter = new Dratara.Daldefen.Domain.Entities.EventLogFilter { Statuses = ((int)AcceptanceStatusType.Pending).ToString() }
+                });
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, nameof(OnShowAllEventsWaitingToAcceptCommand));
+                _view?.ShowError(ex.Message);
+            }
+        }
 
         public void OnShowAllOperatorsCommand() { Show<IDaldefenOperatorMasterDetailsViewPresenter>(); }
 

@@ -45,7 +45,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// <summary>
         /// The entries of the master-details parameters (an employee, or a month or range of the
         /// navigation tree), or of the month or date range chosen in the list, kept by the filter
-        /// chosen in the filter selector.
+        /// chosen in the filter selector or else by the parameters' filter (the navigation tree's
+        /// filter, the statuses of the events waiting for acceptance).
         /// </summary>
         protected override IList<EventLogEntry> GetEntities()
         {
@@ -65,7 +66,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             else if (FilterId != null)
                 entities = entities.Where(e => e.EmployeeID == FilterId).ToList();
 
-            return _filter == null ? entities : EventLogFiltering.Apply(entities, _filter, DateTime.Today);
+            EventLogFilter filter = _filter ?? parameters?.Filter;
+            return filter == null ? entities : EventLogFiltering.Apply(entities, filter, DateTime.Today);
         }
 
         protected override EventLogEntry GetEntityById(int id)
