@@ -412,10 +412,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 TypedView.EventLogEntryDetailsView.FillControls(entry);
         }
 
-        /// <summary>The event log tab shows the employee's events of the range.</summary>
+        /// <summary>
+        /// The event log tab shows the employee's events of the range (the view also asks on each
+        /// range change: its list is joined only once the tab shows).
+        /// </summary>
         public void OnEventLogListSelectedCommand()
         {
-            if (EntityId != null)
+            if (EntityId != null && TypedView.GetSelectedEmployeeAbsenceDayDetailsTabName == 1)
                 JoinEventList();
             if (TypedView.EventLogEntryListView != null && _from != default(DateTime))
                 TypedView.EventLogEntryListView.FillControls(EmployeeEvents());
