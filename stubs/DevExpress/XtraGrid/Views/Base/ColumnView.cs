@@ -26,6 +26,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private int _lastFocused = GridControl.InvalidRowHandle;
         private bool _columnsDirty = true;
         private bool _building;
+        private bool _editorShown;
+        private bool _editCancelled;
         private string _findText = string.Empty;
         private GridDataView _attachedGrid;
 
@@ -663,6 +665,7 @@ namespace DevExpress.XtraGrid.Views.Base
             dgv.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             dgv.CellBeginEdit += OnCellBeginEdit;
             dgv.CellEndEdit += OnCellEndEdit;
+            dgv.CellContentClick += OnCellContentClick;
             dgv.EditingControlShowing += OnEditingControlShowing;
             dgv.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
             dgv.ColumnWidthChanged += OnColumnWidthChanged;
@@ -696,6 +699,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dgv.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
                 dgv.CellBeginEdit -= OnCellBeginEdit;
                 dgv.CellEndEdit -= OnCellEndEdit;
+                dgv.CellContentClick -= OnCellContentClick;
                 dgv.EditingControlShowing -= OnEditingControlShowing;
                 dgv.CurrentCellDirtyStateChanged -= OnCurrentCellDirtyStateChanged;
                 dgv.ColumnWidthChanged -= OnColumnWidthChanged;
@@ -1073,7 +1077,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= _order.Count)
+            // While the rows are rebuilt (a change the pushed value made) the grid ends its edit and
+            // pushes the value again, to a row that may now be another: that push is dropped.
+            if (_building || e.RowIndex < 0 || e.RowIndex >= _order.Count)
             {
                 return;
             }
@@ -1290,7 +1296,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var args = new CancelEventArgs();
             ShowingEditor?.Invoke(this, args);
-            e.Cancel = args.Cancel;
+            e.Cancel = _editCancelled = args.Cancel;
         }
 
         private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -1302,10 +1308,32 @@ namespace DevExpress.XtraGrid.Views.Base
                 var value = GetRowCellValue(_order[grid.CurrentCell.RowIndex], column);
                 box.Text = value is DateTime date ? date.ToString("g") : value?.ToString() ?? string.Empty;
             }
+            _editorShown = true;
             ShownEditor?.Invoke(this, EventArgs.Empty);
         }
 
-        private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+        /// <summary>As in the real grid, the editor is hidden only after it was shown (a check box cell shows none).</summary>
+        private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (!_editorShown)
+            {
+                return;
+            }
+            _editorShown = false;
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Mono ticks a check box whose editing ShowingEditor refused; the real grid leaves it as it is.</summary>
+        private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var grid = (DataGridView)sender;
+            if (_editCancelled && grid.CurrentCell is DataGridViewCheckBoxCell cell)
+            {
+                cell.EditingCellValueChanged = false;
+                cell.EditingCellFormattedValue = cell.FormattedValue;
+                grid.InvalidateCell(cell);
+            }
+        }
 
         private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
