@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Views.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -131,7 +132,21 @@ public class EventLogTests
         Assert.That(_log.GetAll().Where(e => e.LoggedOn == at).Select(e => e.EmployeeID), Is.EquivalentTo(new[] { _employee, other }));
     }
 
+    [Test]
+    public void EventsWaitingToAccept_ListOnlyThem_AcceptStoresTheStatus()
+    {
+        int waiting = _log.Add(new EventLogEntry { EmployeeID = _employee, EventTypeID = _eventType, LoggedOn = new DateTime(2026, 6, 1, 8, 0, 0), AcceptanceStatus = (int)AcceptanceStatusType.Pending });
+        Log(new DateTime(2026, 6, 1, 16, 0, 0));
+        ((Dratara.Daldefen.Application.Views.MainView.IMainViewEvents)Dratara.Daldefen.Application.Presenters.MainView.MainViewPresenter.PresenterCreatorCallback(_sc, null)).OnShowAllEventsWaitingToAcceptCommand();
+        dynamic list = ((dynamic)_sc.GetService<IViewPresenterManager>().GetPresenterInstance<IEventLogEntryMasterDetailsViewPresenter>("EventsWaitingToAccept").View).ListView;
+        Assert.That(((System.Collections.Generic.List<EventLogEntry>)list.EventLogListSource).Select(e => e.ID), Is.EqualTo(new[] { waiting }));
+
+        list.OnAcceptCommand();
+        Assert.That((AcceptanceStatusType)_log.GetById(waiting).AcceptanceStatus, Is.EqualTo(AcceptanceStatusType.Accepted));
+    }
+
     class Loader : TestViewLoader
     {
+        public override void LoadDocument(IBaseViewPresenter presenter) => ((IBaseViewEvents)TestApp.Open(presenter, new EventLogEntryMasterDetailsView())).OnLoaded();
     }
 }

@@ -104,6 +104,8 @@ public class EmployeeAndCalendarScreenTests
         var details = Open<IEmployeeAbsenceDayDetailsViewPresenter>(typeof(EmployeeAbsenceDayDetailsView)) as IDetailsPartPresenter;
         int entry = px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = employee, EventTypeID = 1, LoggedOn = DateTime.Today.AddHours(8) });
         details.ShowEntity(employee);
+        foreach (string arrow in new[] { "_dateRangeRightArrow", "_dateRangeLeftArrow" })
+            Field(typeof(EmployeeAbsenceDayDetailsView), arrow, ((IBaseViewPresenter)details).View).PerformClick(); // before the events tab was opened
         Tab(((IBaseViewPresenter)details).View, "tabEventLog");
         ((IEventLogEntryListViewEvents)((IEmployeeAbsenceDayDetailsView)((IBaseViewPresenter)details).View).EventLogEntryListView.EventsHandler).OnAcceptCommand();
         Assert.That(px.GetService<IEventLogEntryProxyService>().GetById(entry).AcceptanceStatus, Is.EqualTo((int)AcceptanceStatusType.Accepted));
