@@ -39,6 +39,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayTypeOv
 
         protected override void FillControls(CalendarDayTypeOvertime entity)
         {
+            TypedView.FillAttendanceTypes(Services.GetService<IServerProxy>().GetService<IOvertimeTypeProxyService>().GetAll());
+            TypedView.FillRejectedAttendanceTypes(Services.GetService<IServerProxy>().GetService<IRangeAttendanceTypeProxyService>().GetAll());
             TypedView.FillOvertimeCountTypes(CalendarDayTypeViewHelper.OvertimeCalcTypes());
             TypedView.FillControls(entity);
         }
