@@ -10,7 +10,8 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
 {
     /// <summary>
     /// The ExportEntryFormat rows of the table "exportentryformat"; a format read by its ID comes
-    /// with its items (in their order), and adding or updating one stores its items with it.
+    /// with its items (in their order), adding or updating one stores its items with it, and
+    /// deleting one deletes them.
     /// </summary>
     public class ExportEntryFormatProxyService : DapperProxyService<ExportEntryFormat>, IExportEntryFormatProxyService
     {
@@ -42,6 +43,12 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
         {
             base.Update(entity);
             SaveItems(entity.ID, entity.ExportEntryFormatItems);
+        }
+
+        public override void Delete(ExportEntryFormat entity, bool autoUnlink, bool ignoreConcurrency)
+        {
+            base.Delete(entity, autoUnlink, ignoreConcurrency);
+            SaveItems(entity.ID, null);
         }
 
         private void SaveItems(int formatId, IEnumerable<ExportEntryFormatItem> items)
