@@ -88,6 +88,10 @@ public class WorkCalendarPresentersTests
         var types = px.GetService<ICalendarDayTypeProxyService>().GetAll().Where(t => t.Name != "8-16").ToList();
         Assert.That(types.Select(t => (t.Name, t.Type, t.WorkTime.Type, t.WorkTime.ShiftNumber)), Is.EqualTo(new[] { ("Zmiany", 0, (byte)3, (byte)3), ("Kopia", 0, (byte)3, (byte)3) }));
         Assert.That(px.GetService<ICalendarDayTypeBreakProxyService>().GetAll().Select(b => b.CalendarDayTypeID), Is.EqualTo(types.Select(t => t.ID)));
+
+        Assert.That(list.SelectedRowId, Is.EqualTo(types[0].ID));
+        list.OnDeleteCommand();
+        Assert.That(px.GetService<ICalendarDayTypeBreakProxyService>().GetAll().Select(b => b.CalendarDayTypeID), Is.EqualTo(new[] { types[1].ID }), "a deleted day type's break goes with it");
     }
 
     [Test]
@@ -171,6 +175,29 @@ public class WorkCalendarPresentersTests
 
     static List<string> Cells(dynamic grid) =>
         ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
+
+    [Test]
+    public void TheLeaveTabsHoursIntoDaysConverterStoresTheHoursOfADay()
+    {
+        int employee = EmployeeWithLimits("OP3", out _);
+        var limit = px.GetService<IEmployeeLeaveProxyService>().GetAll().Single(l => l.EmployeeID == employee && l.Year == 2025);
+        limit.UseConverter = true;
+        limit.ConverterNumberOfHoursPerDay = 8;
+        px.GetService<IEmployeeLeaveProxyService>().Update(limit);
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        ((dynamic)((IBaseViewPresenter)tab).View).LastSelectedYear = 2025;
+        tab.Filter = new MasterDetailsViewParameters { Id = employee };
+        tab.RefreshView();
+        ld.Dialogs.Enqueue(v =>
+        {
+            // 4 typed over the shown 8, then the box left (which reads its value).
+            dynamic box = ((System.Collections.IEnumerable)Find(v, "spinCounter").Controls).Cast<dynamic>().Single(c => c.GetType().GetProperty("DecimalPlaces") != null);
+            box.Controls[1].Text = "4";
+            Assert.That((decimal)box.Value, Is.EqualTo(4m));
+        });
+        ((IEmployeeLeaveListViewEvents)tab).OnRowCellUsedHoursDoubleClick();
+        Assert.That(px.GetService<IEmployeeLeaveProxyService>().GetById(limit.ID).ConverterNumberOfHoursPerDay, Is.EqualTo(4m));
+    }
 
     [Test]
     public void TheLeaveTabsYearPickerShowsTheYearChosenAndRaportPreviewsItsLimits()

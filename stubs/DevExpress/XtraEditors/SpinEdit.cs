@@ -10,11 +10,11 @@ namespace DevExpress.XtraEditors
     /// <summary>A number editor built on NumericUpDown.</summary>
     public class SpinEdit : BaseSpinEdit
     {
-        private NumericUpDown _spin;
+        private SpinBox _spin;
 
         public SpinEdit()
         {
-            _spin = new NumericUpDown { Dock = DockStyle.Fill, Minimum = decimal.MinValue, Maximum = decimal.MaxValue, BorderStyle = BorderStyle.FixedSingle };
+            _spin = new SpinBox { Dock = DockStyle.Fill, Minimum = decimal.MinValue, Maximum = decimal.MaxValue, BorderStyle = BorderStyle.FixedSingle };
             _spin.ValueChanged += (s, e) =>
             {
                 if (!Updating)
@@ -85,8 +85,19 @@ namespace DevExpress.XtraEditors
             }
             _spin.Value = Math.Max(min, Math.Min(max, value));
             _spin.Text = _spin.Value.ToString("F" + _spin.DecimalPlaces, CultureInfo.CurrentCulture);
+            _spin.EndChangingText();
             _spin.ReadOnly = Properties.ReadOnly;
             _spin.Enabled = Properties.Enabled;
+        }
+
+        /// <summary>
+        /// Mono's NumericUpDown takes the next text change for its own when it set a text that was
+        /// already shown, so the first key typed afterwards was not read as a number (a counter
+        /// showing its designer value 8 kept 8 after typing 4).
+        /// </summary>
+        private class SpinBox : NumericUpDown
+        {
+            public void EndChangingText() => ChangingText = false;
         }
 
         private static int DecimalPlacesOf(string mask)
