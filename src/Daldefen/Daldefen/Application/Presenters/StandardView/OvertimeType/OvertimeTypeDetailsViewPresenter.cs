@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.OvertimeType
 
         protected override void FillControls(OvertimeType entity)
         {
+            entity.StartEventType = entity.StartEventTypeID == null ? null : Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetById(entity.StartEventTypeID.Value);
             TypedView.FillControls(entity);
         }
 

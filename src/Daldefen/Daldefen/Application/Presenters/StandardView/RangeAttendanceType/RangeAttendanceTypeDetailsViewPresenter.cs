@@ -53,6 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
 
         protected override void FillControls(RangeAttendanceType entity)
         {
+            entity.StartEventType = entity.StartEventTypeID == null ? null : Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetById(entity.StartEventTypeID.Value);
             TypedView.FillControls(entity);
         }
 

@@ -53,6 +53,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.RangeAttendanceTy
 
         protected override void FillControls(RangeAttendanceType[] entities)
         {
+            TypedView.FillEventTypes(Services.GetService<IServerProxy>().GetService<IEventTypeProxyService>().GetAll());
             TypedView.FillControls(entities.ToArray());
         }
 
