@@ -44,6 +44,9 @@ public class TaWorkHistoryServiceTests
         Assert.IsFalse(history.DayHasAnyError(days[0].Date));
         Assert.IsTrue(history.DayHasAnyError(days[1].Date));
         Assert.AreEqual("Brak wyjścia", history.DiscrepanciesItems.Single().Name);
+        var details = history.DaysDetailsItems.Where(r => r.WorkDayDate == days[0].Date).ToList();
+        Assert.That((details[0].IsSummary, details[0].WorkDateStr, details[0].CalculatedTimeDisplay), Is.EqualTo((true, "2024-05-07", "08:00")), "the day details open with the day's summary line");
+        Assert.That(details.Where(r => r.EventId != null).Select(r => r.WorkDateStr), Is.EqualTo(new[] { "07:55", "16:10" }));
     }
 
     [Test]

@@ -139,18 +139,27 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                     wrapper.TotalSumsItems.Add(new TaTotalSumsItem { WorkDayDate = date, WorkDateStr = dateStr, AttTypeName = NameOf(code), TotalTime = Tv(time), CalculatedTime = Tv(calc), ColorCode = ColorOf(code) });
                 }
                 var def = day.WorkDay.DayDef;
-                wrapper.DaysListViewItems.Add(new TaDaysListItem
+                var summary = new TaDaysListItem
                 {
                     WorkDayDate = date, WorkDateStr = dateStr, IsSummary = true, ItemColorCode = def.ColorCode, TotalTime = Tv(day.Time), CalculatedTimeDisplay = Tv(day.CalcTime).ToString(),
                     Name = string.Format("{0} {1:HH:mm}-{2:HH:mm}", def.Name, def.StartWork, def.EndWork), IsWarning = day.WorkDay.ListStandardErrors.Count > 0,
                     Comment = string.Format("wejście {0:HH:mm}, wyjście {1:HH:mm}, nadgodziny {2}, noc {3}, spóźnienie {4}, wcześniejsze wyjście {5}",
                         firstEntry, lastExit, Tv(day.Overtimes), Tv(day.NightTime), Tv(day.Delay), Tv(day.EarlierExit))
-                });
+                };
+                wrapper.DaysListViewItems.Add(summary);
                 wrapper.TotalSumsItems.Add(new TaTotalSumsItem { WorkDayDate = date, WorkDateStr = dateStr, IsSummary = true, AttTypeName = def.Name, TotalTime = Tv(day.Time), CalculatedTime = Tv(day.CalcTime),
                     SundaysHolidays = Tv(day.SunAndHolidays), NightHours = Tv(day.NightTime), Overtimes = Tv(day.Overtimes), ColorCode = def.ColorCode });
+                // The day's details: its summary line, its attendance types' times, then its events at their times.
+                wrapper.DaysDetailsItems.Add(new TaDaysDetailsItem
+                {
+                    WorkDayDate = date, WorkDateStr = dateStr, IsSummary = true, AttTypeName = summary.Name, TotalTime = summary.TotalTime, CalculatedTimeDisplay = summary.CalculatedTimeDisplay,
+                    Comment = summary.Comment, ColorCode = def.ColorCode, IsWarning = summary.IsWarning
+                });
+                wrapper.DaysDetailsItems.AddRange(wrapper.DaysListViewItems.Where(i => i.WorkDayDate == date && !i.IsSummary).Select(i => new TaDaysDetailsItem
+                    { WorkDayDate = date, AttTypeName = i.Name, TotalTime = i.TotalTime, CalculatedTimeDisplay = i.CalculatedTimeDisplay, ColorCode = i.ItemColorCode }));
                 wrapper.DaysDetailsItems.AddRange(dayEvents.Select(e => new TaDaysDetailsItem
                 {
-                    WorkDayDate = date, WorkDateStr = dateStr, WorkTimeStr = e.EventDate.ToString("HH:mm"), EventId = e.EventID, EventName = e.TaType.EventName,
+                    WorkDayDate = date, WorkDateStr = e.EventDate.ToString("HH:mm"), WorkTimeStr = e.EventDate.ToString("HH:mm"), EventId = e.EventID, EventName = e.TaType.EventName,
                     AttTypeName = types.FirstOrDefault(t => t.BeginEventCode == e.TaType.EventCode)?.Name, Added = events.Any(x => x.ID == e.EventID && x.IsAdded)
                 }));
                 wrapper.DiscrepanciesItems.AddRange(day.WorkDay.ListStandardErrors.Select(err => new TaDiscrepancyItem
