@@ -163,7 +163,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
 
         /// <summary>
         /// Adds, as waiting for acceptance, the overtimes of the range in the calculated work
-        /// history of the list's employees that are not stored yet (one a day and employee).
+        /// history of the list's employees that are not stored yet (one a day and employee); a
+        /// stored one still waiting takes what the calculation gives now, or goes when it gives none.
         /// </summary>
         private int Calculate()
         {
@@ -176,7 +177,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             int added = 0;
             foreach (Domain.Entities.Employee employee in employees)
             {
-                foreach (EmployeeOvertime overtime in new TaWorkHistoryService().CalculateOvertimes(proxy, employee.ID, range.Start, range.End)
+                IList<EmployeeOvertime> calculated = new TaWorkHistoryService().CalculateOvertimes(proxy, employee.ID, range.Start, range.End);
+                foreach (EmployeeOvertime waiting in stored.Where(s => s.EmployeeID == employee.ID && s.Status == (int)AcceptanceStatusType.Pending
+                    && s.DayDate.Date >= range.Start.Date && s.DayDate.Date <= range.End.Date))
+                {
+                    EmployeeOvertime now = calculated.FirstOrDefault(o => o.DayDate == waiting.DayDate.Date);
+                    if (now == null)
+                        OvertimeProxy.Delete(waiting, false, true);
+                    else if (now.StartDate != waiting.StartDate || now.EndDate != waiting.EndDate)
+                    {
+                        waiting.StartDate = now.StartDate;
+                        waiting.EndDate = now.EndDate;
+                        waiting.DurationDisplayName = now.DurationDisplayName;
+                        OvertimeProxy.Update(waiting);
+                    }
+                }
+
+                foreach (EmployeeOvertime overtime in calculated
                     .Where(o => !stored.Any(s => s.EmployeeID == o.EmployeeID && s.DayDate.Date == o.DayDate)))
                 {
                     overtime.EmployeeDisplayName = employee.UserFriendlyName;
