@@ -186,6 +186,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.controlIdExtender.SetControlId(this.lueCurrentAttendanceType, null);
             this.lueCurrentAttendanceType.Location = new System.Drawing.Point(116, 144);
             this.lueCurrentAttendanceType.Name = "lueCurrentAttendanceType";
+            this.lueCurrentAttendanceType.Tag = "CurrentAttendanceType";
             this.lueCurrentAttendanceType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lueCurrentAttendanceType.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {

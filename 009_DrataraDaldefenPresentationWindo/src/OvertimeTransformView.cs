@@ -60,8 +60,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public override void ShowValidatingErrors(Dratara.Infrastructure.Data.Validation.ValidationResult validationResult)
         {
-            // All validation errors are anchored to the comment box.
-            base.ShowErrors(validationResult, this.txtComment);
+            base.ShowErrors(validationResult, this.txtComment, this.lueCurrentAttendanceType);
         }
 
         #region OvertimeTransform ivew contract implementation

@@ -34,9 +34,15 @@ public class OvertimeTests
             Is.EqualTo(("Nowak Jan", WorkDaySeed.Day, WorkDaySeed.Day.AddHours(16), WorkDaySeed.Day.AddMinutes(1090), "02:10", (int)AcceptanceStatusType.Pending)));
         list.OnCalculateCommand();
         Assert.That(list.Entities, Has.Length.EqualTo(1), "a day's overtime is stored once");
+        var events = px.GetService<IEventLogEntryProxyService>();
+        var exit = events.GetAll().Single(e => e.LoggedOn == WorkDaySeed.Day.AddMinutes(1090));
+        exit.LoggedOn = WorkDaySeed.Day.AddMinutes(1120);
+        events.Update(exit);
+        list.OnCalculateCommand();
+        Assert.That((list.Entities.Single().EndDate, list.Entities.Single().DurationDisplayName), Is.EqualTo((WorkDaySeed.Day.AddMinutes(1120), "02:40")), "a waiting overtime follows the work history");
 
         list.OnTransformCommand();
-        Assert.That(ld.ErrorsBeforeTypeChosen, Is.EqualTo(1));
+        Assert.That(ld.ErrorBeforeTypeChosen, Is.EqualTo("Wybierz typ obecności, na który przekształcić nadgodziny"));
         Assert.That(ld.DialogResults, Is.EqualTo(new object[] { EditViewDialogResult.Success }));
         overtime = list.Entities.Single();
         Assert.That((overtime.Status, overtime.CurrentAttendanceTypeDisplayName, overtime.Comment), Is.EqualTo(((int)AcceptanceStatusType.PartialAccepted, "WN - Wolne za nadgodziny", "odbiór")));
@@ -49,7 +55,8 @@ public class OvertimeTests
 
     class Loader : TestViewLoader
     {
-        public int TypeId, ErrorsBeforeTypeChosen;
+        public int TypeId;
+        public string ErrorBeforeTypeChosen;
 
         protected override void Fill(IBaseViewPresenter p)
         {
@@ -57,7 +64,7 @@ public class OvertimeTests
             var events = (IEditViewEvents)p;
             TestApp.Find(view, "txtComment").Text = "odbiór";
             events.OnOkCommand();
-            ErrorsBeforeTypeChosen = TestApp.Errors(view).GetControlsWithError().Length;
+            ErrorBeforeTypeChosen = TestApp.Errors(view).GetError(TestApp.Find(view, "lueCurrentAttendanceType"));
             TestApp.Find(view, "lueCurrentAttendanceType").EditValue = TypeId;
             events.OnOkCommand();
         }

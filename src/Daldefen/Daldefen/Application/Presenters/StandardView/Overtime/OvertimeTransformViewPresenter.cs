@@ -66,7 +66,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         {
             ValidationResult result = new ValidationResult();
             if (TypedView.CurrentAttendanceTypeID == 0)
-                result.AddError("Comment", "Wybierz typ obecności, na który przekształcić nadgodziny");
+                result.AddError("CurrentAttendanceType", "Wybierz typ obecności, na który przekształcić nadgodziny");
             if (!result.IsValid)
             {
                 TypedView.ShowValidatingErrors(result);
