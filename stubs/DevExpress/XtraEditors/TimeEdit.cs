@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -52,6 +53,25 @@ namespace DevExpress.XtraEditors
             : EditValue != null && TimeSpan.TryParse(EditValue.ToString(), out var parsed) ? parsed : TimeSpan.Zero;
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTimeEdit();
+
+        /// <summary>
+        /// The up-down buttons stand in for the editor's spin or drop-down button and show only
+        /// with one; the other buttons dock beside the time, not over it.
+        /// </summary>
+        protected override void OnPropertiesChanged()
+        {
+            base.OnPropertiesChanged();
+            if (_box == null)
+            {
+                return;
+            }
+            _box.BringToFront();
+            var spin = Properties.Buttons.Cast<EditorButton>().Any(button => button.Visible && IsDropDownKind(button));
+            foreach (Control part in _box.Controls)
+            {
+                part.Visible = part is TextBox || spin;
+            }
+        }
 
         protected override void ShowValue()
         {
