@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.XtraEditors.XtraForm of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -41,5 +43,21 @@ namespace DevExpress.XtraEditors
         }
 
         public string MdiChildCaptionFormatString { get; set; }
+
+        /// <summary>
+        /// A dialog shown without an owner is centred over the window it opens from (the last one
+        /// shown), as on Windows; Mono cascades it down from the top left until its buttons leave
+        /// the screen.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            var parent = Application.OpenForms.Cast<Form>().LastOrDefault(form => form != this && form.Visible && form.TopLevel);
+            if (Modal && Owner == null && StartPosition == FormStartPosition.CenterParent && parent != null)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = new Point(Math.Max(0, parent.Left + (parent.Width - Width) / 2), Math.Max(0, parent.Top + (parent.Height - Height) / 2));
+            }
+            base.OnLoad(e);
+        }
     }
 }
