@@ -12,5 +12,6 @@ namespace Dratara.Application.Commands
         public const short Delete = 5;
         public const short Open = 6;
         public const short Print = 7;
+        public const short SelectAll = 8;
     }
 }

@@ -28,6 +28,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
             BindViewCommand(ApplicationCommand.Copy, () => GetType().GetMethod("OnCopyCommand")?.Invoke(this, null), () => Declares("OnCopyCommand"));
             BindViewCommand(ApplicationCommand.Edit, OnEditCommand, () => Declares(nameof(CreateEditViewPresenter), nameof(OnEditCommand)));
             BindViewCommand(ApplicationCommand.Delete, OnDeleteCommand, () => Declares(nameof(DeleteEntity), nameof(OnDeleteCommand)));
+            BindViewCommand(ApplicationCommand.SelectAll, OnSelectAllCommand, () => true);
         }
 
         /// <summary>

@@ -470,7 +470,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 default: return;
             }
             button.Enabled = menuItem.Enabled = IsEnabled(commandState);
-            button.Visibility = menuItem.Visibility = IsVisible(commandState);
+            // Select all shows where the view's designer shows it; its state can only hide it.
+            if (command.CommandCode != (short)ListControlCommands.SelectAll || IsVisible(commandState) == BarItemVisibility.Never)
+                button.Visibility = menuItem.Visibility = IsVisible(commandState);
         }
 
         #endregion
