@@ -33,6 +33,12 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            OperatorLocalization.LocalizeFields(TypedView);
+        }
+
         protected IOperatorAddSerialView TypedView => (IOperatorAddSerialView)(object)View;
 
         private IServerProxy Proxy => Services.GetService<IServerProxy>();

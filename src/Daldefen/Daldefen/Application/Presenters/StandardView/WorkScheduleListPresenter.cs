@@ -37,6 +37,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         {
             base.LocalizeView();
             View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonWorkScheduleText;
+            WorkScheduleLocalization.LocalizeFields(TypedView);
         }
 
         private IServerProxy Proxy => Services.GetService<IServerProxy>();

@@ -39,6 +39,29 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
             view.GroupSettingsText = GroupSettingsText;
         }
 
+        /// <summary>
+        /// Gives the labels, group captions and options of the operators' serial add dialog their texts.
+        /// </summary>
+        public static void LocalizeFields(IOperatorAddSerialView view)
+        {
+            view.LabelNameByPattern = NameByPatternText;
+            view.LabelNamePreview = PreviewText;
+            view.LabelLoginByPattern = LoginByPatternText;
+            view.LabelLoginPreview = PreviewText;
+            view.LabelDomainName = DomainNameText;
+            view.LabelDomainSsl = DomainSslText;
+            view.LabelPassword = PasswordText;
+            view.LabelConfirmPassword = ConfirmPasswordText;
+            view.LabelEmailNotifications = EmailNotificationsText;
+            view.CheckboxRandomPassword = RandomPasswordText;
+            view.CheckboxSendPasswordByEmail = SendPasswordByEmailText;
+            view.GroupLoginText = GroupLoginText;
+            view.GroupAuthenticationSettingsText = GroupAuthenticationSettingsText;
+            view.GroupSettingsText = GroupSettingsText;
+            view.RadioOptionActiveDirectoryAuthenticationText = ActiveDirectoryAuthenticationText;
+            view.RadioOptionDaldefenAuthenticationText = RacsAuthenticationText;
+        }
+
         public static string ListGroupHeaderText => "Lista operatorów";
 
         public static string DetailsGroupHeaderText => "Szczegóły operatora";
@@ -94,6 +117,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         public static string GroupPasswordText => "Hasło";
 
         public static string SearchText => "Szukaj";
+
+        public static string NameByPatternText => "Nazwa wg wzoru";
+
+        public static string LoginByPatternText => "Login wg wzoru";
+
+        public static string PreviewText => "Podgląd";
+
+        public static string RandomPasswordText => "Losowe hasło";
+
+        public static string SendPasswordByEmailText => "Wyślij hasło e-mailem";
 
         public static string NoneText => "(brak)";
     }
