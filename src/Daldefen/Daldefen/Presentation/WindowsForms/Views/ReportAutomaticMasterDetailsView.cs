@@ -13,7 +13,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public ReportAutomaticMasterDetailsView()
         {
-            reportAutomaticListView = new ReportAutomaticListView { Name = "reportAutomaticListView" };
+            reportAutomaticListView = new ReportAutomaticListView { Name = "reportAutomaticListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomaticLocalization.NameText };
             reportAutomaticDetailsView = new ReportAutomaticDetailsView { Name = "reportAutomaticDetailsView" };
             SetList(reportAutomaticListView, "Raporty automatyczne");
             AddTab(reportAutomaticDetailsView, "Szczegóły", "Szczegóły");

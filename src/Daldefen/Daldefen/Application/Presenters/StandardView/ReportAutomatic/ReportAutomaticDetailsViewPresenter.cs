@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            ReportAutomaticLocalization.LocalizeFields(TypedView);
+        }
+
         private IReportAutomaticProxyService Proxy => Services.GetService<IServerProxy>().GetService<IReportAutomaticProxyService>();
 
         protected override ReportAutomatic GetEntityById(int id)

@@ -28,6 +28,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonReportAutomaticText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IReportAutomaticListViewPresenter>();
