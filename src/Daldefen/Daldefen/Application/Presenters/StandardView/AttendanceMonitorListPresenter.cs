@@ -36,6 +36,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         {
             base.LocalizeView();
             View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.MenuItemAttendanceMonitorTest;
+            AttendanceMonitorLocalization.LocalizeFields(TypedView);
+            TypedView.CreateGridColumns();
         }
 
         public override void FillView()

@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public ExportEntryFormatMasterDetailsView()
         {
-            exportEntryFormatListView = new ExportEntryFormatListView { Name = "exportEntryFormatListView" };
+            exportEntryFormatListView = new ExportEntryFormatListView { Name = "exportEntryFormatListView", GridColumnDescriptionCaption = Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat.ExportEntryFormatLocalization.Description };
             exportEntryFormatDetailsView = new ExportEntryFormatDetailsView { Name = "exportEntryFormatDetailsView" };
             SetList(exportEntryFormatListView, "Formaty eksportu");
             AddTab(exportEntryFormatDetailsView, "Szczegóły", "Szczegóły");

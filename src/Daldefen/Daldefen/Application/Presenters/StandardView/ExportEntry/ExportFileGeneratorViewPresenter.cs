@@ -26,5 +26,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntry
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonExportDataToFileText;
+        }
     }
 }

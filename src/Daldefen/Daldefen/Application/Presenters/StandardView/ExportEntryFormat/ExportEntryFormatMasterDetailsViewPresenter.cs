@@ -28,6 +28,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntryFormat
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonExportEntryFormatText;
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IExportEntryFormatListViewPresenter>();

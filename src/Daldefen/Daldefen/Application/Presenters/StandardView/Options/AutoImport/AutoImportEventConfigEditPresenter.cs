@@ -29,6 +29,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.AutoImpor
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.LabelRunEvery = AutoImportEventConfigLocalization.RunEveryText;
+        }
+
         protected IAutoImportEventConfigEditView TypedView => (IAutoImportEventConfigEditView)(object)View;
 
         public void OnTestCommand()
