@@ -27,12 +27,6 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// </summary>
         public override short SystemObjectCode => 0;
 
-        public override void LocalizeView()
-        {
-            base.LocalizeView();
-            View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonSmsGatesText;
-        }
-
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<ISmsGateListViewPresenter>() as IListPartPresenter;
