@@ -43,6 +43,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCard
         {
             base.LocalizeView();
             TypedView.InvalidFactorValueMessage = InvalidNumberText;
+            TypedView.GroupHeaderFactorValueCaption = EmployeeDetailsViewLocalization.GridColumnCardPinNumberCaption;
         }
 
         public void OnSelectedFormatTypeChanged()
