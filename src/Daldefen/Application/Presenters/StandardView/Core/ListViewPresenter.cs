@@ -272,9 +272,14 @@ namespace Dratara.Application.Presenters.StandardView.Core
             TypedView.ShowReport(View.Caption, null, CurrentOperator?.Name, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
+        /// <summary>
+        /// The details follow the selected row, and the commands' states are pushed again: a
+        /// view's rule may read the selected row.
+        /// </summary>
         public virtual void OnSelectedRowChanged()
         {
             SelectedRowChanged?.Invoke(this, EventArgs.Empty);
+            ApplyCommandStatesToCommandSource();
         }
     }
 }

@@ -22,6 +22,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
         {
             // The view's select-all command (111); the view hides it, as it hides add and edit.
             BindViewCommand(111, OnSelectAllCommand, () => true);
+            // Restore, accept, reject and transform: the view disables them while an incompatible
+            // row is focused or checked.
+            BindViewCommand(107, OnRestoreCommand, () => true);
+            BindViewCommand(109, OnAcceptCommand, () => true);
+            BindViewCommand(110, OnRejectCommand, () => true);
+            BindViewCommand(131, OnTransformCommand, () => true);
         }
 
         public static IOvertimeListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)

@@ -20,6 +20,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         protected TerminalListViewPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
+            // Reading events (2033), recovering them (2034) and sending the configuration (2035):
+            // the view enables them by the rows and the selected terminal.
+            BindViewCommand(2033, OnReadEventsFromAllTerminalsCommand, () => true);
+            BindViewCommand(2034, OnRecoverRemovedEventsFromSelectedTerminalCommand, () => true);
+            BindViewCommand(2035, OnSendConfigurationToAllCommand, () => true);
         }
 
         public static ITerminalListViewPresenter PresenterCreatorCallback(IServiceProvider services, string viewRunParameters)
