@@ -53,6 +53,24 @@ public class OvertimeTests
         Assert.That(list.Entities.Single().StatusDisplayName, Is.EqualTo("Odrzucony"));
     }
 
+    [Test]
+    public void AFocusedIncompatibleOvertimeDisablesAcceptUntilAnotherRowIsFocused()
+    {
+        var px = AbsenceRequestTests.Start(new Loader(), "daldefen_i26_incompatible", out var pm);
+        foreach (string name in new[] { "Nowak Jan", "Lis Ewa" })
+            px.GetService<IEmployeeOvertimeProxyService>().Add(new Dratara.Daldefen.Domain.Entities.EmployeeOvertime { EmployeeID = 99, EmployeeDisplayName = name, DayDate = DateTime.Today, StartDate = DateTime.Today.AddHours(16), EndDate = DateTime.Today.AddHours(17), Status = (int)AcceptanceStatusType.Pending });
+        var view = new OvertimeListView();
+        var list = TestApp.Open((OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>(), view);
+        list.Entities.Single(e => e.EmployeeDisplayName == "Lis Ewa").Incompatible = true;
+        dynamic grid = TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view);
+        dynamic accept = TestApp.Field(typeof(OvertimeListView), "_toolbarItemAccept", view);
+
+        grid.FocusedRowHandle = Array.FindIndex(list.Entities, e => e.Incompatible);
+        Assert.That(accept.Enabled, Is.False);
+        grid.FocusedRowHandle = Array.FindIndex(list.Entities, e => !e.Incompatible);
+        Assert.That(accept.Enabled, Is.True);
+    }
+
     class Loader : TestViewLoader
     {
         public int TypeId;
