@@ -158,7 +158,7 @@ public class ReportsTests
         presenter.OnGenerateResults();
         var table = (System.Data.DataTable)view.Controls.Find("gridControlSource", true)[0].DataSource;
         Assert.That(table.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]),
-            Is.EqualTo(new[] { "|Produkcja", "01.03.2026|", "02.03.2026|8-16", "03.03.2026|8-16", "04.03.2026|", "|16:00" }));
+            Is.EqualTo(new[] { "|Produkcja", "01.03.2026|", "02.03.2026|8-16", "03.03.2026|8-16", "04.03.2026|", "Godziny do przepracowania|16:00" }));
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
         dynamic grid = typeof(WorkScheduleListView).GetField("gridViewSource", hidden).GetValue(view);
         Assert.That((string)grid.Columns[_employeeId.ToString()].GetCaption(), Is.EqualTo("Nowak Jan"));
