@@ -69,5 +69,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         public static string GroupExecutionSettingsText => "Wykonanie";
 
         public static string GroupExportToText => "Eksport do";
+
+        public static string GenerateNowText => "Generuj teraz";
     }
 }
