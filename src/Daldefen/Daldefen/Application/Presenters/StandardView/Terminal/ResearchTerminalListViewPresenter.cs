@@ -30,6 +30,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         protected IResearchTerminalListView TypedView => (IResearchTerminalListView)(object)View;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TerminalViewLocalization.LocalizeFields(TypedView);
+        }
+
         /// <summary>
         /// The terminal chosen: the first one checked, otherwise the focused one.
         /// </summary>

@@ -28,6 +28,20 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
             view.LabelWinterSummerTime = WinterSummerTimeText;
         }
 
+        /// <summary>
+        /// Gives the columns of the list of terminals found on the network their captions.
+        /// </summary>
+        public static void LocalizeFields(IResearchTerminalListView view)
+        {
+            view.GridColumnTerminalTAIDCaption = TaidText;
+            view.GridColumnLastNameCaption = NameText;
+            view.GridColumnTerminalTypeCaption = TerminalTypeText;
+            view.GridColumnCommunicationTypeCaption = CommunicationTypeText;
+            view.GridColumnCommunicationIPAddressCaption = AddressIPText;
+            view.GridColumnCommunicationIPPortNumberCaption = PortText;
+            view.GridColumnCommunicationSerialPortNumberCaption = ComPortText;
+        }
+
         public static string NameText => "Nazwa";
 
         public static string DescriptionText => "Opis";
@@ -45,6 +59,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         public static string AddressIPText => "Adres IP";
 
         public static string ComPortText => "Port COM";
+
+        public static string PortText => "Port";
 
         public static string IsAdditionalText => "Dodatkowy";
 
