@@ -42,6 +42,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
             view.GridColumnCommunicationSerialPortNumberCaption = ComPortText;
         }
 
+        /// <summary>
+        /// Gives the terminal communication dialog's columns, groups, button and question their texts.
+        /// </summary>
+        public static void LocalizeFields(ITerminalCommunicationChannelView view)
+        {
+            view.TerminalCommunicationChannelViewGridColumnName = NameText;
+            view.TerminalCommunicationChannelViewGridColumnCommunicationType = CommunicationTypeText;
+            view.TerminalCommunicationChannelViewGridColumnProgress = ProgressText;
+            view.TerminalCommunicationChannelViewGridColumnStatus = StatusText;
+            view.TerminalCommunicationChannelViewGroupParallelProcessing = GroupTerminalsText;
+            view.TerminalCommunicationChannelViewGroupLogInfoBox = GroupLogText;
+            view.BtnCloseLabel = CloseText;
+            view.TerminalCommunicationChannelViewAbortProcessQuestionMessage = AbortProcessQuestionText;
+        }
+
         public static string NameText => "Nazwa";
 
         public static string DescriptionText => "Opis";
@@ -61,6 +76,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         public static string ComPortText => "Port COM";
 
         public static string PortText => "Port";
+
+        public static string ProgressText => "Postęp";
+
+        public static string StatusText => "Stan";
+
+        public static string GroupTerminalsText => "Terminale:";
+
+        public static string GroupLogText => "Przebieg:";
+
+        public static string CloseText => "Zamknij";
+
+        public static string AbortProcessQuestionText => "Komunikacja z terminalami trwa. Przerwać ją?";
 
         public static string IsAdditionalText => "Dodatkowy";
 

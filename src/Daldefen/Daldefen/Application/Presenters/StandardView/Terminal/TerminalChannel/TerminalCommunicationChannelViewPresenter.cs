@@ -34,6 +34,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal.Terminal
 
         protected ITerminalCommunicationChannelView TypedView => (ITerminalCommunicationChannelView)(object)View;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TerminalViewLocalization.LocalizeFields(TypedView);
+        }
+
         private TerminalCommunicationChannelViewParameters TypedParameters => (TerminalCommunicationChannelViewParameters)Parameters;
 
         public override void FillView()
