@@ -1,4 +1,5 @@
 using System;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
@@ -21,6 +22,19 @@ namespace Dratara.Application.Presenters.StandardView.Core
             int id;
             if (int.TryParse(viewRunParameters, out id))
                 EntityId = id;
+            BindViewCommand(ApplicationCommand.Edit, OnEditCommand, () => Declares(nameof(OnEditCommand)) || OwnerCarriesOut(ApplicationCommand.Edit, EditRequested));
+            BindViewCommand(ApplicationCommand.Delete, OnDeleteCommand, () => Declares(nameof(OnDeleteCommand)) || OwnerCarriesOut(ApplicationCommand.Delete, DeleteRequested));
+        }
+
+        /// <summary>
+        /// Whether the owner the command is sent to (a master-details view's list, the details'
+        /// parent command target) carries it out.
+        /// </summary>
+        private bool OwnerCarriesOut(short commandCode, EventHandler request)
+        {
+            CommandState state;
+            return request != null && ParentCommandTarget != null
+                && ParentCommandTarget.QueryCommandState(new ManagedCommand(commandCode, null), out state) && state != CommandState.Unsupported;
         }
 
         public event EventHandler EditRequested;

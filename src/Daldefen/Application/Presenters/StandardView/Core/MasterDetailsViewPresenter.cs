@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dratara.Application.Commands;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -61,6 +62,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 {
                     _detailsPresenter.EditRequested += (sender, e) => _listPresenter.OnEditCommand();
                     _detailsPresenter.DeleteRequested += (sender, e) => _listPresenter.OnDeleteCommand();
+                    ((ICommandTarget)_detailsPresenter).ParentCommandTarget = (ICommandTarget)_listPresenter;
                 }
             }
 

@@ -70,7 +70,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 default: return;
             }
             button.Enabled = IsEnabled(commandState);
-            button.Visibility = IsVisible(commandState);
+            // A state can hide a button but not show one the view hid.
+            if (IsVisible(commandState) == BarItemVisibility.Never)
+                button.Visibility = BarItemVisibility.Never;
         }
 
         /// <summary>Removes the toolbar from the layout.</summary>
