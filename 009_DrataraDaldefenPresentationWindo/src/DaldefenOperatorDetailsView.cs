@@ -64,7 +64,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 			switch(command.CommandCode)
 			{
                 case (int)StandardCommands.PasswordChange:
-                    _passwordChangeBarItem.Enabled = IsEnabled(commandState);
+                    // The state cannot enable the button that the authentication mode disabled.
+                    _passwordChangeBarItem.Enabled = IsEnabled(commandState) && _passwordChangeBarItem.Enabled;
                     _passwordChangeBarItem.Visibility = IsVisible(commandState);
                     // Tag records whether the command is anything other than Invisible. This is
                     // kept separately from the Visibility computed by IsVisible.
