@@ -31,6 +31,7 @@ public class TerminalTests
     {
         _terminal?.Kill();
         _server?.Kill();
+        _terminal = _server = null;
     }
 
     [Test]
@@ -66,6 +67,28 @@ public class TerminalTests
         channel.ShowDialog(r => { }, new Dratara.Daldefen.Application.Presenters.StandardView.Common.TerminalCommunicationChannelViewParameters { Terminals = new() { saved }, OperationType = Dratara.Daldefen.Domain.Enumerations.OperationType.Read });
         Assert.That(saved.CommunicationLogMessage.Single().Item1, Is.EqualTo("Odczytano zdarzeń: 0."));
         Assert.That(((dynamic)channel.View).Controls.Find("richEditControlloginfobox", true)[0].Text, Is.EqualTo("Odczytano zdarzeń: 0."));
+    }
+
+    [Test]
+    public void TerminalDetails_EnableEditOnlyForAnAdditionalTerminal()
+    {
+        var sc = TestApp.Start("daldefen_i27_term_details", new Loader());
+        TestApp.RegisterPresenters(sc);
+        var terminals = sc.GetService<IServerProxy>().GetService<ITerminalProxyService>();
+        terminals.Add(new TerminalEntity { Name = "Wejście", TerminalType = 2, IsActive = true });
+        terminals.Add(new TerminalEntity { Name = "Dodatkowy", TerminalType = 2, IsActive = true, IsAdditional = true });
+        dynamic view = new TerminalMasterDetailsView();
+        TestApp.Open((TerminalMasterDetailsViewPresenter)TerminalMasterDetailsViewPresenter.PresenterCreatorCallback(sc, null), view).RefreshView();
+        dynamic grid = TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view.ListView);
+        dynamic toolbar = TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.DetailsView), "DetailControlToolbar", view.DetailsView);
+
+        var enabled = new System.Collections.Generic.Dictionary<string, bool>();
+        for (int row = 0; row < 2; row++)
+        {
+            grid.FocusedRowHandle = row;
+            enabled[view.DetailsView.Controls.Find("txtName", true)[0].Text] = toolbar.btnEdit.Enabled && toolbar.btnDelete.Enabled;
+        }
+        Assert.That(enabled, Is.EqualTo(new System.Collections.Generic.Dictionary<string, bool> { ["Wejście"] = false, ["Dodatkowy"] = true }));
     }
 
     static object Show(IViewPresenter p, object view)
