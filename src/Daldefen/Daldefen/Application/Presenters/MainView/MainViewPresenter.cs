@@ -89,12 +89,12 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
         /// <summary>
         /// Shows the view of the presenter registered as T (the open one, if any).
         /// </summary>
-        private void Show<T>() where T : class
+        private void Show<T>(string key = null, object parameters = null) where T : class
         {
             try
             {
-                IViewPresenter presenter = (PresenterManager.GetPresenterInstance<T>() ?? PresenterManager.CreatePresenterInstance<T>()) as IViewPresenter;
-                presenter?.ShowView(ShowMode.Normal, null);
+                IViewPresenter presenter = (PresenterManager.GetPresenterInstance<T>(key) ?? PresenterManager.CreatePresenterInstance<T>(key)) as IViewPresenter;
+                presenter?.ShowView(ShowMode.Normal, parameters);
             }
             catch (Exception ex)
             {
@@ -481,22 +481,11 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
         /// </summary>
         public void OnShowAllEventsWaitingToAcceptCommand()
         {
-            const string key = "EventsWaitingToAccept";
-            try
+            Show<IEventLogEntryMasterDetailsViewPresenter>("EventsWaitingToAccept", new EventLogEntryMasterDetailsViewParameters
             {
-                IEventLogEntryMasterDetailsViewPresenter presenter = PresenterManager.GetPresenterInstance<IEventLogEntryMasterDetailsViewPresenter>(key)
-                    ?? PresenterManager.CreatePresenterInstance<IEventLogEntryMasterDetailsViewPresenter>(key);
-                presenter.ShowView(ShowMode.Normal, new EventLogEntryMasterDetailsViewParameters
-                {
-                    ParametersType = Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParametersType.Filter,
-                    Filter = new Dratara.Daldefen.Domain.Entities.EventLogFilter { Statuses = ((int)AcceptanceStatusType.Pending).ToString() }
-                });
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex, nameof(OnShowAllEventsWaitingToAcceptCommand));
-                _view?.ShowError(ex.Message);
-            }
+                ParametersType = Dratara.Application.Presenters.StandardView.Core.MasterDetailsViewParametersType.Filter,
+                Filter = new Dratara.Daldefen.Domain.Entities.EventLogFilter { Statuses = ((int)AcceptanceStatusType.Pending).ToString() }
+            });
         }
 
         public void OnShowAllOperatorsCommand() { Show<IDaldefenOperatorMasterDetailsViewPresenter>(); }

@@ -131,6 +131,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 var dayEvents = history.WorkDaysEventsAssigneDictionary[day.WorkDay];
                 var firstEntry = dayEvents.FirstOrDefault(e => e.TaType.EventCode == EntryCode)?.EventDate;
                 var lastExit = dayEvents.LastOrDefault(e => e.TaType.EventCode == ExitCode)?.EventDate;
+                int typesFrom = wrapper.DaysListViewItems.Count;
                 foreach (var code in day.TimeByCode.Keys.Union(day.CalcTimeByCode.Keys))
                 {
                     day.TimeByCode.TryGetValue(code, out var time);
@@ -155,7 +156,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                     WorkDayDate = date, WorkDateStr = dateStr, IsSummary = true, AttTypeName = summary.Name, TotalTime = summary.TotalTime, CalculatedTimeDisplay = summary.CalculatedTimeDisplay,
                     Comment = summary.Comment, ColorCode = def.ColorCode, IsWarning = summary.IsWarning
                 });
-                wrapper.DaysDetailsItems.AddRange(wrapper.DaysListViewItems.Where(i => i.WorkDayDate == date && !i.IsSummary).Select(i => new TaDaysDetailsItem
+                wrapper.DaysDetailsItems.AddRange(wrapper.DaysListViewItems.GetRange(typesFrom, wrapper.DaysListViewItems.Count - typesFrom - 1).Select(i => new TaDaysDetailsItem
                     { WorkDayDate = date, AttTypeName = i.Name, TotalTime = i.TotalTime, CalculatedTimeDisplay = i.CalculatedTimeDisplay, ColorCode = i.ItemColorCode }));
                 wrapper.DaysDetailsItems.AddRange(dayEvents.Select(e => new TaDaysDetailsItem
                 {
