@@ -114,14 +114,19 @@ namespace Dratara.Application
         }
 
         /// <summary>
-        /// The operator chooses the data source; its data services are registered, pending schema
-        /// scripts are run through the migration dialog, and the operator logs in.
+        /// The operator chooses the data source, which is then opened (OpenCurrentDataSource).
         /// </summary>
         public bool Init()
         {
-            if (!ShowDialog(PresenterManager.CreatePresenterInstance<IDataSourceListViewPresenter>()))
-                return false;
+            return ShowDialog(PresenterManager.CreatePresenterInstance<IDataSourceListViewPresenter>()) && OpenCurrentDataSource();
+        }
 
+        /// <summary>
+        /// The current data source's data services are registered, pending schema scripts are run
+        /// through the migration dialog, and the operator logs in.
+        /// </summary>
+        public bool OpenCurrentDataSource()
+        {
             string connectionString = ServiceContainer.GetService<IDataSourceService>().CurrentDataSource.ConnectionString;
             IDatabaseSchemaMigrationService migration = DataServices.Register(ServiceContainer, connectionString);
 

@@ -16,5 +16,11 @@ namespace Dratara.Application
         /// Asks the host to restart the application (raises AppRestart).
         /// </summary>
         void Restart();
+
+        /// <summary>
+        /// Opens the current data source as the start does after the choice: its data services,
+        /// pending schema scripts and the login. Returns false when the operator gives up.
+        /// </summary>
+        bool OpenCurrentDataSource();
     }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using NLog;
 using Npgsql;
+using Dratara.Application;
 using Dratara.Application.Commands;
 using Dratara.Application.Commands.CommandManager;
 using Dratara.Application.Presenters.Core;
@@ -508,7 +509,17 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
 
         public void OnShowStartPageView() { Show<IStartPageViewPresenter>(); }
 
-        public void OnAddNewConnectionCommand() { ShowDialog<IMsSqlServerConnectionViewPresenter>(); }
+        /// <summary>
+        /// The connection made in the dialog joins the data sources, as the data-source list's Add does.
+        /// </summary>
+        public void OnAddNewConnectionCommand()
+        {
+            MsSqlServerConnectionViewPresenter presenter = PresenterManager.CreatePresenterInstance<IMsSqlServerConnectionViewPresenter>() as MsSqlServerConnectionViewPresenter;
+            object result = null;
+            presenter?.ShowDialog(r => result = r);
+            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+                Services.GetService<IDataSourceService>().AddDataSource(presenter.ConnectionString);
+        }
 
         /// <summary>
         /// The connections submenus list the known data sources; the current one is marked.
@@ -520,7 +531,37 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             _view.FillAvailableConnections(names, dataSources.CurrentDataSource?.Name ?? string.Empty);
         }
 
-        public void OnConnectionItemClick() { ShowDialog<IDataSourceListViewPresenter>(); }
+        /// <summary>
+        /// The program goes over to the chosen data source as the start opens one (its data services,
+        /// pending schema scripts, the login); the window closes when nobody logs in.
+        /// </summary>
+        public void OnConnectionItemClick()
+        {
+            IDataSourceService dataSources = Services.GetService<IDataSourceService>();
+            DataSource dataSource = dataSources.GetDataSources().Cast<DataSource>().FirstOrDefault(d => d.Name == _view.SelectedConnectionName);
+            if (dataSource == null)
+                return;
+
+            Services.GetService<ISessionService>()?.LogOut();
+            _view.CloseAllOpenDocuments();
+            _view.LockApplication();
+            _notifierStops.ForEach(stop => stop());
+            _notifierStops.Clear();
+            dataSources.SetCurrentDataSource(dataSource);
+            if (Services.GetService<IApp>().OpenCurrentDataSource())
+            {
+                _view.UnlockApplication();
+                FillStatusBar();
+                FillOperator();
+                SetCommandStates();
+                Services.GetService<ITreeViewPresenter>()?.OnRefreshCommand();
+                StartNotifiers();
+            }
+            else
+            {
+                _view.CloseApplication();
+            }
+        }
 
         /// <summary>
         /// Removes the chosen data source (the current one can't be chosen).
