@@ -110,6 +110,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
                 case MainListCommandCodes.Refresh:
                     break;
+                default:
+                    base.SetCommandState(command, commandState);
+                    break;
             }
          }
 

@@ -86,6 +86,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
                 case (int)CommonCommandName.OK:
                     break;
+                default:
+                    base.SetCommandState(command, commandState);
+                    break;
             }
         }
 
