@@ -14,6 +14,9 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Views.StandardView;
+    using Dratara.Application.Views.Core;
+    using Dratara.Daldefen.Infrastructure.Mail;
+    using Dratara.Domain.Common.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class OperatorAddSerialViewPresenter : DialogViewPresenter<IOperatorAddSerialView>, IOperatorAddSerialViewPresenter, IOperatorAddSerialViewEvents
@@ -102,7 +105,8 @@ namespace Dratara.Application.Presenters.StandardView.Common
 
         /// <summary>
         /// Adds an operator for each employee without one: name and login by the patterns (a login
-        /// taken gets a number), the password given or a random one, the employee's e-mail.
+        /// taken gets a number), the password given or a random one, the employee's e-mail; the
+        /// login and password are mailed when asked, and what could not be sent is said in the list.
         /// </summary>
         public virtual void OnOkCommand()
         {
@@ -130,6 +134,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
 
             IOperatorProxyService operators = Proxy.GetService<IOperatorProxyService>();
             HashSet<string> logins = new HashSet<string>(operators.GetAllTreeListItems().Select(o => o.Login), StringComparer.OrdinalIgnoreCase);
+            List<string> unsent = new List<string>();
             try
             {
                 foreach (Employee employee in _employees)
@@ -139,6 +144,8 @@ namespace Dratara.Application.Presenters.StandardView.Common
                     for (int n = 2; logins.Contains(unique); n++)
                         unique = login + n;
                     logins.Add(unique);
+                    // Kept as given: saving the operator puts the password's hash in its place.
+                    string password = mode == AuthenticationMode.Racs ? (TypedView.RandomPassword ? OperatorPasswordGenerator.NewPassword() : TypedView.Password) : null;
                     Operator entity = new Operator
                     {
                         Name = OperatorNamePattern.Name(TypedView.PatternName, employee),
@@ -146,13 +153,15 @@ namespace Dratara.Application.Presenters.StandardView.Common
                         ActiveAuthenticationMode = mode,
                         DomainName = mode == AuthenticationMode.ActiveDirectory ? TypedView.DomainName : null,
                         DomainSsl = TypedView.DomainSsl,
-                        Password = mode == AuthenticationMode.Racs ? (TypedView.RandomPassword ? OperatorPasswordGenerator.NewPassword() : TypedView.Password) : null,
+                        Password = password,
                         Email = employee.Email,
                         EmployeeId = employee.ID,
                         EmailNotifications = TypedView.EmailNotifications,
                     };
                     operators.Add(entity);
                     OperatorActivityLogWriter.Write(Services, 2, SystemObjectCode, entity, "Dodanie seryjne");
+                    if (TypedView.SendPasswordByEmail)
+                        SendPassword(entity, password, unsent);
                 }
             }
             catch (Exception ex)
@@ -163,6 +172,35 @@ namespace Dratara.Application.Presenters.StandardView.Common
             }
 
             CloseDialog(AddViewDialogResult.Success);
+            if (unsent.Count > 0)
+                (ParentView as IBaseView)?.ShowWarning("Nie wysłano wiadomości: " + string.Join("; ", unsent));
+        }
+
+        /// <summary>
+        /// Mails the operator's login and password by the "Hasło operatora" template through the
+        /// default SMTP account (else the first), as the automatic import's mail goes; what could
+        /// not be sent (login, password, reason) is added to unsent.
+        /// </summary>
+        private void SendPassword(Operator entity, string password, IList<string> unsent)
+        {
+            try
+            {
+                if (string.IsNullOrWhiteSpace(entity.Email))
+                    throw new InvalidOperationException("pracownik nie ma adresu e-mail");
+                int.TryParse(Proxy.GetService<IApplicationSettingProxyService>().GetByName("DefaultSmtpSettingsId")?.Value, out int defaultId);
+                IList<SmtpSetting> accounts = Proxy.GetService<ISmtpSettingProxyService>().GetAll();
+                SmtpSetting account = accounts.FirstOrDefault(a => a.ID == defaultId) ?? accounts.FirstOrDefault()
+                    ?? throw new InvalidOperationException("brak konta SMTP");
+                EmailTemplate template = Proxy.GetService<IEmailTemplateProxyService>().GetAll().First(t => t.Name == "OperatorPassword");
+                new SmtpMailSender().Send(account, entity.Email,
+                    template.SubjectDisplay.Replace("{Login}", entity.Login).Replace("{Password}", password),
+                    template.BodyDisplay.Replace("{Login}", entity.Login).Replace("{Password}", password));
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex, "Operator password mail");
+                unsent.Add(string.Format("{0} (hasło: {1}) - {2}", entity.Login, password, (ex.InnerException ?? ex).Message));
+            }
         }
 
         public virtual void OnCancelCommand()

@@ -47,7 +47,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
                 CommandCode = commandCode,
                 ObjectCode = objectCode != 0 ? objectCode : ObjectCodeOf(entity),
                 ObjectID = entity.ID,
-                ObjectDescription = entity.ToString(),
+                // A log entry has no name of its own: it is told by its time and the object it names.
+                ObjectDescription = entity is OperatorActivityLog entry ? string.Format("{0:g} {1}", entry.Timestamp, entry.ObjectDescription) : entity.ToString(),
                 Details = details ?? entity.GetType().Name,
                 Hostname = Environment.MachineName,
             });
