@@ -559,6 +559,8 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             }
             else
             {
+                // A disabled form ignores Close under Mono.
+                _view.UnlockApplication();
                 _view.CloseApplication();
             }
         }
@@ -618,6 +620,8 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             }
             else
             {
+                // A disabled form ignores Close under Mono.
+                _view.UnlockApplication();
                 _view.CloseApplication();
             }
         }
