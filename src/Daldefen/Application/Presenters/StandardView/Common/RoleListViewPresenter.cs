@@ -56,8 +56,17 @@ namespace Dratara.Application.Presenters.StandardView.Common
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleEditViewPresenter>(id.ToString());
         }
 
+        /// <summary>
+        /// A built-in role stays, as in the tree: the view says why.
+        /// </summary>
         protected override bool DeleteEntity(Role entity)
         {
+            if (entity.IsInBuild)
+            {
+                View.ShowError(StandardErrorMessages.BuiltInObjectDeleteErrorText);
+                return false;
+            }
+
             Proxy.Delete(entity, false, false);
             return true;
         }
