@@ -13,7 +13,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public EmailTemplateMasterDetailsView()
         {
             emailTemplateListView = new EmailTemplateListView { Name = "emailTemplateListView", GridColumnNameCaption = Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate.EmailTemplateLocalization.NameText };
-            emailTemplateDetailsView = new EmailTemplateDetailsView { Name = "emailTemplateDetailsView" };
+            // The templates are not deleted: the list hides its Delete, the details' Delete goes too.
+            emailTemplateDetailsView = new EmailTemplateDetailsView { Name = "emailTemplateDetailsView", DeleteButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never };
             SetList(emailTemplateListView, "Szablony wiadomości e-mail");
             AddTab(emailTemplateDetailsView, "Szczegóły", "Szczegóły");
             Name = "EmailTemplateMasterDetailsView";

@@ -59,12 +59,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmailTemplate
             return Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmailTemplateEditViewPresenter>(id.ToString());
         }
 
-        protected override bool DeleteEntity(EmailTemplate entity)
-        {
-            Proxy.Delete(entity, false, false);
-            return true;
-        }
-
         public void OnTestCommand()
         {
             OnRefreshCommand();
