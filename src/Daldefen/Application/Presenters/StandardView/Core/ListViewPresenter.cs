@@ -7,6 +7,7 @@ using Dratara.Application.Presenters.TreeView.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Domain.Core.Entities;
 using Dratara.Infrastructure.Data.Concurrency;
+using Dratara.Infrastructure.Data.Transaction;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
 namespace Dratara.Application.Presenters.StandardView.Core
@@ -247,6 +248,10 @@ namespace Dratara.Application.Presenters.StandardView.Core
             catch (OptimisticConcurrencyException)
             {
                 TypedView.ShowSelectedRowInfoDeletedByAnotherUser();
+            }
+            catch (DatabaseDeleteTransactionException)
+            {
+                View.ShowError(StandardErrorMessages.RelatedObjectsExistText);
             }
             catch (Exception ex)
             {

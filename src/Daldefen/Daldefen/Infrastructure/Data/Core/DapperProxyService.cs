@@ -109,6 +109,9 @@ namespace Dratara.Daldefen.Infrastructure.Data.Core
             }
             catch (PostgresException ex) when (ex.SqlState == PostgresErrorCodes.ForeignKeyViolation)
             {
+                // Related objects refuse the delete; with autoUnlink, unlinking them failed.
+                if (!autoUnlink)
+                    throw new DatabaseDeleteTransactionException(ex.MessageText, ex);
                 throw new UnlinkRelatedObjectsException(ex.MessageText, ex);
             }
         }
