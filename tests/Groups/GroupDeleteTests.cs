@@ -1,0 +1,32 @@
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.Group;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Groups;
+
+/// <summary>The group list with its real view: a group with employees is not deleted.</summary>
+public class GroupDeleteTests
+{
+    [Test]
+    public void GroupWithEmployeesIsNotDeleted_TheListSaysWhy()
+    {
+        var sc = TestApp.Start("daldefen_i28_groups", new Loader());
+        var px = sc.GetService<IServerProxy>();
+        int g = px.GetService<IGroupProxyService>().Add(new Group { Name = "A" });
+        px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Jan", LastName = "Nowak", GroupID = g });
+        var list = TestApp.Open((GroupListViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IGroupListViewPresenter>(), new GroupListView());
+        list.RefreshView();
+
+        list.OnDeleteCommand();
+        Assert.That(px.GetService<IGroupProxyService>().GetById(g), Is.Not.Null);
+        Assert.That(TestApp.Find(list.View, "lblError").Text, Is.EqualTo("Obiektu nie można usunąć, ponieważ są z nim powiązane inne obiekty."));
+    }
+
+    class Loader : TestViewLoader
+    {
+    }
+}
