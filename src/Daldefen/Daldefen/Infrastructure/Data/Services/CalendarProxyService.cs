@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Dapper;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Infrastructure.Data.Core;
+using Npgsql;
 
 namespace Dratara.Daldefen.Infrastructure.Data.Services
 {
     /// <summary>
     /// Calendars; a calendar covers NumberOfYears years from its Year. A calendar read by its ID
-    /// comes with its days and its years; a calendar added with days (a copy) stores them too, an updated one its new days.
+    /// comes with its days and its years; a calendar added with days (a copy) stores them too, an updated one its new days,
+    /// and a deleted one's days go with it.
     /// </summary>
     public class CalendarProxyService : DapperProxyService<Calendar>, ICalendarProxyService
     {
@@ -51,6 +54,13 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
                 day.CalendarID = calendar.ID;
                 days.Add(day);
             }
+        }
+
+        public override void Delete(Calendar entity, bool autoUnlink, bool ignoreConcurrency)
+        {
+            base.Delete(entity, autoUnlink, ignoreConcurrency);
+            using (NpgsqlConnection connection = OpenConnection())
+                connection.Execute("DELETE FROM \"calendarday\" WHERE calendarid = @id", new { id = entity.ID });
         }
 
         public Calendar GetListItemById(int id)
