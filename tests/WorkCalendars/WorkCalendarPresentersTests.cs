@@ -242,6 +242,8 @@ public class WorkCalendarPresentersTests
         px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = calendar, Year = 2027 });
         var tab = Open<IEmployeeCalendarDayDetailsViewPresenter>(typeof(EmployeeCalendarDayDetailsView)) as IDetailsPartPresenter;
         tab.ShowEntity(employee);
+        dynamic view = ((IBaseViewPresenter)tab).View, nav = Field(typeof(EmployeeCalendarDayDetailsView), "dateNavigator", view);
+        Assert.That(Field(typeof(EmployeeCalendarDayDetailsView), "xtraScrollableControl1", view).AutoScrollMinSize.Height, Is.EqualTo(nav.MinHeightToDisplayAllCalendars).And.GreaterThan(0), "all the months can be scrolled to");
         var days = px.GetService<IEmployeeCalendarDayProxyService>();
 
         ((IEmployeeCalendarDayDetailsViewEvents)tab).OnInsertPolishHolidaysCommand();

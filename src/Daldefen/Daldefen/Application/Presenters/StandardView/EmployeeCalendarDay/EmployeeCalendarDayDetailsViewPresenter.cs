@@ -66,6 +66,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendarD
             TypedView.ShowCalendar();
             TypedView.FillCalendarName(string.Join(", ", calendars.Select(c => c.Calendar.Name).Distinct()));
             TypedView.FillCalendarRange(new DateTime(calendars.Min(c => c.Year), 1, 1), new DateTime(calendars.Max(c => c.Year), 12, 31));
+            TypedView.AdjustAutoScroll();
             TypedView.FillCalendarDayTypes(days.Cast<CalendarDayBase>().Select(d => d.CalendarDayType).GroupBy(t => t.ID).Select(g => g.First()).OrderBy(t => t.Name).ToList());
             TypedView.FillControls(days);
         }
