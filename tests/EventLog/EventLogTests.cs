@@ -110,6 +110,22 @@ public class EventLogTests
     }
 
     [Test]
+    public void MonitorFilledWhileNotifierReportsTheSameEntries_ListsEachOnce()
+    {
+        var monitor = Show<EventLogEntryMonitorListViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryMonitorListViewPresenter>(), typeof(EventLogEntryMonitorListView));
+        monitor.OnClearEventLogCommand();
+        var logged = new[] { Log(DateTime.Now), Log(DateTime.Now) }.Select(_log.GetById).ToList();
+        var notifier = new System.Threading.Thread(() => monitor.Update(logged));
+        notifier.Start();
+        notifier.Join(2000);
+        monitor.RefreshView();
+        var doEvents = Type.GetType("System.Windows.Forms.Application, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089").GetMethod("DoEvents");
+        for (int i = 0; i < 10; i++, System.Threading.Thread.Sleep(100))
+            doEvents.Invoke(null, null);
+        Assert.That(((System.Collections.Generic.List<EventLogEntry>)((dynamic)monitor.View).EventLogListSource).Select(e => e.ID), Is.EquivalentTo(logged.Select(e => e.ID)));
+    }
+
+    [Test]
     public void SerialAdd_RefusesAnEntryWithoutTypeOrDate_AddsItToTheCheckedEmployees()
     {
         var employees = _sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>();

@@ -3,6 +3,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Threading;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
@@ -44,6 +45,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         private int _clearedUpToId;
 
+        private SynchronizationContext _uiContext;
+
         protected override IList<EventLogEntry> GetEntities()
         {
             IList<EventLogEntry> entities = Proxy.TakeEntriesStartingFromWithoutCheckingPermissions(_clearedUpToId);
@@ -58,6 +61,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         protected override void SetView(IBaseView view)
         {
             base.SetView(view);
+            _uiContext = SynchronizationContext.Current;
             if (view != null)
                 EventLogChangesNotifier.Instance.RegistryObserver(this);
         }
@@ -69,10 +73,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// New entries from the notifier (on its own thread) are added at the end of the monitor:
+        /// New entries from the notifier (on its own thread) are added at the end of the monitor on
+        /// the view's thread, so the fill and the check of those not yet listed never overlap:
         /// those after the last cleared one, of the employee it is opened for, not yet listed.
         /// </summary>
         public void Update(IList<EventLogEntry> newEntries)
+        {
+            _uiContext?.Post(state => AddNewEntries(newEntries), null);
+        }
+
+        private void AddNewEntries(IList<EventLogEntry> newEntries)
         {
             IEventLogEntryMonitorListView view = View == null ? default(IEventLogEntryMonitorListView) : TypedView;
             if (view == null)
