@@ -62,7 +62,7 @@ namespace DevExpress.XtraPrinting
             grid.Rows.Clear();
             foreach (var table in Tables(components))
             {
-                while (grid.Columns.Count < table.Item1.Count)
+                while (grid.Columns.Count < table.Item2.Select(r => r.Count).Concat(new[] { table.Item1.Count }).Max())
                 {
                     grid.Columns.Add("c" + grid.Columns.Count, string.Empty);
                 }

@@ -99,7 +99,8 @@ namespace DevExpress.XtraReports.UI
             var detail = Detail;
             var controls = detail == null ? new List<XRControl>() : detail.Descendants().Where(c => !(c is XRTable) && !(c is XRTableRow) && (c.DataBindings.Count > 0 || !(c is XRSubreport))).ToList();
             // The report's own header bands name the columns; the rows' table gets a blank header.
-            var header = controls.Select(c => string.Empty).ToList();
+            // Controls inside a table cell print within that cell and take no column of their own.
+            var header = controls.Where(c => !(c.Parent is XRTableCell)).Select(c => string.Empty).ToList();
             var rows = new List<List<string>>();
             for (_currentRow = 0; _currentRow < Rows.Count; _currentRow++)
             {
@@ -118,7 +119,10 @@ namespace DevExpress.XtraReports.UI
                         control.Text = Format(value, binding.FormatString ?? control.TextFormatString);
                     }
                     var shown = control.RaiseBeforePrint() && control.Visible;
-                    cells.Add(shown && !HoldsControls(control) ? control.Text : string.Empty);
+                    if (!(control.Parent is XRTableCell))
+                    {
+                        cells.Add(shown && !HoldsControls(control) ? control.Text : string.Empty);
+                    }
                     control.RaiseAfterPrint();
                 }
                 if (controls.Count > 0)
@@ -160,8 +164,33 @@ namespace DevExpress.XtraReports.UI
             {
                 return;
             }
-            var texts = new List<string>();
-            foreach (var control in band.Descendants())
+            // The band's controls print from the top down; each row of a table is a line of its own
+            // (the first line heads the band's table).
+            var lines = new List<List<string>> { new List<string>() };
+            foreach (var top in band.Controls.OrderBy(c => c.LocationFloat.Y).ToList())
+            {
+                var parts = top is XRTable table ? table.Rows.Select(r => r.Descendants()) : new[] { new[] { top }.Concat(top.Descendants()) };
+                foreach (var part in parts)
+                {
+                    var texts = top is XRTable ? new List<string>() : lines.Last();
+                    Collect(part, texts, tables);
+                    if (top is XRTable && texts.Count > 0)
+                    {
+                        lines.Add(texts);
+                        lines.Add(new List<string>());
+                    }
+                }
+            }
+            lines.RemoveAll(l => l.Count == 0);
+            if (lines.Count > 0)
+            {
+                tables.Add(Tuple.Create(lines[0], lines.Skip(1).ToList()));
+            }
+        }
+
+        private void Collect(IEnumerable<XRControl> controls, List<string> texts, List<Tuple<List<string>, List<List<string>>>> tables)
+        {
+            foreach (var control in controls)
             {
                 if (control is XRSubreport sub)
                 {
@@ -181,10 +210,6 @@ namespace DevExpress.XtraReports.UI
                 {
                     texts.Add(control.Text);
                 }
-            }
-            if (texts.Count > 0)
-            {
-                tables.Add(Tuple.Create(texts, new List<List<string>>()));
             }
         }
 
