@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Reports;
+
+/// <summary>The reports creator's period sums, over one calendar day without events, print each total beside its name.</summary>
+public class ReportsCreatorPeriodSumsTests
+{
+    [Test]
+    public void ThePeriodSummaryListsItsNameAndValueRows()
+    {
+        var sc = TestApp.Start("daldefen_i29_periodsums");
+        var px = sc.GetService<IServerProxy>();
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Ewa", LastName = "Lis", GroupID = group });
+        int type = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType
+            { Name = "8-16", DayDefBegin = TimeValue.FromTime(5, 0), DayDefEnd = TimeValue.FromTime(20, 0), WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } });
+        var calendar = new Calendar { Name = "K", Year = 2026, NumberOfYears = 1 };
+        calendar.CalendarDays.Add(new CalendarDay { Date = new DateTime(2026, 11, 2), CalendarDayTypeID = type });
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = px.GetService<ICalendarProxyService>().Add(calendar), Year = 2026 });
+
+        var creator = TestApp.Open((ReportsCreatorViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IReportsCreatorViewPresenter>(), new ReportsCreatorView());
+        creator.RefreshView();
+        dynamic view = creator.View;
+        view.CheckGroups(new List<int> { group });
+        view.SetDateRange(false, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+        view.CheckTypesOfReports(new List<int> { 4 });
+        creator.OnGenerateReport();
+        dynamic grid = TestApp.Find(view, "reportPreviewCtrl").documentViewer1.Controls[0];
+        var rows = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().Select(r => string.Join("|", ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value)).Where(t => t != ""))).ToList();
+        Assert.That(rows, Has.Member("Nazwa|Wartość").And.Member("Godziny pracy wg kalendarza|08:00").And.Member("Bilans|-08:00"));
+    }
+}
