@@ -86,9 +86,6 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             InitializeToolbarItems();
             InitializePopupMenuItems();
             InitializeEventHandlers();
-            // Runs after the designer code and the base grid setup, so this width overrides any
-            // width set there.
-            gridView.Columns[0].Width = 800;
         }
 
         #endregion

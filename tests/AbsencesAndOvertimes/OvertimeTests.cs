@@ -38,8 +38,8 @@ public class OvertimeTests
         var exit = events.GetAll().Single(e => e.LoggedOn == WorkDaySeed.Day.AddMinutes(1090));
         exit.LoggedOn = WorkDaySeed.Day.AddMinutes(1120);
         events.Update(exit);
-        list.OnCalculateCommand();
-        Assert.That((list.Entities.Single().EndDate, list.Entities.Single().DurationDisplayName), Is.EqualTo((WorkDaySeed.Day.AddMinutes(1120), "02:40")), "a waiting overtime follows the work history");
+        list.OnRefreshCommand();
+        Assert.That((list.Entities.Single().EndDate, list.Entities.Single().DurationDisplayName), Is.EqualTo((WorkDaySeed.Day.AddMinutes(1120), "02:40")), "Odśwież: a waiting overtime follows the work history");
 
         list.OnTransformCommand();
         Assert.That(ld.ErrorBeforeTypeChosen, Is.EqualTo("Wybierz typ obecności, na który przekształcić nadgodziny"));

@@ -70,4 +70,15 @@ public class TaWorkHistoryServiceTests
 
         Assert.That(history.DiscrepanciesItems.Select(d => d.Name), Is.EqualTo(new[] { "Brak wyjścia" }));
     }
+
+    [Test]
+    public void AFixedDayExpectsItsHoursWhateverDailyLimitTheAddDialogStored()
+    {
+        var type = new CalendarDayType { ID = 2, DayDefBegin = TimeValue.FromTime(5, 0), DayDefEnd = TimeValue.FromTime(19, 0),
+            WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(7, 0), To = TimeValue.FromTime(15, 0), DailyHoursLimit = new TimeValue(320) } };
+
+        var history = new TaWorkHistoryService().Calculate(new Employee { ID = 1 }, Day, Day, new List<EmployeeCalendarDay> { new() { Date = Day, CalendarDayType = type } }, new List<EventLogEntry>());
+
+        Assert.AreEqual(480, history.BottomSumsItems.CalendarWorkHours.TotalMinutes);
+    }
 }

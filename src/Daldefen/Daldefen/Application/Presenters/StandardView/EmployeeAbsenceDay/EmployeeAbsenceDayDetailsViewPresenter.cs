@@ -152,7 +152,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         /// <summary>
         /// The events tab's toolbar (add, edit, delete, undelete, accept, reject, filter, report)
         /// goes to the event log's list presenter, which the view's list otherwise lacks; joined when
-        /// the tab shows (its grid makes its columns then).
+        /// the tab shows (its grid makes its columns then). What it changes is calculated again at once.
         /// </summary>
         private void JoinEventList()
         {
@@ -160,6 +160,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             {
                 _events = (IListPartPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(Guid.NewGuid().ToString());
                 _events.View = TypedView.EventLogEntryListView;
+                _events.SelectedRowChanged += (s, e) => Recalculate();
                 _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
                 _events.OnLoaded();
             }
@@ -423,7 +424,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             if (EntityId != null && TypedView.GetSelectedEmployeeAbsenceDayDetailsTabName == 1)
                 JoinEventList();
             if (TypedView.EventLogEntryListView != null && _from != default(DateTime))
-                TypedView.EventLogEntryListView.FillControls(EmployeeEvents());
+                TypedView.EventLogEntryListView.FillControls(EmployeeEvents().Select(EventLogFiltering.WithStatusName).ToList());
         }
 
         public void OnAttendancesListSelectedCommand()

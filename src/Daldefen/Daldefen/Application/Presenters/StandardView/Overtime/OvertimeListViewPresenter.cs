@@ -146,6 +146,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Overtime
             Decide(AcceptanceStatusType.Pending);
         }
 
+        /// <summary>Odśwież takes the overtimes the work history gives now, as choosing the range does.</summary>
+        public override void OnRefreshCommand()
+        {
+            _calculated = false;
+            base.OnRefreshCommand();
+        }
+
         public void OnCheckUncheckAllCommand()
         {
             TypedView.SwitchCheckUncheck();

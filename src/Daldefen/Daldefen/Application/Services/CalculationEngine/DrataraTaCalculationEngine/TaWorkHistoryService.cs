@@ -215,7 +215,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 WorkingTimeType = new[] { TaWorkingTimeType.Fixed, TaWorkingTimeType.NonStandard, TaWorkingTimeType.Flexible, TaWorkingTimeType.Shift }[Math.Min(work.Type, (byte)3)],
                 DayDefBegin = day.CorrectedDayDefBegin ?? At(date.AddDays(t.DayDefBeginOffset), t.DayDefBegin), DayDefEnd = day.CorrectedDayDefEnd ?? At(date.AddDays(t.DayDefEndOffset), t.DayDefEnd),
                 StartWork = At(DummyDate, work.From), EndWork = At(DummyDate, work.To),
-                WorkHoursNorm = work.DailyHoursLimit?.ToTimeSpan() ?? (work.From != null && work.To != null ? TimeSpan.FromMinutes(((work.To.TotalMinutes - work.From.TotalMinutes) % 1440 + 1440) % 1440) : TimeSpan.Zero),
+                WorkHoursNorm = (work.Type == (byte)WorkTimeType.Fixed ? null : work.DailyHoursLimit?.ToTimeSpan()) ?? (work.From != null && work.To != null ? TimeSpan.FromMinutes(((work.To.TotalMinutes - work.From.TotalMinutes) % 1440 + 1440) % 1440) : TimeSpan.Zero),
                 NumberOfShifts = work.Type == (byte)WorkTimeType.Shifts ? work.ShiftNumber : 0, BegFirstShiftDate = At(date, work.FirstShiftStartTime),
                 OvertimeCalcType = t.OvertimeCalcType,
                 NightTimeBegin = t.MarkAsNightHours ? At(DummyDate, t.NightHoursRange?.From) : DateTime.MinValue,
