@@ -406,6 +406,33 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        internal override void Attach(GridControl grid)
+        {
+            grid.Grid.RowHeightInfoNeeded += OnRowHeightInfoNeeded;
+            base.Attach(grid);
+        }
+
+        internal override void Detach()
+        {
+            if (GridControl != null)
+            {
+                GridControl.Grid.RowHeightInfoNeeded -= OnRowHeightInfoNeeded;
+            }
+            base.Detach();
+        }
+
+        /// <summary>
+        /// The grid asks each row's height as it adds the row: CalcRowHeight may change it, though a
+        /// row stays at least one line of its font high.
+        /// </summary>
+        private void OnRowHeightInfoNeeded(object sender, DataGridViewRowHeightInfoNeededEventArgs e)
+        {
+            var args = new RowHeightEventArgs(HandleAtDisplayIndex(e.RowIndex), e.Height);
+            CalcRowHeight?.Invoke(this, args);
+            var grid = (DataGridView)sender;
+            e.Height = Math.Max(args.RowHeight, (grid.DefaultCellStyle.Font ?? grid.Font).Height + 4);
+        }
+
         protected override void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e)
         {
             var args = new RowCellClickEventArgs(e, rowHandle, column) { CellValue = GetRowCellValue(rowHandle, column) };
