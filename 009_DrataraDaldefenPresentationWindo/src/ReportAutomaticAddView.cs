@@ -194,6 +194,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             _reportAutomaticDefaultValues = reportAutomatic;
 
             ReportDetailsControl.FillControls(reportAutomatic);
+            // The e-mail transfer control shows before a transfer type is chosen: it gets its captions and lists now.
+            MatchDataTransferParametersEdit();
         }
 
         public void FillCommunicationServers(IList<CommunicationServer> communicationServers)
@@ -554,6 +556,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         }
 
         public string ShowDesignerBarButtonText { private get; set; }
+
+        public string LabelGenerateNowBtn { set => btnTest.Text = value; }
 
         /// <summary>
         /// Callers going through IReportAutomaticAddView get the person or group radio selection,

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
@@ -72,6 +73,15 @@ public class ReportsTests
         StringAssert.StartsWith("EmployeeID;DaldefenID;EmployeeDisplayName;GroupName;CalendarWorkHours;CalculatedTime", lines[0]);
         StringAssert.StartsWith(_employeeId + ";101;Nowak Jan;Produkcja;16:00;08:00;", lines[1]);
         Assert.That(_px.GetService<ILongRunningTaskLogProxyService>().GetAll().Single().Message, Does.Contain("Miesiąc"));
+        dynamic logView = new ReportAutomaticLogListView();
+        var log = (IListPartPresenter)ReportAutomaticLogListViewPresenter.PresenterCreatorCallback(_sc, null);
+        ((IBaseViewPresenter)log).View = logView;
+        foreach (var (id, count) in new[] { (report.ID, 1), (report.ID + 1, 0) })
+        {
+            log.Filter = new MasterDetailsViewParameters { Id = id };
+            log.RefreshView();
+            Assert.That(((System.Collections.IEnumerable)logView.DataSource).Cast<object>().Count(), Is.EqualTo(count), "the Dziennik tab of report " + id);
+        }
     }
 
     [Test]

@@ -8,5 +8,6 @@ namespace Dratara.Daldefen.Domain.Entities
         public DateTime Timestamp { get; set; }
         public byte Type { get; set; }
         public string Message { get; set; }
+        public int? ReportAutomaticID { get; set; }
     }
 }

@@ -73,12 +73,12 @@ namespace Dratara.Daldefen.Application.Services.Report
                     string.Format("{0}_{1:yyyyMMdd_HHmm}.{2}", string.Join("_", report.Name.Split(Path.GetInvalidFileNameChars())), now, Extension(report.FileFormat)));
                 File.WriteAllText(file, Content(report, period.Item1, period.Item2), Encoding.UTF8);
                 var result = report.DataTransferType == (byte)ReportAutomaticDataTransferTypes.SendByEMail ? Send(report, file, period) : file;
-                Log(LogInformation, string.Format("Raport \"{0}\" ({1:dd.MM.yyyy HH:mm} - {2:dd.MM.yyyy HH:mm}): {3}", report.Name, period.Item1, period.Item2, result));
+                Log(report, LogInformation, string.Format("Raport \"{0}\" ({1:dd.MM.yyyy HH:mm} - {2:dd.MM.yyyy HH:mm}): {3}", report.Name, period.Item1, period.Item2, result));
                 return result;
             }
             catch (Exception ex)
             {
-                Log(LogError, string.Format("Raport \"{0}\": {1}", report.Name, ex.Message));
+                Log(report, LogError, string.Format("Raport \"{0}\": {1}", report.Name, ex.Message));
                 throw;
             }
         }
@@ -134,9 +134,9 @@ namespace Dratara.Daldefen.Application.Services.Report
             return string.Join(", ", addresses);
         }
 
-        private void Log(byte type, string message)
+        private void Log(ReportAutomatic report, byte type, string message)
         {
-            _proxy.GetService<ILongRunningTaskLogProxyService>().Add(new LongRunningTaskLog { Timestamp = DateTime.Now, Type = type, Message = message });
+            _proxy.GetService<ILongRunningTaskLogProxyService>().Add(new LongRunningTaskLog { Timestamp = DateTime.Now, Type = type, Message = message, ReportAutomaticID = report.ID == 0 ? (int?)null : report.ID });
         }
 
         private static IEnumerable<int> Ids(string ids)

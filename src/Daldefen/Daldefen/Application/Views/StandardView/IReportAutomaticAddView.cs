@@ -14,5 +14,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         short ReportType { get; }
         byte EmploeeOrGroupEmail { get; }
         string ShowDesignerBarButtonText { set; }
+        string LabelGenerateNowBtn { set; }
     }
 }

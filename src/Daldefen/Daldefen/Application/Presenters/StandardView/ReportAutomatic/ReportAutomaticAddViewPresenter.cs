@@ -36,6 +36,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
         public override void LocalizeView()
         {
             ReportAutomaticEntry.Localize(TypedView);
+            TypedView.LabelGenerateNowBtn = ReportAutomaticLocalization.GenerateNowText;
         }
 
         private IReportAutomaticProxyService Proxy => Services.GetService<IServerProxy>().GetService<IReportAutomaticProxyService>();

@@ -69,7 +69,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         public void OnTestCommand()
         {
-            ReportAutomaticEntry.Test(TypedView, Services.GetService<IServerProxy>(), Logger);
+            ReportAutomaticEntry.Test(TypedView, Services.GetService<IServerProxy>(), Logger, EntityId ?? 0);
         }
 
         public void OnReportTypeChanged()

@@ -153,9 +153,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
         }
 
         /// <summary>Runs the report as entered once now and says where it went.</summary>
-        public static void Test(IReportAutomaticEntryView view, IServerProxy proxy, Logger logger)
+        public static void Test(IReportAutomaticEntryView view, IServerProxy proxy, Logger logger, int id = 0)
         {
-            var entity = new Domain.Entities.ReportAutomatic();
+            var entity = new Domain.Entities.ReportAutomatic { ID = id };
             Read(entity, view);
             view.ClearValidatingErrors();
             var validationResult = Validate(entity);

@@ -33,7 +33,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
 
         protected override IList<LongRunningTaskLog> GetEntities()
         {
-            return Proxy.GetAll();
+            int? reportId = FilterId;
+            return reportId == null ? new List<LongRunningTaskLog>() : Proxy.GetAll().Where(e => e.ReportAutomaticID == reportId).ToList();
         }
 
         protected override LongRunningTaskLog GetEntityById(int id)
