@@ -423,14 +423,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>
         /// The grid asks each row's height as it adds the row: CalcRowHeight may change it, though a
-        /// row stays at least one line of its font high.
+        /// row is never lower than a plain row of its font (a line and the cell's padding).
         /// </summary>
         private void OnRowHeightInfoNeeded(object sender, DataGridViewRowHeightInfoNeededEventArgs e)
         {
             var args = new RowHeightEventArgs(HandleAtDisplayIndex(e.RowIndex), e.Height);
             CalcRowHeight?.Invoke(this, args);
             var grid = (DataGridView)sender;
-            e.Height = Math.Max(args.RowHeight, (grid.DefaultCellStyle.Font ?? grid.Font).Height + 4);
+            e.Height = Math.Max(args.RowHeight, (grid.DefaultCellStyle.Font ?? grid.Font).Height + 9);
         }
 
         protected override void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e)
