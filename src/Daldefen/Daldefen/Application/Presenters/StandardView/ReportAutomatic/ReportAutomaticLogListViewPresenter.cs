@@ -29,6 +29,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnTimestampCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.TimestampText;
+            TypedView.GridColumnMessageCaption = Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServer.CommunicationServerViewLocalization.MessageText;
+        }
+
         private ILongRunningTaskLogProxyService Proxy => Services.GetService<IServerProxy>().GetService<ILongRunningTaskLogProxyService>();
 
         protected override IList<LongRunningTaskLog> GetEntities()
