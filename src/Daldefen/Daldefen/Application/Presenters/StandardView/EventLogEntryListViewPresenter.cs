@@ -46,7 +46,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         /// <summary>
         /// The entries of the master-details parameters (an employee, or a month or range of the
-        /// navigation tree), or of the month or date range chosen in the list, kept by the filter
+        /// navigation tree, or the employee's in the range of the work history's events tab), or of
+        /// the month or date range chosen in the list, kept by the filter
         /// chosen in the filter selector or else by the parameters' filter (the navigation tree's
         /// filter, the statuses of the events waiting for acceptance).
         /// </summary>
@@ -63,7 +64,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             {
                 DateTime? from = parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
                 DateTime? to = parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
-                entities = entities.Where(e => (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
+                entities = entities.Where(e => (parameters.Id == 0 || e.EmployeeID == parameters.Id) && (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
             }
             else if (FilterId != null)
                 entities = entities.Where(e => e.EmployeeID == FilterId).ToList();

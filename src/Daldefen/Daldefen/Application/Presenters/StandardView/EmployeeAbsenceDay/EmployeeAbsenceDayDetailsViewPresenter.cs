@@ -152,7 +152,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         /// <summary>
         /// The events tab's toolbar (add, edit, delete, undelete, accept, reject, filter, report)
         /// goes to the event log's list presenter, which the view's list otherwise lacks; joined when
-        /// the tab shows (its grid makes its columns then). What it changes is calculated again at once.
+        /// the tab shows (its grid makes its columns then), over the range (its Odśwież keeps to it).
+        /// What it changes is calculated again at once.
         /// </summary>
         private void JoinEventList()
         {
@@ -161,11 +162,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 _events = (IListPartPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(Guid.NewGuid().ToString());
                 _events.View = TypedView.EventLogEntryListView;
                 _events.SelectedRowChanged += (s, e) => Recalculate();
-                _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
+                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value };
                 _events.OnLoaded();
             }
             else if (_events != null)
-                _events.Filter = new MasterDetailsViewParameters { Id = EntityId.Value };
+                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value };
         }
 
         /// <summary>
