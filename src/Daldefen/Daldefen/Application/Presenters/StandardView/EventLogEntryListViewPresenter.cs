@@ -64,7 +64,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             {
                 DateTime? from = parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
                 DateTime? to = parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
-                entities = entities.Where(e => (parameters.Id == 0 || e.EmployeeID == parameters.Id) && (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
+                entities = entities.Where(e => (parameters.ParametersType != MasterDetailsViewParametersType.ById || e.EmployeeID == parameters.Id) && (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
             }
             else if (FilterId != null)
                 entities = entities.Where(e => e.EmployeeID == FilterId).ToList();

@@ -144,6 +144,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             TypedView.FillCalendar(entity);
             TypedView.FillCalendarName(entity?.ID > 0 ? entity.UserFriendlyName : string.Empty);
             Recalculate();
+            OnEventLogListSelectedCommand();
         }
 
         /// <summary>The events tab's list, run by the event log's list presenter over the employee's entries.</summary>
@@ -162,11 +163,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 _events = (IListPartPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(Guid.NewGuid().ToString());
                 _events.View = TypedView.EventLogEntryListView;
                 _events.SelectedRowChanged += (s, e) => Recalculate();
-                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value };
+                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value, ParametersType = MasterDetailsViewParametersType.ById };
                 _events.OnLoaded();
             }
             else if (_events != null)
-                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value };
+                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value, ParametersType = MasterDetailsViewParametersType.ById };
         }
 
         /// <summary>
