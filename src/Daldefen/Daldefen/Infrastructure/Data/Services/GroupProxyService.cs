@@ -32,6 +32,16 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
             return group;
         }
 
+        /// <summary>
+        /// A group with active employees is not deleted (schema 019); deleted employees alone leave it with the group.
+        /// </summary>
+        public override void Delete(Group entity, bool autoUnlink, bool ignoreConcurrency)
+        {
+            Execute("UPDATE \"employee\" SET groupid = NULL WHERE groupid = @id AND deleted"
+                + " AND NOT EXISTS (SELECT 1 FROM \"employee\" WHERE groupid = @id AND NOT deleted)", new { id = entity.ID }, null);
+            base.Delete(entity, autoUnlink, ignoreConcurrency);
+        }
+
         public Group GetListItemById(int id)
         {
             return base.GetById(id);
