@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -59,6 +60,22 @@ public class EventLogTests
         EventLogEntry stored = _log.GetById(march);
         Assert.That((stored.IsDeleted, (AcceptanceStatusType)stored.AcceptanceStatus), Is.EqualTo((false, AcceptanceStatusType.Accepted)));
         Assert.That(((System.Collections.Generic.List<EventLogEntry>)view.EventLogListSource).Single().AcceptanceStatusDisplayName, Is.EqualTo(AcceptanceStatusType.Accepted.DisplayName()));
+    }
+
+    [Test]
+    public void TreeMonthListKeepsTheMonthsEntries_HistoryTabOnlyItsEmployees()
+    {
+        int september = Log(new DateTime(2026, 9, 1, 8, 0, 0));
+        var list = Show<EventLogEntryListViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(), typeof(EventLogEntryListView));
+        EventLogEntryMasterDetailsViewParameters Month(MasterDetailsViewParametersType type, int id) =>
+            new EventLogEntryMasterDetailsViewParameters(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30, 23, 59, 59)) { ParametersType = type, Id = id };
+        foreach (var (parameters, expected) in new[] { (Month(MasterDetailsViewParametersType.FilterId, 20269), new[] { september }),
+            (Month(MasterDetailsViewParametersType.ById, _employee), new[] { september }), (Month(MasterDetailsViewParametersType.ById, _employee + 1), new int[0]) })
+        {
+            list.Filter = parameters;
+            list.RefreshView();
+            Assert.That(list.Entities.Select(e => e.ID), Is.EqualTo(expected));
+        }
     }
 
     [Test]
