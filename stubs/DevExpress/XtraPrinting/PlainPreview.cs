@@ -27,7 +27,22 @@ namespace DevExpress.XtraPrinting
             }
         }
 
-        public static DataGridView CreateGrid() => new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, BackgroundColor = SystemColors.Window };
+        public static DataGridView CreateGrid()
+        {
+            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, BackgroundColor = SystemColors.Window };
+            // Mono draws a cell's first line only: a text with line breaks (the annual work card's hours over minutes) is drawn on its lines.
+            grid.CellPainting += (sender, e) =>
+            {
+                if (e.RowIndex < 0 || !(e.FormattedValue is string text) || !text.Contains("\n"))
+                {
+                    return;
+                }
+                e.PaintBackground(e.ClipBounds, true);
+                TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter);
+                e.Handled = true;
+            };
+            return grid;
+        }
 
         public static IEnumerable<object> Components(PrintingSystemBase printingSystem, LinkBase link)
         {
@@ -74,7 +89,8 @@ namespace DevExpress.XtraPrinting
                 header.DefaultCellStyle.Font = new Font(grid.Font, FontStyle.Bold);
                 foreach (var row in table.Item2)
                 {
-                    grid.Rows.Add(row.Cast<object>().ToArray());
+                    var added = grid.Rows[grid.Rows.Add(row.Cast<object>().ToArray())];
+                    added.Height = Math.Max(added.Height, row.Select(c => (c ?? string.Empty).Split('\n').Length).Concat(new[] { 1 }).Max() * grid.Font.Height + 6);
                 }
             }
         }
