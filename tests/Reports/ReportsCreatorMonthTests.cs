@@ -11,13 +11,12 @@ using NUnit.Framework;
 
 namespace Daldefen.Tests.Reports;
 
-/// <summary>The reports creator on a short screen, with "Miesiąc" picked, over a calendar day of November 2026.</summary>
+/// <summary>The reports creator over a calendar day of November 2026 without events: on a short screen with "Miesiąc" picked, and its period sums.</summary>
 public class ReportsCreatorMonthTests
 {
-    [Test]
-    public void OnAShortScreenTheGroupCanBePickedAndTheSumsInDaysReportListsThePickedMonthsDates()
+    static (ReportsCreatorViewPresenter, dynamic, int) Creator(string database)
     {
-        var sc = TestApp.Start("daldefen_i21_creator");
+        var sc = TestApp.Start(database);
         var px = sc.GetService<IServerProxy>();
         int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
         int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Ewa", LastName = "Lis", GroupID = group });
@@ -29,7 +28,13 @@ public class ReportsCreatorMonthTests
 
         var creator = TestApp.Open((ReportsCreatorViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IReportsCreatorViewPresenter>(), new ReportsCreatorView());
         creator.RefreshView();
-        dynamic view = creator.View;
+        return (creator, creator.View, group);
+    }
+
+    [Test]
+    public void OnAShortScreenTheGroupCanBePickedAndTheSumsInDaysReportListsThePickedMonthsDates()
+    {
+        var (creator, view, group) = Creator("daldefen_i21_creator");
         view.FindForm().SetBounds(0, 0, 1090, 600);
         dynamic settings = TestApp.Find(view, "layoutControl2");
         Assert.That(TestApp.Find(view, "checkedComboBoxControlGroups").Top, Is.GreaterThanOrEqualTo(TestApp.Find(view, "timeRangeSelectorLayoutControl").Bottom));
@@ -44,5 +49,18 @@ public class ReportsCreatorMonthTests
         var cells = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().SelectMany(r => ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value))).ToList();
         Assert.That(cells, Has.Member("2026-11-02").And.Some.Contains("(2026-11-01 - 2026-11-30)"));
         Assert.That(cells, Has.None.StartsWith("2026-12"));
+    }
+
+    [Test]
+    public void ThePeriodSummaryListsItsNameAndValueRows()
+    {
+        var (creator, view, group) = Creator("daldefen_i29_periodsums");
+        view.CheckGroups(new List<int> { group });
+        view.SetDateRange(false, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+        view.CheckTypesOfReports(new List<int> { 4 });
+        creator.OnGenerateReport();
+        dynamic grid = TestApp.Find(view, "reportPreviewCtrl").documentViewer1.Controls[0];
+        var rows = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().Select(r => string.Join("|", ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value)).Where(t => t != ""))).ToList();
+        Assert.That(rows, Has.Member("Nazwa|Wartość").And.Member("Godziny pracy wg kalendarza|08:00").And.Member("Bilans|-08:00"));
     }
 }
