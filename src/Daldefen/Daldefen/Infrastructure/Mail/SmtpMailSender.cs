@@ -1,7 +1,11 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Domain.Common.Entities;
 
 namespace Dratara.Daldefen.Infrastructure.Mail
@@ -24,6 +28,16 @@ namespace Dratara.Daldefen.Infrastructure.Mail
                     client.Credentials = new NetworkCredential(account.Login, account.Password);
                 client.Send(message);
             }
+        }
+
+        /// <summary>
+        /// The default SMTP account of the application settings, else the first one; null when there is none.
+        /// </summary>
+        public static SmtpSetting DefaultAccount(IServerProxy proxy)
+        {
+            int.TryParse(proxy.GetService<IApplicationSettingProxyService>().GetByName("DefaultSmtpSettingsId")?.Value, out int defaultId);
+            var accounts = proxy.GetService<ISmtpSettingProxyService>()?.GetAll() ?? new List<SmtpSetting>();
+            return accounts.FirstOrDefault(a => a.ID == defaultId) ?? accounts.FirstOrDefault();
         }
 
         /// <summary>

@@ -187,10 +187,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
             {
                 if (string.IsNullOrWhiteSpace(entity.Email))
                     throw new InvalidOperationException("pracownik nie ma adresu e-mail");
-                int.TryParse(Proxy.GetService<IApplicationSettingProxyService>().GetByName("DefaultSmtpSettingsId")?.Value, out int defaultId);
-                IList<SmtpSetting> accounts = Proxy.GetService<ISmtpSettingProxyService>().GetAll();
-                SmtpSetting account = accounts.FirstOrDefault(a => a.ID == defaultId) ?? accounts.FirstOrDefault()
-                    ?? throw new InvalidOperationException("brak konta SMTP");
+                SmtpSetting account = SmtpMailSender.DefaultAccount(Proxy) ?? throw new InvalidOperationException("brak konta SMTP");
                 EmailTemplate template = Proxy.GetService<IEmailTemplateProxyService>().GetAll().First(t => t.Name == "OperatorPassword");
                 new SmtpMailSender().Send(account, entity.Email,
                     template.SubjectDisplay.Replace("{Login}", entity.Login).Replace("{Password}", password),

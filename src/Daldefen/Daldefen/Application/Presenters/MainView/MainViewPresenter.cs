@@ -542,26 +542,14 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
             if (dataSource == null)
                 return;
 
-            Services.GetService<ISessionService>()?.LogOut();
-            _view.CloseAllOpenDocuments();
-            _view.LockApplication();
+            EndSession();
             _notifierStops.ForEach(stop => stop());
             _notifierStops.Clear();
             dataSources.SetCurrentDataSource(dataSource);
-            if (Services.GetService<IApp>().OpenCurrentDataSource())
+            if (Resume(Services.GetService<IApp>().OpenCurrentDataSource()))
             {
-                _view.UnlockApplication();
                 FillStatusBar();
-                FillOperator();
-                SetCommandStates();
-                Services.GetService<ITreeViewPresenter>()?.OnRefreshCommand();
                 StartNotifiers();
-            }
-            else
-            {
-                // A disabled form ignores Close under Mono.
-                _view.UnlockApplication();
-                _view.CloseApplication();
             }
         }
 
@@ -604,26 +592,41 @@ namespace Dratara.Daldefen.Application.Presenters.MainView
         /// </summary>
         public void OnOperatorLogoutCommand()
         {
-            Services.GetService<ISessionService>()?.LogOut();
-            _view.CloseAllOpenDocuments();
-            _view.LockApplication();
+            EndSession();
             object result = null;
             ILoginViewPresenter presenter = PresenterManager.CreatePresenterInstance<ILoginViewPresenter>();
             presenter.ShowDialog(r => result = r);
-            if (result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success)
+            Resume(result is EditViewDialogResult && (EditViewDialogResult)result == EditViewDialogResult.Success);
+        }
+
+        /// <summary>
+        /// The operator's session ends, the open documents close and the window waits, locked, for a login.
+        /// </summary>
+        private void EndSession()
+        {
+            Services.GetService<ISessionService>()?.LogOut();
+            _view.CloseAllOpenDocuments();
+            _view.LockApplication();
+        }
+
+        /// <summary>
+        /// After a login the window shows what the operator may use (the navigation tree too); when
+        /// nobody logged in it closes. Returns whether somebody logged in.
+        /// </summary>
+        private bool Resume(bool loggedIn)
+        {
+            // Unlocked first also before closing: a disabled form ignores Close under Mono.
+            _view.UnlockApplication();
+            if (!loggedIn)
             {
-                _view.UnlockApplication();
-                FillOperator();
-                SetCommandStates();
-                // The navigation tree shows what the new operator may see.
-                Services.GetService<ITreeViewPresenter>()?.OnRefreshCommand();
-            }
-            else
-            {
-                // A disabled form ignores Close under Mono.
-                _view.UnlockApplication();
                 _view.CloseApplication();
+                return false;
             }
+
+            FillOperator();
+            SetCommandStates();
+            Services.GetService<ITreeViewPresenter>()?.OnRefreshCommand();
+            return true;
         }
 
         public void OnSaveChangesCommand() { ShowNotAvailable(nameof(OnSaveChangesCommand)); }

@@ -76,10 +76,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
 
         private static void SendMail(IServerProxy proxy, IList<string> log)
         {
-            // The default SMTP account of the application settings, else the first one.
-            int.TryParse(proxy.GetService<IApplicationSettingProxyService>().GetByName("DefaultSmtpSettingsId")?.Value, out int defaultId);
-            var accounts = proxy.GetService<ISmtpSettingProxyService>()?.GetAll() ?? new List<SmtpSetting>();
-            var account = accounts.FirstOrDefault(a => a.ID == defaultId) ?? accounts.FirstOrDefault();
+            var account = SmtpMailSender.DefaultAccount(proxy);
             if (account == null)
                 return;
             try

@@ -150,6 +150,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         /// <summary>The events tab's list, run by the event log's list presenter over the employee's entries.</summary>
         private IListPartPresenter _events;
 
+        /// <summary>The employee's events of the range, as the events tab's list takes them.</summary>
+        private EventLogEntryMasterDetailsViewParameters EventsOfRange => new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value, ParametersType = MasterDetailsViewParametersType.ById };
+
         /// <summary>
         /// The events tab's toolbar (add, edit, delete, undelete, accept, reject, filter, report)
         /// goes to the event log's list presenter, which the view's list otherwise lacks; joined when
@@ -163,11 +166,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 _events = (IListPartPresenter)Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryListViewPresenter>(Guid.NewGuid().ToString());
                 _events.View = TypedView.EventLogEntryListView;
                 _events.SelectedRowChanged += (s, e) => Recalculate();
-                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value, ParametersType = MasterDetailsViewParametersType.ById };
+                _events.Filter = EventsOfRange;
                 _events.OnLoaded();
             }
             else if (_events != null)
-                _events.Filter = new EventLogEntryMasterDetailsViewParameters(_from, _to.AddDays(1).AddTicks(-1)) { Id = EntityId.Value, ParametersType = MasterDetailsViewParametersType.ById };
+                _events.Filter = EventsOfRange;
         }
 
         /// <summary>
