@@ -48,11 +48,14 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
 
         /// <summary>
         /// Until Init supplies a proxy, every tick does nothing, because the check returns early on
-        /// null.
+        /// null. Init after a switch drops the settings service and the last run, so the next check
+        /// reads the open database's settings and schedule.
         /// </summary>
         public static void Init(IServerProxy services)
         {
             _iServerProxy = services;
+            _instance._applicationSettingProxyService = null;
+            _instance._laseEcecuteTime = new DateTime();
         }
 
 
@@ -87,7 +90,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
         {
             if (_iServerProxy != null)
             {
-                // The settings service is resolved only once and cached; later ticks reuse the
+                // The settings service is resolved once per Init and cached; later ticks reuse the
                 // cached reference.
                 var applicationServiceProvider = _iServerProxy.GetService<IServerProxy>();
                 try

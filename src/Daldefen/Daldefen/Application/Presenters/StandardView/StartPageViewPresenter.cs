@@ -2,14 +2,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 {
     using System;
     using Dratara.Application.Presenters.Core;
-    using Dratara.Application.Presenters.DatabaseConnectionView;
     using Dratara.Application.Presenters.StandardView.Core;
+    using Dratara.Daldefen.Application.Presenters.MainView;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     /// <summary>
     /// The start page: its links open the import, the event log check, the reports, the card
-    /// search and the data sources.
+    /// search and the main window's new connection.
     /// </summary>
     public class StartPageViewPresenter : StandardViewPresenter<IStartPageView>, IStartPageViewPresenter, IStartPageViewEvents
     {
@@ -94,7 +94,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnRunDemoCommand() { ShowNotAvailable(nameof(OnRunDemoCommand)); }
 
-        public void OnAddNewConnectionCommand() { ShowDialog<IDataSourceListViewPresenter>(); }
+        public void OnAddNewConnectionCommand() { PresenterManager.GetPresenterInstance<IMainViewPresenter>()?.OnAddNewConnectionCommand(); }
 
         public void OnShowHelpCommand() { ShowNotAvailable(nameof(OnShowHelpCommand)); }
 
