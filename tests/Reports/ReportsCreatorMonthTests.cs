@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator;
+using Dratara.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Domain.Common.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -14,7 +18,7 @@ namespace Daldefen.Tests.Reports;
 /// <summary>The reports creator over a calendar day of November 2026 without events: on a short screen with "Miesiąc" picked, and its period sums.</summary>
 public class ReportsCreatorMonthTests
 {
-    static (ReportsCreatorViewPresenter, dynamic, int) Creator(string database)
+    static (ReportsCreatorViewPresenter, dynamic, int, IServerProxy) Creator(string database)
     {
         var sc = TestApp.Start(database);
         var px = sc.GetService<IServerProxy>();
@@ -28,13 +32,13 @@ public class ReportsCreatorMonthTests
 
         var creator = TestApp.Open((ReportsCreatorViewPresenter)TestApp.RegisterPresenters(sc).CreatePresenterInstance<IReportsCreatorViewPresenter>(), new ReportsCreatorView());
         creator.RefreshView();
-        return (creator, creator.View, group);
+        return (creator, creator.View, group, px);
     }
 
     [Test]
     public void OnAShortScreenTheGroupCanBePickedAndTheSumsInDaysReportListsThePickedMonthsDates()
     {
-        var (creator, view, group) = Creator("daldefen_i21_creator");
+        var (creator, view, group, _) = Creator("daldefen_i21_creator");
         view.FindForm().SetBounds(0, 0, 1090, 600);
         dynamic settings = TestApp.Find(view, "layoutControl2");
         Assert.That(TestApp.Find(view, "checkedComboBoxControlGroups").Top, Is.GreaterThanOrEqualTo(TestApp.Find(view, "timeRangeSelectorLayoutControl").Bottom));
@@ -54,7 +58,7 @@ public class ReportsCreatorMonthTests
     [Test]
     public void ThePeriodSummaryListsItsNameAndValueRows()
     {
-        var (creator, view, group) = Creator("daldefen_i29_periodsums");
+        var (creator, view, group, _) = Creator("daldefen_i29_periodsums");
         view.CheckGroups(new List<int> { group });
         view.SetDateRange(false, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
         view.CheckTypesOfReports(new List<int> { 4 });
@@ -62,5 +66,36 @@ public class ReportsCreatorMonthTests
         dynamic grid = TestApp.Find(view, "reportPreviewCtrl").documentViewer1.Controls[0];
         var rows = ((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().Select(r => string.Join("|", ((System.Collections.IEnumerable)r.Cells).Cast<dynamic>().Select(c => (string)("" + c.Value)).Where(t => t != ""))).ToList();
         Assert.That(rows, Has.Member("Nazwa|Wartość").And.Member("Godziny pracy wg kalendarza|08:00").And.Member("Bilans|-08:00"));
+    }
+
+    [Test]
+    public void ToFileEachOptionGivesOneFilePerWhatItNamesAndMailsEachEmployeeTheirOwn()
+    {
+        int port = TestApp.FreePort();
+        string mail = Path.Combine(Path.GetTempPath(), "daldefen_i35b_mail_" + port), folder = Directory.CreateDirectory(mail + "_files").FullName;
+        using Process server = TestApp.Stub("SmtpServer.exe", port + " " + mail);
+        var (creator, view, group, px) = Creator("daldefen_i35b_options");
+        int hall = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" });
+        px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "8", FirstName = "Jan", LastName = "Kot", GroupID = hall, Email = "jan@firma.pl" });
+        px.GetService<ISmtpSettingProxyService>().Add(new SmtpSetting { Name = "Biuro", Server = "127.0.0.1", Port = port, EmailAddress = "kadry@firma.pl" });
+        creator.RefreshView();
+        view.CheckGroups(new List<int> { group, hall });
+        view.SetDateRange(false, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+        view.CheckTypesOfReports(new List<int> { 4 });
+        view.SetFileFormat("xls");
+        view.SetDestinationPath(folder);
+        view.CheckReportOptions(1);
+        creator.OnGenerateReportToFile();
+        view.CheckReportOptions(2);
+        view.SetReportOptionSendReportViaEmail(true);
+        creator.OnGenerateReportToFile();
+        Assert.That(Directory.GetFiles(folder).Select(Path.GetFileName), Is.EquivalentTo(new[] { "Raport_Biuro_20261101_20261130.xls", "Raport_Hala_20261101_20261130.xls", "Raport_Lis Ewa_20261101_20261130.xls", "Raport_Kot Jan_20261101_20261130.xls" }));
+        string sent = File.ReadAllText(Directory.GetFiles(mail).Single());
+        server.Kill();
+        Directory.Delete(mail, true);
+        Directory.Delete(folder, true);
+        StringAssert.Contains("X-Envelope-To: jan@firma.pl", sent);
+        StringAssert.Contains("filename=\"Raport_Kot Jan_20261101_20261130.xls\"", sent);
+        StringAssert.StartsWith("Nie wysłano wiadomości: Lis Ewa - pracownik nie ma adresu e-mail", (string)TestApp.Find(view, "lblError").Text);
     }
 }

@@ -16,6 +16,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
     using Dratara.Daldefen.Domain.Entities;
+    using Dratara.Daldefen.Infrastructure.Mail;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class ReportsCreatorViewPresenter : StandardViewPresenter<IReportsCreatorView>, IReportsCreatorViewPresenter, IReportsCreatorViewEvents
@@ -88,20 +89,68 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
                 return;
             var login = CurrentOperator?.Login;
             var pack = ReportsCreatorLocalization.LanguagePack();
-            var file = Path.Combine(TypedView.DestinationPath, string.Format("Raport_{0:yyyyMMdd}_{1:yyyyMMdd}.{2}", Period().Start, Period().End, TypedView.FileReportFormat));
-            List<string> files;
-            var histories = TypedView.SelectedTypesOfReports.Single() == LeaveReportType ? null : Histories(employees);
-            switch (TypedView.SelectedTypesOfReports.Single())
+            var files = new List<string>();
+            var unsent = new List<string>();
+            foreach (var part in Parts(employees))
             {
-                case LeaveReportType: files = TypedView.EmployeeLeaveReportExport(Leaves(employees), Period(), login, pack, file); break;
-                case 0: files = TypedView.WorkHistoryDaysListReportAllInOneExport(histories, login, pack, file); break;
-                case 1: files = TypedView.WorkHistoryDaysListDetailsAllInOneReportExport(histories, login, pack, file); break;
-                case 2: files = TypedView.WorkHistoryAttTypeSumsReportExport(histories, login, pack, file); break;
-                case 3: files = TypedView.WorkHistoryDiscrepanciesReportExport(histories, login, pack, file); break;
-                default: files = TypedView.WorkPeriodTotalSumsReportExport(histories, login, pack, file); break;
+                var name = string.Join("_", new[] { "Raport", part.Key, string.Format("{0:yyyyMMdd}_{1:yyyyMMdd}", Period().Start, Period().End) }.Where(n => n != null));
+                var file = Path.Combine(TypedView.DestinationPath, string.Join("_", name.Split(Path.GetInvalidFileNameChars())) + "." + TypedView.FileReportFormat);
+                var histories = TypedView.SelectedTypesOfReports.Single() == LeaveReportType ? null : Histories(part.ToList());
+                switch (TypedView.SelectedTypesOfReports.Single())
+                {
+                    case LeaveReportType: files.AddRange(TypedView.EmployeeLeaveReportExport(Leaves(part.ToList()), Period(), login, pack, file)); break;
+                    case 0: files.AddRange(TypedView.WorkHistoryDaysListReportAllInOneExport(histories, login, pack, file)); break;
+                    case 1: files.AddRange(TypedView.WorkHistoryDaysListDetailsAllInOneReportExport(histories, login, pack, file)); break;
+                    case 2: files.AddRange(TypedView.WorkHistoryAttTypeSumsReportExport(histories, login, pack, file)); break;
+                    case 3: files.AddRange(TypedView.WorkHistoryDiscrepanciesReportExport(histories, login, pack, file)); break;
+                    default: files.AddRange(TypedView.WorkPeriodTotalSumsReportExport(histories, login, pack, file)); break;
+                }
+
+                if (TypedView.ReportOptionSendReportViaEmail)
+                    SendReport(part.Single(), file, unsent);
             }
 
-            View.ShowInfo(string.Format("Zapisano: {0}", string.Join(", ", files.DefaultIfEmpty(file))));
+            var saved = string.Format("Zapisano: {0}", string.Join(", ", files));
+            if (unsent.Count > 0)
+                View.ShowWarning("Nie wysłano wiadomości: " + string.Join("; ", unsent) + ". " + saved);
+            else
+                View.ShowInfo(saved);
+        }
+
+        /// <summary>
+        /// The employees split as the chosen option names: all in one document (no name), one per
+        /// group (the group's name) or one per employee (the employee's name).
+        /// </summary>
+        private IEnumerable<IGrouping<string, Employee>> Parts(IList<Employee> employees)
+        {
+            switch (TypedView.ReportOption)
+            {
+                case 1: return employees.GroupBy(e => e.GroupDisplay);
+                case 2: return employees.GroupBy(e => e.UserFriendlyName + (employees.Count(o => o.UserFriendlyName == e.UserFriendlyName) > 1 ? "_" + e.ID : string.Empty));
+                default: return employees.GroupBy(e => (string)null);
+            }
+        }
+
+        /// <summary>
+        /// Mails the employee's report file to the employee's address through the default SMTP
+        /// account (else the first), as the automatic import's mail goes; what could not be sent
+        /// (employee, reason) is added to unsent.
+        /// </summary>
+        private void SendReport(Employee employee, string file, IList<string> unsent)
+        {
+            try
+            {
+                if (string.IsNullOrWhiteSpace(employee.Email))
+                    throw new InvalidOperationException("pracownik nie ma adresu e-mail");
+                var proxy = Services.GetService<IServerProxy>();
+                var account = SmtpMailSender.DefaultAccount(proxy) ?? throw new InvalidOperationException("brak konta SMTP");
+                new SmtpMailSender().Send(account, employee.Email, string.Format("Raport {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", Period().Start, Period().End),
+                    string.Format("W załączniku raport: {0}.", employee.UserFriendlyName), new[] { file });
+            }
+            catch (Exception ex)
+            {
+                unsent.Add(string.Format("{0} - {1}", employee.UserFriendlyName, (ex.InnerException ?? ex).Message));
+            }
         }
 
         public void OnSelectUnSelectGroups()
