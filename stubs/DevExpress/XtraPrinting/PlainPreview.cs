@@ -116,7 +116,7 @@ namespace DevExpress.XtraPrinting
             {
                 if (component is XtraGrid.GridControl gridControl && gridControl.MainView is XtraGrid.Views.Base.ColumnView view)
                 {
-                    var columns = view.VisibleColumns.ToList();
+                    var columns = view.VisibleColumns.Where(c => c.OptionsColumn.Printable != Utils.DefaultBoolean.False).ToList();
                     var rows = new List<List<string>>();
                     for (var i = 0; i < view.RowCount; i++)
                     {

@@ -60,15 +60,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             try
             {
                 var employees = new ReportDataService(Proxy).Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId).ToList();
+                if (employees.Count == 0)
+                {
+                    View.ShowInfo("Brak pracowników do harmonogramu: wybierz grupy lub pracowników.");
+                    return;
+                }
                 var histories = employees.Select(e => new TaWorkHistoryService().Calculate(Proxy, e.ID, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod)).ToList();
                 var days = Enumerable.Range(0, (TypedView.DateEndOfPeriod.Date - TypedView.DateStartOfPeriod.Date).Days + 1).Select(i => TypedView.DateStartOfPeriod.Date.AddDays(i)).ToList();
                 TypedView.FillResult(employees, histories.SelectMany(h => h.InputEmployeeCalendarDays).ToList(), histories.SelectMany(h => h.InputEmployeeAbsenceDays).ToList(),
                     histories.SelectMany(h => h.InputEmployeeAbsenceHours).ToList(), days);
                 TypedView.RefreshResult();
-                if (employees.Count == 0)
-                    View.ShowInfo("Brak pracowników do harmonogramu: wybierz grupy lub pracowników.");
-                else
-                    View.HideInfo();
+                View.HideInfo();
             }
             catch (Exception ex)
             {

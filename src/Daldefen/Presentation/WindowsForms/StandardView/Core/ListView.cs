@@ -72,6 +72,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             notificationColumn.OptionsColumn.FixedWidth = true;
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.ShowCaption = false;
+            notificationColumn.OptionsColumn.Printable = DefaultBoolean.False;
             notificationColumn.VisibleIndex = 0;
             gridView.Columns.Add(notificationColumn);
 
