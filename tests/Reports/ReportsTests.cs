@@ -172,6 +172,9 @@ public class ReportsTests
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
         dynamic grid = typeof(WorkScheduleListView).GetField("gridViewSource", hidden).GetValue(view);
         Assert.That((string)grid.Columns[_employeeId.ToString()].GetCaption(), Is.EqualTo("Nowak Jan"));
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 1, new int[0]);
+        presenter.OnGenerateResults();
+        StringAssert.StartsWith("Brak pracowników", (string)view.Controls.Find("lblError", true)[0].Text, "no group ticked");
         typeof(WorkScheduleListView).GetMethod("BtnChangeViewOnClick", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
         Assert.That((string)grid.GetRowCellDisplayText(0, "02.03.2026"), Is.EqualTo("8-16"), "employees as rows");
     }
