@@ -88,7 +88,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
         }
 
         /// <summary>
-        /// A new process of the shown server: stored, then edited in its dialog (removed again
+        /// A new process of the shown server: stored (its id as its code), then edited in its dialog (removed again
         /// when the dialog is canceled).
         /// </summary>
         public override void OnAddCommand()
@@ -98,6 +98,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CommunicationServ
 
             CommunicationServerProcess process = new CommunicationServerProcess { CommunicationServerID = FilterId.Value, Enable = true };
             process.ID = Proxy.Add(process);
+            process.ProcessCode = process.ID.ToString();
+            Proxy.Update(process);
             object result = EditViewDialogResult.Canceled;
             CreateEditViewPresenter(process.ID).ShowDialog(r => result = r, new EditViewParameters { Id = process.ID }, View);
             if (!(result is EditViewDialogResult) || (EditViewDialogResult)result != EditViewDialogResult.Success)
