@@ -9,6 +9,7 @@ namespace Dratara.Application.Presenters.StandardView.Common
     using Dratara.Application.Services.Data;
     using Dratara.Application.Views.StandardView.Common;
     using Dratara.Application.Views.StandardView.Core;
+    using Dratara.Daldefen.Application.Presenters.StandardView.Common;
     using Dratara.Domain.Security.Entities;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
@@ -28,6 +29,13 @@ namespace Dratara.Application.Presenters.StandardView.Common
         /// The view shows no system object of its own.
         /// </summary>
         public override short SystemObjectCode => 0;
+
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnNameCaption = OperatorLocalization.NameText;
+            TypedView.GridColumnDescriptionCaption = OperatorLocalization.DescriptionText;
+        }
 
         private IRoleProxyService Proxy => Services.GetService<IServerProxy>().GetService<IRoleProxyService>();
 

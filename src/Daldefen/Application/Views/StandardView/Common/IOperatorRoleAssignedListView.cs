@@ -9,5 +9,7 @@ namespace Dratara.Application.Views.StandardView.Common
     public interface IOperatorRoleAssignedListView : IAssignedListView
     {
         void FillControls(Role[] roles);
+        string GridColumnNameCaption { get; set; }
+        string GridColumnDescriptionCaption { get; set; }
     }
 }

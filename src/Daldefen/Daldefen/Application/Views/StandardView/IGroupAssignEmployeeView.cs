@@ -14,6 +14,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string GridColumnFirstNameCaption { get; set; }
         string GridColumnGroupNameCaption { get; set; }
         string GridColumnCalendarNameCaption { get; set; }
+        string GridColumnDescriptionCaption { get; set; }
         string ConfirmationButtonYes { get; set; }
         string ConfirmationButtonYesToAll { get; set; }
         string ConfirmationButtonNo { get; set; }

@@ -57,8 +57,10 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.FixedWidth = true;
             notificationColumn.OptionsColumn.ShowCaption = false;
+            repositoryNotificationColumn.CustomDisplayText += (s, e) => e.DisplayText = string.Empty;
             selectedColumn = new GridColumn { Name = "selectedColumn", FieldName = "Selected", Caption = string.Empty, Width = 30, VisibleIndex = 1, ColumnEdit = new RepositoryItemCheckEdit() };
             selectedColumn.OptionsColumn.FixedWidth = true;
+            selectedColumn.OptionsColumn.ShowCaption = false;
             gridView.Columns.AddRange(new[] { notificationColumn, selectedColumn });
 
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Size = new Size(86, 22) };

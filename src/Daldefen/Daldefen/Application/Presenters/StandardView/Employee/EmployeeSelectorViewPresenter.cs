@@ -34,6 +34,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnDaldefenIDCaption = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            TypedView.GridColumnLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            TypedView.GridColumnFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            TypedView.GridColumnGroupNameCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
+            TypedView.GridColumnEmailCaption = EmployeeListViewLocalization.GridColumnEmailCaption;
+            TypedView.GridColumnPhoneCaption = EmployeeDetailsViewLocalization.LabelPhone;
+        }
+
         /// <summary>
         /// Opens the selector for the employee; the ids checked, none when it is canceled.
         /// </summary>

@@ -32,6 +32,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.GroupAssignEmploy
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        public override void LocalizeView()
+        {
+            base.LocalizeView();
+            TypedView.GridColumnDaldefenIDCaption = EmployeeListViewLocalization.GridColumnDaldefenIDCaption;
+            TypedView.GridColumnLastNameCaption = EmployeeListViewLocalization.GridColumnLastNameCaption;
+            TypedView.GridColumnFirstNameCaption = EmployeeListViewLocalization.GridColumnFirstNameCaption;
+            TypedView.GridColumnGroupNameCaption = EmployeeListViewLocalization.GridColumnGroupCaption;
+            TypedView.GridColumnDescriptionCaption = EmployeeDetailsViewLocalization.GroupDescriptionText;
+        }
+
         public int[] GroupsToRefresh { get; private set; } = new int[0];
 
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
