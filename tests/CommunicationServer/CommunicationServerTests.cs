@@ -104,7 +104,7 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
     }
 
     [Test]
-    public void ProcessesTab_ShowsTheServersProcesses_StartedOneRunsAndTheLogTabSaysSo()
+    public void ProcessesTab_AddedProcessesGetTheirCodes_StartedOneRunsAndTheLogTabSaysSo()
     {
         _proxy.GetService<ICommunicationServerProxyService>().Add(new Server { Name = "C", ServiceAddress = "127.0.0.1", ServicePort = _port });
         var pm = _sc.GetService<IViewPresenterManager>();
@@ -112,12 +112,16 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
         dynamic view = Show<CommunicationServerMasterDetailsView>(master);
         ((dynamic)master).RefreshView();
         var processes = _proxy.GetService<ICommunicationServerProcessProxyService>();
-        int id = processes.Add(new CommunicationServerProcess { CommunicationServerID = (int)view.ListView.GetSelectedRowId(), Name = "Odczyt", DisplayName = "Odczyt", Enable = true });
         view.GetTabbedControlGroup().SelectedTabPageIndex = 1;
         dynamic tab = view.CurrentTabDetailsView;
-        Assert.That(((System.Collections.IEnumerable)tab.DataSource).Cast<CommunicationServerProcess>().Select(p => p.ID), Is.EqualTo(new[] { id }));
+        tab.OnAddCommand();
+        tab.OnAddCommand();
+        int[] ids = ((System.Collections.IEnumerable)tab.DataSource).Cast<CommunicationServerProcess>().Select(p => p.ID).ToArray();
+        Assert.That(ids.Select(i => processes.GetById(i).ProcessCode), Is.EqualTo(ids.Select(i => i.ToString())));
+        int id = ids[1];
 
         tab.OnStartProcessCommand();
+        Assert.That(Message(tab), Does.Contain("przyjął polecenie"));
         Assert.That(processes.GetById(id).IsActive, Is.True);
         view.GetTabbedControlGroup().SelectedTabPageIndex = 2;
         tab = view.CurrentTabDetailsView;
@@ -126,5 +130,13 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
 
     class Loader : TestViewLoader
     {
+        protected override void Fill(IBaseViewPresenter presenter)
+        {
+            if (!(presenter is ICommunicationServerProcessEditViewPresenter))
+                return;
+            dynamic view = Load(presenter, new CommunicationServerProcessEditView()), p = presenter;
+            Find(view, "txtName").Text = "Odczyt";
+            p.OnOkCommand();
+        }
     }
 }
