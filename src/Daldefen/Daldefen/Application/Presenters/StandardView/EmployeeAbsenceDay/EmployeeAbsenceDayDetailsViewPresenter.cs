@@ -429,7 +429,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             if (EntityId != null && TypedView.GetSelectedEmployeeAbsenceDayDetailsTabName == 1)
                 JoinEventList();
             if (TypedView.EventLogEntryListView != null && _from != default(DateTime))
+            {
                 TypedView.EventLogEntryListView.FillControls(EmployeeEvents().Select(EventLogFiltering.WithStatusName).ToList());
+                OnEventLogEntryListViewFocusedRowChanged();
+            }
         }
 
         public void OnAttendancesListSelectedCommand()
@@ -536,6 +539,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             EventLogEntry entry = TypedView.EventLogEntryListView?.GetSelectedRow();
             if (entry != null && TypedView.EventLogEntryDetailsView != null)
                 TypedView.EventLogEntryDetailsView.FillControls(entry);
+            else
+                TypedView.EventLogEntryDetailsView?.ClearControls();
         }
     }
 }

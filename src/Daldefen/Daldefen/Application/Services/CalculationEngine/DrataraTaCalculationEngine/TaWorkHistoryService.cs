@@ -122,8 +122,10 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 DateRangeStart = from.Date, DateRangeEnd = to.Date, InputEmployeeCalendarDays = calendarDays, InputEmployeeAbsenceDays = absenceDays, InputEmployeeAbsenceHours = absenceHours,
                 InputEmployeeCalendarDaysWithAbsences = calendarDays.Select(d => (DayBase)absenceDays.FirstOrDefault(a => a.Date.Date == d.Date.Date) ?? d).ToList()
             };
-            string NameOf(string code) => types.FirstOrDefault(t => t.Code == code)?.Name ?? code;
-            int? ColorOf(string code) => types.FirstOrDefault(t => t.Code == code)?.Color;
+            // Overtime types are not among the types: a day type's overtime period names its own.
+            var named = types.Concat((overtimes ?? new List<CalendarDayTypeOvertime>()).Where(o => o.AttendanceType != null).Select(o => ToPeriod(o.AttendanceType))).ToList();
+            string NameOf(string code) => named.FirstOrDefault(t => t.Code == code)?.Name ?? code;
+            int? ColorOf(string code) => named.FirstOrDefault(t => t.Code == code)?.Color;
             foreach (var day in history.Days)
             {
                 var date = day.WorkDay.DayDef.WorkDayDate.Date;
