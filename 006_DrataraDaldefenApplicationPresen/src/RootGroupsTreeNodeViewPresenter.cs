@@ -96,6 +96,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
 		public void OnAssignCalendarToGroupCommand()
 		{
+			// The command runs outside the node states: like theirs, it takes the tree's last message away.
+			View.ParentTreeView.HideInfo();
 			IEmployeeProxyService service = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
 			// This assumes the selected node carries a non-null numeric id. The all-employees and

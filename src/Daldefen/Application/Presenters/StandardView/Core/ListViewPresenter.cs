@@ -158,6 +158,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Concat(new[] { entity }).ToArray();
                 TypedView.AddRowAndSelectIt(entity);
+                View.HideInfo();
                 RefreshTree();
             }
             catch (Exception ex)
@@ -208,6 +209,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Select(e => e.ID == id ? entity : e).ToArray();
                 TypedView.UpdateSelectedRow(entity);
+                View.HideInfo();
                 RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -242,6 +244,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Where(e => e.ID != id.Value).ToArray();
                 TypedView.RemoveSelectedRow();
+                View.HideInfo();
                 RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }

@@ -114,13 +114,16 @@ namespace Dratara.Application.Presenters.TreeView.Core
 
         /// <summary>
         /// Leaving a state runs its StateExit and entering the new one its StateEntry; null stops
-        /// the machine.
+        /// the machine. Leaving the starting (idle) state begins a command: the tree's message of an
+        /// earlier one goes, and a failing one shows its own.
         /// </summary>
         public IBaseTreeNodeViewState CurrentState
         {
             get { return _currentState; }
             set
             {
+                if (_currentState != null && _currentState == _startingState && value != _startingState)
+                    _view?.ParentTreeView?.HideInfo();
                 _currentState?.StateExit();
                 _currentState = value;
                 _currentState?.StateEntry();
