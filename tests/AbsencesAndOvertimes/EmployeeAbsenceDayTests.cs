@@ -7,6 +7,7 @@ using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDay;
 using Dratara.Daldefen.Application.Presenters.StandardView.ReviseWorkHistoryDay;
+using Dratara.Daldefen.Application.Services.CalculationEngine.Common.TaWorkResults;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.StandardView;
 using Dratara.Daldefen.Domain.Entities;
@@ -43,6 +44,31 @@ public class EmployeeAbsenceDayTests
         var revision = px.GetService<IEmployeeCalendarDayRevisionProxyService>().GetAll().Single();
         Assert.That((revision.EmployeeID, revision.Date, revision.CorrectedDayDefBegin, revision.CorrectedDayDefEnd, revision.CorrectedComment),
             Is.EqualTo((employee, Day, Day.AddHours(6), Day.AddHours(17), "wyjazd")));
+    }
+
+    [Test]
+    public void OvertimeIsNamedByItsTypeAndTheEventsTabShowsTheChosenEmployeesEvent()
+    {
+        var px = AbsenceRequestTests.Start(new Loader(), "daldefen_i34_history", out var pm);
+        int jan = Add(px);
+        int ewa = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "2", FirstName = "Ewa", LastName = "Lis" });
+        px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = ewa, LoggedOn = Day.AddHours(9), EventTypeID = px.GetService<IEventTypeProxyService>().GetAll().First().ID });
+        var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
+        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
+        details.ShowEntity(jan);
+        (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
+        details.OnChangeDateRangeCommand();
+        var names = new List<string>();
+        foreach (dynamic grid in ((dynamic)view).Controls.Find("gridControl1", true))
+            if ((object)grid.DataSource is IEnumerable<TaDaysDetailsItem> items)
+                names.AddRange(items.Select(i => i.AttTypeName));
+        Assert.That(names, Does.Contain("Nadgodziny 50%"), "Szczegóły dni: the day type's overtime period by its type's name, not N1");
+
+        Field(typeof(EmployeeAbsenceDayDetailsView), "tabbedControlGroup1", view).SelectedTabPageIndex = 1;
+        details.OnEventLogListSelectedCommand();
+        Assert.That(Find(view, "txtLastName").Text, Is.EqualTo("Nowak"));
+        details.ShowEntity(ewa);
+        Assert.That((Find(view, "txtFirstName").Text, Find(view, "txtLastName").Text), Is.EqualTo(("Ewa", "Lis")), "Szczegóły follow the refilled list");
     }
 
     class Loader : TestViewLoader

@@ -30,6 +30,7 @@ public class GroupDeleteTests
         px.GetService<IEmployeeProxyService>().Delete(jan, false, true);
         list.OnDeleteCommand();
         Assert.That(px.GetService<IGroupProxyService>().GetById(g), Is.Null);
+        Assert.That(TestApp.Find(list.View, "lblError").Text, Is.Empty, "the delete that succeeds takes the refusal's message away");
     }
 
     class Loader : TestViewLoader

@@ -540,7 +540,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             if (entry != null && TypedView.EventLogEntryDetailsView != null)
                 TypedView.EventLogEntryDetailsView.FillControls(entry);
             else
-                TypedView.EventLogEntryDetailsView?.ClearControls();
+                TypedView.EventLogEntryDetailsView?.ClearAndDisableDetailsView();
         }
     }
 }
