@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
     /// <summary>
     /// Calendars; a calendar covers NumberOfYears years from its Year. A calendar read by its ID
     /// comes with its days and its years; a calendar added with days (a copy) stores them too, an updated one its new days,
-    /// and a deleted one's days go with it.
+    /// and a deleted one's days go with it; a calendar an (active) employee uses is not deleted.
     /// </summary>
     public class CalendarProxyService : DapperProxyService<Calendar>, ICalendarProxyService
     {
@@ -58,6 +58,8 @@ namespace Dratara.Daldefen.Infrastructure.Data.Services
 
         public override void Delete(Calendar entity, bool autoUnlink, bool ignoreConcurrency)
         {
+            Execute("DELETE FROM \"employeecalendar\" WHERE calendarid = @id AND employeeid IN (SELECT id FROM \"employee\" WHERE deleted)"
+                + " AND NOT EXISTS (SELECT 1 FROM \"employeecalendar\" c JOIN \"employee\" e ON e.id = c.employeeid WHERE c.calendarid = @id AND NOT e.deleted)", new { id = entity.ID }, null);
             base.Delete(entity, autoUnlink, ignoreConcurrency);
             using (NpgsqlConnection connection = OpenConnection())
                 connection.Execute("DELETE FROM \"calendarday\" WHERE calendarid = @id", new { id = entity.ID });
