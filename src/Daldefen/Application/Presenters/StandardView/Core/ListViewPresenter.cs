@@ -190,6 +190,7 @@ namespace Dratara.Application.Presenters.StandardView.Core
             if (!(result is EditViewDialogResult) || (EditViewDialogResult)result != EditViewDialogResult.Success)
                 return;
 
+            View.HideInfo();
             UpdateSelectedRow(id.Value);
         }
 
@@ -209,7 +210,6 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
                 _entities = _entities.Select(e => e.ID == id ? entity : e).ToArray();
                 TypedView.UpdateSelectedRow(entity);
-                View.HideInfo();
                 RefreshTree();
                 SelectedRowChanged?.Invoke(this, EventArgs.Empty);
             }
