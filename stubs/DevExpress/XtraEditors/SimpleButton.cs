@@ -15,7 +15,8 @@ namespace DevExpress.XtraEditors
 
         public SimpleButton()
         {
-            _button = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
+            // Mono's Button draws no text when lower than 22 px: a lower button shows the top of it.
+            _button = new Button { Dock = DockStyle.Fill, MinimumSize = new Size(0, 22), UseVisualStyleBackColor = true };
             _button.Click += (s, e) => OnClick(e);
             _button.MouseDown += (s, e) => OnMouseDown(e);
             _button.MouseUp += (s, e) => OnMouseUp(e);

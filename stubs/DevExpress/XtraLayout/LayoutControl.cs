@@ -338,7 +338,8 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
-        /// closes segments that no shown item covers, shrinks evenly when short of room.
+        /// closes segments that no shown item covers, shrinks evenly when short of room (a segment
+        /// only where every item on it but empty space can).
         /// </summary>
         private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false, List<bool> empty = null)
         {
@@ -347,18 +348,21 @@ namespace DevExpress.XtraLayout
             {
                 return v => 0;
             }
-            var segments = new List<(int a, int b, bool covered, bool stretchy, bool spare)>();
+            var segments = new List<(int a, int b, bool covered, bool stretchy, bool spare, bool shrinkable)>();
             for (var i = 0; i < points.Count - 1; i++)
             {
                 var a = points[i];
                 var b = points[i + 1];
                 var covering = Enumerable.Range(0, spans.Count).Where(j => spans[j].start <= a && spans[j].end >= b).ToList();
-                segments.Add((a, b, covering.Count > 0, covering.Any(j => spans[j].stretchy), empty != null && covering.Count > 0 && covering.All(j => empty[j])));
+                segments.Add((a, b, covering.Count > 0, covering.Any(j => spans[j].stretchy),
+                    empty != null && covering.Any(j => empty[j]) && covering.All(j => empty[j] || !keepSize && spans[j].start == points[0] && spans[j].end == points[points.Count - 1]),
+                    covering.Any(j => spans[j].stretchy) && covering.All(j => spans[j].stretchy || empty != null && empty[j])));
             }
             var designTotal = segments.Where(s => s.covered).Sum(s => s.b - s.a);
             var stretchTotal = segments.Where(s => s.covered && s.stretchy).Sum(s => s.b - s.a);
+            var shrinkTotal = segments.Where(s => s.covered && s.shrinkable).Sum(s => s.b - s.a);
             var extra = available - designTotal;
-            // When short of room, rows that hold only empty space give it up first.
+            // When short of room, rows that hold only empty space give it up first (columns: beside items as wide as all).
             var spareTotal = segments.Where(s => s.spare).Sum(s => s.b - s.a);
             var cut = extra < 0 ? Math.Min(-extra, spareTotal) : 0;
             extra += cut;
@@ -374,11 +378,11 @@ namespace DevExpress.XtraLayout
                 {
                     length += extra * (double)(s.b - s.a) / stretchTotal;
                 }
-                else if (s.covered && extra < 0 && stretchTotal > 0 && s.stretchy)
+                else if (s.covered && extra < 0 && shrinkTotal > 0 && s.shrinkable)
                 {
-                    length *= Math.Max(0.25, (double)(stretchTotal + extra) / stretchTotal);
+                    length *= Math.Max(0.25, (double)(shrinkTotal + extra) / shrinkTotal);
                 }
-                else if (s.covered && extra < 0 && stretchTotal == 0 && designTotal > 0 && !keepSize)
+                else if (s.covered && extra < 0 && shrinkTotal == 0 && designTotal > 0 && !keepSize)
                 {
                     length *= (double)available / designTotal;
                 }
@@ -418,7 +422,7 @@ namespace DevExpress.XtraLayout
             }
             var originX = items.Min(i => i.Location.X);
             var originY = items.Min(i => i.Location.Y);
-            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width);
+            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList());
             var vertical = items.Select(i => (i.Location.Y - originY, i.Location.Y - originY + Math.Max(1, i.Size.Height), IsStretchyVertically(i))).ToList();
             var designHeight = vertical.Max(v => v.Item2);
             var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : Math.Min(designHeight, Math.Max(area.Height, 0)), true, items.Select(i => i is EmptySpaceItem).ToList());

@@ -28,9 +28,9 @@ namespace Dratara.Presentation.WindowsForms.Core
 
             ClientSize = control.Size;
             if (view != null && view.ParentWidth > 0)
-                Width = view.ParentWidth;
+                ClientSize = new Size(view.ParentWidth, ClientSize.Height);
             if (view != null && view.ParentHeight > 0)
-                Height = view.ParentHeight;
+                ClientSize = new Size(ClientSize.Width, view.ParentHeight);
             control.Dock = DockStyle.Fill;
             Controls.Add(control);
 

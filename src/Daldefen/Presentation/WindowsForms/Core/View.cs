@@ -79,19 +79,19 @@ namespace Dratara.Presentation.WindowsForms.Core
         public SvgImage SvgImage { get; set; }
 
         /// <summary>
-        /// Width of the dialog that hosts the view. Set before the view is hosted, it is kept and
+        /// Inner width of the dialog that hosts the view. Set before the view is hosted, it is kept and
         /// the dialog takes it when it opens (0: the dialog fits the view).
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int ParentWidth
         {
-            get { return ParentForm != null ? ParentForm.Width : _parentWidth; }
+            get { return ParentForm != null ? ParentForm.ClientSize.Width : _parentWidth; }
             set
             {
                 _parentWidth = value;
                 if (ParentForm != null)
-                    ParentForm.Width = value;
+                    ParentForm.ClientSize = new Size(value, ParentForm.ClientSize.Height);
             }
         }
 
@@ -100,12 +100,12 @@ namespace Dratara.Presentation.WindowsForms.Core
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public int ParentHeight
         {
-            get { return ParentForm != null ? ParentForm.Height : _parentHeight; }
+            get { return ParentForm != null ? ParentForm.ClientSize.Height : _parentHeight; }
             set
             {
                 _parentHeight = value;
                 if (ParentForm != null)
-                    ParentForm.Height = value;
+                    ParentForm.ClientSize = new Size(ParentForm.ClientSize.Width, value);
             }
         }
 

@@ -79,6 +79,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
                 new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(370, 300), Size = new Size(90, 26) }
             });
             errorProvider = new DXErrorProvider { ContainerControl = this };
+            Size = new Size(600, 400);
             Controls.Add(layoutControl1);
             lblError.SendToBack();
 
