@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -73,6 +74,9 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             notificationColumn.OptionsColumn.AllowEdit = false;
             notificationColumn.OptionsColumn.ShowCaption = false;
             notificationColumn.OptionsColumn.Printable = DefaultBoolean.False;
+            var repositoryNotificationColumn = new RepositoryItemImageComboBox();
+            repositoryNotificationColumn.CustomDisplayText += (s, e) => e.DisplayText = string.Empty;
+            notificationColumn.ColumnEdit = repositoryNotificationColumn;
             notificationColumn.VisibleIndex = 0;
             gridView.Columns.Add(notificationColumn);
 
