@@ -45,6 +45,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // by comparing that string, so both sides must format the ID the same way.
             _smtpAccounts = smtpAccounts.Select(smtpAccount => ListItem.CreateNew(smtpAccount.ID, smtpAccount.ID.ToString(),
                 smtpAccount.Name, smtpAccount.ID.ToString(), string.Empty, "")).ToList();
+            cmbAccountSmtp.Properties.Items.Clear();
             cmbAccountSmtp.AddItemsFromListItems(_smtpAccounts, typeof(byte));
         }
 

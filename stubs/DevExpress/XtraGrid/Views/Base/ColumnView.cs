@@ -1347,6 +1347,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 cell.EditingCellFormattedValue = cell.FormattedValue;
                 grid.InvalidateCell(cell);
             }
+            else if (grid.CurrentCell is DataGridViewCheckBoxCell)
+            {
+                // Mono raises no CurrentCellDirtyStateChanged for a tick: it is posted here, at once, as the real check editor posts it.
+                grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
         }
 
         private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
