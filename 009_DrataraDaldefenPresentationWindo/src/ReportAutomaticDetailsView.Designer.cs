@@ -118,7 +118,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             this.layoutControlItem1.Control = this.ReportDetailsControl;
             this.layoutControlItem1.CustomizationFormText = "layoutControlItem1";
-            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 42);
             this.layoutControlItem1.MaxSize = new System.Drawing.Size(0, 637);
             this.layoutControlItem1.MinSize = new System.Drawing.Size(1147, 637);
             this.layoutControlItem1.Name = "layoutControlItem1";

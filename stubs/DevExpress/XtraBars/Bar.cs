@@ -122,7 +122,7 @@ namespace DevExpress.XtraBars
             }
             if (_strip == null)
             {
-                _strip = IsStatusBar ? new StatusStrip { SizingGrip = false } : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+                _strip = IsStatusBar ? new StatusStrip { SizingGrip = false } : new BarStrip { GripStyle = ToolStripGripStyle.Hidden };
                 _strip.Dock = _dockStyle == BarDockStyle.Left ? System.Windows.Forms.DockStyle.Left : _dockStyle == BarDockStyle.Right ? System.Windows.Forms.DockStyle.Right : _dockStyle == BarDockStyle.Bottom && _standalone == null ? System.Windows.Forms.DockStyle.Bottom : System.Windows.Forms.DockStyle.Top;
                 _strip.Stretch = true;
                 _strip.CanOverflow = true;
@@ -144,5 +144,11 @@ namespace DevExpress.XtraBars
         }
 
         internal ToolStrip Strip => _strip;
+
+        /// <summary>As the real bar, it takes its height from its items: a view's font scaling doesn't change it (under Mono a smaller scale cut the captions).</summary>
+        private sealed class BarStrip : ToolStrip
+        {
+            protected override void ScaleControl(SizeF factor, BoundsSpecified specified) => base.ScaleControl(factor, specified & ~BoundsSpecified.Height);
+        }
     }
 }

@@ -32,6 +32,9 @@ namespace DevExpress.XtraBars
 
         public bool IsVertical => Dock == DockStyle.Left || Dock == DockStyle.Right;
 
+        /// <summary>Its height is its strips' (FitToStrips), not scaled with the view's font.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) => base.ScaleControl(factor, specified & ~BoundsSpecified.Height);
+
         /// <summary>Takes the size of the visible strips it holds.</summary>
         internal void FitToStrips()
         {

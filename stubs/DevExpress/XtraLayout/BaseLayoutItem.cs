@@ -70,10 +70,15 @@ namespace DevExpress.XtraLayout
             set { _size = value; Changed(); }
         }
 
+        /// <summary>As in the real layout, the items on the item's right in its rows move with its right edge.</summary>
         public int Width
         {
             get => _size.Width;
-            set => Size = new Size(value, _size.Height);
+            set
+            {
+                Parent?.ShiftRight(this, value - _size.Width);
+                Size = new Size(value, _size.Height);
+            }
         }
 
         public int Height

@@ -171,6 +171,17 @@ namespace DevExpress.XtraLayout
             }
         }
 
+        internal void ShiftRight(BaseLayoutItem of, int by)
+        {
+            foreach (BaseLayoutItem item in Items)
+            {
+                if (item != of && item.Location.X >= of.Bounds.Right && item.Location.Y < of.Bounds.Bottom && item.Bounds.Bottom > of.Location.Y)
+                {
+                    item.Location = new Point(item.Location.X + by, item.Location.Y);
+                }
+            }
+        }
+
         internal override IEnumerable<Control> OwnControls => Items.Cast<BaseLayoutItem>().SelectMany(i => i.OwnControls);
 
         public override void EndInit()

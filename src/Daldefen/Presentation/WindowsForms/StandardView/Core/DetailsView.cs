@@ -30,7 +30,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             layoutControlGroup1.Name = "layoutControlGroup1";
             layoutControlGroup1.GroupBordersVisible = false;
             layoutControlGroup1.TextVisible = false;
-            layoutControlItemToolbar = new LayoutControlItem { Name = "layoutControlItemToolbar", Control = DetailControlToolbar, TextVisible = false, Location = new Point(0, 0), Size = new Size(400, 32) };
+            // The toolbar row keeps its height (at most 42, the designers' tallest); only the content below it stretches or shrinks.
+            layoutControlItemToolbar = new LayoutControlItem { Name = "layoutControlItemToolbar", Control = DetailControlToolbar, TextVisible = false, Location = new Point(0, 0), Size = new Size(400, 32), SizeConstraintsType = SizeConstraintsType.Custom, MaxSize = new Size(0, 42) };
             emptySpaceItem1 = new EmptySpaceItem { Name = "emptySpaceItem1", Location = new Point(0, 32), Size = new Size(400, 10) };
             layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItemToolbar, emptySpaceItem1 });
             Controls.Add(layoutControl1);
