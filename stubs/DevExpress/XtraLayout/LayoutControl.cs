@@ -412,6 +412,44 @@ namespace DevExpress.XtraLayout
             };
         }
 
+        /// <summary>The items' rows; a group that doesn't stretch lends the height its items leave empty as empty space, so it gives that up first.</summary>
+        private List<(int start, int end, bool stretchy)> VerticalSpans(List<BaseLayoutItem> items, List<bool> empty)
+        {
+            var originY = items.Min(i => i.Location.Y);
+            var spans = new List<(int start, int end, bool stretchy)>();
+            foreach (var item in items)
+            {
+                var end = item.Location.Y - originY + Math.Max(1, item.Size.Height);
+                var spare = SpareHeight(item);
+                spans.Add((item.Location.Y - originY, end - spare, IsStretchyVertically(item)));
+                empty.Add(item is EmptySpaceItem);
+                if (spare > 0)
+                {
+                    spans.Add((end - spare, end, false));
+                    empty.Add(true);
+                }
+            }
+            return spans;
+        }
+
+        /// <returns>The height of a group that doesn't stretch beyond its border and its items without their empty-space rows.</returns>
+        private int SpareHeight(BaseLayoutItem item)
+        {
+            if (!(item is LayoutGroup group) || item is TabbedGroup || IsStretchyVertically(item))
+            {
+                return 0;
+            }
+            var items = group.Items.Cast<BaseLayoutItem>().Where(i => IsShown(i, this)).ToList();
+            if (items.Count == 0)
+            {
+                return 0;
+            }
+            var empty = new List<bool>();
+            var vertical = VerticalSpans(items, empty);
+            var border = group.GroupBordersVisible && !(group.Parent is TabbedGroup) ? (group.TextVisible && !string.IsNullOrEmpty(group.Text) ? 24 : 5) + 5 : 0;
+            return Math.Max(0, group.Size.Height - border - BuildAxisMap(vertical, 0, true, empty)(vertical.Max(v => v.Item2)));
+        }
+
         /// <returns>The height the group's items take.</returns>
         private int LayoutGroupContent(LayoutGroup group, Rectangle area, bool isRoot, HashSet<Control> placed)
         {
@@ -423,9 +461,10 @@ namespace DevExpress.XtraLayout
             var originX = items.Min(i => i.Location.X);
             var originY = items.Min(i => i.Location.Y);
             var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList());
-            var vertical = items.Select(i => (i.Location.Y - originY, i.Location.Y - originY + Math.Max(1, i.Size.Height), IsStretchyVertically(i))).ToList();
+            var emptyRows = new List<bool>();
+            var vertical = VerticalSpans(items, emptyRows);
             var designHeight = vertical.Max(v => v.Item2);
-            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : Math.Min(designHeight, Math.Max(area.Height, 0)), true, items.Select(i => i is EmptySpaceItem).ToList());
+            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : Math.Min(designHeight, Math.Max(area.Height, 0)), true, emptyRows);
             var captionWidth = items.OfType<LayoutControlItem>().Where(i => i.TextVisible && i.TextLocation != Locations.Top && i.TextLocation != Locations.Bottom && !string.IsNullOrEmpty(i.Text)).Select(i => MeasureCaption(i)).DefaultIfEmpty(0).Max();
             foreach (var item in items)
             {
