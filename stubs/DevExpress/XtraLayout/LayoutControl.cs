@@ -446,8 +446,8 @@ namespace DevExpress.XtraLayout
             }
             var empty = new List<bool>();
             var vertical = VerticalSpans(items, empty);
-            var border = group.GroupBordersVisible && !(group.Parent is TabbedGroup) ? (group.TextVisible && !string.IsNullOrEmpty(group.Text) ? 24 : 5) + 5 : 0;
-            return Math.Max(0, group.Size.Height - border - BuildAxisMap(vertical, 0, true, empty)(vertical.Max(v => v.Item2)));
+            var top = BorderTop(group);
+            return Math.Max(0, group.Size.Height - (top > 0 ? top + 5 : 0) - BuildAxisMap(vertical, 0, true, empty)(vertical.Max(v => v.Item2)));
         }
 
         /// <returns>The height the group's items take.</returns>
@@ -583,6 +583,9 @@ namespace DevExpress.XtraLayout
             placed.Add(control);
         }
 
+        /// <returns>The room a group's border takes above its items (a caption's when it shows one), 0 without a border; 5 more go below.</returns>
+        private static int BorderTop(LayoutGroup group) => !group.GroupBordersVisible || group.Parent is TabbedGroup ? 0 : string.IsNullOrEmpty(group.TextVisible ? group.Text : null) ? 5 : 24;
+
         private void PlaceGroup(LayoutGroup group, Rectangle bounds, HashSet<Control> placed)
         {
             var content = bounds;
@@ -604,7 +607,7 @@ namespace DevExpress.XtraLayout
                         TextRenderer.DrawText(g, caption, font, new Rectangle(box.X + 6, box.Y + 1, Math.Max(0, box.Width - 8), 20), color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                     }
                 });
-                var top = string.IsNullOrEmpty(caption) ? 5 : 24;
+                var top = BorderTop(group);
                 content = new Rectangle(bounds.X + 5, bounds.Y + top, Math.Max(0, bounds.Width - 10), Math.Max(0, bounds.Height - top - 5));
             }
             if (!group.Expanded)
