@@ -39,7 +39,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             view.FillReportIndividualFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
         }
 
-        public static IList<ListItem> ReportTypes() => Items("Raport grupowy", "Raport indywidualny", "Monitor obecności");
+        public static IList<ListItem> ReportTypes() => Items("Raport grupowy", "Raport indywidualny", "Monitor obecności", "Eksport do pliku", "Kontrola kompletności zdarzeń");
 
         public static IList<ListItem> ExecutionDateTypes() => Items("Codziennie", "W każdy poniedziałek", "Pierwszego dnia miesiąca");
 
