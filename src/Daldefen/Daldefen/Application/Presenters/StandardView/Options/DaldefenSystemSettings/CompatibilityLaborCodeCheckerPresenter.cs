@@ -1,16 +1,18 @@
 namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenSystemSettings
 {
     using System;
+    using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
-    public class CompatibilityLaborCodeCheckerPresenter : StandardViewPresenter<ICompatibilityLaborCodeCheckerView>, ICompatibilityLaborCodeCheckerPresenter
+    public class CompatibilityLaborCodeCheckerPresenter : DateRangeReportPresenter<ICompatibilityLaborCodeCheckerView>, ICompatibilityLaborCodeCheckerPresenter
     {
         protected CompatibilityLaborCodeCheckerPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
@@ -32,5 +34,62 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
             base.LocalizeView();
             View.Caption = Dratara.Daldefen.Application.Presenters.MainView.MainViewLocalization.ButtonCompatibilityLaborCodeChecker;
         }
+
+        protected override string NoRowsText => "Brak naruszeń przepisów o odpoczynku w wybranym okresie.";
+
+        /// <summary>
+        /// Each employee's breaches of the rest rules, from his work periods in the range (first entry to last exit of
+        /// each day): less than 11 hours of uninterrupted rest in the doba, the 24 hours from the start of a work period
+        /// (art. 132 § 1), and less than 35 hours in a week, each whole 7 days counted from the range's first day (art. 133 § 1).
+        /// </summary>
+        protected override IList GetRows()
+        {
+            var data = new ReportDataService(Services.GetService<IServerProxy>());
+            DateTime from = TypedView.DateFrom, to = TypedView.DateTo;
+            var rows = new List<LaborCodeBreachRow>();
+            foreach (var employee in data.Attendance(data.Employees(ReportDataService.WhoAllEmployees, null), from, to)
+                .Where(d => d.EntryTime != null && d.ExitTime != null)
+                .Select(d => (d.EmployeeID, d.EmployeeDisplayName, Start: d.Date + TimeSpan.Parse(d.EntryTime), End: d.Date + TimeSpan.Parse(d.ExitTime)))
+                .Where(p => p.End > p.Start).GroupBy(p => p.EmployeeID))
+            {
+                var periods = employee.Select(p => (p.Start, p.End)).ToList();
+                string name = employee.First().EmployeeDisplayName;
+                foreach (var period in periods)
+                {
+                    var rest = LongestRest(periods, period.Start, period.Start.AddDays(1));
+                    if (rest < TimeSpan.FromHours(11))
+                        rows.Add(new LaborCodeBreachRow { EmployeeDisplayName = name, Date = period.Start.Date, Rule = "art. 132 § 1 Kodeksu pracy",
+                            Description = $"Odpoczynek {Hours(rest)} w dobie od {period.Start:HH:mm} (min. 11:00)" });
+                }
+
+                for (var week = from; week.AddDays(7) <= to.AddDays(1); week = week.AddDays(7))
+                {
+                    var rest = LongestRest(periods, week, week.AddDays(7));
+                    if (rest < TimeSpan.FromHours(35))
+                        rows.Add(new LaborCodeBreachRow { EmployeeDisplayName = name, Date = week, Rule = "art. 133 § 1 Kodeksu pracy",
+                            Description = $"Odpoczynek {Hours(rest)} w tygodniu {week:dd.MM}-{week.AddDays(6):dd.MM} (min. 35:00)" });
+                }
+            }
+
+            return rows.OrderBy(r => r.EmployeeDisplayName).ThenBy(r => r.Date).ThenBy(r => r.Rule).ToList();
+        }
+
+        /// <summary>The longest time from one to another of the (ordered) work periods, or the span's ends, within the span.</summary>
+        private static TimeSpan LongestRest(IEnumerable<(DateTime Start, DateTime End)> periods, DateTime from, DateTime to)
+        {
+            TimeSpan longest = TimeSpan.Zero;
+            DateTime free = from;
+            foreach (var period in periods.Where(p => p.End > from && p.Start < to))
+            {
+                if (period.Start - free > longest)
+                    longest = period.Start - free;
+                if (period.End > free)
+                    free = period.End;
+            }
+
+            return to - free > longest ? to - free : longest;
+        }
+
+        private static string Hours(TimeSpan time) => $"{(int)time.TotalHours}:{time.Minutes:00}";
     }
 }

@@ -1,0 +1,46 @@
+using System;
+using System.Linq;
+using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Application.Services.Report;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard;
+using NUnit.Framework;
+
+namespace Daldefen.Tests.Reports;
+
+/// <summary>
+/// "Zgodność z Kodeksem pracy" over Kowalska Anna, in 8:00 and out 16:00 each day from 2 to 13 March 2026
+/// but out at 22:00 on the 3rd and in 6:00-14:00 on the 4th, and never on the 14th and 15th.
+/// </summary>
+public class CompatibilityLaborCodeCheckerTests
+{
+    [Test]
+    public void WykonajListsTheRestBreachesWithTheirArticlesOrSaysThereAreNone()
+    {
+        var sc = TestApp.Start("daldefen_i40_laborcode");
+        var px = sc.GetService<IServerProxy>();
+        int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "1", FirstName = "Anna", LastName = "Kowalska" });
+        var types = px.GetService<IEventTypeProxyService>().GetAll();
+        for (int day = 2; day <= 13; day++)
+            foreach (var (hour, code) in new[] { (day == 4 ? 6 : 8, 0), (day == 3 ? 22 : day == 4 ? 14 : 16, 16) })
+                px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = employee, LoggedOn = new DateTime(2026, 3, day, hour, 0, 0), EventTypeID = types.Single(t => t.Code == code).ID });
+        var view = new CompatibilityLaborCodeCheckerView();
+        dynamic presenter = TestApp.Open(TestApp.RegisterPresenters(sc).CreatePresenterInstance<ICompatibilityLaborCodeCheckerPresenter>(), view);
+
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 2), new DateTime(2026, 3, 8));
+        presenter.OnRefreshCommand();
+        var rows = ((System.Collections.IEnumerable)view.DataSource).Cast<LaborCodeBreachRow>().Select(r => (r.EmployeeDisplayName, r.Date.Day, r.Rule, r.Description));
+        Assert.That(rows, Is.EqualTo(new[]
+        {
+            ("Kowalska Anna", 2, "art. 133 § 1 Kodeksu pracy", "Odpoczynek 18:00 w tygodniu 02.03-08.03 (min. 35:00)"),
+            ("Kowalska Anna", 3, "art. 132 § 1 Kodeksu pracy", "Odpoczynek 8:00 w dobie od 08:00 (min. 11:00)")
+        }));
+
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 9), new DateTime(2026, 3, 15));
+        presenter.OnRefreshCommand();
+        Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<object>(), Is.Empty);
+        Assert.That((string)TestApp.Find(view, "lblError").Text, Is.EqualTo("Brak naruszeń przepisów o odpoczynku w wybranym okresie."));
+    }
+}
