@@ -200,6 +200,31 @@ public class WorkCalendarPresentersTests
     }
 
     [Test]
+    public void ALeaveLimitsHoursOfADayTypedTwiceInARowRecalculateItsHours()
+    {
+        int employee = EmployeeWithLimits("OP4", out _);
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        tab.Filter = new MasterDetailsViewParameters { Id = employee };
+        tab.RefreshView();
+        ld.Dialogs.Enqueue(v =>
+        {
+            Find(v, "lueLeaveTypes").EditValue = 1;
+            Find(v, "spinDayCount").EditValue = 20m;
+            dynamic box = ((System.Collections.IEnumerable)Find(v, "spinCounter").Controls).Cast<dynamic>().Single(c => c.GetType().GetProperty("DecimalPlaces") != null);
+            // One key typed over the selected value, then the box left (which reads it), twice.
+            foreach (var (key, hours) in new[] { ("5", 100), ("8", 160) })
+            {
+                box.Controls[1].Text = key;
+                Assert.That((decimal)box.Value, Is.EqualTo(decimal.Parse(key)));
+                Assert.That((int)v.HourCount, Is.EqualTo(hours));
+            }
+        });
+        ((IListViewEvents)tab).OnAddCommand();
+        var stored = px.GetService<IEmployeeLeaveProxyService>().GetAll().Single(l => l.EmployeeID == employee && l.AbsenceTypeID == 1);
+        Assert.That((stored.DayCount, stored.HourCount, stored.ConverterNumberOfHoursPerDay), Is.EqualTo((20m, 160m, 8m)));
+    }
+
+    [Test]
     public void TheLeaveTabsYearPickerShowsTheYearChosenAndRaportPreviewsItsLimits()
     {
         var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;

@@ -85,19 +85,22 @@ namespace DevExpress.XtraEditors
             }
             _spin.Value = Math.Max(min, Math.Min(max, value));
             _spin.Text = _spin.Value.ToString("F" + _spin.DecimalPlaces, CultureInfo.CurrentCulture);
-            _spin.EndChangingText();
             _spin.ReadOnly = Properties.ReadOnly;
             _spin.Enabled = Properties.Enabled;
         }
 
         /// <summary>
         /// Mono's NumericUpDown takes the next text change for its own when it set a text that was
-        /// already shown, so the first key typed afterwards was not read as a number (a counter
-        /// showing its designer value 8 kept 8 after typing 4).
+        /// already shown (the value just typed, or shown again), so the next single key typed over it
+        /// was not read as a number: ChangingText ends with each text it sets.
         /// </summary>
         private class SpinBox : NumericUpDown
         {
-            public void EndChangingText() => ChangingText = false;
+            protected override void UpdateEditText()
+            {
+                base.UpdateEditText();
+                ChangingText = false;
+            }
         }
 
         private static int DecimalPlacesOf(string mask)
