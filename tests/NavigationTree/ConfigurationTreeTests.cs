@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using DevExpress.XtraTreeList.Nodes;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
@@ -114,5 +115,36 @@ public class ConfigurationTreeTests
         Assert.That(copy.Id, Is.Not.EqualTo(calendarId));
         Assert.That(_proxy.GetService<ICalendarProxyService>().GetById((int)copy.Id).Name, Is.EqualTo("Zmiany"));
         Assert.That(tree.GetFocusedNodeData().Id, Is.EqualTo(calendarId), "the next click selects the node");
+    }
+
+    [Test, Order(4)]
+    public void AGroupsCalendarForAYearOneOfItsEmployeesHasIsRefusedBesideTheYearAndNothingIsStored()
+    {
+        var presenter = Open(out var tree);
+        int groupId = AddGroupWithEmployee("Kadry");
+        int ewa = _proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Ewa", LastName = "Lis", GroupID = groupId });
+        var calendars = _proxy.GetService<ICalendarProxyService>();
+        int a = calendars.Add(new Calendar { Name = "A", Year = 2026, NumberOfYears = 1 }), b = calendars.Add(new Calendar { Name = "B", Year = 2026, NumberOfYears = 1 });
+        var employeeCalendars = _proxy.GetService<IEmployeeCalendarProxyService>();
+        employeeCalendars.Add(new EmployeeCalendar { EmployeeID = ewa, CalendarID = a, Year = 2026 });
+        presenter.OnRefreshCommand();
+        tree.ChangeFocusedNodeToSpecified(typeof(IGroupTreeNodeView), groupId);
+        string error = null;
+        foreach (decimal year in new[] { 2026m, 2027m })
+        {
+            _loader.Dialogs.Enqueue(v =>
+            {
+                TestApp.Find(v, "spinYear").EditValue = year;
+                TestApp.Find(v, "lueCalendarID").EditValue = b;
+                _loader.Ok();
+                error ??= (string)TestApp.Errors(v).GetError(TestApp.Find(v, "spinYear"));
+            });
+            typeof(ConfigurationTreeView).GetMethod("BAssignCalendarToGroupClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { null, null });
+        }
+
+        Assert.That(error, Is.EqualTo("Pracownik ma już kalendarz na ten rok"));
+        var employees = _proxy.GetService<IEmployeeProxyService>().GetByGroupId(groupId).Select(e => e.ID).ToList();
+        Assert.That(employeeCalendars.GetAll().Where(c => employees.Contains(c.EmployeeID)).Select(c => (c.CalendarID, c.Year)),
+            Is.EquivalentTo(new[] { (a, (short)2026), (b, (short)2027), (b, (short)2027) }), "2026 stored for no one, 2027 for both");
     }
 }

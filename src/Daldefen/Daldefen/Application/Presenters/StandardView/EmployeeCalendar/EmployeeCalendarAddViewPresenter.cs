@@ -61,9 +61,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
             return id;
         }
 
+        /// <summary>
+        /// An employee has one calendar a year (as the data import keeps it): when any selected
+        /// employee has one for the year, the year is refused and nothing is stored.
+        /// </summary>
         protected override ValidationResult Validate(EmployeeCalendar entity)
         {
-            return EmployeeCalendarEditViewPresenter.ValidateCalendar(entity);
+            ValidationResult result = EmployeeCalendarEditViewPresenter.ValidateCalendar(entity);
+            if (Proxy.GetAll().Any(c => c.Year == entity.Year && SelectedEmployees.Contains(c.EmployeeID)))
+                result.AddError("Year", "Pracownik ma już kalendarz na ten rok");
+            return result;
         }
     }
 }
