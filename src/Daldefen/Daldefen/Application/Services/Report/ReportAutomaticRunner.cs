@@ -116,6 +116,8 @@ namespace Dratara.Daldefen.Application.Services.Report
                     return ReportDataService.ToText(employees.SelectMany(e => data.WorkDays(e, from, to)).ToList(), typeof(ReportDayRow), separator);
                 case ReportAutomaticTypes.AttendanceMonitor:
                     return ReportDataService.ToText(data.AttendanceStates(employees, to, (int)(to - from).TotalHours), typeof(AttendanceMonitorState), separator);
+                case ReportAutomaticTypes.CompleteCheckerOfEventLog:
+                    return ReportDataService.ToText(data.EventLogGaps(employees, from, to), typeof(ReportDayRow), separator);
                 default:
                     throw new NotSupportedException(string.Format("Typ raportu {0} nie jest generowany automatycznie.", report.Type));
             }

@@ -8,6 +8,7 @@ using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculati
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.TimeAndAttendance.WorkHistory;
 
 namespace Dratara.Daldefen.Application.Services.Report
 {
@@ -146,6 +147,35 @@ namespace Dratara.Daldefen.Application.Services.Report
                 EntryTime = events.FirstOrDefault(e => e.EventTypeCode == EntryCode)?.LoggedOn?.ToString("HH:mm"),
                 ExitTime = events.LastOrDefault(e => e.EventTypeCode == ExitCode)?.LoggedOn?.ToString("HH:mm")
             };
+        }
+
+        /// <summary>
+        /// What leaves each employee's event log incomplete, on the days of the employee's calendar in the period with
+        /// the events the work history assigns to them: an entry that no exit follows (the work history's missing exit),
+        /// an exit with no entry before it (first of its day or after another exit), a working day with no event and no absence.
+        /// </summary>
+        public IList<ReportDayRow> EventLogGaps(IList<Employee> employees, DateTime from, DateTime to)
+        {
+            var events = Events(employees, from.AddDays(-2), to.AddDays(2));
+            return employees.SelectMany(employee =>
+            {
+                // From the day before, so that the exit of a night begun before the period goes to that night's day.
+                var history = new TaWorkHistoryService().Calculate(_proxy, employee.ID, from.AddDays(-1), to);
+                return history.InputEmployeeCalendarDays.Where(d => d.CalendarDayType != null && d.Date.Date >= from.Date).SelectMany(d =>
+                {
+                    var ids = new HashSet<int?>(history.DaysDetailsItems.Where(i => i.WorkDayDate == d.Date.Date).Select(i => i.EventId));
+                    var day = events.Where(e => ids.Contains(e.ID)).ToList();
+                    var gaps = day.Where((e, i) => e.EventTypeCode == ExitCode && (i == 0 || day[i - 1].EventTypeCode == ExitCode))
+                        .Select(e => string.Format("{0} {1:HH:mm} bez wejścia", e.EventTypeName, e.LoggedOn)).ToList();
+                    var open = day.LastOrDefault(e => e.EventTypeCode != ExitCode);
+                    if (open != null && history.DayHasAnyDiscrepancyType(d.Date, (int)TaErrorCode.MissingExitEvent))
+                        gaps.Add(string.Format("{0} {1:HH:mm} bez wyjścia", open.EventTypeName, open.LoggedOn));
+                    if (day.Count == 0 && !d.IsHoliday && (CalendarDayType.CalendarDayTypeEnum)d.CalendarDayType.Type == CalendarDayType.CalendarDayTypeEnum.Work
+                        && history.InputEmployeeAbsenceDays.All(a => a.Date.Date != d.Date.Date) && events.All(e => e.EmployeeID != employee.ID || e.LoggedOn.Value.Date != d.Date.Date))
+                        gaps.Add("Dzień pracy bez zdarzeń i nieobecności");
+                    return gaps.Select(gap => new ReportDayRow { EmployeeID = employee.ID, EmployeeDisplayName = employee.UserFriendlyName, GroupName = employee.GroupDisplay, Date = d.Date.Date, Description = gap });
+                });
+            }).OrderBy(r => r.EmployeeDisplayName).ThenBy(r => r.Date).ToList();
         }
     }
 }
