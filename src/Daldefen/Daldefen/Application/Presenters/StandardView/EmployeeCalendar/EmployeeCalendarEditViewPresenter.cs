@@ -65,9 +65,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeCalendar
                 Proxy.Add(new EmployeeCalendar { EmployeeID = employeeId, CalendarID = entity.CalendarID, Year = entity.Year });
         }
 
+        /// <summary>
+        /// As the add dialogs: the row or another ticked employee's new one must not give an
+        /// employee a second calendar for the year.
+        /// </summary>
         protected override ValidationResult Validate(EmployeeCalendar entity)
         {
-            return ValidateCalendar(entity);
+            ValidationResult result = ValidateCalendar(entity);
+            if (Proxy.GetAll().Any(c => c.Year == entity.Year && c.ID != entity.ID && (c.EmployeeID == entity.EmployeeID || TypedView.EmployeeIds.Contains(c.EmployeeID))))
+                result.AddError("Year", "Pracownik ma już kalendarz na ten rok");
+            return result;
         }
 
         /// <summary>
