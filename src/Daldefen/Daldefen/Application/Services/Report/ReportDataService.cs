@@ -130,7 +130,8 @@ namespace Dratara.Daldefen.Application.Services.Report
             return text.ToString();
         }
 
-        private IList<EventLogEntry> Events(IEnumerable<Employee> employees, DateTime from, DateTime to)
+        /// <summary>The employees' events (not deleted) on the days of the range, in time order.</summary>
+        public IList<EventLogEntry> Events(IEnumerable<Employee> employees, DateTime from, DateTime to)
         {
             var ids = new HashSet<int>(employees.Select(e => e.ID));
             return _proxy.GetService<IEventLogEntryProxyService>().GetAll()

@@ -1,16 +1,18 @@
-using System;
-using System.Collections;
-using Dratara.Application.Views.Core;
+using System.Collections.Generic;
+using Dratara.Application.Views.StandardView.Core;
+using Dratara.Daldefen.Domain.Entities;
+using Dratara.Infrastructure.Data.Validation;
 
 namespace Dratara.Daldefen.Application.Views.StandardView
 {
     /// <summary>
-    /// The entries of an export file over a date range; Report writes them to the file. Refresh works the rows out, Report prints them (list events).
+    /// The lines of an export file over a date range, made by the chosen export format; Refresh works them out and writes them to the chosen file, Report prints them (list events).
     /// </summary>
-    public interface IExportFileGeneratorView : IView
+    public interface IExportFileGeneratorView : IListView, IDateRangeReportView
     {
-        DateTime DateFrom { get; set; }
-        DateTime DateTo { get; set; }
-        void FillControls(IList rows);
+        int? ExportEntryFormatID { get; }
+        string FilePath { get; }
+        void FillExportEntryFormats(IList<ExportEntryFormat> formats);
+        void ShowValidatingErrors(ValidationResult validationResult);
     }
 }
