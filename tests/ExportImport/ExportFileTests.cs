@@ -1,12 +1,16 @@
 using System;
 using System.IO;
 using System.Linq;
+using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.ExportEntry;
+using Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter;
 using NUnit.Framework;
 
@@ -22,12 +26,14 @@ public class ExportFileTests
 {
     ServiceContainer _sc;
     IServerProxy _px;
+    Loader _ld;
     int _events, _absences;
 
     [OneTimeSetUp]
     public void CreateEmployeeWithEventsLeaveAndFormats()
     {
-        _sc = TestApp.Start("daldefen_i39_export");
+        _ld = new Loader();
+        _sc = TestApp.Start("daldefen_i39_export", _ld);
         _px = _sc.GetService<IServerProxy>();
         int employee = _px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "7", FirstName = "Jan", LastName = "Nowak" });
         int terminal = _px.GetService<ITerminalProxyService>().Add(new Terminal { Name = "Brama główna", IsActive = true });
@@ -71,5 +77,52 @@ public class ExportFileTests
         (view.DateFrom, view.DateTo) = (new DateTime(2026, 4, 1), new DateTime(2026, 4, 30));
         presenter.OnRefreshCommand();
         Assert.That((string)TestApp.Find(view, "lblError").Text, Is.EqualTo("Brak danych w wybranym okresie."));
+    }
+
+    [Test]
+    public void AutomaticExportWritesTheTickedFormatsFileAtItsTime()
+    {
+        _ld.Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "i39_export")).FullName;
+        foreach (var old in Directory.GetFiles(_ld.Folder))
+            File.Delete(old);
+        ReportAutomaticAddViewPresenter.PresenterCreatorCallback(_sc, null).ShowDialog(r => _ld.Result = r);
+
+        Assert.That(_ld.Formats, Is.EqualTo(new[] { "Kadry", "Płace" }));
+        Assert.That(_ld.Result, Is.EqualTo(AddViewDialogResult.Success));
+        var report = _px.GetService<IReportAutomaticProxyService>().GetAll().Single();
+        Assert.That((report.Type, report.TypeDisplayName, report.ExportFileGeneratorReportTypes), Is.EqualTo(((byte)4, "Eksport do pliku", _absences.ToString())));
+
+        new ReportAutomaticScheduler(_px).Check(new DateTime(2026, 3, 5, 5, 59, 30), new DateTime(2026, 3, 5, 6, 0, 0));
+        var file = Path.Combine(_ld.Folder, "Eksport_Płace_20260305_0600.txt");
+        Assert.That(File.ReadAllLines(file), Is.EqualTo(new[] { "1,  7,Nowak,03.03.2026,UW", "2,  7,Nowak,04.03.2026,UW" }));
+        Assert.That(_px.GetService<ILongRunningTaskLogProxyService>().GetAll().Single().Message, Does.EndWith(file));
+    }
+
+    class Loader : TestViewLoader
+    {
+        public string Folder;
+        public string[] Formats;
+        public object Result;
+
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            dynamic view = new ReportAutomaticAddView(), presenter = p;
+            p.View = view;
+            TestApp.Show(view);
+            void Set(string name, object value) => TestApp.Find(view, name).EditValue = value;
+            Set("txtName", "Eksport");
+            Set("cmbReportType", (short)4);
+            dynamic list = TestApp.Find(view, "checkedListReportTypes");
+            Formats = Enumerable.Range(0, (int)list.ItemCount).Select(i => (string)list.GetItemText(i)).ToArray();
+            list.SetItemChecked(1, true);
+            Set("cmbExecutionDateType", (byte)1);
+            Set("timeEditExecutionTime", new DateTime(2026, 1, 1, 6, 0, 0));
+            Set("cmbTimeRangeType", (byte)5);
+            Set("cmbDataTransferType", (byte)2);
+            Set("txtNetworkPath", Folder);
+            presenter.OnOkCommand();
+        }
+
+        public override void CloseViewDialog(object result) => Result = result;
     }
 }

@@ -63,16 +63,24 @@ namespace Dratara.Daldefen.Application.Services.Report
             }
         }
 
-        /// <summary>Runs the report now; returns the file written or the addresses it went to.</summary>
+        /// <summary>Runs the report now; returns the files written or the addresses they went to.</summary>
         public string Run(ReportAutomatic report, DateTime now)
         {
             try
             {
                 var period = Period(report, now);
-                var file = Path.Combine(report.DataTransferType == (byte)ReportAutomaticDataTransferTypes.WriteToDisk ? report.NetworkPath : Path.GetTempPath(),
-                    string.Format("{0}_{1:yyyyMMdd_HHmm}.{2}", string.Join("_", report.Name.Split(Path.GetInvalidFileNameChars())), now, Extension(report.FileFormat)));
-                File.WriteAllText(file, Content(report, period.Item1, period.Item2), Encoding.UTF8);
-                var result = report.DataTransferType == (byte)ReportAutomaticDataTransferTypes.SendByEMail ? Send(report, file, period) : file;
+                var folder = report.DataTransferType == (byte)ReportAutomaticDataTransferTypes.WriteToDisk ? report.NetworkPath : Path.GetTempPath();
+                var name = string.Join("_", report.Name.Split(Path.GetInvalidFileNameChars()));
+                string[] files;
+                if (report.Type == (byte)ReportAutomaticTypes.ExportFileGenerator)
+                    files = ExportFiles(report, folder, name, now, period);
+                else
+                {
+                    files = new[] { Path.Combine(folder, string.Format("{0}_{1:yyyyMMdd_HHmm}.{2}", name, now, Extension(report.FileFormat))) };
+                    File.WriteAllText(files[0], Content(report, period.Item1, period.Item2), Encoding.UTF8);
+                }
+
+                var result = report.DataTransferType == (byte)ReportAutomaticDataTransferTypes.SendByEMail ? Send(report, files, period) : string.Join(", ", files);
                 Log(report, LogInformation, string.Format("Raport \"{0}\" ({1:dd.MM.yyyy HH:mm} - {2:dd.MM.yyyy HH:mm}): {3}", report.Name, period.Item1, period.Item2, result));
                 return result;
             }
@@ -121,7 +129,22 @@ namespace Dratara.Daldefen.Application.Services.Report
             }
         }
 
-        private string Send(ReportAutomatic report, string file, Tuple<DateTime, DateTime> period)
+        /// <summary>
+        /// Writes the file of each export format the report ticks (those still stored): the
+        /// format's lines for the report's employees over the period.
+        /// </summary>
+        private string[] ExportFiles(ReportAutomatic report, string folder, string name, DateTime now, Tuple<DateTime, DateTime> period)
+        {
+            var employees = new ReportDataService(_proxy).Employees(report.Who, Ids(report.WhoIds));
+            return Ids(report.ExportFileGeneratorReportTypes).Select(id => _proxy.GetService<IExportEntryFormatProxyService>().GetById(id)).Where(format => format != null).Select(format =>
+            {
+                var file = Path.Combine(folder, string.Format("{0}_{1}_{2:yyyyMMdd_HHmm}.txt", name, string.Join("_", format.Name.Split(Path.GetInvalidFileNameChars())), now));
+                ExportFileLines.Write(file, new ExportFileLines(_proxy).Rows(format, employees, period.Item1, period.Item2));
+                return file;
+            }).ToArray();
+        }
+
+        private string Send(ReportAutomatic report, string[] files, Tuple<DateTime, DateTime> period)
         {
             var addresses = new ReportDataService(_proxy).Employees(report.ToWhom, Ids(report.ToWhomIds))
                 .Select(e => e.Email).Where(e => !string.IsNullOrWhiteSpace(e)).Distinct().ToList();
@@ -130,7 +153,7 @@ namespace Dratara.Daldefen.Application.Services.Report
             var account = _proxy.GetService<Dratara.Application.Services.Data.ISmtpSettingProxyService>().GetById(report.SmtpAccountID)
                 ?? throw new InvalidOperationException("Konto SMTP raportu nie istnieje.");
             new SmtpMailSender().Send(account, string.Join(",", addresses), string.Format("{0} {1:dd.MM.yyyy} - {2:dd.MM.yyyy}", report.Name, period.Item1, period.Item2),
-                report.Description ?? string.Empty, new[] { file });
+                report.Description ?? string.Empty, files);
             return string.Join(", ", addresses);
         }
 

@@ -53,7 +53,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             TypedView.FillReportIndividualTemplates(Services.GetService<IServerProxy>().GetService<IReportIndividualTemplateProxyService>().GetAll());
             TypedView.FillReportGroupFilters(Services.GetService<IServerProxy>().GetService<IOperatorViewFilterProxyService>().GetAll());
             TypedView.FillReportIndividualFilters(Services.GetService<IServerProxy>().GetService<IOperatorViewFilterProxyService>().GetAll());
+            TypedView.FillExportFileGeneratorReportTypes(ReportAutomaticEntry.ExportEntryFormats(Services.GetService<IServerProxy>()));
             TypedView.FillControls(entity);
+            if (entity.Type == 0)
+                return;
+            // The type's parameters control shows the report's own values once it is the current one.
+            TypedView.SetTypeEditControl(entity.Type);
+            TypedView.FillControls(entity);
+            TypedView.CustomizeToDetailsView();
         }
 
         public void OnTestCommand()

@@ -7,6 +7,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Application.Services.Data;
+    using Dratara.Application.Views.TreeView.Core;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
@@ -37,6 +38,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             view.FillSmtpAccounts(proxy.GetService<ISmtpSettingProxyService>().GetAll());
             view.FillReportGroupFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
             view.FillReportIndividualFilters(proxy.GetService<IOperatorViewFilterProxyService>().GetAll());
+            view.FillExportFileGeneratorReportTypes(ExportEntryFormats(proxy));
+        }
+
+        /// <summary>The stored export formats, the export type's "Eksport do" list.</summary>
+        public static List<TreeNodeData> ExportEntryFormats(IServerProxy proxy)
+        {
+            return proxy.GetService<IExportEntryFormatProxyService>().GetAll().Select(f => new TreeNodeData { Id = f.ID, Caption = f.Name }).ToList();
         }
 
         public static IList<ListItem> ReportTypes() => Items("Raport grupowy", "Raport indywidualny", "Monitor obecności", "Eksport do pliku", "Kontrola kompletności zdarzeń");
@@ -136,7 +144,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             Require(entity.Type != 0, "ReportType");
             Require(entity.ExecutionDateType != 0, "ExecutionDateType");
             Require(entity.TimeRangeType != 0, "TimeRangeType");
-            Require(entity.FileFormat != 0, "FileFormat");
+            Require(entity.FileFormat != 0 || entity.Type == (byte)ReportAutomaticTypes.ExportFileGenerator, "FileFormat");
             Require(entity.DataTransferType != 0, "DataTransferType");
             Require(entity.Who != 1 || !string.IsNullOrEmpty(entity.WhoIds), "Groups");
             Require(entity.Who != 2 || !string.IsNullOrEmpty(entity.WhoIds), "Users");
