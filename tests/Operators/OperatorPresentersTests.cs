@@ -4,12 +4,15 @@ using System.Linq;
 using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Presenters.StandardView.Common;
+using Dratara.Application.Presenters.StandardView.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Services.Data;
 using Dratara.Application.Views.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Presenters.StandardView.Common;
+using Dratara.Daldefen.Application.Services.Data;
+using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -48,6 +51,32 @@ public class OperatorPresentersTests
         ((App)sc.GetService<IApp>()).Close();
         sessions.RefreshView();
         Assert.That(sessions.Entities.All(e => e.EndDate != null), Is.True);
+    }
+
+    [Test]
+    public void EveryGroupTickedInGrupyPrzypiszIsAssigned()
+    {
+        var sc = TestApp.Start("daldefen_i41_opgroups", new GroupsLoader());
+        var px = sc.GetService<IServerProxy>();
+        var groups = px.GetService<IGroupProxyService>();
+        int[] ids = { groups.Add(new Group { Name = "Biuro" }), groups.Add(new Group { Name = "Produkcja" }) };
+        int op = px.GetService<IOperatorProxyService>().Add(new Dratara.Domain.Security.Entities.Operator { Name = "Kierownik", Login = "kier" });
+
+        TestApp.RegisterPresenters(sc).CreatePresenterInstance<IOperatorGroupAssignViewPresenter>().ShowDialog(r => { }, new AssignViewParameters { Id = op });
+        Assert.That(groups.GetAssignedToOperator(op).Select(g => g.ID), Is.EquivalentTo(ids));
+    }
+
+    /// <summary>Ticks every group with Zaznacz wszystko (the first stays focused) and presses OK.</summary>
+    class GroupsLoader : TestViewLoader
+    {
+        public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
+        {
+            dynamic view = new OperatorGroupAssignView(), presenter = p;
+            p.View = view;
+            TestApp.Show(view);
+            TestApp.Find(view, "btnSelectAll").PerformClick();
+            presenter.OnOkCommand();
+        }
     }
 
     class Loader : TestViewLoader

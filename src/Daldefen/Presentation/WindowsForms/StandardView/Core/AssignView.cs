@@ -162,10 +162,12 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             return gridView.GetRow(rowHandle);
         }
 
-        /// <summary>Handles of the selected (highlighted) rows.</summary>
+        /// <summary>Handles of the selected rows: the checked ones, as the check column is the dialog's selection.</summary>
         protected int[] GetSelectedRowsHandles()
         {
-            return gridView.GetSelectedRows();
+            return Enumerable.Range(0, gridView.RowCount)
+                .Where(i => true.Equals(gridView.GetRowCellValue(i, selectedColumn)))
+                .ToArray();
         }
 
         protected void EnableMultiSelect(bool enable)
@@ -201,10 +203,7 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
         /// <summary>The IDs of the checked rows.</summary>
         public virtual object[] GetSelectedRowIds()
         {
-            return Enumerable.Range(0, gridView.RowCount)
-                .Where(i => true.Equals(gridView.GetRowCellValue(i, selectedColumn)))
-                .Select(i => RowId(gridView.GetRow(i)))
-                .ToArray();
+            return GetSelectedRowsHandles().Select(i => RowId(gridView.GetRow(i))).ToArray();
         }
 
         public virtual void UpdateSelectedRow(object data)
