@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -69,6 +70,44 @@ public class OvertimeTests
         Assert.That(accept.Enabled, Is.False);
         grid.FocusedRowHandle = Array.FindIndex(list.Entities, e => !e.Incompatible);
         Assert.That(accept.Enabled, Is.True);
+    }
+
+    [Test]
+    public void OneMouseClickTicksAnOvertimeOnceAndAcceptTakesTheTickedOnes()
+    {
+        var px = AbsenceRequestTests.Start(new Loader(), "daldefen_i41_overtimeticks", out var pm);
+        foreach (string name in new[] { "Kot Adam", "Nowak Jan", "Lis Ewa" })
+            px.GetService<IEmployeeOvertimeProxyService>().Add(new Dratara.Daldefen.Domain.Entities.EmployeeOvertime { EmployeeID = 99, EmployeeDisplayName = name, DayDate = DateTime.Today, StartDate = DateTime.Today.AddHours(16), EndDate = DateTime.Today.AddHours(17), Status = (int)AcceptanceStatusType.Pending });
+        var view = new OvertimeListView();
+        var list = TestApp.Open((OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>(), view);
+        dynamic gridView = TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view);
+        dynamic grid = Grid(gridView.GridControl);
+        Type forms = ((object)grid).GetType().BaseType;
+        int column = grid.Columns.Count - 1; // Zaznaczony
+
+        foreach (int row in new[] { 1, 2 }) // the focused row 0 stays unticked
+        {
+            var cell = grid.GetCellDisplayRectangle(column, row, false);
+            var e = Activator.CreateInstance(forms.Assembly.GetType("System.Windows.Forms.MouseEventArgs"),
+                Enum.ToObject(forms.Assembly.GetType("System.Windows.Forms.MouseButtons"), 0x100000), 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (var name in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                forms.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new[] { e });
+        }
+        string unticked = gridView.GetRow(0).EmployeeDisplayName;
+        list.OnAcceptCommand();
+
+        Assert.That(list.Entities.Where(o => o.Status == (int)AcceptanceStatusType.Pending).Select(o => o.EmployeeDisplayName), Is.EqualTo(new[] { unticked }));
+    }
+
+    /// <summary>The DataGridView that shows the stand-in grid.</summary>
+    static dynamic Grid(dynamic control)
+    {
+        if (((object)control).GetType().BaseType.Name == "DataGridView")
+            return control;
+        foreach (dynamic child in control.Controls)
+            if (Grid(child) is object grid)
+                return grid;
+        return null;
     }
 
     class Loader : TestViewLoader

@@ -35,6 +35,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             Columns = new GridColumnCollection(this);
             SortInfo = new GridColumnSortInfoCollection(this);
+            OptionsBehavior = CreateOptionsBehavior();
         }
 
         protected ColumnView(GridControl grid) : this()
@@ -44,6 +45,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 GridControl = grid;
             }
         }
+
+        /// <summary>The view's behaviour options, the one object a derived view's OptionsBehavior returns too.</summary>
+        protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior() => new ColumnViewOptionsBehavior();
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
@@ -91,7 +95,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
 
-        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsBehavior OptionsBehavior { get; }
 
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
 

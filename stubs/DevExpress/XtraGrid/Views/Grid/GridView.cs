@@ -97,7 +97,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
 
-        public new GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public new GridOptionsBehavior OptionsBehavior => (GridOptionsBehavior)base.OptionsBehavior;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
@@ -432,6 +432,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             var grid = (DataGridView)sender;
             e.Height = Math.Max(args.RowHeight, (grid.DefaultCellStyle.Font ?? grid.Font).Height + 9);
         }
+
+        protected override ColumnViewOptionsBehavior CreateOptionsBehavior() => new GridOptionsBehavior();
 
         protected override void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e)
         {
