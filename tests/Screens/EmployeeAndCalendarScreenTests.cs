@@ -98,6 +98,19 @@ public class EmployeeAndCalendarScreenTests
     }
 
     [Test]
+    public void TheContactTabOfTheDetailsPaneScrollsToItsAddressRowWhenThePaneIsShort()
+    {
+        var details = Open<IEmployeeDetailsViewPresenter>(typeof(EmployeeDetailsView));
+        dynamic view = ((IBaseViewPresenter)details).View;
+        view.FindForm().ClientSize = new System.Drawing.Size(1039, 382); // the employees document's details pane on a 1400x900 screen
+        details.ShowEntity(px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "103", FirstName = "Jan", LastName = "Kos", Address = "ul. Długa 5" }));
+        Tab(view, "groupContactInfo");
+        dynamic layout = Find(view, "layoutControl1"), address = Find(view, "txtAddress");
+        Assert.That(address.Text, Is.EqualTo("ul. Długa 5"));
+        Assert.That(address.Bottom - layout.AutoScrollPosition.Y, Is.LessThanOrEqualTo(Math.Max(layout.ClientSize.Height, layout.AutoScrollMinSize.Height)));
+    }
+
+    [Test]
     public void TheWorkHistoryOfAnEmployeeWithoutACalendarShowsTheCurrentMonthAndItsEventsToolbarAcceptsAnEvent()
     {
         int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" }) });

@@ -251,7 +251,12 @@ namespace DevExpress.XtraLayout
             _inLayout = true;
             try
             {
-                DoLayout();
+                // Mono drops the layout that a change of AutoScroll asks for during this one: it is done again now, so the scroll bars follow.
+                if (DoLayout())
+                {
+                    base.OnLayout(levent);
+                    DoLayout();
+                }
             }
             finally
             {
@@ -259,7 +264,8 @@ namespace DevExpress.XtraLayout
             }
         }
 
-        private void DoLayout()
+        /// <returns>Whether the content's scroll size changed.</returns>
+        private bool DoLayout()
         {
             _layoutPending = false;
             var placed = new HashSet<Control>();
@@ -268,6 +274,7 @@ namespace DevExpress.XtraLayout
             // Content taller than the control (items that don't shrink) scrolls, as the real control does;
             // a few pixels over (a button bar's scaled designer height) are clipped, not given a scroll bar.
             var scroll = height > ClientSize.Height + OverflowClipped;
+            var minSize = AutoScrollMinSize;
             if (AutoScroll != scroll)
             {
                 AutoScroll = scroll;
@@ -285,6 +292,7 @@ namespace DevExpress.XtraLayout
                     item.Control.Visible = false;
                 }
             }
+            return AutoScrollMinSize != minSize;
         }
 
         private const int OverflowClipped = 8;
@@ -339,16 +347,17 @@ namespace DevExpress.XtraLayout
         /// <summary>
         /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
         /// closes segments that no shown item covers, shrinks evenly when short of room (a segment
-        /// only where every item on it but empty space can).
+        /// only where every item on it but empty space can, and not below a quarter of its length
+        /// nor below the share of an item's minimum length).
         /// </summary>
-        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false, List<bool> empty = null)
+        private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false, List<bool> empty = null, List<int> min = null)
         {
             var points = spans.SelectMany(s => new[] { s.start, s.end }).Distinct().OrderBy(p => p).ToList();
             if (points.Count < 2)
             {
                 return v => 0;
             }
-            var segments = new List<(int a, int b, bool covered, bool stretchy, bool spare, bool shrinkable)>();
+            var segments = new List<(int a, int b, bool covered, bool stretchy, bool spare, bool shrinkable, double floor)>();
             for (var i = 0; i < points.Count - 1; i++)
             {
                 var a = points[i];
@@ -356,7 +365,8 @@ namespace DevExpress.XtraLayout
                 var covering = Enumerable.Range(0, spans.Count).Where(j => spans[j].start <= a && spans[j].end >= b).ToList();
                 segments.Add((a, b, covering.Count > 0, covering.Any(j => spans[j].stretchy),
                     empty != null && covering.Any(j => empty[j]) && covering.All(j => empty[j] || !keepSize && spans[j].start == points[0] && spans[j].end == points[points.Count - 1]),
-                    covering.Any(j => spans[j].stretchy) && covering.All(j => spans[j].stretchy || empty != null && empty[j])));
+                    covering.Any(j => spans[j].stretchy) && covering.All(j => spans[j].stretchy || empty != null && empty[j]),
+                    covering.Select(j => min == null ? 0 : (double)min[j] / Math.Max(1, spans[j].end - spans[j].start)).DefaultIfEmpty(0).Max()));
             }
             var designTotal = segments.Where(s => s.covered).Sum(s => s.b - s.a);
             var stretchTotal = segments.Where(s => s.covered && s.stretchy).Sum(s => s.b - s.a);
@@ -380,7 +390,7 @@ namespace DevExpress.XtraLayout
                 }
                 else if (s.covered && extra < 0 && shrinkTotal > 0 && s.shrinkable)
                 {
-                    length *= Math.Max(0.25, (double)(shrinkTotal + extra) / shrinkTotal);
+                    length *= Math.Max(Math.Max(0.25, s.floor), (double)(shrinkTotal + extra) / shrinkTotal);
                 }
                 else if (s.covered && extra < 0 && shrinkTotal == 0 && designTotal > 0 && !keepSize)
                 {
@@ -413,7 +423,7 @@ namespace DevExpress.XtraLayout
         }
 
         /// <summary>The items' rows; a group that doesn't stretch lends the height its items leave empty as empty space, so it gives that up first.</summary>
-        private List<(int start, int end, bool stretchy)> VerticalSpans(List<BaseLayoutItem> items, List<bool> empty)
+        private List<(int start, int end, bool stretchy)> VerticalSpans(List<BaseLayoutItem> items, List<bool> empty, List<int> min)
         {
             var originY = items.Min(i => i.Location.Y);
             var spans = new List<(int start, int end, bool stretchy)>();
@@ -423,10 +433,12 @@ namespace DevExpress.XtraLayout
                 var spare = SpareHeight(item);
                 spans.Add((item.Location.Y - originY, end - spare, IsStretchyVertically(item)));
                 empty.Add(item is EmptySpaceItem);
+                min.Add(MinHeight(item));
                 if (spare > 0)
                 {
                     spans.Add((end - spare, end, false));
                     empty.Add(true);
+                    min.Add(0);
                 }
             }
             return spans;
@@ -445,9 +457,33 @@ namespace DevExpress.XtraLayout
                 return 0;
             }
             var empty = new List<bool>();
-            var vertical = VerticalSpans(items, empty);
+            var vertical = VerticalSpans(items, empty, new List<int>());
             var top = BorderTop(group);
             return Math.Max(0, group.Size.Height - (top > 0 ? top + 5 : 0) - BuildAxisMap(vertical, 0, true, empty)(vertical.Max(v => v.Item2)));
+        }
+
+        /// <returns>
+        /// The height a group that stretches takes at least, so as not to cut its items that don't
+        /// (for a tabbed group: its selected page's); 0 for other items.
+        /// </returns>
+        private int MinHeight(BaseLayoutItem item)
+        {
+            var group = item is TabbedGroup tabbed ? SelectedPage(tabbed) : item as LayoutGroup;
+            if (group == null || !IsStretchyVertically(item))
+            {
+                return 0;
+            }
+            var items = group.Items.Cast<BaseLayoutItem>().Where(i => IsShown(i, this)).ToList();
+            if (items.Count == 0)
+            {
+                return 0;
+            }
+            var empty = new List<bool>();
+            var min = new List<int>();
+            var vertical = VerticalSpans(items, empty, min);
+            var top = BorderTop(group);
+            var border = item is TabbedGroup t ? (t.ShowTabHeader != DefaultBoolean.False ? 24 : 0) + 10 : top > 0 ? top + 5 : 0;
+            return border + BuildAxisMap(vertical, 0, true, empty, min)(vertical.Max(v => v.Item2));
         }
 
         /// <returns>The height the group's items take.</returns>
@@ -462,9 +498,10 @@ namespace DevExpress.XtraLayout
             var originY = items.Min(i => i.Location.Y);
             var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList());
             var emptyRows = new List<bool>();
-            var vertical = VerticalSpans(items, emptyRows);
+            var minHeights = new List<int>();
+            var vertical = VerticalSpans(items, emptyRows, minHeights);
             var designHeight = vertical.Max(v => v.Item2);
-            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : Math.Min(designHeight, Math.Max(area.Height, 0)), true, emptyRows);
+            var mapY = BuildAxisMap(vertical, vertical.Any(v => v.Item3) ? Math.Max(area.Height, 0) : Math.Min(designHeight, Math.Max(area.Height, 0)), true, emptyRows, minHeights);
             var captionWidth = items.OfType<LayoutControlItem>().Where(i => i.TextVisible && i.TextLocation != Locations.Top && i.TextLocation != Locations.Bottom && !string.IsNullOrEmpty(i.Text)).Select(i => MeasureCaption(i)).DefaultIfEmpty(0).Max();
             foreach (var item in items)
             {
@@ -615,6 +652,13 @@ namespace DevExpress.XtraLayout
                 return;
             }
             LayoutGroupContent(group, content, false, placed);
+        }
+
+        /// <returns>The page a tabbed group shows (its first shown page when the selected one is hidden), or null.</returns>
+        private LayoutGroup SelectedPage(TabbedGroup tabbed)
+        {
+            var visible = tabbed.TabPages.Cast<LayoutGroup>().Where(p => IsShown(p, this)).ToList();
+            return visible.Contains(tabbed.SelectedTabPage) ? tabbed.SelectedTabPage : visible.FirstOrDefault();
         }
 
         private void PlaceTabbedGroup(TabbedGroup tabbed, Rectangle bounds, HashSet<Control> placed)
