@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors
         private SplitFixedPanel _fixedPanel = SplitFixedPanel.Panel1;
         private int _splitterPosition = 100;
         private SplitPanelVisibility _panelVisibility;
+        private bool _applying;
 
         public SplitContainerControl()
         {
@@ -22,8 +23,13 @@ namespace DevExpress.XtraEditors
             Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
             _split.Panel1.Controls.Add(Panel1);
             _split.Panel2.Controls.Add(Panel2);
+            // Only the user moves the splitter: the distance set below for a size (clamped while the control is small) keeps the position.
             _split.SplitterMoved += (s, e) =>
             {
+                if (_applying)
+                {
+                    return;
+                }
                 _splitterPosition = _fixedPanel == SplitFixedPanel.Panel2 ? (Horizontal ? _split.Width : _split.Height) - _split.SplitterDistance - _split.SplitterWidth : _split.SplitterDistance;
                 SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
             };
@@ -110,10 +116,15 @@ namespace DevExpress.XtraEditors
             {
                 try
                 {
+                    _applying = true;
                     _split.SplitterDistance = distance;
                 }
                 catch (InvalidOperationException)
                 {
+                }
+                finally
+                {
+                    _applying = false;
                 }
             }
         }
