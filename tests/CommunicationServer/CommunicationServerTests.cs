@@ -67,6 +67,7 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
         Set("txtAddress", "127.0.0.1");
         add.OnTestConnectionCommand();
         Assert.That(Message(view), Does.Contain("odpowiada: wersja ").And.Contain("baza danych daldefen_i12_comm"));
+        Assert.That(Find(view, "lblError").Height, Is.GreaterThanOrEqualTo(2 * Find(view, "lblError").Font.Height)); // two lines in the 480-pixel dialog
         Set("spinPort", FreePort());
         add.OnTestConnectionCommand();
         Assert.That(Message(view), Does.Contain("nie odpowiada"));

@@ -20,6 +20,7 @@ namespace Dratara.Presentation.WindowsForms.Core
         private int _parentWidth;
         private int _parentHeight;
         private Color _borderColor = Color.Empty;
+        private int _messageLineHeight;
         private UnsupportedCommandDisableStyle _unsupportedCommandDisableKind = UnsupportedCommandDisableStyle.Disable;
 
         protected LabelControl lblError;
@@ -40,6 +41,7 @@ namespace Dratara.Presentation.WindowsForms.Core
             lblError.Appearance.BackColor = SystemColors.Info;
             lblError.Appearance.ForeColor = Color.Red;
             Controls.Add(lblError);
+            lblError.Resize += (s, e) => FitMessage();
         }
 
         /// <summary>Receives the user's actions; derived views re-type it.</summary>
@@ -259,7 +261,24 @@ namespace Dratara.Presentation.WindowsForms.Core
         {
             lblError.Appearance.ForeColor = color;
             lblError.Text = message;
+            FitMessage();
             lblError.Visible = !string.IsNullOrEmpty(message);
+        }
+
+        /// <summary>
+        /// A message wider than the label goes on to as many lines as it needs: the label grows
+        /// from the one-line height it had when it first showed a message.
+        /// </summary>
+        private void FitMessage()
+        {
+            if (_messageLineHeight == 0)
+            {
+                if (string.IsNullOrEmpty(lblError.Text))
+                    return;
+                _messageLineHeight = lblError.Height;
+            }
+            var text = TextRenderer.MeasureText(lblError.Text, lblError.Font, new Size(System.Math.Max(1, lblError.Width - lblError.Padding.Horizontal), 0), TextFormatFlags.WordBreak);
+            lblError.Height = System.Math.Max(_messageLineHeight, text.Height + lblError.Padding.Vertical);
         }
 
         #endregion
