@@ -271,6 +271,12 @@ namespace DevExpress.XtraLayout
             var placed = new HashSet<Control>();
             var width = VisibleWidth;
             var height = LayoutRoot(placed);
+            // A bar docked at the top or bottom (a dialog's OK and Cancel, designed for a larger font than the one its
+            // height was scaled to) grows to its items' height rather than scroll them.
+            if ((Dock == DockStyle.Top || Dock == DockStyle.Bottom) && height > ClientSize.Height + OverflowClipped)
+            {
+                Height += height - ClientSize.Height;
+            }
             // Content taller than the control (items that don't shrink) scrolls, as the real control does;
             // a few pixels over (a button bar's scaled designer height) are clipped, not given a scroll bar.
             var scroll = height > ClientSize.Height + OverflowClipped;

@@ -57,6 +57,25 @@ namespace Dratara.Presentation.WindowsForms.Core
                 CenterToScreen();
         }
 
+        /// <summary>
+        /// A dialog stays within its screen's working area: one taller or wider than the screen
+        /// gets the screen's size (its view's layout scrolls), and one that grows or is centred
+        /// is moved back onto the screen.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (!IsMdiChild)
+            {
+                var area = Screen.FromRectangle(new Rectangle(x, y, width, height)).WorkingArea;
+                width = Math.Min(width, area.Width);
+                height = Math.Min(height, area.Height);
+                x = Math.Max(area.Left, Math.Min(x, area.Right - width));
+                y = Math.Max(area.Top, Math.Min(y, area.Bottom - height));
+                specified |= BoundsSpecified.Location;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
