@@ -12,7 +12,7 @@ namespace Daldefen.Tests.Reports;
 
 /// <summary>
 /// "Zgodność z Kodeksem pracy" over Kowalska Anna, in 8:00 and out 16:00 each day from 2 to 13 March 2026
-/// but out at 22:00 on the 3rd and in 6:00-14:00 on the 4th, and never on the 14th and 15th.
+/// but out at 22:00 on the 3rd and in 6:00-14:00 on the 4th, and never on the 14th and 15th; Nocny Jan on two nights in May.
 /// </summary>
 public class CompatibilityLaborCodeCheckerTests
 {
@@ -42,5 +42,19 @@ public class CompatibilityLaborCodeCheckerTests
         presenter.OnRefreshCommand();
         Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<object>(), Is.Empty);
         Assert.That((string)TestApp.Find(view, "lblError").Text, Is.EqualTo("Brak naruszeń przepisów o odpoczynku w wybranym okresie."));
+
+        // Nocny Jan works nights (days from 18:00 to 12:00 the next day): each night is the day it began, as the work history has it.
+        int night = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "2", FirstName = "Jan", LastName = "Nocny" });
+        int type = px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "Noc", DayDefBegin = TimeValue.FromTime(18, 0), DayDefEnd = TimeValue.FromTime(12, 0),
+            DayDefEndOffset = 1, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(20, 0), To = TimeValue.FromTime(8, 0) } });
+        var calendar = new Calendar { Name = "N", Year = 2026, NumberOfYears = 1 };
+        calendar.CalendarDays.AddRange(Enumerable.Range(4, 2).Select(d => new CalendarDay { Date = new DateTime(2026, 5, d), CalendarDayTypeID = type }));
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = night, CalendarID = px.GetService<ICalendarProxyService>().Add(calendar), Year = 2026 });
+        foreach (var (time, code) in new[] { (new DateTime(2026, 5, 4, 20, 0, 0), 0), (new DateTime(2026, 5, 5, 8, 0, 0), 16), (new DateTime(2026, 5, 5, 18, 0, 0), 0), (new DateTime(2026, 5, 6, 6, 0, 0), 16) })
+            px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = night, LoggedOn = time, EventTypeID = types.Single(t => t.Code == code).ID });
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 5, 4), new DateTime(2026, 5, 5));
+        presenter.OnRefreshCommand();
+        Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<LaborCodeBreachRow>().Select(r => (r.EmployeeDisplayName, r.Date.Day, r.Rule, r.Description)),
+            Is.EqualTo(new[] { ("Nocny Jan", 4, "art. 132 § 1 Kodeksu pracy", "Odpoczynek 10:00 w dobie od 20:00 (min. 11:00)") }));
     }
 }

@@ -8,12 +8,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView;
     using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
 
     public class CompatibilityLaborCodeCheckerPresenter : DateRangeReportPresenter<ICompatibilityLaborCodeCheckerView>, ICompatibilityLaborCodeCheckerPresenter
     {
+        private const int EntryCode = 0;
+        private const int ExitCode = 16;
+
         protected CompatibilityLaborCodeCheckerPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -39,21 +43,28 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
 
         /// <summary>
         /// Each employee's breaches of the rest rules, from his work periods in the range (first entry to last exit of
-        /// each day): less than 11 hours of uninterrupted rest in the doba, the 24 hours from the start of a work period
-        /// (art. 132 § 1), and less than 35 hours in a week, each whole 7 days counted from the range's first day (art. 133 § 1).
+        /// each day, as the work history assigns the events to the days): less than 11 hours of uninterrupted rest in
+        /// the doba, the 24 hours from the start of a work period (art. 132 § 1), and less than 35 hours in a week, each
+        /// whole 7 days counted from the range's first day (art. 133 § 1).
         /// </summary>
         protected override IList GetRows()
         {
-            var data = new ReportDataService(Services.GetService<IServerProxy>());
+            var proxy = Services.GetService<IServerProxy>();
+            var data = new ReportDataService(proxy);
             DateTime from = TypedView.DateFrom, to = TypedView.DateTo;
             var rows = new List<LaborCodeBreachRow>();
-            foreach (var employee in data.Attendance(data.Employees(ReportDataService.WhoAllEmployees, null), from, to)
-                .Where(d => d.EntryTime != null && d.ExitTime != null)
-                .Select(d => (d.EmployeeID, d.EmployeeDisplayName, Start: d.Date + TimeSpan.Parse(d.EntryTime), End: d.Date + TimeSpan.Parse(d.ExitTime)))
-                .Where(p => p.End > p.Start).GroupBy(p => p.EmployeeID))
+            var employees = data.Employees(ReportDataService.WhoAllEmployees, null);
+            var events = data.Events(employees, from.AddDays(-1), to.AddDays(1));
+            foreach (var employee in employees)
             {
-                var periods = employee.Select(p => (p.Start, p.End)).ToList();
-                string name = employee.First().EmployeeDisplayName;
+                // The events of each work day as the work history assigns them (a night's exit to the day it began), else by their own day.
+                var days = new TaWorkHistoryService().Calculate(proxy, employee.ID, from.AddDays(-1), to).DaysDetailsItems.Where(i => i.EventId != null)
+                    .GroupBy(i => i.EventId.Value).ToDictionary(g => g.Key, g => g.First().WorkDayDate.Date);
+                var periods = events.Where(e => e.EmployeeID == employee.ID).GroupBy(e => days.TryGetValue(e.ID, out var day) ? day : e.LoggedOn.Value.Date)
+                    .Where(day => day.Key >= from.Date && day.Key <= to.Date)
+                    .Select(day => (Start: day.FirstOrDefault(e => e.EventTypeCode == EntryCode)?.LoggedOn ?? DateTime.MaxValue, End: day.LastOrDefault(e => e.EventTypeCode == ExitCode)?.LoggedOn ?? DateTime.MinValue))
+                    .Where(p => p.End > p.Start).ToList();
+                string name = employee.UserFriendlyName;
                 foreach (var period in periods)
                 {
                     var rest = LongestRest(periods, period.Start, period.Start.AddDays(1));
