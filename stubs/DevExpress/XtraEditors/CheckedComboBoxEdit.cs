@@ -65,7 +65,9 @@ namespace DevExpress.XtraEditors
 
         protected override void DoShowPopup()
         {
-            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, Width = Math.Max(Width, 150), IntegralHeight = false };
+            // The list keeps the editor's font: the drop-down's larger one would make its rows taller than
+            // the height counted here (the last row cut, a click on it scrolling instead of ticking).
+            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, Width = Math.Max(Width, 150), IntegralHeight = false, Font = Font };
             foreach (CheckedListBoxItem item in Properties.Items)
             {
                 list.Items.Add(item, item.CheckState);
