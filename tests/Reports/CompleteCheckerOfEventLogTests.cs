@@ -15,7 +15,7 @@ namespace Daldefen.Tests.Reports;
 /// <summary>
 /// The event log's completeness check over employee 7 (Lis Ewa), with an 8-16 calendar from 2 to 6 March 2026:
 /// in 7:55 and out 16:10 on the 2nd, in 8:00 and no exit on the 3rd, out 16:00 and no entry on the 4th,
-/// nothing on the 5th, a whole-day absence and nothing else on the 6th.
+/// nothing on the 5th, a whole-day absence and nothing else on the 6th; in 8:00 and no exit on the 9th, which the calendar doesn't cover.
 /// </summary>
 [TestFixture]
 public class CompleteCheckerOfEventLogTests
@@ -23,7 +23,7 @@ public class CompleteCheckerOfEventLogTests
     ServiceContainer _sc;
     IServerProxy _px;
 
-    static readonly string[] Gaps = { "3|Wejście 08:00 bez wyjścia", "4|Wyjście 16:00 bez wejścia", "5|Dzień pracy bez zdarzeń i nieobecności" };
+    static readonly string[] Gaps = { "3|Wejście 08:00 bez wyjścia", "4|Wyjście 16:00 bez wejścia", "5|Dzień pracy bez zdarzeń i nieobecności", "9|Wejście 08:00 bez wyjścia" };
 
     [OneTimeSetUp]
     public void CreateEmployeeWithCalendarEventsAndAbsence()
@@ -37,7 +37,7 @@ public class CompleteCheckerOfEventLogTests
         calendar.CalendarDays.AddRange(Enumerable.Range(2, 5).Select(d => new CalendarDay { Date = new DateTime(2026, 3, d), CalendarDayTypeID = typeId }));
         _px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employeeId, CalendarID = _px.GetService<ICalendarProxyService>().Add(calendar), Year = 2026 });
         var types = _px.GetService<IEventTypeProxyService>().GetAll();
-        foreach (var (time, code) in new[] { (new DateTime(2026, 3, 2, 7, 55, 0), 0), (new DateTime(2026, 3, 2, 16, 10, 0), 16), (new DateTime(2026, 3, 3, 8, 0, 0), 0), (new DateTime(2026, 3, 4, 16, 0, 0), 16) })
+        foreach (var (time, code) in new[] { (new DateTime(2026, 3, 2, 7, 55, 0), 0), (new DateTime(2026, 3, 2, 16, 10, 0), 16), (new DateTime(2026, 3, 3, 8, 0, 0), 0), (new DateTime(2026, 3, 4, 16, 0, 0), 16), (new DateTime(2026, 3, 9, 8, 0, 0), 0) })
             _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = employeeId, LoggedOn = time, EventTypeID = types.Single(t => t.Code == code).ID });
         int leave = _px.GetService<IAbsenceTypeProxyService>().GetAll().Single(t => t.Code == "UW").ID;
         _px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employeeId, AbsenceTypeID = leave, DateFrom = new DateTime(2026, 3, 6), DateTo = new DateTime(2026, 3, 6) });

@@ -153,29 +153,44 @@ namespace Dratara.Daldefen.Application.Services.Report
         /// <summary>
         /// What leaves each employee's event log incomplete, on the days of the employee's calendar in the period with
         /// the events the work history assigns to them: an entry that no exit follows (the work history's missing exit),
-        /// an exit with no entry before it (first of its day or after another exit), a working day with no event and no absence.
+        /// an exit with no entry before it (first of its day or after another exit), a working day with no event and no absence;
+        /// on days that the calendar doesn't cover, the events of each day.
         /// </summary>
         public IList<ReportDayRow> EventLogGaps(IList<Employee> employees, DateTime from, DateTime to)
         {
             var events = Events(employees, from.AddDays(-2), to.AddDays(2));
+            List<string> Unentered(IList<EventLogEntry> day) => day.Where((e, i) => e.EventTypeCode == ExitCode && (i == 0 || day[i - 1].EventTypeCode == ExitCode))
+                .Select(e => string.Format("{0} {1:HH:mm} bez wejścia", e.EventTypeName, e.LoggedOn)).ToList();
+            string Unexited(EventLogEntry open) => string.Format("{0} {1:HH:mm} bez wyjścia", open.EventTypeName, open.LoggedOn);
             return employees.SelectMany(employee =>
             {
                 // From the day before, so that the exit of a night begun before the period goes to that night's day.
                 var history = new TaWorkHistoryService().Calculate(_proxy, employee.ID, from.AddDays(-1), to);
-                return history.InputEmployeeCalendarDays.Where(d => d.CalendarDayType != null && d.Date.Date >= from.Date).SelectMany(d =>
+                var calendarDays = history.InputEmployeeCalendarDays.Where(d => d.CalendarDayType != null && d.Date.Date >= from.Date).ToList();
+                var gapsOfDays = calendarDays.Select(d =>
                 {
                     var ids = new HashSet<int?>(history.DaysDetailsItems.Where(i => i.WorkDayDate == d.Date.Date).Select(i => i.EventId));
                     var day = events.Where(e => ids.Contains(e.ID)).ToList();
-                    var gaps = day.Where((e, i) => e.EventTypeCode == ExitCode && (i == 0 || day[i - 1].EventTypeCode == ExitCode))
-                        .Select(e => string.Format("{0} {1:HH:mm} bez wejścia", e.EventTypeName, e.LoggedOn)).ToList();
+                    var gaps = Unentered(day);
                     var open = day.LastOrDefault(e => e.EventTypeCode != ExitCode);
                     if (open != null && history.DayHasAnyDiscrepancyType(d.Date, (int)TaErrorCode.MissingExitEvent))
-                        gaps.Add(string.Format("{0} {1:HH:mm} bez wyjścia", open.EventTypeName, open.LoggedOn));
+                        gaps.Add(Unexited(open));
                     if (day.Count == 0 && !d.IsHoliday && (CalendarDayType.CalendarDayTypeEnum)d.CalendarDayType.Type == CalendarDayType.CalendarDayTypeEnum.Work
                         && history.InputEmployeeAbsenceDays.All(a => a.Date.Date != d.Date.Date) && events.All(e => e.EmployeeID != employee.ID || e.LoggedOn.Value.Date != d.Date.Date))
                         gaps.Add("Dzień pracy bez zdarzeń i nieobecności");
-                    return gaps.Select(gap => new ReportDayRow { EmployeeID = employee.ID, EmployeeDisplayName = employee.UserFriendlyName, GroupName = employee.GroupDisplay, Date = d.Date.Date, Description = gap });
+                    return (Date: d.Date.Date, Gaps: gaps);
                 });
+                // Days that the employee's calendar doesn't cover: their events by their own day, the last one open if it is no exit.
+                var looseDays = events.Where(e => e.EmployeeID == employee.ID && e.LoggedOn.Value.Date >= from.Date && e.LoggedOn.Value.Date <= to.Date
+                    && calendarDays.All(d => d.Date.Date != e.LoggedOn.Value.Date)).GroupBy(e => e.LoggedOn.Value.Date).Select(g =>
+                {
+                    var day = g.ToList();
+                    var gaps = Unentered(day);
+                    if (day.Last().EventTypeCode != ExitCode)
+                        gaps.Add(Unexited(day.Last()));
+                    return (Date: g.Key, Gaps: gaps);
+                });
+                return gapsOfDays.Concat(looseDays).SelectMany(d => d.Gaps.Select(gap => new ReportDayRow { EmployeeID = employee.ID, EmployeeDisplayName = employee.UserFriendlyName, GroupName = employee.GroupDisplay, Date = d.Date, Description = gap }));
             }).OrderBy(r => r.EmployeeDisplayName).ThenBy(r => r.Date).ToList();
         }
     }
