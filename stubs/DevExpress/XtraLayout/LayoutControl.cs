@@ -556,6 +556,11 @@ namespace DevExpress.XtraLayout
 
         private void PlaceControlItem(LayoutControlItem item, Rectangle bounds, int groupCaptionWidth, HashSet<Control> placed)
         {
+            // An item with a maximum height keeps to it in a taller row (a dialog's OK and Cancel in a bar designed taller).
+            if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Height > 0)
+            {
+                bounds.Height = Math.Min(bounds.Height, item.MaxSize.Height);
+            }
             var inner = new Rectangle(bounds.X + item.Padding.Left, bounds.Y + item.Padding.Top, Math.Max(0, bounds.Width - item.Padding.Width), Math.Max(0, bounds.Height - item.Padding.Height));
             var controlBounds = inner;
             var text = item.Text;

@@ -42,8 +42,8 @@ namespace Dratara.Presentation.WindowsForms.StandardView.Core
             layoutControlGroupBase.TextVisible = false;
             bottomBarLayoutControlGroup = layoutControlGroupBase;
             editBottomEmptySpaceItem = new EmptySpaceItem { Name = "editBottomEmptySpaceItem", Location = new Point(0, 0), Size = new Size(200, 26) };
-            layoutControlItemOk = new LayoutControlItem { Name = "layoutControlItemOk", Control = btnOK, TextVisible = false, Location = new Point(200, 0), Size = new Size(90, 26) };
-            layoutControlItemCancel = new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(290, 0), Size = new Size(90, 26) };
+            layoutControlItemOk = new LayoutControlItem { Name = "layoutControlItemOk", Control = btnOK, TextVisible = false, Location = new Point(200, 0), Size = new Size(90, 26), SizeConstraintsType = SizeConstraintsType.Custom };
+            layoutControlItemCancel = new LayoutControlItem { Name = "layoutControlItemCancel", Control = btnCancel, TextVisible = false, Location = new Point(290, 0), Size = new Size(90, 26), SizeConstraintsType = SizeConstraintsType.Custom };
             layoutControlGroupBase.Items.AddRange(new BaseLayoutItem[] { editBottomEmptySpaceItem, layoutControlItemOk, layoutControlItemCancel });
             errorProvider = new DXErrorProvider { ContainerControl = this };
             Controls.Add(layoutControlBase);
