@@ -149,6 +149,17 @@ namespace DevExpress.XtraBars
         private sealed class BarStrip : ToolStrip
         {
             protected override void ScaleControl(SizeF factor, BoundsSpecified specified) => base.ScaleControl(factor, specified & ~BoundsSpecified.Height);
+
+            /// <summary>Mono places an item that comes back from the overflow (an item before it hidden, the bar grown) only on the next layout: it is laid out again.</summary>
+            protected override void OnLayout(LayoutEventArgs e)
+            {
+                var overflow = Items.Cast<ToolStripItem>().Where(i => i.Placement == ToolStripItemPlacement.Overflow).ToList();
+                base.OnLayout(e);
+                if (overflow.Any(i => i.Placement == ToolStripItemPlacement.Main))
+                {
+                    base.OnLayout(e);
+                }
+            }
         }
     }
 }
