@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors
 
         protected override void DoShowPopup()
         {
-            var list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, Width = Math.Max(Width, 150), IntegralHeight = false };
+            var list = new CheckedListBox { Font = Font, CheckOnClick = true, BorderStyle = BorderStyle.None, Width = Math.Max(Width, 150), IntegralHeight = false };
             foreach (CheckedListBoxItem item in Properties.Items)
             {
                 list.Items.Add(item, item.CheckState);
