@@ -23,6 +23,7 @@ namespace DevExpress.XtraLayout
         private int _updateCount;
         private bool _initializing;
         private bool _layoutPending;
+        private int _layoutScrollY;
         private readonly List<Action<Graphics>> _painters = new List<Action<Graphics>>();
         private readonly HashSet<Control> _disabledByLayout = new HashSet<Control>();
         private readonly List<KeyValuePair<Rectangle, Action>> _clickAreas = new List<KeyValuePair<Rectangle, Action>>();
@@ -311,6 +312,7 @@ namespace DevExpress.XtraLayout
         {
             _painters.Clear();
             _clickAreas.Clear();
+            _layoutScrollY = AutoScrollPosition.Y;
             var area = new Rectangle(Padding.Left, Padding.Top + AutoScrollPosition.Y, Math.Max(0, VisibleWidth - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical));
             return LayoutGroupContent(_root, area, true, placed) + Padding.Vertical;
         }
@@ -719,7 +721,8 @@ namespace DevExpress.XtraLayout
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (_layoutPending && !IsUpdateLocked)
+            // A scroll by the mouse wheel (or to a focused control) raises no Scroll: the captions follow it here.
+            if ((_layoutPending || _layoutScrollY != AutoScrollPosition.Y) && !IsUpdateLocked)
             {
                 PerformLayout();
             }
