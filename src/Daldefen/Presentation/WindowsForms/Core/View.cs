@@ -267,7 +267,8 @@ namespace Dratara.Presentation.WindowsForms.Core
 
         /// <summary>
         /// A message wider than the label goes on to as many lines as it needs: the label grows
-        /// from the one-line height it had when it first showed a message.
+        /// from the one-line height it had when it first showed a message by the further lines'
+        /// height (keeping the room below the text, where an underscore is drawn).
         /// </summary>
         private void FitMessage()
         {
@@ -278,7 +279,7 @@ namespace Dratara.Presentation.WindowsForms.Core
                 _messageLineHeight = lblError.Height;
             }
             var text = TextRenderer.MeasureText(lblError.Text, lblError.Font, new Size(System.Math.Max(1, lblError.Width - lblError.Padding.Horizontal), 0), TextFormatFlags.WordBreak);
-            lblError.Height = System.Math.Max(_messageLineHeight, text.Height + lblError.Padding.Vertical);
+            lblError.Height = System.Math.Max(_messageLineHeight, text.Height - TextRenderer.MeasureText(" ", lblError.Font).Height + _messageLineHeight);
         }
 
         #endregion
