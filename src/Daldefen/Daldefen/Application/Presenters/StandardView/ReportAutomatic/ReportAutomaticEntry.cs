@@ -144,7 +144,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             Require(entity.Type != 0, "ReportType");
             Require(entity.ExecutionDateType != 0, "ExecutionDateType");
             Require(entity.TimeRangeType != 0, "TimeRangeType");
-            Require(entity.FileFormat != 0 || entity.Type == (byte)ReportAutomaticTypes.ExportFileGenerator, "FileFormat");
+            // The views hide the file format for the export and leave it as it was for the completeness check (hidden
+            // after the export was chosen), which without one writes CSV.
+            Require(entity.FileFormat != 0 || entity.Type == (byte)ReportAutomaticTypes.ExportFileGenerator || entity.Type == (byte)ReportAutomaticTypes.CompleteCheckerOfEventLog, "FileFormat");
             Require(entity.DataTransferType != 0, "DataTransferType");
             Require(entity.Who != 1 || !string.IsNullOrEmpty(entity.WhoIds), "Groups");
             Require(entity.Who != 2 || !string.IsNullOrEmpty(entity.WhoIds), "Users");
