@@ -62,6 +62,17 @@ namespace Daldefen.Tests
         /// <summary>The value of the owner's private field that the type declares.</summary>
         public static dynamic Field(Type type, string name, object owner) => type.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
 
+        /// <summary>The DataGridView that shows the stand-in grid.</summary>
+        public static dynamic Grid(dynamic control)
+        {
+            if (((object)control).GetType().BaseType.Name == "DataGridView")
+                return control;
+            foreach (dynamic child in control.Controls)
+                if (Grid(child) is object grid)
+                    return grid;
+            return null;
+        }
+
         /// <summary>A loopback port that nothing listens on.</summary>
         public static int FreePort()
         {

@@ -81,7 +81,7 @@ public class OvertimeTests
         var view = new OvertimeListView();
         var list = TestApp.Open((OvertimeListViewPresenter)pm.CreatePresenterInstance<IOvertimeListViewPresenter>(), view);
         dynamic gridView = TestApp.Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridView", view);
-        dynamic grid = Grid(gridView.GridControl);
+        dynamic grid = TestApp.Grid(gridView.GridControl);
         Type forms = ((object)grid).GetType().BaseType;
         int column = grid.Columns.Count - 1; // Zaznaczony
 
@@ -97,17 +97,6 @@ public class OvertimeTests
         list.OnAcceptCommand();
 
         Assert.That(list.Entities.Where(o => o.Status == (int)AcceptanceStatusType.Pending).Select(o => o.EmployeeDisplayName), Is.EqualTo(new[] { unticked }));
-    }
-
-    /// <summary>The DataGridView that shows the stand-in grid.</summary>
-    static dynamic Grid(dynamic control)
-    {
-        if (((object)control).GetType().BaseType.Name == "DataGridView")
-            return control;
-        foreach (dynamic child in control.Controls)
-            if (Grid(child) is object grid)
-                return grid;
-        return null;
     }
 
     class Loader : TestViewLoader

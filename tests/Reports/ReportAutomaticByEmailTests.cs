@@ -35,17 +35,6 @@ public class ReportAutomaticByEmailTests
         Assert.That(px.GetService<IReportAutomaticProxyService>().GetAll().Single().ToWhomIds, Is.EqualTo(string.Join(",", ids)));
     }
 
-    /// <summary>The DataGridView that shows the stand-in grid.</summary>
-    static dynamic Grid(dynamic control)
-    {
-        if (((object)control).GetType().BaseType.Name == "DataGridView")
-            return control;
-        foreach (dynamic child in control.Controls)
-            if (Grid(child) is object grid)
-                return grid;
-        return null;
-    }
-
     class Loader : TestViewLoader
     {
         public int AccountItems;
@@ -68,7 +57,7 @@ public class ReportAutomaticByEmailTests
             TestApp.Find(view, "radioGroupWho").EditValue = 2;
             dynamic popup = TestApp.Find(view, "popupSelectObjects");
             popup.ShowPopup();
-            dynamic grid = Grid(popup.Properties.PopupControl);
+            dynamic grid = TestApp.Grid(popup.Properties.PopupControl);
             Type forms = ((object)grid).GetType().BaseType;
             foreach (var row in new[] { 0, 1 })
             {
