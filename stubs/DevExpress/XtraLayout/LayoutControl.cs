@@ -459,15 +459,9 @@ namespace DevExpress.XtraLayout
             {
                 return 0;
             }
-            var items = group.Items.Cast<BaseLayoutItem>().Where(i => IsShown(i, this)).ToList();
-            if (items.Count == 0)
-            {
-                return 0;
-            }
-            var empty = new List<bool>();
-            var vertical = VerticalSpans(items, empty, new List<int>());
+            var height = ItemsHeight(group, false);
             var top = BorderTop(group);
-            return Math.Max(0, group.Size.Height - (top > 0 ? top + 5 : 0) - BuildAxisMap(vertical, 0, true, empty)(vertical.Max(v => v.Item2)));
+            return height == null ? 0 : Math.Max(0, group.Size.Height - (top > 0 ? top + 5 : 0) - height.Value);
         }
 
         /// <returns>
@@ -481,17 +475,27 @@ namespace DevExpress.XtraLayout
             {
                 return 0;
             }
+            var height = ItemsHeight(group, true);
+            var top = BorderTop(group);
+            var border = item is TabbedGroup t ? (t.ShowTabHeader != DefaultBoolean.False ? 24 : 0) + 10 : top > 0 ? top + 5 : 0;
+            return height == null ? 0 : border + height.Value;
+        }
+
+        /// <returns>
+        /// The height a group's shown items take at their least, their empty-space rows closed (with
+        /// the minimums of the groups among them that stretch, when asked); null without shown items.
+        /// </returns>
+        private int? ItemsHeight(LayoutGroup group, bool keepMinimums)
+        {
             var items = group.Items.Cast<BaseLayoutItem>().Where(i => IsShown(i, this)).ToList();
             if (items.Count == 0)
             {
-                return 0;
+                return null;
             }
             var empty = new List<bool>();
             var min = new List<int>();
             var vertical = VerticalSpans(items, empty, min);
-            var top = BorderTop(group);
-            var border = item is TabbedGroup t ? (t.ShowTabHeader != DefaultBoolean.False ? 24 : 0) + 10 : top > 0 ? top + 5 : 0;
-            return border + BuildAxisMap(vertical, 0, true, empty, min)(vertical.Max(v => v.Item2));
+            return BuildAxisMap(vertical, 0, true, empty, keepMinimums ? min : null)(vertical.Max(v => v.Item2));
         }
 
         /// <returns>The height the group's items take.</returns>
