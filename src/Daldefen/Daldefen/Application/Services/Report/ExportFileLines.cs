@@ -19,8 +19,6 @@ namespace Dratara.Daldefen.Application.Services.Report
     /// </summary>
     public class ExportFileLines
     {
-        private const int EntryCode = 0;
-
         private readonly IServerProxy _proxy;
 
         public ExportFileLines(IServerProxy proxy)
@@ -50,7 +48,7 @@ namespace Dratara.Daldefen.Application.Services.Report
         {
             return new ReportDataService(_proxy).Events(employees, from, to).Select(e =>
             {
-                var code = e.EventTypeCode == EntryCode ? format.EventTypeCodeEntry : format.EventTypeCodeExit;
+                var code = e.EventTypeCode == ReportDataService.EntryCode ? format.EventTypeCodeEntry : format.EventTypeCodeExit;
                 return (employees.First(p => p.ID == e.EmployeeID), e.LoggedOn.Value, string.IsNullOrEmpty(code) ? e.EventTypeCode.ToString() : code, e.TerminalName ?? string.Empty);
             });
         }

@@ -21,8 +21,9 @@ namespace Dratara.Daldefen.Application.Services.Report
         public const int WhoAllEmployees = 0;
         public const int WhoGroups = 1;
         public const int WhoEmployees = 2;
-        private const int EntryCode = 0;
-        private const int ExitCode = 16;
+        /// <summary>The event type codes of an entry and an exit.</summary>
+        public const int EntryCode = 0;
+        public const int ExitCode = 16;
         private static readonly int[] BusinessExitCodes = { 17, 150 };
 
         public const int StatusAbsent = 0;
@@ -166,22 +167,23 @@ namespace Dratara.Daldefen.Application.Services.Report
             {
                 // From the day before, so that the exit of a night begun before the period goes to that night's day.
                 var history = new TaWorkHistoryService().Calculate(_proxy, employee.ID, from.AddDays(-1), to);
+                var own = events.Where(e => e.EmployeeID == employee.ID).ToList();
                 var calendarDays = history.InputEmployeeCalendarDays.Where(d => d.CalendarDayType != null && d.Date.Date >= from.Date).ToList();
                 var gapsOfDays = calendarDays.Select(d =>
                 {
                     var ids = new HashSet<int?>(history.DaysDetailsItems.Where(i => i.WorkDayDate == d.Date.Date).Select(i => i.EventId));
-                    var day = events.Where(e => ids.Contains(e.ID)).ToList();
+                    var day = own.Where(e => ids.Contains(e.ID)).ToList();
                     var gaps = Unentered(day);
                     var open = day.LastOrDefault(e => e.EventTypeCode != ExitCode);
                     if (open != null && history.DayHasAnyDiscrepancyType(d.Date, (int)TaErrorCode.MissingExitEvent))
                         gaps.Add(Unexited(open));
                     if (day.Count == 0 && !d.IsHoliday && (CalendarDayType.CalendarDayTypeEnum)d.CalendarDayType.Type == CalendarDayType.CalendarDayTypeEnum.Work
-                        && history.InputEmployeeAbsenceDays.All(a => a.Date.Date != d.Date.Date) && events.All(e => e.EmployeeID != employee.ID || e.LoggedOn.Value.Date != d.Date.Date))
+                        && history.InputEmployeeAbsenceDays.All(a => a.Date.Date != d.Date.Date) && own.All(e => e.LoggedOn.Value.Date != d.Date.Date))
                         gaps.Add("Dzień pracy bez zdarzeń i nieobecności");
                     return (Date: d.Date.Date, Gaps: gaps);
                 });
                 // Days that the employee's calendar doesn't cover: their events by their own day, the last one open if it is no exit.
-                var looseDays = events.Where(e => e.EmployeeID == employee.ID && e.LoggedOn.Value.Date >= from.Date && e.LoggedOn.Value.Date <= to.Date
+                var looseDays = own.Where(e => e.LoggedOn.Value.Date >= from.Date && e.LoggedOn.Value.Date <= to.Date
                     && calendarDays.All(d => d.Date.Date != e.LoggedOn.Value.Date)).GroupBy(e => e.LoggedOn.Value.Date).Select(g =>
                 {
                     var day = g.ToList();

@@ -15,9 +15,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
 
     public class CompatibilityLaborCodeCheckerPresenter : DateRangeReportPresenter<ICompatibilityLaborCodeCheckerView>, ICompatibilityLaborCodeCheckerPresenter
     {
-        private const int EntryCode = 0;
-        private const int ExitCode = 16;
-
         protected CompatibilityLaborCodeCheckerPresenter(IServiceProvider services, string viewRunParameters)
             : base(services, viewRunParameters)
         {
@@ -62,7 +59,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
                     .GroupBy(i => i.EventId.Value).ToDictionary(g => g.Key, g => g.First().WorkDayDate.Date);
                 var periods = events.Where(e => e.EmployeeID == employee.ID).GroupBy(e => days.TryGetValue(e.ID, out var day) ? day : e.LoggedOn.Value.Date)
                     .Where(day => day.Key >= from.Date && day.Key <= to.Date)
-                    .Select(day => (Start: day.FirstOrDefault(e => e.EventTypeCode == EntryCode)?.LoggedOn ?? DateTime.MaxValue, End: day.LastOrDefault(e => e.EventTypeCode == ExitCode)?.LoggedOn ?? DateTime.MinValue))
+                    .Select(day => (Start: day.FirstOrDefault(e => e.EventTypeCode == ReportDataService.EntryCode)?.LoggedOn ?? DateTime.MaxValue, End: day.LastOrDefault(e => e.EventTypeCode == ReportDataService.ExitCode)?.LoggedOn ?? DateTime.MinValue))
                     .Where(p => p.End > p.Start).ToList();
                 string name = employee.UserFriendlyName;
                 foreach (var period in periods)
