@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
@@ -71,9 +72,27 @@ public class EmployeeAbsenceDayTests
         Assert.That((Find(view, "txtFirstName").Text, Find(view, "txtLastName").Text), Is.EqualTo(("Ewa", "Lis")), "Szczegóły follow the refilled list");
     }
 
+    [Test]
+    public void TheRowsPlusButtonAssignsThatRowsAbsenceTypeToTheSelectedDays()
+    {
+        var ld = new Loader { Plus = true };
+        var px = AbsenceRequestTests.Start(ld, "daldefen_i44_plusbutton", out var pm);
+        int employee = Add(px);
+        ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
+        var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
+        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
+        details.ShowEntity(employee);
+        (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
+        details.OnChangeDateRangeCommand();
+        details.OnAddEmployeeAbsenceCommand();
+        Assert.That(px.GetService<IEmployeeAbsenceProxyService>().GetAll().Select(a => (a.DateFrom.Day, a.DateTo.Day, a.AbsenceTypeID)),
+            Is.EquivalentTo(new[] { (2, 4, ld.TypeId) }), "the + of Urlop's row, not the focused row, assigned Urlop to 2-4 March");
+    }
+
     class Loader : TestViewLoader
     {
         public int TypeId, ReviseErrors;
+        public bool Plus;
 
         protected override void Fill(IBaseViewPresenter p)
         {
@@ -85,8 +104,20 @@ public class EmployeeAbsenceDayTests
                 Show(view);
                 view.SelectDays(new List<DateTime> { Day, Day.AddDays(1), Day.AddDays(2) });
                 var types = Find(view, "EmployeeAbsenceDayEditControl").GridViewAbsenceTypes;
-                types.FocusedRowHandle = types.LocateByValue("ID", TypeId);
                 AnswerNextDialog();
+                if (Plus)
+                {
+                    dynamic grid = Grid(Find(view, "GridControlAbsenceTypes"));
+                    Type forms = ((object)grid).GetType().BaseType;
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns.Count - 1, types.GetVisibleIndex(types.LocateByValue("ID", TypeId)), false);
+                    var e = Activator.CreateInstance(forms.Assembly.GetType("System.Windows.Forms.MouseEventArgs"),
+                        Enum.ToObject(forms.Assembly.GetType("System.Windows.Forms.MouseButtons"), 0x100000), 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                    foreach (var name in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                        forms.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new[] { e });
+                    events.OnOkCommand();
+                    return;
+                }
+                types.FocusedRowHandle = types.LocateByValue("ID", TypeId);
                 Find(view, "btnAssignToSelectedDates").PerformClick();
                 Find(view, "DateNavigator").Selection.Clear();
                 view.SelectDays(new List<DateTime> { Day.AddDays(1) });

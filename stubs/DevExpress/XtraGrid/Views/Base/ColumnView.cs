@@ -11,6 +11,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using Reader = DevExpress.XtraEditors.Repository.DataSourceReader;
@@ -1145,6 +1146,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!HasCustomDraw)
             {
                 PaintImageComboCell(e, column);
+                PaintButtonCell(e, column);
                 return;
             }
             if (column == null)
@@ -1190,6 +1192,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void DefaultPaint(DataGridViewCellPaintingEventArgs e, GridColumn column)
         {
             PaintImageComboCell(e, column);
+            PaintButtonCell(e, column);
             if (!e.Handled)
             {
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
@@ -1255,6 +1258,39 @@ namespace DevExpress.XtraGrid.Views.Base
             e.Handled = true;
         }
 
+        /// <summary>A button editor that hides its text shows its buttons in every cell, as the real grid does.</summary>
+        private void PaintButtonCell(DataGridViewCellPaintingEventArgs e, GridColumn column)
+        {
+            var buttons = column == null || e.Handled ? null : CellButtons(_order[e.RowIndex], column, e.CellBounds).ToList();
+            if (buttons == null || buttons.Count == 0)
+            {
+                return;
+            }
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            foreach (var (button, bounds) in buttons)
+            {
+                ControlPaint.DrawButton(e.Graphics, bounds, button.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+                TextRenderer.DrawText(e.Graphics, button.DisplayText, e.CellStyle.Font, bounds, button.Enabled ? SystemColors.ControlText : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+            }
+            e.Handled = true;
+        }
+
+        /// <summary>The shown buttons of a cell whose button editor hides its text, side by side at the cell's right edge.</summary>
+        private IEnumerable<(EditorButton button, Rectangle bounds)> CellButtons(int rowHandle, GridColumn column, Rectangle cell)
+        {
+            if (!(GetCellEditor(rowHandle, column) is RepositoryItemButtonEdit edit) || edit.TextEditStyle != TextEditStyles.HideTextEditor)
+            {
+                yield break;
+            }
+            var right = cell.Right - 1;
+            foreach (var button in edit.Buttons.Cast<EditorButton>().Where(b => b.Visible).Reverse())
+            {
+                var width = Math.Min(right - cell.X, button.Width > 0 ? button.Width : Math.Max(18, TextRenderer.MeasureText(button.DisplayText, SystemFonts.DefaultFont).Width + 8));
+                right -= width;
+                yield return (button, new Rectangle(right, cell.Y + 1, width, cell.Height - 3));
+            }
+        }
+
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {
             if (!_building)
@@ -1284,6 +1320,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 var column = e.ColumnIndex >= 0 ? grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
                 var rect = grid.GetCellDisplayRectangle(Math.Max(0, e.ColumnIndex), e.RowIndex, false);
                 OnCellClick(_order[e.RowIndex], column, new MouseEventArgs(e.Button, e.Clicks, rect.X + e.X, rect.Y + e.Y, e.Delta));
+                // A click on a cell's button (the row is focused by then) raises the editor's ButtonClick.
+                var button = e.Button != MouseButtons.Left || column == null ? null : CellButtons(_order[e.RowIndex], column, new Rectangle(Point.Empty, rect.Size)).FirstOrDefault(b => b.bounds.Contains(e.Location)).button;
+                if (button != null && button.Enabled)
+                {
+                    ((RepositoryItemButtonEdit)GetCellEditor(_order[e.RowIndex], column)).RaiseButtonClick(this, new ButtonPressedEventArgs(button));
+                }
             }
         }
 

@@ -101,6 +101,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             xtraScrollableControl1.Controls.Add(DateNavigator);
 
             RepositoryItemButtonEdit = new RepositoryItemButtonEdit { TextEditStyle = TextEditStyles.HideTextEditor };
+            RepositoryItemButtonEdit.Buttons.Clear();
             RepositoryItemButtonEdit.Buttons.Add(new EditorButton(ButtonPredefines.Plus));
             GridControlAbsenceTypes = CreateGrid("GridControlAbsenceTypes", out GridViewAbsenceTypes,
                 out columnAbsenceTypeName, out columnAbsenceTypeCode, out columnAbsenceTypeColor);
