@@ -15,7 +15,8 @@ namespace Daldefen.Tests.Reports;
 /// <summary>
 /// The event log's completeness check over employee 7 (Lis Ewa), with an 8-16 calendar from 2 to 6 March 2026:
 /// in 7:55 and out 16:10 on the 2nd, in 8:00 and no exit on the 3rd, out 16:00 and no entry on the 4th,
-/// nothing on the 5th, a whole-day absence and nothing else on the 6th; in 8:00 and no exit on the 9th, which the calendar doesn't cover.
+/// nothing on the 5th, a whole-day absence on the 6th and in 19:00 there, out 3:00 on the 7th; in 8:00 and no exit on the 9th, which the calendar
+/// doesn't cover, nor the night from 20:00 on the 10th to 8:00 on the 11th.
 /// </summary>
 [TestFixture]
 public class CompleteCheckerOfEventLogTests
@@ -37,7 +38,8 @@ public class CompleteCheckerOfEventLogTests
         calendar.CalendarDays.AddRange(Enumerable.Range(2, 5).Select(d => new CalendarDay { Date = new DateTime(2026, 3, d), CalendarDayTypeID = typeId }));
         _px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employeeId, CalendarID = _px.GetService<ICalendarProxyService>().Add(calendar), Year = 2026 });
         var types = _px.GetService<IEventTypeProxyService>().GetAll();
-        foreach (var (time, code) in new[] { (new DateTime(2026, 3, 2, 7, 55, 0), 0), (new DateTime(2026, 3, 2, 16, 10, 0), 16), (new DateTime(2026, 3, 3, 8, 0, 0), 0), (new DateTime(2026, 3, 4, 16, 0, 0), 16), (new DateTime(2026, 3, 9, 8, 0, 0), 0) })
+        foreach (var (time, code) in new[] { (new DateTime(2026, 3, 2, 7, 55, 0), 0), (new DateTime(2026, 3, 2, 16, 10, 0), 16), (new DateTime(2026, 3, 3, 8, 0, 0), 0), (new DateTime(2026, 3, 4, 16, 0, 0), 16), (new DateTime(2026, 3, 9, 8, 0, 0), 0),
+            (new DateTime(2026, 3, 6, 19, 0, 0), 0), (new DateTime(2026, 3, 7, 3, 0, 0), 16), (new DateTime(2026, 3, 10, 20, 0, 0), 0), (new DateTime(2026, 3, 11, 8, 0, 0), 16) })
             _px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = employeeId, LoggedOn = time, EventTypeID = types.Single(t => t.Code == code).ID });
         int leave = _px.GetService<IAbsenceTypeProxyService>().GetAll().Single(t => t.Code == "UW").ID;
         _px.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = employeeId, AbsenceTypeID = leave, DateFrom = new DateTime(2026, 3, 6), DateTo = new DateTime(2026, 3, 6) });

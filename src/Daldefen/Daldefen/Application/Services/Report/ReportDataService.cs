@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Services.Report.AttendanceMonitor;
@@ -141,6 +142,24 @@ namespace Dratara.Daldefen.Application.Services.Report
                 .OrderBy(e => e.LoggedOn).ToList();
         }
 
+        /// <summary>
+        /// The work day of each of an employee's events (in time order): the day the work history assigns it to, else its
+        /// own day, but an exit after an event of the day before that is no exit goes to that event's day, as a night does.
+        /// </summary>
+        public static Dictionary<int, DateTime> WorkDays(IList<EventLogEntry> events, TaWorkHistoryWrapper history)
+        {
+            var assigned = history.DaysDetailsItems.Where(i => i.EventId != null).GroupBy(i => i.EventId.Value).ToDictionary(g => g.Key, g => g.First().WorkDayDate.Date);
+            var days = new Dictionary<int, DateTime>();
+            for (int i = 0; i < events.Count; i++)
+            {
+                var (e, before) = (events[i], i > 0 ? events[i - 1] : null);
+                days[e.ID] = assigned.TryGetValue(e.ID, out var day) ? day : e.EventTypeCode == ExitCode && before != null && before.EventTypeCode != ExitCode
+                    && before.LoggedOn.Value.Date == e.LoggedOn.Value.Date.AddDays(-1) ? days[before.ID] : e.LoggedOn.Value.Date;
+            }
+
+            return days;
+        }
+
         private static ReportDayRow DayRow(Employee employee, DateTime day, IList<EventLogEntry> events)
         {
             return new ReportDayRow
@@ -155,7 +174,7 @@ namespace Dratara.Daldefen.Application.Services.Report
         /// What leaves each employee's event log incomplete, on the days of the employee's calendar in the period with
         /// the events the work history assigns to them: an entry that no exit follows (the work history's missing exit),
         /// an exit with no entry before it (first of its day or after another exit), a working day with no event and no absence;
-        /// on days that the calendar doesn't cover, the events of each day.
+        /// on days that the calendar doesn't cover, the events of each work day (<see cref="WorkDays"/>).
         /// </summary>
         public IList<ReportDayRow> EventLogGaps(IList<Employee> employees, DateTime from, DateTime to)
         {
@@ -182,9 +201,11 @@ namespace Dratara.Daldefen.Application.Services.Report
                         gaps.Add("Dzień pracy bez zdarzeń i nieobecności");
                     return (Date: d.Date.Date, Gaps: gaps);
                 });
-                // Days that the employee's calendar doesn't cover: their events by their own day, the last one open if it is no exit.
-                var looseDays = own.Where(e => e.LoggedOn.Value.Date >= from.Date && e.LoggedOn.Value.Date <= to.Date
-                    && calendarDays.All(d => d.Date.Date != e.LoggedOn.Value.Date)).GroupBy(e => e.LoggedOn.Value.Date).Select(g =>
+                // Days that the employee's calendar doesn't cover: their events by their work day (a night's exit to the day
+                // it began), the last one open if it is no exit.
+                var workDays = WorkDays(own, history);
+                var looseDays = own.Where(e => workDays[e.ID] >= from.Date && workDays[e.ID] <= to.Date
+                    && calendarDays.All(d => d.Date.Date != workDays[e.ID])).GroupBy(e => workDays[e.ID]).Select(g =>
                 {
                     var day = g.ToList();
                     var gaps = Unentered(day);
