@@ -12,7 +12,7 @@ namespace Daldefen.Tests.Reports;
 
 /// <summary>
 /// "Zgodność z Kodeksem pracy" over Kowalska Anna, in 8:00 and out 16:00 each day from 2 to 13 March 2026
-/// but out at 22:00 on the 3rd and in 6:00-14:00 on the 4th, and never on the 14th and 15th; Nocny Jan on two nights in May.
+/// but out at 22:00 on the 3rd and in 6:00-14:00 on the 4th, and never on the 14th and 15th; Nocny Jan on two nights in May, Ewert Ewa on the same without a calendar.
 /// </summary>
 public class CompatibilityLaborCodeCheckerTests
 {
@@ -38,6 +38,11 @@ public class CompatibilityLaborCodeCheckerTests
             ("Kowalska Anna", 3, "art. 132 § 1 Kodeksu pracy", "Odpoczynek 8:00 w dobie od 08:00 (min. 11:00)")
         }));
 
+        // Over the 3rd alone its doba still ends at 6:00 on the 4th.
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 3), new DateTime(2026, 3, 3));
+        presenter.OnRefreshCommand();
+        Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<LaborCodeBreachRow>().Select(r => r.Description), Is.EqualTo(new[] { "Odpoczynek 8:00 w dobie od 08:00 (min. 11:00)" }));
+
         (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 9), new DateTime(2026, 3, 15));
         presenter.OnRefreshCommand();
         Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<object>(), Is.Empty);
@@ -56,5 +61,14 @@ public class CompatibilityLaborCodeCheckerTests
         presenter.OnRefreshCommand();
         Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<LaborCodeBreachRow>().Select(r => (r.EmployeeDisplayName, r.Date.Day, r.Rule, r.Description)),
             Is.EqualTo(new[] { ("Nocny Jan", 4, "art. 132 § 1 Kodeksu pracy", "Odpoczynek 10:00 w dobie od 20:00 (min. 11:00)") }));
+
+        // Ewert Ewa works the same nights without a calendar; over the 4th alone the doba runs into the night from the 5th.
+        int loose = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "3", FirstName = "Ewa", LastName = "Ewert" });
+        foreach (var e in px.GetService<IEventLogEntryProxyService>().GetAll().Where(e => e.EmployeeID == night).ToList())
+            px.GetService<IEventLogEntryProxyService>().Add(new EventLogEntry { EmployeeID = loose, LoggedOn = e.LoggedOn, EventTypeID = e.EventTypeID });
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 5, 4), new DateTime(2026, 5, 4));
+        presenter.OnRefreshCommand();
+        Assert.That(((System.Collections.IEnumerable)view.DataSource).Cast<LaborCodeBreachRow>().Select(r => (r.EmployeeDisplayName, r.Date.Day, r.Description)), Is.EqualTo(new[]
+            { ("Ewert Ewa", 4, "Odpoczynek 10:00 w dobie od 20:00 (min. 11:00)"), ("Nocny Jan", 4, "Odpoczynek 10:00 w dobie od 20:00 (min. 11:00)") }));
     }
 }

@@ -51,18 +51,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
             DateTime from = TypedView.DateFrom, to = TypedView.DateTo;
             var rows = new List<LaborCodeBreachRow>();
             var employees = data.Employees(ReportDataService.WhoAllEmployees, null);
-            var events = data.Events(employees, from.AddDays(-1), to.AddDays(1));
+            // Two days after the range too: the doba of a period on its last day runs into the next day, whose night ends the day after.
+            var events = data.Events(employees, from.AddDays(-1), to.AddDays(2));
             foreach (var employee in employees)
             {
-                // The events of each work day as the work history assigns them (a night's exit to the day it began), else by their own day.
-                var days = new TaWorkHistoryService().Calculate(proxy, employee.ID, from.AddDays(-1), to).DaysDetailsItems.Where(i => i.EventId != null)
-                    .GroupBy(i => i.EventId.Value).ToDictionary(g => g.Key, g => g.First().WorkDayDate.Date);
-                var periods = events.Where(e => e.EmployeeID == employee.ID).GroupBy(e => days.TryGetValue(e.ID, out var day) ? day : e.LoggedOn.Value.Date)
-                    .Where(day => day.Key >= from.Date && day.Key <= to.Date)
-                    .Select(day => (Start: day.FirstOrDefault(e => e.EventTypeCode == ReportDataService.EntryCode)?.LoggedOn ?? DateTime.MaxValue, End: day.LastOrDefault(e => e.EventTypeCode == ReportDataService.ExitCode)?.LoggedOn ?? DateTime.MinValue))
+                // The events of each work day as the work history assigns them, else as ReportDataService.WorkDays pairs them (a night's exit to the day it began).
+                var own = events.Where(e => e.EmployeeID == employee.ID).ToList();
+                var days = ReportDataService.WorkDays(own, new TaWorkHistoryService().Calculate(proxy, employee.ID, from.AddDays(-1), to.AddDays(1)));
+                var periods = own.GroupBy(e => days[e.ID])
+                    .Select(day => (Day: day.Key, Start: day.FirstOrDefault(e => e.EventTypeCode == ReportDataService.EntryCode)?.LoggedOn ?? DateTime.MaxValue, End: day.LastOrDefault(e => e.EventTypeCode == ReportDataService.ExitCode)?.LoggedOn ?? DateTime.MinValue))
                     .Where(p => p.End > p.Start).ToList();
                 string name = employee.UserFriendlyName;
-                foreach (var period in periods)
+                foreach (var period in periods.Where(p => p.Day >= from.Date && p.Day <= to.Date))
                 {
                     var rest = LongestRest(periods, period.Start, period.Start.AddDays(1));
                     if (rest < TimeSpan.FromHours(11))
@@ -83,7 +83,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Options.DaldefenS
         }
 
         /// <summary>The longest time from one to another of the (ordered) work periods, or the span's ends, within the span.</summary>
-        private static TimeSpan LongestRest(IEnumerable<(DateTime Start, DateTime End)> periods, DateTime from, DateTime to)
+        private static TimeSpan LongestRest(IEnumerable<(DateTime Day, DateTime Start, DateTime End)> periods, DateTime from, DateTime to)
         {
             TimeSpan longest = TimeSpan.Zero;
             DateTime free = from;
