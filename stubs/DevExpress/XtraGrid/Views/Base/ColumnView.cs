@@ -730,6 +730,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal override void OnDataSourceChanged()
         {
             base.OnDataSourceChanged();
+            // A new data source's rows are other rows: the focused one is reported also when the
+            // focus stays at the same handle.
+            _lastFocused = GridControl.InvalidRowHandle;
             RefreshData();
         }
 
