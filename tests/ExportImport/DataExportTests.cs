@@ -19,13 +19,14 @@ namespace Daldefen.Tests.ExportImport;
 public class DataExportTests
 {
     [Test]
-    public void WizardWritesGroupsEmployeesAndTerminalsToTheChosenFile()
+    public void WizardWritesGroupsEmployeesAbsenceDaysAndTerminalsToTheChosenFile()
     {
         var ld = new Loader();
         var sc = TestApp.Start("daldefen_i15_export", ld);
         var proxy = sc.GetService<IServerProxy>();
         int group = proxy.GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
-        proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "7", GroupID = group });
+        int jan = proxy.GetService<IEmployeeProxyService>().Add(new Employee { FirstName = "Jan", LastName = "Nowak", DaldefenID = "7", GroupID = group });
+        proxy.GetService<IEmployeeAbsenceProxyService>().Add(new EmployeeAbsence { EmployeeID = jan, AbsenceTypeID = proxy.GetService<IAbsenceTypeProxyService>().GetAll()[0].ID, DateFrom = new DateTime(2026, 12, 9), DateTo = new DateTime(2026, 12, 10) });
         proxy.GetService<ITerminalProxyService>().Add(new Terminal { Name = "Wejście", TerminalTAID = "3", IsActive = true });
         ld.File = Path.GetTempFileName();
         TestApp.RegisterPresenters(sc).CreatePresenterInstance<IDataExportViewPresenter>().ShowDialog(r => { });
@@ -36,6 +37,7 @@ public class DataExportTests
         Assert.That(data.GroupsData.Select(g => g.Name), Does.Contain("Biuro"));
         Assert.That(data.Employees.Single().GroupName, Is.EqualTo("Biuro"));
         Assert.That(data.Terminals.Single().TerminalName, Is.EqualTo("Wejście"));
+        Assert.That(data.EmployeeAbsences.Select(a => (a.DaldefenID, a.AbsenceDate.Day)), Is.EqualTo(new[] { ("7", 9), ("7", 10) }), "one entry for each day of the absence");
     }
 
     class Loader : TestViewLoader

@@ -147,12 +147,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ExportEntry
                 }).ToList(),
                 EmployeeAbsences = Proxy.GetService<IEmployeeAbsenceProxyService>().GetAll()
                     .Where(a => employees.Any(e => e.ID == a.EmployeeID))
-                    .Select(a => new EmployeeAbsenceData
+                    .SelectMany(a => Enumerable.Range(0, (a.DateTo.Date - a.DateFrom.Date).Days + 1).Select(i => new EmployeeAbsenceData
                     {
-                        DaldefenID = employees.First(e => e.ID == a.EmployeeID).DaldefenID, AbsenceDate = a.Date,
+                        DaldefenID = employees.First(e => e.ID == a.EmployeeID).DaldefenID, AbsenceDate = a.DateFrom.Date.AddDays(i),
                         AttendanceCode = types.FirstOrDefault(t => t.ID == a.AbsenceTypeID)?.Code,
                         AttendanceName = types.FirstOrDefault(t => t.ID == a.AbsenceTypeID)?.Name, Description = a.Description
-                    }).ToList(),
+                    })).ToList(),
                 Terminals = Proxy.GetService<ITerminalProxyService>().GetAll().Select(t => new TerminalData
                 {
                     TerminalName = t.Name, TerminalDescription = t.Description, TerminalTaid = t.TerminalTAID,
