@@ -54,9 +54,18 @@ public class TerminalTests
         Assert.That(view.Controls.Find("textTaid", true)[0].Text, Is.EqualTo("T0042"));
         add.OnConnectionTest();
         Assert.That(view.Controls.Find("lblError", true)[0].Text, Is.EqualTo($"Terminal T0042 (127.0.0.1:{terminalPort}) odpowiada."));
+        view.Controls.Find("spinEditTimeToInput", true)[0].EditValue = 15;
+        view.Controls.Find("spinEditTimeToClose", true)[0].EditValue = 7;
         add.OnOkCommand();
         TerminalEntity saved = proxy.GetService<ITerminalProxyService>().GetById(add.AddedRowId);
-        Assert.That((saved.Name, saved.TerminalTAID, saved.TerminalType, saved.CommunicationIPPortNumber), Is.EqualTo(("Wejście główne", "T0042", 2, terminalPort)));
+        Assert.That((saved.Name, saved.TerminalTAID, saved.TerminalType, saved.CommunicationIPPortNumber, saved.TimeToInput, saved.TimeToClose), Is.EqualTo(("Wejście główne", "T0042", 2, terminalPort, 15, 7)));
+        var edit = (PR602LCDTerminalEditViewPresenter)pm.CreatePresenterInstance<IPR602LCDTerminalEditViewPresenter>(saved.ID.ToString());
+        dynamic editView = Show(edit, new PR602LCDTerminalEditView());
+        edit.GetDataFromDatasource();
+        edit.FillView();
+        editView.Controls.Find("spinEditTimeToClose", true)[0].EditValue = 11;
+        edit.OnOkCommand();
+        Assert.That((proxy.GetService<ITerminalProxyService>().GetById(saved.ID).TimeToInput, proxy.GetService<ITerminalProxyService>().GetById(saved.ID).TimeToClose), Is.EqualTo((15, 11)));
 
         _terminal.Kill();
         _terminal = null;

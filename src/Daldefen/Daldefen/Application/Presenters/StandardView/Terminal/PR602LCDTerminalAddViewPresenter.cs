@@ -61,6 +61,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
                 CommunicationSerialPortNumber = TypedView.CommunicationSerialPortNumber,
                 CommunicationType = TypedView.CommunicationType,
                 WinterSummerTime = TypedView.WinterSummerTime,
+                TimeToInput = TypedView.EditTimeToInput,
+                TimeToClose = TypedView.EditTimeToClose,
                 TerminalType = (int)Common.TerminalTypes.PR602LCD,
             };
         }

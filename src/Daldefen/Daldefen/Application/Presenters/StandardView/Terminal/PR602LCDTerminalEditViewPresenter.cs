@@ -57,6 +57,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
             entity.IsActive = TypedView.IsActive;
             entity.DefaultDaldefenModeID = TypedView.DefaultDaldefenModeID;
             entity.WinterSummerTime = TypedView.WinterSummerTime;
+            entity.TimeToInput = TypedView.EditTimeToInput;
+            entity.TimeToClose = TypedView.EditTimeToClose;
             entity.CommunicationIPAddress = TypedView.CommunicationIPAddress;
             entity.CommunicationPassword = TypedView.CommunicationPassword;
             entity.CommunicationIPPortNumber = TypedView.CommunicationIPPortNumber;
