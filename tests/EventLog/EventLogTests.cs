@@ -58,7 +58,7 @@ public class EventLogTests
         list.OnUndelEventLogCommand();
         list.OnAcceptCommand();
         EventLogEntry stored = _log.GetById(march);
-        Assert.That((stored.IsDeleted, (AcceptanceStatusType)stored.AcceptanceStatus), Is.EqualTo((false, AcceptanceStatusType.Accepted)));
+        Assert.That((stored.IsDeleted, (AcceptanceStatusType)stored.AcceptanceStatus, stored.ModificationInfo.UpdatedBy), Is.EqualTo((false, AcceptanceStatusType.Accepted, (int?)1)), "changed by the admin");
         Assert.That(((System.Collections.Generic.List<EventLogEntry>)view.EventLogListSource).Single().AcceptanceStatusDisplayName, Is.EqualTo(AcceptanceStatusType.Accepted.DisplayName()));
     }
 
@@ -76,6 +76,17 @@ public class EventLogTests
             list.RefreshView();
             Assert.That(list.Entities.Select(e => e.ID), Is.EqualTo(expected));
         }
+    }
+
+    [Test]
+    public void EditDialog_StoresTheOperatorWhoChangedTheEntry()
+    {
+        int id = Log(new DateTime(2026, 7, 1, 8, 0, 0));
+        var edit = Show<EventLogEntryEditViewPresenter>(_sc.GetService<IViewPresenterManager>().CreatePresenterInstance<IEventLogEntryEditViewPresenter>(id.ToString()), typeof(EventLogEntryEditView));
+        edit.GetDataFromDatasource();
+        edit.FillView();
+        edit.OnOkCommand();
+        Assert.That(_log.GetById(id).ModificationInfo.UpdatedBy, Is.EqualTo(1));
     }
 
     [Test]

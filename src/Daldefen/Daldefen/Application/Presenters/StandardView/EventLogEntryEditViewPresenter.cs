@@ -59,6 +59,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         protected override void UpdateEntity(EventLogEntry entity)
         {
+            entity.ModificationInfo.UpdatedBy = CurrentOperator.ID;
             Proxy.Update(entity);
         }
     }

@@ -182,7 +182,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         private void Mark(IEnumerable<EventLogEntry> entries, Action<EventLogEntry> change)
         {
-            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, entries, change));
+            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, entries, change, CurrentOperator.ID));
             OnSelectedRowChanged();
         }
     }

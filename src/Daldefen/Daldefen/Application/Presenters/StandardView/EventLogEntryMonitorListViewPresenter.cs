@@ -110,7 +110,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         protected override bool DeleteEntity(EventLogEntry entity)
         {
-            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, new[] { entity }, e => e.IsDeleted = true));
+            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, new[] { entity }, e => e.IsDeleted = true, CurrentOperator.ID));
             return false;
         }
 
@@ -142,7 +142,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             List<EventLogEntry> selected = TypedView.GetSelectedRows().Where(e => e != null).ToList();
             if (selected.Count == 0 && TypedView.GetSelectedRow() != null)
                 selected.Add(TypedView.GetSelectedRow());
-            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, selected.Where(e => e.IsDeleted), e => e.IsDeleted = false));
+            TypedView.RefreshItemsInDataSource(EventLogFiltering.Change(Proxy, selected.Where(e => e.IsDeleted), e => e.IsDeleted = false, CurrentOperator.ID));
             OnSelectedRowChanged();
         }
 

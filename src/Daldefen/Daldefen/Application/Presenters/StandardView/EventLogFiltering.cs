@@ -92,10 +92,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         }
 
         /// <summary>
-        /// Changes the entries as they are stored (deleted, restored, accepted, rejected) and
-        /// returns them as stored now, with their status names.
+        /// Changes the entries as they are stored (deleted, restored, accepted, rejected) by the
+        /// operator and returns them as stored now, with their status names.
         /// </summary>
-        public static IList<EventLogEntry> Change(Dratara.Daldefen.Application.Services.Data.IEventLogEntryProxyService proxy, IEnumerable<EventLogEntry> entries, Action<EventLogEntry> change)
+        public static IList<EventLogEntry> Change(Dratara.Daldefen.Application.Services.Data.IEventLogEntryProxyService proxy, IEnumerable<EventLogEntry> entries, Action<EventLogEntry> change, int operatorId)
         {
             List<EventLogEntry> changed = new List<EventLogEntry>();
             foreach (EventLogEntry shown in entries.ToList())
@@ -105,6 +105,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                     continue;
 
                 change(entry);
+                entry.ModificationInfo.UpdatedBy = operatorId;
                 proxy.Update(entry);
                 changed.Add(WithStatusName(proxy.GetById(entry.ID)));
             }

@@ -334,6 +334,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
                 return;
             entry.AcceptanceStatus = (int)status;
             entry.AcceptanceStatusDisplayName = status.DisplayName();
+            entry.ModificationInfo.UpdatedBy = CurrentOperator.ID;
             ServerProxy.GetService<IEventLogEntryProxyService>().Update(entry);
             Recalculate();
         }
