@@ -71,6 +71,26 @@ public class EmployeeAbsenceDayTests
         Assert.That((Find(view, "txtFirstName").Text, Find(view, "txtLastName").Text), Is.EqualTo(("Ewa", "Lis")), "Szczegóły follow the refilled list");
     }
 
+    [Test]
+    public void TheHeaderNamesTheCalendarOfTheShownRangesYear()
+    {
+        var px = AbsenceRequestTests.Start(new Loader(), "daldefen_i45_calendar", out var pm);
+        int employee = Add(px);
+        int next = px.GetService<ICalendarProxyService>().Add(new Calendar { Name = "K2", Year = 2027, NumberOfYears = 1 });
+        px.GetService<IEmployeeCalendarProxyService>().Add(new EmployeeCalendar { EmployeeID = employee, CalendarID = next, Year = 2027 });
+        var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
+        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
+        details.ShowEntity(employee);
+        var names = new List<string>();
+        foreach (int year in new[] { 2026, 2027 })
+        {
+            (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(year, 12, 1), new DateTime(year, 12, 31), true);
+            details.OnChangeDateRangeCommand();
+            names.Add((string)Field(typeof(EmployeeAbsenceDayDetailsView), "_toolbarCalendarStaticItem", view).Caption);
+        }
+        Assert.That(names, Is.EqualTo(new[] { "K (2026)", "K2 (2027)" }));
+    }
+
     class Loader : TestViewLoader
     {
         public int TypeId, ReviseErrors;

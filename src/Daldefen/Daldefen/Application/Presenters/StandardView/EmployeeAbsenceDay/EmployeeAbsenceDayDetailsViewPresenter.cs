@@ -41,13 +41,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         /// <summary>
-        /// The id is the employee's (the view is a part of the employee's details): his latest calendar;
-        /// an employee with none still has his range, events and absences shown (an empty calendar).
+        /// The id is the employee's (the view is a part of the employee's details): his calendar of the
+        /// shown range's year (the current year's until a range is shown); an employee with none still
+        /// has his range, events and absences shown (an empty calendar).
         /// </summary>
         protected override Calendar GetEntityById(int id)
         {
+            int year = _from == default(DateTime) ? DateTime.Today.Year : _from.Year;
             EmployeeCalendar link = Services.GetService<IServerProxy>().GetService<IEmployeeCalendarProxyService>().GetAll()
-                .Where(c => c.EmployeeID == id).OrderByDescending(c => c.Year).FirstOrDefault();
+                .FirstOrDefault(c => c.EmployeeID == id && c.Year == year);
             return link == null ? new Calendar() : Proxy.GetById(link.CalendarID);
         }
 
@@ -142,7 +144,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         protected override void FillControls(Calendar entity)
         {
             TypedView.FillCalendar(entity);
-            TypedView.FillCalendarName(entity?.ID > 0 ? entity.UserFriendlyName : string.Empty);
             Recalculate();
             OnEventLogListSelectedCommand();
         }
@@ -174,8 +175,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
         }
 
         /// <summary>
-        /// Calculates the employee's work history over the range again and shows it: the
-        /// navigator's days, the event log, the day lists and the sums.
+        /// Calculates the employee's work history over the range again and shows it: the range's
+        /// calendar, the navigator's days, the event log, the day lists and the sums.
         /// </summary>
         private void Recalculate()
         {
@@ -194,6 +195,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             }
 
             _history = new TaWorkHistoryService().Calculate(ServerProxy, EntityId.Value, _from, _to);
+            Calendar calendar = GetEntityById(EntityId.Value);
+            TypedView.FillCalendarName(calendar?.ID > 0 ? calendar.UserFriendlyName : string.Empty);
             TypedView.FillDateRangeText(string.Format("{0:dd.MM.yyyy} - {1:dd.MM.yyyy}", _from, _to));
             TypedView.FillAbsenceCalendarDateRange(_from, _to);
             FillNavigatorDays();
