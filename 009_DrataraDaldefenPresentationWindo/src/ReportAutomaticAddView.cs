@@ -158,7 +158,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 ReportDetailsControl.cmbReportFormat,
                 ReportDetailsControl.cmbDataTransferType,
                 ReportDetailsControl.groupAndPersonSelectorControl.personSelectorControl,
-                ReportDetailsControl.groupAndPersonSelectorControl.groupSelectorControl
+                ReportDetailsControl.groupAndPersonSelectorControl.groupSelectorControl,
+                (ReportDetailsControl.CurrentParametersEditControl as ExportFileGeneratorReportAutomaticParametersEditControl)?.checkedListReportTypes
             };
 
             // Only the editor of the transfer type that is currently shown is added. The list is

@@ -98,11 +98,22 @@ public class ExportFileTests
         Assert.That(_px.GetService<ILongRunningTaskLogProxyService>().GetAll().Single().Message, Does.EndWith(file));
     }
 
+    [Test]
+    public void AutomaticExportWithNoFormatTickedIsRefusedAtOk()
+    {
+        (_ld.Tick, _ld.Folder) = (false, Path.GetTempPath());
+        ReportAutomaticAddViewPresenter.PresenterCreatorCallback(_sc, null).ShowDialog(r => _ld.Result = r);
+        _ld.Tick = true;
+        Assert.That((_ld.Result, _ld.Mark), Is.EqualTo(((object)null, "Pole jest wymagane")));
+        Assert.That(_px.GetService<IReportAutomaticProxyService>().GetAll(), Is.Empty);
+    }
+
     class Loader : TestViewLoader
     {
-        public string Folder;
+        public string Folder, Mark;
         public string[] Formats;
         public object Result;
+        public bool Tick = true;
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
@@ -114,13 +125,14 @@ public class ExportFileTests
             Set("cmbReportType", (short)4);
             dynamic list = TestApp.Find(view, "checkedListReportTypes");
             Formats = Enumerable.Range(0, (int)list.ItemCount).Select(i => (string)list.GetItemText(i)).ToArray();
-            list.SetItemChecked(1, true);
+            list.SetItemChecked(1, Tick);
             Set("cmbExecutionDateType", (byte)1);
             Set("timeEditExecutionTime", new DateTime(2026, 1, 1, 6, 0, 0));
             Set("cmbTimeRangeType", (byte)5);
             Set("cmbDataTransferType", (byte)2);
             Set("txtNetworkPath", Folder);
             presenter.OnOkCommand();
+            Mark = TestApp.Errors(view).GetError(list);
         }
 
         public override void CloseViewDialog(object result) => Result = result;

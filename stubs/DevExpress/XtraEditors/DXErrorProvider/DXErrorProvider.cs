@@ -57,10 +57,19 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             }
             _errors[control] = errorText;
             // Beside the editor on its right; on its left where it reaches its container's edge
-            // (the icon would be clipped there).
-            var clipped = control.Parent != null && control.Right + _provider.Icon.Width + 4 > control.Parent.ClientSize.Width;
-            _provider.SetIconAlignment(control, clipped ? ErrorIconAlignment.MiddleLeft : ErrorIconAlignment.MiddleRight);
+            // (the icon would be clipped there); inside its right end, in front of it, where it
+            // fills its container (a list filling its group: clipped on both sides).
+            var room = _provider.Icon.Width + 4;
+            var right = control.Parent == null || control.Right + room <= control.Parent.ClientSize.Width;
+            var left = !right && control.Left >= room;
+            _provider.SetIconAlignment(control, left ? ErrorIconAlignment.MiddleLeft : ErrorIconAlignment.MiddleRight);
+            _provider.SetIconPadding(control, right || left ? 0 : -room);
             _provider.SetError(control, errorText ?? string.Empty);
+            if (!right && !left)
+            {
+                // Mono puts the icon's window just behind the editor.
+                control.Parent.Controls.Cast<Control>().Where(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Bounds.IntersectsWith(control.Bounds)).ToList().ForEach(c => c.BringToFront());
+            }
         }
 
         public void SetErrorType(Control control, ErrorType errorType)

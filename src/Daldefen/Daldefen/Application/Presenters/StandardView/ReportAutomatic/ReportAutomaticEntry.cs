@@ -150,6 +150,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportAutomatic
             Require(entity.DataTransferType != 0, "DataTransferType");
             Require(entity.Who != 1 || !string.IsNullOrEmpty(entity.WhoIds), "Groups");
             Require(entity.Who != 2 || !string.IsNullOrEmpty(entity.WhoIds), "Users");
+            Require(entity.Type != (byte)ReportAutomaticTypes.ExportFileGenerator || !string.IsNullOrEmpty(entity.ExportFileGeneratorReportTypes), "ExportFileGeneratorReportTypes");
             if (entity.DataTransferType == (byte)ReportAutomaticDataTransferTypes.WriteToDisk)
             {
                 Require(!string.IsNullOrWhiteSpace(entity.NetworkPath), "DataTransferWriteToDiskNetworkPath");
