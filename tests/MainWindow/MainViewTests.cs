@@ -5,6 +5,7 @@ using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Daldefen.Application.Presenters.MainView;
 using Dratara.Daldefen.Application.Views.MainView;
+using Dratara.Daldefen.Presentation.WindowsForms;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -50,6 +51,31 @@ namespace Daldefen.Tests.MainWindow
             form.BaseType.BaseType.BaseType.GetMethod("UpdateBounds", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null).Invoke(view, null);
 
             Assert.That(bottom, Is.EqualTo(view.ClientSize.Height));
+            view.Dispose();
+        }
+
+        [Test]
+        public void AnOpenDocumentShownAgainIsTheSelectedMaximizedTab()
+        {
+            ServiceContainer services = TestApp.Start("daldefen_front");
+            var loader = (ViewLoader)ViewLoader.CreatorCallback(services);
+            services.AddService<IViewLoader>(loader);
+            services.AddService<Dratara.Application.Views.Core.IViewFactory>(new DocumentViewFactory());
+            var main = (MainViewPresenter)TestApp.RegisterPresenters(services).CreatePresenterInstance<IMainViewPresenter>();
+            loader.LoadFloatView(main);
+            dynamic view = loader.MainView;
+            view.EventsHandler = null;
+            view.Show();
+            main.OnShowAllOperatorsCommand();
+            main.OnShowAllRolesCommand();
+
+            main.OnShowAllOperatorsCommand();
+            Type.GetType("System.Windows.Forms.Application, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089").GetMethod("DoEvents").Invoke(null, null);
+
+            dynamic operators = view.MdiChildren[0];
+            object tabbedView = TestApp.Field(typeof(MainView), "tabbedView1", view);
+            Assert.That(operators.WindowState.ToString(), Is.EqualTo("Maximized"));
+            Assert.That(TestApp.Field(tabbedView.GetType(), "_tabs", tabbedView).SelectedTab.Text, Is.EqualTo(operators.Text));
             view.Dispose();
         }
     }

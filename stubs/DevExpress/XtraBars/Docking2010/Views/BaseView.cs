@@ -11,6 +11,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
     public class BaseView : Component, ISupportInitialize
     {
         private Form _host;
+        private Form _activeChild;
 
         public BaseView()
         {
@@ -93,6 +94,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
             _host = host;
             host.MdiChildActivate += (s, e) =>
             {
+                _activeChild = host.ActiveMdiChild;
                 SyncDocuments();
                 var active = Documents[host.ActiveMdiChild];
                 if (active != null)
@@ -100,6 +102,22 @@ namespace DevExpress.XtraBars.Docking2010.Views
                     DocumentActivated?.Invoke(this, new DocumentEventArgs(active));
                     Manager?.RaiseDocumentActivate(active);
                     OnActiveChanged(active);
+                }
+            };
+            // Windows activates an MDI child brought to the top (Form.BringToFront); Mono's MdiClient
+            // only puts it in front, with no MdiChildActivate, so the child in front is activated
+            // (shown maximized as the selected tab, as a click on its tab does) once that call is over.
+            host.Controls.OfType<MdiClient>().First().Layout += (s, e) =>
+            {
+                if (host.ActiveMdiChild != null && host.ActiveMdiChild != _activeChild)
+                {
+                    host.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        if (host.ActiveMdiChild != _activeChild)
+                        {
+                            host.ActiveMdiChild?.Activate();
+                        }
+                    }));
                 }
             };
         }
