@@ -75,7 +75,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         protected override EventLogEntry GetEntityById(int id)
         {
-            return Proxy.GetById(id);
+            return Proxy.GetById(id) is EventLogEntry entry ? EventLogFiltering.WithStatusName(entry) : null;
         }
 
         protected override void FillControls(EventLogEntry[] entities)
