@@ -26,11 +26,14 @@ namespace Dratara.Presentation.WindowsForms.Core
             if (view != null && view.Image != null)
                 Icon = Icon.FromHandle(new Bitmap(view.Image).GetHicon());
 
+            // A view that sizes itself to its content (AutoSize) is not cut: the dialog is no smaller
+            // than the view as scaled to the font (its designer size, ParentWidth/ParentHeight, may be).
+            var least = control.AutoSize ? control.Size : Size.Empty;
             ClientSize = control.Size;
             if (view != null && view.ParentWidth > 0)
-                ClientSize = new Size(view.ParentWidth, ClientSize.Height);
+                ClientSize = new Size(Math.Max(view.ParentWidth, least.Width), ClientSize.Height);
             if (view != null && view.ParentHeight > 0)
-                ClientSize = new Size(ClientSize.Width, view.ParentHeight);
+                ClientSize = new Size(ClientSize.Width, Math.Max(view.ParentHeight, least.Height));
             control.Dock = DockStyle.Fill;
             Controls.Add(control);
 
