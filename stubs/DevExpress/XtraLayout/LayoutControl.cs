@@ -349,6 +349,10 @@ namespace DevExpress.XtraLayout
             }
         }
 
+        /// <summary>Whether a control is an editor of one line, which keeps its own height (22 pixels) in a taller item.</summary>
+        private static bool IsOneLineEditor(Control control) =>
+            control is BaseEdit && !(control is MemoEdit) && !(control is RadioGroup) && !(control is PictureEdit) && !(control is CheckedComboBoxEdit) && control.Height <= 30;
+
         private static bool IsFixedWidth(BaseLayoutItem item) =>
             item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width <= item.MinSize.Width + 1;
 
@@ -356,7 +360,7 @@ namespace DevExpress.XtraLayout
         /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
         /// closes segments that no shown item covers, shrinks evenly when short of room (a segment
         /// only where every item on it but empty space can, and not below a quarter of its length
-        /// nor below the share of an item's minimum length).
+        /// nor below the share of an item's minimum length, the others giving what it can't).
         /// </summary>
         private static Func<int, int> BuildAxisMap(List<(int start, int end, bool stretchy)> spans, int available, bool keepSize = false, List<bool> empty = null, List<int> min = null)
         {
@@ -384,6 +388,14 @@ namespace DevExpress.XtraLayout
             var spareTotal = segments.Where(s => s.spare).Sum(s => s.b - s.a);
             var cut = extra < 0 ? Math.Min(-extra, spareTotal) : 0;
             extra += cut;
+            // What a row held at its least can't give up, the other rows that shrink give.
+            var ratio = shrinkTotal > 0 ? (double)(shrinkTotal + extra) / shrinkTotal : 1;
+            for (var pass = 0; pass < segments.Count; pass++)
+            {
+                var held = segments.Where(s => s.covered && s.shrinkable && Math.Max(0.25, s.floor) > ratio).ToList();
+                var free = shrinkTotal - held.Sum(s => s.b - s.a);
+                ratio = held.Count == 0 || free <= 0 ? ratio : (shrinkTotal + extra - held.Sum(s => Math.Max(0.25, s.floor) * (s.b - s.a))) / free;
+            }
             var lengths = new List<double>();
             foreach (var s in segments)
             {
@@ -398,7 +410,7 @@ namespace DevExpress.XtraLayout
                 }
                 else if (s.covered && extra < 0 && shrinkTotal > 0 && s.shrinkable)
                 {
-                    length *= Math.Max(Math.Max(0.25, s.floor), (double)(shrinkTotal + extra) / shrinkTotal);
+                    length *= Math.Max(Math.Max(0.25, s.floor), ratio);
                 }
                 else if (s.covered && extra < 0 && shrinkTotal == 0 && designTotal > 0 && !keepSize)
                 {
@@ -430,7 +442,7 @@ namespace DevExpress.XtraLayout
             };
         }
 
-        /// <summary>The items' rows; a group that doesn't stretch lends the height its items leave empty as empty space, so it gives that up first.</summary>
+        /// <summary>The items' rows; a group that doesn't stretch (and a one-line editor's item) lends the height its items leave empty as empty space, so it gives that up first.</summary>
         private List<(int start, int end, bool stretchy)> VerticalSpans(List<BaseLayoutItem> items, List<bool> empty, List<int> min)
         {
             var originY = items.Min(i => i.Location.Y);
@@ -452,9 +464,16 @@ namespace DevExpress.XtraLayout
             return spans;
         }
 
-        /// <returns>The height of a group that doesn't stretch beyond its border and its items without their empty-space rows.</returns>
+        /// <returns>
+        /// The height of a group that doesn't stretch beyond its border and its items without their empty-space rows;
+        /// of a one-line editor's item (its caption beside it), the height beyond the editor's 24 pixels.
+        /// </returns>
         private int SpareHeight(BaseLayoutItem item)
         {
+            if (item is LayoutControlItem editorItem && IsOneLineEditor(editorItem.Control) && (!editorItem.TextVisible || editorItem.TextLocation != Locations.Top && editorItem.TextLocation != Locations.Bottom))
+            {
+                return Math.Max(0, item.Size.Height - item.Padding.Height - 24);
+            }
             if (!(item is LayoutGroup group) || item is TabbedGroup || IsStretchyVertically(item))
             {
                 return 0;
@@ -466,10 +485,14 @@ namespace DevExpress.XtraLayout
 
         /// <returns>
         /// The height a group that stretches takes at least, so as not to cut its items that don't
-        /// (for a tabbed group: its selected page's); 0 for other items.
+        /// (for a tabbed group: its selected page's; for an item whose control a layout of such items fills: that layout's); 0 for other items.
         /// </returns>
         private int MinHeight(BaseLayoutItem item)
         {
+            if (FillingLayout((item as LayoutControlItem)?.Control) is LayoutControl nested && HoldsOnlyFixedControls(nested) && IsStretchyVertically(item))
+            {
+                return item.Padding.Height + nested.Padding.Vertical + (nested.ItemsHeight(nested.Root, true) ?? 0);
+            }
             var group = item is TabbedGroup tabbed ? SelectedPage(tabbed) : item as LayoutGroup;
             if (group == null || !IsStretchyVertically(item))
             {
@@ -479,6 +502,18 @@ namespace DevExpress.XtraLayout
             var top = BorderTop(group);
             var border = item is TabbedGroup t ? (t.ShowTabHeader != DefaultBoolean.False ? 24 : 0) + 10 : top > 0 ? top + 5 : 0;
             return height == null ? 0 : border + height.Value;
+        }
+
+        /// <returns>Whether a layout holds only controls of their own height (editors of a line, buttons, labels, controls such a layout fills).</returns>
+        private static bool HoldsOnlyFixedControls(LayoutControl layout) =>
+            AllItems(layout.Root).OfType<LayoutControlItem>().Select(i => i.Control).All(c => c == null || c is BaseEdit && !(c is MemoEdit) && !(c is PictureEdit)
+                || c is Label || c is Button || c is SimpleButton || FillingLayout(c) is LayoutControl nested && HoldsOnlyFixedControls(nested));
+
+        /// <returns>The layout that fills a control: the control itself or the one its child docked to fill holds, or null.</returns>
+        private static LayoutControl FillingLayout(Control control)
+        {
+            var fill = control?.Controls.Cast<Control>().Where(c => c.Dock == DockStyle.Fill).ToList();
+            return control as LayoutControl ?? (fill?.Count == 1 ? FillingLayout(fill[0]) : null);
         }
 
         /// <returns>
@@ -605,7 +640,7 @@ namespace DevExpress.XtraLayout
             {
                 Controls.Add(control);
             }
-            if (control is BaseEdit && !(control is MemoEdit) && !(control is RadioGroup) && !(control is PictureEdit) && controlBounds.Height > 24 && !(control is CheckedComboBoxEdit) && control.Height <= 30)
+            if (IsOneLineEditor(control) && controlBounds.Height > 24)
             {
                 controlBounds = new Rectangle(controlBounds.X, controlBounds.Y, controlBounds.Width, Math.Max(20, Math.Min(controlBounds.Height, 22)));
             }
