@@ -568,7 +568,8 @@ namespace DevExpress.XtraLayout
             {
                 return item.TextSize.Width;
             }
-            return TextRenderer.MeasureText(item.Text ?? string.Empty, CaptionFont(item)).Width + 2;
+            // The text's own width, as the real control's text region, without GDI's padding beside it (which left the editor beside a caption narrower).
+            return TextRenderer.MeasureText(item.Text ?? string.Empty, CaptionFont(item), Size.Empty, TextFormatFlags.NoPadding).Width + 2;
         }
 
         private Font CaptionFont(BaseLayoutItem item) => item.AppearanceItemCaption.HasFont ? item.AppearanceItemCaption.Font : Font;
@@ -624,7 +625,7 @@ namespace DevExpress.XtraLayout
                         : item.TextAlignMode == TextAlignModeItem.AutoSize ? MeasureCaption(item) : groupCaptionWidth;
                     width = Math.Min(width, inner.Width / 2);
                     var captionRect = item.TextLocation == Locations.Right ? new Rectangle(inner.Right - width, inner.Y, width, inner.Height) : new Rectangle(inner.X, inner.Y, width, Math.Min(inner.Height, 24));
-                    _painters.Add(g => TextRenderer.DrawText(g, text, font, captionRect, color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis));
+                    _painters.Add(g => TextRenderer.DrawText(g, text, font, captionRect, color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPadding));
                     var distance = item.TextToControlDistance;
                     controlBounds = item.TextLocation == Locations.Right
                         ? new Rectangle(inner.X, inner.Y, Math.Max(0, inner.Width - width - distance), inner.Height)
