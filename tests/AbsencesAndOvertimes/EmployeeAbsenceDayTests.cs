@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Dratara.Application.Presenters.Core;
+using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Application.Views.Core;
 using Dratara.Application.Views.StandardView.Core;
 using Dratara.Daldefen.Application.Presenters.StandardView;
@@ -26,14 +27,7 @@ public class EmployeeAbsenceDayTests
     public void AbsenceDaysAreAssignedAndTakenOffAndTheDayDefinitionRevised()
     {
         var ld = new Loader();
-        var px = AbsenceRequestTests.Start(ld, "daldefen_i11_absenceday", out var pm);
-        int employee = Add(px);
-        ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
-        var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
-        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
-        details.ShowEntity(employee);
-        (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
-        details.OnChangeDateRangeCommand();
+        var details = MarchHistory(ld, "daldefen_i11_absenceday", out var px, out int employee, out var view);
         Assert.That(view.SelectedRowFromHistoryListOfDays.WorkDayDate, Is.EqualTo(Day));
 
         details.OnAddEmployeeAbsenceCommand();
@@ -76,15 +70,7 @@ public class EmployeeAbsenceDayTests
     public void TheRowsPlusButtonAssignsThatRowsAbsenceTypeToTheSelectedDays()
     {
         var ld = new Loader { Plus = true };
-        var px = AbsenceRequestTests.Start(ld, "daldefen_i44_plusbutton", out var pm);
-        int employee = Add(px);
-        ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
-        var view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
-        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
-        details.ShowEntity(employee);
-        (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
-        details.OnChangeDateRangeCommand();
-        details.OnAddEmployeeAbsenceCommand();
+        MarchHistory(ld, "daldefen_i44_plusbutton", out var px, out _, out _).OnAddEmployeeAbsenceCommand();
         Assert.That(px.GetService<IEmployeeAbsenceProxyService>().GetAll().Select(a => (a.DateFrom.Day, a.DateTo.Day, a.AbsenceTypeID)),
             Is.EquivalentTo(new[] { (2, 4, ld.TypeId) }), "the + of Urlop's row, not the focused row, assigned Urlop to 2-4 March");
     }
@@ -107,6 +93,20 @@ public class EmployeeAbsenceDayTests
             names.Add((string)Field(typeof(EmployeeAbsenceDayDetailsView), "_toolbarCalendarStaticItem", view).Caption);
         }
         Assert.That(names, Is.EqualTo(new[] { "K (2026)", "K2 (2027)" }));
+    }
+
+    /// <summary>A new employee's work history over March 2026, the loader's absence type Urlop added.</summary>
+    static EmployeeAbsenceDayDetailsViewPresenter MarchHistory(Loader ld, string database, out IServerProxy px, out int employee, out IEmployeeAbsenceDayDetailsView view)
+    {
+        px = AbsenceRequestTests.Start(ld, database, out var pm);
+        employee = Add(px);
+        ld.TypeId = px.GetService<IAbsenceTypeProxyService>().Add(new AbsenceType { Name = "Urlop", Code = "UW", Color = 255 });
+        view = (IEmployeeAbsenceDayDetailsView)Activator.CreateInstance(typeof(EmployeeAbsenceDayDetailsView));
+        var details = Open((EmployeeAbsenceDayDetailsViewPresenter)pm.CreatePresenterInstance<IEmployeeAbsenceDayDetailsViewPresenter>(), view);
+        details.ShowEntity(employee);
+        (view.DateTimeRangeFrom, view.DateTimeRangeTo, view.SetDateTimeRange) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), true);
+        details.OnChangeDateRangeCommand();
+        return details;
     }
 
     class Loader : TestViewLoader
