@@ -48,6 +48,7 @@ namespace DevExpress.XtraEditors
             }
             control.OwnerEdit = this;
             control.Visible = true;
+            control.Location = Point.Empty; // the drop-down shows it from its corner, not at its designer place in the form
             var min = Properties.PopupFormMinSize;
             var size = control.Size = new Size(System.Math.Max(control.Width, min.Width), System.Math.Max(control.Height, min.Height));
             _dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = Properties.CloseOnOuterMouseClick };
