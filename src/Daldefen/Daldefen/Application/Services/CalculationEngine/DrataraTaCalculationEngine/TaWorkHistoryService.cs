@@ -57,6 +57,7 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalcu
                 .SelectMany(a => Enumerable.Range(0, Math.Max(0, (a.DateTo.Date - a.DateFrom.Date).Days + 1)).Select(i => new EmployeeAbsenceDay
                     { EmployeeID = employeeId, Date = a.DateFrom.Date.AddDays(i), AbsenceTypeID = a.AbsenceTypeID, AbsenceType = a.AbsenceType ?? types.OfType<AbsenceType>().FirstOrDefault(t => t.ID == a.AbsenceTypeID) }))
                 .Where(d => d.Date >= from.Date && d.Date <= to.Date).ToList();
+            absenceDays.ForEach(d => d.Color = d.AbsenceType?.Color ?? 0);
             var events = proxy.GetService<IEventLogEntryProxyService>().GetAll().Where(e => e.EmployeeID == employeeId).ToList();
             var absenceHours = proxy.GetService<IEmployeeAbsenceHourProxyService>().GetAll().Where(a => a.EmployeeID == employeeId && a.Date.Date >= from.Date && a.Date.Date <= to.Date).ToList();
             absenceHours.ForEach(a => a.AbsenceType = a.AbsenceType ?? types.OfType<AbsenceType>().FirstOrDefault(t => t.ID == a.AbsenceTypeID));
