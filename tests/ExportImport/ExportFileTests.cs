@@ -108,9 +108,21 @@ public class ExportFileTests
         Assert.That(_px.GetService<IReportAutomaticProxyService>().GetAll(), Is.Empty);
     }
 
+    [Test]
+    public void AutomaticReportForChosenEmployeesWithNobodyChosenIsRefusedWithTheMarkOnThePicker()
+    {
+        (_ld.Who, _ld.Folder, _ld.Result) = (2, Path.GetTempPath(), null);
+        int stored = _px.GetService<IReportAutomaticProxyService>().GetAll().Count();
+        ReportAutomaticAddViewPresenter.PresenterCreatorCallback(_sc, null).ShowDialog(r => _ld.Result = r);
+        _ld.Who = 0;
+        Assert.That((_ld.Result, _ld.PersonMark), Is.EqualTo(((object)null, "Pole jest wymagane")));
+        Assert.That(_px.GetService<IReportAutomaticProxyService>().GetAll().Count(), Is.EqualTo(stored));
+    }
+
     class Loader : TestViewLoader
     {
-        public string Folder, Mark;
+        public string Folder, Mark, PersonMark;
+        public int Who;
         public string[] Formats;
         public object Result;
         public bool Tick = true;
@@ -131,8 +143,10 @@ public class ExportFileTests
             Set("cmbTimeRangeType", (byte)5);
             Set("cmbDataTransferType", (byte)2);
             Set("txtNetworkPath", Folder);
+            Set("radioGroupWho", Who);
             presenter.OnOkCommand();
             Mark = TestApp.Errors(view).GetError(list);
+            PersonMark = TestApp.Errors(view).GetError(TestApp.Find(view, "personSelectorControl"));
         }
 
         public override void CloseViewDialog(object result) => Result = result;

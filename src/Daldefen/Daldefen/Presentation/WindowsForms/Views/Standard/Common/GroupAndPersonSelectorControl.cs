@@ -125,6 +125,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common
             groupSelectorControl.Name = "groupSelectorControl";
             groupSelectorControl.Tag = "Groups";
             personSelectorControl.Name = "personSelectorControl";
+            personSelectorControl.Tag = "Users";
             personSelectorControl.Size = new System.Drawing.Size(300, 22);
             layoutControl.Dock = DockStyle.Fill;
             layoutControl.Name = "layoutControl";
