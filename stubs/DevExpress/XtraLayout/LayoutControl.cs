@@ -731,9 +731,20 @@ namespace DevExpress.XtraLayout
             var headerHeight = showHeader ? 24 : 0;
             var x = bounds.X + 2;
             var font = Font;
-            foreach (var page in visible)
+            // Headers that don't fit scroll by the Prev/Next buttons at the header's right end, as the real header buttons do.
+            var widths = visible.ToDictionary(p => p, p => TextRenderer.MeasureText(p.Text ?? string.Empty, font).Width + 16);
+            var scroll = showHeader && widths.Values.Sum() + 2 * visible.Count > bounds.Width - 2;
+            var right = bounds.Right - (scroll ? 40 : 0);
+            var first = scroll ? Math.Min(tabbed.FirstHeader, visible.Count - 1) : 0;
+            var last = first;
+            foreach (var page in visible.Skip(first))
             {
-                var width = TextRenderer.MeasureText(page.Text ?? string.Empty, font).Width + 16;
+                var width = widths[page];
+                if (scroll && x + width > right && page != visible[first])
+                {
+                    break;
+                }
+                last = visible.IndexOf(page);
                 var rect = new Rectangle(x, bounds.Y + 2, width, headerHeight - 2);
                 var isSelected = page == selected;
                 var text = page.Text;
@@ -752,6 +763,22 @@ namespace DevExpress.XtraLayout
                     _clickAreas.Add(new KeyValuePair<Rectangle, Action>(rect, () => tabbed.SelectedTabPage = clicked));
                 }
                 x += width + 2;
+            }
+            for (var i = 0; scroll && i < 2; i++)
+            {
+                var rect = new Rectangle(right + 2 + 19 * i, bounds.Y + 4, 18, headerHeight - 4);
+                var button = i == 0 ? ScrollButton.Left : ScrollButton.Right;
+                var target = i == 0 ? first - 1 : first + 1;
+                var enabled = i == 0 ? first > 0 : last < visible.Count - 1;
+                _painters.Add(g => ControlPaint.DrawScrollButton(g, rect, button, enabled ? ButtonState.Normal : ButtonState.Inactive));
+                if (enabled)
+                {
+                    _clickAreas.Add(new KeyValuePair<Rectangle, Action>(rect, () =>
+                    {
+                        tabbed.FirstHeader = target;
+                        RequestLayout();
+                    }));
+                }
             }
             var body = new Rectangle(bounds.X + 1, bounds.Y + headerHeight, Math.Max(0, bounds.Width - 3), Math.Max(0, bounds.Height - headerHeight - 2));
             _painters.Add(g => g.DrawRectangle(SystemPens.ControlDark, body));

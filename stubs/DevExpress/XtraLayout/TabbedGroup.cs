@@ -28,6 +28,9 @@ namespace DevExpress.XtraLayout
 
         internal LayoutControl ParentTabbedOwner { get; set; }
 
+        /// <summary>The first shown page header when the headers are scrolled.</summary>
+        internal int FirstHeader { get; set; }
+
         public DefaultBoolean ShowTabHeader { get; set; }
 
         public AppearanceObject AppearanceTabPage { get; } = new AppearanceObject();
