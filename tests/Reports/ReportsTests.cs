@@ -180,6 +180,27 @@ public class ReportsTests
     }
 
     [Test]
+    public void GroupReportAndWorkScheduleCoverTheChosenMonthWithMiesiacChecked()
+    {
+        // The selector's default, Miesiąc, takes March 2026 from the start date; Od/Do is 2-2 March.
+        var report = (ReportCenterGroupReportViewPresenter)ReportCenterGroupReportViewPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(ReportCenterGroupReportView));
+        report.View = view;
+        report.RefreshView();
+        view.SetDefaultValues(true, new DateTime(2026, 3, 2), new DateTime(2026, 3, 2), 2, new[] { _employeeId });
+        report.OnGenerateResultCommand();
+        Assert.That(((System.Collections.IEnumerable)view.ReportCenterGroupReportGridControl.DataSource).Cast<ReportTotalsRow>().Single().CalendarWorkHours, Is.EqualTo("16:00"));
+        var schedule = (WorkScheduleListPresenter)WorkScheduleListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic days = Activator.CreateInstance(typeof(WorkScheduleListView));
+        schedule.View = days;
+        schedule.RefreshView();
+        days.SetDefaultValues(true, new DateTime(2026, 3, 2), new DateTime(2026, 3, 2), 2, new[] { _employeeId });
+        schedule.OnGenerateResults();
+        var rows = ((System.Data.DataTable)days.Controls.Find("gridControlSource", true)[0].DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]).ToList();
+        Assert.That((rows.Count, rows[1], rows.Last()), Is.EqualTo((33, "01.03.2026|", "Godziny do przepracowania|16:00")));
+    }
+
+    [Test]
     public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
     {
         var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);

@@ -50,9 +50,16 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnGenerateReport()
         {
-            TypedView.ShowReport(string.Format("Harmonogram pracy {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod), string.Empty,
+            TypedView.ShowReport(string.Format("Harmonogram pracy {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", Start, End), string.Empty,
                 CurrentOperator?.Login, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
+
+        /// <summary>
+        /// The chosen period: with "Miesiąc" checked the whole chosen month of the chosen year (the
+        /// selector keeps the month apart from its Od/Do dates), otherwise the Od/Do dates.
+        /// </summary>
+        private DateTime Start => TypedView.TimeRangeMonth ? new DateTime(TypedView.Year, TypedView.Month, 1) : TypedView.DateStartOfPeriod;
+        private DateTime End => TypedView.TimeRangeMonth ? Start.AddMonths(1).AddDays(-1) : TypedView.DateEndOfPeriod;
 
         /// <summary>The chosen employees' calendar days, absences and hourly absences over the chosen period.</summary>
         public void OnGenerateResults()
@@ -65,8 +72,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                     View.ShowInfo("Brak pracowników do harmonogramu: wybierz grupy lub pracowników.");
                     return;
                 }
-                var histories = employees.Select(e => new TaWorkHistoryService().Calculate(Proxy, e.ID, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod)).ToList();
-                var days = Enumerable.Range(0, (TypedView.DateEndOfPeriod.Date - TypedView.DateStartOfPeriod.Date).Days + 1).Select(i => TypedView.DateStartOfPeriod.Date.AddDays(i)).ToList();
+                var histories = employees.Select(e => new TaWorkHistoryService().Calculate(Proxy, e.ID, Start, End)).ToList();
+                var days = Enumerable.Range(0, (End.Date - Start.Date).Days + 1).Select(i => Start.Date.AddDays(i)).ToList();
                 TypedView.FillResult(employees, histories.SelectMany(h => h.InputEmployeeCalendarDays).ToList(), histories.SelectMany(h => h.InputEmployeeAbsenceDays).ToList(),
                     histories.SelectMany(h => h.InputEmployeeAbsenceHours).ToList(), days);
                 TypedView.RefreshResult();
@@ -98,7 +105,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             var cell = SelectedCell();
             if (cell != null)
                 Correct(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeAbsenceDayEditViewPresenter>(), new EmployeeAbsenceDayEditViewParameters
-                    { EmployeeID = int.Parse(cell.EmployeeID), From = TypedView.DateStartOfPeriod, To = TypedView.DateEndOfPeriod, SelectedDay = cell.DayDate });
+                    { EmployeeID = int.Parse(cell.EmployeeID), From = Start, To = End, SelectedDay = cell.DayDate });
         }
 
         private RowCellEmployeeWorkSchedule SelectedCell()

@@ -66,7 +66,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
             try
             {
                 var data = new ReportDataService(Proxy);
-                var rows = data.Totals(data.Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId), TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod);
+                var rows = data.Totals(data.Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId), Start, End);
                 TypedView.FillReportData(new ObservableCollection<object>(rows));
                 if (rows.Count == 0)
                     View.ShowInfo("Brak pracowników do raportu: wybierz grupy lub pracowników.");
@@ -78,6 +78,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
                 ShowException("Raport nie został wygenerowany", ex);
             }
         }
+
+        /// <summary>
+        /// The chosen period: with "Miesiąc" checked the whole chosen month of the chosen year (the
+        /// selector keeps the month apart from its Od/Do dates), otherwise the Od/Do dates.
+        /// </summary>
+        private DateTime Start => TypedView.TimeRangeMonth ? new DateTime(TypedView.Year, TypedView.Month, 1) : TypedView.DateStartOfPeriod;
+        private DateTime End => TypedView.TimeRangeMonth ? Start.AddMonths(1).AddDays(-1) : TypedView.DateEndOfPeriod;
 
         /// <summary>Shows the report's grid in the print preview, from where it prints.</summary>
         public void OnReportCommand()
