@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraEditors.DateEdit of the DevExpress WinForms library (not served by any registry),
 // written from this project's calls and built on System.Windows.Forms.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -100,6 +101,17 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void DoShowPopup() => _picker.Focus();
+
+        /// <summary>
+        /// A disabled editor shows greyed, as the other editors do; Mono's picker draws alike enabled
+        /// or not, so the time range selector's Od/Do, disabled while Miesiąc is checked, looked editable.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            _picker.BackColor = Enabled ? SystemColors.Window : SystemColors.Control;
+            _picker.ForeColor = Enabled ? SystemColors.WindowText : SystemColors.GrayText;
+        }
 
         /// <summary>The display format set after construction reaches the picker when it is shown.</summary>
         protected override void OnHandleCreated(EventArgs e)
