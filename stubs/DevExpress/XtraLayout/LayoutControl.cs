@@ -485,13 +485,17 @@ namespace DevExpress.XtraLayout
 
         /// <returns>
         /// The height a group that stretches takes at least, so as not to cut its items that don't
-        /// (for a tabbed group: its selected page's; for an item whose control a layout of such items fills: that layout's); 0 for other items.
+        /// (for a tabbed group: its selected page's; for an item whose control a layout of such items fills: that layout's; for a stretching item whose control has a least height: that height); 0 for other items.
         /// </returns>
         private int MinHeight(BaseLayoutItem item)
         {
             if (FillingLayout((item as LayoutControlItem)?.Control) is LayoutControl nested && HoldsOnlyFixedControls(nested) && IsStretchyVertically(item))
             {
                 return item.Padding.Height + nested.Padding.Vertical + (nested.ItemsHeight(nested.Root, true) ?? 0);
+            }
+            if (item is LayoutControlItem controlItem && controlItem.Control?.MinimumSize.Height > 0 && IsStretchyVertically(item))
+            {
+                return item.Padding.Height + controlItem.Control.MinimumSize.Height;
             }
             var group = item is TabbedGroup tabbed ? SelectedPage(tabbed) : item as LayoutGroup;
             if (group == null || !IsStretchyVertically(item))
@@ -504,9 +508,9 @@ namespace DevExpress.XtraLayout
             return height == null ? 0 : border + height.Value;
         }
 
-        /// <returns>Whether a layout holds only controls of their own height (editors of a line, buttons, labels, controls such a layout fills).</returns>
+        /// <returns>Whether a layout holds only controls of their own height or least height (editors of a line, buttons, labels, a memo's MinimumSize, controls such a layout fills).</returns>
         private static bool HoldsOnlyFixedControls(LayoutControl layout) =>
-            AllItems(layout.Root).OfType<LayoutControlItem>().Select(i => i.Control).All(c => c == null || c is BaseEdit && !(c is MemoEdit) && !(c is PictureEdit)
+            AllItems(layout.Root).OfType<LayoutControlItem>().Select(i => i.Control).All(c => c == null || c is BaseEdit && (!(c is MemoEdit) && !(c is PictureEdit) || c.MinimumSize.Height > 0)
                 || c is Label || c is Button || c is SimpleButton || FillingLayout(c) is LayoutControl nested && HoldsOnlyFixedControls(nested));
 
         /// <returns>The layout that fills a control: the control itself or the one its child docked to fill holds, or null.</returns>
