@@ -177,7 +177,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 remoteWorkAddressTextEdit.EditValue = employeeRemoteWorkStatement.RemoteWorkAddress;
                 // The combo's items are the type names added by FillRemoteWorkTypes. Call that
                 // first so this name is one of the listed items.
-                remoteWorkTypeComboBox.SelectedItem = employeeRemoteWorkStatement.RemoteWorkType.Name;
+                remoteWorkTypeComboBox.SelectedItem = employeeRemoteWorkStatement.RemoteWorkType?.Name;
                 return;
             }
 

@@ -65,6 +65,7 @@ namespace Dratara.Daldefen.Infrastructure.Data
             proxy.AddService<IEmployeeCardProxyService>(new EmployeeCardProxyService(connectionString));
             proxy.AddService<IEmployeeLeaveProxyService>(new EmployeeLeaveProxyService(connectionString));
             proxy.AddService<IEmployeeOvertimeProxyService>(new EmployeeOvertimeProxyService(connectionString));
+            proxy.AddService<IEmployeeRemoteWorkStatementProxyService>(new EmployeeRemoteWorkStatementProxyService(connectionString));
             proxy.AddService<IEmployeeWorkNormProxyService>(new EmployeeWorkNormProxyService(connectionString));
             proxy.AddService<IExportEntryFormatProxyService>(new ExportEntryFormatProxyService(connectionString));
             proxy.AddService<IExportEntryFormatItemProxyService>(new ExportEntryFormatItemProxyService(connectionString));

@@ -54,6 +54,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         public override void FillView()
         {
             EmployeeAddViewParameters parameters = Parameters as EmployeeAddViewParameters;
+            TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillGroups(Services.GetService<IServerProxy>().GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(CurrentOperator.ID));
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.SetDefaultValues(parameters == null ? new Employee() : new Employee { GroupID = parameters.GroupID });
@@ -108,14 +109,33 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             return result;
         }
 
+        /// <summary>
+        /// Also stores the remote-work statement when Zgoda na pracę zdalną is ticked.
+        /// </summary>
         protected override int InsertEntity(Employee entity)
         {
+            EmployeeRemoteWorkStatement statement = TypedView.RemoteWorkConsent ? new EmployeeRemoteWorkStatement
+            {
+                IsValid = true,
+                DateFrom = TypedView.RemoteWorkStatementDateFrom,
+                RemoteWorkTypeID = TypedView.RemoteWorkTypeID,
+                RemoteWorkAddress = TypedView.RemoteWorkAddress,
+            } : null;
             if (_silentlySaved == null)
-                return Proxy.Add(entity);
+                Proxy.Add(entity);
+            else
+            {
+                entity.ID = _silentlySaved.ID;
+                entity.ModificationInfo = _silentlySaved.ModificationInfo;
+                Proxy.Update(entity);
+            }
 
-            entity.ID = _silentlySaved.ID;
-            entity.ModificationInfo = _silentlySaved.ModificationInfo;
-            Proxy.Update(entity);
+            if (statement != null)
+            {
+                statement.EmployeeID = entity.ID;
+                Services.GetService<IServerProxy>().GetService<IEmployeeRemoteWorkStatementProxyService>().Save(statement);
+            }
+
             return entity.ID;
         }
 

@@ -51,6 +51,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         {
             TypedView.FillRemoteWorkTypes(Services.GetService<IServerProxy>().GetService<IRemoteWorkTypeProxyService>().GetAll());
             TypedView.FillControls(entity);
+            TypedView.FillRemoteWorkStatement(entity == null ? null : Services.GetService<IServerProxy>().GetService<IEmployeeRemoteWorkStatementProxyService>().GetByEmployeeId(entity.ID));
             _childLists.Show(Services, TypedView.GetChildView, entity?.ID);
         }
 

@@ -46,6 +46,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         private readonly EmployeeChildLists _childLists = new EmployeeChildLists();
 
+        private IEmployeeRemoteWorkStatementProxyService Statements => Services.GetService<IServerProxy>().GetService<IEmployeeRemoteWorkStatementProxyService>();
+
+        /// <summary>
+        /// The employee's remote-work statement as it was loaded (null when he had none).
+        /// </summary>
+        private EmployeeRemoteWorkStatement _remoteWorkStatement;
+
         protected override Employee GetEntityById(int id)
         {
             return Proxy.GetById(id);
@@ -58,6 +65,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             TypedView.FillCalendars(Services.GetService<IServerProxy>().GetService<ICalendarProxyService>().GetAll());
             TypedView.FillOperators(Services.GetService<IServerProxy>().GetService<IOperatorProxyService>().GetAllTreeListItems());
             TypedView.FillControls(entity);
+            TypedView.FillRemoteWorkStatement(_remoteWorkStatement = Statements.GetByEmployeeId(entity.ID));
             _childLists.Show(Services, TypedView.GetChildView, entity.ID);
         }
 
@@ -89,9 +97,23 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             return EmployeeAddViewPresenter.ValidateEmployee(entity);
         }
 
+        /// <summary>
+        /// Also stores the remote-work statement when the employee had one or Zgoda na pracę zdalną
+        /// is ticked.
+        /// </summary>
         protected override void UpdateEntity(Employee entity)
         {
+            EmployeeRemoteWorkStatement statement = _remoteWorkStatement != null || TypedView.RemoteWorkConsent ? new EmployeeRemoteWorkStatement
+            {
+                EmployeeID = entity.ID,
+                IsValid = TypedView.RemoteWorkConsent,
+                DateFrom = TypedView.RemoteWorkStatementDateFrom,
+                RemoteWorkTypeID = TypedView.RemoteWorkTypeID,
+                RemoteWorkAddress = TypedView.RemoteWorkAddress,
+            } : null;
             Proxy.Update(entity);
+            if (statement != null)
+                Statements.Save(statement);
         }
 
         public void OnTestCommand()
