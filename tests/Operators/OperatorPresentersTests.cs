@@ -66,6 +66,26 @@ public class OperatorPresentersTests
         Assert.That(groups.GetAssignedToOperator(op).Select(g => g.ID), Is.EquivalentTo(ids));
     }
 
+    [Test]
+    public void EdytujKeepsADomainOperatorsSsl()
+    {
+        var sc = TestApp.Start("daldefen_v2_opssl", new SslLoader());
+        var px = sc.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+        int id = px.Add(new Dratara.Domain.Security.Entities.Operator { Name = "Anna", Login = "anad", ActiveAuthenticationMode = Dratara.Domain.Security.Enumerations.AuthenticationMode.ActiveDirectory, DomainName = "firma.local", DomainSsl = true });
+        DaldefenOperatorEditViewPresenter.PresenterCreatorCallback(sc, id.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = id });
+        Assert.That(px.GetById(id).DomainSsl, Is.True);
+    }
+
+    /// <summary>Opens Edytuj and presses OK untouched.</summary>
+    class SslLoader : TestViewLoader
+    {
+        protected override void Fill(IBaseViewPresenter p)
+        {
+            Load(p, new DaldefenOperatorEditView());
+            ((dynamic)p).OnOkCommand();
+        }
+    }
+
     /// <summary>Ticks every group with Zaznacz wszystko (the first stays focused) and presses OK.</summary>
     class GroupsLoader : TestViewLoader
     {

@@ -55,6 +55,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Common
         {
             DaldefenOperatorForm.FillLists(TypedView, Services.GetService<IServerProxy>(), CurrentSessionToken, CurrentOperator.ID);
             TypedView.FillControls(entity);
+            TypedView.DomainSsl = entity.DomainSsl;
             TypedView.FillAdditionalParameters(entity.EmployeeId == null ? null : Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetById(entity.EmployeeId.Value), entity.EmailNotifications);
             DaldefenOperatorForm.ApplyAuthenticationMode(TypedView);
             DaldefenOperatorForm.ApplyScopeType(TypedView);
