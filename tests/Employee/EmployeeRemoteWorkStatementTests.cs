@@ -15,10 +15,11 @@ namespace Daldefen.Tests.Employees;
 /// <summary>The remote-work statement entered on Dodaj's Praca zdalna tab, read back in Edytuj, with the real views.</summary>
 public class EmployeeRemoteWorkStatementTests
 {
-    [Test]
-    public void TheStatementAddedWithTheEmployeeShowsInEdit()
+    [TestCase("2026-03-02")]
+    [TestCase(null)]
+    public void TheStatementAddedWithTheEmployeeShowsInEdit(string date)
     {
-        var ld = new Loader();
+        var ld = new Loader { Date = date == null ? null : DateTime.Parse(date) };
         var sc = TestApp.Start("daldefen_remote_work", ld);
         ld.GroupId = sc.GetService<IServerProxy>().GetService<IGroupProxyService>().Add(new Group { Name = "Biuro" });
         dynamic add = TestApp.RegisterPresenters(sc).CreatePresenterInstance<IEmployeeAddViewPresenter>();
@@ -26,12 +27,14 @@ public class EmployeeRemoteWorkStatementTests
 
         EmployeeEditViewPresenter.PresenterCreatorCallback(sc, null).ShowDialog(r => { }, new EditViewParameters { Id = add.AddedRowId });
 
-        Assert.That(ld.Shown, Is.EqualTo(new object[] { true, new DateTime(2026, 3, 2), "Praca zdalna częściowa", "Zielna 5, Łódź" }));
+        Assert.That(ld.Shown, Is.EqualTo(new object[] { true, ld.Date, "Praca zdalna częściowa", "Zielna 5, Łódź" }));
+        Assert.That(sc.GetService<IServerProxy>().GetService<IEmployeeRemoteWorkStatementProxyService>().GetByEmployeeId(add.AddedRowId).RemoteWorkAddress, Is.EqualTo("Polna 1"));
     }
 
     class Loader : TestViewLoader
     {
         public int GroupId;
+        public DateTime? Date;
         public object[] Shown;
 
         protected override void Fill(IBaseViewPresenter p)
@@ -40,7 +43,7 @@ public class EmployeeRemoteWorkStatementTests
             {
                 var view = Load(p, new EmployeeAddView());
                 foreach (var field in new Dictionary<string, object> { ["txtDaldefenID"] = "8", ["txtFirstName"] = "Ewa", ["txtLastName"] = "Lis", ["lueGroup"] = GroupId,
-                    ["remoteWorkConsent"] = true, ["remoteWorkStatementDateFromDateEdit"] = new DateTime(2026, 3, 2), ["remoteWorkAddressTextEdit"] = "Zielna 5, Łódź" })
+                    ["remoteWorkConsent"] = true, ["remoteWorkStatementDateFromDateEdit"] = Date, ["remoteWorkAddressTextEdit"] = "Zielna 5, Łódź" })
                     TestApp.Find(view, field.Key).EditValue = field.Value;
                 TestApp.Find(view, "remoteWorkTypeComboBox").SelectedIndex = 1;
                 ((dynamic)p).OnOkCommand();
@@ -48,7 +51,9 @@ public class EmployeeRemoteWorkStatementTests
             }
 
             var edit = Load(p, new EmployeeEditView());
-            Shown = new object[] { edit.RemoteWorkConsent, edit.RemoteWorkStatementDateFrom, TestApp.Find(edit, "remoteWorkTypeComboBox").SelectedItem.ToString(), edit.RemoteWorkAddress };
+            Shown = new object[] { edit.RemoteWorkConsent, TestApp.Find(edit, "remoteWorkStatementDateFromDateEdit").EditValue, TestApp.Find(edit, "remoteWorkTypeComboBox").SelectedItem.ToString(), edit.RemoteWorkAddress };
+            TestApp.Find(edit, "remoteWorkAddressTextEdit").EditValue = "Polna 1";
+            ((dynamic)p).OnOkCommand();
         }
     }
 }

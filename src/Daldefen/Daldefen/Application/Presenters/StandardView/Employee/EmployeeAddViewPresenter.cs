@@ -110,6 +110,21 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         }
 
         /// <summary>
+        /// Oświadczenie od, or null when it is left empty (the views' getter throws then).
+        /// </summary>
+        internal static DateTime? StatementDateFrom(Func<DateTime> read)
+        {
+            try
+            {
+                return read();
+            }
+            catch (InvalidOperationException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Also stores the remote-work statement when Zgoda na pracę zdalną is ticked.
         /// </summary>
         protected override int InsertEntity(Employee entity)
@@ -117,7 +132,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             EmployeeRemoteWorkStatement statement = TypedView.RemoteWorkConsent ? new EmployeeRemoteWorkStatement
             {
                 IsValid = true,
-                DateFrom = TypedView.RemoteWorkStatementDateFrom,
+                DateFrom = StatementDateFrom(() => TypedView.RemoteWorkStatementDateFrom),
                 RemoteWorkTypeID = TypedView.RemoteWorkTypeID,
                 RemoteWorkAddress = TypedView.RemoteWorkAddress,
             } : null;

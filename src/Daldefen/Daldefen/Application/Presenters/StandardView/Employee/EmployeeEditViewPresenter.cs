@@ -107,7 +107,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
             {
                 EmployeeID = entity.ID,
                 IsValid = TypedView.RemoteWorkConsent,
-                DateFrom = TypedView.RemoteWorkStatementDateFrom,
+                DateFrom = EmployeeAddViewPresenter.StatementDateFrom(() => TypedView.RemoteWorkStatementDateFrom),
                 RemoteWorkTypeID = TypedView.RemoteWorkTypeID,
                 RemoteWorkAddress = TypedView.RemoteWorkAddress,
             } : null;
