@@ -198,6 +198,13 @@ public class ReportsTests
         schedule.OnGenerateResults();
         var rows = ((System.Data.DataTable)days.Controls.Find("gridControlSource", true)[0].DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[2]).ToList();
         Assert.That((rows.Count, rows[1], rows.Last()), Is.EqualTo((33, "01.03.2026|", "Godziny do przepracowania|16:00")));
+        // April chosen after Pokaż: the absence correction of the shown 2 March opens on the shown March.
+        days.SetDefaultValues(true, new DateTime(2026, 4, 1), new DateTime(2026, 4, 1), 2, new[] { _employeeId });
+        TestApp.Grid(days.Controls.Find("gridControlSource", true)[0])[2, 2].Selected = true;
+        TestApp.RegisterPresenters(_sc);
+        schedule.OnCorrectEmployeeAbsenceCommand();
+        var absence = (EmployeeAbsenceDayEditViewParameters)_ld.Absence;
+        Assert.That((absence.From, absence.To, absence.SelectedDay), Is.EqualTo((new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), (DateTime?)new DateTime(2026, 3, 2))));
     }
 
     [Test]
@@ -255,10 +262,15 @@ public class ReportsTests
     class Loader : TestViewLoader
     {
         public string Folder, FirstErrors;
-        public object Result;
+        public object Result, Absence;
 
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
+            if (p is Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDay.EmployeeAbsenceDayEditViewPresenter absence)
+            {
+                Absence = absence.Parameters;
+                return;
+            }
             dynamic view = new ReportAutomaticAddView(), presenter = p;
             p.View = view;
             presenter.OnLoaded();

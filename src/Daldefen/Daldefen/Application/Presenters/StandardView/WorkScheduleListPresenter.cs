@@ -50,7 +50,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         public void OnGenerateReport()
         {
-            TypedView.ShowReport(string.Format("Harmonogram pracy {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", Start, End), string.Empty,
+            TypedView.ShowReport(string.Format("Harmonogram pracy {0:dd.MM.yyyy} - {1:dd.MM.yyyy}", _from, _to), string.Empty,
                 CurrentOperator?.Login, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
@@ -61,8 +61,13 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         private DateTime Start => TypedView.TimeRangeMonth ? new DateTime(TypedView.Year, TypedView.Month, 1) : TypedView.DateStartOfPeriod;
         private DateTime End => TypedView.TimeRangeMonth ? Start.AddMonths(1).AddDays(-1) : TypedView.DateEndOfPeriod;
 
+        /// <summary>The period of the shown schedule: its report and its corrections keep it when the selector changes after Pokaż.</summary>
+        private DateTime _from, _to;
+
         /// <summary>The chosen employees' calendar days, absences and hourly absences over the chosen period.</summary>
-        public void OnGenerateResults()
+        public void OnGenerateResults() => ShowResults(Start, End);
+
+        private void ShowResults(DateTime from, DateTime to)
         {
             try
             {
@@ -72,8 +77,9 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                     View.ShowInfo("Brak pracowników do harmonogramu: wybierz grupy lub pracowników.");
                     return;
                 }
-                var histories = employees.Select(e => new TaWorkHistoryService().Calculate(Proxy, e.ID, Start, End)).ToList();
-                var days = Enumerable.Range(0, (End.Date - Start.Date).Days + 1).Select(i => Start.Date.AddDays(i)).ToList();
+                var histories = employees.Select(e => new TaWorkHistoryService().Calculate(Proxy, e.ID, from, to)).ToList();
+                var days = Enumerable.Range(0, (to.Date - from.Date).Days + 1).Select(i => from.Date.AddDays(i)).ToList();
+                (_from, _to) = (from, to);
                 TypedView.FillResult(employees, histories.SelectMany(h => h.InputEmployeeCalendarDays).ToList(), histories.SelectMany(h => h.InputEmployeeAbsenceDays).ToList(),
                     histories.SelectMany(h => h.InputEmployeeAbsenceHours).ToList(), days);
                 TypedView.RefreshResult();
@@ -105,7 +111,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             var cell = SelectedCell();
             if (cell != null)
                 Correct(Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeAbsenceDayEditViewPresenter>(), new EmployeeAbsenceDayEditViewParameters
-                    { EmployeeID = int.Parse(cell.EmployeeID), From = Start, To = End, SelectedDay = cell.DayDate });
+                    { EmployeeID = int.Parse(cell.EmployeeID), From = _from, To = _to, SelectedDay = cell.DayDate });
         }
 
         private RowCellEmployeeWorkSchedule SelectedCell()
@@ -121,7 +127,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             object result = null;
             dialog.ShowDialog(r => result = r, parameters, View);
             if (Equals(result, AddViewDialogResult.Success) || Equals(result, EditViewDialogResult.Success))
-                OnGenerateResults();
+                ShowResults(_from, _to);
         }
 
         /// <summary>Employees and days changed places: the grid is built again from the results.</summary>
