@@ -34,7 +34,9 @@ public class CalendarDayEditTests
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback c)
         {
             dynamic view = Load(p, new CalendarDayEditView()), presenter = p;
-            ((CalendarDayEditControl)TestApp.Find(view, "calendarDayEditControl")).btnSelectFromMondayToFriday.PerformClick();
+            var control = (CalendarDayEditControl)TestApp.Find(view, "calendarDayEditControl");
+            Assert.That((int)TestApp.Find(control, "xtraScrollableControl1").AutoScrollMinSize.Height, Is.EqualTo(control.DateNavigator.MinHeightToDisplayAllCalendars).And.GreaterThan(0), "all the months can be scrolled to");
+            control.btnSelectFromMondayToFriday.PerformClick();
             TestApp.Find(view, "lueCalendarDayType").EditValue = TypeId;
             presenter.OnOkCommand();
         }

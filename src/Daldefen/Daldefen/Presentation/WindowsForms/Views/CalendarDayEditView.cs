@@ -33,6 +33,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             _startDate = new DateTime(year, 1, 1);
             _endDate = new DateTime(endYear ?? year, 12, 31);
             calendarDayEditControl.SetDateRange(year, endYear);
+            calendarDayEditControl.AdjustAutoScroll();
         }
 
         public void FillCalendarDayTypes(IList<CalendarDayType> calendarDayTypes)
@@ -75,6 +76,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             Controls.Add(layoutControl);
             Controls.Add(calendarDayEditControl);
             calendarDayEditControl.BringToFront();
+            layoutControlBase.SendToBack();
             Name = "CalendarDayEditView";
             Caption = "Dni kalendarza";
             Size = new Size(760, 560);
