@@ -208,6 +208,27 @@ public class ReportsTests
     }
 
     [Test]
+    public void WorkScheduleCorrectionTakesTheFocusedCellsDayWithDaysAsColumns()
+    {
+        var schedule = (WorkScheduleListPresenter)WorkScheduleListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(WorkScheduleListView));
+        schedule.View = view;
+        schedule.RefreshView();
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 2, new[] { _employeeId });
+        schedule.OnGenerateResults();
+        const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        typeof(WorkScheduleListView).GetMethod("BtnChangeViewOnClick", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
+        // A click on Nowak's 3 March focuses that cell; the correction takes its day, not the row's first one.
+        dynamic grid = typeof(WorkScheduleListView).GetField("gridViewSource", hidden).GetValue(view);
+        grid.FocusedRowHandle = 0;
+        grid.FocusedColumn = grid.Columns["03.03.2026"];
+        TestApp.RegisterPresenters(_sc);
+        schedule.OnCorrectEmployeeAbsenceCommand();
+        var absence = (EmployeeAbsenceDayEditViewParameters)_ld.Absence;
+        Assert.That((absence.EmployeeID, absence.SelectedDay), Is.EqualTo((_employeeId, (DateTime?)new DateTime(2026, 3, 3))));
+    }
+
+    [Test]
     public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
     {
         var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);

@@ -424,7 +424,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool IsCellSelected(int rowHandle, GridColumn column) => IsRowSelected(rowHandle);
+        public bool IsCellSelected(int rowHandle, GridColumn column) => GridControl?.Grid.SelectionMode == DataGridViewSelectionMode.CellSelect ? GetSelectedCells().Any(c => c.RowHandle == rowHandle && c.Column == column) : IsRowSelected(rowHandle);
 
         public GridCell[] GetSelectedCells()
         {

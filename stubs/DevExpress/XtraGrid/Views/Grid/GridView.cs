@@ -368,6 +368,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void ConfigureGrid(DataGridView grid)
         {
             base.ConfigureGrid(grid);
+            grid.SelectionMode = OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
             if (GridControl != null)
             {
                 GridControl.FooterPanel.Visible = OptionsView.ShowFooter;
@@ -449,9 +450,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             var hit = CalcHitInfo(location);
-            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsRowSelected(hit.RowHandle))
+            if (hit.InRow && IsValidRowHandle(hit.RowHandle) && !IsCellSelected(hit.RowHandle, hit.Column))
             {
                 FocusedRowHandle = hit.RowHandle;
+                // With cell selection the cell under the mouse is focused (so selected) too.
+                if (GridControl.Grid.SelectionMode == DataGridViewSelectionMode.CellSelect)
+                {
+                    FocusedColumn = hit.Column;
+                }
             }
             var type = hit.HitTest == GridHitTest.Column ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
             var menu = type == GridMenuType.Column ? new XtraGrid.Menu.GridViewColumnMenu(this) { Column = hit.Column } : new GridViewMenu(this);
