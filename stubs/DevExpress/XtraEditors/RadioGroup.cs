@@ -49,7 +49,7 @@ namespace DevExpress.XtraEditors
             for (var i = 0; i < count; i++)
             {
                 var item = Properties.Items[i];
-                var radio = new RadioButton { Text = item.Description, Checked = i == selected, Enabled = item.Enabled && !Properties.ReadOnly, AutoSize = false, Dock = DockStyle.Fill, Tag = i, Visible = item.Visible };
+                var radio = new RadioButton { Text = item.Description, Checked = i == selected, Enabled = item.Enabled && !Properties.ReadOnly, AutoSize = false, Dock = DockStyle.Fill, Margin = Padding.Empty, Tag = i, Visible = item.Visible };
                 radio.CheckedChanged += (s, e) =>
                 {
                     var button = (RadioButton)s;

@@ -121,7 +121,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common
                 new RadioGroupItem(WhoGroups, "Wybrane grupy"),
                 new RadioGroupItem(WhoEmployees, "Wybrani pracownicy")
             });
-            radioGroupWho.Size = new System.Drawing.Size(300, 75);
+            radioGroupWho.Properties.Columns = 1;
+            radioGroupWho.Size = new System.Drawing.Size(300, 60);
             groupSelectorControl.Name = "groupSelectorControl";
             groupSelectorControl.Tag = "Groups";
             personSelectorControl.Name = "personSelectorControl";
