@@ -46,6 +46,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         {
             TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
                 Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
+            TypedView.SetDefaultValues(true, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today, 0, new int[0]);
         }
 
         public void OnGenerateReport()

@@ -57,6 +57,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
                 Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
             TypedView.FillReportTemplates(Proxy.GetService<IReportGroupTemplateProxyService>().GetAll().ToList(), 0);
             FilterCommands.Fill(0);
+            TypedView.SetDefaultValues(true, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today, 0, new int[0]);
             TypedView.InitGridReportDetailsColumns(Columns.Select(c => new DaldefenColumnInfo { FieldName = c[0], Caption = c[1], Visible = true }).ToList());
         }
 

@@ -54,6 +54,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             TypedView.FillGroupAndEmployeeSelector(Proxy.GetService<IGroupProxyService>().GetAllAssignedToSpecifiedOperator(0).ToList(),
                 Proxy.GetService<IEmployeeProxyService>().GetAll(null, 0).ToList());
             FilterCommands.Fill(0);
+            TypedView.SetDefaultValues(true, new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today, 0, new int[0]);
             FillTemplates(0);
             var columns = new List<DaldefenColumnInfo>
             {
