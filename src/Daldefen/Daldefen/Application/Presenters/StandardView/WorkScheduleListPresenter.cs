@@ -6,6 +6,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
     using Dratara.Application.Presenters.Core;
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine;
     using Dratara.Daldefen.Application.Services.CalculationEngine.DrataraTaCalculationEngine.DALDEFEN3Adapter;
     using Dratara.Daldefen.Application.Services.Data;
@@ -55,18 +56,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
                 CurrentOperator?.Login, DateTime.Now.ToString("dd.MM.yyyy HH:mm"));
         }
 
-        /// <summary>
-        /// The chosen period: with "Miesiąc" checked the whole chosen month of the chosen year (the
-        /// selector keeps the month apart from its Od/Do dates), otherwise the Od/Do dates.
-        /// </summary>
-        private DateTime Start => TypedView.TimeRangeMonth ? new DateTime(TypedView.Year, TypedView.Month, 1) : TypedView.DateStartOfPeriod;
-        private DateTime End => TypedView.TimeRangeMonth ? Start.AddMonths(1).AddDays(-1) : TypedView.DateEndOfPeriod;
-
         /// <summary>The period of the shown schedule: its report and its corrections keep it when the selector changes after Pokaż.</summary>
         private DateTime _from, _to;
 
         /// <summary>The chosen employees' calendar days, absences and hourly absences over the chosen period.</summary>
-        public void OnGenerateResults() => ShowResults(Start, End);
+        public void OnGenerateResults()
+        {
+            var period = EmployeeWorkHistoryDateRange.CreateChosen(TypedView.TimeRangeMonth, TypedView.Month, TypedView.Year, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod);
+            ShowResults(period.Start, period.End);
+        }
 
         private void ShowResults(DateTime from, DateTime to)
         {

@@ -10,6 +10,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
     using Dratara.Application.Presenters.StandardView.Core;
     using Dratara.Application.Services.Core.ServerProxy;
     using Dratara.Daldefen.Application.Presenters.StandardView;
+    using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
     using Dratara.Daldefen.Application.Services.Data;
     using Dratara.Daldefen.Application.Services.Report;
     using Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupReport;
@@ -67,7 +68,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
             try
             {
                 var data = new ReportDataService(Proxy);
-                var rows = data.Totals(data.Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId), Start, End);
+                var period = EmployeeWorkHistoryDateRange.CreateChosen(TypedView.TimeRangeMonth, TypedView.Month, TypedView.Year, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod);
+                var rows = data.Totals(data.Employees(TypedView.RadioGroupWho, TypedView.SelectedObjectsId), period.Start, period.End);
                 TypedView.FillReportData(new ObservableCollection<object>(rows));
                 if (rows.Count == 0)
                     View.ShowInfo("Brak pracowników do raportu: wybierz grupy lub pracowników.");
@@ -79,13 +81,6 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportCenterGroup
                 ShowException("Raport nie został wygenerowany", ex);
             }
         }
-
-        /// <summary>
-        /// The chosen period: with "Miesiąc" checked the whole chosen month of the chosen year (the
-        /// selector keeps the month apart from its Od/Do dates), otherwise the Od/Do dates.
-        /// </summary>
-        private DateTime Start => TypedView.TimeRangeMonth ? new DateTime(TypedView.Year, TypedView.Month, 1) : TypedView.DateStartOfPeriod;
-        private DateTime End => TypedView.TimeRangeMonth ? Start.AddMonths(1).AddDays(-1) : TypedView.DateEndOfPeriod;
 
         /// <summary>Shows the report's grid in the print preview, from where it prints.</summary>
         public void OnReportCommand()

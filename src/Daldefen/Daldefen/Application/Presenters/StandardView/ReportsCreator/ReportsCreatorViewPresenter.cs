@@ -201,18 +201,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.ReportsCreator
             }).ToList();
         }
 
-        /// <summary>
-        /// The chosen period: with "Miesiąc" checked the whole chosen month of the chosen year (the
-        /// selector keeps the month apart from its Od/Do dates), otherwise the Od/Do dates.
-        /// </summary>
-        private EmployeeWorkHistoryDateRange Period()
-        {
-            if (TypedView.TimeRangeMonth)
-            {
-                var first = new DateTime(TypedView.Year, TypedView.Month, 1);
-                return new EmployeeWorkHistoryDateRange(first, first.AddMonths(1).AddDays(-1), EmployeeWorkHistoryDateRangeType.Month, TypedView.Year);
-            }
-            return new EmployeeWorkHistoryDateRange(TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod, EmployeeWorkHistoryDateRangeType.Custom, TypedView.Year);
-        }
+        /// <summary>The chosen period.</summary>
+        private EmployeeWorkHistoryDateRange Period() =>
+            EmployeeWorkHistoryDateRange.CreateChosen(TypedView.TimeRangeMonth, TypedView.Month, TypedView.Year, TypedView.DateStartOfPeriod, TypedView.DateEndOfPeriod);
     }
 }

@@ -36,6 +36,16 @@ namespace Dratara.Daldefen.Application.Services.CalculationEngine.Common
             return CreateMonth(new DateTime(year, month, 1).AddMonths(1));
         }
 
+        /// <summary>
+        /// The period a time range selector gives: with "Miesiąc" checked the whole chosen month of
+        /// the chosen year (the selector keeps the month apart from its Od/Do dates), otherwise the
+        /// Od/Do dates.
+        /// </summary>
+        public static EmployeeWorkHistoryDateRange CreateChosen(bool timeRangeMonth, int month, int year, DateTime start, DateTime end)
+        {
+            return timeRangeMonth ? CreateMonth(new DateTime(year, month, 1)) : new EmployeeWorkHistoryDateRange(start, end, EmployeeWorkHistoryDateRangeType.Custom, year);
+        }
+
         private static EmployeeWorkHistoryDateRange CreateMonth(DateTime firstDay)
         {
             var lastDay = firstDay.AddMonths(1).AddDays(-1);
