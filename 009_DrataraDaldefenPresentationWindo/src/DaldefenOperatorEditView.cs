@@ -136,9 +136,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public override void ShowValidatingErrors(ValidationResult validationResult)
         {
-            // Only these four controls can show a validation marker. Errors for other fields get
-            // no marker.
-            ShowErrors(validationResult, new Control[] { txtName, txtLogin, txtDescription, lueScopeIdentity });
+            ShowErrors(validationResult, new Control[] { txtName, txtLogin, txtDomainName, txtPassword, txtDescription, lueScopeIdentity });
         } 
         #endregion
 

@@ -76,6 +76,29 @@ public class OperatorPresentersTests
         Assert.That(px.GetById(id).DomainSsl, Is.True);
     }
 
+    [Test]
+    public void EdytujWithAnEmptyDomenaMarksDomena()
+    {
+        var ld = new DomainLoader();
+        var sc = TestApp.Start("daldefen_i54_opdomain", ld);
+        int id = sc.GetService<IServerProxy>().GetService<IOperatorProxyService>().Add(new Dratara.Domain.Security.Entities.Operator { Name = "Anna", Login = "anad", ActiveAuthenticationMode = Dratara.Domain.Security.Enumerations.AuthenticationMode.ActiveDirectory, DomainName = "firma.local" });
+        DaldefenOperatorEditViewPresenter.PresenterCreatorCallback(sc, id.ToString()).ShowDialog(r => { }, new EditViewParameters { Id = id });
+        Assert.That(ld.Mark, Is.EqualTo("Pole jest wymagane"));
+    }
+
+    /// <summary>Opens Edytuj, clears Domena, presses OK and keeps the mark at Domena.</summary>
+    class DomainLoader : TestViewLoader
+    {
+        public string Mark;
+        protected override void Fill(IBaseViewPresenter p)
+        {
+            var view = Load(p, new DaldefenOperatorEditView());
+            TestApp.Find(view, "txtDomainName").Text = "";
+            ((dynamic)p).OnOkCommand();
+            Mark = TestApp.Errors(view).GetError(TestApp.Find(view, "txtDomainName"));
+        }
+    }
+
     /// <summary>Opens Edytuj and presses OK untouched.</summary>
     class SslLoader : TestViewLoader
     {

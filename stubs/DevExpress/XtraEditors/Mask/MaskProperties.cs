@@ -39,14 +39,21 @@ namespace DevExpress.XtraEditors.Mask
             }
         }
 
-        /// <summary>Tells whether the text may be entered.</summary>
+        /// <summary>Tells whether the text may be entered; a mask .NET cannot parse (the operator edit view's "\w?+\S?+") is not checked.</summary>
         public bool IsMatch(string text)
         {
             if (MaskType != MaskType.RegEx || string.IsNullOrEmpty(EditMask) || string.IsNullOrEmpty(text))
             {
                 return true;
             }
-            return System.Text.RegularExpressions.Regex.IsMatch(text, "^(" + EditMask + ")$");
+            try
+            {
+                return System.Text.RegularExpressions.Regex.IsMatch(text, "^(" + EditMask + ")$");
+            }
+            catch (System.ArgumentException)
+            {
+                return true;
+            }
         }
     }
 }
