@@ -5,10 +5,12 @@ using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Daldefen.Application.Presenters.StandardView.ImportSystem;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Infrastructure.Data.Import;
 using Dratara.Daldefen.Infrastructure.Data.Import.Daldefen;
 using Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2;
 using Dratara.Daldefen.Infrastructure.Data.Import.SO;
+using Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Import;
 using NUnit.Framework;
 
 namespace Daldefen.Tests.ExportImport;
@@ -31,6 +33,28 @@ public class ImportRulesTests
 
         Assert.That(sc.GetService<IServerProxy>().GetService<IEmployeeProxyService>().GetAll(null, 0).Single().ReleaseDate, Is.Null, "no date in the file: none");
         Assert.That(terminals.GetAll().OrderBy(t => t.TerminalTAID).Select(t => t.Name + t.IsActive), Is.EqualTo(new[] { "StaryFalse", "HalaTrue" }));
+    }
+
+    [Test]
+    public void JsonWizardLeftOnItsOptionsReplacesAnExistingEmployee()
+    {
+        var sc = TestApp.Start("daldefen_i54_overwrite");
+        var proxy = sc.GetService<IServerProxy>();
+        proxy.GetService<ISystemParametersService>().SetParameter(SystemParameters.RCPMASTER_APP_WORK_MODE, "OPTIMY");
+        var employees = proxy.GetService<IEmployeeProxyService>();
+        employees.Add(new Employee { DaldefenID = "702", LastName = "Nowak", Description = "w bazie" });
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "{Employees:[{DaldefenID:'702',LastName:'Nowak',Description:'z pliku'}]}");
+        var view = new DataImportExView();
+        var wizard = TestApp.Open((DaldefenDataImportViewPresenter)DaldefenDataImportViewPresenter.PresenterCreatorCallback(sc, null), view);
+        wizard.FillView();
+        wizard.OnNextCommand();
+        TestApp.Find(view, "txtFilePath").Text = file;
+        wizard.OnNextCommand();
+        TestApp.Find(view, "CheckedListObjectsToImportExt").SetItemChecked(1, true);
+        wizard.OnNextCommand();
+        File.Delete(file);
+        Assert.That(employees.GetAll(null, 0).Single().Description, Is.EqualTo("z pliku"));
     }
 
     [Test]

@@ -22,6 +22,19 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
         }
 
+        /// <summary>The chosen item's caption; a text that is no item's value (the pages' caption) keeps the choice.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (Properties.Items.GetItemIndexByValue(value) >= 0)
+                {
+                    base.Text = value;
+                }
+            }
+        }
+
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
 
         protected override Control CreateInnerControl() => new TableLayoutPanel { BackColor = Color.Transparent };
