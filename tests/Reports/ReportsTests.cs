@@ -229,6 +229,27 @@ public class ReportsTests
     }
 
     [Test]
+    public void WorkScheduleWithDaysAsColumnsScrolledToTheMonthsEndShowsAShorterPeriod()
+    {
+        var schedule = (WorkScheduleListPresenter)WorkScheduleListPresenter.PresenterCreatorCallback(_sc, null);
+        dynamic view = Activator.CreateInstance(typeof(WorkScheduleListView));
+        schedule.View = view;
+        schedule.RefreshView();
+        view.Width = 500;
+        view.SetDefaultValues(true, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 2, new[] { _employeeId });
+        schedule.OnGenerateResults();
+        const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+        typeof(WorkScheduleListView).GetMethod("BtnChangeViewOnClick", hidden).Invoke(view, new object[] { null, EventArgs.Empty });
+        // Focusing 31 March scrolls the narrow grid to its right end; Pokaż over 1-4 March builds fewer columns.
+        dynamic grid = typeof(WorkScheduleListView).GetField("gridViewSource", hidden).GetValue(view);
+        grid.FocusedRowHandle = 0;
+        grid.FocusedColumn = grid.Columns["31.03.2026"];
+        view.SetDefaultValues(false, new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), 2, new[] { _employeeId });
+        schedule.OnGenerateResults();
+        Assert.That(((string)view.Controls.Find("lblError", true)[0].Text, (string)grid.GetRowCellDisplayText(0, "NumberOfHoursToWork")), Is.EqualTo((string.Empty, "16:00")));
+    }
+
+    [Test]
     public void ReportsCreatorPreviewsTheTickedReportOfTheChosenGroupsOnly()
     {
         var presenter = (ReportsCreatorViewPresenter)ReportsCreatorViewPresenter.PresenterCreatorCallback(_sc, null);

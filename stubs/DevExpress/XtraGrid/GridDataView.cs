@@ -40,6 +40,16 @@ namespace DevExpress.XtraGrid
             FillColumns();
         }
 
+        /// <summary>
+        /// Scrolls back to the first column: Mono keeps the first shown column when the columns are cleared and
+        /// reads it when rows are added, past the end of fewer new columns; its OnResize takes the scroll bar's value.
+        /// </summary>
+        internal void ScrollToFirstColumn()
+        {
+            HorizontalScrollBar.Value = 0;
+            OnResize(EventArgs.Empty);
+        }
+
         /// <summary>Shares the width among the fill columns by their weights.</summary>
         internal void FillColumns()
         {

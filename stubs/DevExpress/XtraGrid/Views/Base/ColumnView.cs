@@ -922,6 +922,7 @@ namespace DevExpress.XtraGrid.Views.Base
             _building = true;
             try
             {
+                grid.ScrollToFirstColumn();
                 grid.Columns.Clear();
                 var first = _rows.Count > 0 ? _rows[0] : null;
                 foreach (var column in VisibleColumns.ToList())
