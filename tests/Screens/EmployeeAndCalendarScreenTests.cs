@@ -111,6 +111,17 @@ public class EmployeeAndCalendarScreenTests
     }
 
     [Test]
+    public void TheDayTypeDetailsPaneShowsItsTabsWholeBesideTheGeneralGroup()
+    {
+        var details = Open<ICalendarDayTypeDetailsViewPresenter>(typeof(CalendarDayTypeDetailsView)) as IDetailsPartPresenter;
+        dynamic view = ((IBaseViewPresenter)details).View;
+        view.FindForm().ClientSize = new System.Drawing.Size(1035, 242); // the day types document's details pane on a 1400x900 screen
+        var range = new TimeRange { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(6, 0) };
+        details.ShowEntity(px.GetService<ICalendarDayTypeProxyService>().Add(new CalendarDayType { Name = "6-14", SundayAndHolidayRange = range, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(14, 0) } }));
+        Assert.That((int)Find(view, "xtraTabControl1").Right, Is.LessThanOrEqualTo((int)Find(view, "layoutControl2").ClientSize.Width));
+    }
+
+    [Test]
     public void TheWorkHistoryOfAnEmployeeWithoutACalendarShowsTheCurrentMonthAndItsEventsToolbarAcceptsAnEvent()
     {
         int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" }) });

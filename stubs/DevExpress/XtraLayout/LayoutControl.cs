@@ -305,7 +305,7 @@ namespace DevExpress.XtraLayout
         private const int OverflowClipped = 8;
 
         /// <summary>The client width left beside a shown scroll bar.</summary>
-        private int VisibleWidth => Math.Min(ClientSize.Width, DisplayRectangle.Width);
+        private int VisibleWidth => ClientSize.Width - (VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0);
 
         /// <returns>The height the content takes.</returns>
         private int LayoutRoot(HashSet<Control> placed)
@@ -356,6 +356,9 @@ namespace DevExpress.XtraLayout
         private static bool IsFixedWidth(BaseLayoutItem item) =>
             item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width <= item.MinSize.Width + 1;
 
+        /// <returns>An item's designer width; an item of fixed width takes at least its control's MinimumSize, as the real item's minimum follows it.</returns>
+        private static int ItemWidth(BaseLayoutItem item) => IsFixedWidth(item) && item is LayoutControlItem controlItem && controlItem.Control != null ? Math.Max(item.Size.Width, controlItem.Control.MinimumSize.Width + item.Padding.Width) : item.Size.Width;
+
         /// <summary>
         /// Maps designer coordinates along one axis to real ones: stretches stretchy segments,
         /// closes segments that no shown item covers, shrinks evenly when short of room (a segment
@@ -382,9 +385,9 @@ namespace DevExpress.XtraLayout
             }
             var designTotal = segments.Where(s => s.covered).Sum(s => s.b - s.a);
             var stretchTotal = segments.Where(s => s.covered && s.stretchy).Sum(s => s.b - s.a);
-            var shrinkTotal = segments.Where(s => s.covered && s.shrinkable).Sum(s => s.b - s.a);
+            var shrinkTotal = segments.Where(s => s.covered && s.shrinkable && !s.spare).Sum(s => s.b - s.a);
             var extra = available - designTotal;
-            // When short of room, rows that hold only empty space give it up first (columns: beside items as wide as all).
+            // When short of room, rows that hold only empty space give it up first (columns: beside items as wide as all), the rows that shrink the rest.
             var spareTotal = segments.Where(s => s.spare).Sum(s => s.b - s.a);
             var cut = extra < 0 ? Math.Min(-extra, spareTotal) : 0;
             extra += cut;
@@ -392,7 +395,7 @@ namespace DevExpress.XtraLayout
             var ratio = shrinkTotal > 0 ? (double)(shrinkTotal + extra) / shrinkTotal : 1;
             for (var pass = 0; pass < segments.Count; pass++)
             {
-                var held = segments.Where(s => s.covered && s.shrinkable && Math.Max(0.25, s.floor) > ratio).ToList();
+                var held = segments.Where(s => s.covered && s.shrinkable && !s.spare && Math.Max(0.25, s.floor) > ratio).ToList();
                 var free = shrinkTotal - held.Sum(s => s.b - s.a);
                 ratio = held.Count == 0 || free <= 0 ? ratio : (shrinkTotal + extra - held.Sum(s => Math.Max(0.25, s.floor) * (s.b - s.a))) / free;
             }
@@ -547,7 +550,7 @@ namespace DevExpress.XtraLayout
             }
             var originX = items.Min(i => i.Location.X);
             var originY = items.Min(i => i.Location.Y);
-            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, i.Size.Width), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList());
+            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, ItemWidth(i)), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList());
             var emptyRows = new List<bool>();
             var minHeights = new List<int>();
             var vertical = VerticalSpans(items, emptyRows, minHeights);
@@ -557,7 +560,7 @@ namespace DevExpress.XtraLayout
             foreach (var item in items)
             {
                 var x1 = mapX(item.Location.X - originX);
-                var x2 = mapX(item.Location.X - originX + item.Size.Width);
+                var x2 = mapX(item.Location.X - originX + ItemWidth(item));
                 var y1 = mapY(item.Location.Y - originY);
                 var y2 = mapY(item.Location.Y - originY + item.Size.Height);
                 var bounds = new Rectangle(area.X + x1, area.Y + y1, Math.Max(0, x2 - x1), Math.Max(0, y2 - y1));
