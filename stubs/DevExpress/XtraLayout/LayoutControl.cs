@@ -389,7 +389,9 @@ namespace DevExpress.XtraLayout
             var extra = available - designTotal;
             // When short of room, rows that hold only empty space give it up first (columns: beside items as wide as all), the rows that shrink the rest.
             var spareTotal = segments.Where(s => s.spare).Sum(s => s.b - s.a);
-            var cut = extra < 0 ? Math.Min(-extra, spareTotal) : 0;
+            // Across, they also give what an item held above its length needs (a label's, wider in Mono's font).
+            var grow = extra < 0 && !keepSize ? (int)Math.Ceiling(segments.Where(s => s.covered && s.shrinkable && !s.spare && s.floor > 1).Sum(s => (s.floor - 1) * (s.b - s.a))) : 0;
+            var cut = extra < 0 ? Math.Min(-extra + grow, spareTotal) : 0;
             extra += cut;
             // What a row held at its least can't give up, the other rows that shrink give.
             var ratio = shrinkTotal > 0 ? (double)(shrinkTotal + extra) / shrinkTotal : 1;
@@ -407,11 +409,11 @@ namespace DevExpress.XtraLayout
                 {
                     length -= cut * (double)(s.b - s.a) / spareTotal;
                 }
-                else if (s.covered && extra > 0 && stretchTotal > 0 && s.stretchy)
+                else if (s.covered && extra > 0 && grow == 0 && stretchTotal > 0 && s.stretchy)
                 {
                     length += extra * (double)(s.b - s.a) / stretchTotal;
                 }
-                else if (s.covered && extra < 0 && shrinkTotal > 0 && s.shrinkable)
+                else if (s.covered && (extra < 0 || grow > 0) && shrinkTotal > 0 && s.shrinkable)
                 {
                     length *= Math.Max(Math.Max(0.25, s.floor), ratio);
                 }
@@ -550,7 +552,7 @@ namespace DevExpress.XtraLayout
             }
             var originX = items.Min(i => i.Location.X);
             var originY = items.Min(i => i.Location.Y);
-            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, ItemWidth(i)), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList());
+            var mapX = BuildAxisMap(items.Select(i => (i.Location.X - originX, i.Location.X - originX + Math.Max(1, ItemWidth(i)), !IsFixedWidth(i))).ToList(), area.Width, false, items.Select(i => i is EmptySpaceItem).ToList(), items.Select(i => i is LayoutControlItem c && c.Control is LabelControl l && l.AutoSize ? l.PreferredWidth + i.Padding.Left : 0).ToList());
             var emptyRows = new List<bool>();
             var minHeights = new List<int>();
             var vertical = VerticalSpans(items, emptyRows, minHeights);
@@ -658,6 +660,11 @@ namespace DevExpress.XtraLayout
                 var x = item.ControlAlignment == ContentAlignment.TopCenter || item.ControlAlignment == ContentAlignment.MiddleCenter || item.ControlAlignment == ContentAlignment.BottomCenter ? controlBounds.X + (controlBounds.Width - width) / 2
                     : item.ControlAlignment == ContentAlignment.TopRight || item.ControlAlignment == ContentAlignment.MiddleRight || item.ControlAlignment == ContentAlignment.BottomRight ? controlBounds.Right - width : controlBounds.X;
                 controlBounds = new Rectangle(x, controlBounds.Y, width, controlBounds.Height);
+            }
+            // In a layout that scrolls, a label wider in Mono's font than its item ends within the visible width: past it, it would add a horizontal scroll bar.
+            if (AutoScroll && control is LabelControl && control.AutoSize)
+            {
+                controlBounds.X = Math.Min(controlBounds.X, VisibleWidth - Padding.Right - control.PreferredSize.Width);
             }
             if (control.Bounds != controlBounds)
             {
