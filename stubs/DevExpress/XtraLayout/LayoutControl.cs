@@ -661,8 +661,8 @@ namespace DevExpress.XtraLayout
                     : item.ControlAlignment == ContentAlignment.TopRight || item.ControlAlignment == ContentAlignment.MiddleRight || item.ControlAlignment == ContentAlignment.BottomRight ? controlBounds.Right - width : controlBounds.X;
                 controlBounds = new Rectangle(x, controlBounds.Y, width, controlBounds.Height);
             }
-            // In a layout that scrolls, a label wider in Mono's font than its item ends within the visible width: past it, it would add a horizontal scroll bar.
-            if (AutoScroll && control is LabelControl && control.AutoSize)
+            // In a layout that scrolls, a label wider in Mono's font than its item, whose item ends within the visible width, ends within it too: past it, it would add a horizontal scroll bar.
+            if (AutoScroll && control is LabelControl && control.AutoSize && bounds.Right <= VisibleWidth)
             {
                 controlBounds.X = Math.Min(controlBounds.X, VisibleWidth - Padding.Right - control.PreferredSize.Width);
             }
