@@ -183,6 +183,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
             // Entry and exit adjustment settings go to the additional-settings tab control, one
             // property at a time.
+            calendarDayTypeAdditionalSettingsControl1.BusinessExitWithAutoCloseAddsToWorkNorm = calendarDayType.BusinessExitWithAutoCloseAddsToWorkNorm;
             calendarDayTypeAdditionalSettingsControl1.SkipIntermediateEvents = calendarDayType.SkipIntermediateEvents;
             calendarDayTypeAdditionalSettingsControl1.CompleteTheNormOfDay = calendarDayType.CompleteTheNormOfDay;
             calendarDayTypeAdditionalSettingsControl1.MoveFirstEntryChecked = calendarDayType.MoveFirstEntry;
