@@ -77,8 +77,9 @@ public class EmployeeAndCalendarScreenTests
         dynamic view = ((IBaseViewPresenter)details).View, tabs = Field(typeof(CalendarDayTypeDetailsView), "itemTabPageGroup", view);
         var range = new TimeRange { From = TimeValue.FromTime(6, 0), To = TimeValue.FromTime(6, 0) };
         var types = px.GetService<ICalendarDayTypeProxyService>();
-        details.ShowEntity(types.Add(new CalendarDayType { Name = "7-15", SundayAndHolidayRange = range, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } }));
+        details.ShowEntity(types.Add(new CalendarDayType { Name = "7-15", SundayAndHolidayRange = range, BusinessExitWithAutoCloseAddsToWorkNorm = true, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } }));
         Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Always"));
+        Assert.That((bool)Find(view, "checkBusinessExitWithAutoCloseAddsToWorkNorm").Checked, Is.True);
         details.ShowEntity(types.Add(new CalendarDayType { Name = "Wigilia", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday, SundayAndHolidayRange = range }));
         Assert.That((string)Find(view, "cmbCalendarDayTypes").Text, Is.EqualTo("Święto"));
         Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Never"));
