@@ -80,6 +80,25 @@ public class ExportFileTests
     }
 
     [Test]
+    public void WykonajRunsAgainAfterAFailedRun()
+    {
+        var view = new ExportFileGeneratorView();
+        var presenter = TestApp.Open(ExportFileGeneratorViewPresenter.PresenterCreatorCallback(_sc, null), view);
+        presenter.ShowView(ShowMode.Default, null);
+        presenter.OnLoaded();
+        (view.DateFrom, view.DateTo) = (new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+        TestApp.Find(view, "lueExportEntryFormat").EditValue = _events;
+        var file = Path.Combine(Path.GetTempPath(), "i57_kadry.txt");
+        File.Delete(file);
+        TestApp.Find(view, "btnEditFile").Text = Path.Combine(Path.GetTempPath(), "i57_missing", "x.txt");
+        TestApp.Find(view, "ListControlToolbar").btnRefresh.PerformClick();
+        Assert.That((string)TestApp.Find(view, "lblError").Text, Does.StartWith("Błąd wypełniania widoku: "));
+        TestApp.Find(view, "btnEditFile").Text = file;
+        TestApp.Find(view, "ListControlToolbar").btnRefresh.PerformClick();
+        Assert.That(File.ReadAllLines(file), Has.Length.EqualTo(2));
+    }
+
+    [Test]
     public void AutomaticExportWritesTheTickedFormatsFileAtItsTime()
     {
         _ld.Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "i39_export")).FullName;

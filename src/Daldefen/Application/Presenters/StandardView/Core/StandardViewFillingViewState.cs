@@ -4,8 +4,8 @@ using Dratara.Application.Presenters.Core;
 namespace Dratara.Application.Presenters.StandardView.Core
 {
     /// <summary>
-    /// Reads the data and fills the view with every command disabled; the commands are enabled
-    /// only after a successful fill.
+    /// Reads the data and fills the view with every command disabled; the commands (refresh among
+    /// them) are enabled again after the fill, on error as well as on success.
     /// </summary>
     public class StandardViewFillingViewState : StandardViewState
     {
@@ -45,6 +45,8 @@ namespace Dratara.Application.Presenters.StandardView.Core
 
         public override void Error()
         {
+            Actions.SetAllCommandsStateCanExecute();
+            Actions.ApplyCommandStatesToCommandSource();
             Actions.NotifyViewFillingError();
             PresenterFSM.CurrentState = PresenterFSM.StateIdle;
         }
