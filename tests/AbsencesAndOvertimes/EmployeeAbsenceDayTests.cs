@@ -95,6 +95,20 @@ public class EmployeeAbsenceDayTests
         Assert.That(names, Is.EqualTo(new[] { "K (2026)", "K2 (2027)" }));
     }
 
+    [Test]
+    public void TimeSumsRefilledWhileHiddenShowTheirScrollBarsAtTheirEdges()
+    {
+        var details = MarchHistory(new Loader(), "daldefen_i57_hiddengrid", out _, out _, out var view);
+        var form = ((dynamic)view).FindForm();
+        (form.Width, form.Height) = (900, 400);
+        ((dynamic)view).DateToView = Day.AddDays(1);
+        details.OnChangeDateRangeCommand();
+        Find(view, "tabControl").SelectedTabPageIndex = 2;
+        dynamic grid = Grid(Find(view, "workHistoryAttTypeSumsControl1"));
+        var bars = ((System.Collections.IEnumerable)grid.Controls).Cast<dynamic>().Where(b => b.Visible).Select(b => (string)(b.GetType().Name + " " + (b.Right == grid.Width || b.Bottom == grid.Height))).ToList();
+        Assert.That(bars, Is.Not.Empty.And.All.EndsWith(" True"), "the bars on the grid's right and bottom edges, not at its top left");
+    }
+
     /// <summary>A new employee's work history over March 2026, the loader's absence type Urlop added.</summary>
     static EmployeeAbsenceDayDetailsViewPresenter MarchHistory(Loader ld, string database, out IServerProxy px, out int employee, out IEmployeeAbsenceDayDetailsView view)
     {

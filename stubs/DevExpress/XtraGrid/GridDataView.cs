@@ -41,6 +41,19 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
+        /// Lays out the scroll bars when shown: Mono's OnLayout places only the bars that are visible, so bars its
+        /// RefreshScrollBars shows while the grid is hidden keep their default place at the top left.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && (HorizontalScrollBar.Visible || VerticalScrollBar.Visible))
+            {
+                PerformLayout();
+            }
+        }
+
+        /// <summary>
         /// Scrolls back to the first column: Mono keeps the first shown column when the columns are cleared and
         /// reads it when rows are added, past the end of fewer new columns; its OnResize takes the scroll bar's value.
         /// </summary>
