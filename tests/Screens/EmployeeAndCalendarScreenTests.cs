@@ -122,6 +122,27 @@ public class EmployeeAndCalendarScreenTests
     }
 
     [Test]
+    public void TheEmployeeListWhoseRowsJustFitKeepsItsScrollBarsStillAsItPaints()
+    {
+        int group = px.GetService<IGroupProxyService>().Add(new Group { Name = "Magazyn" }), changes = 0;
+        foreach (var n in "1234")
+            px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "20" + n, FirstName = "Jan", LastName = "Lis" + n, GroupID = group });
+        var list = Open<IEmployeeListViewPresenter>(typeof(EmployeeListView)) as IListPartPresenter;
+        dynamic grid = Grid(((IBaseViewPresenter)list).View), form = grid.FindForm();
+        form.ClientSize = new System.Drawing.Size(form.ClientSize.Width + 1046 - grid.Width, form.ClientSize.Height + 126 - grid.Height); // the employees document's list on a 1400x900 screen
+        list.Filter = new MasterDetailsViewParameters { Id = group };
+        list.RefreshView();
+        for (int i = 0; i < 10; i++)
+        {
+            if (i == 5)
+                foreach (dynamic bar in grid.Controls)
+                    bar.VisibleChanged += new EventHandler((s, e) => changes++);
+            grid.Refresh(); // paints at once, as the idle program's paint messages did again and again
+        }
+        Assert.That(changes, Is.Zero);
+    }
+
+    [Test]
     public void TheWorkHistoryOfAnEmployeeWithoutACalendarShowsTheCurrentMonthAndItsEventsToolbarAcceptsAnEvent()
     {
         int employee = px.GetService<IEmployeeProxyService>().Add(new Employee { DaldefenID = "102", FirstName = "Ewa", LastName = "Lis", GroupID = px.GetService<IGroupProxyService>().Add(new Group { Name = "Hala" }) });

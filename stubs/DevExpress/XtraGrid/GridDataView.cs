@@ -34,6 +34,16 @@ namespace DevExpress.XtraGrid
             e.ThrowException = false;
         }
 
+        /// <summary>
+        /// Fills again after Mono's layout, which rounds each fill column's share to the nearest pixel: the columns could end
+        /// a few pixels past the width without the vertical scroll bar and not with it, and the bars then came and went at each layout.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            FillColumns();
+        }
+
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
