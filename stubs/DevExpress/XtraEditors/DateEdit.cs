@@ -2,6 +2,7 @@
 // written from this project's calls and built on System.Windows.Forms.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -22,6 +23,15 @@ namespace DevExpress.XtraEditors
             _picker.MouseUp += (s, e) => OnPickerCheckedChanged();
             _picker.KeyUp += (s, e) => OnPickerCheckedChanged();
             _picker.KeyDown += (s, e) => OnKeyDown(e);
+            // Mono's picker ignores a typed separator, so every digit of 01.12.2026 went to the day: a separator
+            // that the picker shows moves to the next part by the picker's own Right arrow handling.
+            _picker.KeyPress += (s, e) =>
+            {
+                if (!char.IsLetterOrDigit(e.KeyChar) && _picker.Text.IndexOf(e.KeyChar) >= 0)
+                {
+                    typeof(DateTimePicker).GetMethod("KeyDownHandler", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(_picker, new object[] { _picker, new KeyEventArgs(Keys.Right) });
+                }
+            };
             Controls.Add(_picker);
             _picker.BringToFront();
             InnerControl.Visible = false;
