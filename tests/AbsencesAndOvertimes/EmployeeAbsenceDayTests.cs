@@ -109,6 +109,16 @@ public class EmployeeAbsenceDayTests
         Assert.That(bars, Is.Not.Empty.And.All.EndsWith(" True"), "the bars on the grid's right and bottom edges, not at its top left");
     }
 
+    [Test]
+    public void ADayClickedBeforeTheDayDetailsShowIsTheirCurrentRowAndAddsOnThatDay()
+    {
+        var details = MarchHistory(new Loader(), "daldefen_i57_dayfocus", out _, out _, out var view);
+        Find(view, "DateNavigator").Selection.Add(Day.AddDays(1));
+        details.OnNavigatorCalendatDataClikCommand();
+        Find(view, "tabControl").SelectedTabPageIndex = 1;
+        Assert.That(view.ProposeDateTimeFromHistoryDaysDetails, Is.EqualTo(Day.AddDays(1)), "Dodaj on Szczegóły dni takes the clicked 3 March, not the first row's 2 March");
+    }
+
     /// <summary>A new employee's work history over March 2026, the loader's absence type Urlop added.</summary>
     static EmployeeAbsenceDayDetailsViewPresenter MarchHistory(Loader ld, string database, out IServerProxy px, out int employee, out IEmployeeAbsenceDayDetailsView view)
     {

@@ -29,6 +29,17 @@ namespace DevExpress.XtraGrid
             StandardTab = true;
         }
 
+        /// <summary>Keeps the current cell set while the grid was hidden: Mono's OnHandleCreated moves it back to the first row.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            var current = CurrentCellAddress;
+            base.OnHandleCreated(e);
+            if (current.Y >= 0 && current.Y < RowCount && CurrentCellAddress != current)
+            {
+                CurrentCell = this[current.X, current.Y];
+            }
+        }
+
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
