@@ -73,7 +73,10 @@ namespace DevExpress.XtraGrid
             OnResize(EventArgs.Empty);
         }
 
-        /// <summary>Shares the width among the fill columns by their weights.</summary>
+        /// <summary>
+        /// Shares the width among the fill columns by their weights, a column whose share falls short of its minimum
+        /// taking its minimum first and the others sharing what is left, as Mono's own fill.
+        /// </summary>
         internal void FillColumns()
         {
             if (AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.Fill || Columns.Count == 0)
@@ -90,10 +93,12 @@ namespace DevExpress.XtraGrid
             {
                 return;
             }
-            foreach (var column in fill)
+            foreach (var column in fill.OrderByDescending(c => c.MinimumWidth / c.FillWeight).ToList())
             {
-                var width = (int)(available * column.FillWeight / weights);
-                if (width >= column.MinimumWidth && column.Width != width)
+                var width = Math.Max(column.MinimumWidth, (int)(available * column.FillWeight / weights));
+                available -= width;
+                weights -= column.FillWeight;
+                if (column.Width != width)
                 {
                     column.Width = width;
                 }
