@@ -86,6 +86,23 @@ public class OperatorPresentersTests
         Assert.That(ld.Mark, Is.EqualTo("Pole jest wymagane"));
     }
 
+    [Test]
+    public void TheListGrownBackAfterItsMessageLineShowsEveryRowFromTheFirst()
+    {
+        var sc = TestApp.Start("daldefen_i60_oprows", new Loader());
+        for (int i = 2; i <= 9; i++)
+            sc.GetService<IServerProxy>().GetService<IOperatorProxyService>().Add(new Dratara.Domain.Security.Entities.Operator { Name = "Operator " + i, Login = "op" + i });
+        TestApp.RegisterPresenters(sc);
+        var list = TestApp.Open((DaldefenOperatorListViewPresenter)DaldefenOperatorListViewPresenter.PresenterCreatorCallback(sc, null), new DaldefenOperatorListView());
+        dynamic grid = TestApp.Grid(list.View), form = grid.FindForm();
+        form.ClientSize = new System.Drawing.Size(form.ClientSize.Width + 1045 - grid.Width, form.ClientSize.Height + 249 - grid.Height); // the operators' list on a 1400x900 screen
+        list.RefreshView();
+        list.OnResetPasswordCommand(); // "Nowe hasło operatora admin: …" shows above the list, which then holds 9 rows
+        list.OnAddCommand(); // the 10th, current, and the message line goes
+        grid.Refresh();
+        Assert.That(grid.DisplayedRowCount(false), Is.EqualTo(10));
+    }
+
     /// <summary>Opens Edytuj, clears Domena, presses OK and keeps the mark at Domena.</summary>
     class DomainLoader : TestViewLoader
     {

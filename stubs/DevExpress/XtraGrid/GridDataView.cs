@@ -27,6 +27,15 @@ namespace DevExpress.XtraGrid
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             DoubleBuffered = true;
             StandardTab = true;
+            // Mono hides the vertical bar once every row fits but keeps its value, and each resize scrolls by that value.
+            VerticalScrollBar.VisibleChanged += (sender, e) =>
+            {
+                if (Visible && !VerticalScrollBar.Visible && VerticalScrollBar.Value > 0)
+                {
+                    VerticalScrollBar.Value = 0;
+                    OnResize(EventArgs.Empty);
+                }
+            };
         }
 
         /// <summary>Keeps the current cell set while the grid was hidden: Mono's OnHandleCreated moves it back to the first row.</summary>
