@@ -327,6 +327,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // in the continuous control itself.
             AddControlToPanelWorkTimeControl(_continuousTimeControl);
             calendarDayTypeTabAdvancedSettingsControl1.CustomizeToContinuousWorkTime();
+            // The daily exceedance rows show as for fixed time, also after a flexible day type hid them.
+            calendarDayTypeTabAdvancedSettingsControl1.CustomizeVisibleToFixedWorkTime();
             calendarDayTypeAdditionalSettingsControl1.CustomizeToContinuousWorkTime();
         }
 

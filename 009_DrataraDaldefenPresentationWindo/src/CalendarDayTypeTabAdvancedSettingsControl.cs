@@ -379,6 +379,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public void CustomizeVisibleToFixedWorkTime()
         {
             itemDailyExceedanceOvertime.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            AdjustViewDailyExceedance();
         }
 
         /// <summary>
@@ -398,6 +399,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public void CustomizeVisibleToShiftsWorkTime()
         {
             itemDailyExceedanceOvertime.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            AdjustViewDailyExceedance();
         }
 
         /// <summary>

@@ -80,6 +80,13 @@ public class EmployeeAndCalendarScreenTests
         details.ShowEntity(types.Add(new CalendarDayType { Name = "7-15", SundayAndHolidayRange = range, BusinessExitWithAutoCloseAddsToWorkNorm = true, WorkTime = new CalendarDayTypeWorkTime { From = TimeValue.FromTime(8, 0), To = TimeValue.FromTime(16, 0) } }));
         Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Always"));
         Assert.That((bool)Find(view, "checkBusinessExitWithAutoCloseAddsToWorkNorm").Checked, Is.True);
+        dynamic advanced = Find(view, "calendarDayTypeTabAdvancedSettingsControl1"), additional = Find(view, "calendarDayTypeAdditionalSettingsControl1");
+        var rows = new byte[] { 2, 1 }.Select(type => // Elastyczny then Ciągły, as Edytuj lays them out: Uzupełniaj normę dnia, Oznaczaj niewypracowaną normę, Przekroczenie dobowe
+        {
+            details.ShowEntity(types.Add(new CalendarDayType { Name = "Typ " + type, SundayAndHolidayRange = range, CompleteTheNormOfDay = true, WorkTime = new CalendarDayTypeWorkTime { Type = type } }));
+            return string.Join(" ", Field(additional.GetType(), "itemCompleteTheNormOfDay", additional).Visibility, Field(advanced.GetType(), "itemMarkAsNotDoneWorkNorm", advanced).Visibility, Field(advanced.GetType(), "itemDailyExceedanceOvertime", advanced).Visibility);
+        });
+        Assert.That(rows, Is.EqualTo(new[] { "Always Always Never", "Never Never Always" }));
         details.ShowEntity(types.Add(new CalendarDayType { Name = "Wigilia", Type = (int)CalendarDayType.CalendarDayTypeEnum.Holiday, SundayAndHolidayRange = range }));
         Assert.That((string)Find(view, "cmbCalendarDayTypes").Text, Is.EqualTo("Święto"));
         Assert.That(((object)tabs.Visibility).ToString(), Is.EqualTo("Never"));

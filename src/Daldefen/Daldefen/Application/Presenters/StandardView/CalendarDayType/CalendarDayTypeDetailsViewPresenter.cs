@@ -63,13 +63,17 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
             }
 
             TypedView.ShowDetails();
+            TypedView.HideOptionCompleteTheNormOfDay();
+            TypedView.ShowMarkAsNotDoneWorkNorm();
             switch ((CalendarDayTypeWorkTimeType)(entity.WorkTime?.Type ?? 0))
             {
                 case CalendarDayTypeWorkTimeType.Continuous:
                     TypedView.CustomizeToContinuousWorkTime();
+                    TypedView.HideMarkAsNotDoneWorkNorm();
                     break;
                 case CalendarDayTypeWorkTimeType.Flexible:
                     TypedView.CustomizeToFlexibleWorkTime();
+                    TypedView.ShowOptionCompleteTheNormOfDay();
                     break;
                 case CalendarDayTypeWorkTimeType.Shifts:
                     TypedView.CustomizeToShiftsWorkTime();
