@@ -76,6 +76,9 @@ public class EventLogTests
             list.RefreshView();
             Assert.That(list.Entities.Select(e => e.ID), Is.EqualTo(expected));
         }
+        ((dynamic)list.View).LastSelectedDateRange = new EmployeeWorkHistoryDateRange(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30), EmployeeWorkHistoryDateRangeType.Month, 2026);
+        list.OnChangeDateRangeCommand();
+        Assert.That(list.Entities, Is.Empty, "a range chosen in another employee's history");
     }
 
     [Test]

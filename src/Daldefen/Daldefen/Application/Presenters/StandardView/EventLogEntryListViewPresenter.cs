@@ -46,8 +46,8 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         /// <summary>
         /// The entries of the master-details parameters (an employee, or a month or range of the
-        /// navigation tree, or the employee's in the range of the work history's events tab), or of
-        /// the month or date range chosen in the list, kept by the filter
+        /// navigation tree, or the employee's in the range of the work history's events tab), within
+        /// the month or date range chosen in the list instead of their dates, kept by the filter
         /// chosen in the filter selector or else by the parameters' filter (the navigation tree's
         /// filter, the statuses of the events waiting for acceptance).
         /// </summary>
@@ -60,10 +60,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             EventLogEntryMasterDetailsViewParameters parameters = Filter as EventLogEntryMasterDetailsViewParameters;
             if (_dateRange != null)
                 entities = entities.Where(e => e.LoggedOn >= _dateRange.Start.Date && e.LoggedOn < _dateRange.End.Date.AddDays(1)).ToList();
-            else if (parameters != null)
+            if (parameters != null)
             {
-                DateTime? from = parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
-                DateTime? to = parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
+                DateTime? from = _dateRange != null ? null : parameters.Filter?.TimeRangeStart ?? (parameters.DateFrom == default(DateTime) ? (DateTime?)null : parameters.DateFrom);
+                DateTime? to = _dateRange != null ? null : parameters.Filter?.TimeRangeEnd ?? (parameters.DateTo == default(DateTime) ? (DateTime?)null : parameters.DateTo);
                 entities = entities.Where(e => (parameters.ParametersType != MasterDetailsViewParametersType.ById || e.EmployeeID == parameters.Id) && (from == null || e.LoggedOn >= from) && (to == null || e.LoggedOn <= to)).ToList();
             }
             else if (FilterId != null)
