@@ -20,7 +20,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
 {
     /// <summary>
     /// Singleton that polls every 5 seconds for each server's connection and working state. It
-    /// notifies only when the state is new, has changed, or the server has been removed.
+    /// notifies only when the state is new since the start, has changed, or the server has been removed.
     /// </summary>
     public class DaldefenCommunicationServerStatusNotifier : CommunicationServerStatusSubject
     {
@@ -73,6 +73,8 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
 
         public async Task StartAsync()
         {
+            // A new start (a new login or data source) reports every server's state afresh.
+            _lastKnownStates.Clear();
             try
             {
                 // A failure here is only logged. The loop will try to load the list again on every

@@ -96,6 +96,9 @@ public class CommunicationServerTests : ICommunicationServerStatusObserver
                 seen[state.CommunicationServerData.ID] = state;
             Assert.That(seen[good].ConnectionStatus.IsAvailable && seen[good].CommunicationServerData.WorkingState == 1, Is.True);
             Assert.That(seen[bad].ConnectionStatus.IsAvailable, Is.False);
+            DaldefenCommunicationServerStatusNotifier.Instance.Stop();
+            DaldefenCommunicationServerStatusNotifier.Instance.StartAsync();
+            Assert.That(_states.TryTake(out _, 7000), Is.True, "the states reported again after a new login");
         }
         finally
         {
