@@ -253,7 +253,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 // rather than returned to primaryList.
                 if (item.Type != "Delimiter" && item.Type != "CustomText")
                     primaryList.Items.Add(o);
-                resultList.Items.Remove(o);
+                resultList.Items.RemoveAt(resultList.SelectedIndex);
             }
         }
 

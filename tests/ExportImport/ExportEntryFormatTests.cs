@@ -29,7 +29,7 @@ public class ExportEntryFormatTests
         Assert.That(ld.FieldsOfAbsences, Does.Contain("Kod nieobecności"));
         var stored = sc.GetService<IServerProxy>().GetService<IExportEntryFormatProxyService>().GetById((int)list.SelectedRowId);
         Assert.That((stored.Name, stored.DataSourceType), Is.EqualTo(("Płace", (byte)1)));
-        Assert.That(stored.ExportEntryFormatItems.Select(i => i.Type + i.OrderIndex), Is.EqualTo(new[] { "DaldefenNumber0", "AbsenceDate1" }));
+        Assert.That(stored.ExportEntryFormatItems.Select(i => i.Type + i.OrderIndex), Is.EqualTo(new[] { "DaldefenNumber0", "Delimiter1", "AbsenceDate2" }), "the arrow takes out the selected Separator");
     }
 
     class Loader : TestViewLoader
@@ -50,8 +50,11 @@ public class ExportEntryFormatTests
             view.Controls.Find("cmbDataSourceTypes", true)[0].EditValue = (byte)1;
             dynamic primary = view.Controls.Find("primaryList", true)[0], result = view.Controls.Find("resultList", true)[0];
             FieldsOfAbsences = ((IEnumerable<object>)Enumerable.Cast<object>(primary.Items)).Select(i => i.ToString()).ToList();
-            foreach (int index in new[] { 0, 3 })
-                result.Items.Add(primary.Items[index]);
+            object separator = ((IEnumerable<object>)Enumerable.Cast<object>(view.Controls.Find("secondaryList", true)[0].Items)).First(i => i.ToString() == "Separator");
+            foreach (object item in new[] { primary.Items[0], separator, primary.Items[3], separator })
+                result.Items.Add(item);
+            result.SelectedIndex = 3;
+            view.Controls.Find("rightToLeftBtn", true)[0].PerformClick();
             events.OnOkCommand();
         }
 
