@@ -47,7 +47,7 @@ namespace Daldefen.Tests
 
         public void LoadToolView(IBaseViewPresenter viewPresenter) { }
         public void LoadFloatView(IBaseViewPresenter viewPresenter) { }
-        public void BringViewToFront(IBaseViewPresenter viewPresenter) { }
+        public virtual void BringViewToFront(IBaseViewPresenter viewPresenter) { }
         public void CloseView(IBaseViewPresenter viewPresenter) { }
         public bool QueryConfirmation(string text, string title) => true;
         public void ShowWaitDialog(object owner, string text, string title, bool showCancelButton) { }

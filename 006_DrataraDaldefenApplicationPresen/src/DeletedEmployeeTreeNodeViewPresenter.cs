@@ -297,9 +297,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
             IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();
             // An already open detail presenter for this id is reused; a new one is created only
-            // when none exists, keyed by the id as a string.
-            IEmployeeMasterDetailsViewPresenter viewPresenter = viewPresenterManager.GetPresenterInstance<IEmployeeMasterDetailsViewPresenter>(id.ToString())
-                                                                 ?? viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>(id.ToString());
+            // when none exists, keyed by "DeletedEmployee" and the id (a group's key is its id).
+            IEmployeeMasterDetailsViewPresenter viewPresenter = viewPresenterManager.GetPresenterInstance<IEmployeeMasterDetailsViewPresenter>("DeletedEmployee" + id)
+                                                                 ?? viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>("DeletedEmployee" + id);
 
             IEmployeeProxyService employeeProxyService = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try

@@ -231,8 +231,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
       IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();
       // An existing master-details presenter is reused if there is one; otherwise a new one is
       // created.
-      IEmployeeMasterDetailsViewPresenter employeeMasterDetailsViewPresenter = viewPresenterManager.GetPresenterInstance<IEmployeeMasterDetailsViewPresenter>(null)
-                                                                               ?? viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>(null);
+      IEmployeeMasterDetailsViewPresenter employeeMasterDetailsViewPresenter = viewPresenterManager.GetPresenterInstance<IEmployeeMasterDetailsViewPresenter>("DeletedEmployees")
+                                                                               ?? viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>("DeletedEmployees");
       try
       {
         // The cast to int throws if the selected node's id is null or not boxed as an int; the

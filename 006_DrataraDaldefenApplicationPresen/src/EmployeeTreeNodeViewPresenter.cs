@@ -257,8 +257,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             // find an opened document view
             IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();
             IEmployeeMasterDetailsViewPresenter presenter =
-                viewPresenterManager.GetPresenterInstance<IEmployeeMasterDetailsViewPresenter>(id.ToString()) ??
-                viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>(id.ToString());
+                viewPresenterManager.GetPresenterInstance<IEmployeeMasterDetailsViewPresenter>("Employee" + id) ??
+                viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>("Employee" + id);
             IEmployeeProxyService proxy = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {

@@ -72,6 +72,12 @@ namespace Dratara.Application.Presenters.StandardView.Core
             }
         }
 
+        /// <summary>
+        /// The type of the list's or the master-details view's parameters (what the navigation tree's
+        /// node opened), or null.
+        /// </summary>
+        protected MasterDetailsViewParametersType? FilterType => ((Filter ?? Parameters) as MasterDetailsViewParameters)?.ParametersType;
+
         protected abstract IList<TEntity> GetEntities();
 
         protected abstract TEntity GetEntityById(int id);

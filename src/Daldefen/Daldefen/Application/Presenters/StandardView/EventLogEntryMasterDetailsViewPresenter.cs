@@ -27,6 +27,18 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
         /// </summary>
         public override short SystemObjectCode => 0;
 
+        /// <summary>
+        /// Shown again while open (the tree's month node with a new filter), the view comes to the
+        /// front and lists the rows of the parameters just given.
+        /// </summary>
+        public override void ShowView(ShowMode showMode, object parameters, object parentView)
+        {
+            bool open = CurrentState == StateIdle;
+            base.ShowView(showMode, parameters, parentView);
+            if (open)
+                RefreshView();
+        }
+
         protected override IListPartPresenter CreateListPresenter()
         {
             return CreatePresenter<IEventLogEntryListViewPresenter>();

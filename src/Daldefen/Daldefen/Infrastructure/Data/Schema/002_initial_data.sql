@@ -64,4 +64,4 @@ SELECT 'PO', 'Przerwa - obiad', false, id, true, true, 1, 0, now() FROM "eventty
 
 INSERT INTO "systemparameter" (name, value) VALUES
     ('RCPMASTER_APP_WORK_MODE', 'Standard'),
-    ('DELETED_EMPLOYEE_VISIBILITY_MODE', 'Shown');
+    ('DELETED_EMPLOYEE_VISIBILITY_MODE', 'Visible');

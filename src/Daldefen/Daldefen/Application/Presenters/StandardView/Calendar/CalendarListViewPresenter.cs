@@ -43,9 +43,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
 
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
+        /// <summary>
+        /// Every calendar; the tree's calendar node lists its calendar alone.
+        /// </summary>
         protected override IList<Calendar> GetEntities()
         {
-            return Proxy.GetAll();
+            return FilterType == MasterDetailsViewParametersType.FromCalendarNode ? new[] { Proxy.GetById(FilterId.Value) } : Proxy.GetAll();
         }
 
         protected override Calendar GetEntityById(int id)

@@ -58,9 +58,12 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
 
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
+        /// <summary>
+        /// Every terminal; the tree's terminal node lists its terminal alone.
+        /// </summary>
         protected override IList<Terminal> GetEntities()
         {
-            return Proxy.GetAll();
+            return FilterType == MasterDetailsViewParametersType.InitializeTree ? new[] { Proxy.GetById(FilterId.Value) } : Proxy.GetAll();
         }
 
         protected override Terminal GetEntityById(int id)
