@@ -8,7 +8,10 @@ using Dratara.Application;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Views.Core;
+using Dratara.Daldefen.Application.Presenters.TreeView;
+using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Infrastructure.Data;
+using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Presentation.WindowsForms.Core;
 using NUnit.Framework;
 
@@ -40,6 +43,18 @@ namespace Daldefen.Tests
                 .Where(m => m.Name == "PresenterCreatorCallback" && m.IsStatic && m.GetParameters().Length == 2 && m.ReturnType.IsInterface))
                 add.MakeGenericMethod(m.ReturnType).Invoke(pm, new object[] { Delegate.CreateDelegate(typeof(PresenterCreatorCallback<>).MakeGenericType(m.ReturnType), m) });
             return pm;
+        }
+
+        /// <summary>Opens the navigation tree with its real view, as the main window does; returns its presenter.</summary>
+        public static ConfigurationTreeViewPresenter OpenTree(ServiceContainer services, out IConfigurationTreeView tree)
+        {
+            var presenter = (ConfigurationTreeViewPresenter)ConfigurationTreeViewPresenter.PresenterCreatorCallback(services, null);
+            tree = (IConfigurationTreeView)Activator.CreateInstance(typeof(ConfigurationTreeView));
+            presenter.StartStateMachine();
+            presenter.View = tree;
+            presenter.OnLoading();
+            presenter.OnLoaded();
+            return presenter;
         }
 
         /// <summary>Gives the presenter the view and shows the view in its window; returns the presenter.</summary>

@@ -31,12 +31,7 @@ public class RibbonPermissionsTests
         int role = roles.Add(new Role { Name = "Kierownik" });
         roles.SetPermissions(role, roles.GetPermissions(role).Where(p => p.CommandCode != CommandIds.ConfigurationTerminalCommand).Select(p => p.ID).ToArray(), true);
         roles.AssignToOperator(px.GetService<IOperatorProxyService>().Add(new Operator { Name = "Jan", Login = "jan", Password = "jan" }), new[] { role });
-        var tree = (ConfigurationTreeViewPresenter)ConfigurationTreeViewPresenter.PresenterCreatorCallback(sc, null);
-        var treeView = (IConfigurationTreeView)Activator.CreateInstance(typeof(ConfigurationTreeView));
-        tree.StartStateMachine();
-        tree.View = treeView;
-        tree.OnLoading();
-        tree.OnLoaded();
+        var tree = TestApp.OpenTree(sc, out var treeView);
         sc.AddService<ITreeViewPresenter>(tree);
         var view = Activator.CreateInstance(typeof(MainView));
         var main = (MainViewPresenter)MainViewPresenter.PresenterCreatorCallback(sc, null);

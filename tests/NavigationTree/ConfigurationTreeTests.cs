@@ -40,16 +40,7 @@ public class ConfigurationTreeTests
         return groupId;
     }
 
-    ConfigurationTreeViewPresenter Open(out IConfigurationTreeView tree)
-    {
-        var presenter = (ConfigurationTreeViewPresenter)ConfigurationTreeViewPresenter.PresenterCreatorCallback(_services, null);
-        tree = (IConfigurationTreeView)Activator.CreateInstance(typeof(ConfigurationTreeView));
-        presenter.StartStateMachine();
-        presenter.View = tree;
-        presenter.OnLoading();
-        presenter.OnLoaded();
-        return presenter;
-    }
+    ConfigurationTreeViewPresenter Open(out IConfigurationTreeView tree) => TestApp.OpenTree(_services, out tree);
 
     [Test, Order(1)]
     public void TreeShowsTheRootNodesAndTheGroupsUnderTheirRoot()

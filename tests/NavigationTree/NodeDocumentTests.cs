@@ -4,14 +4,11 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Views.Core;
-using Dratara.Daldefen.Application.Presenters.TreeView;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
 using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Domain.Core.Entities;
-using Dratara.Presentation.WindowsForms.Common;
 using Dratara.Daldefen.Presentation.WindowsForms.Views;
 using NUnit.Framework;
 
@@ -46,12 +43,7 @@ public class NodeDocumentTests
 
     IConfigurationTreeView Open()
     {
-        var presenter = (ConfigurationTreeViewPresenter)ConfigurationTreeViewPresenter.PresenterCreatorCallback(_services, null);
-        var tree = (IConfigurationTreeView)Activator.CreateInstance(typeof(ConfigurationTreeView));
-        presenter.StartStateMachine();
-        presenter.View = tree;
-        presenter.OnLoading();
-        presenter.OnLoaded();
+        TestApp.OpenTree(_services, out var tree);
         return tree;
     }
 
@@ -155,8 +147,7 @@ public class NodeDocumentTests
         public override void LoadDocument(IBaseViewPresenter p)
         {
             Front = p;
-            var type = typeof(CalendarListView).Assembly.GetTypes().First(t => "I" + t.Name == p.ViewType.Name && !t.IsAbstract);
-            TestApp.Open(p, Activator.CreateInstance(type));
+            TestApp.Open(p, CreateView(p));
         }
 
         public override void BringViewToFront(IBaseViewPresenter p) => Front = p;

@@ -314,12 +314,17 @@ public class WorkCalendarPresentersTests
         /// <summary>Presses OK in the top dialog.</summary>
         public void Ok() => ((dynamic)_open.Peek().Presenter).OnOkCommand();
 
+        /// <summary>A new real view of the presenter's view interface (IXxxView → XxxView, else one that implements it).</summary>
+        protected static object CreateView(IBaseViewPresenter p)
+        {
+            var types = typeof(CalendarListView).Assembly.GetTypes().Where(t => p.ViewType.IsAssignableFrom(t) && !t.IsAbstract);
+            return Activator.CreateInstance(types.FirstOrDefault(t => "I" + t.Name == p.ViewType.Name) ?? types.First());
+        }
+
         /// <summary>Opens the presenter's real view, lets the test fill it, then presses OK unless the test closed it.</summary>
         public override void LoadViewDialog(IBaseViewPresenter p, DialogResultCallback callback)
         {
-            var types = typeof(CalendarListView).Assembly.GetTypes().Where(t => p.ViewType.IsAssignableFrom(t) && !t.IsAbstract);
-            var type = types.FirstOrDefault(t => "I" + t.Name == p.ViewType.Name) ?? types.First();
-            dynamic view = Activator.CreateInstance(type), form = Activator.CreateInstance(typeof(BaseControlContainer), view, false);
+            dynamic view = CreateView(p), form = Activator.CreateInstance(typeof(BaseControlContainer), view, false);
             form.Show();
             _open.Push((p, callback));
             int depth = _open.Count;
