@@ -4,6 +4,7 @@ using System.Linq;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
+using Dratara.Daldefen.Application.Services.CalculationEngine.Common;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
@@ -114,29 +115,88 @@ public class NodeDocumentTests
         Assert.That(Shown(DoubleClick(tree, (typeof(IDeletedEmployeeTreeNodeView), _mazur))), Is.EqualTo($"Mazur Karol: {_mazur}*"));
     }
 
+    int _hers, _his;
+
+    /// <summary>Zdarzenia → 2026 → Grudzień, with the employee chosen in the filter dialog.</summary>
+    IBaseViewPresenter DecemberFor(IConfigurationTreeView tree, int employee)
+    {
+        _loader.Dialogs.Enqueue(v => ChooseEmployee(v, employee));
+        return DoubleClick(tree, (typeof(IRootEventLogsTreeNodeView), null), (typeof(IRootEventLogYearFilterTreeNodeView), 2026), (typeof(IRootEventLogMonthFilterTreeNodeView), 12));
+    }
+
+    static void ChooseEmployee(object filterView, int employee)
+    {
+        dynamic popup = TestApp.Field(typeof(EventLogFilterDefiningControl), "_popupEmployees", TestApp.Field(typeof(EventLogFilterSelectView), "filterDefiningControl", filterView));
+        foreach (dynamic item in TestApp.Field(typeof(CheckedListWithAnyItemControl), "_dataSource", popup))
+            item.IsChecked = item.ID == employee;
+    }
+
     [Test, Order(5)]
     public void AnOpenEventMonthTakesTheFilterChosenAgain()
     {
         var log = _proxy.GetService<IEventLogEntryProxyService>();
         int type = _proxy.GetService<IEventTypeProxyService>().GetAll().First(t => t.Code == 0).ID;
-        int hers = log.Add(new EventLogEntry { EmployeeID = _kowalska, EventTypeID = type, LoggedOn = new DateTime(2026, 12, 9, 8, 0, 0) });
-        int his = log.Add(new EventLogEntry { EmployeeID = _nowak, EventTypeID = type, LoggedOn = new DateTime(2026, 12, 10, 8, 5, 0) });
+        _hers = log.Add(new EventLogEntry { EmployeeID = _kowalska, EventTypeID = type, LoggedOn = new DateTime(2026, 12, 9, 8, 0, 0) });
+        _his = log.Add(new EventLogEntry { EmployeeID = _nowak, EventTypeID = type, LoggedOn = new DateTime(2026, 12, 10, 8, 5, 0) });
         var tree = Open();
-        IBaseViewPresenter MonthFor(int employee)
-        {
-            _loader.Dialogs.Enqueue(v =>
-            {
-                dynamic popup = TestApp.Field(typeof(EventLogFilterDefiningControl), "_popupEmployees", TestApp.Field(typeof(EventLogFilterSelectView), "filterDefiningControl", v));
-                foreach (dynamic item in TestApp.Field(typeof(CheckedListWithAnyItemControl), "_dataSource", popup))
-                    item.IsChecked = item.ID == employee;
-            });
-            return DoubleClick(tree, (typeof(IRootEventLogsTreeNodeView), null), (typeof(IRootEventLogYearFilterTreeNodeView), 2026), (typeof(IRootEventLogMonthFilterTreeNodeView), 12));
-        }
 
-        var month = MonthFor(_kowalska);
-        Assert.That(Shown(month), Does.EndWith($": {hers}*"));
-        Assert.That(MonthFor(_nowak), Is.SameAs(month));
-        Assert.That(Shown(month), Does.EndWith($": {his}*"));
+        var month = DecemberFor(tree, _kowalska);
+        Assert.That(Shown(month), Does.EndWith($": {_hers}*"));
+        Assert.That(DecemberFor(tree, _nowak), Is.SameAs(month));
+        Assert.That(Shown(month), Does.EndWith($": {_his}*"));
+    }
+
+    [Test, Order(6)]
+    public void AnEventNodeShownAgainDropsTheTabsFiltrAndZakresDat()
+    {
+        var tree = Open();
+        var month = DecemberFor(tree, _nowak);
+        dynamic list = ((dynamic)month.View).ListView.EventsHandler;
+        _loader.Dialogs.Enqueue(v => ChooseEmployee(v, _kowalska));
+        list.OnEditEventLogFilterCommand();
+        Assert.That(Shown(month), Does.EndWith($": {_hers}*"), "the tab's Filtr");
+        list.View.LastSelectedDateRange = new EmployeeWorkHistoryDateRange(new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), EmployeeWorkHistoryDateRangeType.Month, 2026);
+        list.OnChangeDateRangeCommand();
+        Assert.That(Shown(month), Does.EndWith(": "), "the tab's Zakres dat, November");
+
+        Assert.That(DecemberFor(tree, _nowak), Is.SameAs(month));
+        Assert.That(Shown(month), Does.EndWith($": {_his}*"));
+    }
+
+    [Test, Order(7)]
+    public void ADeletedCalendarsOrTerminalsTabListsNoRowAfterOdswiez()
+    {
+        var calendars = _proxy.GetService<ICalendarProxyService>();
+        int calendar = calendars.Add(new Calendar { Name = "Kal C", Year = 2026, NumberOfYears = 1 });
+        var terminals = _proxy.GetService<ITerminalProxyService>();
+        int terminal = terminals.Add(new Terminal { Name = "Magazyn", IsActive = true });
+        var tree = Open();
+        var calendarTab = DoubleClick(tree, (typeof(IRootCalendarsTreeNodeView), null), (typeof(ICalendarTreeNodeView), calendar));
+        var terminalTab = DoubleClick(tree, (typeof(IRootTerminalsTreeNodeView), null), (typeof(ITerminalTreeNodeView), terminal));
+
+        calendars.Delete(calendars.GetById(calendar), false, true);
+        terminals.Delete(terminals.GetById(terminal), false, true);
+        ((dynamic)calendarTab).OnRefreshCommand();
+        ((dynamic)terminalTab).OnRefreshCommand();
+        Assert.That(Shown(calendarTab), Is.EqualTo("Kal C (2026): "));
+        Assert.That(Shown(terminalTab), Is.EqualTo("Magazyn: "));
+    }
+
+    [Test, Order(8)]
+    public void ADeletedEmployeesOwnTabListsNoRowAfterOdswiez()
+    {
+        var employees = _proxy.GetService<IEmployeeProxyService>();
+        int zajac = employees.Add(new Employee { FirstName = "Olga", LastName = "Zając", GroupID = _halaB });
+        var tree = Open();
+        var tab = DoubleClick(tree, (typeof(IRootGroupsTreeNodeView), null), (typeof(IGroupTreeNodeView), _halaB), (typeof(IEmployeeTreeNodeView), zajac));
+
+        employees.Delete(employees.GetById(zajac), false, true);
+        ((dynamic)tab).OnRefreshCommand();
+        Assert.That(Shown(tab), Is.EqualTo("Zając Olga: "));
+        tree = Open();
+        var deleted = DoubleClick(tree, (typeof(IRootGroupsTreeNodeView), null), (typeof(IDeletedEmployeesGroupTreeNodeView), 0), (typeof(IDeletedEmployeeTreeNodeView), zajac));
+        ((dynamic)deleted).OnRefreshCommand();
+        Assert.That(Shown(deleted), Is.EqualTo($"Zając Olga: {zajac}*"));
     }
 
     class Loader : WorkCalendars.WorkCalendarPresentersTests.Loader

@@ -128,6 +128,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             ReloadList();
         }
 
+        /// <summary>
+        /// Drops the filter and the date range chosen in the list, for new parameters.
+        /// </summary>
+        internal void ClearChoices()
+        {
+            _filter = null;
+            _dateRange = null;
+        }
+
         public void OnSelectedEventLogEntryChanged()
         {
             OnSelectedRowChanged();

@@ -29,12 +29,15 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
 
         /// <summary>
         /// Shown again while open (the tree's month node with a new filter), the view comes to the
-        /// front and lists the rows of the parameters just given.
+        /// front and lists the rows of the parameters just given, without the Filtr or Zakres dat
+        /// chosen in the list before.
         /// </summary>
         public override void ShowView(ShowMode showMode, object parameters, object parentView)
         {
             bool open = CurrentState == StateIdle;
             base.ShowView(showMode, parameters, parentView);
+            if (open && parameters != null)
+                (ListPresenter as EventLogEntryListViewPresenter)?.ClearChoices();
             if (open)
                 RefreshView();
         }

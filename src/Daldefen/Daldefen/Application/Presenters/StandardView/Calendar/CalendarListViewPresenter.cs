@@ -44,11 +44,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Calendar
         private ICalendarProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
 
         /// <summary>
-        /// Every calendar; the tree's calendar node lists its calendar alone.
+        /// Every calendar; the tree's calendar node lists its calendar alone (none once it is deleted).
         /// </summary>
         protected override IList<Calendar> GetEntities()
         {
-            return FilterType == MasterDetailsViewParametersType.FromCalendarNode ? new[] { Proxy.GetById(FilterId.Value) } : Proxy.GetAll();
+            return Proxy.GetAll().Where(c => FilterType != MasterDetailsViewParametersType.FromCalendarNode || c.ID == FilterId).ToList();
         }
 
         protected override Calendar GetEntityById(int id)

@@ -56,13 +56,14 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         private IEmployeeProxyService Proxy => Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
 
         /// <summary>
-        /// The tree's employee or deleted employee node lists that employee alone, the deleted
-        /// employees' node the deleted ones, a group's node its members and the others every employee.
+        /// The tree's employee node lists that employee alone while active, a deleted employee's node
+        /// him alone while deleted, the deleted employees' node the deleted ones, a group's node its
+        /// members and the others every employee.
         /// </summary>
         protected override IList<Employee> GetEntities()
         {
             if (FilterType == MasterDetailsViewParametersType.OpenSelectedRowWithCaption || FilterType == MasterDetailsViewParametersType.SelectTabLastId)
-                return new[] { Proxy.GetById(FilterId.Value) };
+                return (FilterType == MasterDetailsViewParametersType.SelectTabLastId ? Proxy.GetAllDeletedListItems(CurrentOperator.ID) : Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID)).Where(e => e.ID == FilterId).ToList();
             if (FilterType == MasterDetailsViewParametersType.ShowSelectedRow)
                 return Proxy.GetAllDeletedListItems(CurrentOperator.ID);
             return FilterId == null ? Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID) : Proxy.GetByGroupId(FilterId.Value);

@@ -59,11 +59,11 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
         private ITerminalProxyService Proxy => Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
 
         /// <summary>
-        /// Every terminal; the tree's terminal node lists its terminal alone.
+        /// Every terminal; the tree's terminal node lists its terminal alone (none once it is deleted).
         /// </summary>
         protected override IList<Terminal> GetEntities()
         {
-            return FilterType == MasterDetailsViewParametersType.InitializeTree ? new[] { Proxy.GetById(FilterId.Value) } : Proxy.GetAll();
+            return Proxy.GetAll().Where(t => FilterType != MasterDetailsViewParametersType.InitializeTree || t.ID == FilterId).ToList();
         }
 
         protected override Terminal GetEntityById(int id)
