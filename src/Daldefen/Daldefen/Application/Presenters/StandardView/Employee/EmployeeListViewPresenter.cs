@@ -62,8 +62,10 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Employee
         /// </summary>
         protected override IList<Employee> GetEntities()
         {
-            if (FilterType == MasterDetailsViewParametersType.OpenSelectedRowWithCaption || FilterType == MasterDetailsViewParametersType.SelectTabLastId)
-                return (FilterType == MasterDetailsViewParametersType.SelectTabLastId ? Proxy.GetAllDeletedListItems(CurrentOperator.ID) : Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID)).Where(e => e.ID == FilterId).ToList();
+            if (FilterType == MasterDetailsViewParametersType.OpenSelectedRowWithCaption)
+                return Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID).Where(e => e.ID == FilterId).ToList();
+            if (FilterType == MasterDetailsViewParametersType.SelectTabLastId)
+                return Proxy.GetAllDeletedListItems(CurrentOperator.ID).Where(e => e.ID == FilterId).ToList();
             if (FilterType == MasterDetailsViewParametersType.ShowSelectedRow)
                 return Proxy.GetAllDeletedListItems(CurrentOperator.ID);
             return FilterId == null ? Proxy.GetAll(CurrentSessionToken, CurrentOperator.ID) : Proxy.GetByGroupId(FilterId.Value);
