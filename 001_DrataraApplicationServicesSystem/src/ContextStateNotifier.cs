@@ -51,7 +51,8 @@ namespace Dratara.Application.Services.SystemMonitore
             _cancellationSource = new CancellationTokenSource();
             _cancellationToken = _cancellationSource.Token;
 
-            Task.Run(() => { ConnectionStateCheckingTask(); });
+            var cancellationToken = _cancellationToken;
+            Task.Run(() => { ConnectionStateCheckingTask(cancellationToken); });
         }
 
         private void StopSynchronizationTimer()
@@ -63,16 +64,16 @@ namespace Dratara.Application.Services.SystemMonitore
         /// Async void: an exception here is not observed by any caller. Check failures are caught
         /// inside CheckConnectionState, and cancellation is caught below.
         /// </summary>
-        private async void ConnectionStateCheckingTask()
+        private async void ConnectionStateCheckingTask(CancellationToken cancellationToken)
         {
             // Cancellation ends the delay with OperationCanceledException; the catch swallows it
             // and this condition then exits the loop.
-            while (!_cancellationToken.IsCancellationRequested)
+            while (!cancellationToken.IsCancellationRequested)
             {
                 try
                 {
                     CheckConnectionState();
-                    await Task.Delay(TimeSpan.FromSeconds(5), _cancellationToken);
+                    await Task.Delay(TimeSpan.FromSeconds(5), cancellationToken);
                 }
                 catch (OperationCanceledException) { }
             }
