@@ -38,20 +38,21 @@ namespace Dratara.Application.Services.SystemMonitore
             // longer be stopped.
             _serviceStatusCheckCancellationTokenSource = new CancellationTokenSource();
             _serviceStatusCheckCancellationToken = _serviceStatusCheckCancellationTokenSource.Token;
+            var cancellationToken = _serviceStatusCheckCancellationToken;
 
             try
             {
                 // The task is not awaited, so errors are handled in the loop; the catch around
                 // Task.Run only covers starting the task.
                 Task.Run(async () => {
-                         while (!_serviceStatusCheckCancellationToken.IsCancellationRequested)
+                         while (!cancellationToken.IsCancellationRequested)
                          {
                              try
                              {
                                  UpdateServicesStatuses();
                                  // On cancellation the delay throws, the first catch swallows it,
                                  // and the loop condition ends the loop.
-                                 await Task.Delay(TimeSpan.FromSeconds(STATUS_CHECK_INTERVAL_SECONDS),_serviceStatusCheckCancellationToken);
+                                 await Task.Delay(TimeSpan.FromSeconds(STATUS_CHECK_INTERVAL_SECONDS),cancellationToken);
                              }
                              catch (OperationCanceledException) { }
                              catch (Exception ex)
