@@ -124,7 +124,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
                             ConfigurationOptionsType.ScheduleAutomaticImportOfDaldefenEvents.ToString());
                         // A null value falls back to half an hour. A value that does not parse
                         // throws and is reported as code 1.
-                        var timeInHour = setimeProcesSynch.Value == null ? 0.5M : Convert.ToDecimal(setimeProcesSynch.Value);
+                        var timeInHour = setimeProcesSynch == null || setimeProcesSynch.Value == null ? 0.5M : Convert.ToDecimal(setimeProcesSynch.Value);
 
                         // The schedule in hours is mapped to a wait in minutes: 0.1 gives 6, 0.5
                         // gives 30, 1.0 gives 60, and 3 gives 180. Any other value of 1 or less
