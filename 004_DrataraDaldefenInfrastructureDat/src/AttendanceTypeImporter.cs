@@ -166,12 +166,12 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                             string attTypePredefinedCode = idOleDbDataReader["PredefinedCode"] is DBNull ?
                                 string.Empty : idOleDbDataReader["PredefinedCode"].ToString();
                             bool attTypeToWorkTime = bool.Parse(idOleDbDataReader["ToWorkTime"].ToString());
-                            // The Range check binds only to OT1; OT2..OT5 are taken whatever their
-                            // period type. BeginEventTypeID is parsed without a check here, so an
+                            // The Range check applies to each of OT1..OT5. BeginEventTypeID is
+                            // parsed without a check here, so an
                             // empty value throws.
-                            if ((atttypePeriodTypeCode == (short)TaAttendancePeriodType.Range && attTypePredefinedCode == "OT1")
+                            if (atttypePeriodTypeCode == (short)TaAttendancePeriodType.Range && (attTypePredefinedCode == "OT1"
                                 || attTypePredefinedCode == "OT2" || attTypePredefinedCode == "OT3" ||
-                                attTypePredefinedCode == "OT4" || attTypePredefinedCode == "OT5")
+                                attTypePredefinedCode == "OT4" || attTypePredefinedCode == "OT5"))
                             {
                                 string attTypeBeginEventTypeName =
                                     this.GetEventTypeName(short.Parse(idOleDbDataReader["BeginEventTypeID"].ToString()));
