@@ -45,8 +45,8 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                             var tername = reader["ControlPointsName"].ToString();
                             var tertaid = reader["ControlPointTAID"].ToString();
                             // A null EventCode, for example from an event with no matching type,
-                            // throws here.
-                            Int16 evTypeCode = Int16.Parse(reader["EventCode"].ToString());
+                            // gives -1, a code no event type has, so it is not taken for an entry (0).
+                            Int16 evTypeCode = reader["EventCode"] is DBNull ? (Int16)(-1) : Int16.Parse(reader["EventCode"].ToString());
 
                             var eventLoguser = new EventLogEntryData
                             {
