@@ -364,7 +364,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// <summary>
         /// Children are the employees whose group is among the groups assigned to the operator.
         /// They are de-duplicated by ID, and the first entry is kept. An employee with no group
-        /// makes GroupID.Value throw, and the whole load then returns Error.
+        /// is skipped.
         /// </summary>
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
@@ -377,7 +377,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                 // A HashSet keeps each membership check in the filter at constant time.
                 var assignedGroupIds = new HashSet<int>(assignedGroups.Select(g => g.ID));
                 var employees = employeeProxyService.Count(CurrentOperator.ID);
-                var assignedEmployees = ((IEmployeeService)employeeProxyService).GetAllListItems(CurrentSessionToken, CurrentOperator.ID).Where(e => assignedGroupIds.Contains(e.GroupID.Value)).GroupBy(e => e.ID).Select(g=>g.First()).ToList();
+                var assignedEmployees = ((IEmployeeService)employeeProxyService).GetAllListItems(CurrentSessionToken, CurrentOperator.ID).Where(e => e.GroupID.HasValue && assignedGroupIds.Contains(e.GroupID.Value)).GroupBy(e => e.ID).Select(g=>g.First()).ToList();
 
                 ChildNodesData = assignedEmployees.ConvertAll(employee => new TreeNodeData
                 {
