@@ -113,9 +113,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             {
                 nodeId = (int)this.View.GetNodeId();
 
-                // Unlike loading, delete looks up the calendar by this node's own id, not by the
-                // parent id.
-                _calendar = calendarsProxyService.GetById(nodeId);
+                // As in loading, delete looks up the calendar by the parent id, not by this node's
+                // own id.
+                _calendar = calendarsProxyService.GetById((int)this.View.GetParentNodeId());
                 if (_calendar != null)
                 {
                     // UpdatedBy is set before Delete so the current operator is recorded on the
@@ -175,7 +175,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             {
                 nodeId = (int)this.View.GetNodeId();
 
-                _calendar = calendarsProxyService.GetById(nodeId);
+                _calendar = calendarsProxyService.GetById((int)this.View.GetParentNodeId());
                 if (_calendar != null)
                 {
                     _calendar.ModificationInfo.UpdatedBy = CurrentOperator.ID;
@@ -258,11 +258,12 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         public override EditViewDialogResult ShowModalEditingView()
         {
             var nodeId = (int)this.View.GetNodeId();
+            var calendarId = (int)this.View.GetParentNodeId();
 
-            var editCalendarPresenter = this.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarEditViewPresenter>(nodeId.ToString());
+            var editCalendarPresenter = this.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarEditViewPresenter>(calendarId.ToString());
 
             // The id goes both in the presenter key string and in the dialog parameters.
-            editCalendarPresenter.ShowDialog(this.EditDialogResultCallback, new EditViewParameters { Id = nodeId });
+            editCalendarPresenter.ShowDialog(this.EditDialogResultCallback, new EditViewParameters { Id = calendarId });
 
             if (_modalEditingViewResult == EditViewDialogResult.Success)
             {
