@@ -696,11 +696,15 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
                 List<int> parentsIds = new List<int>();
 
+                // The updated employee belongs to this group node, so its group is taken from the
+                // node id.
+                _lastUpdatedGroup = groupService.GetById((int)View.GetNodeId());
+
                 // The group is looked up again by id, so a group that no longer exists gives null
                 // here.
                 Group group = groupService.GetById(_lastUpdatedGroup.ID);
                 parentsIds.Add(group.ID);
-                while (group != null)
+                if (group != null)
                 {
                     parentsIds.Add(group.ID);
                     group = groupService.GetById(group.ID);
