@@ -167,12 +167,12 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             try
             {
                 var calendars = calendarService.GetAll().ToList();
-                // Each child's ChildNodesCount is set to the total number of calendars; for
-                // example, with 3 calendars every leaf reports 3.
+                // Each child's ChildNodesCount is the number of its years, at least one, as the
+                // calendar node lists them.
                 var treeNodeDatas = calendars.ConvertAll(calendar => new TreeNodeData
                                                                          {
                                                                              Caption = calendar.Name,
-                                                                             ChildNodesCount = calendars.Count,
+                                                                             ChildNodesCount = Math.Max(calendar.NumberOfYears, 1),
                                                                              Id = calendar.ID,
                                                                              ImageKey = CALENDAR_IMAGE_KEY,
                                                                              Entity = calendar,
