@@ -289,7 +289,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 			SystemParameter workMode = systemParametersService.GetByName(SystemParameters.RCPMASTER_APP_WORK_MODE);
 			// When the stored value does not convert to the enum, None is returned, so neither
 			// Worktime nor Hoteling matches and the inactive-employees node is not added.
-			var result = ConversionHelper.ToEnumValue<DaldefenMasterWorkModeTypes>(workMode.Value, DaldefenMasterWorkModeTypes.None);
+			var result = workMode == null
+				? DaldefenMasterWorkModeTypes.None
+				: ConversionHelper.ToEnumValue<DaldefenMasterWorkModeTypes>(workMode.Value, DaldefenMasterWorkModeTypes.None);
 
 			return result;
 		}
