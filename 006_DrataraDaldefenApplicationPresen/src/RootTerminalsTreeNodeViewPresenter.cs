@@ -52,8 +52,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         /// <summary>
         /// The add dialogs write their result here through the callback, and ShowModalAddingView
-        /// returns it; if the selector is cancelled, the value left from the previous add is
-        /// returned.
+        /// returns it; if the selector is cancelled, Cancel is returned.
         /// </summary>
         private AddViewDialogResult _modalAddingViewResult;
         #endregion
@@ -222,10 +221,10 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                     presenterManager.GetPresenterInstance<ITeminalTypeSelectorViewPresenter>() ??
                     presenterManager.CreatePresenterInstance<ITeminalTypeSelectorViewPresenter>();
                 teminalTypeSelectorViewPresenter.ShowDialog(TeminalTypeSelectorViewDialogResultCallback);
-                // Cancelling the type selector returns the previous add result without opening any
+                // Cancelling the type selector returns Cancel without opening any
                 // add form.
                 if (_dialogBoxResults != EditViewDialogResult.Ok)
-                    return _modalAddingViewResult;
+                    return AddViewDialogResult.Cancel;
                 // A selected work mode other than 0, 1 or 2 opens no form, so the method returns
                 // the previous add result and LastAddedRowId is left unchanged.
                 switch (teminalTypeSelectorViewPresenter.View.SelectedWorkMode)
