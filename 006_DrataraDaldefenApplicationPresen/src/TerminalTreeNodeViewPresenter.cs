@@ -392,7 +392,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             // generic one.
             if (_workMode == DaldefenMasterWorkModeTypes.Advanced)
             {
-               switch (terminal.TerminalType)
+               switch (terminal != null ? terminal.TerminalType : (int?)null)
                 {
                     case (int)TerminalTypes.PR602LCD:
                         IPR602LCDTerminalEditViewPresenter terminalEditVievPresenter = viewPresenterManager.CreatePresenterInstance<IPR602LCDTerminalEditViewPresenter>();
@@ -533,7 +533,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                 var viewPresenterManager = Services.GetService<IViewPresenterManager>();
                 var terminal = terminalProxyService.GetById(terminalId);
 
-                if ((terminal.IsAdditional == false))
+                if (terminal != null && (terminal.IsAdditional == false))
                 {
                     // TerminalType is nullable. The null check comes first so an unset type is
                     // excluded before it is compared.
@@ -562,7 +562,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// </summary>
         public int GetTypeOfFocusedTerminal()
         {
-            if (_terminal != null)
+            if (_terminal != null && _terminal.TerminalType.HasValue)
             {
                 return _terminal.TerminalType.Value;
             }
