@@ -210,12 +210,14 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.PRMaster4
                     var employee= employees.FirstOrDefault(e => e.UserID.ToString() == transponderCode.UserID);
                     if (employee != null)
                     {
-                        // The code object is changed in place: its UserID is swapped for the
-                        // employee's Evidence (DALDEFEN ID). The parser caches these objects, so a
-                        // second call sees the swapped value, and it no longer matches the numeric
-                        // ID.
-                        transponderCode.UserID = employee.Evidence;
-                        result.Add(transponderCode);
+                        // A copy of the code is added with its UserID set to the employee's
+                        // Evidence (DALDEFEN ID). The parser's cached objects keep the numeric ID,
+                        // so a second call still matches.
+                        result.Add(new PRMasterConfigParser.PRMasterTransponderCode
+                        {
+                            Code = transponderCode.Code,
+                            UserID = employee.Evidence
+                        });
                     }
                 }
             }
@@ -236,8 +238,11 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.PRMaster4
                     var employee= employees.FirstOrDefault(e => e.UserID.ToString() == keyboardCode.UserID);
                     if (employee != null)
                     {
-                        keyboardCode.UserID = employee.Evidence;
-                        result.Add(keyboardCode);
+                        result.Add(new PRMasterConfigParser.PRMasterKeyboardCode
+                        {
+                            Code = keyboardCode.Code,
+                            UserID = employee.Evidence
+                        });
                     }
                 }
             }
@@ -488,7 +493,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.PRMaster4
                     {
                         EmployeeTAID = UserID,
                         FactorTypeID = (int)UserAuthenticationFactorType.KeyboardCode,
-                        CardNumber = DecryptPin(Code)
+                        CardNumber = ValidCode
                     };
                 }
             }
