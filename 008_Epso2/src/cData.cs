@@ -35,13 +35,17 @@ namespace Epso2
         }
 
         /// <summary>
-        /// The buffer is resized to Length, so DestinationStartIndex above zero makes the copy
-        /// overrun it.
+        /// The buffer grows to hold DestinationStartIndex plus Length bytes; a write at index zero
+        /// sizes it to exactly Length.
         /// </summary>
         public void SetRaw(byte[] SourceBuff, int SourceStartIndex, int DestinationStartIndex, int Length)
         {
             int DestinationBufflength = SourceBuff.Length;
-            CheckRawBuff(Length);
+            int RequiredLength = DestinationStartIndex + Length;
+            if (DestinationStartIndex == 0 || RawBuff == null || RawBuff.Length < RequiredLength)
+            {
+                CheckRawBuff(RequiredLength);
+            }
             Array.Copy(SourceBuff, SourceStartIndex, RawBuff, DestinationStartIndex, Length);
         }
 
