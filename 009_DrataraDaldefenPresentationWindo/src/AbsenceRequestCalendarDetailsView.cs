@@ -282,17 +282,17 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private bool IsItError(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
         {
-            return calculationResults.DayHasAnyError(calendarDay.Date) && !IsItHoliday(calendarDay);
+            return calculationResults?.DayHasAnyError(calendarDay.Date) == true && !IsItHoliday(calendarDay);
         }
 
         private bool IsItWarning(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
         {
-            return calculationResults.DayHasAnyWarning(calendarDay.Date) && !IsItHoliday(calendarDay);
+            return calculationResults?.DayHasAnyWarning(calendarDay.Date) == true && !IsItHoliday(calendarDay);
         }
 
         private bool IsItInfo(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
         {
-            return calculationResults.DayHasAnyInfo(calendarDay.Date);
+            return calculationResults?.DayHasAnyInfo(calendarDay.Date) == true;
         }
 
         /// <summary>
