@@ -139,12 +139,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public override void SetCommandState(Dratara.Application.Commands.ICommand command, Dratara.Application.Commands.CommandState commandState)
         {
-            // These three buttons are hidden on every call, whatever the command. Only the case
-            // for command 4 shows the assign pair again, so a call for 109 or 110 also leaves them
-            // hidden. Keep this reset ahead of the switch.
-            RemoveAssignButtonVisibility = BarItemVisibility.Never;
-            AssignButtonVisibility = BarItemVisibility.Never;
-            SelectAllAssignButtonVisibility = BarItemVisibility.Never;
+            // These three buttons are hidden on every call except for 109 and 110, which leave
+            // them as they are. Only the case for command 4 shows the assign pair again. Keep
+            // this reset ahead of the switch.
+            if (command.CommandCode != 109 && command.CommandCode != 110)
+            {
+                RemoveAssignButtonVisibility = BarItemVisibility.Never;
+                AssignButtonVisibility = BarItemVisibility.Never;
+                SelectAllAssignButtonVisibility = BarItemVisibility.Never;
+            }
 
             switch (command.CommandCode)
             {
