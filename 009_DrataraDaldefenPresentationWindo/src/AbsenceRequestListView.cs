@@ -478,9 +478,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 // the Single call below throws.
                 int selectedRowId = (int)GetSelectedRowId();
                 int index = _absenceRequestCollection.IndexOf(_absenceRequestCollection.Single(ap => ap.ID == selectedRowId));
-                // A click on the Selected cell flips the flag directly in the collection instead
-                // of running the base click handling.
-                _absenceRequestCollection[index].Selected = !_absenceRequestCollection[index].Selected;
+                // A click on the Selected cell of a pending request flips the flag directly in the
+                // collection instead of running the base click handling.
+                if (_absenceRequestCollection[index].Status == (int)AcceptanceStatusType.Pending) _absenceRequestCollection[index].Selected = !_absenceRequestCollection[index].Selected;
             }
             else base.OnGridViewRowCellClick(sender, e);
         }
