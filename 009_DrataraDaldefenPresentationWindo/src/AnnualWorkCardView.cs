@@ -819,6 +819,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         private void SelectFilter(OperatorViewFilter filter)
         {
+            if (filter == null)
+            {
+                SetNoFilter();
+                return;
+            }
             barSubItemFilters.Caption = filter.Name;
             LastSelectedFilterId = filter.ID;
         }
