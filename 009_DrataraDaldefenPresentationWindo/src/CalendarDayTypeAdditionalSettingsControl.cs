@@ -329,6 +329,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             itemSkipIntermediateEvents.Enabled = true;
             itemMoveFirstEntryEnable.Enabled = true;
             itemMoveLastExitEnable.Enabled = true;
+            AdjustViews();
         }
         public void CustomizeToFlexibleWorkTime()
         {
@@ -336,6 +337,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             itemSkipIntermediateEvents.Enabled = true;
             itemMoveFirstEntryEnable.Enabled = true;
             itemMoveLastExitEnable.Enabled = true;
+            AdjustViews();
         }
         public void CustomizeToShiftsWorkTime()
         {
@@ -343,11 +345,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             itemSkipIntermediateEvents.Enabled = true;
             itemMoveFirstEntryEnable.Enabled = true;
             itemMoveLastExitEnable.Enabled = true;
+            AdjustViews();
         }
         /// <summary>
         /// Continuous work time disables the dependent minutes and attendance-type rows directly.
-        /// The other modes only re-enable the checkbox rows, so after leaving this mode the
-        /// dependent rows stay disabled until a checkbox toggles.
+        /// The other modes re-enable the checkbox rows and sync the dependent rows to the
+        /// Checked state of each checkbox.
         /// </summary>
         public void CustomizeToContinuousWorkTime()
         {
