@@ -168,12 +168,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
     /// </summary>
     public TimeValue From
     {
-      get { return TimeValue.FromTimeSpan(timeEditFrom.Time.TimeOfDay); }
+      get { return timeEditFrom.EditValue == null ? null : TimeValue.FromTimeSpan(timeEditFrom.Time.TimeOfDay); }
     }
 
     public TimeValue To
     {
-      get { return TimeValue.FromTimeSpan(timeEditTo.Time.TimeOfDay); }
+      get { return timeEditTo.EditValue == null ? null : TimeValue.FromTimeSpan(timeEditTo.Time.TimeOfDay); }
     }
 
     #endregion
