@@ -205,11 +205,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             
             checkStartOfWork.Checked = false;
             checkEndOfWork.Checked = false;
+            checkRoundCalcTime.Checked = false;
 
             cmbCountStartEvery.EditValue = null;
             spinArrivalAfterStartLimit.EditValue = null;
             cmbCountEndEvery.EditValue = null;
             spinArrivalBeforeEndLimit.EditValue = null;
+            cmbRoundCalcTimeCountStart.EditValue = null;
+            spinRoundCalcTimeMargin.EditValue = null;
         }
 
         protected override void SetActiveControl()
