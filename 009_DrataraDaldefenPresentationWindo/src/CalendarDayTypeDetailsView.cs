@@ -80,6 +80,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             _fixedTimeControl.From = null;
             _fixedTimeControl.To = null;
             _flexibleTimeControl.DailyHoursLimit = null;
+            _continuousTimeControl.DailyHoursLimit = null;
+            _continuousTimeControl.BeginningEndOfDefDay = default;
             _shiftsTimeControl.ShiftNumber = 0;
             _shiftsTimeControl.ManualShifts = false;
             _shiftsTimeControl.FirstShiftStartTime = null;
@@ -91,9 +93,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             _shiftsTimeControl.ThirdShiftEndTime = null;
             _shiftsTimeControl.FourthShiftStartTime = null;
             _shiftsTimeControl.FourthShiftEndTime = null;
+            _shiftsTimeControl.FirstShiftDefinitionStart = default;
+            _shiftsTimeControl.SecondShiftDefinitionStart = default;
+            _shiftsTimeControl.ThirdShiftDefinitionStart = default;
+            _shiftsTimeControl.FourthShiftDefinitionStart = default;
             // The cleared value for both offsets is -1, not 0.
             _dayDefBoundaryControl.DefBeginOffset = -1;
             _dayDefBoundaryControl.DefEndOffset = -1;
+            _dayDefBoundaryControl.DefFrom = default;
+            _dayDefBoundaryControl.DefTo = default;
             calendarDayTypeTabAdvancedSettingsControl1.ClearControls();
             checkStartOfWork.Checked = false;
             checkEndOfWork.Checked = false;
@@ -101,6 +109,18 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             spinArrivalAfterStartLimit.EditValue = null;
             cmbCountEndEvery.EditValue = null;
             spinArrivalBeforeEndLimit.EditValue = null;
+            checkRoundCalcTime.Checked = false;
+            cmbRoundCalcTimeCountStart.EditValue = null;
+            spinRoundCalcTimeMargin.EditValue = null;
+            calendarDayTypeAdditionalSettingsControl1.BusinessExitWithAutoCloseAddsToWorkNorm = default;
+            calendarDayTypeAdditionalSettingsControl1.SkipIntermediateEvents = default;
+            calendarDayTypeAdditionalSettingsControl1.CompleteTheNormOfDay = default;
+            calendarDayTypeAdditionalSettingsControl1.MoveFirstEntryChecked = default;
+            calendarDayTypeAdditionalSettingsControl1.MoveFirstEntryMinutes = default;
+            calendarDayTypeAdditionalSettingsControl1.MoveFirstEntryAttendanceTypeId = default;
+            calendarDayTypeAdditionalSettingsControl1.MoveLastExitChecked = default;
+            calendarDayTypeAdditionalSettingsControl1.MoveLastExitMinutes = default;
+            calendarDayTypeAdditionalSettingsControl1.MoveLastExitAttendanceTypeId = default;
         }
 
         /// <summary>
