@@ -34,12 +34,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 				.RepositoryItem(_attendanceTypeRepository));
 			
 			AddColumnToGrid(GridControlHelper
-				.CreateColumn("From",2)
+				.CreateColumn("Min",2)
 				.Caption(GridColumnMinCaption)
 				.Width(100));
 			
 			AddColumnToGrid(GridControlHelper
-				.CreateColumn("To",3)
+				.CreateColumn("Max",3)
 				.Caption(GridColumnMaxCaption)
 				.Width(100));
 		
