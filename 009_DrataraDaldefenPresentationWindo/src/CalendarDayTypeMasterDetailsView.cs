@@ -70,7 +70,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         public override void SetListVisible(bool visible)
         {
-            layoutControlGroup1.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            groupList.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             splitterItem1.Visibility = visible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never; 
 
         }
