@@ -68,7 +68,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 			CheckableEntity row = sourceView.GetRow(sourceView.FocusedRowHandle) as CheckableEntity;
 			// A checked "any" row cannot be unticked directly. It only clears when a real row is
 			// ticked or Select all is declined.
-			if (row.ID == AnyItemID && row.IsChecked == true)
+			if (row != null && row.ID == AnyItemID && row.IsChecked == true)
 				e.Cancel = true;
 		}
 		private void GridViewShownEditor(object sender, EventArgs e)
@@ -125,6 +125,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 			// Runs after a checkbox is posted. It keeps "any" and the real rows mutually
 			// exclusive, and ResetBindings repaints the rows changed in code.
 			CheckableEntity row = (CheckableEntity)gridView.GetRow(e.RowHandle);
+			if (row == null)
+				return;
 			if (row == _anyItem)
 			{
 				if (row.IsChecked == true)
