@@ -296,8 +296,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         protected override void OnGridViewCustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
         {
             // Base drawing runs first, then this colour replaces the back colour for the
-            // connection state cell. Only a requested test gets the unknown colour; every other
-            // state gets the connected colour.
+            // connection state cell. A requested test gets the unknown colour and an error gets
+            // the error colour; every other state gets the connected colour.
             base.OnGridViewCustomDrawCell(sender, e);
 
             if (CONNECTION_STATE_DESCRIPTION_COLUMN_NAME.Equals(e.Column.FieldName))
@@ -308,6 +308,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 {
                     if (communicationServer.ConnectionState == CommunicationServerConnectionState.ConnectionTestRequested)
                         e.Appearance.BackColor = BaseSystemColors.GetFor(OnlineStates.Unknown);
+                    else if (communicationServer.ConnectionState == CommunicationServerConnectionState.ConnectionErrorOccured)
+                        e.Appearance.BackColor = BaseSystemColors.GetFor(OnlineStates.ConnectionErrorOccured);
                     else
                         e.Appearance.BackColor = BaseSystemColors.GetFor(OnlineStates.Connected);
                 }
