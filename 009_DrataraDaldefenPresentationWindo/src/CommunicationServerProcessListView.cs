@@ -191,8 +191,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     _stopCommandPopupMenuItem.Enabled = IsEnabled(commandState);
                     break;
                 case (int)CommonCommands.DeleteData:
-                    _stopCommandToolbarItem.Enabled = IsEnabled(commandState);
-                    _stopCommandPopupMenuItem.Enabled = IsEnabled(commandState);
+                    base.SetCommandState(command, commandState);
                     break;
                 // Deletion is hidden rather than passed on to the base handling.
                 case (int)CrudCommonCommands.OverrideDelete:
