@@ -170,8 +170,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             get
             {
                 // Rounds up so a partly filled last row still counts, e.g. 7 months in 3 columns
-                // need 3 rows. When Width is below one calendar width the column count is 0.
-                return (int)Math.Ceiling((double)MonthsCount / (double)CalendarColumnsCount);
+                // need 3 rows. When Width is below one calendar width no calendar fits: 0 rows.
+                return CalendarColumnsCount == 0 ? 0 : (int)Math.Ceiling((double)MonthsCount / (double)CalendarColumnsCount);
             }
         }
 
@@ -275,7 +275,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             {
                 // Months outside StartDate..EndDate are left blank rather than drawn, so the grid
                 // only shows the configured range.
-                if (DateExceededRange(info.ViewInfo.CurrentDate))
+                if (MonthExceededRange(info.ViewInfo.CurrentDate))
                     return;
 
                 base.DrawContent(info);
@@ -283,7 +283,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
             private bool DateExceededRange(DateTime date)
             {
-                return date < _dataNavigator.StartDate || date > _dataNavigator.EndDate;
+                return date < _dataNavigator.StartDate.Date || date > _dataNavigator.EndDate;
+            }
+
+            private bool MonthExceededRange(DateTime date)
+            {
+                return GetFirstMonthDate(date).Date < GetFirstMonthDate(_dataNavigator.StartDate).Date || date > _dataNavigator.EndDate;
             }
 
             protected override void DrawDayCell(CalendarCellObjectInfoArgs info)
@@ -536,7 +541,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
             protected override void DrawHeader(CalendarControlObjectInfoArgs info)
             {
-                if (!DateExceededRange(info.ViewInfo.CurrentDate))
+                if (!MonthExceededRange(info.ViewInfo.CurrentDate))
                 {
                     // Non-continuous calendars draw their own header with month name and year at
                     // 10 points; continuous ones use the base header.
