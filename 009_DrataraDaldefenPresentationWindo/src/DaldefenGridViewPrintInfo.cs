@@ -73,7 +73,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             base.PrintRowCell(rowHandle, cell, r);
             if (!View.CustomDrawCellEventHandlerPrintable) return;
             var displayText = View.GetRowCellDisplayTextCore(rowHandle, cell.Column, cell.ViewInfo, cell.CellValue, false);
-            Graph.DrawBrick(GetImageBrick(cell, r, displayText), r);
+            var imageBrick = GetImageBrick(cell, r, displayText);
+            if (imageBrick != null) Graph.DrawBrick(imageBrick, r);
         }
 
         private ImageBrick GetImageBrick(GridCellInfo cellInfo, Rectangle rect, string displayText)
