@@ -158,18 +158,18 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             {
                 case (short)CommandMenuStandard.Add: if (AddButtonVisibility == BarItemVisibility.Always)
                 {
-                    // The "||" means that outside read-only mode these add items are enabled even
-                    // when commandState disables them. The state only decides in read-only mode.
-                    ListControlToolbar.btnAdd.Enabled = !_isReadOnlyWorkMode || IsEnabled(commandState);
+                    // The "&&" means these add items are enabled only outside read-only mode and
+                    // only when commandState enables them.
+                    ListControlToolbar.btnAdd.Enabled = !_isReadOnlyWorkMode && IsEnabled(commandState);
                     ListControlToolbar.btnAdd.Visibility = IsVisible(commandState);
-                    barAdd.Enabled = !_isReadOnlyWorkMode || IsEnabled(commandState);
+                    barAdd.Enabled = !_isReadOnlyWorkMode && IsEnabled(commandState);
                     barAdd.Visibility = IsVisible(commandState);
                     // The Tag keeps whether the command is allowed, separate from Enabled, which
                     // the read-only rule above can override.
                     barAdd.Tag = commandState != CommandState.Disabled;
-                    _showAddPinViewToolbarItem.Enabled = !_isReadOnlyWorkMode || IsEnabled(commandState);
+                    _showAddPinViewToolbarItem.Enabled = !_isReadOnlyWorkMode && IsEnabled(commandState);
                     _showAddPinViewToolbarItem.Visibility = IsVisible(commandState);
-                    _barItemAddPIN.Enabled = !_isReadOnlyWorkMode || IsEnabled(commandState);
+                    _barItemAddPIN.Enabled = !_isReadOnlyWorkMode && IsEnabled(commandState);
                     _barItemAddPIN.Visibility = IsVisible(commandState);
                 }
                     break;
