@@ -87,6 +87,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             txtDescription.Text = string.Empty;
             pictureEdit.Image = null;
             dateBirthday.EditValue = null;
+            textPhone.EditValue = null;
+            txtCityCode.EditValue = null;
+            txtCity.EditValue = null;
+            txtAddress.EditValue = null;
+            chxAcceptationOfProcessingPersonalData.Checked = false;
+            txtAccessToPersonDataFor.EditValue = null;
         }
 
         /// <summary>
