@@ -98,13 +98,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         /// <summary>
         /// Integer division, so the remainder is dropped: 20 hours at 8 hours per day gives 2 days,
-        /// not 2.5. Runs only while conversion is on; otherwise the days value is left for the user
-        /// to set.
+        /// not 2.5. Runs only while conversion is on and hours per day is at least COUNTER_MIN;
+        /// otherwise the days value is left for the user to set.
         /// </summary>
         private void CalculateHoursToDays()
         {
-            if (checkUseCounter.Checked)
-                spinDays.EditValue = Hours / ConverterNumberOfHoursPerDay;
+            int hoursPerDay = ConverterNumberOfHoursPerDay;
+            if (checkUseCounter.Checked && hoursPerDay >= COUNTER_MIN)
+                spinDays.EditValue = Hours / hoursPerDay;
         }
 
         /// <summary>
