@@ -105,8 +105,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             BandedGridHitInfo info = view.CalcHitInfo(pt);
             if ((info.InRow || info.InRowCell) && info.RowHandle >= 0)
             {
-                if (COLUMN_USED_LEAVE_HOURS.Equals(info.Column.FieldName) || 
-                    COLUMN_CONVERTED_HOURS_TO_DAYS.Equals(info.Column.FieldName))
+                if (COLUMN_USED_LEAVE_HOURS.Equals(info.Column?.FieldName) || 
+                    COLUMN_CONVERTED_HOURS_TO_DAYS.Equals(info.Column?.FieldName))
                     OnRowCellUsedHoursDoubleClick();
                 else
                     OnMouseDoubleClick();
@@ -135,7 +135,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // Band 0 gets no vertical line, so the absence-type band has no separator after it.
             // Each other band gets a line at its right edge, running from the band top down to the
             // last visible row.
-            for (int i = 0; i <= viewInfo.BandsInfo.BandCount; i++)
+            for (int i = 0; i < viewInfo.BandsInfo.BandCount; i++)
             {
                 if (i != 0)
                     DrawLineLeftBandedColumn(e, viewInfo, i);
