@@ -184,10 +184,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             if (!(data is Employee)) throw new ArgumentException("Invalid param type", "data");
 
             Employee employee = data as Employee;
-            // Replaces the cached row whose DaldefenID matches the incoming employee, not the one with
-            // the same ID. If no row has that DaldefenID, FirstOrDefault returns null, IndexOf gives -1
+            // Replaces the cached row whose ID matches the incoming employee, so an edited DaldefenID
+            // still finds its row. If no row has that ID, FirstOrDefault returns null, IndexOf gives -1
             // and the indexer assignment throws.
-            _employees[_employees.IndexOf(_employees.FirstOrDefault(ap => ap.DaldefenID == employee.DaldefenID))] = employee;
+            _employees[_employees.IndexOf(_employees.FirstOrDefault(ap => ap.ID == employee.ID))] = employee;
         }
 
         public override void AddRowAndSelectIt(Object data)
