@@ -99,13 +99,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             switch (command.CommandCode)
             {
                 case RangeCommandCodes.EmployeeAssign:
-                    AssignButtonEnabled = IsEnabled(CommandState.Default);
-                    AssignButtonVisibility = IsVisible(CommandState.Default);
-                    RemoveAssignButtonEnabled = IsEnabled(CommandState.Default);
-                    RemoveAssignButtonVisibility = IsVisible(CommandState.Default);
+                    AssignButtonEnabled = IsEnabled(commandState);
+                    AssignButtonVisibility = IsVisible(commandState);
+                    RemoveAssignButtonEnabled = IsEnabled(commandState);
+                    RemoveAssignButtonVisibility = IsVisible(commandState);
 
-                    AssignButtonEnabled = IsEnabled(CommandState.Default);
-                    AssignButtonVisibility = IsVisible(CommandState.Default);
+                    AssignButtonEnabled = IsEnabled(commandState);
+                    AssignButtonVisibility = IsVisible(commandState);
                     break;
 
                 case MainListCommandCodes.Refresh:
