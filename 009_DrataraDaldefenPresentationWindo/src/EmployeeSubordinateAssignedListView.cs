@@ -74,14 +74,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             {
                 case (int)CommonCommandName.Remove:
                     {
-                        AssignButtonEnabled = IsEnabled(CommandState.Enabled);
-                        AssignButtonVisibility = IsVisible(CommandState.Enabled);
-
-                        RemoveAssignButtonEnabled = IsEnabled(CommandState.Enabled);
-                        RemoveAssignButtonVisibility = IsVisible(CommandState.Enabled);
-
-                        AssignButtonEnabled = IsEnabled(CommandState.Enabled);
-                        AssignButtonVisibility = IsVisible(CommandState.Enabled);
+                        RemoveAssignButtonEnabled = IsEnabled(commandState);
+                        RemoveAssignButtonVisibility = IsVisible(commandState);
                         break;
                     }
                 case (int)CommonCommandName.OK:
