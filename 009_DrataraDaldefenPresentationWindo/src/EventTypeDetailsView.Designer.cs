@@ -292,7 +292,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 			this.checkShowInWebApp.Location = new System.Drawing.Point(14, 178);
 			this.checkShowInWebApp.Name = "checkShowInWebApp";
 			this.checkShowInWebApp.Properties.Caption = "checkShowInWebApp";
-			this.checkShowInWebApp.Properties.RadioGroupIndex = 1;
+			this.checkShowInWebApp.Properties.RadioGroupIndex = -1;
 			this.checkShowInWebApp.Size = new System.Drawing.Size(372, 20);
 			this.checkShowInWebApp.StyleController = this.layoutControl1;
 			this.checkShowInWebApp.TabIndex = 10;
