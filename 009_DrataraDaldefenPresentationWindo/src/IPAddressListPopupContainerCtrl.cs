@@ -26,6 +26,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private List<UdpClient> _udpclients;
         private List<TcpListener> _servers;
+        /// <summary>
+        /// The UI thread's context, taken in FillSource; hosts are added to the bound list there.
+        /// </summary>
+        private SynchronizationContext _uiContext;
 
         /// <summary>
         /// Returns the text before the first space: "a.b.c.d (MAC)" gives "a.b.c.d". Returns an
@@ -76,6 +80,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             // Builds one TcpListener per local address of this host. If one address fails, the
             // listeners built so far are kept.
+            _uiContext = SynchronizationContext.Current;
             string name = Dns.GetHostName();
             IPHostEntry ip = Dns.GetHostByName(name);
             this._servers = new List<TcpListener>();
@@ -160,10 +165,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     // lookup gives "a.b.c.d ()".
                     answ = string.Format("{0} ({1})", answ, GetMACAddressFromARP(answ));
                     // wstawaiamy tylko gdy nie ma takiego hosta na liscie
-                    if (_tempSource.All(x => x != answ))
+                    _uiContext.Post(state =>
                     {
-                        _tempSource.Add(answ);
-                    }
+                        if (_tempSource.All(x => x != answ))
+                        {
+                            _tempSource.Add(answ);
+                        }
+                    }, null);
                 }
                 catch (Exception ex)
                 {
