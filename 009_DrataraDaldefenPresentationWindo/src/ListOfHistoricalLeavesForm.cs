@@ -94,7 +94,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private void DrawLineLeftBandedColumn(PaintEventArgs e, BandedGridViewInfo info, int i)
         {
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(72, 72, 72)), 2), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.BandsInfo[i].Bounds.Top), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.RowsInfo[info.RowsInfo.Count - 1].Bounds.Bottom - 1));
+            using (var brush = new SolidBrush(Color.FromArgb(72, 72, 72)))
+            using (var pen = new Pen(brush, 2))
+            {
+                e.Graphics.DrawLine(pen, new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.BandsInfo[i].Bounds.Top), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.RowsInfo[info.RowsInfo.Count - 1].Bounds.Bottom - 1));
+            }
         }
 
         /// <summary>
@@ -102,7 +106,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private void DrawLineTopBandedHeaderColumn(PaintEventArgs e, BandedGridViewInfo info, int i)
         {
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(72, 72, 72)), 2), new Point(info.BandsInfo[i].Bounds.X, info.BandsInfo[i].Bounds.Top), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.BandsInfo[i].Bounds.Top));
+            using (var brush = new SolidBrush(Color.FromArgb(72, 72, 72)))
+            using (var pen = new Pen(brush, 2))
+            {
+                e.Graphics.DrawLine(pen, new Point(info.BandsInfo[i].Bounds.X, info.BandsInfo[i].Bounds.Top), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.BandsInfo[i].Bounds.Top));
+            }
         }
 
         /// <summary>
@@ -111,7 +119,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private void DrawLineTopBottomHeaderColumn(PaintEventArgs e, BandedGridViewInfo info, int i)
         {
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(72, 72, 72)), 2), new Point(info.BandsInfo[i].Bounds.X, info.BandsInfo[i].Bounds.Bottom), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.BandsInfo[i].Bounds.Bottom));
+            using (var brush = new SolidBrush(Color.FromArgb(72, 72, 72)))
+            using (var pen = new Pen(brush, 2))
+            {
+                e.Graphics.DrawLine(pen, new Point(info.BandsInfo[i].Bounds.X, info.BandsInfo[i].Bounds.Bottom), new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width, info.BandsInfo[i].Bounds.Bottom));
+            }
         }
 
         /// <summary>
