@@ -77,7 +77,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.txtOperator.Text = string.Empty;
             this.cmbCommandCode.EditValue = null;
             this.txtHostname.Text = string.Empty;
-            this.layoutControl1.Text = string.Empty;
+            this.richEditControl1.Text = string.Empty;
             this.dateTimestamp.EditValue = null;
             this.txtObjectDescription.EditValue = string.Empty;
         }
