@@ -494,7 +494,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 				// Exactly one row must carry the focused ID, because Single throws otherwise.
 				var selectedRowId = (int) GetSelectedRowId();
 				var index = _overtimeCollection.IndexOf(_overtimeCollection.Single(ap => ap.ID == selectedRowId));
-				_overtimeCollection[index].Selected = !_overtimeCollection[index].Selected;
+				if (!_overtimeCollection[index].Incompatible)
+					_overtimeCollection[index].Selected = !_overtimeCollection[index].Selected;
 			}
 			else
 				base.OnGridViewRowCellClick(sender, e);
