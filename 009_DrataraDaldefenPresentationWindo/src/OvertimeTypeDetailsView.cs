@@ -46,6 +46,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             txtCode.Text = string.Empty;
             txtName.Text = string.Empty;
+            txtStartEventType.EditValue = null;
             colorEdit.EditValue = null;
             checkIncludeInWorkingHours.Checked = false;
             txtDescription.Text = string.Empty;
