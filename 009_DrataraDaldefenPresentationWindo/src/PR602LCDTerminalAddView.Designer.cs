@@ -431,7 +431,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.txtCommunicationPort.Properties.Mask.EditMask = "\\d+";
             this.txtCommunicationPort.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtCommunicationPort.Properties.MaxValue = new decimal(new int[] {
-            99,
+            65535,
             0,
             0,
             0});
