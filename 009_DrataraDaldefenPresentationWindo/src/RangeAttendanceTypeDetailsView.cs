@@ -81,6 +81,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             colorEdit.EditValue = null;
             checkIncludeInWorkingHours.Checked = false;
             cmbRoles.EditValue = null;
+            txtStartEventType.EditValue = null;
+            checkBrake.Checked = false;
             txtDescription.Text = string.Empty;
         }
 
