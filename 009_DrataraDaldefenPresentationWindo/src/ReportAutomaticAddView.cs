@@ -259,7 +259,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
             if (ReportDetailsControl.CurrentParametersEditControl == null)
             {
-                ParentHeight = parametersHeight;
+                ParentHeight = _initialHeight;
 
                 return;
             }
