@@ -283,7 +283,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private void MatchDialogToCurrentReportParametersEdit()
         {
-            int newDialogHeight = _initialPanelActionParametersHeight;
+            int newDialogHeight = _initialHeight;
 
             if (ReportDetailsControl.CurrentParametersEditControl == null)
             {
