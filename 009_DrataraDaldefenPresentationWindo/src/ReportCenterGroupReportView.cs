@@ -812,11 +812,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public IList<DaldefenColumnInfo> GetCurrentColumnsInfo()
         {
-            // Columns whose SummaryType is None are skipped, so their stored ShowSummary flag is
-            // never reset here. ShowSummary is true only when the type is Custom.
+            // Columns whose SummaryType is None are skipped unless they already have stored info,
+            // whose ShowSummary flag is then reset. ShowSummary is true only when the type is Custom.
             foreach (GridColumn gridColumn in groupReportGridUserControl.gridView1.Columns)
             {
-                if(gridColumn.SummaryItem.SummaryType == SummaryItemType.None) continue;
+                if(gridColumn.SummaryItem.SummaryType == SummaryItemType.None && GetColumnInfo(gridColumn.FieldName) == null) continue;
                 DaldefenColumnInfo info = GetColumnInfo(gridColumn.FieldName);
                 bool isShowSummary = gridColumn.SummaryItem.SummaryType == SummaryItemType.Custom;
                 if (info != null) info.ShowSummary = isShowSummary;
