@@ -224,10 +224,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public void FillReportData(IPrintable inputReport)
         {
             PrintableComponentLink link;
-            // Builds a printing system with one PrintableComponentLink the first time only. Later
-            // calls reuse that link and swap its Component, so the viewer keeps the same document
-            // source.
-            if (reportPreviewCtrl.documentViewer1.PrintingSystem == null)
+            // Builds a printing system with one PrintableComponentLink when the viewer does not
+            // already hold a printing system. Later calls reuse that link and swap its Component,
+            // so the viewer keeps the same document source.
+            if (!(reportPreviewCtrl.documentViewer1.DocumentSource is PrintingSystem))
             {
                 PrintingSystem printingSystem = new PrintingSystem();
                 
