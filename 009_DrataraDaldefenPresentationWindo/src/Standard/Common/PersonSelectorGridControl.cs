@@ -172,14 +172,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Common
         }
 
         /// <summary>
-        /// Puts back the snapshot objects themselves, not copies, so a second rollback after more
-        /// ticking returns those changed objects. With no snapshot the list is just emptied.
+        /// Puts back copies of the snapshot objects, so a second rollback after more ticking
+        /// still returns the saved state. With no snapshot the list is just emptied.
         /// </summary>
         public void RollbackChanges()
         {
             _dataSource?.Clear();
             var dataSourceClone = _dataSourceClone;
-            dataSourceClone?.ForEach(item => _dataSource.Add(item));
+            dataSourceClone?.ForEach(item => _dataSource.Add(new PersonSelectorDto(item.ID, item.DaldefenID, item.Name, item.FirstName, item.LastName, item.GroupName, item.IsChecked)));
             _dataSource?.ResetBindings();
         }
 
