@@ -161,9 +161,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.Abs
 
         public void FillEmployees(IList<Domain.Entities.Employee> employees, int[] selectedEmployeeIds)
         {
-            // When either list is empty the existing items, including the designer placeholder,
+            // When the employee list is empty the existing items, including the designer placeholder,
             // are left untouched.
-            if (employees.Empty() || selectedEmployeeIds.Empty())
+            if (employees.Empty())
                 return;
 
             cmbEmployee.Properties.Items.Clear();
@@ -184,7 +184,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.Abs
         {
             // With exactly one preselected employee the choice is fixed. The check runs on the id
             // list, not on the number of employees.
-            if(selectedEmployeeIds.Length == 1)
+            if(selectedEmployeeIds != null && selectedEmployeeIds.Length == 1)
                 cmbEmployee.Enabled = false;
         }
 
@@ -246,7 +246,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.Abs
 
         public int? AbsenceTypeId => lueAbsenceTypes.EditValue.AsNullableIntValue();
 
-        public string Comment => txtComment.EditValue.ToString();
+        public string Comment => txtComment.EditValue?.ToString() ?? string.Empty;
 
         /// <summary>
         /// The date editor alone decides null: the time editor's value is ignored until a date is
