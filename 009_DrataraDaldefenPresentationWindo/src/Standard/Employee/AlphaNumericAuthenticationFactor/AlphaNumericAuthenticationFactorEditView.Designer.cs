@@ -93,7 +93,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.Alp
             this.txtRetypePinValue.Location = new System.Drawing.Point(71, 36);
             this.txtRetypePinValue.Name = "txtRetypePinValue";
             this.txtRetypePinValue.Properties.Mask.EditMask = "[0-9]{3,8}";
-            this.txtRetypePinValue.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtRetypePinValue.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtRetypePinValue.Properties.Mask.ShowPlaceHolders = false;
             this.txtRetypePinValue.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.txtRetypePinValue.Properties.PasswordChar = '*';
@@ -108,7 +108,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Employee.Alp
             this.txtPinValue.Location = new System.Drawing.Point(71, 12);
             this.txtPinValue.Name = "txtPinValue";
             this.txtPinValue.Properties.Mask.EditMask = "[0-9]{3,8}";
-            this.txtPinValue.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.txtPinValue.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.txtPinValue.Properties.Mask.ShowPlaceHolders = false;
             this.txtPinValue.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.txtPinValue.Properties.PasswordChar = '*';
