@@ -127,7 +127,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Options
 				{
 					// Null means no page change has been recorded yet.
 					case null:
-						currentTabControlView = applicationSettingsDetailsView1;
+						currentTabControlView = tabbedControlGroup1.SelectedTabPage == layoutTabCaptionApplicationConfig
+							? (IView)applicationSettingsDetailsView1
+							: autoImportEventConfigDetailsView1;
 						break;
 
 					case "layoutTabCaptionAutomaticEventImport":
