@@ -201,7 +201,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
         { 
             // Closing is allowed at once when every terminal has finished or the UDP connection is
             // offline; otherwise the user is asked whether to abort, and a "No" leaves the dialog
-            // open because e.Cancel is not changed.
+            // open by setting e.Cancel to true.
             if (CheckIsCanClose()
                 || MD70_UDP_Connection.Offline == true)
             {
@@ -233,6 +233,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
                     // recolour rows.
                     CanceledProcessing = true;
                     e.Cancel = false;
+                }
+                else
+                {
+                    e.Cancel = true;
                 }
             }
         }
@@ -482,7 +486,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
                     var result = _terminals.FirstOrDefault(x => x.ID == terminalID);
                     if (result != null)
                     {
-                        result.ConnectionStatus = isErrorExists;
+                        result.ConnectionStatus = !isErrorExists;
                         RefreshInfoBox(result);
                     }
 
