@@ -208,8 +208,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         /// </summary>
         private void DrawRowCellBackgroundStrips(RowCellCustomDrawEventArgs e)
         {
-            var bmp = ImageHelper.CreateImageStrips(e.Bounds.Width, e.Bounds.Height, Color.DarkGray, Color.LightGray);
-            DrawImage(bmp, e);
+            using (var bmp = ImageHelper.CreateImageStrips(e.Bounds.Width, e.Bounds.Height, Color.DarkGray, Color.LightGray))
+                DrawImage(bmp, e);
         }
 
         private void TryDrawRowCellBackground(int? backgroundColor, RowCellCustomDrawEventArgs e)
@@ -222,15 +222,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
 
         private void DrawRowCellBackground(Color color, RowCellCustomDrawEventArgs e)
         {
-            var bmp = CreateBitmapRowCellBackground(color, e.Bounds.Height, e.Bounds.Width);
-            DrawImage(bmp, e);
+            using (var bmp = CreateBitmapRowCellBackground(color, e.Bounds.Height, e.Bounds.Width))
+                DrawImage(bmp, e);
         }
 
         private Bitmap CreateBitmapRowCellBackground(Color color, int height, int width)
         {
             var bmp = new Bitmap(width, height);
-            var g = Graphics.FromImage(bmp);
-            g.Clear(color);
+            using (var g = Graphics.FromImage(bmp))
+                g.Clear(color);
             return bmp;
         }
 
@@ -249,14 +249,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         }
         private void DrawRowCellHalfBackgroundWithStrips(RowCellCustomDrawEventArgs e)
         {
-            var bmp = ImageHelper.CreateImageHalfFromLeftWithStrips(e.Bounds.Width, e.Bounds.Height, Color.DarkGray, Color.LightGray);
-            DrawImage(bmp, e);
+            using (var bmp = ImageHelper.CreateImageHalfFromLeftWithStrips(e.Bounds.Width, e.Bounds.Height, Color.DarkGray, Color.LightGray))
+                DrawImage(bmp, e);
         }
 
         private void DrawRowCellHalfBackground(Color color, RowCellCustomDrawEventArgs e)
         {
-            var bmp = CreateBitmapRowCellHalfBackground(color, e.Bounds.Height, e.Bounds.Width);
-            DrawImage(bmp, e);
+            using (var bmp = CreateBitmapRowCellHalfBackground(color, e.Bounds.Height, e.Bounds.Width))
+                DrawImage(bmp, e);
         }
 
         private Bitmap CreateBitmapRowCellHalfBackground(Color color, int height, int width)
@@ -887,6 +887,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
         private void SetSettingGridForEmployeeColumns()
         {
             var colDate = gridViewSource.Columns[COLUMN_DATE];
+            if (colDate == null) return;
             colDate.Fixed = FixedStyle.Left;
             colDate.SortMode = ColumnSortMode.Custom;
             colDate.DisplayFormat.FormatType = FormatType.DateTime;
