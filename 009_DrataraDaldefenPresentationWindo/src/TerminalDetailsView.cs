@@ -1824,7 +1824,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.gridColumnAdditionalFunctionKeys.OptionsColumn.AllowEdit = false;
             this.gridColumnAdditionalFunctionKeys.OptionsColumn.AllowFocus = false;
             this.gridColumnAdditionalFunctionKeys.OptionsColumn.ReadOnly = true;
-
+            this.gridColumnAdditionalFunctionKeys.Visible = true;
+            this.gridColumnAdditionalFunctionKeys.VisibleIndex = 0;
             this.gridColumnAdditionalFunctionKeys.Width = 70;
             this.gridColumn22FunctionType.Caption = "Funkcja";
             this.gridColumn22FunctionType.ColumnEdit = this.repositoryItemLookUpEdit11functionType;
@@ -1834,7 +1835,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.gridColumn22FunctionType.OptionsColumn.AllowFocus = false;
             this.gridColumn22FunctionType.OptionsColumn.ReadOnly = true;
             this.gridColumn22FunctionType.Visible = true;
-            this.gridColumn22FunctionType.VisibleIndex = 0;
+            this.gridColumn22FunctionType.VisibleIndex = 1;
             this.gridColumn22FunctionType.Width = 138;
            
             this.repositoryItemLookUpEdit11functionType.AutoHeight = false;
@@ -1849,7 +1850,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.gridColumn33DaldefenType.OptionsColumn.AllowFocus = false;
             this.gridColumn33DaldefenType.OptionsColumn.ReadOnly = true;
             this.gridColumn33DaldefenType.Visible = true;
-            this.gridColumn33DaldefenType.VisibleIndex = 1;
+            this.gridColumn33DaldefenType.VisibleIndex = 2;
             this.gridColumn33DaldefenType.Width = 143;
            
             this.repositoryItemLookUpEditAttendanceTypeBase.AutoHeight = false;
