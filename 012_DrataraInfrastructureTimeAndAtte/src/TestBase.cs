@@ -21,7 +21,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // Null dictionary short-circuits the whole chain to null, giving false. The day must
             // equal StartDateTime exactly, time included.
             var error = workHistory.WorkDaysEventsAssigneDictionary?.FirstOrDefault(wd => wd.Key.StartDateTime == workDay)
-                .Key.ListStandardErrors?.FirstOrDefault(e => e.ErrorCode == taErrorCode);
+                .Key?.ListStandardErrors?.FirstOrDefault(e => e.ErrorCode == taErrorCode);
 
             if (error == null)
                 return false;
