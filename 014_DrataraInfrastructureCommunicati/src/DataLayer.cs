@@ -12,10 +12,14 @@ namespace Dratara.Infrastructure.Communication.Racs4Net {
         /// <param name="localName">Local name (128 char max)</param>
         /// <returns>Transport layer frame ready to send</returns>
         public static TransportLayerFrame PrepareRequestSessionCommand(IPAddress localIP, int localPort, string localName) {
-            // Text longer than the fixed 128-byte body throws in Array.Copy below, because the
-            // encoded length is used as the copy count. Non-ASCII characters in the name take more
+            // The name is shortened until the text fits the fixed 128-byte body, so the address,
+            // port and version always reach the receiver. Non-ASCII characters in the name take more
             // than one byte each in UTF-8.
             string localInfo = string.Format("I am {0} at {1}:{2} prot {3}", localName, localIP, localPort, Racs4NetManager.ProtocolVersion);
+            while (Encoding.UTF8.GetByteCount(localInfo) > 128) {
+                localName = localName.Substring(0, localName.Length - 1);
+                localInfo = string.Format("I am {0} at {1}:{2} prot {3}", localName, localIP, localPort, Racs4NetManager.ProtocolVersion);
+            }
 
             // The body is always 128 bytes. Unused bytes stay zero, so the receiver sees zero
             // padding after the text.
