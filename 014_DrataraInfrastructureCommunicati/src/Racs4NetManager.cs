@@ -19,6 +19,7 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
 
         private SessionLayer _sessionLayer;
         private TransportLayer _transportLayer;
+        private readonly HashSet<int> _controlPending = new HashSet<int>();
 
         /// <summary>
         /// Udalost pro data
@@ -181,6 +182,7 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
             _sessionLayer.SetSessionLastDataSent(handle, frame.Buffer);
             _sessionLayer.IncrementSessionTC(handle);
             _sessionLayer.GetSession(handle).DRPT = 1;
+            lock (_controlPending) { _controlPending.Remove(handle); }
             TransportLayerFrame tframe = DataLayer.PrepareDataCommand(_sessionLayer.GetSessionTC(handle), frame.Buffer);
             _transportLayer.Send(_sessionLayer.GetSessionGateIP(handle), _sessionLayer.GetSessionGatePort(handle), _sessionLayer.GetSessionRemoteIP(handle), _sessionLayer.GetSessionRemotePort(handle), tframe.Buffer);
             _sessionLayer.StartSessionAckTimer(handle);
@@ -208,6 +210,7 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
             DataLayerFrame frame = new DataLayerFrame(_sessionLayer.GetSessionCS(handle), data);
             _sessionLayer.SetSessionLastDataSent(handle, frame.Buffer);
             _sessionLayer.IncrementSessionTC(handle);
+            lock (_controlPending) { _controlPending.Add(handle); }
             TransportLayerFrame tframe = DataLayer.PrepareControlCommand(_sessionLayer.GetSessionTC(handle), frame.Buffer);
             _transportLayer.Send(_sessionLayer.GetSessionGateIP(handle), _sessionLayer.GetSessionGatePort(handle), _sessionLayer.GetSessionRemoteIP(handle), _sessionLayer.GetSessionRemotePort(handle), tframe.Buffer);
             _sessionLayer.StartSessionAckTimer(handle);
@@ -805,7 +808,9 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
                     if (_sessionLayer.ShouldSessionRepeatSendingData(handle))
                     {
                         _sessionLayer.IncrementSessionTC(handle);
-                        TransportLayerFrame frame = DataLayer.PrepareDataCommand(_sessionLayer.GetSessionTC(handle), _sessionLayer.GetSessionLastDataSent(handle));
+                        bool isControl;
+                        lock (_controlPending) { isControl = _controlPending.Contains(handle); }
+                        TransportLayerFrame frame = isControl ? DataLayer.PrepareControlCommand(_sessionLayer.GetSessionTC(handle), _sessionLayer.GetSessionLastDataSent(handle)) : DataLayer.PrepareDataCommand(_sessionLayer.GetSessionTC(handle), _sessionLayer.GetSessionLastDataSent(handle));
                         _transportLayer.Send(_sessionLayer.GetSessionGateIP(handle), _sessionLayer.GetSessionGatePort(handle), _sessionLayer.GetSessionRemoteIP(handle), _sessionLayer.GetSessionRemotePort(handle), frame.Buffer);
                         _sessionLayer.StartSessionAckTimer(handle);
                         _sessionLayer.ResetSessionTimer(handle);
