@@ -157,8 +157,14 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
             //Await new message
             if (_socketsCreated) 
             {
-
-                _localUdpClient.BeginReceive(LocalUdpClientReceive, null); 
+                try
+                {
+                    _localUdpClient.BeginReceive(LocalUdpClientReceive, null);
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
             }
 
             if (received.Length == 0)
@@ -211,7 +217,7 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
         /// </summary>
         private void CreateWhoisUdpClient()
         {
-            _broadcastUdpClient = new UdpClient(_broadcastPort);
+            _broadcastUdpClient = new UdpClient();
 
             _broadcastUdpClient.Client.EnableBroadcast = true;
             _broadcastUdpClient.Client.ReceiveBufferSize = _bufferSize;
@@ -221,6 +227,7 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
 
             _broadcastUdpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             _broadcastUdpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ExclusiveAddressUse, false);            
+            _broadcastUdpClient.Client.Bind(new IPEndPoint(IPAddress.Any, _broadcastPort));
 
             try
             {
@@ -312,7 +319,7 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
                 }
                 else if (s.Contains("_srv") && s.Contains(";")) //konsola serwera
                 {
-                    s = s.Replace("_srv ", "");
+                    s = s.Replace("_srv", "");
                     String[] parts = s.Split(';');
 
                     String type = parts[0];
