@@ -45,7 +45,12 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
         {
             _disconnecting = true;
             Thread.Sleep(1000);
-            _tcpClient.Client.Shutdown(SocketShutdown.Both);
+            try
+            {
+                _tcpClient.Client?.Shutdown(SocketShutdown.Both);
+            }
+            catch (SocketException) { }
+            catch (ObjectDisposedException) { }
             _tcpClient.Close();
         }
 
@@ -83,7 +88,13 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
 
         private void WriteCallback(IAsyncResult result)
         {
-            _tcpClient.GetStream().EndWrite(result);
+            try
+            {
+                _tcpClient.GetStream().EndWrite(result);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void ConnectCallback(IAsyncResult result)
@@ -209,6 +220,8 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
 
         public void Dispose()
         {
+            _disconnecting = true;
+            _tcpClient.Close();
             if (Connected != null)
             {
                 foreach (var d in Connected.GetInvocationList())
