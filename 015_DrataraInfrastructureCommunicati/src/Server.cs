@@ -18,6 +18,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
         private readonly TcpListener _tcpListener;
         private readonly List<Client> _clients;
         private byte[] _restOfPreviousRead;
+        private readonly Dictionary<IPEndPoint, byte[]> _restOfPreviousReads = new Dictionary<IPEndPoint, byte[]>();
         private readonly object _dataLock = new object();
         private readonly Encoding _encoding;
         private readonly EncryptionConfiguration _encryptionConfiguration;
@@ -108,7 +109,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
             {
                 lock (_clients)
                 {
-                    foreach (var client in _clients)
+                    foreach (var client in _clients.ToList())
                     {
                         Write(client.TcpClient, bytes);
                     }
@@ -142,7 +143,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
             }
             catch
             {
-                Stop();
+                throw;
             }
         }
 
@@ -184,7 +185,12 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
             }
             catch (Exception ex)
             {
-                Stop();
+                var tcpClient = result.AsyncState as TcpClient;
+                lock (_clients)
+                {
+                    _clients.RemoveAll(c => c.TcpClient == tcpClient);
+                }
+                tcpClient?.Close();
                 Console.WriteLine(ex);
             }
         }
@@ -268,11 +274,20 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
                 HandleIncomingData(readCount, bufferContent, (IPEndPoint) client.TcpClient.Client.RemoteEndPoint);
             }
             
-            netStream.BeginRead(client.Buffer, 0, client.Buffer.Length, ReadCallback, client);
+            try
+            {
+                netStream.BeginRead(client.Buffer, 0, client.Buffer.Length, ReadCallback, client);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
         }
 
         private void HandleIncomingData(int readedNowCount, byte[] readedNow, IPEndPoint ipEndpoint)
         {
+            byte[] rest;
+            _restOfPreviousRead = _restOfPreviousReads.TryGetValue(ipEndpoint, out rest) ? rest : null;
             var combined = new byte[readedNowCount];
             if (_restOfPreviousRead != null)
             {
@@ -311,7 +326,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
 
                 if (size < 0) continue;
 
-                if ((i + 5 + size) >= combined.Length)
+                if (size >= combined.Length - i - 5)
                 {
                     _restOfPreviousRead = new byte[combined.Length - i];
                     Array.Copy(combined, i, _restOfPreviousRead, 0, _restOfPreviousRead.Length);
@@ -339,6 +354,10 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
                 }
                 i += 5 + size;
             }
+            if (_restOfPreviousRead != null)
+                _restOfPreviousReads[ipEndpoint] = _restOfPreviousRead;
+            else
+                _restOfPreviousReads.Remove(ipEndpoint);
         }
 
         public void Dispose()
