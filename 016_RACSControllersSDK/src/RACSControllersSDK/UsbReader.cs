@@ -31,14 +31,16 @@ namespace RACSControllersSDK
     rud ter = new rud();
 
     /// <summary>
-    /// Creating any instance resets the shared static state, including the state used by instances
-    /// that already exist.
+    /// Creating an instance resets the shared static state only while no device handle is open.
     /// </summary>
     public UsbReader()
     {
-      Connect = false;
-      Handle = IntPtr.Zero;
-      returnLibrary = 0;
+      if (Handle == IntPtr.Zero)
+      {
+        Connect = false;
+        Handle = IntPtr.Zero;
+        returnLibrary = 0;
+      }
     }
 
     public bool IsConnect
@@ -61,7 +63,7 @@ namespace RACSControllersSDK
 
       try
       {
-        returnLibrary = rud.rud3LibVer(sb, sb.MaxCapacity);
+        returnLibrary = rud.rud3LibVer(sb, sb.Capacity);
 
         // A nonzero status gives an empty string. The finally block still shows the dialog for
         // that code.
