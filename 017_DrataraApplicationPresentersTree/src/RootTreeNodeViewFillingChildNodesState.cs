@@ -22,17 +22,17 @@ namespace Dratara.Application.Presenters.TreeView.Core
 			Actions.NotifyEventChildNodesFilling();
 			switch (Actions.GetChildNodesDataFromDatasource())
 			{
-				case GetDataFromDatasourceResult.Success:
+				case GetDataFromDatasourceResult.Successful:
 					// Old children are cleared only after a successful load, so a failed load
 					// keeps what is shown.
 					Actions.RemoveAllChildNodes();
 					Actions.AddChildNodesToView();
 					Success();
 					break;
-				case GetDataFromDatasourceResult.SystemError:
+				case GetDataFromDatasourceResult.Error:
 					Error();
 					break;
-				case GetDataFromDatasourceResult.NothingDetected:
+				case GetDataFromDatasourceResult.NodeDataNotExists:
 					this.NodeDataNotExistsInDatasource();
 					break;
 				default: throw new ArgumentOutOfRangeException();
