@@ -273,7 +273,14 @@ namespace Dratara.Infrastructure.Communication.Racs4Net
             //Await new message
             if (_socketsCreated)
             {
-                _broadcastUdpClient.BeginReceive(BroadcastUdpClientReceive, null);
+                try
+                {
+                    _broadcastUdpClient.BeginReceive(BroadcastUdpClientReceive, null);
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
             }
 
             if (received.Length == 0)
