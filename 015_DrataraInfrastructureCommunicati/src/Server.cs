@@ -79,7 +79,6 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
             }
             catch (Exception)
             {
-                Stop();
                 throw;
             }
         }
