@@ -145,7 +145,15 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
                 HandleIncomingData(readCount, buffer);
             }
 
-            networkStream.BeginRead(buffer, 0, buffer.Length, ReadCallback, buffer);
+            try
+            {
+                networkStream.BeginRead(buffer, 0, buffer.Length, ReadCallback, buffer);
+            }
+            catch (Exception)
+            {
+                if (_disconnecting) return;
+                FireOnDisconnected();
+            }
         }
 
         private void HandleIncomingData(int readedNowCount, byte[] readedNow)
