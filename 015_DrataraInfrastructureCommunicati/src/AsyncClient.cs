@@ -198,7 +198,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
 
                 if (size < 0) continue;
 
-                if ((i + 5 + size) >= combined.Length)
+                if (size >= combined.Length - i - 5)
                 {
                     _restOfPreviousRead = new byte[combined.Length - i];
                     Array.Copy(combined, i, _restOfPreviousRead, 0, _restOfPreviousRead.Length);
