@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
@@ -72,6 +73,37 @@ namespace Daldefen.Tests.Libraries
                     Assert.That(received.Wait(5000), Is.True);
                 }
                 Assert.That(got, Is.EqualTo("abc"));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Test]
+        public void Server_KeepsEachClientsPartialFrameToItself()
+        {
+            var port = TestApp.FreePort();
+            var server = new Server(IPAddress.Loopback, port, new EncryptionConfiguration());
+            var got = new List<string>();
+            var received = new CountdownEvent(2);
+            server.DataReceived += (s, e) => { lock (got) got.Add(Text(e)); received.Signal(); };
+            server.Start();
+            try
+            {
+                using (var first = new TcpClient { NoDelay = true })
+                using (var second = new TcpClient { NoDelay = true })
+                {
+                    first.Connect(IPAddress.Loopback, port);
+                    second.Connect(IPAddress.Loopback, port);
+                    first.GetStream().Write(new byte[] { 0x0C, 0x00, 0x03, 0x00, 0x00, 0x00, (byte)'a' }, 0, 7);
+                    Thread.Sleep(200);
+                    second.GetStream().Write(new byte[] { 0x0C, 0x00, 0x03, 0x00, 0x00, 0x00, (byte)'x', (byte)'y', (byte)'z' }, 0, 9);
+                    Thread.Sleep(200);
+                    first.GetStream().Write(new byte[] { (byte)'b', (byte)'c' }, 0, 2);
+                    Assert.That(received.Wait(5000), Is.True);
+                }
+                Assert.That(got, Is.EquivalentTo(new[] { "abc", "xyz" }));
             }
             finally
             {
