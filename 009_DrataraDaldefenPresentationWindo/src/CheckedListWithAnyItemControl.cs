@@ -249,7 +249,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 				throw new Exception("Data source need to be saved first in order to use this method.");
 
 			_dataSource.Clear();
-			_dataSourceClone.ForEach(item => _dataSource.Add(item));
+			_dataSourceClone.Clone().ForEach(item => _dataSource.Add(item));
 			// After the rollback the "any" row is the one at index 0, so _anyItem is re-pointed to
 			// it.
 			_anyItem = _dataSource[0];
