@@ -38,6 +38,20 @@ public class EmployeeCardsTests
         Assert.That(ld.PinRefused, Is.True);
     }
 
+    [Test]
+    public void APinTypedWithALeadingZeroKeepsItsDigits()
+    {
+        foreach (dynamic view in new object[] { new AlphaNumericAuthenticationFactorAddView(), new AlphaNumericAuthenticationFactorEditView() })
+        {
+            Show(view);
+            dynamic box = Find(view, "txtPinValue").Controls[0];
+            box.Focus();
+            box.Text = "0123";
+            Find(view, "txtRetypePinValue").Focus();
+            Assert.That((string)view.PinNumber, Is.EqualTo("0123"));
+        }
+    }
+
     class Loader : TestViewLoader
     {
         public int GroupId;
