@@ -269,7 +269,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         private DaldefenMasterWorkModeTypes GetWorkMode()
         {
             var daldefenWorkModeForServer =
-                Services.GetService<IServerProxy>().GetService<ISystemParametersService>().GetByName(SystemParameters.RCPMASTER_APP_WORK_MODE).Value;
+                Services.GetService<IServerProxy>().GetService<ISystemParametersService>().GetByName(SystemParameters.RCPMASTER_APP_WORK_MODE)?.Value;
             return ConversionHelper.ToEnumValue(daldefenWorkModeForServer, DaldefenMasterWorkModeTypes.ManagerMode);
         }
 

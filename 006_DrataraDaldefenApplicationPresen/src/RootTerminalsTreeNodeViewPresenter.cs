@@ -132,7 +132,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             // If the stored parameter cannot be converted, the enum default is used instead of
             // throwing.
             return ConversionHelper.ToEnumValue<DaldefenMasterWorkModeTypes>(
-                systemParametersService.GetByName(SystemParameters.RCPMASTER_APP_WORK_MODE).Value,
+                systemParametersService.GetByName(SystemParameters.RCPMASTER_APP_WORK_MODE)?.Value,
                 default(DaldefenMasterWorkModeTypes));
         }
 

@@ -378,7 +378,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             return ConversionHelper.ToEnumValue<DaldefenMasterWorkModeTypes>(
                 Services.GetService<IServerProxy>().GetService<ISystemParametersService>().GetByName(
-                    SystemParameters.RCPMASTER_APP_WORK_MODE).Value, DaldefenMasterWorkModeTypes.Simple);
+                    SystemParameters.RCPMASTER_APP_WORK_MODE)?.Value, DaldefenMasterWorkModeTypes.Simple);
         }
 
         public override EditViewDialogResult ShowModalEditingView()
