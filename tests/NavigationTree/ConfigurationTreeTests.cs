@@ -138,4 +138,21 @@ public class ConfigurationTreeTests
         Assert.That(employeeCalendars.GetAll().Where(c => employees.Contains(c.EmployeeID)).Select(c => (c.CalendarID, c.Year)),
             Is.EquivalentTo(new[] { (a, (short)2026), (b, (short)2027), (b, (short)2027) }), "2026 stored for no one, 2027 for both");
     }
+
+    [Test, Order(5)]
+    public void DeletingAYearNodeDeletesItsOwnCalendar()
+    {
+        var calendars = _proxy.GetService<ICalendarProxyService>();
+        int calendarId = calendars.Add(new Calendar { Name = "Roczny", Year = 2026, NumberOfYears = 2 });
+        Open(out var tree);
+        tree.ChangeFocusedNodeToSpecified(typeof(IRootCalendarsTreeNodeView), null);
+        tree.ExpandFocusedNode();
+        tree.ChangeFocusedNodeToSpecified(typeof(ICalendarTreeNodeView), calendarId);
+        tree.ExpandFocusedNode();
+        tree.ChangeFocusedNodeToSpecified(typeof(ICalendarYearTreeNodeView), 2027);
+
+        ((CalendarYearTreeNodeViewPresenter)((ICalendarYearTreeNodeView)tree.SelectedNode).EventsHandler).OnDeleteCommand();
+
+        Assert.That(calendars.GetById(calendarId), Is.Null, "the year's calendar, not the calendar whose id is the year");
+    }
 }
