@@ -517,8 +517,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             }
 
             barSubItemFilters.EndUpdate();
-            // 0 means no filter. A nonzero id that is not in the list makes SelectFilter
-            // dereference null.
+            // 0 means no filter, and so does a nonzero id that is not in the list.
             if(selectFilter == 0) SetNoFilter();
             else SelectFilter(_operatorViewFilters.FirstOrDefault(f => f.ID == selectFilter));
             AdjustButtonToChangedFilters();
@@ -556,6 +555,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         private void SelectFilter(OperatorViewFilter filter)
         {
+            if (filter == null)
+            {
+                SetNoFilter();
+                return;
+            }
             barSubItemFilters.Caption = filter.Name;
             _lastSelectedFilterId = filter.ID;
         }
