@@ -141,6 +141,8 @@ public class ReportsTests
         presenter.OnSaveLayoutCommand();
         Assert.That((templates.GetById(id).Columns, templates.GetById(id).SortAndGroup), Is.EqualTo(("[]", "{}")));
         presenter.OnChangeReportTemplateCommand();
+        view.FillFilters(new System.Collections.Generic.List<OperatorViewFilter>(), 99);
+        Assert.That((int)view.LastSelectedFilterId, Is.Zero, "a saved filter no longer in the list selects none");
     }
 
     [Test]
