@@ -66,7 +66,8 @@ public class AccessImportTests
             .Table("Events", "EventID:L DateTime:D Edited:B Deleted:B EmployeeID:L ControlPointID:L EventTypeID:L",
                 new object[] { 1, new DateTime(2026, 3, 4, 7, 55, 0), false, false, 1, 1, 1 },
                 new object[] { 2, new DateTime(2026, 3, 4, 15, 5, 0), true, false, 1, 2, 2 },
-                new object[] { 3, new DateTime(2026, 3, 4, 8, 1, 0), false, true, 2, 1, 1 })
+                new object[] { 3, new DateTime(2026, 3, 4, 8, 1, 0), false, true, 2, 1, 1 },
+                new object[] { 4, new DateTime(2026, 3, 4, 12, 0, 0), false, false, 1, 1, 9 })
             .Write(path);
     }
 
