@@ -99,7 +99,8 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
             {
                 // Task.Run receives an async void method, so this await completes once the loop
                 // has started, not when it ends.
-                await Task.Run(CommunicationServicesStateUpdateTask, _cancellationSource.Token);
+                var cancellationToken = _cancellationToken;
+                await Task.Run(() => CommunicationServicesStateUpdateTask(cancellationToken), _cancellationSource.Token);
             }
             catch (OperationCanceledException)
             {
@@ -108,9 +109,9 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
             }
         }
 
-        private async void CommunicationServicesStateUpdateTask()
+        private async void CommunicationServicesStateUpdateTask(CancellationToken cancellationToken)
         {
-            while (!_cancellationToken.IsCancellationRequested)
+            while (!cancellationToken.IsCancellationRequested)
             {
                 try
                 {
@@ -121,7 +122,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
 
                     // The delay is cancelled by Stop. The loop then sees the cancellation request
                     // and exits.
-                    await Task.Delay(TimeSpan.FromSeconds(5), _cancellationToken);
+                    await Task.Delay(TimeSpan.FromSeconds(5), cancellationToken);
                 }
                 catch (OperationCanceledException)
                 {
