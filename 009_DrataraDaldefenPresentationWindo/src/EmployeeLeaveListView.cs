@@ -154,7 +154,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             // The vertical line is drawn at X + Width. For example, a band at X = 100 with Width =
             // 200 gets its line at x = 300.
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(72, 72, 72)), 2f),
+            using (var brush = new SolidBrush(Color.FromArgb(72, 72, 72)))
+            using (var pen = new Pen(brush, 2f))
+            e.Graphics.DrawLine(pen,
                 new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width,
                     info.BandsInfo[i].Bounds.Top),
                 new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width,
@@ -163,7 +165,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         private static void DrawLineTopBandedHeaderColumn(PaintEventArgs e, BandedGridViewInfo info, int i)
         {
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(72, 72, 72)), 2f),
+            using (var brush = new SolidBrush(Color.FromArgb(72, 72, 72)))
+            using (var pen = new Pen(brush, 2f))
+            e.Graphics.DrawLine(pen,
                 new Point(info.BandsInfo[i].Bounds.X,
                     info.BandsInfo[i].Bounds.Top),
                 new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width,
@@ -176,7 +180,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         private static void DrawLineTopBottomHeaderColumn(PaintEventArgs e, BandedGridViewInfo info, int i)
         {
-            e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(72, 72, 72)), 2f),
+            using (var brush = new SolidBrush(Color.FromArgb(72, 72, 72)))
+            using (var pen = new Pen(brush, 2f))
+            e.Graphics.DrawLine(pen,
                 new Point(info.BandsInfo[i].Bounds.X,
                     info.BandsInfo[i].Bounds.Bottom),
                 new Point(info.BandsInfo[i].Bounds.X + info.BandsInfo[i].Bounds.Width,
