@@ -256,6 +256,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             Point pEnd = new Point(contentBounds.X + info.ViewInfo.Header.ContentBounds.Width, contentBounds.Y);
 
             info.Graphics.DrawLine(pen, pStart, pEnd);
+            pen.Dispose();
         }
 
         private class CustomDateNavigatorPainter : DateNavigatorObjectPainter
@@ -367,7 +368,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 if (calendarDayInfo != null && calendarDayInfo.Appearance.DrawBorder)
                 {
                     cell.Bounds.Inflate(-1, -1);
-                    e.Cache.DrawRectangle(new Pen(calendarDayInfo.Appearance.BorderColor, calendarDayInfo.Appearance.BorderThickness), cell.Bounds);
+                    using (var pen = new Pen(calendarDayInfo.Appearance.BorderColor, calendarDayInfo.Appearance.BorderThickness))
+                        e.Cache.DrawRectangle(pen, cell.Bounds);
                 }
             }
             private void TryDrawImage(CustomDrawDayNumberCellEventArgs e, CalendarCellViewInfo cell, CustomDataNavigatorDayInfo calendarDayInfo)
