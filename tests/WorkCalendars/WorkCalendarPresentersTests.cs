@@ -200,6 +200,22 @@ public class WorkCalendarPresentersTests
     }
 
     [Test]
+    public void ADoubleClickOnALeaveRowsIndicatorOpensTheLimit()
+    {
+        var tab = Open<IEmployeeLeaveListViewPresenter>(typeof(EmployeeLeaveListView)) as IListPartPresenter;
+        ((dynamic)((IBaseViewPresenter)tab).View).LastSelectedYear = 2025;
+        tab.Filter = new MasterDetailsViewParameters { Id = EmployeeWithLimits("OP5", out _) };
+        tab.RefreshView();
+        object view = ((IBaseViewPresenter)tab).View;
+        var cell = Grid(Field(typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView), "gridControl", view)).GetCellDisplayRectangle(-1, 0, false);
+        string opened = null;
+        ld.Dialogs.Enqueue(v => opened = v.GetType().Name);
+        typeof(Dratara.Presentation.WindowsForms.StandardView.Core.ListView).GetMethod("OnGridViewDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(view, new object[] { new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2) });
+        Assert.That(opened, Is.EqualTo(nameof(EmployeeLeaveEditView)));
+    }
+
+    [Test]
     public void ALeaveLimitsHoursOfADayTypedTwiceInARowRecalculateItsHours()
     {
         int employee = EmployeeWithLimits("OP4", out _);
