@@ -1,4 +1,4 @@
--- Issue 13: an SMTP account's server, port, sender and login.
+-- An SMTP account's server, port, sender and login.
 ALTER TABLE "smtpsetting" ADD COLUMN server text;
 ALTER TABLE "smtpsetting" ADD COLUMN port integer NOT NULL DEFAULT 25;
 ALTER TABLE "smtpsetting" ADD COLUMN emailaddress text;

@@ -1,4 +1,4 @@
--- Issue 34: a day type calendar days use, or an absence type absences or limits use, is not deleted
+-- A day type calendar days use, or an absence type absences or limits use, is not deleted
 -- (the delete fails on them); days, absences and limits whose type was deleted before go.
 DELETE FROM "calendarday" WHERE calendardaytypeid IS NOT NULL AND calendardaytypeid NOT IN (SELECT id FROM "calendardaytype");
 DELETE FROM "employeecalendarday" WHERE calendardaytypeid IS NOT NULL AND calendardaytypeid NOT IN (SELECT id FROM "calendardaytype");
