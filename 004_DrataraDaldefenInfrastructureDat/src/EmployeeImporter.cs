@@ -35,7 +35,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                             var lastName = (string)reader["LastName"];
                             var emplId = (string)reader["EmployeeTAID"];
                             var groupName = reader["GroupName"] is DBNull ? string.Empty : (string)(reader["GroupName"]);
-                            byte[] phto = reader["Photo"] is DBNull ? null : (byte[])(reader["Photo"]);
+                            byte[] photo = reader["Photo"] is DBNull ? null : (byte[])(reader["Photo"]);
                             // Missing employment and dismissal dates become DateTime.MinValue,
                             // which stands for "not set".
                             DateTime empDate = reader["EmploymentDate"] is DBNull ? DateTime.MinValue : DateTime.Parse(reader["EmploymentDate"].ToString());
@@ -58,7 +58,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                                 LastName = lastName,
                                 EmploymentDate = empDate,
                                 ReleaseDate = dismisDate,
-                                Photo = phto,
+                                Photo = photo,
                                 Description = customs
                             };
 

@@ -15,7 +15,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
 
         public IList<EmployeeLeavesData> GetEmployeeLeavesData()
         {
-            var lsitLeaves = new List<EmployeeLeavesData>();
+            var listLeaves = new List<EmployeeLeavesData>();
             using (OleDbCommand command = new OleDbCommand(
                 @"SELECT        T0.[Year], T0.NumDays, T1.EmployeeTAID, T2.Code
 FROM            ((EmployeeHolidays T0 INNER JOIN
@@ -47,9 +47,9 @@ FROM            ((EmployeeHolidays T0 INNER JOIN
                                 LeaveTypeCode = leaveTypeCode,
                                 Year = year
                             };
-                            lsitLeaves.Add(leave);
+                            listLeaves.Add(leave);
                         }
-                        return lsitLeaves;
+                        return listLeaves;
                     }
                 }
                 finally

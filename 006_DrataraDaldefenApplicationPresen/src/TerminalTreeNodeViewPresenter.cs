@@ -395,10 +395,10 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                switch (terminal != null ? terminal.TerminalType : (int?)null)
                 {
                     case (int)TerminalTypes.PR602LCD:
-                        IPR602LCDTerminalEditViewPresenter terminalEditVievPresenter = viewPresenterManager.CreatePresenterInstance<IPR602LCDTerminalEditViewPresenter>();
+                        IPR602LCDTerminalEditViewPresenter pr602LcdTerminalEditViewPresenter = viewPresenterManager.CreatePresenterInstance<IPR602LCDTerminalEditViewPresenter>();
                         EditViewParameters PR602LCDViewParameters = new EditViewParameters();
                         PR602LCDViewParameters.Id = terminalId;
-                        terminalEditVievPresenter.ShowDialog(EditDialogResultCallback, PR602LCDViewParameters, null);
+                        pr602LcdTerminalEditViewPresenter.ShowDialog(EditDialogResultCallback, PR602LCDViewParameters, null);
                         
                         // LastUpdatedRowId is set only on success, so the tree refreshes only the
                         // node that actually changed.

@@ -254,9 +254,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             // Batches the removals into a single grid redraw.
             gridView.BeginUpdate();
-            foreach (var empooyeeAbsence in _employeeAbsencesToRemove)
+            foreach (var employeeAbsence in _employeeAbsencesToRemove)
             {
-                _employeeAbsenceCollection.RemoveById(empooyeeAbsence.ID);
+                _employeeAbsenceCollection.RemoveById(employeeAbsence.ID);
             }
             gridView.EndUpdate();
         }

@@ -357,18 +357,18 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             btnEventsMonitor.Visibility = visibleState ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
 
-        public void HideAttendanceMonitorMenuBarButton(bool visibleState)
+        public void HideAttendanceMonitorMenuBarButton(bool hide)
         {
             // Only a true argument changes anything, and it hides the button. A false argument
             // leaves the current visibility as it is.
-            if (visibleState)
+            if (hide)
                 barAttendanceMonitor.Visibility = BarItemVisibility.Never;
         }
 
-        public void HideEventsMonitorMenuBarButton(bool visibleState)
+        public void HideEventsMonitorMenuBarButton(bool hide)
         {
             // Same rule as above: true hides the events monitor button, false leaves it unchanged.
-            if (visibleState)
+            if (hide)
                 btnEventsMonitor.Visibility = BarItemVisibility.Never;
         }
 

@@ -209,13 +209,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             }
             else
             {
-                var number = DevExpress.XtraEditors.XtraMessageBox.Show(
+                var answer = DevExpress.XtraEditors.XtraMessageBox.Show(
                     TerminalCommunicationChannelViewAbortProcessQuestionMessage,
                     "",
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question);
 
-                if (number == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     // The cancel request goes to the events handler before the UDP connection is
                     // closed, and CanceledProcessing is set only after both steps.

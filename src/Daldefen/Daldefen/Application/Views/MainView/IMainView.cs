@@ -69,8 +69,8 @@ namespace Dratara.Daldefen.Application.Views.MainView
         void CustomizeToNotSupportedDatabaseType();
         void SetButtonManageExternalConnectionVisible(bool visibleState);
         void ShowAdditionalsMenuButtonsForAutonomicMode(bool visibleState);
-        void HideAttendanceMonitorMenuBarButton(bool visibleState);
-        void HideEventsMonitorMenuBarButton(bool visibleState);
+        void HideAttendanceMonitorMenuBarButton(bool hide);
+        void HideEventsMonitorMenuBarButton(bool hide);
         DaldefenMasterWorkModeTypes WorkModeType { get; set; }
         LicenseType LicenseType { get; set; }
         void Enable(Control control, bool enable);
