@@ -15,7 +15,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
     public class AutomaticImportOfDaldefenEventNotifier : AutomaticImportOfDaldefenEventSubject
 
     {
-        private DateTime _laseEcecuteTime;
+        private DateTime _lastExecuteTime;
         private IApplicationSettingProxyService _applicationSettingProxyService;
         private static IServerProxy _iServerProxy;
         private static System.Windows.Forms.Timer _timer;
@@ -28,7 +28,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
             _timer.Enabled = true;
             // DateTime's default value is the minimum date, so the first poll with automatic
             // import enabled always passes the schedule check and sends code 7.
-            _laseEcecuteTime = new DateTime();
+            _lastExecuteTime = new DateTime();
         }
 
         private void TimerTick(object sender, EventArgs e)
@@ -55,7 +55,7 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
         {
             _iServerProxy = services;
             _instance._applicationSettingProxyService = null;
-            _instance._laseEcecuteTime = new DateTime();
+            _instance._lastExecuteTime = new DateTime();
         }
 
 
@@ -143,10 +143,10 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
                         // Code 7 is sent at most once per wait interval. With a wait of 30 it
                         // fires on the first eligible tick that comes more than 30 minutes after
                         // the previous one.
-                        if (_laseEcecuteTime < System.DateTime.Now.AddMinutes(-czekaj))
+                        if (_lastExecuteTime < System.DateTime.Now.AddMinutes(-czekaj))
                         {
                             Notify(7, "", System.DateTime.Now);
-                            _laseEcecuteTime = System.DateTime.Now;
+                            _lastExecuteTime = System.DateTime.Now;
                         }
                     }
 
