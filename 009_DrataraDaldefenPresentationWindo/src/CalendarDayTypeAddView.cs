@@ -898,7 +898,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string FixedOvertimesNullValueText { set => calendarDayTypeTabAdvancedSettingsControl1.FixedOvertimesNullValueText = value; }
 
-        public string ClearButtonTex { set => calendarDayTypeTabAdvancedSettingsControl1.ClearButtonTex = value; }
+        public string ClearButtonText { set => calendarDayTypeTabAdvancedSettingsControl1.ClearButtonText = value; }
 
         public string LabelTypeOfOvertimeCalculation { set => calendarDayTypeTabAdvancedSettingsControl1.LabelTypeOfOvertimeCalculation = value; }
 

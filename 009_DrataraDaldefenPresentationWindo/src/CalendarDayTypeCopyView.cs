@@ -789,7 +789,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         public string LabelDailyExceedanceIsAcceptable { set => calendarDayTypeTabAdvancedSettingsControl1.LabelDailyExceedanceIsAcceptable = value; }
         public string LabelDailyExceedanceDoesNotVerifyPreviousDay { set => calendarDayTypeTabAdvancedSettingsControl1.LabelDailyExceedanceDoesNotVerifyPreviousDay = value; }
         public string FixedOvertimesNullValueText { set => calendarDayTypeTabAdvancedSettingsControl1.FixedOvertimesNullValueText = value; }
-        public string ClearButtonTex { set => calendarDayTypeTabAdvancedSettingsControl1.ClearButtonTex = value; }
+        public string ClearButtonText { set => calendarDayTypeTabAdvancedSettingsControl1.ClearButtonText = value; }
         public string LabelSunAndHolidayBeginHour { set => calendarDayTypeTabAdvancedSettingsControl1.LabelSunAndHolidayBeginHour = value; }
         public string LabelTypeOfOvertimeCalculation { set => calendarDayTypeTabAdvancedSettingsControl1.LabelTypeOfOvertimeCalculation = value; }
 

@@ -1837,7 +1837,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// <value>
         /// The clear button texts.
         /// </value>
-        public string ClearButtonTex { set { this.calendarDayTypeTabAdvancedSettingsControl1.ClearButtonTex = value; } }
+        public string ClearButtonText { set { this.calendarDayTypeTabAdvancedSettingsControl1.ClearButtonText = value; } }
 
         /// <summary>
         /// Gets or sets the label start work rounding.

@@ -760,7 +760,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// Buttons[1] is the Delete button, since the designer adds Combo first and Delete second
         /// on each of these editors.
         /// </summary>
-        public String ClearButtonTex
+        public String ClearButtonText
         {
             set
             {

@@ -193,7 +193,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             if (btnCompact.Down)
             {
                 HideNavigationView();
-                HideRibbonNavigaion();
+                HideRibbonNavigation();
                 btnNormal.Down = false;
             }
             else
@@ -247,7 +247,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             }
 	    }
 
-        private void HideRibbonNavigaion()
+        private void HideRibbonNavigation()
         {
             Ribbon.Minimized = true;
         }

@@ -543,7 +543,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public void ClearReportDocumentViewer()
         {
-            reportPreviewCtrl.CrealPrintPreview();
+            reportPreviewCtrl.ClearPrintPreview();
         }
 
         public PageList CreateWorkHistoryDaysListReport(TaWorkHistoryWrapper dataSource, string operatorLogin, Dictionary<string, string> languagePack)

@@ -138,7 +138,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     public override void LocalizeView()
     {
       base.LocalizeView();
-      this.View.ChildNodesLoadingText = TreeListViewLocalization.ChildsNodesLoadingText;
+      this.View.ChildNodesLoadingText = TreeListViewLocalization.ChildNodesLoadingText;
       this.View.ButtonRefreshText = TreeListViewLocalization.ButtonRefreshText;
       this.View.ButtonCollapseAllText = TreeListViewLocalization.ButtonCollapseAllText;
     }

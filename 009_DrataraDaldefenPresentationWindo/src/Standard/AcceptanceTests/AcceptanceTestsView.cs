@@ -120,12 +120,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.AcceptanceTe
         {
             // Hit info comes from the mouse position, so a click on a header, an empty area or a
             // plain cell does nothing. Only cells whose editor is a hyperlink open the work
-            // history, and CereateGridCollumns gives that editor to the "Name" column only.
+            // history, and CreateGridColumns gives that editor to the "Name" column only.
             GridHitInfo hInfo = (sender as GridView).CalcHitInfo(new Point(e.X, e.Y));
             if (hInfo.InRowCell && hInfo.Column.ColumnEdit is RepositoryItemHyperLinkEdit)
             {
                 // The clicked row handle is stored before the event is raised, so a handler
-                // reading LastSelectedRowToOpen or GetSeletedResultRow gets the clicked row rather
+                // reading LastSelectedRowToOpen or GetSelectedResultRow gets the clicked row rather
                 // than whatever row was last opened.
                 _lastSectedRowToOpen = hInfo.RowHandle;
                 OnOpenWorkHistoryInEmployeeCard();
@@ -155,7 +155,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.AcceptanceTe
         }
 
 
-        public void CereateGridCollumns()
+        public void CreateGridColumns()
         {
             // Clearing first lets the method run again without doubling the columns. It also drops
             // the column added in the designer.
@@ -177,7 +177,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.AcceptanceTe
             _employeesRepository.Columns.Add(new LookUpColumnInfo("DaldefenID", "DaldefenID", 20));
             _employeesRepository.Columns.Add(new LookUpColumnInfo("UserFriendlyName", CaptionGridColumnEmployeeNameCaption, 80));
             // This column relies on _employeesRepository, which FillEmployees also uses.
-            // CereateGridCollumns must run before FillEmployees, or that call meets a null
+            // CreateGridColumns must run before FillEmployees, or that call meets a null
             // repository.
             var employeeComment = AddColumnToGrid("Comment", CaptionGridColumnEmployeeNameCaption, 150, 3); employeeComment.ColumnEdit = _employeesRepository;
             gridViewResult.Columns.Add(employeeComment);
@@ -300,7 +300,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.AcceptanceTe
                 return result;
             }
         }
-        public TaDaysListItem GetSeletedResultRow
+        public TaDaysListItem GetSelectedResultRow
         {
             get
             {

@@ -11,6 +11,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void SetDefaultValues(CalendarDayType calendarDayType);
         void HideOptionCompleteTheNormOfDay();
         int DayDefOutputOffset { get; }
-        string ClearButtonTex { set; }
+        string ClearButtonText { set; }
     }
 }

@@ -8,6 +8,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     public interface ICalendarDayTypeCopyView : IAddView, ICalendarDayTypeFilledView, ICalendarDayTypeFieldTexts
     {
         new ICalendarDayTypeCopyViewEvents EventsHandler { get; set; }
-        string ClearButtonTex { set; }
+        string ClearButtonText { set; }
     }
 }

@@ -9,6 +9,6 @@ namespace Dratara.Daldefen.Application.Views.StandardView
     {
         new ICalendarDayTypeEditViewEvents EventsHandler { get; set; }
         void HideOptionCompleteTheNormOfDay();
-        string ClearButtonTex { set; }
+        string ClearButtonText { set; }
     }
 }

@@ -33,7 +33,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.CalendarDayType
         {
             base.LocalizeView();
             CalendarDayTypeLocalization.LocalizeFields(TypedView);
-            TypedView.ClearButtonTex = CalendarDayTypeLocalization.ClearButtonText;
+            TypedView.ClearButtonText = CalendarDayTypeLocalization.ClearButtonText;
         }
 
         private ICalendarDayTypeProxyService Proxy => Services.GetService<IServerProxy>().GetService<ICalendarDayTypeProxyService>();

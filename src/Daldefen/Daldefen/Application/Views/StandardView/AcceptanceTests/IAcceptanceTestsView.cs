@@ -11,7 +11,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView.AcceptanceTests
         new IAcceptanceTestsViewEvents EventsHandler { get; set; }
         void SetCheckedAllGroups();
         void SetUnCheckedAllGroups();
-        void CereateGridCollumns();
+        void CreateGridColumns();
         string FormCaption { set; }
         string LabelControlGroupDateRange { set; }
         string LabelButtonSearch { set; }
@@ -35,7 +35,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView.AcceptanceTests
         void FillListOfMonths();
         int LastSelectedRowToOpen { get; }
         List<int> SelectedGroups { get; }
-        TaDaysListItem GetSeletedResultRow { get; }
+        TaDaysListItem GetSelectedResultRow { get; }
         DevExpress.XtraPrinting.IPrintable PrintableGridControl { get; }
         void CheckGroups(List<int> groups);
         void OnTestCommand();

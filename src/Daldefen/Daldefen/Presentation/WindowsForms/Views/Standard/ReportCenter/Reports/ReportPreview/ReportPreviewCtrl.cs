@@ -24,7 +24,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.ReportCenter
         /// <summary>
         /// Clears the preview: the viewer shows no document.
         /// </summary>
-        public void CrealPrintPreview()
+        public void ClearPrintPreview()
         {
             documentViewer1.DocumentSource = null;
         }
