@@ -257,12 +257,12 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         }
 
-        private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemGroupReports_ItemClick(object sender, ItemClickEventArgs e)
         {
             OnShowReportCenterGroupReportCommand();
         }
 
-        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemIndividualReports_ItemClick(object sender, ItemClickEventArgs e)
         {
             OnShowReportCenterIndividualReportCommand();
         }

@@ -715,7 +715,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.barButtonItemGroupReports.ImageOptions.Image = global::Dratara.Daldefen.Presentation.WindowsForms.Properties.Resources.daldefen_reports_group_32x32;
             this.barButtonItemGroupReports.Name = "barButtonItemGroupReports";
             this.barButtonItemGroupReports.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
-            this.barButtonItemGroupReports.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.barButtonItemGroupReports.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemGroupReports_ItemClick);
             // 
             // barButtonItemIndividualReports
             // 
@@ -724,7 +724,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.barButtonItemIndividualReports.ImageOptions.Image = global::Dratara.Daldefen.Presentation.WindowsForms.Properties.Resources.daldefen_reports_indyvidual_32x32;
             this.barButtonItemIndividualReports.Name = "barButtonItemIndividualReports";
             this.barButtonItemIndividualReports.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
-            this.barButtonItemIndividualReports.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.barButtonItemIndividualReports.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemIndividualReports_ItemClick);
             // 
             // bToolsAcceptanceTestManager
             // 
