@@ -155,9 +155,9 @@ namespace Dratara.Daldefen.Application.Services.Synchronization
                         // Servers seen for the first time start out as not busy.
                         _stateReceivingInProgress.TryAdd(communicationServer.ID, false);
                     }
-                    var isCommunicationServiceReceivinStateInProgress = _stateReceivingInProgress[communicationServer.ID];
+                    var isCommunicationServiceReceivingStateInProgress = _stateReceivingInProgress[communicationServer.ID];
 
-                    if (isCommunicationServiceReceivinStateInProgress)
+                    if (isCommunicationServiceReceivingStateInProgress)
                     {
                         continue;
                     }

@@ -104,7 +104,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                             // Each flag is true only when its time was present in the source; a
                             // stored value equal to MinValue counts as absent.
                             bool daydayTypeMarkAsLateArrival = (daydayTypeBeginWorkTimeFin > DateTime.MinValue);
-                            bool daydayTypeMarkAsEarlyDepature =(daydayTypeEndWorkTimeFin > DateTime.MinValue);
+                            bool daydayTypeMarkAsEarlyDeparture =(daydayTypeEndWorkTimeFin > DateTime.MinValue);
                             bool daydayTypeIncludeLateStay = (daydayLaterExitTime > DateTime.MinValue);
                             bool daydayTypeIncludeEarlyStay = (daydayEarlierEntryTime > DateTime.MinValue);
 
@@ -147,7 +147,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                                 SundayAndHolidayEndTime = daydayTypeSandHStDaBeginTime,
                                 MarkAsSundayHoliday = true,
                                 MarkAsLateArrival = daydayTypeMarkAsLateArrival,
-                                MarkAsEarlyDeparture = daydayTypeMarkAsEarlyDepature,
+                                MarkAsEarlyDeparture = daydayTypeMarkAsEarlyDeparture,
                                 IncludeLateStay = daydayTypeIncludeLateStay,
                                 IncludeEarlyStay = daydayTypeIncludeEarlyStay
                             };

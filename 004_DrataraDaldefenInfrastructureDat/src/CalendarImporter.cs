@@ -32,20 +32,20 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                         {
                             // Year and id go through ToString and Int16.Parse, so any non-numeric
                             // or out-of-range value throws and stops the whole import.
-                            Int16 yeard = Int16.Parse(reader["Year"].ToString());
+                            Int16 year = Int16.Parse(reader["Year"].ToString());
                             var name = (string)reader["Name"];
                             var custom1 = reader["Custom1"] is DBNull ? string.Empty : (string)(reader["Custom1"]);
                             var custom2 = reader["Custom2"] is DBNull ? string.Empty : (string)(reader["Custom2"]);
                             Int16 id = Int16.Parse(reader["CalendarID"].ToString());
                             // NumberOfYears is always 1 here, because each Calendars row holds
                             // exactly one year.
-                            var calendar = new CalendarData { Year = yeard, Name = name, Custom1 = custom1, Custom2 = custom2, NumberOfYears = 1 };
+                            var calendar = new CalendarData { Year = year, Name = name, Custom1 = custom1, Custom2 = custom2, NumberOfYears = 1 };
 
                             // Holidays must be loaded before the days, because each day's
                             // isHoliday flag is looked up in this list.
-                            var holidaylist = GetHolidays(name, yeard, id);
+                            var holidaylist = GetHolidays(name, year, id);
 
-                            calendar.CalendarDays = GetCalendarDays(name, yeard, id, holidaylist);
+                            calendar.CalendarDays = GetCalendarDays(name, year, id, holidaylist);
 
                             calendarList.Add(calendar);
                         }

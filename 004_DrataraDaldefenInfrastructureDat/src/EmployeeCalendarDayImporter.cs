@@ -16,7 +16,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
 
         public IList<EmployeeCalendarDayData> GetEmployeeCalendarDayData()
         {
-            var employeeCalendaDaylist = new List<EmployeeCalendarDayData>();
+            var employeeCalendarDayList = new List<EmployeeCalendarDayData>();
             using (OleDbCommand command = new OleDbCommand(
                 "SELECT EmployeeCalendarDays.Month As theMonth, EmployeeCalendarDays.Day As theDay, DayDefinitions.Name As DayDefName, DayDefinitionBeginHour, DayDefinitionEndHour, Employees.EmployeeTAID AS RCPID,  Calendars.Year as theYear " +
                 "FROM DayDefinitions INNER JOIN " +
@@ -62,10 +62,10 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                                 DayDefBegin = dtBegin,
                                 DayDefEnd = dtEnd
                             };
-                            employeeCalendaDaylist.Add(empCalDayData);
+                            employeeCalendarDayList.Add(empCalDayData);
                         }
                     }
-                    return employeeCalendaDaylist;
+                    return employeeCalendarDayList;
                 }
                 finally
                 {

@@ -39,7 +39,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                             // Missing employment and dismissal dates become DateTime.MinValue,
                             // which stands for "not set".
                             DateTime empDate = reader["EmploymentDate"] is DBNull ? DateTime.MinValue : DateTime.Parse(reader["EmploymentDate"].ToString());
-                            DateTime dismisDate = reader["DismissedDate"] is DBNull ? DateTime.MinValue : DateTime.Parse(reader["DismissedDate"].ToString());
+                            DateTime dismissDate = reader["DismissedDate"] is DBNull ? DateTime.MinValue : DateTime.Parse(reader["DismissedDate"].ToString());
 
                             object custom1 = reader["Custom1"] is DBNull ? string.Empty : reader["Custom1"];
                             object custom2 = reader["Custom2"] is DBNull ? string.Empty : reader["Custom2"];
@@ -57,7 +57,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
                                 FirstName = firstName,
                                 LastName = lastName,
                                 EmploymentDate = empDate,
-                                ReleaseDate = dismisDate,
+                                ReleaseDate = dismissDate,
                                 Photo = photo,
                                 Description = customs
                             };

@@ -255,8 +255,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 					.GetAll(CurrentSessionToken, CurrentOperator.ID)
 					.Count;
 
-				var allEmplloyeesNode = CreateAllEmployeesNode(allEmployeesCount);
-				childNodesData.Insert(0, allEmplloyeesNode);
+				var allEmployeesNode = CreateAllEmployeesNode(allEmployeesCount);
+				childNodesData.Insert(0, allEmployeesNode);
 
 				// Both the inactive-employees node and the all-employees node are inserted at
 				// index 0, so when both appear the inactive node ends up first and the

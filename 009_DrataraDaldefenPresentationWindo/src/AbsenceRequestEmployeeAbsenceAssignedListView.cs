@@ -203,9 +203,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // call the field is null.
             _employeeAbsencesToRemove = new List<EmployeeAbsence>();
 
-            foreach (Int32 rowHndle in gridView.GetSelectedRows())
+            foreach (Int32 rowHandle in gridView.GetSelectedRows())
             {
-                var row = gridView.GetRow(rowHndle) as EmployeeAbsence;
+                var row = gridView.GetRow(rowHandle) as EmployeeAbsence;
                 if (row == null)
                 {
                     continue;

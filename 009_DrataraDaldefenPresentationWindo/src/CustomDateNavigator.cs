@@ -740,9 +740,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             return appearance;
         }
 
-        public static CustomDataNavigatorDayAppearance UseBoldFont(this CustomDataNavigatorDayAppearance appearance, bool useBoldFone = true)
+        public static CustomDataNavigatorDayAppearance UseBoldFont(this CustomDataNavigatorDayAppearance appearance, bool useBoldFont = true)
         {
-            appearance.UseBoldFont = useBoldFone;
+            appearance.UseBoldFont = useBoldFont;
             return appearance;
         }
 

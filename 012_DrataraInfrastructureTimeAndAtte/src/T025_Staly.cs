@@ -911,9 +911,9 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 
             CalculationEngine.CalculateWorkResults(WorkPeriod);
 
-            var isNigthTime = CalculationEngine.WorkHistory().GetNightTime();
+            var nightTime = CalculationEngine.WorkHistory().GetNightTime();
 
-            Assert.AreEqual(new TimeSpan(4, 45, 0), isNigthTime);
+            Assert.AreEqual(new TimeSpan(4, 45, 0), nightTime);
         }
 
         /// <summary>

@@ -281,8 +281,8 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 			SetupEmployee();
 			SetupTest();
 			CalculationEngine.CalculateWorkResults(WorkPeriod);
-			var timeOfNigthTime = CalculationEngine.WorkHistory().GetNightTime();
-			Assert.AreEqual(new TimeSpan(5, 23, 0), timeOfNigthTime);
+			var timeOfNightTime = CalculationEngine.WorkHistory().GetNightTime();
+			Assert.AreEqual(new TimeSpan(5, 23, 0), timeOfNightTime);
 		}
 
 		[Test]
