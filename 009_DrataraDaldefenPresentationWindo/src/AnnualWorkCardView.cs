@@ -1571,7 +1571,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             var selectReportTypeView = new ReportTypeSelectorView(formCaption, comboboxCaption, buttonCaption, types);
 
             if (selectReportTypeView.ShowDialog() == DialogResult.OK)
-                return selectReportTypeView.SelectedExportyTypeIndex;
+                return selectReportTypeView.SelectedExportTypeIndex;
 
             return 0;
 

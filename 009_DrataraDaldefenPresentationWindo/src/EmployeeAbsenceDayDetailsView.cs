@@ -1519,7 +1519,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string DateRangeSelectTitle { get; set; }
         public string DateRangeSelectRadioButtonMonthText { get; set; }
-        public string DateRangeSelectRadioButtomPeriodText { get; set; }
+        public string DateRangeSelectRadioButtonPeriodText { get; set; }
         public string DateRangeSelectLabelYear { get; set; }
         public string DateRangeSelectLabelFrom { get; set; }
         public string DateRangeSelectLabelTo { get; set; }
@@ -1557,7 +1557,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             set { tabAttendance.Text = value; }
         }
 
-        public string LabelWorkHistoryTabEvetLogCaption
+        public string LabelWorkHistoryTabEventLogCaption
         {
             set { tabEventLog.Text = value; }
         }

@@ -333,7 +333,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views {
 			this.employeeAbsenceDayDetailsView.DateRangeSelectLabelFrom = null;
 			this.employeeAbsenceDayDetailsView.DateRangeSelectLabelTo = null;
 			this.employeeAbsenceDayDetailsView.DateRangeSelectLabelYear = null;
-			this.employeeAbsenceDayDetailsView.DateRangeSelectRadioButtomPeriodText = null;
+			this.employeeAbsenceDayDetailsView.DateRangeSelectRadioButtonPeriodText = null;
 			this.employeeAbsenceDayDetailsView.DateRangeSelectRadioButtonMonthText = null;
 			this.employeeAbsenceDayDetailsView.DateRangeSelectTitle = null;
 			this.employeeAbsenceDayDetailsView.DateTimeRangeFrom = new System.DateTime(((long)(0)));

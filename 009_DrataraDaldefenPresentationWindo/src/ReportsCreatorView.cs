@@ -139,7 +139,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             set { layoutControlGroupOptions.Text = value; }
         }
-        public string RadioButtonOptionsReportBySelectedEmployyesCaption
+        public string RadioButtonOptionsReportBySelectedEmployeesCaption
         {
             // Radio items are addressed by position. Their values 0–2 equal their indices, which
             // ReportOption returns.

@@ -329,7 +329,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// These texts are stored but never rendered, because the view has no report-center, demo
         /// or browse link. The interface still requires the setters.
         /// </summary>
-        public string LableReportCenter { private get; set; }
+        public string LabelReportCenter { private get; set; }
 
         public string LabelFindUser 
         {

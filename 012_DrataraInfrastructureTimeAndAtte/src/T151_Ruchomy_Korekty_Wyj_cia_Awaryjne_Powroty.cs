@@ -52,7 +52,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests {
         /// BeginEventId) to a period type. ToWorkTime decides whether time under that code counts
         /// as work, and IsBreak marks it as a break.
         /// </summary>
-        private void SetupAttendaceTypes()
+        private void SetupAttendanceTypes()
         {
             _attendancetypes = new List<TaAttendancePeriod>();
 
@@ -157,7 +157,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests {
 
             _employee.Calendar.CalendarDays.Add(dayDefinition);
 
-            SetupAttendaceTypes();
+            SetupAttendanceTypes();
 
             // The events are not added in time order: entry 06:51:30, exit 15:20:40, then a second
             // entry at 12:51. The expected results assume the engine orders them by EventDate.

@@ -69,7 +69,7 @@ namespace Dratara.Daldefen.Application.Views.TreeView
 
         bool FirstGroupRootNodeIsExpanded();
 
-        void  RefresRootNodes();
+        void  RefreshRootNodes();
 
     }
 }

@@ -429,7 +429,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard
             get { return (this.radioGroupWho.EditValue == null) ? -1 : Convert.ToInt32(this.radioGroupWho.EditValue); }
         }
 
-        public int BackwardObservationTimoValue
+        public int BackwardObservationTimeValue
         {
             // The spin edit holds a decimal, 8 by default with a maximum of 24, and its mask
             // allows digits only. The value is converted to whole hours, and -1 means the editor

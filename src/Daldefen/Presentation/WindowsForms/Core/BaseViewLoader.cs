@@ -51,7 +51,7 @@ namespace Dratara.Presentation.WindowsForms.Core
 
         public abstract void SetSplashScreenProductVersion(string productVersion);
 
-        public abstract void SetSplashScreenRelaseVersion(string releaseVersion);
+        public abstract void SetSplashScreenReleaseVersion(string releaseVersion);
 
         public abstract void SetSplashScreenRegisteredForInfo(string registeredFor);
 

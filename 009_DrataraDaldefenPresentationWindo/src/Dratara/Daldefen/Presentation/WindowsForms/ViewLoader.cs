@@ -2693,7 +2693,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms
                 SplashScreenManager.Default.SendCommand(SplashScreenCommands.ChangeProductVarsionText, productVersion);
         }
 
-        public override void SetSplashScreenRelaseVersion(string releaseVersion)
+        public override void SetSplashScreenReleaseVersion(string releaseVersion)
         {
             if (SplashScreenManager.Default != null)
                 SplashScreenManager.Default.SendCommand(SplashScreenCommands.ChangeConfigurationFormatVersionText, releaseVersion);

@@ -1007,7 +1007,7 @@ namespace Dratara.Presentation.WindowsForms.Common
         /// Batching the refresh between BeginUpdate and EndUpdate gives one redraw instead of one
         /// per node. Only top-level nodes are refreshed; their children are not visited.
         /// </summary>
-        public void RefresRootNodes()
+        public void RefreshRootNodes()
         {
             treeList.BeginUpdate();
 

@@ -69,7 +69,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView
             {
                 var data = new ReportDataService(Services.GetService<IServerProxy>());
                 var states = data.AttendanceStates(data.Employees(TypedView.RadioGroupWhoValue == ReportDataService.WhoGroups ? ReportDataService.WhoGroups : ReportDataService.WhoAllEmployees, TypedView.SelectedGroups),
-                    DateTime.Now, Math.Max(0, TypedView.BackwardObservationTimoValue)).ToList();
+                    DateTime.Now, Math.Max(0, TypedView.BackwardObservationTimeValue)).ToList();
                 TypedView.FillResult(states);
                 TypedView.SetEmployeeCountValue(states.Count.ToString());
                 TypedView.SetCountOfPresentValue(states.Count(s => s.Status == ReportDataService.StatusPresent).ToString());

@@ -49,7 +49,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         void SetRadioGroupWho(int p);
         void SetInfo(string p);
         int RadioGroupWhoValue { get; }
-        int BackwardObservationTimoValue { get; }
+        int BackwardObservationTimeValue { get; }
         void SetEmployeeCountValue(string p);
         void SetCountOfPresentValue(string p);
         void SetCountOfAbsenteesValue(string p);

@@ -55,7 +55,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string ToolbarButtonSelectDateRangeText { set; }
         string DateRangeSelectTitle { get; set; }
         string DateRangeSelectRadioButtonMonthText { get; set; }
-        string DateRangeSelectRadioButtomPeriodText { get; set; }
+        string DateRangeSelectRadioButtonPeriodText { get; set; }
         string DateRangeSelectLabelYear { get; set; }
         string DateRangeSelectLabelFrom { get; set; }
         string DateRangeSelectLabelTo { get; set; }
@@ -66,7 +66,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string WarningDateOutOfRangeMessage { get; set; }
         string QuestionDateOutOfRangeMessage { get; set; }
         string LabelWorkHistoryTabAttendancesCaption { set; }
-        string LabelWorkHistoryTabEvetLogCaption { set; }
+        string LabelWorkHistoryTabEventLogCaption { set; }
         string ButtonAddCaption { set; }
         string ButtonEditCaption { set; }
         string ButtonRemoveCaption { set; }

@@ -14,7 +14,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView
         string LabelImportAndExport { set; }
         string LabelSystemDiagnostic { set; }
         string LabelRaportWizard { set; }
-        string LableReportCenter { set; }
+        string LabelReportCenter { set; }
         string LabelFindUser { set; }
         string LabelRunDemo { set; }
         string GroupConnectWithServerText { set; }

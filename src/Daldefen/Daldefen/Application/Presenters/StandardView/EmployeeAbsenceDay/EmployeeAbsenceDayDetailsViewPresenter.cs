@@ -70,7 +70,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             TypedView.ToolbarButtonSelectDateRangeText = EmployeeWorkHistoryLocalization.SelectDateRangeText;
             TypedView.DateRangeSelectTitle = EmployeeWorkHistoryLocalization.DateRangeSelectTitle;
             TypedView.DateRangeSelectRadioButtonMonthText = EmployeeWorkHistoryLocalization.MonthText;
-            TypedView.DateRangeSelectRadioButtomPeriodText = EmployeeWorkHistoryLocalization.PeriodText;
+            TypedView.DateRangeSelectRadioButtonPeriodText = EmployeeWorkHistoryLocalization.PeriodText;
             TypedView.DateRangeSelectLabelYear = ListToolbarLocalization.YearCaption;
             TypedView.DateRangeSelectLabelFrom = EmployeeDetailsViewLocalization.GridColumnStartDateCaption;
             TypedView.DateRangeSelectLabelTo = EmployeeDetailsViewLocalization.GridColumnEndDateCaption;
@@ -79,7 +79,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.EmployeeAbsenceDa
             TypedView.DateRangeSelectButtonOKText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonOKText;
             TypedView.DateRangeSelectButtonCancelText = ApplicationControls.EmployeeAbsenceDayReset_DateRange_ButtonCancelText;
             TypedView.LabelWorkHistoryTabAttendancesCaption = EmployeeWorkHistoryLocalization.TabAttendancesText;
-            TypedView.LabelWorkHistoryTabEvetLogCaption = EmployeeWorkHistoryLocalization.TabEventLogText;
+            TypedView.LabelWorkHistoryTabEventLogCaption = EmployeeWorkHistoryLocalization.TabEventLogText;
             TypedView.ButtonAddCaption = EmployeeWorkHistoryLocalization.ButtonAddText;
             TypedView.ButtonEditCaption = EmployeeWorkHistoryLocalization.ButtonEditText;
             TypedView.ButtonRemoveCaption = EmployeeWorkHistoryLocalization.ButtonRemoveText;

@@ -83,7 +83,7 @@ namespace Dratara.Daldefen.Application.Views.StandardView.ReportCenter.GroupRepo
         string CheckBoxReportTypeTimeAndAttendanceDimensionsOfHolidaysCaption { set; }
         string LayoutControlGroupSelectGroupsCaption { set; }
         string LayoutControlGroupOptionsCaption { set; }
-        string RadioButtonOptionsReportBySelectedEmployyesCaption { set; }
+        string RadioButtonOptionsReportBySelectedEmployeesCaption { set; }
         string RadioButtonOptionsReportByGroupsCaption { set; }
         string RadioButtonOptionsReportByEmployeesCaption { set; }
         string CheckBoxOptionsSendReportsViaEmailCaption { set; }
