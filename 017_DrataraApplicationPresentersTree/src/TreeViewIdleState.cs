@@ -33,7 +33,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     {
       this.Actions.NotifyViewClosed();
       // A null current state ends the machine after closing.
-      this.PresenterFSM.CurrentState = (ITreeViewState) null;
+      this.PresenterFSM.CurrentState = null;
     }
 
     public override void ShowView()

@@ -21,7 +21,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     public override void Error()
     {
       this.Actions.NotifyViewLoadingError();
-      this.PresenterFSM.CurrentState = (ITreeViewState) null;
+      this.PresenterFSM.CurrentState = null;
     }
 
     public override void UpdateViewFromDatasource()
@@ -51,7 +51,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     public override void OnClosed()
     {
       this.Actions.NotifyViewClosed();
-      this.PresenterFSM.CurrentState = (ITreeViewState) null;
+      this.PresenterFSM.CurrentState = null;
     }
   }
 }

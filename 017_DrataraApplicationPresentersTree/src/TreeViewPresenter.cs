@@ -151,7 +151,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
       }
       set
       {
-        base.View = (IView) value;
+        base.View = value;
       }
     }
 
@@ -254,7 +254,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
         foreach (IBaseTreeNodeViewPresenter controller in this._nodePresenters)
         {
           IBaseTreeNodeView selectedNode = this.View.SelectedNode;
-          if (controller.ViewType.IsAssignableFrom((Type) selectedNode.GetType()))
+          if (controller.ViewType.IsAssignableFrom(selectedNode.GetType()))
           {
             this._selectedNodePresenter = controller;
             this._selectedNodePresenter.View = selectedNode;
@@ -317,7 +317,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
       }
       set
       {
-        base.CurrentState = (IViewState) value;
+        base.CurrentState = value;
       }
     }
 
@@ -332,11 +332,11 @@ namespace Dratara.Application.Presenters.TreeView.Core
         foreach (IBaseTreeNodeViewPresenter nodePresenter in this._nodePresenters)
         {
           nodePresenter.Dispose();
-          nodePresenter.ParentCommandTarget = (ICommandTarget) null;
+          nodePresenter.ParentCommandTarget = null;
         }
       }
 
-      this._nodePresenters = (IBaseTreeNodeViewPresenter[]) null;
+      this._nodePresenters = null;
       base.Dispose();
     }
 

@@ -27,7 +27,7 @@ namespace Dratara.Application.Presenters.TreeView.Core
     {
       this.Actions.LogViewLoadingError();
       this.Actions.NotifyViewLoadingError();
-      this.PresenterFSM.CurrentState = (ITreeViewState) null;
+      this.PresenterFSM.CurrentState = null;
     }
 
     /// <summary>
