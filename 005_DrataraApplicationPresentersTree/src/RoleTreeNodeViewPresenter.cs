@@ -68,7 +68,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
             {
                 // The node id is boxed and cast to int, so a null or non-int id throws here and
                 // ends up as Fail.
-                var id = (int)View.GetNodeId();
+                var id = View.GetNodeId();
 
                 // The list item is kept in _role so the delete and edit checks can read IsInBuild
                 // later without a second call.
@@ -105,7 +105,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
             try
             {
-                var id = (int)View.GetNodeId();
+                var id = View.GetNodeId();
 
                 // The full entity is loaded here rather than the list item, because Delete needs
                 // it and its ModificationInfo.
@@ -154,7 +154,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
             try
             {
-                var id = (int)View.GetNodeId();
+                var id = View.GetNodeId();
 
                 var role = proxy.GetById(id);
 
@@ -251,7 +251,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
         {
             // The node id becomes the presenter's instance key, so each role gets its own edit
             // presenter.
-            var nodeId = (int)View.GetNodeId();
+            var nodeId = View.GetNodeId();
 
             var presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IRoleEditViewPresenter>(nodeId.ToString());
 
@@ -272,7 +272,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
         public override void ShowDocumentView()
         {
-            var nodeId = (int)View.GetNodeId();
+            var nodeId = View.GetNodeId();
 
             var viewManager = Services.GetService<IViewPresenterManager>();
 
@@ -343,7 +343,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
         public TreeNodeData GetNodeData()
         {
-            ((IBaseTreeNodeViewState)CurrentState).UpdateViewFromDatasource();
+            CurrentState.UpdateViewFromDatasource();
 
             return NodeData;
         }

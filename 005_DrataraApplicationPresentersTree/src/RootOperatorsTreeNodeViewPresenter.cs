@@ -216,7 +216,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
         public TreeNodeData GetNodeData()
         {
-            ((IBaseTreeNodeViewState)CurrentState).UpdateViewFromDatasource();
+            CurrentState.UpdateViewFromDatasource();
 
             return NodeData;
         }
