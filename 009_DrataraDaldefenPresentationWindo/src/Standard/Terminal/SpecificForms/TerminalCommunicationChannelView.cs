@@ -581,7 +581,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             ((System.ComponentModel.ISupportInitialize)errorProvider).BeginInit();
             ((System.ComponentModel.ISupportInitialize)repositoryItemProgressBar1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).BeginInit();
-            ((System.Windows.Forms.Control)layoutControl1).SuspendLayout();
+            layoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)gridControlTerminalLists).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridViewTerminalLists).BeginInit();
             ((System.ComponentModel.ISupportInitialize)repositoryItemLookUpEditCommunicationType).BeginInit();
@@ -592,7 +592,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             ((System.ComponentModel.ISupportInitialize)layoutControlItem7).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem1).BeginInit();
-            ((System.Windows.Forms.Control)this).SuspendLayout();
+            this.SuspendLayout();
             // 
             // lblError
             // 
@@ -643,26 +643,26 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             // layoutControl1
             // 
             controlIdExtender.SetControlId(layoutControl1, null);
-            ((System.Windows.Forms.Control)layoutControl1).Controls.Add(gridControlTerminalLists);
-            ((System.Windows.Forms.Control)layoutControl1).Controls.Add(richEditControlloginfobox);
-            ((System.Windows.Forms.Control)layoutControl1).Controls.Add(btnCloseDown);
-            ((System.Windows.Forms.Control)layoutControl1).Dock = System.Windows.Forms.DockStyle.Fill;
-            ((System.Windows.Forms.Control)layoutControl1).Location = new Point(0, 0);
-            ((System.Windows.Forms.Control)layoutControl1).Name = "layoutControl1";
+            layoutControl1.Controls.Add(gridControlTerminalLists);
+            layoutControl1.Controls.Add(richEditControlloginfobox);
+            layoutControl1.Controls.Add(btnCloseDown);
+            layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            layoutControl1.Location = new Point(0, 0);
+            layoutControl1.Name = "layoutControl1";
             layoutControl1.Root = layoutControlGroup1;
-            ((System.Windows.Forms.Control)layoutControl1).Size = new Size(764, 583);
-            ((System.Windows.Forms.Control)layoutControl1).TabIndex = 0;
-            ((System.Windows.Forms.Control)layoutControl1).Text = "layoutControl1";
+            layoutControl1.Size = new Size(764, 583);
+            layoutControl1.TabIndex = 0;
+            layoutControl1.Text = "layoutControl1";
             // 
             // gridControlTerminalLists
             // 
-            controlIdExtender.SetControlId((System.Windows.Forms.Control)gridControlTerminalLists, (string)null);
-            ((System.Windows.Forms.Control)gridControlTerminalLists).Location = new Point(9, 28);
+            controlIdExtender.SetControlId(gridControlTerminalLists, null);
+            gridControlTerminalLists.Location = new Point(9, 28);
             gridControlTerminalLists.MainView = gridViewTerminalLists;
-            ((System.Windows.Forms.Control)gridControlTerminalLists).Name = "gridControlTerminalLists";
+            gridControlTerminalLists.Name = "gridControlTerminalLists";
             ((DevExpress.XtraEditors.Container.EditorContainer)gridControlTerminalLists).RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemProgressBar1, repositoryItemLookUpEditCommunicationType });
-            ((System.Windows.Forms.Control)gridControlTerminalLists).Size = new System.Drawing.Size(746, 316);
-            ((System.Windows.Forms.Control)gridControlTerminalLists).TabIndex = 11;
+            gridControlTerminalLists.Size = new System.Drawing.Size(746, 316);
+            gridControlTerminalLists.TabIndex = 11;
             gridControlTerminalLists.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridViewTerminalLists });
             // 
             // gridViewTerminalLists
@@ -712,29 +712,29 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             richEditControlloginfobox.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
             richEditControlloginfobox.Appearance.Text.Font = new Font("Arial Narrow", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 238);
             richEditControlloginfobox.Appearance.Text.Options.UseFont = true;
-            controlIdExtender.SetControlId((System.Windows.Forms.Control)richEditControlloginfobox, (string)null);
+            controlIdExtender.SetControlId(richEditControlloginfobox, null);
             richEditControlloginfobox.EnableToolTips = true;
-            ((System.Windows.Forms.Control)richEditControlloginfobox).Location = new Point(14, 372);
-            ((System.Windows.Forms.Control)richEditControlloginfobox).Name = "richEditControlloginfobox";
+            richEditControlloginfobox.Location = new Point(14, 372);
+            richEditControlloginfobox.Name = "richEditControlloginfobox";
             ((DevExpress.XtraRichEdit.RichEditControlOptionsBase)richEditControlloginfobox.Options).CopyPaste.MaintainDocumentSectionSettings = false;
             ((DevExpress.XtraRichEdit.RichEditControlOptionsBase)richEditControlloginfobox.Options).Fields.UseCurrentCultureDateTimeFormat = false;
             ((DevExpress.XtraRichEdit.RichEditControlOptionsBase)richEditControlloginfobox.Options).MailMerge.KeepLastParagraph = false;
             richEditControlloginfobox.ReadOnly = true;
-            ((System.Windows.Forms.Control)richEditControlloginfobox).Size = new System.Drawing.Size(736, 171);
-            ((System.Windows.Forms.Control)richEditControlloginfobox).TabIndex = 10;
-            ((System.Windows.Forms.Control)richEditControlloginfobox).Text = "richEditControl1";
+            richEditControlloginfobox.Size = new System.Drawing.Size(736, 171);
+            richEditControlloginfobox.TabIndex = 10;
+            richEditControlloginfobox.Text = "richEditControl1";
             richEditControlloginfobox.Views.SimpleView.Padding = new DevExpress.Portable.PortablePadding(5, 2, 4, 0);
             // 
             // btnCloseDown
             // 
-            controlIdExtender.SetControlId((System.Windows.Forms.Control)btnCloseDown, (string)null);
-            ((System.Windows.Forms.Control)btnCloseDown).Location = new Point(675, 557);
-            ((System.Windows.Forms.Control)btnCloseDown).Name = "btnCloseDown";
-            ((System.Windows.Forms.Control)btnCloseDown).Size = new System.Drawing.Size(85, 22);
+            controlIdExtender.SetControlId(btnCloseDown, null);
+            btnCloseDown.Location = new Point(675, 557);
+            btnCloseDown.Name = "btnCloseDown";
+            btnCloseDown.Size = new System.Drawing.Size(85, 22);
             ((BaseControl)btnCloseDown).StyleController = layoutControl1;
-            ((System.Windows.Forms.Control)btnCloseDown).TabIndex = 8;
-            ((System.Windows.Forms.Control)btnCloseDown).Text = "Close";
-            ((System.Windows.Forms.Control)btnCloseDown).Click += new EventHandler(btnClose_Click);
+            btnCloseDown.TabIndex = 8;
+            btnCloseDown.Text = "Close";
+            btnCloseDown.Click += new EventHandler(btnClose_Click);
             // 
             // layoutControlGroup1
             // 
@@ -819,19 +819,19 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             // 
             // TerminalCommunicationChannelView
             // 
-            ((System.Windows.Forms.ContainerControl)this).AutoScaleDimensions = new SizeF(6F, 13F);
-            ((System.Windows.Forms.ContainerControl)this).AutoScaleMode = AutoScaleMode.Font;
-            controlIdExtender.SetControlId((System.Windows.Forms.Control)this, (string)null);
-            ((System.Windows.Forms.Control)this).Controls.Add(layoutControl1);
-            ((System.Windows.Forms.Control)this).Name = "TerminalCommunicationChannelView";
-            ((System.Windows.Forms.Control)this).Size = new System.Drawing.Size(764, 583);
-            ((System.Windows.Forms.UserControl)this).Load += new System.EventHandler(TerminalCommunicationChannelCtrl_Load);
-            ((System.Windows.Forms.Control)this).Controls.SetChildIndex(layoutControl1, 0);
-            ((System.Windows.Forms.Control)this).Controls.SetChildIndex(lblError, 0);
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            controlIdExtender.SetControlId(this, null);
+            this.Controls.Add(layoutControl1);
+            this.Name = "TerminalCommunicationChannelView";
+            this.Size = new System.Drawing.Size(764, 583);
+            this.Load += new System.EventHandler(TerminalCommunicationChannelCtrl_Load);
+            this.Controls.SetChildIndex(layoutControl1, 0);
+            this.Controls.SetChildIndex(lblError, 0);
             ((System.ComponentModel.ISupportInitialize)errorProvider).EndInit();
             ((System.ComponentModel.ISupportInitialize)repositoryItemProgressBar1).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControl1).EndInit();
-            ((System.Windows.Forms.Control)layoutControl1).ResumeLayout(false);
+            layoutControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)gridControlTerminalLists).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridViewTerminalLists).EndInit();
             ((System.ComponentModel.ISupportInitialize)repositoryItemLookUpEditCommunicationType).EndInit();
@@ -842,7 +842,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
             ((System.ComponentModel.ISupportInitialize)layoutControlItem7).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).EndInit();
             ((System.ComponentModel.ISupportInitialize)emptySpaceItem1).EndInit();
-            ((System.Windows.Forms.Control)this).ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion
