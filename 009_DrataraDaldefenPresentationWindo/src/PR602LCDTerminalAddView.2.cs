@@ -147,8 +147,8 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// Only a null edit value gives null. Any other value must be convertible to int, otherwise
         /// Convert.ToInt32 throws.
         /// </summary>
-        public int? DefaultDaldefenModeID { get { return lueDefaultDALDEFENMode.EditValue == null ? null : (int?)Convert.ToInt32(lueDefaultDALDEFENMode.EditValue); } }
-        public int? AdditionalDaldefenModeID { get { return lueAdditionalTerminalDaldefenMode.EditValue == null ? null : (int?)Convert.ToInt32(lueAdditionalTerminalDaldefenMode.EditValue); } }
+        public int? DefaultDaldefenModeID { get { return lueDefaultDALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueDefaultDALDEFENMode.EditValue); } }
+        public int? AdditionalDaldefenModeID { get { return lueAdditionalTerminalDaldefenMode.EditValue == null ? null : Convert.ToInt32(lueAdditionalTerminalDaldefenMode.EditValue); } }
         public int? DefaultDaldefenModeIDForAdditionalTerminal { get; set; }
         public bool IsAdditionallTerminal { get { return chxAddTerminal.Checked; } }
 
@@ -156,14 +156,14 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// The function type and the target mode are read separately, so a key can have one without
         /// the other.
         /// </summary>
-        public int? KeyFunctionF1FunctionType { get { return lueKeyFunctionF1FunctionType.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF1FunctionType.EditValue); } }
-        public int? KeyFunctionF2FunctionType { get { return lueKeyFunctionF2FunctionType.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF2FunctionType.EditValue); } }
-        public int? KeyFunctionF3FunctionType { get { return lueKeyFunctionF3FunctionType.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF3FunctionType.EditValue); } }
-        public int? KeyFunctionF4FunctionType { get { return lueKeyFunctionF4FunctionType.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF4FunctionType.EditValue); } }
-        public int? KeyFunctionF1DALDEFENMode { get { return lueKeyFunctionF1DALDEFENMode.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF1DALDEFENMode.EditValue); } }
-        public int? KeyFunctionF2DALDEFENMode { get { return lueKeyFunctionF2DALDEFENMode.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF2DALDEFENMode.EditValue); } }
-        public int? KeyFunctionF3DALDEFENMode { get { return lueKeyFunctionF3DALDEFENMode.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF3DALDEFENMode.EditValue); } }
-        public int? KeyFunctionF4DALDEFENMode { get { return lueKeyFunctionF4DALDEFENMode.EditValue == null ? null : (int?)Convert.ToInt32(lueKeyFunctionF4DALDEFENMode.EditValue); } }
+        public int? KeyFunctionF1FunctionType { get { return lueKeyFunctionF1FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF1FunctionType.EditValue); } }
+        public int? KeyFunctionF2FunctionType { get { return lueKeyFunctionF2FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF2FunctionType.EditValue); } }
+        public int? KeyFunctionF3FunctionType { get { return lueKeyFunctionF3FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF3FunctionType.EditValue); } }
+        public int? KeyFunctionF4FunctionType { get { return lueKeyFunctionF4FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF4FunctionType.EditValue); } }
+        public int? KeyFunctionF1DALDEFENMode { get { return lueKeyFunctionF1DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF1DALDEFENMode.EditValue); } }
+        public int? KeyFunctionF2DALDEFENMode { get { return lueKeyFunctionF2DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF2DALDEFENMode.EditValue); } }
+        public int? KeyFunctionF3DALDEFENMode { get { return lueKeyFunctionF3DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF3DALDEFENMode.EditValue); } }
+        public int? KeyFunctionF4DALDEFENMode { get { return lueKeyFunctionF4DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF4DALDEFENMode.EditValue); } }
 
         /// <summary>
         /// Unlike the lookups, an empty spin editor gives 0 instead of null, so callers cannot tell
@@ -174,15 +174,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// <summary>
         /// A null here means no line type was chosen for that input.
         /// </summary>
-        public int? InputLinesIN1NoNc { get { return lueInputLinesIN1NoNc.EditValue == null ? null : (int?)Convert.ToInt32(lueInputLinesIN1NoNc.EditValue); } }
-        public int? InputLinesIN2NoNc { get { return lueInputLinesIN2NoNc.EditValue == null ? null : (int?)Convert.ToInt32(lueInputLinesIN2NoNc.EditValue); } }
-        public int? InputLinesIN3NoNc { get { return lueInputLinesIN3NoNc.EditValue == null ? null : (int?)Convert.ToInt32(lueInputLinesIN3NoNc.EditValue); } }
-        public int? InputLinesIN1Function { get { return lueInputLinesIN1Function.EditValue == null ? null : (int?)Convert.ToInt32(lueInputLinesIN1Function.EditValue); } }
-        public int? InputLinesIN2Function { get { return lueInputLinesIN2Function.EditValue == null ? null : (int?)Convert.ToInt32(lueInputLinesIN2Function.EditValue); } }
-        public int? InputLinesIN3Function { get { return lueInputLinesIN3Function.EditValue == null ? null : (int?)Convert.ToInt32(lueInputLinesIN3Function.EditValue); } }
-        public int? OutputLinesREL1Function { get { return lueOutputLinesREL1Function.EditValue == null ? null : (int?)Convert.ToInt32(lueOutputLinesREL1Function.EditValue); } }
-        public int? OutputLinesIO1Function { get { return lueOutputLinesIO1Function.EditValue == null ? null : (int?)Convert.ToInt32(lueOutputLinesIO1Function.EditValue); } }
-        public int? OutputLinesIO2Function { get { return lueOutputLinesIO2Function.EditValue == null ? null : (int?)Convert.ToInt32(lueOutputLinesIO2Function.EditValue); } }
+        public int? InputLinesIN1NoNc { get { return lueInputLinesIN1NoNc.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN1NoNc.EditValue); } }
+        public int? InputLinesIN2NoNc { get { return lueInputLinesIN2NoNc.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN2NoNc.EditValue); } }
+        public int? InputLinesIN3NoNc { get { return lueInputLinesIN3NoNc.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN3NoNc.EditValue); } }
+        public int? InputLinesIN1Function { get { return lueInputLinesIN1Function.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN1Function.EditValue); } }
+        public int? InputLinesIN2Function { get { return lueInputLinesIN2Function.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN2Function.EditValue); } }
+        public int? InputLinesIN3Function { get { return lueInputLinesIN3Function.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN3Function.EditValue); } }
+        public int? OutputLinesREL1Function { get { return lueOutputLinesREL1Function.EditValue == null ? null : Convert.ToInt32(lueOutputLinesREL1Function.EditValue); } }
+        public int? OutputLinesIO1Function { get { return lueOutputLinesIO1Function.EditValue == null ? null : Convert.ToInt32(lueOutputLinesIO1Function.EditValue); } }
+        public int? OutputLinesIO2Function { get { return lueOutputLinesIO2Function.EditValue == null ? null : Convert.ToInt32(lueOutputLinesIO2Function.EditValue); } }
 
         public string CommunicationIPAddress { get { return txtCommunicationAddressIP.Text; } }
         public string CommunicationPassword { get { return txtCommunicationPassword.Text; } }
@@ -190,13 +190,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// Convert.ToInt32 rounds a fractional editor value to the nearest even integer at a tie.
         /// For example, 80.5 becomes 80 and 81.5 becomes 82.
         /// </summary>
-        public int? CommunicationIPPortNumber { get { return txtCommunicationPort.EditValue == null ? null : (int?)Convert.ToInt32(txtCommunicationPort.EditValue); } }
+        public int? CommunicationIPPortNumber { get { return txtCommunicationPort.EditValue == null ? null : Convert.ToInt32(txtCommunicationPort.EditValue); } }
         /// <summary>
         /// The IP port and the serial port are read independently. Both are returned whichever
         /// communication type is selected.
         /// </summary>
-        public int? CommunicationSerialPortNumber { get { return txtCommunicationPortCom.EditValue == null ? null : (int?)Convert.ToInt32(txtCommunicationPortCom.EditValue); } }
-        public int? CommunicationType { get { return lueCommunicationType.EditValue == null ? null : (int?)Convert.ToInt32(lueCommunicationType.EditValue); } }
+        public int? CommunicationSerialPortNumber { get { return txtCommunicationPortCom.EditValue == null ? null : Convert.ToInt32(txtCommunicationPortCom.EditValue); } }
+        public int? CommunicationType { get { return lueCommunicationType.EditValue == null ? null : Convert.ToInt32(lueCommunicationType.EditValue); } }
 
 
         /// <summary>

@@ -173,7 +173,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                  // Only a null EditValue maps to null. Any other value goes through
                  // Convert.ToInt32, which throws if it cannot convert it. Every nullable lookup
                  // getter below follows this same rule.
-                 return lueDefaultDALDEFENMode.EditValue == null ? (int?) null : Convert.ToInt32(lueDefaultDALDEFENMode.EditValue);
+                 return lueDefaultDALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueDefaultDALDEFENMode.EditValue);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueAdditionalTerminalDaldefenMode.EditValue == null ? (int?) null : Convert.ToInt32(lueAdditionalTerminalDaldefenMode.EditValue);
+                return lueAdditionalTerminalDaldefenMode.EditValue == null ? null : Convert.ToInt32(lueAdditionalTerminalDaldefenMode.EditValue);
             }
         }
 
@@ -207,7 +207,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF1FunctionType.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF1FunctionType.EditValue);
+                return lueKeyFunctionF1FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF1FunctionType.EditValue);
             }
         }
 
@@ -215,7 +215,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF2FunctionType.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF2FunctionType.EditValue);
+                return lueKeyFunctionF2FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF2FunctionType.EditValue);
             }
         }
 
@@ -223,7 +223,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF3FunctionType.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF3FunctionType.EditValue);
+                return lueKeyFunctionF3FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF3FunctionType.EditValue);
             }
         }
 
@@ -231,7 +231,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF4FunctionType.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF4FunctionType.EditValue);
+                return lueKeyFunctionF4FunctionType.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF4FunctionType.EditValue);
             }
         }
 
@@ -239,7 +239,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF1DALDEFENMode.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF1DALDEFENMode.EditValue);
+                return lueKeyFunctionF1DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF1DALDEFENMode.EditValue);
             }
         }
 
@@ -247,7 +247,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF2DALDEFENMode.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF2DALDEFENMode.EditValue);
+                return lueKeyFunctionF2DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF2DALDEFENMode.EditValue);
             }
         }
 
@@ -255,7 +255,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF3DALDEFENMode.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF3DALDEFENMode.EditValue);
+                return lueKeyFunctionF3DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF3DALDEFENMode.EditValue);
             }
         }
 
@@ -263,7 +263,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueKeyFunctionF4DALDEFENMode.EditValue == null ? (int?)null : Convert.ToInt32(lueKeyFunctionF4DALDEFENMode.EditValue);
+                return lueKeyFunctionF4DALDEFENMode.EditValue == null ? null : Convert.ToInt32(lueKeyFunctionF4DALDEFENMode.EditValue);
             }
         }
         
@@ -287,7 +287,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueInputLinesIN1NoNc.EditValue == null ? (int?)null : Convert.ToInt32(lueInputLinesIN1NoNc.EditValue);
+                return lueInputLinesIN1NoNc.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN1NoNc.EditValue);
             }
         }
 
@@ -295,7 +295,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueInputLinesIN2NoNc.EditValue == null ? (int?)null : Convert.ToInt32(lueInputLinesIN2NoNc.EditValue);
+                return lueInputLinesIN2NoNc.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN2NoNc.EditValue);
             }
         }
 
@@ -303,7 +303,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueInputLinesIN3NoNc.EditValue == null ? (int?)null : Convert.ToInt32(lueInputLinesIN3NoNc.EditValue);
+                return lueInputLinesIN3NoNc.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN3NoNc.EditValue);
             }
         }
 
@@ -312,7 +312,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueInputLinesIN1Function.EditValue == null ? (int?)null : Convert.ToInt32(lueInputLinesIN1Function.EditValue);
+                return lueInputLinesIN1Function.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN1Function.EditValue);
             }
         }
 
@@ -320,7 +320,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueInputLinesIN2Function.EditValue == null ? (int?)null : Convert.ToInt32(lueInputLinesIN2Function.EditValue);
+                return lueInputLinesIN2Function.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN2Function.EditValue);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueInputLinesIN3Function.EditValue == null ? (int?)null : Convert.ToInt32(lueInputLinesIN3Function.EditValue);
+                return lueInputLinesIN3Function.EditValue == null ? null : Convert.ToInt32(lueInputLinesIN3Function.EditValue);
             }
         }
 
@@ -337,7 +337,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueOutputLinesREL1Function.EditValue == null ? (int?)null : Convert.ToInt32(lueOutputLinesREL1Function.EditValue);
+                return lueOutputLinesREL1Function.EditValue == null ? null : Convert.ToInt32(lueOutputLinesREL1Function.EditValue);
             }
         }
 
@@ -346,7 +346,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueOutputLinesIO1Function.EditValue == null ? (int?)null : Convert.ToInt32(lueOutputLinesIO1Function.EditValue);
+                return lueOutputLinesIO1Function.EditValue == null ? null : Convert.ToInt32(lueOutputLinesIO1Function.EditValue);
             }
         }
 
@@ -354,7 +354,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueOutputLinesIO2Function.EditValue == null ? (int?)null : Convert.ToInt32(lueOutputLinesIO2Function.EditValue);
+                return lueOutputLinesIO2Function.EditValue == null ? null : Convert.ToInt32(lueOutputLinesIO2Function.EditValue);
             }
         }
 
@@ -379,7 +379,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return txtCommunicationPort.EditValue == null ? (int?)null : Convert.ToInt32(txtCommunicationPort.EditValue);
+                return txtCommunicationPort.EditValue == null ? null : Convert.ToInt32(txtCommunicationPort.EditValue);
             }
         }
 
@@ -391,7 +391,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return txtCommunicationPortCom.EditValue == null ? (int?)null : Convert.ToInt32(txtCommunicationPortCom.EditValue);
+                return txtCommunicationPortCom.EditValue == null ? null : Convert.ToInt32(txtCommunicationPortCom.EditValue);
             }
         }
 
@@ -399,7 +399,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                return lueCommunicationType.EditValue == null ? (int?)null : Convert.ToInt32(lueCommunicationType.EditValue);
+                return lueCommunicationType.EditValue == null ? null : Convert.ToInt32(lueCommunicationType.EditValue);
             }
         }
         #endregion
