@@ -229,7 +229,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnConnectoionTest_Click(object sender, EventArgs e)
+        private void btnConnectionTest_Click(object sender, EventArgs e)
         {
             // The view runs no connection test itself. It only forwards the request, and nothing
             // happens while EventsHandler is null.
@@ -332,9 +332,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string CaptionCommunicationConnectionTestButton
         {
-            // The control name is spelled "Connectoion"; it must stay as written to match the
-            // designer.
-            set => btnConnectoionTest.Text = value;
+            set => btnConnectionTest.Text = value;
         }
 
         public string LabelGroupPresenceRegistrationText

@@ -15,7 +15,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.txtCommunicationPassword = new DevExpress.XtraEditors.TextEdit();
             this.txtCommunicationPort = new DevExpress.XtraEditors.SpinEdit();
             this.txtCommunicationAddressIP = new IPAddressListSelectorCtrl();
-            this.btnConnectoionTest = new DevExpress.XtraEditors.SimpleButton();
+            this.btnConnectionTest = new DevExpress.XtraEditors.SimpleButton();
             this.lueCommunicationType = new DevExpress.XtraEditors.LookUpEdit();
             this.labelControl18 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl17 = new DevExpress.XtraEditors.LabelControl();
@@ -299,7 +299,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.layoutControl2.Controls.Add(this.txtCommunicationPassword);
             this.layoutControl2.Controls.Add(this.txtCommunicationPort);
             this.layoutControl2.Controls.Add(this.txtCommunicationAddressIP);
-            this.layoutControl2.Controls.Add(this.btnConnectoionTest);
+            this.layoutControl2.Controls.Add(this.btnConnectionTest);
             this.layoutControl2.Controls.Add(this.lueCommunicationType);
             this.layoutControl2.Controls.Add(this.labelControl18);
             this.layoutControl2.Controls.Add(this.labelControl17);
@@ -455,16 +455,16 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.txtCommunicationAddressIP.StyleController = this.layoutControl2;
             this.txtCommunicationAddressIP.TabIndex = 70;
             // 
-            // btnConnectoionTest
+            // btnConnectionTest
             // 
-            this.controlIdExtender.SetControlId(this.btnConnectoionTest, null);
-            this.btnConnectoionTest.Location = new System.Drawing.Point(536, 58);
-            this.btnConnectoionTest.Name = "btnConnectoionTest";
-            this.btnConnectoionTest.Size = new System.Drawing.Size(149, 22);
-            this.btnConnectoionTest.StyleController = this.layoutControl2;
-            this.btnConnectoionTest.TabIndex = 69;
-            this.btnConnectoionTest.Text = "Connection test";
-            this.btnConnectoionTest.Click += new System.EventHandler(this.btnConnectoionTest_Click);
+            this.controlIdExtender.SetControlId(this.btnConnectionTest, null);
+            this.btnConnectionTest.Location = new System.Drawing.Point(536, 58);
+            this.btnConnectionTest.Name = "btnConnectionTest";
+            this.btnConnectionTest.Size = new System.Drawing.Size(149, 22);
+            this.btnConnectionTest.StyleController = this.layoutControl2;
+            this.btnConnectionTest.TabIndex = 69;
+            this.btnConnectionTest.Text = "Connection test";
+            this.btnConnectionTest.Click += new System.EventHandler(this.btnConnectionTest_Click);
             // 
             // lueCommunicationType
             // 
@@ -1058,7 +1058,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             // 
             // layoutControlItem45
             // 
-            this.layoutControlItem45.Control = this.btnConnectoionTest;
+            this.layoutControlItem45.Control = this.btnConnectionTest;
             this.layoutControlItem45.CustomizationFormText = "layoutControlItem45";
             this.layoutControlItem45.Location = new System.Drawing.Point(522, 0);
             this.layoutControlItem45.Name = "layoutControlItem45";

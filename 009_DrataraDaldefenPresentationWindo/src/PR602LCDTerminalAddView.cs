@@ -77,7 +77,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private TextEdit txtCommunicationPassword;
         private SpinEdit txtCommunicationPort;
         private Dratara.Daldefen.Presentation.WindowsForms.Views.IPAddressListSelectorCtrl txtCommunicationAddressIP;
-        private SimpleButton btnConnectoionTest;
+        private SimpleButton btnConnectionTest;
         private LookUpEdit lueCommunicationType;
         private LookUpEdit lueDefaultDALDEFENMode;
         private SimpleButton btnFindTerminals;

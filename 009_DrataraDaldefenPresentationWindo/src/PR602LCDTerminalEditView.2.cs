@@ -418,7 +418,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         /// This forwards only the request. Reading the address, port or password is left to the
         /// handler, through the getters above.
         /// </summary>
-        private void btnConnectoionTest_Click(object sender, EventArgs e)
+        private void btnConnectionTest_Click(object sender, EventArgs e)
         {
             if (EventsHandler != null)
                 EventsHandler.OnConnectionTest();
@@ -557,7 +557,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             set
             {
-                btnConnectoionTest.Text = value;
+                btnConnectionTest.Text = value;
             }
         }
 

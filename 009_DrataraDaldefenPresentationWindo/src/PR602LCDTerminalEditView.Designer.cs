@@ -28,7 +28,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.txtCommunicationPassword = new DevExpress.XtraEditors.TextEdit();
             this.txtCommunicationAddressIP = new IPAddressListSelectorCtrl();
             this.lueCommunicationType = new DevExpress.XtraEditors.LookUpEdit();
-            this.btnConnectoionTest = new DevExpress.XtraEditors.SimpleButton();
+            this.btnConnectionTest = new DevExpress.XtraEditors.SimpleButton();
             this.labelFunctionLineOUT = new DevExpress.XtraEditors.LabelControl();
             this.labelControl17 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
@@ -310,7 +310,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.layoutControl2.Controls.Add(this.txtCommunicationPassword);
             this.layoutControl2.Controls.Add(this.txtCommunicationAddressIP);
             this.layoutControl2.Controls.Add(this.lueCommunicationType);
-            this.layoutControl2.Controls.Add(this.btnConnectoionTest);
+            this.layoutControl2.Controls.Add(this.btnConnectionTest);
             this.layoutControl2.Controls.Add(this.labelFunctionLineOUT);
             this.layoutControl2.Controls.Add(this.labelControl17);
             this.layoutControl2.Controls.Add(this.labelControl16);
@@ -456,16 +456,16 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             this.lueCommunicationType.TabIndex = 69;
             this.lueCommunicationType.Tag = "CommunicationType";
             //
-            // btnConnectoionTest
+            // btnConnectionTest
             //
-            this.controlIdExtender.SetControlId(this.btnConnectoionTest, null);
-            this.btnConnectoionTest.Location = new System.Drawing.Point(587, 58);
-            this.btnConnectoionTest.Name = "btnConnectoionTest";
-            this.btnConnectoionTest.Size = new System.Drawing.Size(87, 22);
-            this.btnConnectoionTest.StyleController = this.layoutControl2;
-            this.btnConnectoionTest.TabIndex = 68;
-            this.btnConnectoionTest.Text = "Connection test";
-            this.btnConnectoionTest.Click += new System.EventHandler(this.btnConnectoionTest_Click);
+            this.controlIdExtender.SetControlId(this.btnConnectionTest, null);
+            this.btnConnectionTest.Location = new System.Drawing.Point(587, 58);
+            this.btnConnectionTest.Name = "btnConnectionTest";
+            this.btnConnectionTest.Size = new System.Drawing.Size(87, 22);
+            this.btnConnectionTest.StyleController = this.layoutControl2;
+            this.btnConnectionTest.TabIndex = 68;
+            this.btnConnectionTest.Text = "Connection test";
+            this.btnConnectionTest.Click += new System.EventHandler(this.btnConnectionTest_Click);
             //
             // labelFunctionLineOUT
             //
@@ -1127,7 +1127,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             //
             // layoutControlItem44
             //
-            this.layoutControlItem44.Control = this.btnConnectoionTest;
+            this.layoutControlItem44.Control = this.btnConnectionTest;
             this.layoutControlItem44.CustomizationFormText = "layoutControlItem44";
             this.layoutControlItem44.Location = new System.Drawing.Point(573, 0);
             this.layoutControlItem44.Name = "layoutControlItem44";

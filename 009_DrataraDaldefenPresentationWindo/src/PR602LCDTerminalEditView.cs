@@ -117,7 +117,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem41;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem42;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem43;
-        private DevExpress.XtraEditors.SimpleButton btnConnectoionTest;
+        private DevExpress.XtraEditors.SimpleButton btnConnectionTest;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem44;
         private DevExpress.XtraEditors.TextEdit txtCommunicationPassword;
         private IPAddressListSelectorCtrl txtCommunicationAddressIP;
