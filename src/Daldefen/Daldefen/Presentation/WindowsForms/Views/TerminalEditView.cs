@@ -45,7 +45,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         public string CommunicationIPAddress => txtCommunicationIPAddress.Text;
 
-        public int? CommunicationIPPortNumber => (int?)(int)spinCommunicationIPPortNumber.Value;
+        public int? CommunicationIPPortNumber => (int)spinCommunicationIPPortNumber.Value;
 
         public string Description => memoDescription.Text;
 

@@ -49,7 +49,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views.Standard.Terminal.Spe
 
         public string CommunicationIPAddress => txtCommunicationIPAddress.Text;
 
-        public int? CommunicationIPPortNumber => (int?)(int)spinCommunicationIPPortNumber.Value;
+        public int? CommunicationIPPortNumber => (int)spinCommunicationIPPortNumber.Value;
 
         public string CommunicationPassword => txtCommunicationPassword.Text;
 
