@@ -52,7 +52,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
             txtAddress.Text = string.Empty;
             txtUniqueID.Text = string.Empty;
             spinPort.EditValue = 0;
-            cmbSecurityMode.EditValue = (int)0;
+            cmbSecurityMode.EditValue = 0;
         }
 
         public override void ShowValidatingErrors(ValidationResult validationResult)

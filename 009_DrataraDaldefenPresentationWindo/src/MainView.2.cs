@@ -416,7 +416,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
             set
             {
-                ((IBaseView)this).EventsHandler = (IBaseViewEvents)value;
+                ((IBaseView)this).EventsHandler = value;
             }
         }
 
