@@ -13,6 +13,7 @@ using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Localization;
 using Dratara.Infrastructure.Utils.Extensions;
 using Dratara.Application.Presenters.StandardView.Core;
@@ -121,7 +122,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         private void BindCommands()
         {
             //Получение команд
-            var addEmployeeCommand = Services.GetService<ICommandManager>().GetCommand(1026);
+            var addEmployeeCommand = Services.GetService<ICommandManager>().GetCommand(CommandTreeViewApplication.AddEmployee);
 
             //Привязка команд к CommandTarget-у текущего пресентера
             CommandTargetBindings.AddBinding(addEmployeeCommand, AddEmployeeCommandExecuteHandler, AddEmployeeCommandStateQueryHandler);

@@ -17,6 +17,7 @@ using Dratara.Daldefen.Application.Presenters.StandardView;
 using Dratara.Daldefen.Application.Services.Data;
 using Dratara.Daldefen.Application.Views.TreeView;
 using Dratara.Daldefen.Domain.Entities;
+using Dratara.Daldefen.Domain.Enumerations;
 using Dratara.Daldefen.Domain.Localization;
 using Dratara.Daldefen.Application.Presenters.TreeView.Properties;
 using IServiceProvider = Dratara.Application.Services.Core.IServiceProvider;
@@ -87,9 +88,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
     private void BindCommands()
     {
-      // Command 1026 is looked up by number; the execute and state-query handlers below are tied
-      // to whatever command the manager returns for it.
-      ICommand addEmployeeCommand = Services.GetService<ICommandManager>().GetCommand(1026);
+      // The add-employee command is looked up by its code; the execute and state-query handlers
+      // below are tied to whatever command the manager returns for it.
+      ICommand addEmployeeCommand = Services.GetService<ICommandManager>().GetCommand(CommandTreeViewApplication.AddEmployee);
       CommandTargetBindings.AddBinding(addEmployeeCommand, AddEmployeeCommandExecuteHandler, AddEmployeeCommandStateQueryHandler);
       CommandSourceAdapter.AddBinding(addEmployeeCommand);
     }

@@ -90,7 +90,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             //binding for employee groups
             var commandManager = Services.GetService<ICommandManager>();
-            var addEmployeeCommand = commandManager.GetCommand(1026);
+            var addEmployeeCommand = commandManager.GetCommand(CommandTreeViewApplication.AddEmployee);
             CommandTargetBindings.AddBinding(addEmployeeCommand, AddEmployeeCommandExecuteHandler, AddEmployeeCommandStateQueryHandler);
             CommandSourceAdapter.AddBinding(addEmployeeCommand);
         }

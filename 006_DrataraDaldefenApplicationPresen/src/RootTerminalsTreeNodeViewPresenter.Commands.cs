@@ -37,12 +37,12 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// </summary>
         private void BindCommands()
         {
-            // The numeric command identifiers must match the codes under which the command manager
-            // registered these commands; a different number binds these handlers to another
+            // These command codes must match the codes under which the command manager
+            // registered these commands; a different code binds these handlers to another
             // command.
             ICommandManager commandManager = Services.GetService<ICommandManager>();
-            ICommand sendConfigurationToTerminalCommand = commandManager.GetCommand(2035);
-            ICommand readEventsFromTerminalCommand = commandManager.GetCommand(2033);
+            ICommand sendConfigurationToTerminalCommand = commandManager.GetCommand(CommandTreeViewApplication.SendConfigurationToTerminal);
+            ICommand readEventsFromTerminalCommand = commandManager.GetCommand(CommandTreeViewApplication.ReadEventsFromTerminal);
 
             // Target bindings attach the execute and state-query handlers; the source adapter
             // binding below is added separately, and both are needed for the command to be routed

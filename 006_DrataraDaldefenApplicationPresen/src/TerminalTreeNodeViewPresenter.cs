@@ -102,8 +102,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             // this presenter, and the source binding lets the view's controls trigger the command.
             ICommandManager commandManager = Services.GetService<ICommandManager>();
 
-            ICommand SendConfigurationToTerminalCommand = commandManager.GetCommand(2035);
-            ICommand ReadEventsFromTerminalCommandCommand = commandManager.GetCommand(2033);
+            ICommand SendConfigurationToTerminalCommand = commandManager.GetCommand(CommandTreeViewApplication.SendConfigurationToTerminal);
+            ICommand ReadEventsFromTerminalCommandCommand = commandManager.GetCommand(CommandTreeViewApplication.ReadEventsFromTerminal);
                        
 
             CommandTargetBindings.AddBinding(SendConfigurationToTerminalCommand, SendConfigurationToTerminalCommandExecuteHandler, SendConfigurationToTerminalCommandStateQueryHandler);
