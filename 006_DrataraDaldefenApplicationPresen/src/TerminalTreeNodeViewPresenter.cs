@@ -102,15 +102,15 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             // this presenter, and the source binding lets the view's controls trigger the command.
             ICommandManager commandManager = Services.GetService<ICommandManager>();
 
-            ICommand SendConfigurationToTerminalCommand = commandManager.GetCommand(CommandTreeViewApplication.SendConfigurationToTerminal);
-            ICommand ReadEventsFromTerminalCommandCommand = commandManager.GetCommand(CommandTreeViewApplication.ReadEventsFromTerminal);
+            ICommand sendConfigurationToTerminalCommand = commandManager.GetCommand(CommandTreeViewApplication.SendConfigurationToTerminal);
+            ICommand readEventsFromTerminalCommand = commandManager.GetCommand(CommandTreeViewApplication.ReadEventsFromTerminal);
                        
 
-            CommandTargetBindings.AddBinding(SendConfigurationToTerminalCommand, SendConfigurationToTerminalCommandExecuteHandler, SendConfigurationToTerminalCommandStateQueryHandler);
-            CommandTargetBindings.AddBinding(ReadEventsFromTerminalCommandCommand, ReadEventsFromTerminalCommandExecuteHandler, ReadEventsFromTerminalCommandStateQueryHandler);
+            CommandTargetBindings.AddBinding(sendConfigurationToTerminalCommand, SendConfigurationToTerminalCommandExecuteHandler, SendConfigurationToTerminalCommandStateQueryHandler);
+            CommandTargetBindings.AddBinding(readEventsFromTerminalCommand, ReadEventsFromTerminalCommandExecuteHandler, ReadEventsFromTerminalCommandStateQueryHandler);
             
-            CommandSourceAdapter.AddBinding(SendConfigurationToTerminalCommand);
-            CommandSourceAdapter.AddBinding(ReadEventsFromTerminalCommandCommand);
+            CommandSourceAdapter.AddBinding(sendConfigurationToTerminalCommand);
+            CommandSourceAdapter.AddBinding(readEventsFromTerminalCommand);
         }
 
         /// <summary>
