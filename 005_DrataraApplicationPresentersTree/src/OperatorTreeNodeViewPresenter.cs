@@ -95,17 +95,17 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
 		private void BindCommands()
 		{
-			ICommandManager service = base.Services.GetService<ICommandManager>();
+			ICommandManager commandManager = base.Services.GetService<ICommandManager>();
 			// Commands are looked up by numeric code; 52 is bound to role assignment and 27 to
 			// password change below.
-			ICommand command = service.GetCommand((short)52);
-			ICommand command2 = service.GetCommand((short)27);
-			base.CommandTargetBindings.AddBinding(command, this.AssignCommandExecuteHandler, this.AssignCommandStateQueryHandler);
-			base.CommandTargetBindings.AddBinding(command2, this.PasswordChangeCommandExecuteHandler, this.PasswordChangeCommandStateQueryHandler);
+			ICommand assignRolesCommand = commandManager.GetCommand((short)52);
+			ICommand passwordChangeCommand = commandManager.GetCommand((short)27);
+			base.CommandTargetBindings.AddBinding(assignRolesCommand, this.AssignCommandExecuteHandler, this.AssignCommandStateQueryHandler);
+			base.CommandTargetBindings.AddBinding(passwordChangeCommand, this.PasswordChangeCommandExecuteHandler, this.PasswordChangeCommandStateQueryHandler);
 			// Registering the commands with the source adapter as well as the target bindings lets
 			// this node both raise and handle them.
-			this.CommandSourceAdapter.AddBinding(command);
-			this.CommandSourceAdapter.AddBinding(command2);
+			this.CommandSourceAdapter.AddBinding(assignRolesCommand);
+			this.CommandSourceAdapter.AddBinding(passwordChangeCommand);
 		}
 
 		/// <summary>
@@ -193,12 +193,12 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
 		{
-			IOperatorProxyService service = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
 				// The node id is stored as a wider type and narrowed to int here.
 				int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-				this.SelectedOperator = ((IOperatorsService)service).GetTreeListItemById(nodeId);
+				this.SelectedOperator = ((IOperatorsService)proxy).GetTreeListItemById(nodeId);
 				if (this.SelectedOperator != null)
 				{
 					// The image key is "operator" whether or not the account has children.
@@ -227,16 +227,16 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public override DeleteSelectedRowDataFromDatasourceResult DeleteNodeDataFromDatasource()
 		{
-			IOperatorProxyService service = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
 				int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-				Operator @operator = service.GetById(nodeId);
+				Operator @operator = proxy.GetById(nodeId);
 				if (@operator != null)
 				{
 					// Records who deleted the account before the delete call.
 					@operator.ModificationInfo.UpdatedBy = base.CurrentOperator.ID;
-					service.Delete(@operator, base.DeleteWithAutoUnlink, false);
+					proxy.Delete(@operator, base.DeleteWithAutoUnlink, false);
 					base.LastDeletedRowId = nodeId;
 					return DeleteSelectedRowDataFromDatasourceResult.Successful;
 				}
@@ -272,15 +272,15 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public override DeleteSelectedRowDataFromDatasourceWithoutHandlingConcurrencyResult DeleteNodeDataFromDatasourceWithoutHandlingConcurrency()
 		{
-			IOperatorProxyService service = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
 				int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-				Operator @operator = service.GetById(nodeId);
+				Operator @operator = proxy.GetById(nodeId);
 				if (@operator != null)
 				{
 					@operator.ModificationInfo.UpdatedBy = base.CurrentOperator.ID;
-					service.Delete(@operator, base.DeleteWithAutoUnlink, true);
+					proxy.Delete(@operator, base.DeleteWithAutoUnlink, true);
 					base.LastDeletedRowId = nodeId;
 					return DeleteSelectedRowDataFromDatasourceWithoutHandlingConcurrencyResult.Successful;
 				}
@@ -378,16 +378,16 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public override void AddChildNodeAndSelectIt()
 		{
-			IOperatorProxyService service = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
 				// A null result here would throw inside the try, so it ends up in LastException.
-				Operator treeListItemById = ((IOperatorsService)service).GetTreeListItemById(base.LastAddedRowId);
+				Operator addedOperator = ((IOperatorsService)proxy).GetTreeListItemById(base.LastAddedRowId);
 				base.NodeData = new TreeNodeData
 				{
-					Caption = treeListItemById.Name,
-					ChildNodesCount = treeListItemById.ChildrenCount,
-					Id = treeListItemById.ID,
+					Caption = addedOperator.Name,
+					ChildNodesCount = addedOperator.ChildrenCount,
+					Id = addedOperator.ID,
 					ImageKey = "operator",
 					ViewType = typeof(IOperatorTreeNodeView)
 				};
@@ -434,12 +434,12 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		public override void ShowDocumentView()
 		{
 			int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-			IViewPresenterManager service = base.Services.GetService<IViewPresenterManager>();
-			IOperatorMasterDetailsViewPresenter operatorMasterDetailsViewPresenter = service.GetPresenterInstance<IOperatorMasterDetailsViewPresenter>(nodeId.ToString()) ?? service.CreatePresenterInstance<IOperatorMasterDetailsViewPresenter>(nodeId.ToString());
-			IOperatorProxyService service2 = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+			IViewPresenterManager presenterManager = base.Services.GetService<IViewPresenterManager>();
+			IOperatorMasterDetailsViewPresenter operatorMasterDetailsViewPresenter = presenterManager.GetPresenterInstance<IOperatorMasterDetailsViewPresenter>(nodeId.ToString()) ?? presenterManager.CreatePresenterInstance<IOperatorMasterDetailsViewPresenter>(nodeId.ToString());
+			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
-				Operator listItemById = ((IOperatorsService)service2).GetListItemById(nodeId);
+				Operator @operator = ((IOperatorsService)proxy).GetListItemById(nodeId);
 				IOperatorMasterDetailsViewPresenter operatorMasterDetailsViewPresenter2 = operatorMasterDetailsViewPresenter;
 				ShowMode showMode = ShowMode.Editable;
 				MasterDetailsViewParameters parameters = new MasterDetailsViewParameters
@@ -447,7 +447,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 					ParametersType = MasterDetailsViewParametersType.MasterOfOperator
 				};
 				parameters.Id = nodeId;
-				parameters.Caption = listItemById.Name;
+				parameters.Caption = @operator.Name;
 				((IViewPresenter)operatorMasterDetailsViewPresenter2).ShowView(showMode, parameters);
 			}
 			catch (Exception lastException)
@@ -463,12 +463,12 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
 		{
-			IOperatorProxyService service = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
+			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
 				int operatorId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-				List<Role> list = new List<Role>(((IOperatorsService)service).GetRoles(operatorId));
-				base.ChildNodesData = list.ConvertAll((Role r) => new TreeNodeData
+				List<Role> roles = new List<Role>(((IOperatorsService)proxy).GetRoles(operatorId));
+				base.ChildNodesData = roles.ConvertAll((Role r) => new TreeNodeData
 				{
 					Caption = r.DisplayName,
 					ChildNodesCount = 0,
