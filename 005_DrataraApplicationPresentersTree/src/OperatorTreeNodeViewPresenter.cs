@@ -440,15 +440,13 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			try
 			{
 				Operator @operator = ((IOperatorsService)proxy).GetListItemById(nodeId);
-				IOperatorMasterDetailsViewPresenter operatorMasterDetailsViewPresenter2 = operatorMasterDetailsViewPresenter;
-				ShowMode showMode = ShowMode.Editable;
 				MasterDetailsViewParameters parameters = new MasterDetailsViewParameters
 				{
 					ParametersType = MasterDetailsViewParametersType.MasterOfOperator
 				};
 				parameters.Id = nodeId;
 				parameters.Caption = @operator.Name;
-				((IViewPresenter)operatorMasterDetailsViewPresenter2).ShowView(showMode, parameters);
+				((IViewPresenter)operatorMasterDetailsViewPresenter).ShowView(ShowMode.Editable, parameters);
 			}
 			catch (Exception lastException)
 			{
