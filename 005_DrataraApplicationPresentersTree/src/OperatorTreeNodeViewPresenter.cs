@@ -96,10 +96,10 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		private void BindCommands()
 		{
 			ICommandManager commandManager = base.Services.GetService<ICommandManager>();
-			// Commands are looked up by numeric code; 52 is bound to role assignment and 27 to
-			// password change below.
-			ICommand assignRolesCommand = commandManager.GetCommand((short)52);
-			ICommand passwordChangeCommand = commandManager.GetCommand((short)27);
+			// Commands are looked up by code; 52 is bound to role assignment and
+			// OperatorActivityLogCommands.PasswordChange (27) to password change below.
+			ICommand assignRolesCommand = commandManager.GetCommand(52);
+			ICommand passwordChangeCommand = commandManager.GetCommand(OperatorActivityLogCommands.PasswordChange);
 			base.CommandTargetBindings.AddBinding(assignRolesCommand, this.AssignCommandExecuteHandler, this.AssignCommandStateQueryHandler);
 			base.CommandTargetBindings.AddBinding(passwordChangeCommand, this.PasswordChangeCommandExecuteHandler, this.PasswordChangeCommandStateQueryHandler);
 			// Registering the commands with the source adapter as well as the target bindings lets
