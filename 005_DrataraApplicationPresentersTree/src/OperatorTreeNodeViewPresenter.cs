@@ -69,17 +69,17 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			{
 				new TreeNodeImage()
 				{
-					Image = (Image)base.GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Operator),
+					Image = base.GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Operator),
 					Key = "operator"
 				},
 				new TreeNodeImage()
 				{
-					Image = (Image)base.GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Role),
+					Image = base.GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Role),
 					Key = "role"
 				},
 				new TreeNodeImage()
 				{
-					Image = (Image)base.GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Operator),
+					Image = base.GetSystemImageService().GetRasterSystemObjectImage(CommonSystemObjectCodes.Operator),
 					Key = "operator"
 				}
 			};
@@ -196,9 +196,8 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
-				// The node id is stored as a wider type and narrowed to int here.
-				int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-				this.SelectedOperator = ((IOperatorsService)proxy).GetTreeListItemById(nodeId);
+				int nodeId = this.View.GetNodeId();
+				this.SelectedOperator = proxy.GetTreeListItemById(nodeId);
 				if (this.SelectedOperator != null)
 				{
 					// The image key is "operator" whether or not the account has children.
@@ -230,7 +229,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
-				int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
+				int nodeId = this.View.GetNodeId();
 				Operator @operator = proxy.GetById(nodeId);
 				if (@operator != null)
 				{
@@ -275,7 +274,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
-				int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
+				int nodeId = this.View.GetNodeId();
 				Operator @operator = proxy.GetById(nodeId);
 				if (@operator != null)
 				{
@@ -296,13 +295,13 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		public void ShowAssigningError()
 		{
 			string message = ExceptionHelper.GetErrorText(StandardErrorMessages.AssigningErrorText, base.LastException);
-			((IBaseView)((IBaseTreeNodeView)this.View).ParentTreeView).ShowError(message);
+			this.View.ParentTreeView.ShowError(message);
 		}
 
 		public void ShowChangingPasswordError()
 		{
 			string message = ExceptionHelper.GetErrorText(StandardErrorMessages.ChangingPasswordErrorText, base.LastException);
-			((IBaseView)((IBaseTreeNodeView)this.View).ParentTreeView).ShowError(message);
+			this.View.ParentTreeView.ShowError(message);
 		}
 
 		public void LogAssigningError()
@@ -329,20 +328,20 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public EditViewDialogResult ShowModalPasswordChangeView()
 		{
-			int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
+			int nodeId = this.View.GetNodeId();
 			OperatorPasswordChangeViewParameters parameters = new OperatorPasswordChangeViewParameters
 			{
 				Id = nodeId,
 				IsPasswordChangeAtLoginView = false
 			};
-			((IDialogPresenter)base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorPasswordChangeViewPresenter>(nodeId.ToString())).ShowDialog(EditDialogResultCallback, parameters);
+			base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorPasswordChangeViewPresenter>(nodeId.ToString()).ShowDialog(EditDialogResultCallback, parameters);
 			return this._modalEditingViewResult;
 		}
 
 		public AssignViewDialogResult ShowModalAssigningRolesView()
 		{
-			int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-			((IDialogPresenter)base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorRoleAssignViewPresenter>(nodeId.ToString())).ShowDialog(AssignDialogResultCallback, new AssignViewParameters
+			int nodeId = this.View.GetNodeId();
+			base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorRoleAssignViewPresenter>(nodeId.ToString()).ShowDialog(AssignDialogResultCallback, new AssignViewParameters
 			{
 				Id = nodeId
 			});
@@ -356,8 +355,8 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
 		public override AddViewDialogResult ShowModalAddingView()
 		{
-			IOperatorAddViewPresenter operatorAddViewPresenter = base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorAddViewPresenter>((string)null);
-			((IDialogPresenter)operatorAddViewPresenter).ShowDialog(AddDialogResultCallback);
+			IOperatorAddViewPresenter operatorAddViewPresenter = base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorAddViewPresenter>(null);
+			operatorAddViewPresenter.ShowDialog(AddDialogResultCallback);
 			// The added id is read only after a successful add. On other results LastAddedRowId
 			// keeps its previous value.
 			if (this._modalAddingViewResult == AddViewDialogResult.Successful)
@@ -382,7 +381,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			try
 			{
 				// A null result here would throw inside the try, so it ends up in LastException.
-				Operator addedOperator = ((IOperatorsService)proxy).GetTreeListItemById(base.LastAddedRowId);
+				Operator addedOperator = proxy.GetTreeListItemById(base.LastAddedRowId);
 				base.NodeData = new TreeNodeData
 				{
 					Caption = addedOperator.Name,
@@ -410,8 +409,8 @@ namespace Dratara.Application.Presenters.TreeView.Common
 
 		public override EditViewDialogResult ShowModalEditingView()
 		{
-			int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
-			((IDialogPresenter)base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorEditViewPresenter>(nodeId.ToString())).ShowDialog(EditDialogResultCallback, new EditViewParameters
+			int nodeId = this.View.GetNodeId();
+			base.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IOperatorEditViewPresenter>(nodeId.ToString()).ShowDialog(EditDialogResultCallback, new EditViewParameters
 			{
 				Id = nodeId
 			});
@@ -433,20 +432,20 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public override void ShowDocumentView()
 		{
-			int nodeId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
+			int nodeId = this.View.GetNodeId();
 			IViewPresenterManager presenterManager = base.Services.GetService<IViewPresenterManager>();
 			IOperatorMasterDetailsViewPresenter operatorMasterDetailsViewPresenter = presenterManager.GetPresenterInstance<IOperatorMasterDetailsViewPresenter>(nodeId.ToString()) ?? presenterManager.CreatePresenterInstance<IOperatorMasterDetailsViewPresenter>(nodeId.ToString());
 			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
-				Operator @operator = ((IOperatorsService)proxy).GetListItemById(nodeId);
+				Operator @operator = proxy.GetListItemById(nodeId);
 				MasterDetailsViewParameters parameters = new MasterDetailsViewParameters
 				{
 					ParametersType = MasterDetailsViewParametersType.MasterOfOperator
 				};
 				parameters.Id = nodeId;
 				parameters.Caption = @operator.Name;
-				((IViewPresenter)operatorMasterDetailsViewPresenter).ShowView(ShowMode.Editable, parameters);
+				operatorMasterDetailsViewPresenter.ShowView(ShowMode.Editable, parameters);
 			}
 			catch (Exception lastException)
 			{
@@ -464,7 +463,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			IOperatorProxyService proxy = base.Services.GetService<IServerProxy>().GetService<IOperatorProxyService>();
 			try
 			{
-				int operatorId = (int)((IBaseTreeNodeView)this.View).GetNodeId();
+				int operatorId = this.View.GetNodeId();
 				List<Role> roles = new List<Role>(((IOperatorsService)proxy).GetRoles(operatorId));
 				base.ChildNodesData = roles.ConvertAll((Role r) => new TreeNodeData
 				{
@@ -507,7 +506,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 		/// </summary>
 		public TreeNodeData GetNodeData()
 		{
-			((IBaseTreeNodeViewState)base.CurrentState).UpdateViewFromDatasource();
+			base.CurrentState.UpdateViewFromDatasource();
 			return base.NodeData;
 		}
 
@@ -538,7 +537,7 @@ namespace Dratara.Application.Presenters.TreeView.Common
 			base.Update(key, observableEventType);
 			if (observableEventType == ObservableEventType.ObjectRenameCommited || observableEventType == ObservableEventType.LayoutAfterChanges)
 			{
-				((IBaseTreeNodeViewState)base.CurrentState).UpdateViewFromDatasource();
+				base.CurrentState.UpdateViewFromDatasource();
 			}
 		}
 
