@@ -692,14 +692,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         /// <summary>
         /// Looks only at the first absence day on that date. The day counts as waiting when its
-        /// AcceptanceStatus is 1. A null result means no absence or no results, so the day is not
-        /// waiting.
+        /// AcceptanceStatus is WaitingForAccept. A null result means no absence or no results, so
+        /// the day is not waiting.
         /// </summary>
         private bool IsAbsenceDayWaitingToAccept(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
         {
-            int? waitingToAccept = calculationResults?.InputEmployeeAbsenceDays?.FirstOrDefault(day => day.Date == calendarDay.Date)?.AcceptanceStatus;
-            const int waitingToAcceptStatus = 1;
-            return waitingToAccept == waitingToAcceptStatus;
+            int? acceptanceStatus = calculationResults?.InputEmployeeAbsenceDays?.FirstOrDefault(day => day.Date == calendarDay.Date)?.AcceptanceStatus;
+            return acceptanceStatus == (int)AcceptanceTypeEnum.WaitingForAccept;
         }
 
         /// <summary>

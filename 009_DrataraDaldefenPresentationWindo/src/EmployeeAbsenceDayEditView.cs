@@ -325,10 +325,9 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private bool IsAbsenceDayWaitingToAccept(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
         {
             var acceptanceStatus = calculationResults?.InputEmployeeAbsenceDays?.FirstOrDefault(day => day.Date == calendarDay.Date)?.AcceptanceStatus;
-            // A missing absence day or status compares unequal to 1, so the result is false and
-            // not an exception.
-            var result = (int?)acceptanceStatus == 1;
-            return result;
+            // A missing absence day or status compares unequal to WaitingForAccept, so the result
+            // is false and not an exception.
+            return acceptanceStatus == (int)AcceptanceTypeEnum.WaitingForAccept;
         }
 
         private bool IsAbsenceHourWaitingToAccept(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
