@@ -69,7 +69,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
     #region Overrides
 
     /// <summary>
-    /// Command code 2002 drives the OK button directly: it is enabled only for CommandState.Enabled
+    /// The OK command drives the OK button directly: it is enabled only for CommandState.Enabled
     /// and stays visible, greyed out, for any state except Removed. Code 1 is swallowed here so the
     /// base class never sees it. All other codes fall through to the base handling.
     /// </summary>
@@ -77,7 +77,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
     {
       switch (command.CommandCode)
       {
-        case 2002:
+        case StandardCommandCode.Ok:
           this.btnOK.Enabled = (commandState == CommandState.Enabled);
           this.btnOK.Visible = (commandState != CommandState.Removed);
           break;

@@ -167,7 +167,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 case (short) 1:
                     break;
                 // The report button is always hidden, whatever state is passed.
-                case (short) 7:
+                case ApplicationCommand.Print:
                     ReportButtonVisibility = DevExpress.XtraBars.BarItemVisibility.Never;
                     break;
                 default:
