@@ -34,13 +34,12 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
         {
             // Builds the Jet 4.0 connection but does not open it; callers open and close it per
             // query.
-            System.Data.OleDb.OleDbConnection ret = new System.Data.OleDb.OleDbConnection(String.Format(
+            return new System.Data.OleDb.OleDbConnection(String.Format(
                 "Provider=Microsoft.Jet.OLEDB.4.0;" +
                 "Data Source=\"{0}\";" +
                 "Persist Security Info=True;" +
                 "OLE DB Services=-1;" +
                 "Jet OLEDB:Database Password={1};", accessFileName, dbPassword));
-            return ret;
 
         }
     }

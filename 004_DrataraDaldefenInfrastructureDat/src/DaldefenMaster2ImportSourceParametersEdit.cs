@@ -64,8 +64,7 @@ namespace Dratara.Daldefen.Infrastructure.Data.Import.DaldefenMaster2
             // nothing is selected, maps to false.
             var overWriteData = radioGroupImportOptions.SelectedIndex.Equals(0);
 
-            var parameters = new DaldefenMaster2ImportSourceParameters(dbFilePath, dbPassword, overWriteData);
-            return parameters;
+            return new DaldefenMaster2ImportSourceParameters(dbFilePath, dbPassword, overWriteData);
         }
 
         /// <summary>

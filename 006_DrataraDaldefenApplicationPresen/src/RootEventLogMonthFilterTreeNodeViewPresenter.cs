@@ -168,13 +168,12 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             int daysInMonth = DateTime.DaysInMonth(_year, _month);
             var firstDayOfMonth = new DateTime(_year, _month, 1);
             var lastDayOfMonth = new DateTime(_year, _month, daysInMonth);
-            var  viewPresenter = new EventLogEntryMasterDetailsViewParameters(firstDayOfMonth, lastDayOfMonth.Date.AddDays(1).AddSeconds(-1))
+            return new EventLogEntryMasterDetailsViewParameters(firstDayOfMonth, lastDayOfMonth.Date.AddDays(1).AddSeconds(-1))
             {
                 Caption = "{0} {1} {2}".FormatWith(SystemObjectsNamesLocalization.EventLogEntryPlural, _monthName, _year), 
                 ParametersType = MasterDetailsViewParametersType.FilterId, 
                 Id = int.Parse(_year.ToString() + _month.ToString())
             };
-            return viewPresenter;
         }
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {

@@ -289,11 +289,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 			SystemParameter workMode = systemParametersService.GetByName(SystemParameters.RCPMASTER_APP_WORK_MODE);
 			// When the stored value does not convert to the enum, None is returned, so neither
 			// Worktime nor Hoteling matches and the inactive-employees node is not added.
-			var result = workMode == null
+			return workMode == null
 				? DaldefenMasterWorkModeTypes.None
 				: ConversionHelper.ToEnumValue<DaldefenMasterWorkModeTypes>(workMode.Value, DaldefenMasterWorkModeTypes.None);
-
-			return result;
 		}
 
 		private TreeNodeData CreateAllEmployeesNode(int employeesCount)

@@ -157,8 +157,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         {
             get
             {
-                int minHeight = CalendarHeight * CalendarRowsCount;
-                return minHeight;
+                return CalendarHeight * CalendarRowsCount;
             }
         }
 

@@ -90,8 +90,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                 // dispose the buffer.
                 xbg.Render();
                 if (!args.Handled) return null;
-                var img = CreateImageBrick(args.Appearance, rect, bmp);
-                return img;
+                return CreateImageBrick(args.Appearance, rect, bmp);
             }
         }
 

@@ -333,19 +333,15 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         private bool IsAbsenceHourWaitingToAccept(DayBase calendarDay, TaWorkHistoryWrapper calculationResults)
         {
             // A null results object or hour list yields false through the ?? fallback.
-            bool result = calculationResults?.InputEmployeeAbsenceHours?.Any(
+            return calculationResults?.InputEmployeeAbsenceHours?.Any(
                     absenceHour => absenceHour.Date == calendarDay.Date && absenceHour.IsWaitingToAccept) ?? false;
-
-            return result;
         }
 
         private EmployeeAbsenceDay GetAbsenceDay(DateTime dateDay, TaWorkHistoryWrapper calculationResults)
         {
             // Returns null when there are no results, no absence list, or no absence on that date.
             // Only the first match is used.
-            var result = ((calculationResults?.InputEmployeeAbsenceDays)?.FirstOrDefault(day => day.Date == dateDay));
-
-            return result;
+            return (calculationResults?.InputEmployeeAbsenceDays)?.FirstOrDefault(day => day.Date == dateDay);
         }
 
         /// <summary>
