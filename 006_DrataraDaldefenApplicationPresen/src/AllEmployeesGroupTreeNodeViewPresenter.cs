@@ -281,7 +281,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             //Создаем презентер назначения
             // исползуя его интерфейс
 
-            int ownerId = (int)View.ParentTreeView.SelectedNode.GetNodeId();
+            int ownerId = View.ParentTreeView.SelectedNode.GetNodeId();
             IEmployeeProxyService employeeProxy = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             // This cast needs the proxy to implement IEmployeeService, or it throws
             // InvalidCastException.

@@ -73,8 +73,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             var calendarsProxyService = this.Services.GetService<IServerProxy>().GetService<ICalendarProxyService>();
             try
             {
-                int nodeId = (int)this.View.GetNodeId();
-                int parentId = (int)this.View.GetParentNodeId();
+                int nodeId = this.View.GetNodeId();
+                int parentId = this.View.GetParentNodeId();
                 // The calendar is looked up by the parent id because this node's own id is a year,
                 // not a calendar id. The loaded calendar is kept for ShowModalCopyingView.
                 _calendar = calendarsProxyService.GetById(parentId);
@@ -111,11 +111,11 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
             try
             {
-                nodeId = (int)this.View.GetNodeId();
+                nodeId = this.View.GetNodeId();
 
                 // As in loading, delete looks up the calendar by the parent id, not by this node's
                 // own id.
-                _calendar = calendarsProxyService.GetById((int)this.View.GetParentNodeId());
+                _calendar = calendarsProxyService.GetById(this.View.GetParentNodeId());
                 if (_calendar != null)
                 {
                     // UpdatedBy is set before Delete so the current operator is recorded on the
@@ -173,9 +173,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
             try
             {
-                nodeId = (int)this.View.GetNodeId();
+                nodeId = this.View.GetNodeId();
 
-                _calendar = calendarsProxyService.GetById((int)this.View.GetParentNodeId());
+                _calendar = calendarsProxyService.GetById(this.View.GetParentNodeId());
                 if (_calendar != null)
                 {
                     _calendar.ModificationInfo.UpdatedBy = CurrentOperator.ID;
@@ -257,8 +257,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override EditViewDialogResult ShowModalEditingView()
         {
-            var nodeId = (int)this.View.GetNodeId();
-            var calendarId = (int)this.View.GetParentNodeId();
+            var nodeId = this.View.GetNodeId();
+            var calendarId = this.View.GetParentNodeId();
 
             var editCalendarPresenter = this.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarEditViewPresenter>(calendarId.ToString());
 
@@ -332,8 +332,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             // The day editor is keyed by the calendar id, which is the parent node. The year comes
             // from this node's id.
-            var nodeId = (int)this.View.GetParentNodeId();
-            var selectedYear = (int)View.GetNodeId();
+            var nodeId = this.View.GetParentNodeId();
+            var selectedYear = View.GetNodeId();
 
             var modal = this.Services.GetService<IViewPresenterManager>().CreatePresenterInstance<ICalendarDayEditViewPresenter>(nodeId.ToString());
             modal.ShowDialog(this.EditCalendarDaysDialogResultCallback, new CalendarDayEditViewParameters { Id = nodeId, SelectedYear = selectedYear });

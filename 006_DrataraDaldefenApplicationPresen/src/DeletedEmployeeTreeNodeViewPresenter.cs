@@ -86,7 +86,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             IEmployeeProxyService employeeProxyService = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {
-                Employee employee = employeeProxyService.GetById((int) View.GetNodeId());
+                Employee employee = employeeProxyService.GetById(View.GetNodeId());
                 if (employee != null)
                 {
                     // The node is always a leaf: ChildNodesCount is 0 and
@@ -121,7 +121,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             IEmployeeProxyService employeeProxyService = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {
-                int id = (int) View.GetNodeId();
+                int id = View.GetNodeId();
                 Employee employee = employeeProxyService.GetById(id);
                 if (employee != null)
                 {
@@ -168,7 +168,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             IEmployeeProxyService employeeProxyService = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {
-                int id = (int) View.GetNodeId();
+                int id = View.GetNodeId();
                 Employee employee = employeeProxyService.GetById(id);
                 if (employee != null)
                 {
@@ -192,7 +192,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             // The id comes from the parent tree's selected node, not from View.GetNodeId() as in
             // the other handlers, so it depends on this node being the selected one.
-            int id = (int)View.ParentTreeView.SelectedNode.GetNodeId();
+            int id = View.ParentTreeView.SelectedNode.GetNodeId();
             IEmployeeCalendarAddViewPresenter viewPresenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeCalendarAddViewPresenter>();
             viewPresenter.ShowDialog(AssignDialogResultCallback, new EmployeeCalendarAddViewParameters {SelectedEmployees = new[]{id} }
                 
@@ -272,7 +272,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override EditViewDialogResult ShowModalEditingView()
         {
-            int id = (int) View.GetNodeId();
+            int id = View.GetNodeId();
 
             IEmployeeEditViewPresenter employeeEditViewPresenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeEditViewPresenter>(id.ToString());
             employeeEditViewPresenter.ShowDialog(EditDialogResultCallback, new EditViewParameters { Id = id});
@@ -293,7 +293,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override void ShowDocumentView()
         {
-            int id = (int)View.GetNodeId();
+            int id = View.GetNodeId();
 
             IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();
             // An already open detail presenter for this id is reused; a new one is created only

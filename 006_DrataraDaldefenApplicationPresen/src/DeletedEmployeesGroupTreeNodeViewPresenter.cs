@@ -236,9 +236,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                                                                                ?? viewPresenterManager.CreatePresenterInstance<IEmployeeMasterDetailsViewPresenter>("DeletedEmployees");
       try
       {
-        // The cast to int throws if the selected node's id is null or not boxed as an int; the
-        // catch below records that in LastException instead of rethrowing.
-        var selectedRowId = (int)View.ParentTreeView.SelectedNode.GetNodeId();
+        // A failure here is recorded in LastException by the catch below instead of rethrown.
+        var selectedRowId = View.ParentTreeView.SelectedNode.GetNodeId();
         employeeMasterDetailsViewPresenter.ShowView(ShowMode.Modal,
                                                     new MasterDetailsViewParameters
                                                     {

@@ -67,9 +67,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             IEmployeeProxyService proxy = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {
-                // The unboxing cast throws InvalidCastException unless GetNodeId returns a boxed
-                // Int32; this is inside the try, so it gives Error.
-                Int32 id = (Int32)View.GetNodeId();
+                Int32 id = View.GetNodeId();
                 Employee employee = proxy.GetById(id);
                 if (employee != null)
                 {
@@ -105,7 +103,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             IEmployeeProxyService proxy = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {
-                Int32 id = (Int32)View.GetNodeId();
+                Int32 id = View.GetNodeId();
                 Employee employee = proxy.GetById(id);
                 if (employee != null)
                 {
@@ -150,7 +148,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             IEmployeeProxyService proxy = Services.GetService<IServerProxy>().GetService<IEmployeeProxyService>();
             try
             {
-                Int32 id = (Int32)View.GetNodeId();
+                Int32 id = View.GetNodeId();
                 Employee employee = proxy.GetById(id);
                 if (employee != null)
                 {
@@ -228,7 +226,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// </summary>
         public override EditViewDialogResult ShowModalEditingView()
         {
-            Int32 id = (Int32)View.GetNodeId();
+            Int32 id = View.GetNodeId();
             IEmployeeEditViewPresenter presenter = Services.GetService<IViewPresenterManager>().CreatePresenterInstance<IEmployeeEditViewPresenter>(id.ToString());
             presenter.ShowDialog(EditDialogResultCallback, new EditViewParameters { Id = id }, null);
             if (_modalEditingViewResult == EditViewDialogResult.OK)
@@ -252,7 +250,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// </summary>
         public override void ShowDocumentView()
         {
-            Int32 id = (Int32)View.GetNodeId();
+            Int32 id = View.GetNodeId();
 
             // find an opened document view
             IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();

@@ -129,7 +129,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             {
                 // The node id is cast to int, so the view is expected to hold an int id for group
                 // nodes; any other id type throws and is reported as Error.
-                int id = (int)View.GetNodeId();
+                int id = View.GetNodeId();
                 // The group is cached in _group so that IsSelectedDeletableNode can decide later
                 // without another server call; it stays null until this load succeeds.
                 _group = groupService.GetByIdWithoutAdditionals(id, CurrentSessionToken);
@@ -195,7 +195,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override EditViewDialogResult ShowModalEditingView()
         {
-            int groupId = (int)View.GetNodeId();
+            int groupId = View.GetNodeId();
 
             IGroupEditViewPresenter dialogPresenter = Services.GetService<IViewPresenterManager>()
                 .CreatePresenterInstance<IGroupEditViewPresenter>(groupId.ToString());
@@ -223,7 +223,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
             try
             {
-                int id = (int)View.GetNodeId();
+                int id = View.GetNodeId();
                 // The full entity is loaded, not the list item, because Delete needs its
                 // ModificationInfo to record who made the change.
                 Group Group = service.GetById(id);
@@ -270,7 +270,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
             try
             {
-                int id = (int)View.GetNodeId();
+                int id = View.GetNodeId();
                 Group Group = service.GetById(id);
 
                 if (Group != null)
@@ -303,7 +303,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public AddViewDialogResult ShowModalAddEmployeeView()
         {
-            int groupId = (int)View.GetNodeId();
+            int groupId = View.GetNodeId();
 
             IEmployeeAddViewPresenter dialogPresenter = Services.GetService<IViewPresenterManager>()
                 .CreatePresenterInstance<IEmployeeAddViewPresenter>(null);
@@ -323,7 +323,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public AssignViewDialogResult ShowModalAssignEmployeeView()
         {
-            int groupId = (int)View.GetNodeId();
+            int groupId = View.GetNodeId();
 
             IGroupAssignEmployeeViewPresenter dialogPresenter = Services.GetService<IViewPresenterManager>()
                 .CreatePresenterInstance<IGroupAssignEmployeeViewPresenter>(groupId.ToString());
@@ -349,7 +349,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             // The calendar is assigned to the employee node selected in the tree, not to this
             // group node, so an employee node must be selected.
-            int employeeId = (int)View.ParentTreeView.SelectedNode.GetNodeId();
+            int employeeId = View.ParentTreeView.SelectedNode.GetNodeId();
 
             IEmployeeCalendarAddViewPresenter dialogPresenter = Services.GetService<IViewPresenterManager>()
                 .CreatePresenterInstance<IEmployeeCalendarAddViewPresenter>(null);
@@ -494,7 +494,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override void ShowDocumentView()
         {
-            int groupId = (int)View.GetNodeId();
+            int groupId = View.GetNodeId();
 
 
             IViewPresenterManager viewPresenterManager = Services.GetService<IViewPresenterManager>();
@@ -529,7 +529,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         public override GetDataFromDatasourceResult GetChildNodesDataFromDatasource()
         {
             DateTime startDate = DateTime.Now;
-            int groupId = (int)View.GetNodeId();
+            int groupId = View.GetNodeId();
             IServerProxy proxy = Services.GetService<IServerProxy>();
             IEmployeeProxyService employeeService = proxy.GetService<IEmployeeProxyService>();
             // This call sits outside the try block, so a failure here propagates to the caller
@@ -569,7 +569,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                 TimeSpan endTime = DateTime.Now - startDate;
                 // The node id is read again here because the finally block runs after both the
                 // success and the failure paths.
-                LOGGER.Debug("GroupTreeNodeView - > GetChildNodesDataFromDatasource - result time: {0} s / Group id: {1} ", endTime.TotalSeconds, (int)View.GetNodeId());
+                LOGGER.Debug("GroupTreeNodeView - > GetChildNodesDataFromDatasource - result time: {0} s / Group id: {1} ", endTime.TotalSeconds, View.GetNodeId());
             }
         }
 
@@ -698,7 +698,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
                 // The updated employee belongs to this group node, so its group is taken from the
                 // node id.
-                _lastUpdatedGroup = groupService.GetById((int)View.GetNodeId());
+                _lastUpdatedGroup = groupService.GetById(View.GetNodeId());
 
                 // The group is looked up again by id, so a group that no longer exists gives null
                 // here.

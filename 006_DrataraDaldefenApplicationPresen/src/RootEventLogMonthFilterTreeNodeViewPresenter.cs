@@ -57,10 +57,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             try
             {
-                // The casts throw if the ids are not boxed ints; that is caught below and reported
-                // as Error.
-                _year = (int)View.GetParentNodeId();
-                _month = (int)View.GetNodeId();
+                _year = View.GetParentNodeId();
+                _month = View.GetNodeId();
                 _monthName = CalendarHelper.GetMonthName(_month);
 
                 NodeData = new TreeNodeData

@@ -82,13 +82,12 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// </returns>
         public override GetDataFromDatasourceResult GetNodeDataFromDatasource()
         {
-            // Any failure, including a node id that is not a boxed int, is kept in LastException
-            // and reported as Error rather than thrown.
+            // Any failure is kept in LastException and reported as Error rather than thrown.
             try
             {
-                // The node id is the year this node was created with, so the cast expects a boxed
-                // int; later calls build their date range and child query from it.
-                _year = (int)View.GetNodeId();
+                // The node id is the year this node was created with; later calls build their date
+                // range and child query from it.
+                _year = View.GetNodeId();
 
                 // ChildNodesCount is fixed at 1 before the months are queried, so a year node
                 // shows as expandable even when its months list turns out empty.

@@ -102,7 +102,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
 			// This assumes the selected node carries a non-null numeric id. The all-employees and
 			// inactive nodes both use id 0, which would fetch employees for a group id of 0.
-			int groupId = (int)View.ParentTreeView.SelectedNode.GetNodeId();
+			int groupId = View.ParentTreeView.SelectedNode.GetNodeId();
 
 			IList<Employee> employees = service.GetByGroupId(groupId);
 			DialogResultCallback callback = AssignDialogResultCallback;

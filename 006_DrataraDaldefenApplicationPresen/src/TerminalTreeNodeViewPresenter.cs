@@ -159,7 +159,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                 _workMode = GetWorkMode();
 
                 // The node id is the terminal ID, cast to int for the proxy lookup.
-                var terminalId = (int)View.GetNodeId();
+                var terminalId = View.GetNodeId();
 
                 _terminal = terminalProxyService.GetById(terminalId);
 
@@ -231,7 +231,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             ITerminalProxyService terminalProxyService = Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
             try
             {
-                var terminalId = (int)View.GetNodeId();
+                var terminalId = View.GetNodeId();
 
                 Terminal terminal = terminalProxyService.GetById(terminalId);
 
@@ -281,7 +281,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
             ITerminalProxyService terminalProxyService = Services.GetService<IServerProxy>().GetService<ITerminalProxyService>();
             try
             {
-                var terminalId = (int)View.GetNodeId();
+                var terminalId = View.GetNodeId();
 
                 Terminal terminal = terminalProxyService.GetById(terminalId);
 
@@ -383,7 +383,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         public override EditViewDialogResult ShowModalEditingView()
         {
-            var terminalId = (int)View.GetNodeId();
+            var terminalId = View.GetNodeId();
             var terminal = Services.GetService<IServerProxy>().GetService<ITerminalProxyService>().GetById(terminalId);
             var viewPresenterManager = Services.GetService<IViewPresenterManager>();
 
@@ -460,7 +460,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             if (_workMode == DaldefenMasterWorkModeTypes.Advanced)
             {
-                var terminalId = (int)View.GetNodeId();
+                var terminalId = View.GetNodeId();
                 var serverProxy = Services.GetService<IServerProxy>();
                 var viewLoader = Services.GetService<IViewLoader>();
                 var viewPresenterManager = Services.GetService<IViewPresenterManager>();
@@ -526,7 +526,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         {
             if (_workMode == DaldefenMasterWorkModeTypes.Advanced)
             {
-                var terminalId = (int)View.GetNodeId();
+                var terminalId = View.GetNodeId();
                 var serverProxy = Services.GetService<IServerProxy>();
                 var viewLoader = Services.GetService<IViewLoader>();
                 var terminalProxyService = serverProxy.GetService<ITerminalProxyService>();
@@ -581,7 +581,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
         /// </summary>
         public override void ShowDocumentView()
         {
-            var terminalId = (int)View.GetNodeId();
+            var terminalId = View.GetNodeId();
             var viewPresenterManager = Services.GetService<IViewPresenterManager>();
             var terminalMasterDetailsViewPresenter =
                 viewPresenterManager.GetPresenterInstance<ITerminalMasterDetailsViewPresenter>(terminalId.ToString()) ??
