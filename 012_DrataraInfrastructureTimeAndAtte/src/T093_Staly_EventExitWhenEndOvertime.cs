@@ -101,24 +101,24 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 39, Code = "N6", Name = "Nadgodziny w godzinach nocnych", ShortName = "", Color = -8355712, PeriodType = 0, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "N6", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = 0 });
             // Types from here on have PeriodType 1 and no begin event. They describe absences, and
             // none of them is used here, because the absence lists stay empty.
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 14, Code = "NN", Name = "Nieobecność nieusprawiedliwiona", ShortName = "", Color = -984833, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 15, Code = "NU", Name = "Nieobecność usprawiedliwiona", ShortName = "", Color = -332841, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NU", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 16, Code = "DE", Name = "Delegacja", ShortName = "", Color = -16744320, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "DE", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 17, Code = "ONC", Name = "Opieka nad członkiem rodziny", ShortName = "", Color = -8388652, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ONC", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 18, Code = "KR", Name = "Krwiodastwo", ShortName = "", Color = -2804988, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "KR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 19, Code = "UW", Name = "Urlop wypoczynkowy", ShortName = "", Color = -16744193, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UW", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 20, Code = "UWZ", Name = "Urlop na żądanie", ShortName = "", Color = -7722014, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWZ", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 21, Code = "UM", Name = "Urlop macierzyński", ShortName = "", Color = -5952982, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UM", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 22, Code = "UT", Name = "Urlop tacierzyński", ShortName = "", Color = -10510688, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UT", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 23, Code = "UWY", Name = "Urlop wychowawczy", ShortName = "", Color = -8388864, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWY", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 24, Code = "UB", Name = "Urlop bezpłatny", ShortName = "", Color = -10185235, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UB", ToWorkTime = false, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 25, Code = "UO", Name = "Urlop okolicznościowy", ShortName = "", Color = -4684277, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UO", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 40, Code = "ZLA", Name = "Zwolnienie lekarskie", ShortName = "", Color = -16256, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ZLA", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 32, Code = "L4", Name = "Zasiłek chorobowy", ShortName = "", Color = -16129, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "L4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 33, Code = "NUN", Name = "Nieobecność usprawiedliwiona niepłatna ", ShortName = "", Color = -128, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NUN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 38, Code = "OND", Name = "Opieka nad dzieckiem", ShortName = "", Color = -11814089, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "OND", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 34, Code = "SZ", Name = "Szkolenie", ShortName = "", Color = -7672598, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "SZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 35, Code = "PZ", Name = "Praca Zdalna ", ShortName = "", Color = -4194112, PeriodType = (TaAttendancePeriodType)1, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "PZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 14, Code = "NN", Name = "Nieobecność nieusprawiedliwiona", ShortName = "", Color = -984833, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 15, Code = "NU", Name = "Nieobecność usprawiedliwiona", ShortName = "", Color = -332841, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NU", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 16, Code = "DE", Name = "Delegacja", ShortName = "", Color = -16744320, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "DE", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 17, Code = "ONC", Name = "Opieka nad członkiem rodziny", ShortName = "", Color = -8388652, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ONC", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 18, Code = "KR", Name = "Krwiodastwo", ShortName = "", Color = -2804988, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "KR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 19, Code = "UW", Name = "Urlop wypoczynkowy", ShortName = "", Color = -16744193, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UW", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 20, Code = "UWZ", Name = "Urlop na żądanie", ShortName = "", Color = -7722014, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWZ", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 21, Code = "UM", Name = "Urlop macierzyński", ShortName = "", Color = -5952982, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UM", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 22, Code = "UT", Name = "Urlop tacierzyński", ShortName = "", Color = -10510688, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UT", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 23, Code = "UWY", Name = "Urlop wychowawczy", ShortName = "", Color = -8388864, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWY", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 24, Code = "UB", Name = "Urlop bezpłatny", ShortName = "", Color = -10185235, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UB", ToWorkTime = false, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 25, Code = "UO", Name = "Urlop okolicznościowy", ShortName = "", Color = -4684277, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UO", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 40, Code = "ZLA", Name = "Zwolnienie lekarskie", ShortName = "", Color = -16256, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ZLA", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 32, Code = "L4", Name = "Zasiłek chorobowy", ShortName = "", Color = -16129, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "L4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 33, Code = "NUN", Name = "Nieobecność usprawiedliwiona niepłatna ", ShortName = "", Color = -128, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NUN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 38, Code = "OND", Name = "Opieka nad dzieckiem", ShortName = "", Color = -11814089, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "OND", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 34, Code = "SZ", Name = "Szkolenie", ShortName = "", Color = -7672598, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "SZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 35, Code = "PZ", Name = "Praca Zdalna ", ShortName = "", Color = -4194112, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "PZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
         }
         /// <summary>
         /// Fills the employee, a calendar of daily definitions, the attendance types, the four
@@ -200,7 +200,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -219,7 +219,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -244,7 +244,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // The morning overtime window, 05:00–06:00 and tagged N2, starts at DayDefBegin and
             // ends an hour before StartWork. It is repeated on every ordinary D10 day, but only
             // the 04-02 copy is crossed by events.
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 29, 05, 00, 00), EndInterval = new DateTime(2021, 03, 29, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = (TaAttendancePeriodType)0, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 29, 05, 00, 00), EndInterval = new DateTime(2021, 03, 29, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -292,7 +292,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -311,7 +311,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -333,7 +333,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
 
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 30, 05, 00, 00), EndInterval = new DateTime(2021, 03, 30, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = (TaAttendancePeriodType)0, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 30, 05, 00, 00), EndInterval = new DateTime(2021, 03, 30, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -381,7 +381,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -400,7 +400,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -421,7 +421,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMinConstraints = new List<TaConstraint>(),
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 31, 05, 00, 00), EndInterval = new DateTime(2021, 03, 31, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = (TaAttendancePeriodType)0, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 31, 05, 00, 00), EndInterval = new DateTime(2021, 03, 31, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -469,7 +469,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -488,7 +488,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -510,7 +510,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
 
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 01, 05, 00, 00), EndInterval = new DateTime(2021, 04, 01, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = (TaAttendancePeriodType)0, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 01, 05, 00, 00), EndInterval = new DateTime(2021, 04, 01, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -560,7 +560,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -579,7 +579,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -603,7 +603,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 
             // This is the window that matters for the asserts. The 05:02–06:00:01 pair falls
             // within it.
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 02, 05, 00, 00), EndInterval = new DateTime(2021, 04, 02, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = (TaAttendancePeriodType)0, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 02, 05, 00, 00), EndInterval = new DateTime(2021, 04, 02, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -655,7 +655,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -674,7 +674,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -745,7 +745,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -764,7 +764,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -832,7 +832,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -851,7 +851,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -919,7 +919,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -938,7 +938,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Name = "Czas na karmienie",
                     ShortName = "",
                     Color = -7722014,
-                    PeriodType = (TaAttendancePeriodType)0,
+                    PeriodType = TaAttendancePeriodType.Normal,
                     BeginEventId = 15,
                     BeginEventCode = 103,
                     PredefinedCode = "US3",
@@ -960,7 +960,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
 
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 06, 05, 00, 00), EndInterval = new DateTime(2021, 04, 06, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = (TaAttendancePeriodType)0, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 06, 05, 00, 00), EndInterval = new DateTime(2021, 04, 06, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
