@@ -79,7 +79,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // Its BeginEventCode of 16 equals the EventCode of every exit reading below.
             // ToWorkTime is false, so time booked here does not count as work.
@@ -98,7 +98,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -115,7 +115,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // Both this category and the next are breaks (IsBreak true), but only this one counts
             // toward work time. No reading below carries their begin codes 18 or 19.
@@ -134,7 +134,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -151,7 +151,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -168,7 +168,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -185,7 +185,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -202,7 +202,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -219,7 +219,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -236,7 +236,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -253,7 +253,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -270,7 +270,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -287,7 +287,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
 
             _attendancetypes.Add(new TaAttendancePeriod()
@@ -305,7 +305,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -322,7 +322,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
 
             // The overtime categories N1 to N5 are the only ones built with AttendanceType 0; all
@@ -343,7 +343,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -360,7 +360,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -377,7 +377,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -394,7 +394,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -411,7 +411,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
 
             // Absence categories have no begin event (BeginEventId and BeginEventCode are -1). The
@@ -431,7 +431,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -448,7 +448,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -465,7 +465,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             // Among absences, Holiday is true only for the leave and family-care kinds. ToWorkTime
             // is false only for unexcused absence and unpaid leave.
@@ -484,7 +484,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -501,7 +501,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -518,7 +518,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -535,7 +535,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -552,7 +552,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -569,7 +569,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -586,7 +586,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -603,7 +603,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             {
@@ -620,7 +620,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
 
             _attendancetypes.Add(new TaAttendancePeriod()
@@ -638,7 +638,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
         }
 

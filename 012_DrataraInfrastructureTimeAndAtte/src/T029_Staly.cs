@@ -80,7 +80,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
 
             _attendancetypes.Add(new TaAttendancePeriod
@@ -98,7 +98,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
 
             _attendancetypes.Add(new TaAttendancePeriod
@@ -116,7 +116,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
 
             // SN is the type the code-18 events in this day open. It is both a break and counted
@@ -137,7 +137,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // PO is a break that is not counted to work time, unlike SN. No event in this data
             // uses code 19, so it has no effect on the results checked here.
@@ -156,7 +156,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -173,7 +173,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -190,7 +190,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -207,7 +207,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -224,7 +224,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -241,7 +241,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -258,7 +258,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -275,7 +275,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -292,7 +292,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -309,7 +309,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -326,7 +326,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // N1 to N5 are the overtime categories read back by the N1 to N5 tests. Only N1 is
             // expected to be non-zero, because the calendar day's only overtime interval names N1.
@@ -345,7 +345,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -362,7 +362,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -379,7 +379,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -396,7 +396,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -413,7 +413,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             // From here on the types have no begin event (-1 for both the id and the code) and a
             // different PeriodType. No badge event can open them, and the list of absences stays
@@ -433,7 +433,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -450,7 +450,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -467,7 +467,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -484,7 +484,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -501,7 +501,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -518,7 +518,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -535,7 +535,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -552,7 +552,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -569,7 +569,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -586,7 +586,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -603,7 +603,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -620,7 +620,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -637,7 +637,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
         }
 

@@ -74,21 +74,21 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // PR has BeginEventCode 0, the same code as the "Wejście" events below. PP has 16, the
             // same code as the "Wyjście" events. If either code changes, those events will no
             // longer map to these types.
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 1, Code = "PR", Name = "Praca", ShortName = "", Color = -1052689, PeriodType = 0, BeginEventId = 1, BeginEventCode = 0, PredefinedCode = "PR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 2, Code = "PP", Name = "Poza pracą", ShortName = "", Color = -1910585, PeriodType = 0, BeginEventId = 2, BeginEventCode = 16, PredefinedCode = "PP", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 3, Code = "WS", Name = "Wyjście służbowe", ShortName = "", Color = -16711681, PeriodType = 0, BeginEventId = 3, BeginEventCode = 17, PredefinedCode = "WS", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 4, Code = "SN", Name = "Śniadanie", ShortName = "", Color = -8388652, PeriodType = 0, BeginEventId = 4, BeginEventCode = 18, PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 5, Code = "PO", Name = "Przerwa obiadowa", ShortName = "", Color = -983041, PeriodType = 0, BeginEventId = 5, BeginEventCode = 19, PredefinedCode = "PO", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 6, Code = "ZP", Name = "Wyjście prywatne", ShortName = "", Color = -657956, PeriodType = 0, BeginEventId = 11, BeginEventCode = 25, PredefinedCode = "ZP", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 7, Code = "DYZ", Name = "Dyżur", ShortName = "", Color = -32944, PeriodType = 0, BeginEventId = 12, BeginEventCode = 26, PredefinedCode = "DYZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 8, Code = "WSZ", Name = "Wyjście służbowe z automatycznym zamknięciem", ShortName = "", Color = -8388480, PeriodType = 0, BeginEventId = 18, BeginEventCode = 150, PredefinedCode = "WSZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 9, Code = "US1", Name = "Szatnia", ShortName = "", Color = -10185235, PeriodType = 0, BeginEventId = 13, BeginEventCode = 101, PredefinedCode = "US1", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 10, Code = "US2", Name = "Przerwa na karmienie", ShortName = "", Color = -16129, PeriodType = 0, BeginEventId = 14, BeginEventCode = 102, PredefinedCode = "US2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 11, Code = "US3", Name = "Czas na karmienie", ShortName = "", Color = -7722014, PeriodType = 0, BeginEventId = 15, BeginEventCode = 103, PredefinedCode = "US3", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 12, Code = "US4", Name = "Użytkownika 4", ShortName = "", Color = -5952982, PeriodType = 0, BeginEventId = 16, BeginEventCode = 104, PredefinedCode = "US4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 13, Code = "US5", Name = "Użytkownika 5", ShortName = "", Color = -10510688, PeriodType = 0, BeginEventId = 17, BeginEventCode = 105, PredefinedCode = "US5", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 31, Code = "PNP", Name = "Przerwa na papierosa", ShortName = "", Color = -64, PeriodType = 0, BeginEventId = 19, BeginEventCode = 30, PredefinedCode = "PNP", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = (AdditionalsType)5 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 36, Code = "WES", Name = "Wejście służbowe z automatycznym otwarciem", ShortName = "", Color = -32, PeriodType = 0, BeginEventId = 21, BeginEventCode = 151, PredefinedCode = "WES", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)5 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 1, Code = "PR", Name = "Praca", ShortName = "", Color = -1052689, PeriodType = 0, BeginEventId = 1, BeginEventCode = 0, PredefinedCode = "PR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 2, Code = "PP", Name = "Poza pracą", ShortName = "", Color = -1910585, PeriodType = 0, BeginEventId = 2, BeginEventCode = 16, PredefinedCode = "PP", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 3, Code = "WS", Name = "Wyjście służbowe", ShortName = "", Color = -16711681, PeriodType = 0, BeginEventId = 3, BeginEventCode = 17, PredefinedCode = "WS", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 4, Code = "SN", Name = "Śniadanie", ShortName = "", Color = -8388652, PeriodType = 0, BeginEventId = 4, BeginEventCode = 18, PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 5, Code = "PO", Name = "Przerwa obiadowa", ShortName = "", Color = -983041, PeriodType = 0, BeginEventId = 5, BeginEventCode = 19, PredefinedCode = "PO", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 6, Code = "ZP", Name = "Wyjście prywatne", ShortName = "", Color = -657956, PeriodType = 0, BeginEventId = 11, BeginEventCode = 25, PredefinedCode = "ZP", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 7, Code = "DYZ", Name = "Dyżur", ShortName = "", Color = -32944, PeriodType = 0, BeginEventId = 12, BeginEventCode = 26, PredefinedCode = "DYZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 8, Code = "WSZ", Name = "Wyjście służbowe z automatycznym zamknięciem", ShortName = "", Color = -8388480, PeriodType = 0, BeginEventId = 18, BeginEventCode = 150, PredefinedCode = "WSZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 9, Code = "US1", Name = "Szatnia", ShortName = "", Color = -10185235, PeriodType = 0, BeginEventId = 13, BeginEventCode = 101, PredefinedCode = "US1", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 10, Code = "US2", Name = "Przerwa na karmienie", ShortName = "", Color = -16129, PeriodType = 0, BeginEventId = 14, BeginEventCode = 102, PredefinedCode = "US2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 11, Code = "US3", Name = "Czas na karmienie", ShortName = "", Color = -7722014, PeriodType = 0, BeginEventId = 15, BeginEventCode = 103, PredefinedCode = "US3", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 12, Code = "US4", Name = "Użytkownika 4", ShortName = "", Color = -5952982, PeriodType = 0, BeginEventId = 16, BeginEventCode = 104, PredefinedCode = "US4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 13, Code = "US5", Name = "Użytkownika 5", ShortName = "", Color = -10510688, PeriodType = 0, BeginEventId = 17, BeginEventCode = 105, PredefinedCode = "US5", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 31, Code = "PNP", Name = "Przerwa na papierosa", ShortName = "", Color = -64, PeriodType = 0, BeginEventId = 19, BeginEventCode = 30, PredefinedCode = "PNP", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = true, AttendanceType = AdditionalsType.WorkTime });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 36, Code = "WES", Name = "Wejście służbowe z automatycznym otwarciem", ShortName = "", Color = -32, PeriodType = 0, BeginEventId = 21, BeginEventCode = 151, PredefinedCode = "WES", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.WorkTime });
             // The overtime types N1 to N5 and N6 use AttendanceType 0, while the work-period types
             // above use 5. The test for each code expects zero except N2.
             _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 26, Code = "N1", Name = "Nadgodziny 50%", ShortName = "", Color = -4144960, PeriodType = 0, BeginEventId = 6, BeginEventCode = 20, PredefinedCode = "N1", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = 0 });
@@ -101,24 +101,24 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 39, Code = "N6", Name = "Nadgodziny w godzinach nocnych", ShortName = "", Color = -8355712, PeriodType = 0, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "N6", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = 0 });
             // Types from here on have PeriodType 1 and no begin event. They describe absences, and
             // none of them is used here, because the absence lists stay empty.
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 14, Code = "NN", Name = "Nieobecność nieusprawiedliwiona", ShortName = "", Color = -984833, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 15, Code = "NU", Name = "Nieobecność usprawiedliwiona", ShortName = "", Color = -332841, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NU", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 16, Code = "DE", Name = "Delegacja", ShortName = "", Color = -16744320, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "DE", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 17, Code = "ONC", Name = "Opieka nad członkiem rodziny", ShortName = "", Color = -8388652, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ONC", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 18, Code = "KR", Name = "Krwiodastwo", ShortName = "", Color = -2804988, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "KR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 19, Code = "UW", Name = "Urlop wypoczynkowy", ShortName = "", Color = -16744193, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UW", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 20, Code = "UWZ", Name = "Urlop na żądanie", ShortName = "", Color = -7722014, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWZ", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 21, Code = "UM", Name = "Urlop macierzyński", ShortName = "", Color = -5952982, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UM", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 22, Code = "UT", Name = "Urlop tacierzyński", ShortName = "", Color = -10510688, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UT", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 23, Code = "UWY", Name = "Urlop wychowawczy", ShortName = "", Color = -8388864, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWY", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 24, Code = "UB", Name = "Urlop bezpłatny", ShortName = "", Color = -10185235, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UB", ToWorkTime = false, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 25, Code = "UO", Name = "Urlop okolicznościowy", ShortName = "", Color = -4684277, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UO", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 40, Code = "ZLA", Name = "Zwolnienie lekarskie", ShortName = "", Color = -16256, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ZLA", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 32, Code = "L4", Name = "Zasiłek chorobowy", ShortName = "", Color = -16129, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "L4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 33, Code = "NUN", Name = "Nieobecność usprawiedliwiona niepłatna ", ShortName = "", Color = -128, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NUN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 38, Code = "OND", Name = "Opieka nad dzieckiem", ShortName = "", Color = -11814089, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "OND", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 34, Code = "SZ", Name = "Szkolenie", ShortName = "", Color = -7672598, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "SZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
-            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 35, Code = "PZ", Name = "Praca Zdalna ", ShortName = "", Color = -4194112, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "PZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)3 });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 14, Code = "NN", Name = "Nieobecność nieusprawiedliwiona", ShortName = "", Color = -984833, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 15, Code = "NU", Name = "Nieobecność usprawiedliwiona", ShortName = "", Color = -332841, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NU", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 16, Code = "DE", Name = "Delegacja", ShortName = "", Color = -16744320, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "DE", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 17, Code = "ONC", Name = "Opieka nad członkiem rodziny", ShortName = "", Color = -8388652, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ONC", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 18, Code = "KR", Name = "Krwiodastwo", ShortName = "", Color = -2804988, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "KR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 19, Code = "UW", Name = "Urlop wypoczynkowy", ShortName = "", Color = -16744193, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UW", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 20, Code = "UWZ", Name = "Urlop na żądanie", ShortName = "", Color = -7722014, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWZ", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 21, Code = "UM", Name = "Urlop macierzyński", ShortName = "", Color = -5952982, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UM", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 22, Code = "UT", Name = "Urlop tacierzyński", ShortName = "", Color = -10510688, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UT", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 23, Code = "UWY", Name = "Urlop wychowawczy", ShortName = "", Color = -8388864, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UWY", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 24, Code = "UB", Name = "Urlop bezpłatny", ShortName = "", Color = -10185235, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UB", ToWorkTime = false, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 25, Code = "UO", Name = "Urlop okolicznościowy", ShortName = "", Color = -4684277, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "UO", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 40, Code = "ZLA", Name = "Zwolnienie lekarskie", ShortName = "", Color = -16256, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "ZLA", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 32, Code = "L4", Name = "Zasiłek chorobowy", ShortName = "", Color = -16129, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "L4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 33, Code = "NUN", Name = "Nieobecność usprawiedliwiona niepłatna ", ShortName = "", Color = -128, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "NUN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 38, Code = "OND", Name = "Opieka nad dzieckiem", ShortName = "", Color = -11814089, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "OND", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 34, Code = "SZ", Name = "Szkolenie", ShortName = "", Color = -7672598, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "SZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
+            _attendancetypes.Add(new TaAttendancePeriod { AttendanceTypeId = 35, Code = "PZ", Name = "Praca Zdalna ", ShortName = "", Color = -4194112, PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, PredefinedCode = "PZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Absences });
         }
         /// <summary>
         /// Fills the employee, a calendar of daily definitions, the attendance types, the four
@@ -208,7 +208,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -227,7 +227,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 03, 29, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 03, 29, 15, 0, 0),
@@ -244,7 +244,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // The morning overtime window, 05:00–06:00 and tagged N2, starts at DayDefBegin and
             // ends an hour before StartWork. It is repeated on every ordinary D10 day, but only
             // the 04-02 copy is crossed by events.
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 29, 05, 00, 00), EndInterval = new DateTime(2021, 03, 29, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 29, 05, 00, 00), EndInterval = new DateTime(2021, 03, 29, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Overtimes }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -300,7 +300,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -319,7 +319,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 03, 30, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 03, 30, 15, 0, 0),
@@ -333,7 +333,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
 
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 30, 05, 00, 00), EndInterval = new DateTime(2021, 03, 30, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 30, 05, 00, 00), EndInterval = new DateTime(2021, 03, 30, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Overtimes }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -389,7 +389,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -408,7 +408,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 03, 31, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 03, 31, 15, 0, 0),
@@ -421,7 +421,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMinConstraints = new List<TaConstraint>(),
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 31, 05, 00, 00), EndInterval = new DateTime(2021, 03, 31, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 03, 31, 05, 00, 00), EndInterval = new DateTime(2021, 03, 31, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Overtimes }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -477,7 +477,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -496,7 +496,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 04, 01, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 04, 01, 15, 0, 0),
@@ -510,7 +510,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
 
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 01, 05, 00, 00), EndInterval = new DateTime(2021, 04, 01, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 01, 05, 00, 00), EndInterval = new DateTime(2021, 04, 01, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Overtimes }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -568,7 +568,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -587,7 +587,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 04, 02, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 04, 02, 15, 0, 0),
@@ -603,7 +603,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 
             // This is the window that matters for the asserts. The 05:02–06:00:01 pair falls
             // within it.
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 02, 05, 00, 00), EndInterval = new DateTime(2021, 04, 02, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 02, 05, 00, 00), EndInterval = new DateTime(2021, 04, 02, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Overtimes }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 
@@ -663,7 +663,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -682,7 +682,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(),
                 EarlierExitBeforeTime = new DateTime(),
@@ -753,7 +753,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -772,7 +772,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(),
                 EarlierExitBeforeTime = new DateTime(),
@@ -840,7 +840,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -859,7 +859,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(),
                 EarlierExitBeforeTime = new DateTime(),
@@ -927,7 +927,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -946,7 +946,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 04, 06, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 04, 06, 15, 0, 0),
@@ -960,7 +960,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 ListNormativeMaxConstraints = new List<TaConstraint>(),
             };
 
-            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 06, 05, 00, 00), EndInterval = new DateTime(2021, 04, 06, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = (AdditionalsType)0 }, Trim = false });
+            d.Overtimes.Add(new TaAttendanceInterval() { AttType = TaIntervalType.LEAVE, BeginInterval = new DateTime(2021, 04, 06, 05, 00, 00), EndInterval = new DateTime(2021, 04, 06, 06, 00, 00), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = -1, PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, IsBreak = false, AttendanceType = AdditionalsType.Overtimes }, Trim = false });
 
             _employee.Calendar.CalendarDays.Add(d);
 

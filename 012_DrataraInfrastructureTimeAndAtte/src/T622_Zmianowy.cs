@@ -111,7 +111,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // Linked to event code 16, the code carried by the clock-out records below. ToWorkTime
             // is false, so time recorded under this type is not counted as work.
@@ -130,7 +130,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -147,7 +147,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // "SN" is flagged as a break but still counts toward work time. The calendar breaks at
             // 10:00, 16:00 and 01:00 use this type.
@@ -166,7 +166,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // "PO" is a break that does not count toward work time. The ten-minute calendar breaks
             // that follow each "SN" break use this type.
@@ -185,7 +185,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -202,7 +202,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -219,7 +219,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -236,7 +236,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -253,7 +253,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -270,7 +270,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = true,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -287,7 +287,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -304,7 +304,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -321,7 +321,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -338,7 +338,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -355,7 +355,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)5
+                AttendanceType = AdditionalsType.WorkTime
             });
             // Codes N1 to N5 use AttendanceType 0, while the presence types above use 5 and the
             // absences below use 3. The overtime tests read these codes and expect zero for each.
@@ -374,7 +374,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -391,7 +391,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -408,7 +408,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -425,7 +425,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -442,7 +442,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)0
+                AttendanceType = AdditionalsType.Overtimes
             });
             // Entries from here on have PeriodType 1, BeginEventId -1 and BeginEventCode -1, so no
             // clock event begins them. The absence list is empty, so none of them occurs in this
@@ -462,7 +462,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -479,7 +479,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -496,7 +496,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -513,7 +513,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -530,7 +530,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -547,7 +547,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -564,7 +564,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -581,7 +581,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -598,7 +598,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -615,7 +615,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -632,7 +632,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -649,7 +649,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = true,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
             _attendancetypes.Add(new TaAttendancePeriod
             {
@@ -666,7 +666,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Holiday = false,
                 ToLeaveAllowance = false,
                 IsBreak = false,
-                AttendanceType = (AdditionalsType)3
+                AttendanceType = AdditionalsType.Absences
             });
 
         }

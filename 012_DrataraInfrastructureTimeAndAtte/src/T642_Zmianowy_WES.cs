@@ -100,7 +100,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				// PP is not counted as work time. Its event id and code (2 and 16) are the same
 				// ones carried by the exit event at 23:30.
@@ -119,7 +119,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -136,7 +136,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -153,7 +153,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = true,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -170,7 +170,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = true,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -187,7 +187,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -204,7 +204,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -221,7 +221,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -238,7 +238,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = true,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -255,7 +255,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = true,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -272,7 +272,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = true,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -289,7 +289,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -306,7 +306,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -323,7 +323,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = true,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				// WES is counted as work time, yet its own calculated sum is expected to be zero.
 				// The test therefore relies on the engine moving this time into other types rather
@@ -344,7 +344,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 5
+						AttendanceType = AdditionalsType.WorkTime
 					});
 				// The overtime types N1–N6 use AdditionalsType 0, while the ordinary attendance
 				// types use 5. Only N2 is expected to be non-zero here.
@@ -363,7 +363,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 0
+						AttendanceType = AdditionalsType.Overtimes
 					});
 				// N2 is the type named in the overtime intervals of the calendar days 23, 26 and
 				// 27 June. Its calculated sum is expected to be 8:25.
@@ -382,7 +382,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 0
+						AttendanceType = AdditionalsType.Overtimes
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -399,7 +399,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 0
+						AttendanceType = AdditionalsType.Overtimes
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -416,7 +416,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 0
+						AttendanceType = AdditionalsType.Overtimes
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -433,7 +433,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 0
+						AttendanceType = AdditionalsType.Overtimes
 					});
 				// N6 has no event id or code (-1), so no badge event can start it directly.
 				_attendancetypes.Add(new TaAttendancePeriod
@@ -451,7 +451,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 0
+						AttendanceType = AdditionalsType.Overtimes
 					});
 				// The entries from here on use PeriodType 1 and AdditionalsType 3. No events or
 				// absences in this scenario refer to them, so they only complete the dictionary.
@@ -470,7 +470,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -487,7 +487,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -504,7 +504,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -521,7 +521,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -538,7 +538,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -555,7 +555,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -572,7 +572,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -589,7 +589,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -606,7 +606,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -623,7 +623,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -640,7 +640,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -657,7 +657,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -674,7 +674,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -691,7 +691,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -708,7 +708,7 @@ public void InitializaData()
 						Holiday = true,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -725,7 +725,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 				_attendancetypes.Add(new TaAttendancePeriod
 					{
@@ -742,7 +742,7 @@ public void InitializaData()
 						Holiday = false,
 						ToLeaveAllowance = false,
 						IsBreak = false,
-						AttendanceType = (AdditionalsType) 3
+						AttendanceType = AdditionalsType.Absences
 					});
 		}
 
@@ -836,7 +836,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef.MoveExit = false;
 				taCalendarWorkDayDef.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -855,7 +855,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef.EarlierExitBeforeTime = DateTime.MinValue;
@@ -887,7 +887,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 15, 0),
 						ActualValue = null,
@@ -910,7 +910,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -972,7 +972,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef2.MoveExit = false;
 				taCalendarWorkDayDef2.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -991,7 +991,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef2.DelayAfterTime = new DateTime(2021, 6, 23, 8, 0, 0);
 				taCalendarWorkDayDef2.EarlierExitBeforeTime = new DateTime(2021, 6, 23, 16, 0, 0);
@@ -1024,7 +1024,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = false,
-							AttendanceType = (AdditionalsType) 0
+							AttendanceType = AdditionalsType.Overtimes
 						},
 						Trim = false
 					});
@@ -1045,7 +1045,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 31, 0),
 						ActualValue = null,
@@ -1068,7 +1068,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 30, 0),
 						ActualValue = null,
@@ -1091,7 +1091,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -1114,7 +1114,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -1172,7 +1172,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef3.MoveExit = false;
 				taCalendarWorkDayDef3.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1191,7 +1191,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef3.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef3.EarlierExitBeforeTime = DateTime.MinValue;
@@ -1220,7 +1220,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 15, 0),
 						ActualValue = null,
@@ -1243,7 +1243,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -1301,7 +1301,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef4.MoveExit = false;
 				taCalendarWorkDayDef4.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1320,7 +1320,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef4.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef4.EarlierExitBeforeTime = DateTime.MinValue;
@@ -1349,7 +1349,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 15, 0),
 						ActualValue = null,
@@ -1372,7 +1372,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -1438,7 +1438,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef5.MoveExit = false;
 				taCalendarWorkDayDef5.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1457,7 +1457,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				// Both delay and early-exit reference times are MinValue on this day, and the
 				// tests expect zero for each.
@@ -1492,7 +1492,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = false,
-							AttendanceType = (AdditionalsType) 0
+							AttendanceType = AdditionalsType.Overtimes
 						},
 						Trim = false
 					});
@@ -1550,7 +1550,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef6.MoveExit = false;
 				taCalendarWorkDayDef6.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1569,7 +1569,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef6.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef6.EarlierExitBeforeTime = DateTime.MinValue;
@@ -1601,7 +1601,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = false,
-							AttendanceType = (AdditionalsType) 0
+							AttendanceType = AdditionalsType.Overtimes
 						},
 						Trim = false
 					});
@@ -1657,7 +1657,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef7.MoveExit = false;
 				taCalendarWorkDayDef7.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1676,7 +1676,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef7.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef7.EarlierExitBeforeTime = DateTime.MinValue;
@@ -1705,7 +1705,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 15, 0),
 						ActualValue = null,
@@ -1728,7 +1728,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -1786,7 +1786,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef8.MoveExit = false;
 				taCalendarWorkDayDef8.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1805,7 +1805,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef8.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef8.EarlierExitBeforeTime = DateTime.MinValue;
@@ -1834,7 +1834,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 15, 0),
 						ActualValue = null,
@@ -1857,7 +1857,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,
@@ -1915,7 +1915,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef9.MoveExit = false;
 				taCalendarWorkDayDef9.MoveExitTime = new TimeSpan(0, -10, 0);
@@ -1934,7 +1934,7 @@ public void InitializaData()
 					Holiday = false,
 					ToLeaveAllowance = false,
 					IsBreak = true,
-					AttendanceType = (AdditionalsType) 5
+					AttendanceType = AdditionalsType.WorkTime
 				};
 				taCalendarWorkDayDef9.DelayAfterTime = DateTime.MinValue;
 				taCalendarWorkDayDef9.EarlierExitBeforeTime = DateTime.MinValue;
@@ -1963,7 +1963,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 15, 0),
 						ActualValue = null,
@@ -1986,7 +1986,7 @@ public void InitializaData()
 							Holiday = false,
 							ToLeaveAllowance = false,
 							IsBreak = true,
-							AttendanceType = (AdditionalsType) 5
+							AttendanceType = AdditionalsType.WorkTime
 						},
 						TimeValue = new TimeSpan(0, 0, 0),
 						ActualValue = null,

@@ -99,7 +99,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 1, Code = "PR", Name = "Praca", ShortName = "", Color = -1052689, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 1, BeginEventCode = 0, 
                 PredefinedCode = "PR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             // BeginEventCode 16 matches the EventCode of the "Wyjście" events below. ToWorkTime is
             // false here, unlike PR.
@@ -108,14 +108,14 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 2, Code = "PP", Name = "Poza pracą", ShortName = "", Color = -1910585, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 2, BeginEventCode = 16, 
                 PredefinedCode = "PP", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 3, Code = "WS", Name = "Wyjście służbowe", ShortName = "", Color = -16711681, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 3, BeginEventCode = 17, 
                 PredefinedCode = "WS", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             // SN is the type named in the day's min and max constraints further down. IsBreak is
             // true while ToWorkTime also stays true.
@@ -124,84 +124,84 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 4, Code = "SN", Name = "Śniadanie", ShortName = "", Color = -8388652, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 4, BeginEventCode = 18, 
                 PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = true, AttendanceType = (AdditionalsType)5 
+                IsBreak = true, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 5, Code = "PO", Name = "Przerwa obiadowa", ShortName = "", Color = -983041, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 5, BeginEventCode = 19, 
                 PredefinedCode = "PO", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = true, AttendanceType = (AdditionalsType)5 
+                IsBreak = true, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 6, Code = "ZP", Name = "Wyjście prywatne", ShortName = "", Color = -657956, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 11, BeginEventCode = 25, 
                 PredefinedCode = "ZP", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 7, Code = "DYZ", Name = "Dyżur", ShortName = "", Color = -32944, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 12, BeginEventCode = 26, 
                 PredefinedCode = "DYZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 8, Code = "WSZ", Name = "Wyjście służbowe z automatycznym zamknięciem", ShortName = "", Color = -8388480, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 18, BeginEventCode = 150, 
                 PredefinedCode = "WSZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 9, Code = "US1", Name = "Szatnia", ShortName = "", Color = -10185235, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 13, BeginEventCode = 101, 
                 PredefinedCode = "US1", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = true, AttendanceType = (AdditionalsType)5 
+                IsBreak = true, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 10, Code = "US2", Name = "Przerwa na karmienie", ShortName = "", Color = -16129, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 14, BeginEventCode = 102, 
                 PredefinedCode = "US2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = true, AttendanceType = (AdditionalsType)5 
+                IsBreak = true, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 11, Code = "US3", Name = "Czas na karmienie", ShortName = "", Color = -7722014, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 15, BeginEventCode = 103, 
                 PredefinedCode = "US3", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = true, AttendanceType = (AdditionalsType)5 
+                IsBreak = true, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 12, Code = "US4", Name = "Użytkownika 4", ShortName = "", Color = -5952982, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 16, BeginEventCode = 104, 
                 PredefinedCode = "US4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 13, Code = "US5", Name = "Użytkownika 5", ShortName = "", Color = -10510688, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 17, BeginEventCode = 105, 
                 PredefinedCode = "US5", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 31, Code = "PNP", Name = "Przerwa na papierosa", ShortName = "", Color = -64, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 19, BeginEventCode = 30, 
                 PredefinedCode = "PNP", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = true, AttendanceType = (AdditionalsType)5 
+                IsBreak = true, AttendanceType = AdditionalsType.WorkTime 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 36, Code = "WES", Name = "Wejście służbowe z automatycznym otwarciem", ShortName = "", Color = -32, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 21, BeginEventCode = 151, 
                 PredefinedCode = "WES", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)5 
+                IsBreak = false, AttendanceType = AdditionalsType.WorkTime 
             });
             // N1 is the code used by the predefined overtime interval on 4 Jan and read by
             // HerbertGerstnerIsOvertimeN1OK. AttendanceType 0 here is shared with N2–N6.
@@ -210,7 +210,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 26, Code = "N1", Name = "Nadgodziny 50%", ShortName = "", Color = -4144960, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 6, BeginEventCode = 20, 
                 PredefinedCode = "N1", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)0 
+                IsBreak = false, AttendanceType = AdditionalsType.Overtimes 
             });
             // N2 through N5 are each asserted to total zero. With the events shown, all overtime
             // is expected under N1.
@@ -219,28 +219,28 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 27, Code = "N2", Name = "Nadgodziny 100%", ShortName = "", Color = -8355712, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 7, BeginEventCode = 21, 
                 PredefinedCode = "N2", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)0 
+                IsBreak = false, AttendanceType = AdditionalsType.Overtimes 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 28, Code = "N3", Name = "Praca sobota niedziela", ShortName = "", Color = -12566464, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 8, BeginEventCode = 22, 
                 PredefinedCode = "N3", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)0 
+                IsBreak = false, AttendanceType = AdditionalsType.Overtimes 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 29, Code = "N4", Name = "Nadgodziny 4", ShortName = "", Color = -3552823, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 9, BeginEventCode = 23, 
                 PredefinedCode = "N4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)0 
+                IsBreak = false, AttendanceType = AdditionalsType.Overtimes 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 30, Code = "N5", Name = "Czas na wyjście ", ShortName = "", Color = -6974059, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 10, BeginEventCode = 24, 
                 PredefinedCode = "N5", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)0 
+                IsBreak = false, AttendanceType = AdditionalsType.Overtimes 
             });
             // N6 has no linked event (-1/-1), although its PeriodType is 0.
             _attendancetypes.Add(new TaAttendancePeriod()
@@ -248,7 +248,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 39, Code = "N6", Name = "Nadgodziny w godzinach nocnych", ShortName = "", Color = -8355712, 
                 PeriodType = TaAttendancePeriodType.Normal, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "N6", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)0 
+                IsBreak = false, AttendanceType = AdditionalsType.Overtimes 
             });
             // From here on every type has PeriodType 1 and no begin event. _absences and
             // _absenceHours stay empty, so none of these should add time in this fixture.
@@ -257,126 +257,126 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 AttendanceTypeId = 14, Code = "NN", Name = "Nieobecność nieusprawiedliwiona", ShortName = "", Color = -984833, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "NN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 15, Code = "NU", Name = "Nieobecność usprawiedliwiona", ShortName = "", Color = -332841, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "NU", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 16, Code = "DE", Name = "Delegacja", ShortName = "", Color = -16744320, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "DE", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 17, Code = "ONC", Name = "Opieka nad członkiem rodziny", ShortName = "", Color = -8388652, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "ONC", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 18, Code = "KR", Name = "Krwiodastwo", ShortName = "", Color = -2804988, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "KR", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 19, Code = "UW", Name = "Urlop wypoczynkowy", ShortName = "", Color = -16744193, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UW", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 20, Code = "UWZ", Name = "Urlop na żądanie", ShortName = "", Color = -7722014, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UWZ", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 21, Code = "UM", Name = "Urlop macierzyński", ShortName = "", Color = -5952982, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UM", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 22, Code = "UT", Name = "Urlop tacierzyński", ShortName = "", Color = -10510688, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UT", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 23, Code = "UWY", Name = "Urlop wychowawczy", ShortName = "", Color = -8388864, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UWY", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 24, Code = "UB", Name = "Urlop bezpłatny", ShortName = "", Color = -10185235, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UB", ToWorkTime = false, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 25, Code = "UO", Name = "Urlop okolicznościowy", ShortName = "", Color = -4684277, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "UO", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 40, Code = "ZLA", Name = "Zwolnienie lekarskie", ShortName = "", Color = -16256, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "ZLA", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 32, Code = "L4", Name = "Zasiłek chorobowy", ShortName = "", Color = -16129, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "L4", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 33, Code = "NUN", Name = "Nieobecność usprawiedliwiona niepłatna ", ShortName = "", Color = -128, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "NUN", ToWorkTime = false, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 38, Code = "OND", Name = "Opieka nad dzieckiem", ShortName = "", Color = -11814089, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "OND", ToWorkTime = true, Holiday = true, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 34, Code = "SZ", Name = "Szkolenie", ShortName = "", Color = -7672598, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "SZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
             _attendancetypes.Add(new TaAttendancePeriod()
             { 
                 AttendanceTypeId = 35, Code = "PZ", Name = "Praca Zdalna ", ShortName = "", Color = -4194112, 
                 PeriodType = TaAttendancePeriodType.Absence, BeginEventId = -1, BeginEventCode = -1, 
                 PredefinedCode = "PZ", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false, 
-                IsBreak = false, AttendanceType = (AdditionalsType)3 
+                IsBreak = false, AttendanceType = AdditionalsType.Absences 
             });
         }
 
@@ -468,7 +468,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -487,7 +487,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2020, 12, 31, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2020, 12, 31, 15, 0, 0),
@@ -556,7 +556,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -575,7 +575,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = DateTime.MinValue,
                 EarlierExitBeforeTime = DateTime.MinValue,
@@ -644,7 +644,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -663,7 +663,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = DateTime.MinValue,
                 EarlierExitBeforeTime = DateTime.MinValue,
@@ -730,7 +730,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -749,7 +749,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = DateTime.MinValue,
                 EarlierExitBeforeTime = DateTime.MinValue,
@@ -822,7 +822,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -841,7 +841,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = DateTime.MinValue,
                 EarlierExitBeforeTime = DateTime.MinValue,
@@ -877,7 +877,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = false,
-                    AttendanceType = (AdditionalsType)0
+                    AttendanceType = AdditionalsType.Overtimes
                 },
                 Trim = false
             });
@@ -930,7 +930,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 TimeValue = new TimeSpan(0, 15, 0),
                 ActualValue = null,
@@ -955,7 +955,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 TimeValue = new TimeSpan(0, 0, 0),
                 ActualValue = null,
@@ -1019,7 +1019,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -1038,7 +1038,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 1, 5, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 1, 5, 15, 0, 0),
@@ -1106,7 +1106,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -1125,7 +1125,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = DateTime.MinValue,
                 EarlierExitBeforeTime = DateTime.MinValue,
@@ -1193,7 +1193,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -1212,7 +1212,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 1, 7, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 1, 7, 15, 0, 0),
@@ -1279,7 +1279,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 MoveExit = false,
                 MoveExitTime = new TimeSpan(0, -10, 0),
@@ -1298,7 +1298,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     Holiday = false,
                     ToLeaveAllowance = false,
                     IsBreak = true,
-                    AttendanceType = (AdditionalsType)5
+                    AttendanceType = AdditionalsType.WorkTime
                 },
                 DelayAfterTime = new DateTime(2021, 1, 8, 7, 0, 0),
                 EarlierExitBeforeTime = new DateTime(2021, 1, 8, 15, 0, 0),
