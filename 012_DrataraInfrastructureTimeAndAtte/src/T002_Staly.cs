@@ -149,7 +149,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                               Code = "DR7",
                               Name = "Dzień roboczy 7-15",
                               ColorCode = -12490271,
-                              WorkDayType = (TaWorkDayType)0,
+                              WorkDayType = TaWorkDayType.WorkDay,
                               WorkingTimeType = (TaWorkingTimeType)1,
                               DayDefBegin = new DateTime(2015, 1, 2, 5, 0, 0),
                               DayDefEnd = new DateTime(2015, 1, 2, 17, 0, 0),

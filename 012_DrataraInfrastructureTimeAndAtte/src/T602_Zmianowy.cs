@@ -145,7 +145,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Code = "DR1",
                 Name = "Dzień roboczy 3 zmiany",
                 ColorCode = -7876870,
-                WorkDayType = (TaWorkDayType) 0,
+                WorkDayType = TaWorkDayType.WorkDay,
                 WorkingTimeType = (TaWorkingTimeType) 3,
                 DayDefBegin = DateTime.MinValue,
                 DayDefEnd = DateTime.MinValue,

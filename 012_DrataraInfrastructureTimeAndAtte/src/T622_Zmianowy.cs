@@ -709,7 +709,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             cwd.Code = "DR1";
             cwd.Name = "Dzień roboczy 3 zmiany";
             cwd.ColorCode = -7876870;
-            cwd.WorkDayType = (TaWorkDayType)0;
+            cwd.WorkDayType = TaWorkDayType.WorkDay;
 
             // StartWork and EndWork below use the placeholder date 2000-01-01, so only their time
             // of day is meaningful. They span from 00:00 to 00:00 on the next day, which is 24

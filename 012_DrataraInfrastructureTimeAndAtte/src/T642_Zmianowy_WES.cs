@@ -1388,7 +1388,7 @@ public void InitializaData()
 				taCalendarWorkDayDef5.Code = "D6";
 				taCalendarWorkDayDef5.Name = "Dzień 3-zmianowy dodatkowy";
 				taCalendarWorkDayDef5.ColorCode = -16751616;
-				taCalendarWorkDayDef5.WorkDayType = (TaWorkDayType) 1;
+				taCalendarWorkDayDef5.WorkDayType = TaWorkDayType.DayOff;
 				taCalendarWorkDayDef5.WorkingTimeType = (TaWorkingTimeType) 3;
 				taCalendarWorkDayDef5.DayDefBegin = new DateTime(2021, 6, 26, 0, 0, 0);
 				taCalendarWorkDayDef5.DayDefEnd = new DateTime(2021, 6, 26, 0, 0, 0);
@@ -1505,7 +1505,7 @@ public void InitializaData()
 				taCalendarWorkDayDef6.Code = "D6";
 				taCalendarWorkDayDef6.Name = "Dzień 3-zmianowy dodatkowy";
 				taCalendarWorkDayDef6.ColorCode = -16751616;
-				taCalendarWorkDayDef6.WorkDayType = (TaWorkDayType) 1;
+				taCalendarWorkDayDef6.WorkDayType = TaWorkDayType.DayOff;
 				taCalendarWorkDayDef6.WorkingTimeType = (TaWorkingTimeType) 3;
 				taCalendarWorkDayDef6.DayDefBegin = new DateTime(2021, 6, 27, 0, 0, 0);
 				taCalendarWorkDayDef6.DayDefEnd = new DateTime(2021, 6, 27, 0, 0, 0);
