@@ -174,7 +174,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // earlier N3 block, so the tests do not depend on the list being in time order.
             calDay.Overtimes.Add(new TaAttendanceInterval()
                                 {
-                                    AttType = (TaIntervalType)1,
+                                    AttType = TaIntervalType.Overtime,
                                     BeginInterval = new DateTime(2013, 1, 8, 11, 0, 0),
                                     EndInterval = new DateTime(2013, 1, 8, 15, 0, 0),
                                     AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 26, Code = "N1", Name = "Nadgodziny 1", ShortName = "", Color = -984833, PeriodType = 0, BeginEventId = 6, PredefinedCode = "N1", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false },
@@ -186,7 +186,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // the PR attendance sum is expected to be zero.
             calDay.Overtimes.Add(new TaAttendanceInterval()
             {
-                AttType = (TaIntervalType)1,
+                AttType = TaIntervalType.Overtime,
                 BeginInterval = new DateTime(2013, 1, 8, 7, 0, 0),
                 EndInterval = new DateTime(2013, 1, 8, 11, 0, 0),
                 AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 28, Code = "N3", Name = "Nadgodziny 3", ShortName = "", Color = -16776961, PeriodType = 0, BeginEventId = 8, PredefinedCode = "N3", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false },

@@ -189,10 +189,10 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 			taCalendarWorkDayDef4.ListNormativeMaxConstraints = new List<TaConstraint>();
 
 			// First break: 15 minutes starting at 22:00, right at the start of the shift.
-			taCalendarWorkDayDef4.Breaks.Add(new TaAttendanceInterval { AttType = (TaIntervalType)0, BeginInterval = new DateTime(2015, 1, 16, 22, 0, 0), EndInterval = new DateTime(2015, 1, 16, 22, 15, 0), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 4, Code = "SN", Name = @"Śniadanie", ShortName = "", Color = -10496, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 4, PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false }, Trim = false });
+			taCalendarWorkDayDef4.Breaks.Add(new TaAttendanceInterval { AttType = TaIntervalType.Break, BeginInterval = new DateTime(2015, 1, 16, 22, 0, 0), EndInterval = new DateTime(2015, 1, 16, 22, 15, 0), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 4, Code = "SN", Name = @"Śniadanie", ShortName = "", Color = -10496, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 4, PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false }, Trim = false });
 			// Second break: 20 minutes (01:15 to 01:35). Together with the first break that makes
 			// 35 minutes, which is the gap between 8:00 and the 7:25 expected for "PR".
-			taCalendarWorkDayDef4.Breaks.Add(new TaAttendanceInterval { AttType = (TaIntervalType)0, BeginInterval = new DateTime(2015, 1, 16, 1, 15, 0), EndInterval = new DateTime(2015, 1, 16, 1, 35, 0), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 4, Code = "SN", Name = @"Śniadanie", ShortName = "", Color = -10496, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 4, PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false }, Trim = false });
+			taCalendarWorkDayDef4.Breaks.Add(new TaAttendanceInterval { AttType = TaIntervalType.Break, BeginInterval = new DateTime(2015, 1, 16, 1, 15, 0), EndInterval = new DateTime(2015, 1, 16, 1, 35, 0), AttendanceType = new TaAttendancePeriod { AttendanceTypeId = 4, Code = "SN", Name = @"Śniadanie", ShortName = "", Color = -10496, PeriodType = TaAttendancePeriodType.Normal, BeginEventId = 4, PredefinedCode = "SN", ToWorkTime = true, Holiday = false, ToLeaveAllowance = false }, Trim = false });
 			_employee.Calendar.CalendarDays.Add(taCalendarWorkDayDef4);
 
 			setupAttendanceTypes();

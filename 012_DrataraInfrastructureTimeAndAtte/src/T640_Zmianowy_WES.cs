@@ -909,7 +909,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                         {
                             // The interval starts and ends at the same midnight, so it covers no
                             // time. Trim is false.
-                            AttType = (TaIntervalType)1,
+                            AttType = TaIntervalType.Overtime,
                             BeginInterval = new DateTime(2021, 06, 12, 0, 0, 0),
                             EndInterval = new DateTime(2021, 06, 12, 0, 0, 0),
                             AttendanceType = new TaAttendancePeriod()
@@ -1025,7 +1025,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     {
                         new TaAttendanceInterval()
                         {
-                            AttType = (TaIntervalType)1,
+                            AttType = TaIntervalType.Overtime,
                             BeginInterval = new DateTime(2021, 06, 13, 0, 0, 0),
                             EndInterval = new DateTime(2021, 06, 13, 0, 0, 0),
                             AttendanceType = new TaAttendancePeriod()
@@ -1850,7 +1850,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     {
                         new TaAttendanceInterval()
                         {
-                            AttType = (TaIntervalType)1,
+                            AttType = TaIntervalType.Overtime,
                             BeginInterval = new DateTime(2021, 06, 19, 0, 0, 0),
                             EndInterval = new DateTime(2021, 06, 19, 0, 0, 0),
                             AttendanceType = new TaAttendancePeriod()
@@ -1966,7 +1966,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                     {
                         new TaAttendanceInterval()
                         {
-                            AttType = (TaIntervalType)1,
+                            AttType = TaIntervalType.Overtime,
                             BeginInterval = new DateTime(2021, 06, 20, 0, 0, 0),
                             EndInterval = new DateTime(2021, 06, 20, 0, 0, 0),
                             AttendanceType = new TaAttendancePeriod()

@@ -1006,7 +1006,7 @@ public void InitializaData()
 				// An N2 overtime interval whose begin and end are the same instant, 00:05.
 				taCalendarWorkDayDef2.Overtimes.Add(new TaAttendanceInterval
 					{
-						AttType = (TaIntervalType) 1,
+						AttType = TaIntervalType.Overtime,
 						BeginInterval = new DateTime(2021, 6, 23, 0, 5, 0),
 						EndInterval = new DateTime(2021, 6, 23, 0, 5, 0),
 						AttendanceType = new TaAttendancePeriod
@@ -1474,7 +1474,7 @@ public void InitializaData()
 				// Same zero-length N2 interval at 00:05 as on 23 June, now on the day under test.
 				taCalendarWorkDayDef5.Overtimes.Add(new TaAttendanceInterval
 					{
-						AttType = (TaIntervalType) 1,
+						AttType = TaIntervalType.Overtime,
 						BeginInterval = new DateTime(2021, 6, 26, 0, 5, 0),
 						EndInterval = new DateTime(2021, 6, 26, 0, 5, 0),
 						AttendanceType = new TaAttendancePeriod
@@ -1583,7 +1583,7 @@ public void InitializaData()
 				taCalendarWorkDayDef6.ListNormativeMaxConstraints = new List<TaConstraint>();
 				taCalendarWorkDayDef6.Overtimes.Add(new TaAttendanceInterval
 					{
-						AttType = (TaIntervalType) 1,
+						AttType = TaIntervalType.Overtime,
 						BeginInterval = new DateTime(2021, 6, 27, 0, 5, 0),
 						EndInterval = new DateTime(2021, 6, 27, 0, 5, 0),
 						AttendanceType = new TaAttendancePeriod

@@ -859,7 +859,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // add its 15 minutes to N1 here.
             dayDef.Overtimes.Add(new TaAttendanceInterval
             {
-                AttType = (TaIntervalType)1,
+                AttType = TaIntervalType.Overtime,
                 BeginInterval = new DateTime(2021, 1, 4, 8, 0, 0),
                 EndInterval = new DateTime(2021, 1, 4, 8, 15, 0),
                 AttendanceType = new TaAttendancePeriod()
