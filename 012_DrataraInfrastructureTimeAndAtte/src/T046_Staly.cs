@@ -143,7 +143,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
 			taCalendarWorkDayDef4.Name = @"Zmiana 22:00 - 06:00";
 			taCalendarWorkDayDef4.ColorCode = -2448096;
 			taCalendarWorkDayDef4.WorkDayType = TaWorkDayType.WorkDay;
-			taCalendarWorkDayDef4.WorkingTimeType = (TaWorkingTimeType)1;
+			taCalendarWorkDayDef4.WorkingTimeType = TaWorkingTimeType.Fixed;
 			// DayDefBegin and DayDefEnd (19:00 on the 16th to 10:00 on the 17th) frame the shift.
 			// The entry at 21:50:30 and the exit at 06:00 both fall inside this frame.
 			taCalendarWorkDayDef4.DayDefBegin = new DateTime(2015, 1, 16, 19, 0, 0);

@@ -137,7 +137,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Name = "Dzień roboczy 7-15",
                 ColorCode = -12490271,
                 WorkDayType = (0),
-                WorkingTimeType = (TaWorkingTimeType)(1),
+                WorkingTimeType = TaWorkingTimeType.Fixed,
                 DayDefBegin = new DateTime(2013, 1, 14, 5, 0, 0),
                 DayDefEnd = new DateTime(2013, 1, 14, 17, 0, 0),
                 StartWork = new DateTime(2000, 1, 1, 7, 0, 0),

@@ -146,7 +146,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
                 Name = "Dzień roboczy 3 zmiany",
                 ColorCode = -7876870,
                 WorkDayType = TaWorkDayType.WorkDay,
-                WorkingTimeType = (TaWorkingTimeType) 3,
+                WorkingTimeType = TaWorkingTimeType.Shift,
                 DayDefBegin = DateTime.MinValue,
                 DayDefEnd = DateTime.MinValue,
                 StartWork = new DateTime(2000, 1, 1, 0, 0, 0),

@@ -714,7 +714,7 @@ namespace Dratara.Infrastructure.TimeAndAttendance.WorkHistory.Tests
             // StartWork and EndWork below use the placeholder date 2000-01-01, so only their time
             // of day is meaningful. They span from 00:00 to 00:00 on the next day, which is 24
             // hours.
-            cwd.WorkingTimeType = (TaWorkingTimeType)3;
+            cwd.WorkingTimeType = TaWorkingTimeType.Shift;
             cwd.DayDefBegin = DateTime.MinValue;
             cwd.DayDefEnd = DateTime.MinValue;
             cwd.StartWork = new DateTime(2000, 1, 1, 0, 0, 0);

@@ -786,7 +786,7 @@ public void InitializaData()
 				taCalendarWorkDayDef.Name = "Dzień 3-zmianowy";
 				taCalendarWorkDayDef.ColorCode = -29696;
 				taCalendarWorkDayDef.WorkDayType = 0;
-				taCalendarWorkDayDef.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef.DayDefBegin = new DateTime(2021, 6, 22, 0, 0, 0);
 				taCalendarWorkDayDef.DayDefEnd = new DateTime(2021, 6, 22, 0, 0, 0);
 				taCalendarWorkDayDef.StartWork = new DateTime(2021, 6, 22, 0, 0, 0);
@@ -928,7 +928,7 @@ public void InitializaData()
 				taCalendarWorkDayDef2.Name = "Dzień stały 8:00-16:00";
 				taCalendarWorkDayDef2.ColorCode = -6632142;
 				taCalendarWorkDayDef2.WorkDayType = 0;
-				taCalendarWorkDayDef2.WorkingTimeType = (TaWorkingTimeType) 1;
+				taCalendarWorkDayDef2.WorkingTimeType = TaWorkingTimeType.Fixed;
 				taCalendarWorkDayDef2.DayDefBegin = new DateTime(2021, 6, 23, 5, 0, 0);
 				taCalendarWorkDayDef2.DayDefEnd = new DateTime(2021, 6, 23, 23, 30, 0);
 				taCalendarWorkDayDef2.StartWork = new DateTime(2021, 6, 23, 8, 0, 0);
@@ -1128,7 +1128,7 @@ public void InitializaData()
 				taCalendarWorkDayDef3.Name = "Dzień 3-zmianowy";
 				taCalendarWorkDayDef3.ColorCode = -29696;
 				taCalendarWorkDayDef3.WorkDayType = 0;
-				taCalendarWorkDayDef3.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef3.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef3.DayDefBegin = new DateTime(2021, 6, 24, 0, 0, 0);
 				taCalendarWorkDayDef3.DayDefEnd = new DateTime(2021, 6, 24, 0, 0, 0);
 				taCalendarWorkDayDef3.StartWork = new DateTime(2021, 6, 24, 0, 0, 0);
@@ -1257,7 +1257,7 @@ public void InitializaData()
 				taCalendarWorkDayDef4.Name = "Dzień 3-zmianowy";
 				taCalendarWorkDayDef4.ColorCode = -29696;
 				taCalendarWorkDayDef4.WorkDayType = 0;
-				taCalendarWorkDayDef4.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef4.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef4.DayDefBegin = new DateTime(2021, 6, 25, 0, 0, 0);
 				taCalendarWorkDayDef4.DayDefEnd = new DateTime(2021, 6, 25, 0, 0, 0);
 				taCalendarWorkDayDef4.StartWork = new DateTime(2021, 6, 25, 0, 0, 0);
@@ -1389,7 +1389,7 @@ public void InitializaData()
 				taCalendarWorkDayDef5.Name = "Dzień 3-zmianowy dodatkowy";
 				taCalendarWorkDayDef5.ColorCode = -16751616;
 				taCalendarWorkDayDef5.WorkDayType = TaWorkDayType.DayOff;
-				taCalendarWorkDayDef5.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef5.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef5.DayDefBegin = new DateTime(2021, 6, 26, 0, 0, 0);
 				taCalendarWorkDayDef5.DayDefEnd = new DateTime(2021, 6, 26, 0, 0, 0);
 				taCalendarWorkDayDef5.StartWork = new DateTime(2021, 6, 26, 0, 0, 0);
@@ -1506,7 +1506,7 @@ public void InitializaData()
 				taCalendarWorkDayDef6.Name = "Dzień 3-zmianowy dodatkowy";
 				taCalendarWorkDayDef6.ColorCode = -16751616;
 				taCalendarWorkDayDef6.WorkDayType = TaWorkDayType.DayOff;
-				taCalendarWorkDayDef6.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef6.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef6.DayDefBegin = new DateTime(2021, 6, 27, 0, 0, 0);
 				taCalendarWorkDayDef6.DayDefEnd = new DateTime(2021, 6, 27, 0, 0, 0);
 				taCalendarWorkDayDef6.StartWork = new DateTime(2021, 6, 27, 0, 0, 0);
@@ -1613,7 +1613,7 @@ public void InitializaData()
 				taCalendarWorkDayDef7.Name = "Dzień 3-zmianowy";
 				taCalendarWorkDayDef7.ColorCode = -29696;
 				taCalendarWorkDayDef7.WorkDayType = 0;
-				taCalendarWorkDayDef7.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef7.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef7.DayDefBegin = new DateTime(2021, 6, 28, 0, 0, 0);
 				taCalendarWorkDayDef7.DayDefEnd = new DateTime(2021, 6, 28, 0, 0, 0);
 				taCalendarWorkDayDef7.StartWork = new DateTime(2021, 6, 28, 0, 0, 0);
@@ -1742,7 +1742,7 @@ public void InitializaData()
 				taCalendarWorkDayDef8.Name = "Dzień 3-zmianowy";
 				taCalendarWorkDayDef8.ColorCode = -29696;
 				taCalendarWorkDayDef8.WorkDayType = 0;
-				taCalendarWorkDayDef8.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef8.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef8.DayDefBegin = new DateTime(2021, 6, 29, 0, 0, 0);
 				taCalendarWorkDayDef8.DayDefEnd = new DateTime(2021, 6, 29, 0, 0, 0);
 				taCalendarWorkDayDef8.StartWork = new DateTime(2021, 6, 29, 0, 0, 0);
@@ -1871,7 +1871,7 @@ public void InitializaData()
 				taCalendarWorkDayDef9.Name = "Dzień 3-zmianowy";
 				taCalendarWorkDayDef9.ColorCode = -29696;
 				taCalendarWorkDayDef9.WorkDayType = 0;
-				taCalendarWorkDayDef9.WorkingTimeType = (TaWorkingTimeType) 3;
+				taCalendarWorkDayDef9.WorkingTimeType = TaWorkingTimeType.Shift;
 				taCalendarWorkDayDef9.DayDefBegin = new DateTime(2021, 6, 30, 0, 0, 0);
 				taCalendarWorkDayDef9.DayDefEnd = new DateTime(2021, 6, 30, 0, 0, 0);
 				taCalendarWorkDayDef9.StartWork = new DateTime(2021, 6, 30, 0, 0, 0);
