@@ -1,6 +1,6 @@
 /*
  * Stand-in for the RUD-3 USB reader's native library (Libs\DrataraRud3.dll), which can't be had
- * here. It exports the rud3* functions that 003_EvdeZa/src/DrataraRud3.cs declares (cdecl, status
+ * here. It exports the rud3* functions that src/EvdeZa/DrataraRud3.cs declares (cdecl, status
  * code as the return value) and simulates one attached RUD-3 reader: whatever is written to it is
  * kept and handed back by the next read, as if it were the card's content.
  */

@@ -1,5 +1,5 @@
 // Stand-in for one terminal on the network (a real one can't be had here), speaking the frames of
-// part 015 (Dratara.Infrastructure.Communication.DaldefenPoint). It listens on this machine only:
+// the DaldefenPoint library (Dratara.Infrastructure.Communication.DaldefenPoint). It listens on this machine only:
 //   TCP 127.0.0.1:<port> (first argument, default 47121): a "TEST" frame is answered "OK <TAID>";
 //   UDP <discovery port> (47120, the program's TerminalDiscoveryPort): a "FIND" datagram is
 //   answered "TERMINAL <TAID> <port> <name>" to the asker's discovery port.

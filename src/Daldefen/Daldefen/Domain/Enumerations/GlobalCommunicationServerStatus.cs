@@ -1,8 +1,8 @@
 namespace Dratara.Daldefen.Domain.Enumerations
 {
     /// <summary>
-    /// The overall status of the communication servers. 002 reports OK and ConnectionProblem where the
-    /// main window (009) shows Active and Error: those are one status under two names.
+    /// The overall status of the communication servers. The status notifiers report OK and ConnectionProblem where the
+    /// main window shows Active and Error: those are one status under two names.
     /// </summary>
     public enum GlobalCommunicationServerStatus
     {

@@ -4,7 +4,7 @@ using EvdeZa;
 namespace Dratara.Daldefen.Infrastructure.Readers
 {
     /// <summary>
-    /// Reads the card laid on the first attached RUD-3 desktop reader (part 003's UsbReader; its
+    /// Reads the card laid on the first attached RUD-3 desktop reader (EvdeZa's UsbReader; its
     /// errors, such as no reader or no card, come as EvdeZa exceptions).
     /// </summary>
     public static class Rud3CardReader

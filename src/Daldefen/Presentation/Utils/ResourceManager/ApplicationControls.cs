@@ -1,4 +1,4 @@
-// The namespace is the one 009 AbsenceRequestListView imports for it (a namespace named
+// The namespace is the one AbsenceRequestListView imports for it (a namespace named
 // Resources under Dratara.Daldefen.Presentation.WindowsForms would hide Properties.Resources).
 namespace Utils.ResourceManager
 {

@@ -12,7 +12,7 @@ namespace Dratara.Daldefen.Application.Presenters.StandardView.Terminal
     using Dratara.Infrastructure.Communication.DaldefenPoint;
 
     /// <summary>
-    /// Reaches terminals directly with part 015's frames: finding them with a broadcast "FIND"
+    /// Reaches terminals directly with the DaldefenPoint library's frames: finding them with a broadcast "FIND"
     /// (each answers "TERMINAL taid port name") on the discovery address of App.config, and a
     /// connection test (a "TEST" frame, answered "OK taid").
     /// </summary>
