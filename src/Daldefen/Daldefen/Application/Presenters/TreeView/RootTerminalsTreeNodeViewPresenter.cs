@@ -441,9 +441,9 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                         List<Terminal> terminalList = new List<Terminal>();
                         foreach (Terminal terminal in terminalProxyService.GetAll().ToList())
                         {
-                            // Only primary PR602/PR602D/PR602L and PR802BTX terminals receive the
+                            // Only primary terminals with type code 0 or 1 receive the
                             // configuration; additional terminals and all other types are skipped.
-                            if ((terminal.IsAdditional) || !((terminal.TerminalType == (int)TerminalTypes.PR602_PR602D_PR602L) || (terminal.TerminalType == (int)TerminalTypes.PR802BTX))) continue;
+                            if ((terminal.IsAdditional) || !((terminal.TerminalType == 0) || (terminal.TerminalType == 1))) continue;
                             terminalList.Add(terminal);
                         }
 
@@ -517,8 +517,8 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                             foreach (Terminal terminal in terminalList)
                             {
                                 // The same filter as for sending configuration: events are read
-                                // only from primary PR602/PR602D/PR602L and PR802BTX terminals.
-                                if ((terminal.IsAdditional) || !((terminal.TerminalType == (int)TerminalTypes.PR602_PR602D_PR602L) || (terminal.TerminalType == (int)TerminalTypes.PR802BTX))) continue;
+                                // only from primary terminals with type code 0 or 1.
+                                if ((terminal.IsAdditional) || !((terminal.TerminalType == 0) || (terminal.TerminalType == 1))) continue;
                                 l.Add(terminal);
                             }
                             ITerminalCommunicationChannelViewPresenter terminalCommunicationChannelViewPresenter = presenterManager.GetPresenterInstance<ITerminalCommunicationChannelViewPresenter>() ??

@@ -519,7 +519,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
 
         /// <summary>
         /// Reading events is allowed only in Advanced mode, for a terminal that is not additional,
-        /// and whose TerminalType is PR602_PR602D_PR602L or PR802BTX. Any other combination does
+        /// and whose TerminalType is one of the two PR602 device types. Any other combination does
         /// nothing without a message.
         /// </summary>
         public void OnReadEventsFromTerminalCommand()
@@ -537,7 +537,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                 {
                     // TerminalType is nullable. The null check comes first so an unset type is
                     // excluded before it is compared.
-                    if (terminal.TerminalType != null && (terminal.TerminalType == (int)TerminalTypes.PR602_PR602D_PR602L || terminal.TerminalType == (int)TerminalTypes.PR802BTX))
+                    if (terminal.TerminalType != null && (terminal.TerminalType == (int)DeviceTypes.PR602_PR602D_PR602L || terminal.TerminalType == (int)DeviceTypes.PR602LCD))
                     {
                         if (viewLoader.QueryConfirmation(TerminalTreeViewLocalization.QuestionTextReadEventsFromTerminal, StandardMessageBoxTitles.Confirmation))
                         {

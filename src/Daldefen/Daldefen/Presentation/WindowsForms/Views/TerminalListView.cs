@@ -21,7 +21,6 @@ using Dratara.Daldefen.Presentation.Utils.Helpers;
 using Dratara.Daldefen.Domain.Enumerations;
 using ListView = Dratara.Presentation.WindowsForms.StandardView.Core.ListView;
 using DaldefenMasterWorkModeTypes = Dratara.Daldefen.Domain.Enumerations.WorkMode.DaldefenMasterWorkModeTypes;
-using TerminalTypes = Dratara.Daldefen.Application.Presenters.StandardView.Common.TerminalTypes;
 using Dratara.Presentation.Utils.Extensions;
 using Dratara.Daldefen.Presentation.WindowsForms.Properties;
 using Dratara.Presentation.Utils.Helpers;
@@ -263,19 +262,19 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     break;
                 case 2034:
                     if (terminal != null)
-                        recoverRemovedEventsFromSelectedTerminalBarButton.Enabled = (IsEnabled(commandState) && !terminal.IsAdditional && terminal.TerminalType != null && (terminal.TerminalType == (int)TerminalTypes.PR602_PR602D_PR602L || terminal.TerminalType == (int)TerminalTypes.PR802BTX));
+                        recoverRemovedEventsFromSelectedTerminalBarButton.Enabled = (IsEnabled(commandState) && !terminal.IsAdditional && terminal.TerminalType != null && (terminal.TerminalType == 0 || terminal.TerminalType == 1));
                     break;
                 case 2033:
                     // The "all terminals" button also needs at least one row, so an empty grid
                     // disables it even when the command itself is enabled.
                     readEventsFromAllTerminalsBarButton.Enabled = IsEnabled(commandState) && gridView.RowCount > 0;
                     if (terminal != null)
-                        readEventsFromSelectedTerminalBarButton.Enabled = (IsEnabled(commandState) && !terminal.IsAdditional && terminal.TerminalType != null && terminal.TerminalType != (int)TerminalTypes.PR602LCD);
+                        readEventsFromSelectedTerminalBarButton.Enabled = (IsEnabled(commandState) && !terminal.IsAdditional && terminal.TerminalType != null && terminal.TerminalType != 2);
                     break;
                 case 2035:
                     sendConfigurationToAllBarButton.Enabled = IsEnabled(commandState) && gridView.RowCount > 0;
                     if (terminal != null)
-                        sendConfigurationToSelectedTerminalBarButton.Enabled = (IsEnabled(commandState) && !terminal.IsAdditional && terminal.TerminalType != null && terminal.TerminalType != (int)TerminalTypes.PR602LCD);
+                        sendConfigurationToSelectedTerminalBarButton.Enabled = (IsEnabled(commandState) && !terminal.IsAdditional && terminal.TerminalType != null && terminal.TerminalType != 2);
                     break;
                 // Command 1 is swallowed here, so the base class never sees its state change.
                 case 1:
