@@ -196,7 +196,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
                 Array.Copy(combined, i + 2, sizeBytes, 0, sizeBytes.Length);
                 var size = BitConverter.ToInt32(sizeBytes, 0);
 
-                if (size < 0) continue;
+                if (size < 0 || size > Server.MaxFrameSize) continue;
 
                 if (size >= combined.Length - i - 5)
                 {

@@ -15,6 +15,8 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
         public event EventHandler Disconnected;
         public event EventHandler DataReceived;
 
+        // Bounds what is kept of an unfinished frame; what is sent here ("TEST", "OK <TAID>") is far smaller.
+        internal const int MaxFrameSize = 65536;
         private readonly TcpListener _tcpListener;
         private readonly List<Client> _clients;
         private byte[] _restOfPreviousRead;
@@ -323,7 +325,7 @@ namespace Dratara.Infrastructure.Communication.DaldefenPoint
                 Array.Copy(combined, i + 2, sizeBytes, 0, sizeBytes.Length);
                 var size = BitConverter.ToInt32(sizeBytes, 0);
 
-                if (size < 0) continue;
+                if (size < 0 || size > MaxFrameSize) continue;
 
                 if (size >= combined.Length - i - 5)
                 {

@@ -31,7 +31,13 @@ namespace Daldefen.Tests.Libraries
             string serverGot = null, clientGot = null;
             var connected = new ManualResetEventSlim();
             var answered = new ManualResetEventSlim();
-            server.DataReceived += (s, e) => { serverGot = Text(e); server.Write("Odpowiedź łąka"); };
+            server.DataReceived += (s, e) =>
+            {
+                serverGot = Text(e);
+                foreach (var tcpClient in server.TcpClients)
+                    tcpClient.GetStream().Write(new byte[] { 0x0C, 0x00, 0xFF, 0xFF, 0xFF, 0x7F }, 0, 6);
+                server.Write("Odpowiedź łąka");
+            };
             server.Start();
             var client = new AsyncClient(IPAddress.Loopback, port, encryption);
             client.Connected += (s, e) => connected.Set();
@@ -98,6 +104,7 @@ namespace Daldefen.Tests.Libraries
                     second.Connect(IPAddress.Loopback, port);
                     first.GetStream().Write(new byte[] { 0x0C, 0x00, 0x03, 0x00, 0x00, 0x00, (byte)'a' }, 0, 7);
                     Thread.Sleep(200);
+                    second.GetStream().Write(new byte[] { 0x0C, 0x00, 0xFF, 0xFF, 0xFF, 0x7F }, 0, 6);
                     second.GetStream().Write(new byte[] { 0x0C, 0x00, 0x03, 0x00, 0x00, 0x00, (byte)'x', (byte)'y', (byte)'z' }, 0, 9);
                     Thread.Sleep(200);
                     first.GetStream().Write(new byte[] { (byte)'b', (byte)'c' }, 0, 2);
