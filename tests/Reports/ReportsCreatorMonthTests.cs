@@ -97,5 +97,21 @@ public class ReportsCreatorMonthTests
         StringAssert.Contains("X-Envelope-To: jan@firma.pl", sent);
         StringAssert.Contains("filename=\"Raport_Kot Jan_20261101_20261130.xls\"", sent);
         StringAssert.StartsWith("Nie wysłano wiadomości: Lis Ewa - pracownik nie ma adresu e-mail", (string)TestApp.Find(view, "lblError").Text);
+
+        // A folder where Kot Jan's file would be written: that export fails (its message box closed), and only Lis Ewa's file is listed as saved.
+        Directory.CreateDirectory(Path.Combine(folder, "Raport_Kot Jan_20261101_20261130.xls"));
+        var forms = AppDomain.CurrentDomain.GetAssemblies().First(a => a.GetName().Name == "System.Windows.Forms");
+        dynamic timer = Activator.CreateInstance(forms.GetType("System.Windows.Forms.Timer"));
+        timer.Interval = 200;
+        timer.Tick += new EventHandler((s, e) =>
+        {
+            foreach (dynamic form in (System.Collections.IEnumerable)forms.GetType("System.Windows.Forms.Application").GetProperty("OpenForms").GetValue(null))
+                if (form.Modal) { timer.Stop(); form.Close(); return; }
+        });
+        timer.Start();
+        creator.OnGenerateReportToFile();
+        timer.Stop();
+        Directory.Delete(folder, true);
+        StringAssert.EndsWith("Zapisano: " + Path.Combine(folder, "Raport_Lis Ewa_20261101_20261130.xls"), (string)TestApp.Find(view, "lblError").Text);
     }
 }

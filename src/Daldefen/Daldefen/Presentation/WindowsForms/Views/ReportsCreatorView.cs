@@ -709,16 +709,13 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
                     
                 }
+                // The file name is added only when the export did not throw. Errors are only shown
+                // in a message box and are not passed on to the caller.
+                exportedFiles.Add(finallyFileName);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                // The file name is added whether or not the export threw. Errors are only shown in
-                // a message box and are not passed on to the caller.
-                exportedFiles.Add(finallyFileName);
             }
 
             return exportedFiles;
@@ -759,14 +756,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
 
                 }
+                exportedFiles.Add(finallyFileName);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                exportedFiles.Add(finallyFileName);
             }
 
             return exportedFiles;
@@ -807,14 +801,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
 
                 }
+                exportedFiles.Add(finallyFileName);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                exportedFiles.Add(finallyFileName);
             }
 
             return exportedFiles;
@@ -855,14 +846,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
 
                 }
+                exportedFiles.Add(finallyFileName);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                exportedFiles.Add(finallyFileName);
             }
 
             return exportedFiles;
@@ -903,14 +891,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
 
                 }
+                exportedFiles.Add(finallyFileName);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                exportedFiles.Add(finallyFileName);
             }
 
             return exportedFiles;
@@ -951,14 +936,11 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
                     }
 
                 }                
+                exportedFiles.Add(finallyFileName);
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                exportedFiles.Add(finallyFileName);
             }
 
             return exportedFiles;
