@@ -2,8 +2,14 @@ namespace Dratara.Application.Presenters.TreeView.Core
 {
   using Dratara.Application.Presenters.Core;
 
+  /// <summary>
+  /// Whole-tree workflow states. CurrentState is settable, so transitions are made by assigning
+  /// one of the exposed states.
+  /// </summary>
   public interface ITreeViewPresenterFSM : IViewPresenterFSM
   {
+    ITreeViewState StateUnloaded { get; }
+
     ITreeViewState StateLoaded { get; }
 
     ITreeViewState StateFillingView { get; }
