@@ -515,13 +515,11 @@ namespace RACSControllersSDK
         }
 
         /// <summary>
-        /// The count test comes first: a k greater than the number of options returns false without
-        /// a search. For example, with 3 options, k=5 gives false even when an option numbered 5
-        /// exists. A number that is not listed also gives false.
+        /// Returns the value of the option numbered k; a number that is not listed gives false.
         /// </summary>
         public bool GetCustomOption(int k)
         {
-            if (k <= _customOptions.Count)
+            if (CustomOptionExists(k))
             {
                 RACSCustomOption co = _customOptions.FirstOrDefault(p => p.Number == k);
                 if (co != null)

@@ -1085,7 +1085,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         #endregion
 
-        IAnnualWorkCardViewEvents IAnnualWorkCardView.EventsHandler { get; set; }
+        IAnnualWorkCardViewEvents IAnnualWorkCardView.EventsHandler { get => EventsHandler; set => EventsHandler = value; }
 
         /// <summary>
         /// The data source is set and summaries are refreshed inside BeginInit and EndInit, so the

@@ -137,11 +137,10 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
         #region IExportEntryFormatAddView Members
 
         /// <summary>
-        /// The explicit interface property has its own automatic backing field and does not share
-        /// storage with the public EventsHandler below. A value assigned through the interface is
-        /// therefore not seen by OnTestCommand or OnSelectedDataSourceTypeChanged.
+        /// The explicit interface property forwards to the public EventsHandler below, so a value
+        /// assigned through the interface is seen by OnTestCommand and OnSelectedDataSourceTypeChanged.
         /// </summary>
-        IExportEntryFormatAddViewEvents IExportEntryFormatAddView.EventsHandler { get; set; }
+        IExportEntryFormatAddViewEvents IExportEntryFormatAddView.EventsHandler { get { return EventsHandler; } set { EventsHandler = value; } }
 
         /// <summary>
         /// This property stores the handler in the base class and casts it back on read. The cast

@@ -768,7 +768,7 @@ namespace Dratara.Daldefen.Presentation.WindowsForms.Views
 
         #region Implementation of IReportCenterGroupReportView
 
-        IReportCenterGroupReportViewEvents IReportCenterGroupReportView.EventsHandler { get; set; }
+        IReportCenterGroupReportViewEvents IReportCenterGroupReportView.EventsHandler { get { return EventsHandler; } set { EventsHandler = value; } }
         #endregion
 
         #region Implementation of IReportCenterGroupReportView
