@@ -146,7 +146,7 @@ namespace Dratara.Daldefen.Application.Presenters.TreeView
                     ?? GetViewPresenterManager().CreatePresenterInstance<IEventLogEntryMasterDetailsViewPresenter>(_year.ToString());
                 // The filter parameters go to the presenter on every call, so a reused presenter
                 // shows the filter chosen now and not the one from its last opening.
-                masterDetailsViewPresenter.ShowView(ShowMode.Modal, eventLogFilterSelectViewParameters);
+                masterDetailsViewPresenter.ShowView(ShowMode.SingleInstance, eventLogFilterSelectViewParameters);
             }
         }
         #endregion
